@@ -1,0 +1,438 @@
+using System;
+using System.Windows.Forms;
+using System.IO.Ports;
+using Infragistics.Win.UltraWinTabControl;
+using PersonalUtilities;
+using System.Net.Sockets;
+using TALMENEX_Management;
+using Infragistics.Win.UltraWinTree;
+using DbManager;
+
+namespace Centrale5
+{
+    public partial class general
+    {
+        /// <summary>
+        /// Maps an event number from the panel to its event group. The groups are laid end to end
+        /// as half-open ranges [iMin, iMax), and each range is as wide as the panel's maximum count
+        /// of the object it refers to (zones, partitions, codes, keys and so on). Every lower bound
+        /// repeats the previous group's upper bound, so the ranges leave no gaps and do not
+        /// overlap. The first range that contains IDEvento decides the result. The position inside
+        /// the group (IDEvento - iMin) is discarded here; only the group index comes back.
+        /// </summary>
+        public static int DeterminaGruppoEvento_6(int IDEvento)
+        {
+            // Both bounds are reassigned before every test, so these starting zeros are never
+            // read.
+            int iMin = 0;
+            int iMax = 0;
+            //********************** ALLARME ZONE
+            iMin = 0;
+            // Zone alarms take IDs 0 up to MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING, so doubled zones
+            // share this block with plain zones. Example: with MAX_NUM_ZONE = 10 and
+            // MAX_NUM_ZONE_DOUBLING = 10, IDs 0..19 map here and 20 already belongs to the next
+            // group. The same illustrative numbers, with MAX_NUM_PARTIZIONI = 5, are carried
+            // through the comments below.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING);
+            // The upper bound is exclusive because it is the first ID of the following group.
+            // Using <= would send the first ID of every group to the group before it. A negative
+            // IDEvento fails this first test and, when all counts are non-negative, every later
+            // one too, so it reaches the final fallback.
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_ALLARME_ZONA;
+
+            //********************** SABOTAGGIO ESPANSIONI E TASTIERE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING);
+            // The terminal tamper block is only MAX_NUM_ZONE wide, without the doubling count,
+            // unlike the zone alarm block before it. With the example numbers it covers 20..29.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_SABOTAGGIO_TERMINALE;
+
+            //********************** ALLARME PARTIZIONE (INSERIMENTO TOT.)
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE);
+            // Three blocks of MAX_NUM_PARTIZIONI IDs follow, in this order: partition alarm while
+            // fully armed, partition alarm while perimeter armed, partition tamper. Example:
+            // 30..34, 35..39 and 40..44.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_ALLARME_PARTIZIONE_INS_TOTALE;
+
+            //********************** ALLARME PARTIZIONE (INSERIMENTO PERI.)
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_ALLARME_PARTIZIONE_INS_PERIMETRALE;
+
+            //********************** SABOTAGGIO PARTIZIONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            // The upper bound of partition tamper is the lower bound of zone exclusion. Both
+            // expressions must stay equal term for term, or a gap or overlap opens between the two
+            // groups.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_SABOTAGGIO_PARTIZIONE;
+
+            //********************** ESCLUSIONE ZONA
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            // Zone exclusion returns to the zone alarm width, MAX_NUM_ZONE +
+            // MAX_NUM_ZONE_DOUBLING. Example: 45..64.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_ESCLUSIONE_ZONA;
+
+            //********************** TEMPOREALE ZONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING);
+            // Real-time zone events are also zone-plus-doubling wide. Example: 65..84. The sum
+            // ends with four MAX_NUM_ZONE terms and three doubling terms, because the tamper block
+            // only counted plain zones.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE
+                                + MAX_NUM_ZONE_DOUBLING);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_TEMPOREALE_ZONE;
+
+            //********************** PARTIZIONE NON PRONTA PER L'INS
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING);
+            // This starts a run of fourteen consecutive blocks, each MAX_NUM_PARTIZIONI wide,
+            // ending with the missed-arming block. Example: not ready for arming at 85..89, then
+            // each later group 5 higher, up to missed arming at 150..154. Only the count of
+            // MAX_NUM_PARTIZIONI terms tells these groups apart, so a dropped or extra term
+            // silently moves every later group by one partition count.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_PARTIZIONE_NON_PRONTA_INS;
+
+            //********************** RICHIESTA INSERIMENTO PARTIZIONE TOTALE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                    + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI);
+            // Arming requests come as two blocks, total first and stay second. The next pair, for
+            // arming that actually took effect, follows the same total-then-stay order.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                    + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_RICHIESTA_INS_PARTIZIONE;
+
+            //********************** RICHIESTA INSERIMENTO PARTIZIONE STAY
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                    + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                    + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_RICHIESTA_INS_PARTIZIONE_STAY;
+
+            //********************** AVVENUTO INSERIMENTO EFFETTIVO PARTIZIONE TOTALE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                    + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                    + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_INSERIMENTO_EFF_PART;
+
+            //********************** AVVENUTO INSERIMENTO EFFETTIVO PARTIZIONE STAY
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                    + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                    + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_INSERIMENTO_EFF_PART_STAY;
+
+            //********************** DISATTIVAZIONE AREA
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            // Area disarm is still a per-partition block, even though its label says area.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_DISARM_AREA;
+
+            //********************** RESET PARTIZIONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_RESET_PARTIZIONE;
+
+            //********************** TEMPO DI USCITA PARTIZIONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI);
+            // The exit, entry and pre-warning timing groups are three separate partition-wide
+            // blocks, checked in that order.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_TEMPO_DI_USCITA_PARTIZIONE;
+
+            //********************** TEMPO DI INGRESSO PARTIZIONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_TEMPO_DI_INGRESSO_PARTIZIONE;
+
+            //********************** TEMPO DI PREAVVISO INS. PARTIZIONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_TEMPO_DI_PREAVVISO_PARTIZIONE;
+
+            //********************** RICHIESTA STRAORDINARIO PARTIZIONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_RICHIESTA_STRAORDINARIO_PARTIZIONE;
+
+            //********************** CAMPANELLO  PARTIZIONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_CAMPANELLO_PARTIZIONE;
+
+            //********************** FORZATURA INS.   PARTIZIONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_FORZINS_PARTIZIONE;
+
+            //********************** MANCATO INS. AREA
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            // This is the last per-partition block of the run. Its upper bound contains nineteen
+            // MAX_NUM_ZONE... terms in total: four MAX_NUM_ZONE, three MAX_NUM_ZONE_DOUBLING and
+            // seventeen MAX_NUM_PARTIZIONI. Every later bound must start from this same sum.
+            // Example: ID 155 is the first one past this block.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_MANCATO_INS_AREA;
+
+            //********************** RICONOSCIMENTO CODICE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            // User code recognition is the first block sized by something other than zones or
+            // partitions: MAX_NUM_CODICI IDs, one per code slot. Example with MAX_NUM_CODICI = 50:
+            // 155..204.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_RICONOSCIMENTO_CODICE_UTENTE;
+
+            //********************** RICONOSCIMENTO CHIAVE VALIDA
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI);
+            // Valid key recognition follows the codes and is MAX_NUM_CHIAVI wide.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_RICONOSCIMENTO_CHIAVE_VALIDA;
+
+            //********************** RICONOSCIMENTO CODICE SU TASTIERA
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI);
+            // Code recognition on a keypad is MAX_NUM_TASTIERE wide. The same constant also sizes
+            // the keypad thermostat block further down, so changing it moves this group, that one
+            // and every group after each of them.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_RICONOSCIMENTO_CODICE_SU_TASTIERA;
+
+            //********************** RICONOSCIMENTO CHIAVE SU LETTORE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE);
+            // Key recognition on a reader is sized by MAX_NUM_PROXI, not by the key count used two
+            // blocks earlier.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_RICONOSCIMENTO_CHIAVE_SU_LETTORE;
+
+            //********************** RICONOSCIMENTO CODICE SU PARTIZIONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI);
+            // Code recognition per partition and key recognition per partition go back to
+            // MAX_NUM_PARTIZIONI width, one block each, code first.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_RICONOSCIMENTO_CODICE_SU_PARTIZIONE;
+
+            //********************** RICONOSCIMENTO CHIAVE SU PARTIZIONE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI);
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_RICONOSCIMENTO_CHIAVE_SU_PARTIZIONE;
+
+            //********************** TELEFONATA FALLITA
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI);
+            // Failed calls take MAX_NUM_TELEFONO IDs.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_TELEFONATA_FALLITA;
+
+            //********************** TIMER PROGRAMMATO
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO);
+            // Programmed timers take MAX_NUM_TIMERS IDs.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_TIMER;
+
+            //********************** TERMOSTATO TASTIERA
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS);
+            // Keypad thermostat is the second block sized by MAX_NUM_TASTIERE.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_TERMOSTATO_TASTIERA;
+
+            //********************** SCENARIO
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE);
+            // The scenario block is sized by MAX_NUM_MODI_INS.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE + MAX_NUM_MODI_INS);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_SCENARIO;
+
+            //********************** PROGRAMMABILE
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE + MAX_NUM_MODI_INS);
+            // The programmable group is MAX_NUM_PROGRAMMABILE wide.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE + MAX_NUM_MODI_INS + MAX_NUM_PROGRAMMABILE);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_PROGRAMMABILE;
+
+            //********************** SUPER TASTO                                                               3
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE + MAX_NUM_MODI_INS + MAX_NUM_PROGRAMMABILE);
+            // The super key block has a fixed width of 3, taken from a literal rather than a panel
+            // maximum. It therefore does not resize when the panel's counts change, and the
+            // literal must be repeated in every later bound.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE + MAX_NUM_MODI_INS + MAX_NUM_PROGRAMMABILE + 3);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_SUPERTASTO;
+
+            //********************** PANICO                                                                    15
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE + MAX_NUM_MODI_INS + MAX_NUM_PROGRAMMABILE + 3);
+            // Panic is a fixed block of 15 IDs. Its lower bound carries the super key's 3, and its
+            // upper bound adds 15 on top.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE + MAX_NUM_MODI_INS + MAX_NUM_PROGRAMMABILE + 3 + 15);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_PANICO;
+
+            //********************** TEST PERIODICI                                                            4
+            iMin = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE + MAX_NUM_MODI_INS + MAX_NUM_PROGRAMMABILE + 3 + 15);
+            // Periodic tests are a fixed block of 4 IDs and end the map. This upper bound is the
+            // total size of the ID space. With non-negative counts it is also the largest sum, so
+            // it is the first to exceed 32767, where Convert.ToInt16 throws OverflowException.
+            // Because each group returns as soon as it matches, an ID in an earlier group never
+            // computes the larger sums, and only IDs further along would reach an overflowing
+            // bound and throw.
+            iMax = Convert.ToInt16(MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_ZONE + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING
+                                + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI
+                                + MAX_NUM_CODICI + MAX_NUM_CHIAVI + MAX_NUM_TASTIERE + MAX_NUM_PROXI + MAX_NUM_PARTIZIONI + MAX_NUM_PARTIZIONI + MAX_NUM_TELEFONO + MAX_NUM_TIMERS + MAX_NUM_TASTIERE + MAX_NUM_MODI_INS + MAX_NUM_PROGRAMMABILE + 3 + 15 + 4);
+            if (IDEvento >= iMin && IDEvento < iMax)
+                return IDX_TEST_PERIODICI;
+
+            // Reached for negative IDs and for any ID at or past the end of the periodic-tests
+            // block. The result is one more than the last real group index, so callers can tell it
+            // apart from every group returned above. Adding a group means inserting its block at
+            // its place in this chain and adding its width to every bound after it, including this
+            // fallback's position as the last group.
+            return IDX_TEST_PERIODICI + 1;
+        }
+
+    }
+}

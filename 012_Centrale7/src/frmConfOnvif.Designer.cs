@@ -1,0 +1,6 @@
+namespace Centrale7
+{
+    partial class frmConfOnvif
+    {
+    }
+}

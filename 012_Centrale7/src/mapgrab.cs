@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using myLib;
+using System.Windows.Forms;
+
+namespace Centrale7
+{
+    class Mapgrab
+    {
+        private string filename;
+
+        public Mapgrab(string file)
+        {
+            filename = file;
+
+        }
+
+
+        public uint GetAddrOf(string str)
+        {
+            string stringacaricata = "";
+            string str_a = "";
+            uint address = 0;
+            string outputstr;
+            StreamReader reader = new StreamReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
+            // The first line is read and discarded as the header, so a symbol on that line is
+            // never matched.
+            stringacaricata = reader.ReadLine();
+
+
+            while (stringacaricata != null)
+            {
+                stringacaricata = reader.ReadLine();
+                if (stringacaricata != null)
+                {
+                    
+                    stringacaricata = stringacaricata.TrimEnd();
+                    stringacaricata = stringacaricata.TrimStart();
+                    // This is a substring match, so the first line containing the name wins, even
+                    // if it is part of a longer symbol.
+                    if (stringacaricata.Contains(str))
+                    {
+                        break;
+                    }
+                }
+            }
+
+
+
+            // A zero result means the symbol was not found.
+            if (stringacaricata == null) return 0;
+            reader.Close();
+            stringacaricata = stringacaricata.TrimStart();
+
+            // The address is the last space-separated token, which is non-empty because trailing
+            // blanks were trimmed.
+            str_a = Convert.ToString(stringacaricata.Split(' ')[stringacaricata.Split(' ').Length - 1]);
+            outputstr = general.ConvertAny2Any(str_a.Substring(str_a.IndexOf("$") + 1, str_a.Length - 3), 16, 10);
+            address = Convert.ToUInt32(outputstr);
+
+
+
+            return address;
+        }
+
+    }
+}

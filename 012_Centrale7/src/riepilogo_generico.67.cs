@@ -1,0 +1,271 @@
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using myLib;
+
+namespace Centrale7
+{
+    public partial class riepilogo_generico : Form
+    {
+        private general.Tag_RAM_Globale _ram;
+        private globaldef.globaldatatype.DatiAnagrafici _Cliente;
+        private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
+
+        /// <summary>
+        /// Fills the zone summary grid from the panel memory image, one row per zone terminal and a
+        /// second row for each Dual. The values passed to Rows.Add are positional, so their order
+        /// must match the column order of ultraDataSource1's band for the current model. If the
+        /// model is none of the four handled here, the grid is left empty.
+        /// </summary>
+        private void StructToFormZone10_20()
+        {
+            int i;
+            // Holds the sensibilita bit 7 flag for the current row, as 0 or 1.
+            byte j = 0;
+            // Shared across all branches. It holds 0 or 1 in mode 0 and "-" in modes 1 and 2, so
+            // the same grid column takes either a number or a dash.
+            object msk = 0;
+            // Clearing first lets the method be called again without doubling the rows.
+            ultraDataSource1.Rows.Clear();
+            if(_Cliente.Modello == (byte)globaldef.globaldatatype.ModelloCentrale.i10)
+            {
+                int indice = 0;
+                object d0 = "-";
+                object d1 = "-";
+                object d2 = "-";
+                for(i = 0;i < general.MAX_NUM_TERMINALI_FISICI;i++)
+                {
+                    // A physical slot holding 255 is skipped and produces no row. Any other value
+                    // is taken as the index of a logical terminal.
+                    if (_ram.VettoreTerminaliFisici[i] != 255)
+                    {
+                        indice = _ram.VettoreTerminaliFisici[i];
+                        // Dual terminals pass this test too, so they get the normal row here and
+                        // an extra row below.
+                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaSemplice || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaAttiva || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        {
+                            // Reset on every terminal so a value from the previous row never
+                            // reaches a column this mode does not fill.
+                            d0 = "-";
+                            d1 = "-";
+                            d2 = "-";
+                            // The TapparellaInerziale mode decides how durata is split. In mode 0,
+                            // bit 7 goes to the msk column and the low seven bits go to d0.
+                            // Example: durata 0x85 gives d0 = 5 and msk = 1.
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 0)
+                            {
+                                d0 = _ram.Zone[indice].durata & 0x7F;
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = 0;
+                                if (myLib.general.IsBitSet(_ram.Zone[indice].durata, 7))
+                                    msk = 1;                            //Evita errore con il DLSH_Toggle
+                            }
+                            // In mode 1, durata is not shown: d0 keeps "-".
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 1)
+                            {
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = "-";                              //Evita errore con il DLSH_Toggle
+                            }
+                            // In mode 2, the whole durata byte is shown without masking, so 0x85
+                            // appears as 133 and msk is "-".
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 2)
+                            {
+                                d0 = _ram.Zone[indice].durata;
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = "-";           //Evita errore con il DLSH_Toggle
+                            }
+                            // Bit 7 of sensibilita is shown as its own column, while d1 holds only
+                            // the low seven bits. Example: 0x8A gives d1 = 10 and j = 1.
+                            j = 0;
+                            if (myLib.general.IsBitSet(_ram.Zone[indice].sensibilita, 7))
+                                j = 1;
+                            // Five area bits (0 to 4) are shown for this model, followed by option
+                            // bits 0 to 4. The logical index goes last, so every row carries the
+                            // zone it was built from.
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione,_ram.Descrizioni.fisici[i].descrizione,_ram.Zone[indice].tipo_zona,_ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
+                        }
+                        // The second half of a Dual is stored at indice +
+                        // MAX_NUM_TERMINALI_LOGICI. Zone and Descrizioni.logici must therefore be
+                        // large enough to hold that offset index.
+                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        {
+                            // This row shows only type, cycles, areas and options. Balancing, mode
+                            // and the three parameter columns are "-". The physical name gets a
+                            // "D" suffix to set it apart from the first half.
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice + general.MAX_NUM_TERMINALI_LOGICI].descrizione, _ram.Descrizioni.fisici[i].descrizione + "D", _ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona, "-", _ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].cicli, "-", "-", "-", "-", "-", "-", myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4), indice + general.MAX_NUM_TERMINALI_LOGICI);
+                        }
+                    }
+                }
+            }
+            // The i46 branch builds the same rows as i10, with the same five area columns.
+            if (_Cliente.Modello == (byte)globaldef.globaldatatype.ModelloCentrale.i46)
+            {
+                int indice = 0;
+                object d0 = "-";
+                object d1 = "-";
+                object d2 = "-";
+                for (i = 0; i < general.MAX_NUM_TERMINALI_FISICI; i++)
+                {
+                    if (_ram.VettoreTerminaliFisici[i] != 255)
+                    {
+                        indice = _ram.VettoreTerminaliFisici[i];
+                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaSemplice || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaAttiva || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        {
+                            d0 = "-";
+                            d1 = "-";
+                            d2 = "-";
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 0)
+                            {
+                                d0 = _ram.Zone[indice].durata & 0x7F;
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = 0;
+                                if (myLib.general.IsBitSet(_ram.Zone[indice].durata, 7))
+                                    msk = 1;                            //Evita errore con il DLSH_Toggle
+                            }
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 1)
+                            {
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = "-";                              //Evita errore con il DLSH_Toggle
+                            }
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 2)
+                            {
+                                d0 = _ram.Zone[indice].durata;
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = "-";           //Evita errore con il DLSH_Toggle
+                            }
+                            j = 0;
+                            if (myLib.general.IsBitSet(_ram.Zone[indice].sensibilita, 7))
+                                j = 1;
+                            // Same column layout as the i10 row: five area bits, then five option
+                            // bits, then the index.
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
+                        }
+                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        {
+                            // Dual second half for i46, read from the offset index with the same
+                            // "-" columns.
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice + general.MAX_NUM_TERMINALI_LOGICI].descrizione, _ram.Descrizioni.fisici[i].descrizione + "D", _ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona, "-", _ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].cicli, "-", "-", "-", "-", "-", "-", myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4), indice + general.MAX_NUM_TERMINALI_LOGICI);
+                        }
+                    }
+                }
+            }
+            // The i128 branch uses the same per-zone logic as the branches above, but shows ten
+            // area bits.
+            if (_Cliente.Modello == (byte)globaldef.globaldatatype.ModelloCentrale.i128)
+            {
+                int indice = 0;
+                object d0 = "-";
+                object d1 = "-";
+                object d2 = "-";
+                for (i = 0; i < general.MAX_NUM_TERMINALI_FISICI; i++)
+                {
+                    if (_ram.VettoreTerminaliFisici[i] != 255)
+                    {
+                        indice = _ram.VettoreTerminaliFisici[i];
+                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaSemplice || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaAttiva || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        {
+                            d0 = "-";
+                            d1 = "-";
+                            d2 = "-";
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 0)
+                            {
+                                d0 = _ram.Zone[indice].durata & 0x7F;
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = 0;
+                                if (myLib.general.IsBitSet(_ram.Zone[indice].durata, 7))
+                                    msk = 1;                            //Evita errore con il DLSH_Toggle
+                            }
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 1)
+                            {
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = "-";                              //Evita errore con il DLSH_Toggle
+                            }
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 2)
+                            {
+                                d0 = _ram.Zone[indice].durata;
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = "-";           //Evita errore con il DLSH_Toggle
+                            }
+                            j = 0;
+                            if (myLib.general.IsBitSet(_ram.Zone[indice].sensibilita, 7))
+                                j = 1;
+                            // Area bits 0 to 9 are shown here, so this model's grid has five more
+                            // area columns before the options than i10/i46.
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 5), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 6), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 7), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 8), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 9), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
+                        }
+                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        {
+                            // Dual second half with ten area columns, matching the first row's
+                            // layout.
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice + general.MAX_NUM_TERMINALI_LOGICI].descrizione, _ram.Descrizioni.fisici[i].descrizione + "D", _ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona, "-", _ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].cicli, "-", "-", "-", "-", "-", "-", myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 5), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 6), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 7), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 8), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 9), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4), indice + general.MAX_NUM_TERMINALI_LOGICI);
+                        }
+                    }
+                }
+            }
+            // The i88 branch shows fifteen area bits, the widest layout of the four models.
+            if (_Cliente.Modello == (byte)globaldef.globaldatatype.ModelloCentrale.i88)
+            {
+                int indice = 0;
+                object d0 = "-";
+                object d1 = "-";
+                object d2 = "-";
+                for (i = 0; i < general.MAX_NUM_TERMINALI_FISICI; i++)
+                {
+                    if (_ram.VettoreTerminaliFisici[i] != 255)
+                    {
+                        indice = _ram.VettoreTerminaliFisici[i];
+                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaSemplice || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaAttiva || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        {
+                            d0 = "-";
+                            d1 = "-";
+                            d2 = "-";
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 0)
+                            {
+                                d0 = _ram.Zone[indice].durata & 0x7F;
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = 0;
+                                if (myLib.general.IsBitSet(_ram.Zone[indice].durata, 7))
+                                    msk = 1;                            //Evita errore con il DLSH_Toggle
+                            }
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 1)
+                            {
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = "-";                              //Evita errore con il DLSH_Toggle
+                            }
+                            if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 2)
+                            {
+                                d0 = _ram.Zone[indice].durata;
+                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
+                                d2 = _ram.Zone[indice].impulsi;
+                                msk = "-";           //Evita errore con il DLSH_Toggle
+                            }
+                            j = 0;
+                            if (myLib.general.IsBitSet(_ram.Zone[indice].sensibilita, 7))
+                                j = 1;
+                            // Area bits 0 to 14 come before the option bits. The band for this
+                            // model must have fifteen area columns in this order.
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 5), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 6), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 7), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 8), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 9), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 10), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 11), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 12), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 13), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 14), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
+                        }
+                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        {
+                            // Dual second half with fifteen area columns. The index passed last is
+                            // the offset one, so an edit of this row reaches the second zone of
+                            // the Dual.
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice + general.MAX_NUM_TERMINALI_LOGICI].descrizione, _ram.Descrizioni.fisici[i].descrizione + "D", _ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona, "-", _ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].cicli, "-", "-", "-", "-", "-", "-", myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 5), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 6), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 7), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 8), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 9), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 10), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 11), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 12), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 13), myLib.general.IsBitSet16(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].Aree, 14), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4), indice + general.MAX_NUM_TERMINALI_LOGICI);
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

@@ -390,7 +390,7 @@ namespace IxraVex
     #region "Variabili di utilizzo"
     private globaldef.globaldatatype.SerialTCPSettings _DatiSeriale;
     private globaldef.globaldatatype.StringheGlobaliType _StringheGlobali;
-	private Channel_SmartLine canale;
+	private Channel canale;
     private System.Windows.Forms.ToolStripProgressBar progress_bar;
 	protected Centrale4.general.Tag_RAM_Globale Suck_RAM;
     private globaldef.globaldatatype _datiglob;
@@ -523,7 +523,7 @@ namespace IxraVex
             mySerial.PortName = "COM1";
         }
 
-        canale = new Channel_SmartLine(mySerial, 2);
+        canale = new Channel(mySerial, 2);
         // TipoComm 0 opens the local serial port, and any other value opens a network link to
         // IPAddress. A failed network open closes the channel again.
         if (_DatiSeriale.TipoComm == 0)

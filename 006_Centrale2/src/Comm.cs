@@ -14,6 +14,7 @@ namespace Centrale2
         globaldef.globaldatatype.StringheGlobaliType _StringheGlobali;
         globaldef.globaldatatype.DatiAnagrafici _Cliente; 
         Channel channel;
+        Channel a { get { return channel; } }
         SerialPort mySerial = new SerialPort();
         RamMap MappaRam = new RamMap();
         UltraProgressBar progress_bar;

@@ -1,0 +1,278 @@
+// Stand-in for the alarm panel itself (the device at the other end of Channel): a plain TCP server on 127.0.0.1
+// that keeps each panel's memory (per panel family and panel byte) and answers the frames Channel sends
+// (frame and commands: 006_Centrale2/src/Channel.Protocollo.cs, compiled here as a link). What is written
+// reads back the same. The hardware signature it reports is that of a panel of the installed brand
+// (the defaults of Personal.personalSettings: BR_Centrale2/BR_Centrale3 "Talmenex", BR_Centrale4 0,
+// Tipo_Centrale4 0x80). Start it in-process (new SimulatoreCentrale(porta).Avvia()) or as a process
+// (stubs/SimulatoreCentraleExe).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace Stubs
+{
+    public class SimulatoreCentrale
+    {
+        /// <summary>Indirizzi della firma hardware per famiglia: 0 Centrale2, 1 Centrale3, 2 Centrale4/SmartLine.</summary>
+        public static readonly uint[] IndirizzoFirma = { 0x200000, 0xFEB2, 0xFED2 };
+
+        /// <summary>Release del firmware riportata nella firma ("2.00").</summary>
+        public string Release = "2.00";
+        /// <summary>Marchio delle famiglie 0 e 1 (come Personal.personalSettings.BR_Centrale2/BR_Centrale3).</summary>
+        public string Marchio = "Talmenex";
+        /// <summary>Marchio e tipo della famiglia 2 (come Personal.personalSettings.BR_Centrale4/Tipo_Centrale4).</summary>
+        public byte MarchioCentrale4 = 0;
+        public byte TipoCentrale4 = 0x80;
+        /// <summary>Primo byte della firma della famiglia 1: protocolli di loop (bit 0..2) e tipo (bit 4).</summary>
+        public byte TipoCentrale3 = 0x07;
+
+        private const int PAGINA = 256;
+        private readonly object blocco = new object();
+        private readonly Dictionary<int, Dictionary<uint, byte[]>> memorie = new Dictionary<int, Dictionary<uint, byte[]>>();
+        private readonly Dictionary<int, object> token = new Dictionary<int, object>();
+        private readonly List<TcpClient> clienti = new List<TcpClient>();
+        private TcpListener server;
+        private int porta;
+
+        public SimulatoreCentrale(int porta)
+        {
+            this.porta = porta;
+        }
+
+        /// <summary>Porta TCP in ascolto (quella scelta dal sistema se costruito con 0).</summary>
+        public int Porta
+        {
+            get { return server != null ? ((IPEndPoint)server.LocalEndpoint).Port : porta; }
+        }
+
+        public void Avvia()
+        {
+            server = new TcpListener(IPAddress.Loopback, porta);
+            server.Start();
+            Thread t = new Thread(Accetta);
+            t.IsBackground = true;
+            t.Start();
+        }
+
+        public void Ferma()
+        {
+            server.Stop();
+            lock (blocco)
+            {
+                foreach (TcpClient c in clienti)
+                    c.Close();
+                clienti.Clear();
+            }
+        }
+
+        /// <summary>Legge la memoria di un pannello.</summary>
+        public byte[] Leggi(int famiglia, byte pannello, uint indirizzo, int len)
+        {
+            lock (blocco)
+            {
+                Dictionary<uint, byte[]> m = Memoria(famiglia, pannello);
+                byte[] dati = new byte[len];
+                for (int i = 0; i < len; i++)
+                    dati[i] = Pagina(m, indirizzo + (uint)i)[(indirizzo + (uint)i) % PAGINA];
+                return dati;
+            }
+        }
+
+        /// <summary>Scrive la memoria di un pannello.</summary>
+        public void Scrivi(int famiglia, byte pannello, uint indirizzo, byte[] dati)
+        {
+            lock (blocco)
+            {
+                Dictionary<uint, byte[]> m = Memoria(famiglia, pannello);
+                for (int i = 0; i < dati.Length; i++)
+                    Pagina(m, indirizzo + (uint)i)[(indirizzo + (uint)i) % PAGINA] = dati[i];
+            }
+        }
+
+        private void Accetta()
+        {
+            while (true)
+            {
+                TcpClient c;
+                try
+                {
+                    c = server.AcceptTcpClient();
+                }
+                catch
+                {
+                    return;
+                }
+                c.NoDelay = true;
+                lock (blocco)
+                    clienti.Add(c);
+                Thread t = new Thread(Servi);
+                t.IsBackground = true;
+                t.Start(c);
+            }
+        }
+
+        private void Servi(object o)
+        {
+            TcpClient c = (TcpClient)o;
+            try
+            {
+                NetworkStream s = c.GetStream();
+                byte[] testa = new byte[Channel_protocollo.LEN_TESTA];
+                while (Ricevi(s, testa, testa.Length))
+                {
+                    int n = Channel_protocollo.Lunghezza(testa);
+                    byte[] resto = new byte[n + 1];
+                    if (!Ricevi(s, resto, resto.Length))
+                        break;
+                    // Una trama guasta non ha risposta: Channel ritenta allo scadere del timeout.
+                    if (testa[0] != Channel_protocollo.STX
+                        || (byte)(Channel_protocollo.Somma(testa, 1, testa.Length) + Channel_protocollo.Somma(resto, 0, n)) != resto[n])
+                        continue;
+                    byte[] dati = new byte[n];
+                    Array.Copy(resto, dati, n);
+                    byte[] risposta = new byte[0];
+                    byte esito;
+                    lock (blocco)
+                        esito = Esegui(c, testa[1], testa[2], testa[3], Channel_protocollo.Indirizzo(testa), dati, ref risposta);
+                    byte[] trama = Channel_protocollo.Componi(testa[1], testa[2], esito, Channel_protocollo.Indirizzo(testa), risposta, 0, risposta.Length);
+                    s.Write(trama, 0, trama.Length);
+                }
+            }
+            catch (IOException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            finally
+            {
+                lock (blocco)
+                {
+                    // Il token preso da una connessione chiusa torna libero.
+                    foreach (int k in new List<int>(token.Keys))
+                        if (token[k] == c)
+                            token.Remove(k);
+                    clienti.Remove(c);
+                }
+                c.Close();
+            }
+        }
+
+        private static bool Ricevi(NetworkStream s, byte[] buf, int quanti)
+        {
+            int da = 0;
+            while (da < quanti)
+            {
+                int letti = s.Read(buf, da, quanti - da);
+                if (letti <= 0)
+                    return false;
+                da += letti;
+            }
+            return true;
+        }
+
+        private byte Esegui(TcpClient c, byte famiglia, byte comando, byte pannello, uint indirizzo, byte[] dati, ref byte[] risposta)
+        {
+            int chiave = (famiglia << 8) | pannello;
+            switch (comando)
+            {
+                case Channel_protocollo.CMD_LEGGI:
+                    risposta = Leggi(famiglia, pannello, indirizzo, (dati[0] << 8) | dati[1]);
+                    return (byte)Channel_codes.COMM_OK;
+                case Channel_protocollo.CMD_SCRIVI:
+                    Scrivi(famiglia, pannello, indirizzo, dati);
+                    return (byte)Channel_codes.COMM_OK;
+                case Channel_protocollo.CMD_BLOCCO_TOKEN:
+                case Channel_protocollo.CMD_BLOCCO_TOKEN_NOCODE:
+                    // Il token è di una sola connessione alla volta: preso da un'altra, la centrale è in blocco.
+                    if (token.ContainsKey(chiave) && token[chiave] != c)
+                        return (byte)Channel_codes.ERR_SOFTLOCK_SET;
+                    token[chiave] = c;
+                    return (byte)Channel_codes.COMM_OK;
+                case Channel_protocollo.CMD_SBLOCCO_TOKEN:
+                    if (token.ContainsKey(chiave) && token[chiave] == c)
+                        token.Remove(chiave);
+                    return (byte)Channel_codes.COMM_OK;
+                case Channel_protocollo.CMD_GO_PROG:
+                    return token.ContainsKey(chiave) && token[chiave] == c ? (byte)Channel_codes.COMM_OK : (byte)Channel_codes.ERR_GENERALE_GENERICO;
+                case Channel_protocollo.CMD_FINE_PROG:
+                    if (dati.Length > 1 && dati[1] != 0 && token.ContainsKey(chiave) && token[chiave] == c)
+                        token.Remove(chiave);
+                    return (byte)Channel_codes.COMM_OK;
+                case Channel_protocollo.CMD_SET_NET_ADDRESS:
+                    // Il pannello passa al nuovo indirizzo con la sua memoria.
+                    Dictionary<uint, byte[]> m = Memoria(famiglia, pannello);
+                    memorie.Remove(chiave);
+                    memorie[(famiglia << 8) | dati[0]] = m;
+                    return (byte)Channel_codes.COMM_OK;
+                case Channel_protocollo.CMD_LOGGER_REQUEST:
+                    // Nessun evento nel logger del sostituto: primo e ultimo indice 65535.
+                    risposta = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF };
+                    return (byte)Channel_codes.COMM_OK;
+                case Channel_protocollo.CMD_COMANDO:
+                case Channel_protocollo.CMD_COMANDO_INFO:
+                    // Comando eseguito (byte 2 = 0); i valori che segue sono a riposo (zero).
+                    risposta = new byte[254];
+                    risposta[0] = dati[0];
+                    risposta[1] = dati[1];
+                    return (byte)Channel_codes.COMM_OK;
+                case Channel_protocollo.CMD_INVIA_COMANDO:
+                    return (byte)Channel_codes.COMM_OK;
+                default:
+                    return (byte)Channel_codes.ERR_GENERALE_GENERICO;
+            }
+        }
+
+        private Dictionary<uint, byte[]> Memoria(int famiglia, byte pannello)
+        {
+            int chiave = (famiglia << 8) | pannello;
+            Dictionary<uint, byte[]> m;
+            if (!memorie.TryGetValue(chiave, out m))
+            {
+                m = new Dictionary<uint, byte[]>();
+                memorie[chiave] = m;
+                byte[] firma = Firma(famiglia);
+                for (int i = 0; i < firma.Length; i++)
+                    Pagina(m, IndirizzoFirma[famiglia] + (uint)i)[(IndirizzoFirma[famiglia] + (uint)i) % PAGINA] = firma[i];
+            }
+            return m;
+        }
+
+        private static byte[] Pagina(Dictionary<uint, byte[]> m, uint indirizzo)
+        {
+            byte[] p;
+            if (!m.TryGetValue(indirizzo / PAGINA, out p))
+            {
+                p = new byte[PAGINA];
+                m[indirizzo / PAGINA] = p;
+            }
+            return p;
+        }
+
+        /// <summary>Firma hardware di un pannello della famiglia, del marchio installato e della release impostata.</summary>
+        private byte[] Firma(int famiglia)
+        {
+            string[] rel = Release.Split('.');
+            byte releaseByte = (byte)((int.Parse(rel[0]) << 4) | (int.Parse(rel[1]) & 0x0F));
+            switch (famiglia)
+            {
+                case 0:
+                    // Testo della release ai byte 4..7, marchio ai byte 39..46, lingua al byte 47.
+                    byte[] f = new byte[50];
+                    Encoding.ASCII.GetBytes(Release.PadRight(4).Substring(0, 4), 0, 4, f, 4);
+                    Encoding.ASCII.GetBytes(Marchio.PadRight(8).Substring(0, 8), 0, 8, f, 39);
+                    return f;
+                case 1:
+                    // Codici del marchio: 0 Talmenex, 1 Lince, 2 Guard, 3 Feel, 4 Brahms.
+                    byte marchio = (byte)Array.IndexOf(new string[] { "Talmenex", "Lince", "Guard", "Feel", "Brahms" }, Marchio);
+                    return new byte[] { TipoCentrale3, releaseByte, 0, marchio };
+                default:
+                    return new byte[] { TipoCentrale4, releaseByte, 0, MarchioCentrale4 };
+            }
+        }
+    }
+}

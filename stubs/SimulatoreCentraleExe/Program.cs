@@ -1,0 +1,20 @@
+// Stand-in for the alarm panel, as a process: starts Stubs.SimulatoreCentrale on 127.0.0.1 and waits.
+// Usage: mono SimulatoreCentraleExe.exe [port (default 10001)] [firmware release (default 2.00)]
+using System;
+using System.Threading;
+
+namespace Stubs
+{
+    internal static class Program
+    {
+        private static void Main(string[] args)
+        {
+            SimulatoreCentrale centrale = new SimulatoreCentrale(args.Length > 0 ? int.Parse(args[0]) : 10001);
+            if (args.Length > 1)
+                centrale.Release = args[1];
+            centrale.Avvia();
+            Console.WriteLine("panel stand-in listening on 127.0.0.1:" + centrale.Porta);
+            Thread.Sleep(Timeout.Infinite);
+        }
+    }
+}

@@ -122,13 +122,13 @@ namespace CrystalDecisions.CrystalReports.Engine
 			sb.Append(rientro).AppendLine("[" + tabella.TableName + "]");
 			for (int r = 0; r < righe.Length; r++)
 			{
-				sb.Append(rientro);
+				StringBuilder riga = new StringBuilder(rientro);
 				for (int c = 0; c < colonne; c++)
 				{
-					if (c > 0) sb.Append(" | ");
-					sb.Append(righe[r][c].PadRight(larghezze[c]));
+					if (c > 0) riga.Append(" | ");
+					riga.Append(righe[r][c].PadRight(larghezze[c]));
 				}
-				sb.AppendLine();
+				sb.AppendLine(riga.ToString().TrimEnd());
 				if (r == 0)
 				{
 					sb.Append(rientro);

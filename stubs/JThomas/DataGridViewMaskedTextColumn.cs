@@ -29,15 +29,21 @@ namespace JThomas.Controls
 			get { return typeof(DataGridViewMaskedTextEditingControl); }
 		}
 
+		/// <summary>
+		/// Sets up the masked editor the grid made from EditType. The text-box cell's own set-up is not
+		/// called: Mono's puts its own TextBox editor in place of the one the grid made.
+		/// </summary>
 		public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
 		{
-			base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 			DataGridViewMaskedTextEditingControl editor = DataGridView.EditingControl as DataGridViewMaskedTextEditingControl;
 			if (editor == null)
 				return;
 			DataGridViewMaskedTextColumn colonna = OwningColumn as DataGridViewMaskedTextColumn;
+			editor.EditingControlDataGridView = DataGridView;
+			editor.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
 			editor.Mask = colonna == null || colonna.Mask == null ? "" : colonna.Mask;
 			editor.Text = initialFormattedValue == null ? "" : initialFormattedValue.ToString();
+			editor.EditingControlValueChanged = false;
 		}
 	}
 

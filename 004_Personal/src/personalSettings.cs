@@ -373,6 +373,15 @@ namespace Personal
         public bool isSynonex;
         public bool isBriraRen;
         public bool isSIM;
+        public bool isAllSystem;
+        public bool isGuardal;
+        public bool isPeldeVia;
+        public bool isLince;
+        public bool isWeldeTor;
+        public bool isZenritro;
+        public bool isKelcom;
+        public bool isFeelSafe;
+        public bool isBrhams;
 
         /// <summary>
         /// The revision flags all default to true, so every listed revision starts enabled.

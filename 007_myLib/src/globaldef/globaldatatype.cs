@@ -173,6 +173,9 @@ namespace globaldef
             public bool galvario;
             public bool galvario1;
             public bool fenlalin;
+            public bool norbain;
+            public bool norbain1;
+            public bool riarex;
         };
 
         public struct PrintSettings
@@ -221,7 +224,42 @@ namespace globaldef
         {
             public string nome;
             public string[] modello;
+
+            public const short CmsGsm = 0;
+            public const short Smartloop = 1;
+            public const short SmallLoop = 2;
+            public const short SmartLiveNG = 3;
+            public const short SmartLiveNGPlus = 4;
+            public const short SmartLiving1000 = 7;
         };
+
+        /// <summary>Models of panel type 0: 0..2 Centrale1, 3..5 Centrale6.</summary>
+        public struct TipiCms
+        {
+            public const short Cms0 = 0;
+            public const short Cms1 = 1;
+            public const short Cms2 = 2;
+            public const short Cms3 = 3;
+            public const short Cmsdin = 4;
+            public const short CmsPlus = 5;
+        }
+
+        public struct TIPO_CENTRALE
+        {
+            public const short INIMGSM = TALMENEX_GSM;
+            public const short SMARTLIVING = TALMENEX_SMARTLIVING;
+            public const short SMARTLIVING1000 = TALMENEX_SMARTLIVING_1000;
+        }
+
+        /// <summary>Positions of the panel families in the authorisation string (AUT_*_VIS).</summary>
+        public enum CAMPI_AUTORIZZAZIONI : byte
+        {
+            TALMENEX_GSM = AUT_SMARTLINK_VIS,
+            SMART_LIVING = AUT_SMARTLIVING_VIS,
+            SMART_LOOP = AUT_SMARTLOOP_VIS,
+            SMALL_LOOP = AUT_SMARTLIGHT_VIS,
+            SMART_LINE = AUT_SMARTLINE_VIS
+        }
 
         public struct t_gruppo
         {
@@ -360,7 +398,7 @@ namespace globaldef
                             if (mypersonal.isValrotra)
                     my_reg.SubKey = "SOFTWARE\\guardalsoftware";
                 else
-                    my_reg.SubKey = "SOFTWARE\\inimsoftware";
+                    my_reg.SubKey = "SOFTWARE\\TalmenexSoftware";
 
             }
 

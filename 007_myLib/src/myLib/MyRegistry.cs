@@ -161,7 +161,7 @@ namespace myLib {
             else if (MyPers.isValrotra)
                 myRegistry.SubKey = "SOFTWARE\\guardalsoftware";
             else
-                myRegistry.SubKey = "SOFTWARE\\inimsoftware";
+                myRegistry.SubKey = "SOFTWARE\\TalmenexSoftware";
             // Sections match case-insensitively. An unknown section writes nothing.
             switch (Section.ToLower())
             {

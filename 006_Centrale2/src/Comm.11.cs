@@ -3,8 +3,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
-using errori;
-using stringhe;
 
 
 

@@ -3,7 +3,7 @@ using System.Text;
 using System.Collections;
 using System.Windows.Forms;
 using globaldef;
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 
 namespace Centrale2
 {

@@ -2,9 +2,8 @@ namespace Centrale2
 {
     using System;
     using System.Text;
-    using globaldef.globaldatatype;
+    using static globaldef.globaldatatype;
     using System.IO.Ports;
-    using CCModem;
     using System.Net.NetworkInformation;
     using myLib;
 
@@ -406,7 +405,7 @@ namespace Centrale2
             }
             uint cifra = 0x41fa;
             // For loop 1 this is _LoopsPrg + 16890 + 17138 = _LoopsPrg + 34028.
-            uint indirizzo = this.MappaRam._LoopsPrg + (cifra + 0x42f2 * numloop);
+            uint indirizzo = this.MappaRam._LoopsPrg + (uint)(cifra + 0x42f2 * numloop);
             int ris = this.a.write(ref aByteBuffer, ref LEN, indirizzo, panel, this._DatiSeriale.TimeOut, this.rewr_delay, 0);
             if (ris > 0)
             {
@@ -616,7 +615,7 @@ namespace Centrale2
             int LEN = 1;
             byte[] aByteBuffer = new byte[LEN];
             uint cifra = 0x41fa;
-            uint indirizzo = this.MappaRam._LoopsPrg + (cifra + 0x42f2 * numloop);
+            uint indirizzo = this.MappaRam._LoopsPrg + (uint)(cifra + 0x42f2 * numloop);
             int ris = this.a.read(ref aByteBuffer, ref LEN, indirizzo, panel, this._DatiSeriale.TimeOut, this.rewr_delay, 0);
             if (ris > 0)
             {

@@ -4,7 +4,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
 using myLib;
-using SmartLeague;
 
 
 

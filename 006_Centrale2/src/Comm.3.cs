@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 
-using multivision;
 using globaldef;
 
 namespace Centrale2

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Diagnostic;
 using globaldef;
 
 
@@ -53,7 +52,7 @@ namespace Centrale2
             }
             else
             {
-                if (GestioneParziale) init_pb((uint)HowManyDevice * (uint)composito, 0, 0);
+                if (GestioneParziale) init_pb((int)((uint)HowManyDevice * (uint)composito), 0, 0);
             }
 
             if (generale)

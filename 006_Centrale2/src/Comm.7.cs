@@ -2,7 +2,7 @@ namespace Centrale2 {
     /// <summary>
     /// Summary description for Comm.
     /// </summary>
-    public class Comm
+    public partial class Comm
     {
         /// <summary>
         /// One channel is shared by the whole group, so all commands from this class go through it

@@ -1,23 +1,9 @@
 using System;
 using globaldef;
-using globaldef.smartleaguetype;
-using globaldef.comunicastatotype;
 using System.Text;
-using global;
-using globaldef.allarmetermofologic;
 //------------------------------
-using globaldef.globaldatatype;
-using globaldef.playeventsttype;
-using globaldef.pwdtype;
-using globaldef.multirelcfgtype;
-using globaldef.multirelprotocoltype;
-using globaldef.rp_type;
-using globaldef.rp_bypass_type;
-using global;
-using globaldef.pwdprgtype;
-using globaldef.SmartNetType;
+using static globaldef.globaldatatype;
 using System.Windows.Forms;
-using globaldef.oembasestationdatatype;
 
 namespace Centrale2
 {

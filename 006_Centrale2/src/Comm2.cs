@@ -1,7 +1,7 @@
 using System;
 using System.Text;
-using general;
-using globaldef.globaldatatype;
+using static Centrale2.general;
+using static globaldef.globaldatatype;
 
 namespace Centrale2
 {
@@ -223,7 +223,7 @@ namespace Centrale2
             encoding.GetBytes(label, 0, Math.Min(label.Length, 19), temp, 0);
 
 
-            if (general.general.CirillicConversion())
+            if (general.CirillicConversion())
             {
                 byte[] converted = convertlanguage2(label);
                 // The converted array is copied in full, so a conversion longer than 20 bytes
@@ -383,7 +383,7 @@ namespace Centrale2
                 if (ritorno)
                 {
                     _SP_RAM.TestiAggiuntivi[_NumCentrale].Testo[i].Testo = encoding.GetString(bites);
-                    if (general.general.CirillicConversion())
+                    if (general.CirillicConversion())
                     {
                         // With Cyrillic conversion on, only the first 20 of the 160 bytes are
                         // decoded, so the rest of the text is dropped.
@@ -478,7 +478,7 @@ namespace Centrale2
             // would overrun the buffer.
             encoding.GetBytes(label, 0, label.Length, temp, 0);
 
-            if (general.general.CirillicConversion())
+            if (general.CirillicConversion())
             {
                 byte[] converted = convertlanguage2(label);
                 for (int i = 0; i < converted.Length; i++)
@@ -550,7 +550,7 @@ namespace Centrale2
                     }
                     tmp_indx = 512;
                     _SP_RAM.Gruppi[_NumCentrale].Gruppo[i].Label = encoding.GetString(temp, tmp_indx, 20);
-                    if (general.general.CirillicConversion())
+                    if (general.CirillicConversion())
                     {
                         byte[] temp2 = new byte[20];
                         for (int j = 0; j < temp2.Length; j++)
@@ -747,7 +747,7 @@ namespace Centrale2
                 else encoding.GetBytes(_SP_RAM.Gruppi[_NumCentrale].Gruppo[i].Label, 0, _SP_RAM.Gruppi[_NumCentrale].Gruppo[i].Label.Length, temp, tmp_indx);
 
 
-                if (general.general.CirillicConversion())
+                if (general.CirillicConversion())
                 {
                     byte[] converted = convertlanguage2(_SP_RAM.Gruppi[_NumCentrale].Gruppo[i].Label);
                     for (int j = 0; j < converted.Length; j++)
@@ -832,7 +832,7 @@ namespace Centrale2
                 {
                     int offset = 0;
                     _SP_RAM.Zone[_NumCentrale].Zona[i].Label = encoding.GetString(temp, 0, 20);
-                    if (general.general.CirillicConversion())
+                    if (general.CirillicConversion())
                     {
                         byte[] temp2 = new byte[20];
                         for (int j = 0; j < temp2.Length; j++)

@@ -109,9 +109,9 @@ namespace Centrale2
 
         private general.Tag_RAM_Globale _SP_RAMGlobale;
         private globaldef.globaldatatype _DatiGlobali;
-        private Centrale2.globaldef.globaldatatype.DatiAnagrafici _Cliente;
+        private globaldef.globaldatatype.DatiAnagrafici _Cliente;
 
-        public FormActionCause(ref general.Tag_RAM_Globale RamGlobale, ref Centrale2.globaldef.globaldatatype DatiGlobali, Centrale2.globaldef.globaldatatype.DatiAnagrafici Cliente)
+        public FormActionCause(ref general.Tag_RAM_Globale RamGlobale, ref globaldef.globaldatatype DatiGlobali, globaldef.globaldatatype.DatiAnagrafici Cliente)
         {
             InitializeComponent();
             _DatiGlobali = DatiGlobali;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using myLib;
 using globaldef;
-using ComLib;
-using General;
 
 namespace Centrale2
 {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using myLib;
-using general;
+using static Centrale2.general;
 using globaldef;
 
 namespace Centrale2

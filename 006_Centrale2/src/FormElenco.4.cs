@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using myLib;
-using general;
+using static Centrale2.general;
 using globaldef;
 
 #endregion

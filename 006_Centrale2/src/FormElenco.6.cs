@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using myLib;
 using CrystalDecisions.Shared;
 using System.Drawing.Drawing2D;
-using ComboBoxAsDomain;
-using CustomControlsNS;
 using System.Data.Sql;
 
 namespace Centrale2

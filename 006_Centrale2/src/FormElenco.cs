@@ -5,7 +5,7 @@ using CrystalDecisions.Windows.Forms;
 using globaldef;
 using Infragistics.Win;
 using Personal;
-using general;
+using static Centrale2.general;
 
 
 namespace Centrale2

@@ -8,7 +8,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinChart;
-using Centrale;
 
 namespace Centrale2
 {

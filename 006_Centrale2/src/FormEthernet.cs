@@ -5,7 +5,7 @@
     using System.Windows.Forms;
     using System.Data;
     using myLib;
-    using general;
+    using static Centrale2.general;
     using globaldef;
     using Personal;
     using System.Net;

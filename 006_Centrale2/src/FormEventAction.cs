@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using myLib;
 using System.Data;
 using globaldef;
-using general;
+using static Centrale2.general;
 
 #endregion
 

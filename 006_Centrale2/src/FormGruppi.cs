@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using general;
+using static Centrale2.general;
 using globaldef;
 
 namespace Centrale2

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SP_Main2;
 using myLib;
-using General;
 using System.Windows.Forms.VisualStyles;
 using System.Collections.Generic;
 

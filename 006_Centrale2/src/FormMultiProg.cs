@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using myLib;
 using globaldef;
-using general;
+using static Centrale2.general;
 
 namespace Centrale2
 {

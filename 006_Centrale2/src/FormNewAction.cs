@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using myLib;
 using general = myLib.general;
-using globaldef = myLib.globaldef;
 using StringheFunct = myLib.StringheFunct;
 
 namespace Centrale2

@@ -6,7 +6,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using myLib;
 using globaldef;
-using general;
+using static Centrale2.general;
 
 namespace Centrale2
 {

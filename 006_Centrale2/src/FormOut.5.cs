@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using myLib;
-using general;
+using static Centrale2.general;
 
 
 namespace Centrale2

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Resources;
 using globaldef;
-using general;
+using static Centrale2.general;
 using myLib;
 
 namespace Centrale2

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using myLib;
 using globaldef;
-using general;
+using static Centrale2.general;
 
 namespace Centrale2
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
-using general;
-using Funzioni;
+using static Centrale2.general;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using System.Data.Sql;
@@ -94,7 +93,6 @@ namespace Centrale2
         private System.Windows.Forms.CheckBox ckbEscludiSoloGruppoSirene;
         private System.Windows.Forms.CheckBox ckbOutputCombinatoreAllarme;
 
-        private System.ComponentModel.IContainer components;
 
         /// <summary>
         /// Disposes designer components only when called from Dispose(), not from the finalizer,

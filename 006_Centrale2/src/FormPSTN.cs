@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
-using general;
+using static Centrale2.general;
 using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
 using System.Drawing;

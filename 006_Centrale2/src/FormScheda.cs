@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using myLib;
-using general;
+using static Centrale2.general;
 using globaldef;
 using Personal;
 using System.IO;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using StringheFunct = myLib.StringheFunct;
 using Infragistics.Win.UltraWinTree;
-using TreeViewEX;
 using globaldef;
 namespace Centrale2
 {

@@ -6,12 +6,10 @@ using System.Drawing;
 using System.Windows.Forms.ComponentModel;
 using System.Windows.Forms;
 using myLib;
-using Centrale2.Classi.Centrale_Classic;
 namespace Centrale2
 {
     public partial class FormZone : System.Windows.Forms.Form
     {
-        private System.ComponentModel.IContainer components = null;
 
         public byte LoopNum = 0;                        //Loop corrente che sto riempendo, viene inizializzato tutte le volte dal box incombo Loop
         public byte nCent = 0;                          //NumeroCentrale passato al'avvio della funzione FormZone, questo identifica la centrale selezionata.

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinChart;
 
 using myLib;
-using ExtendedControls;
 using Infragistics.Win.UltraWinGrid;
 using System.Collections;
 using Personal;
@@ -16,11 +15,8 @@ using Infragistics.Win;
 namespace Centrale2
 {
     using globaldef;
-    using general;
-    using Serials;
-    using MyGrid;
+    using static Centrale2.general;
 
-    using AppoggioFunzioni;
     using Infragistics.Win.UltraWinEditors;
     public partial class FormZone : Form
     {

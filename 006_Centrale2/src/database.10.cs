@@ -3,7 +3,7 @@ using FirebirdSql.Data.FirebirdClient;
 
 namespace Centrale2
 {
-    public class database
+    public partial class database
     {
         /// <summary>
         /// Copies the stored addresses of one panel into ethernet[centrale]. ethernet[centrale] and

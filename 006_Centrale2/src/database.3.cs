@@ -5,7 +5,7 @@ using FirebirdSql.Data.FirebirdClient;
 
 namespace Centrale2
 {
-	public class database
+	public partial class database
 	{
 		/// <summary>
 		/// Loads the zones of one panel (PROGRESSIVO = numCentrale) for the given serial into Zone.

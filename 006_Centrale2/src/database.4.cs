@@ -10,7 +10,6 @@ using Infragistics.Shared;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
-using SmartLeague;
 
 namespace Centrale2
 {
@@ -19,7 +18,7 @@ namespace Centrale2
     /// Every method reports failure with a message box (or -1 where an int is returned) and never
     /// rethrows.
     /// </summary>
-    public class database
+    public partial class database
     {
         /// <summary>
         /// Copies the group setup to serial seriale2, removing seriale1's rows first unless

@@ -8,7 +8,6 @@ using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
-using SharedDB;
 
 namespace Centrale2
 {

@@ -2,13 +2,12 @@ namespace Centrale2
 {
     using FirebirdSql.Data.FirebirdClient;
     using globaldef;
-    using globaldef.globaldatatype;
+    using static globaldef.globaldatatype;
     using Infragistics.Win.UltraWinProgressBar;
     using myLib;
     using System.Windows.Forms;
     using System.Data;
     using System;
-    using globaldef.ContatorebitType;
 
     //l'oggetto che gestisce il database di firebird
     public partial class database
@@ -17,7 +16,7 @@ namespace Centrale2
         private globaldef.globaldatatype.SerialTCPSettings[] _comsettings = null;
         private SP_Main2 _mainform2 = null;		//the form too need to operate with the database
         private StringheGlobaliType _stringhe = null;					//languages string class
-        private global::general.T_SoftData SwData = new global::general.T_SoftData();
+        private general.T_SoftData SwData = new general.T_SoftData();
         // il costruttore si limita ad importare l' oggetto delle stringhe in quanto non 
         // necessita di tutto ciò che serve al costruttore precedente
         public database(globaldef.globaldatatype.StringheGlobaliType stringhe)
@@ -150,7 +149,7 @@ namespace Centrale2
         /// <param name="Seriale"></param>
         /// <param name="nomedata"></param>
         /// <param name="RamGlobale"></param>
-        public void SaveProgrammazione(DatiAnagrafici Cliente, ref long Seriale, string nomedata, global::general.Tag_RAM_Globale RamGlobale)
+        public void SaveProgrammazione(DatiAnagrafici Cliente, ref long Seriale, string nomedata, general.Tag_RAM_Globale RamGlobale)
         {
             int cntpannelli;
             byte i, j;
@@ -383,7 +382,7 @@ namespace Centrale2
         /// The installation serial is read from dr["NUMEROSERIE"] rather than from Cliente, so dr
         /// must be the customer row being loaded.
         /// </summary>
-        public void LoadProgrammazione(ref DatiAnagrafici Cliente, string nomedata, ref global::general.Tag_RAM_Globale RamGlobale, DataRow dr)
+        public void LoadProgrammazione(ref DatiAnagrafici Cliente, string nomedata, ref general.Tag_RAM_Globale RamGlobale, DataRow dr)
         {
             int cntpannelli;
             byte j;
@@ -444,7 +443,7 @@ namespace Centrale2
                         {
                             // Each loop is initialized before its devices are read, so every one
                             // of the 8 loops of a present panel is reset, enrolled or not.
-                            global::general.InizializzaUnLoop(ref RamGlobale.Loops[i], ref _stringhe, j);
+                            general.InizializzaUnLoop(ref RamGlobale.Loops[i], ref _stringhe, j);
                             LoadLoopDevice(myLib.general.ConvertiToInt32(dr["NUMEROSERIE"]), Conn, j, i, ref RamGlobale.Loops[i].Loop[j].Device, ref RamGlobale.Loops[i].Loop[j].EmergencyConfig);
                         }
                     }
@@ -562,7 +561,7 @@ namespace Centrale2
                     }
                 }
 
-                global::general.T_SoftData SwData = new global::general.T_SoftData();
+                general.T_SoftData SwData = new general.T_SoftData();
                 IncProgress(1, StringheFunct.CercaStringa(901, _stringhe));
                 if (_mainform2 != null)
                 {

@@ -16,7 +16,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Centrale2
 {
-    public class general
+    public class general : myLib.general
     {
         /// <summary>
         /// A 2 x 2 table of release strings, rows chosen by IndiceReleseFirmLetta.
@@ -161,6 +161,14 @@ namespace Centrale2
         public const byte SP_LOOP_APOLLO = 2;
         public const byte SP_LOOP_WIZMART = 1;
         public const byte SP_LOOP_ARGUS = 0;
+
+        // bit delle opzioni di uscita (OutputOption)
+        public enum outputOption { OUTPUT_INVERTITA = 0, OUTPUT_TACITABILE = 1, OUTPUT_ESCLUDI_ON_SOUNDER = 5, OUTPUT_COMBINATORIO_ALLARMI = 7 }
+        // bit dei segnali seguiti dall'uscita (FollowSignal, bit 3..6; bit 0..2 sono i gruppi)
+        public enum followSignal { USCITA_CON_FUOCO_VALIDO = 3, USCITA_CON_FUOCO_ACCETTATO = 4, USCITA_CON_GUASTO_ATTIVAZIONE_LOOP = 5, USCITA_CON_GUASTO_LOOP_APERTO = 6 }
+        // bit delle opzioni dell'azione telefonica (Opzioni)
+        public enum Opzioni_Modem { RITARDO_NORMALE = 6, RITARDO_QUALIFICATO = 7 }
+        public enum TipoDispositivi { PUNTO_INDIRIZZATO = SP_LOOP_ARGUS }
 
         public const byte SP_ST = 0;
         public const byte SP_PN = 1;
@@ -2895,6 +2903,23 @@ namespace Centrale2
                     break;
             }
             return TipoHW;
+        }
+
+        /// <summary>
+        /// Valore a 16 bit della RAM per i controlli numerici.
+        /// </summary>
+        public static object ConvertiUInt16ToObject(ushort valore)
+        {
+            return valore;
+        }
+
+        /// <summary>
+        /// Valore di un controllo numerico entro [minimo, massimo]; fuori intervallo vale predefinito.
+        /// </summary>
+        public static int ConvertiValueToInt(decimal valore, decimal minimo, decimal massimo, decimal predefinito)
+        {
+            if (valore < minimo || valore > massimo) return (int)predefinito;
+            return (int)valore;
         }
 
         /// <summary>

@@ -11,8 +11,8 @@ namespace Janus
 
         private FTPConnection client;
         private string janus_ip = "";
-        private string janus_user = "root";
-        private string janus_pass = "<FTP_PASSWORD>";
+        public string janus_user = "root";
+        public string janus_pass = "<FTP_PASSWORD>";
         public bool janus_status = false;
         private string janus_error = "";
 
@@ -161,6 +161,22 @@ namespace Janus
             {
                 // The transfer runs in the folder just selected with SetCurrentDirectory.
                 client.SendFile(filename, tt);
+            }
+            catch (Exception ex)
+            {
+                janus_error = ex.ToString();
+                return (-1);
+            }
+            return (0);
+        }
+
+        public int DeleteFile(string filename)
+        {
+            if (janus_status == false)
+                return (-1);
+            try
+            {
+                client.DeleteFile(filename);
             }
             catch (Exception ex)
             {

@@ -1388,6 +1388,15 @@ namespace Centrale2.Properties {
             }
         }
 
+        internal static System.Drawing.Bitmap SyvaVio_terminaliavista
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("SyvaVio_terminaliavista", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static System.Drawing.Bitmap SmartLoop_INOUT
         {
             get

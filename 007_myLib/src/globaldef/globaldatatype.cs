@@ -205,6 +205,8 @@ namespace globaldef
             public myLib.MyCloud.CentraliAssociateCloud[] ListaCentraliCloud;
             public bool Convertitore;
             public Int16 Livello;
+            public bool RetryEnable;
+            public byte MaxRetry;
             /// <summary>
             /// A nested struct: copying a SerialTCPSettings also copies its port settings.
             /// </summary>
@@ -219,6 +221,19 @@ namespace globaldef
             };
 
         };
+
+        public static class tipoconnessioneEnum
+        {
+            public const int Seriale = 0;
+            public const int Ethernet = 1;
+        }
+
+        public static class ConfigurazioneProtocolloEnum
+        {
+            public const int PROTOCOL_NR = 0;
+            public const int PROTOCOL_NW = 1;
+            public const int PROTOCOL_DX = 2;
+        }
 
         public struct TipoCentrale
         {

@@ -1,0 +1,178 @@
+namespace Centrale2
+{
+    partial class SP_Main2
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.tsbLeggi = new System.Windows.Forms.ToolStripButton();
+            this.tsbScrivi = new System.Windows.Forms.ToolStripButton();
+            this.tsbRealTime = new System.Windows.Forms.ToolStripButton();
+            this.tsbDirty = new System.Windows.Forms.ToolStripButton();
+            this.tsbGuasti = new System.Windows.Forms.ToolStripButton();
+            this.tsbRepair = new System.Windows.Forms.ToolStripButton();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.lblWriteRead = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.tvSmartLoop = new System.Windows.Forms.TreeView();
+            this.panelForm = new System.Windows.Forms.Panel();
+            this.imageForTree = new System.Windows.Forms.ImageList(this.components);
+            this.toolStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // toolStrip1
+            // 
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsbLeggi,
+            this.tsbScrivi,
+            this.tsbRealTime,
+            this.tsbDirty,
+            this.tsbGuasti,
+            this.tsbRepair});
+            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(984, 25);
+            // 
+            // tsbLeggi
+            // 
+            this.tsbLeggi.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbLeggi.Name = "tsbLeggi";
+            this.tsbLeggi.Text = "Leggi";
+            this.tsbLeggi.Click += new System.EventHandler(this.tsbLeggi_Click);
+            // 
+            // tsbScrivi
+            // 
+            this.tsbScrivi.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbScrivi.Name = "tsbScrivi";
+            this.tsbScrivi.Text = "Scrivi";
+            this.tsbScrivi.Click += new System.EventHandler(this.tsbScrivi_Click);
+            // 
+            // tsbRealTime
+            // 
+            this.tsbRealTime.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbRealTime.Name = "tsbRealTime";
+            this.tsbRealTime.Text = "Real time";
+            this.tsbRealTime.Click += new System.EventHandler(this.tsbRealTime_Click);
+            // 
+            // tsbDirty
+            // 
+            this.tsbDirty.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbDirty.Name = "tsbDirty";
+            this.tsbDirty.Text = "Dirty chambers";
+            this.tsbDirty.Click += new System.EventHandler(this.tsbDirty_Click);
+            // 
+            // tsbGuasti
+            // 
+            this.tsbGuasti.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbGuasti.Name = "tsbGuasti";
+            this.tsbGuasti.Text = "Guasti loop";
+            this.tsbGuasti.Click += new System.EventHandler(this.tsbGuasti_Click);
+            // 
+            // tsbRepair
+            // 
+            this.tsbRepair.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbRepair.Name = "tsbRepair";
+            this.tsbRepair.Text = "Repair";
+            this.tsbRepair.Click += new System.EventHandler(this.tsbRepair_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.lblWriteRead,
+            this.toolStripProgressBar1});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 640);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(984, 22);
+            // 
+            // lblWriteRead
+            // 
+            this.lblWriteRead.Name = "lblWriteRead";
+            this.lblWriteRead.Visible = false;
+            // 
+            // toolStripProgressBar1
+            // 
+            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
+            this.toolStripProgressBar1.Size = new System.Drawing.Size(300, 16);
+            this.toolStripProgressBar1.Visible = false;
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer1.Location = new System.Drawing.Point(0, 25);
+            this.splitContainer1.Name = "splitContainer1";
+            this.splitContainer1.Panel1.Controls.Add(this.tvSmartLoop);
+            this.splitContainer1.Panel2.Controls.Add(this.panelForm);
+            this.splitContainer1.Size = new System.Drawing.Size(984, 615);
+            this.splitContainer1.SplitterDistance = 240;
+            // 
+            // tvSmartLoop
+            // 
+            this.tvSmartLoop.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tvSmartLoop.HideSelection = false;
+            this.tvSmartLoop.Name = "tvSmartLoop";
+            this.tvSmartLoop.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvSmartLoop_AfterSelect);
+            // 
+            // panelForm
+            // 
+            this.panelForm.AutoScroll = true;
+            this.panelForm.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelForm.Name = "panelForm";
+            // 
+            // imageForTree
+            // 
+            this.imageForTree.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.imageForTree.ImageSize = new System.Drawing.Size(16, 16);
+            this.imageForTree.TransparentColor = System.Drawing.Color.Transparent;
+            // 
+            // SP_Main2
+            // 
+            this.ClientSize = new System.Drawing.Size(984, 662);
+            this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.toolStrip1);
+            this.Name = "SP_Main2";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SP_Main2_FormClosing);
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton tsbLeggi;
+        private System.Windows.Forms.ToolStripButton tsbScrivi;
+        private System.Windows.Forms.ToolStripButton tsbRealTime;
+        private System.Windows.Forms.ToolStripButton tsbDirty;
+        private System.Windows.Forms.ToolStripButton tsbGuasti;
+        private System.Windows.Forms.ToolStripButton tsbRepair;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        public System.Windows.Forms.ToolStripStatusLabel lblWriteRead;
+        public System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        public System.Windows.Forms.TreeView tvSmartLoop;
+        private System.Windows.Forms.Panel panelForm;
+        public System.Windows.Forms.ImageList imageForTree;
+    }
+}

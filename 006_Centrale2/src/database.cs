@@ -379,6 +379,14 @@ namespace Centrale2
         }
 
         /// <summary>
+        /// Forma chiamata da IxraVex (FormMain.6): i dati globali non servono oltre a quelli del costruttore.
+        /// </summary>
+        public void LoadProgrammazione(ref DatiAnagrafici Cliente, globaldef.globaldatatype DatiGlobali, string nomedata, ref general.Tag_RAM_Globale RamGlobale, DataRow dr)
+        {
+            LoadProgrammazione(ref Cliente, nomedata, ref RamGlobale, dr);
+        }
+
+        /// <summary>
         /// The installation serial is read from dr["NUMEROSERIE"] rather than from Cliente, so dr
         /// must be the customer row being loaded.
         /// </summary>

@@ -1,6 +1,6 @@
 namespace Talmenex.Linear
 {
-    partial class LinearLR
+    partial class UserControl1
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -22,7 +22,7 @@ namespace Talmenex.Linear
         private void InitializeComponent()
         {
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LinearLR));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserControl1));
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
             this.UGB3 = new Infragistics.Win.Misc.UltraGroupBox();

@@ -8,7 +8,7 @@ namespace Talmenex.Linear
     /// <summary>
     /// User Control personalizzata di una barra lineare LV
     /// </summary>
-    public partial class LinearLR : UserControl
+    public partial class UserControl1 : UserControl
     {
         int MAX;
         int MIN;
@@ -29,7 +29,7 @@ namespace Talmenex.Linear
         /// </summary>
         int lOffset = 12;
 
-        public LinearLR()
+        public UserControl1()
         {
             // MAX is still 0 here, so MIN starts at 0.
             MIN = MAX * -1;

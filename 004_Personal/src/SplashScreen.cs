@@ -12,7 +12,6 @@ namespace Personal
 	public class SplashScreen : System.Windows.Forms.Form
 	{
 		public static bool fl_ChiudiSplash = false;
-		private static SplashScreen ms_frmSplash = null;
 		private static Thread ms_oThread = null;
 		private static string ms_sStato = "";
 
@@ -69,8 +68,7 @@ namespace Personal
 
 		private static void MostraForm()
 		{
-			ms_frmSplash = new SplashScreen();
-			Application.Run(ms_frmSplash);
+			Application.Run(new SplashScreen());
 		}
 
 		public static void ShowSplashScreen()

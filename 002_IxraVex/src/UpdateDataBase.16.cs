@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
@@ -86,7 +87,7 @@ namespace IxraVex
                     // A single FbException can carry several server errors. One message box is
                     // shown for each, in the order they were reported.
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     // The check covers a failure inside BeginTransaction itself. There, nothing
                     // new was assigned to fbTrans in this step.
@@ -101,7 +102,7 @@ namespace IxraVex
                 // This catch handles FbExceptions thrown by the table changes above. The version
                 // row is left as it was, so the database still reports the previous version.
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -146,7 +147,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -156,7 +157,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -200,7 +201,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -210,7 +211,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -255,7 +256,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -265,7 +266,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -313,7 +314,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -323,7 +324,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -380,7 +381,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -390,7 +391,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -439,7 +440,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -449,7 +450,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -495,7 +496,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -505,7 +506,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -551,7 +552,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -561,7 +562,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -615,7 +616,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -625,7 +626,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -694,7 +695,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -704,7 +705,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -763,7 +764,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -774,7 +775,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -821,7 +822,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -832,7 +833,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }
@@ -900,7 +901,7 @@ namespace IxraVex
                 catch (FbException exc)
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -911,7 +912,7 @@ namespace IxraVex
             catch (FbException exc)
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
 
                 return false;
             }

@@ -535,7 +535,6 @@ namespace IxraVex
                                                     "ADD DEVICE_FATHER SMALLINT," +
                                                     "ADD DEVICE_EWSENSITIVITY2 SMALLINT," +
                                                     "ADD DEVICE_POINTMODE SMALLINT," +
-                                                    "ADD DEVICE_EMERGENCY_CONFIG SMALLINT," +
                                                     "ADD DEVICE_GROUP SMALLINT;";
 
                 miaSqlCommand.Prepare();

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 using myLib;
@@ -422,7 +423,7 @@ namespace IxraVex
                     // message box.
                     for (int i = 0; i < exc.Errors.Count; i++)
                     {
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
                     }
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -439,7 +440,7 @@ namespace IxraVex
                 // own errors, so what reaches here comes from building the DataSet objects.
                 for (int i = 0; i < exc.Errors.Count; i++)
                 {
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
                 }
                 return false;
             }
@@ -600,7 +601,7 @@ namespace IxraVex
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
                     {
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
                     }
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -612,7 +613,7 @@ namespace IxraVex
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
                 {
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
                 }
                 return false;
             }
@@ -706,7 +707,7 @@ namespace IxraVex
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
                     {
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
                     }
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -718,7 +719,7 @@ namespace IxraVex
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
                 {
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
                 }
                 return false;
             }
@@ -765,7 +766,7 @@ namespace IxraVex
                 {
                     for (int i = 0; i < exc.Errors.Count; i++)
                     {
-                        MessageBox.Show(exc.Errors[i].Message);
+                        MessageBox.Show(exc.Errors.ElementAt(i).Message);
                     }
                     if (fbTrans != null)
                         fbTrans.Rollback();
@@ -777,7 +778,7 @@ namespace IxraVex
             {
                 for (int i = 0; i < exc.Errors.Count; i++)
                 {
-                    MessageBox.Show(exc.Errors[i].Message);
+                    MessageBox.Show(exc.Errors.ElementAt(i).Message);
                 }
                 return false;
             }

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 
@@ -70,7 +71,7 @@ namespace IxraVex
 						// message box, so the user may see several dialogs for one failure.
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						// fbTrans can only be null here if BeginTransaction itself threw before
 						// the assignment.
@@ -85,7 +86,7 @@ namespace IxraVex
 				// transaction's own errors are handled by the inner catch.
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}
@@ -149,7 +150,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -160,7 +161,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}
@@ -223,7 +224,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -235,7 +236,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}
@@ -281,7 +282,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -292,7 +293,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}
@@ -347,7 +348,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -358,7 +359,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}
@@ -402,7 +403,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -413,7 +414,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}
@@ -464,7 +465,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -475,7 +476,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}
@@ -545,7 +546,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -556,7 +557,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}
@@ -613,7 +614,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -624,7 +625,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}
@@ -670,7 +671,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -681,7 +682,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				// This catch covers failures from the two alter helpers as well as from the
 				// version write. It rolls back the shared transaction if one was begun and returns
@@ -735,7 +736,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -746,7 +747,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}
@@ -835,7 +836,7 @@ namespace IxraVex
 					{
 						for (int i = 0; i < ex.Errors.Count; i++)
 						{
-							MessageBox.Show(ex.Errors[i].Message);
+							MessageBox.Show(ex.Errors.ElementAt(i).Message);
 						}
 						if (fbTrans != null) fbTrans.Rollback();
 					}
@@ -846,7 +847,7 @@ namespace IxraVex
 			{
 				for (int i = 0; i < ex.Errors.Count; i++)
 				{
-					MessageBox.Show(ex.Errors[i].Message);
+					MessageBox.Show(ex.Errors.ElementAt(i).Message);
 				}
 				return false;
 			}

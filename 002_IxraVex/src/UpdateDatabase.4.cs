@@ -372,6 +372,34 @@ namespace IxraVex
             }
         }
 
+        private void Genera_NEW_TABLE(FbConnection miaConn)
+        {
+            try
+            {
+                fbTrans = null;
+
+                FbCommand mioFbCommand = new FbCommand();
+                fbTrans = miaConn.BeginTransaction();
+                mioFbCommand.Connection = miaConn;
+                mioFbCommand.Transaction = fbTrans;
+                mioFbCommand.CommandText = "CREATE TABLE NEW_TABLE(NUMEROSERIE Integer NOT NULL,CENTRALE Smallint NOT NULL,GRUPPO Smallint NOT NULL,FUNZ_SU_ATTIVAZIONI Integer,FUNZ_SU_DISATTIVAZIONE Integer,ACTIVATION_TIME Integer,DEACTIVATION_TIME Integer,FL_ENABLED Smallint,FL_FORCEDEACTIVATION Smallint,NEW_FIELD_1 Smallint,CONSTRAINT PK_NEW_TABLE PRIMARY KEY (NUMEROSERIE,CENTRALE,GRUPPO));";
+                mioFbCommand.Prepare();
+                mioFbCommand.ExecuteNonQuery();
+                mioFbCommand.CommandText = "GRANT DELETE, INSERT, REFERENCES, SELECT, UPDATE ON NEW_TABLE TO  SYSDBA WITH GRANT OPTION;";
+                mioFbCommand.Prepare();
+                mioFbCommand.ExecuteNonQuery();
+                fbTrans.Commit();
+            }
+            catch
+            {
+                SplashScreen.fl_ChiudiSplash = true;
+                if (fbTrans != null)
+                    fbTrans.Rollback();
+
+                MessageBox.Show(StringheFunct.CercaStringa(4903, _DatiGlobali.StringheGlobali, 0, true) + " NEW_TABLE");
+            }
+        }
+
         private void Altera_SP_NEWTABLE(FbConnection miaConn)
         {
 

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using System.Linq;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace IxraVex
@@ -276,7 +277,7 @@ namespace IxraVex
                 // box.
                 for (int iErr = 0; iErr < ex.Errors.Count; iErr++)
                 {
-                    MessageBox.Show(ex.Errors[iErr].Message);
+                    MessageBox.Show(ex.Errors.ElementAt(iErr).Message);
                 }
                 return false;
             }

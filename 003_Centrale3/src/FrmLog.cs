@@ -534,7 +534,7 @@ namespace Centrale3 {
 
             // Saving goes only ahead when the connection to the Firebird file in the data path
             // opens. The log is saved under the customer's serial number.
-            if (myLib.general.ApriChiudiConnessione (ref myFbConn,"SYSDBA","<DB_PASSWORD>",(_DatiGlobali.path_data + "INIMDATA.FDB"),true))
+            if (myLib.general.ApriChiudiConnessione (ref myFbConn,"SYSDBA","masterkey",(_DatiGlobali.path_data + "INIMDATA.FDB"),true))
                 mydata.SaveLogger (_Cliente.Seriale,myFbConn,_Tag_Ram.Log);
         }
 

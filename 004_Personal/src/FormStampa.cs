@@ -322,7 +322,7 @@ namespace Personal
 			StartRiga = 1;
 			String PathData = _DatiGlobali.path_data + "INIMDATA.FDB";
    
-			if (myLib.general.ApriChiudiConnessione( ref miaConn,"SYSDBA","<db-password>",PathData,true))
+			if (myLib.general.ApriChiudiConnessione( ref miaConn,"SYSDBA","masterkey",PathData,true))
 			{
 			    // The table is loaded fully into ds and the connection is closed at once; later
 			    // reads work only on the in-memory copy.

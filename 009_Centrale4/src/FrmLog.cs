@@ -615,7 +615,7 @@ namespace Centrale4
             database db = new database(null, null);
             FbConnection dbOpen = new FbConnection();
 
-            if (myLib.general.ApriChiudiConnessione(ref dbOpen, "SYSDBA", "MASTERKEY", _DatiGlobali.path_data + "INIMDATA.FDB", true))
+            if (myLib.general.ApriChiudiConnessione(ref dbOpen, "SYSDBA", "masterkey", _DatiGlobali.path_data + "INIMDATA.FDB", true))
                 db.SaveLogger(_Cliente.Seriale, dbOpen, _Tag_Ram.Log);
         }
 

@@ -18,7 +18,7 @@ namespace Centrale5
             FbConnection connCentrale = new FbConnection();
             // The block runs only when the connection opens. On failure the method returns quietly
             // and _RamGlobaleSOURCE keeps whatever it held before.
-            if (general.ApriChiudiConnessione(ref connCentrale, "SYSDBA", "DB_PASSWORD", this._NomeData, true))
+            if (general.ApriChiudiConnessione(ref connCentrale, "SYSDBA", "masterkey", this._NomeData, true))
             {
                 // There are 29 load steps below, each adding one to Value. Maximum must stay at or
                 // above the step count, or setting Value past it throws
@@ -213,7 +213,7 @@ namespace Centrale5
         {
             Database _Database = new Database(null, this._DatiGlobali.StringheGlobali);
             FbConnection connCentrale = new FbConnection();
-            if (general.ApriChiudiConnessione(ref connCentrale, "SYSDBA", "DB_PASSWORD", this._NomeData, true))
+            if (general.ApriChiudiConnessione(ref connCentrale, "SYSDBA", "masterkey", this._NomeData, true))
             {
                 // This method has exactly 37 load steps, matching Maximum. Adding a step without
                 // raising Maximum makes the last Value increment throw
@@ -408,7 +408,7 @@ namespace Centrale5
         {
             Database _Database = new Database(null, this._DatiGlobali.StringheGlobali);
             FbConnection connCentrale = new FbConnection();
-            if (general.ApriChiudiConnessione(ref connCentrale, "SYSDBA", "DB_PASSWORD", this._NomeData, true))
+            if (general.ApriChiudiConnessione(ref connCentrale, "SYSDBA", "masterkey", this._NomeData, true))
             {
                 // Each progress step below adds one to Value. The total must not exceed 56, or the
                 // increment throws ArgumentOutOfRangeException.

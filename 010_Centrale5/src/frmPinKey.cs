@@ -287,7 +287,7 @@ namespace Centrale5
             toolStrip1.Focus();
 
             FbConnection conn = new FbConnection();
-            if (myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "DB_PASSWORD_PLACEHOLDER", _DatiGlobali.path_data + "INIMDATA.FDB", true))
+            if (myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", _DatiGlobali.path_data + "INIMDATA.FDB", true))
             {
                 // Grid edits are copied into _ram first, so the database receives what the user
                 // sees.
@@ -315,7 +315,7 @@ namespace Centrale5
             toolStrip1.Focus();
 
             FbConnection conn = new FbConnection();
-            if (myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "DB_PASSWORD_PLACEHOLDER", _DatiGlobali.path_data + "INIMDATA.FDB", true))
+            if (myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", _DatiGlobali.path_data + "INIMDATA.FDB", true))
             {
                 // Both loads fill _ram. StructToForm below then redraws the grids from it.
                 myDB.LoadPin(_Cliente.Seriale, conn, ref _ram);

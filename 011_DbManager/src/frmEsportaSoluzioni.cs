@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -584,7 +585,7 @@ namespace DbManager
                                     catch (FbException ex)
                                     {
                                         for (int x = 0; x < ex.Errors.Count; x++)
-                                            MessageBox.Show(ex.Errors[x].Message);
+                                            MessageBox.Show(ex.Errors.ElementAt(x).Message);
                                     }
                                     contaelementi++;
                                 }
@@ -717,7 +718,7 @@ namespace DbManager
                             catch (FbException ex)
                             {
                                 for (int x = 0; x < ex.Errors.Count; x++)
-                                    MessageBox.Show(ex.Errors[x].Message);
+                                    MessageBox.Show(ex.Errors.ElementAt(x).Message);
                             }
                         }
                     }

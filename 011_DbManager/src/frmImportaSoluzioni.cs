@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -982,7 +983,7 @@ namespace DbManager
                                     }
                                     catch (FirebirdSql.Data.FirebirdClient.FbException ex)
                                     {
-                                        for (int i3=0; i3<ex.Errors.Count; i3++) MessageBox.Show(ex.Errors[i3].Message); 
+                                        for (int i3=0; i3<ex.Errors.Count; i3++) MessageBox.Show(ex.Errors.ElementAt(i3).Message); 
                                         
                                         tr.Rollback();
                                         // Any Firebird error aborts the remaining selected rows as
@@ -1214,7 +1215,7 @@ namespace DbManager
                                 }
                                 catch (FirebirdSql.Data.FirebirdClient.FbException ex)
                                 {
-                                    for (int i1 = 0; i1 < ex.Errors.Count; i1++) MessageBox.Show(ex.Errors[i1].Message);
+                                    for (int i1 = 0; i1 < ex.Errors.Count; i1++) MessageBox.Show(ex.Errors.ElementAt(i1).Message);
 
                                     // tr is never assigned in this method, so the commands run
                                     // without an explicit transaction. Tables already updated stay
@@ -1667,11 +1668,11 @@ namespace DbManager
         private void btnScriviXml_Click(object sender, EventArgs e)
         {
             FbConnection miaConn = new FbConnection();
-            if (myLib.general.ApriChiudiConnessione(ref miaConn, "", "", this._DatiGlobali.path_data + "inimdata.fdb", true) == true)
+            if (myLib.general.ApriChiudiConnessione(ref miaConn, "SYSDBA", "masterkey", this._DatiGlobali.path_data + "inimdata.fdb", true) == true)
             {
                 myLib.general.leggidati(this.mystruct, this.mylistpro, this.mylistgen, miaConn);
             }
-            myLib.general.ApriChiudiConnessione(ref miaConn, "", "", this._DatiGlobali.path_data + "inimdata.fdb", false);
+            myLib.general.ApriChiudiConnessione(ref miaConn, "SYSDBA", "masterkey", this._DatiGlobali.path_data + "inimdata.fdb", false);
 
             CreaFileXml(this._DatiGlobali.path_xml + "StructDb.xml");
 

@@ -332,7 +332,7 @@ namespace Centrale7
             FbConnection fbConnection = new FbConnection();
             // The log is saved only if the local database connection opened. Otherwise nothing is
             // written and no message is shown here.
-            bool flag = general.ApriChiudiConnessione(ref fbConnection, "SYSDBA", "MASTERKEY", this._DatiGlobali.path_data + "INIMDATA.FDB", true);
+            bool flag = general.ApriChiudiConnessione(ref fbConnection, "SYSDBA", "masterkey", this._DatiGlobali.path_data + "INIMDATA.FDB", true);
             if (flag)
             {
                 // The client serial is passed twice as the first two arguments.
@@ -355,7 +355,7 @@ namespace Centrale7
                 if (flag2)
                 {
                     FbConnection fbConnection = new FbConnection();
-                    bool flag3 = general.ApriChiudiConnessione(ref fbConnection, "SYSDBA", "MASTERKEY", this._DatiGlobali.path_data + "INIMDATA.FDB", true);
+                    bool flag3 = general.ApriChiudiConnessione(ref fbConnection, "SYSDBA", "masterkey", this._DatiGlobali.path_data + "INIMDATA.FDB", true);
                     if (flag3)
                     {
                         database.LoadLogger(this._Cliente.Seriale, fbConnection, ref this._ram);
@@ -364,7 +364,7 @@ namespace Centrale7
                 else
                 {
                     FbConnection fbConnection2 = new FbConnection();
-                    bool flag4 = general.ApriChiudiConnessione(ref fbConnection2, "SYSDBA", "MASTERKEY", this._DatiGlobali.path_data + "INIMDATA.FDB", true);
+                    bool flag4 = general.ApriChiudiConnessione(ref fbConnection2, "SYSDBA", "masterkey", this._DatiGlobali.path_data + "INIMDATA.FDB", true);
                     if (flag4)
                     {
                         // The end date is extended by 23:59:59, so entries from the whole last day
@@ -394,7 +394,7 @@ namespace Centrale7
                 if (flag2)
                 {
                     FbConnection fbConnection = new FbConnection();
-                    bool flag3 = general.ApriChiudiConnessione(ref fbConnection, "SYSDBA", "MASTERKEY", this._DatiGlobali.path_data + "INIMDATA.FDB", true);
+                    bool flag3 = general.ApriChiudiConnessione(ref fbConnection, "SYSDBA", "masterkey", this._DatiGlobali.path_data + "INIMDATA.FDB", true);
                     if (flag3)
                     {
                         database.EliminaLogger(this._Cliente.Seriale, fbConnection, ref this._ram);
@@ -403,7 +403,7 @@ namespace Centrale7
                 else
                 {
                     FbConnection fbConnection2 = new FbConnection();
-                    bool flag4 = general.ApriChiudiConnessione(ref fbConnection2, "SYSDBA", "MASTERKEY", this._DatiGlobali.path_data + "INIMDATA.FDB", true);
+                    bool flag4 = general.ApriChiudiConnessione(ref fbConnection2, "SYSDBA", "masterkey", this._DatiGlobali.path_data + "INIMDATA.FDB", true);
                     if (flag4)
                     {
                         // Adding 23:59:59 to the end date includes the whole last day in the

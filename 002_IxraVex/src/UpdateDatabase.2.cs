@@ -1,10 +1,8 @@
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
-using centrale3;
 using globaldef;
 using Personal;
 using System.Windows.Forms;
-using ByncroClassNet;
 
 namespace IxraVex
 {

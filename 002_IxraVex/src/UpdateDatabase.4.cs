@@ -5,7 +5,6 @@ using Personal;
 using globaldef;
 using FirebirdSql.Data.FirebirdClient;
 using DbManager;
-using DbManager.Manager;
 
 namespace IxraVex
 {

@@ -9,7 +9,6 @@ namespace IxraVex
     using Infragistics.Win.UltraWinStatusBar;
     using Infragistics.Win.UltraWinTabControl;
     using Infragistics.Win.UltraWinToolbars;
-    using TalmenexDeviceReserchUc;
     using myLib;
     using Personal;
     using System.Windows.Forms;

@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 
 using System.Drawing.Drawing2D;
-using WinDeviceInfo;
 
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTabControl;

@@ -39,6 +39,12 @@ namespace IxraVex
 
 		private System.ComponentModel.IContainer components = null;
 
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.Text = "UpdateDatabase";
+		}
+
 		#region "PROCEDURE GENERALI"
 			/// <summary>
 			/// Reads the schema version using a connection the caller has already opened and keeps

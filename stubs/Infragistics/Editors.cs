@@ -27,8 +27,7 @@ namespace Infragistics.Win.UltraWinEditors
 	{
 		protected TextEditorControlBase(Control interno)
 		{
-			interno.Dock = DockStyle.Fill;
-			Controls.Add(interno);
+			Ospita(interno);
 			Size = new Size(100, 21);
 		}
 		public abstract object Value { get; set; }
@@ -64,13 +63,19 @@ namespace Infragistics.Win.UltraWinEditors
 			box = (ComboBox)Controls[0];
 			box.DropDownStyle = ComboBoxStyle.DropDown;
 			valueList.ValueListItems.Changed += (s, e) => Riempi();
-			box.SelectedIndexChanged += (s, e) => { if (!riempio) ValueChanged?.Invoke(this, EventArgs.Empty); };
+			box.SelectedIndexChanged += (s, e) =>
+			{
+				if (riempio) return;
+				ValueChanged?.Invoke(this, EventArgs.Empty);
+				SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+			};
 			box.TextChanged += (s, e) => { if (!riempio && box.SelectedIndex < 0) ValueChanged?.Invoke(this, EventArgs.Empty); };
 			box.DropDownClosed += (s, e) => AfterCloseUp?.Invoke(this, EventArgs.Empty);
 			box.SelectionChangeCommitted += (s, e) => SelectionChangeCommitted?.Invoke(this, EventArgs.Empty);
 		}
 
 		public event EventHandler ValueChanged;
+		public event EventHandler SelectedIndexChanged;
 		public event EventHandler AfterCloseUp;
 		public event EventHandler SelectionChangeCommitted;
 
@@ -78,6 +83,7 @@ namespace Infragistics.Win.UltraWinEditors
 		public ValueList ValueList { get { return valueList; } }
 		public bool AutoComplete { get; set; }
 		public bool ShowOverflowIndicator { get; set; }
+		public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 		public string DataMember { get; set; }
 		public string DisplayMember { get { return displayMember; } set { displayMember = value; Lega(); } }
 		public string ValueMember { get { return valueMember; } set { valueMember = value; Lega(); } }
@@ -238,10 +244,10 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 	/// <summary>Masked text editor; Value is the text typed.</summary>
 	public class UltraMaskedEdit : UltraControlBase
 	{
-		private readonly TextBox box = new TextBox { Dock = DockStyle.Fill };
+		private readonly TextBox box = new TextBox();
 		public UltraMaskedEdit()
 		{
-			Controls.Add(box);
+			Ospita(box);
 			Size = new Size(100, 21);
 		}
 		public object Value { get { return box.Text; } set { box.Text = value == null ? "" : value.ToString(); } }

@@ -377,9 +377,9 @@ namespace Infragistics.Win.UltraWinGrid
 		private bool hidden;
 		internal UltraGridBand Band;
 		internal int Id = -1;
-		public UltraGridGroup(string key, int id)
+		public UltraGridGroup(string key, int id) : this(id) { Key = key; }
+		public UltraGridGroup(int id)
 		{
-			Key = key;
 			Id = id;
 			Columns = new GroupColumnsCollection(this);
 		}
@@ -550,6 +550,8 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			get
 			{
+				string t = Row.Grid.TestoInModifica(this);
+				if (t != null) return t;
 				object v = Value;
 				ValueList vl = (valueList ?? Column.ValueList) as ValueList;
 				if (vl != null) return vl.TestoDi(v);

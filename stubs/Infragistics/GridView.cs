@@ -28,6 +28,9 @@ namespace Infragistics.Win.UltraWinGrid
 		private List<UltraGridColumn> colonneVisibili = new List<UltraGridColumn>();
 		private List<UltraGridRow> righeVisibili = new List<UltraGridRow>();
 		private Point ultimoPunto = new Point(-1, -1);
+		private UltraGridCell cellaAttiva, cellaInModifica;
+		private string testoInModifica;
+		private TextBox editorAgganciato;
 
 		public UltraGridBase()
 		{
@@ -61,7 +64,7 @@ namespace Infragistics.Win.UltraWinGrid
 			tendina.DropDownClosed += (s, e) => tendina.Visible = false;
 			tendina.Leave += (s, e) => tendina.Visible = false;
 			Vista.Controls.Add(tendina);
-			Controls.Add(Vista);
+			Ospita(Vista);
 			selected.Rows.Svuotata += () => { if (!aggiornoVista) Vista.ClearSelection(); };
 		}
 
@@ -80,6 +83,7 @@ namespace Infragistics.Win.UltraWinGrid
 				if (fonte != null) fonte.Cambiato += Fonte_Cambiato;
 				righePerDati.Clear();
 				activeRow = null;
+				cellaAttiva = null;
 				Risincronizza();
 			}
 		}
@@ -106,6 +110,8 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		internal virtual void OnAfterRowActivate() { }
+		internal virtual void OnBeforeCellActivate(UltraGridCell cell) { }
+		internal virtual void OnAfterCellActivate() { }
 		internal virtual void OnAfterCellUpdate(UltraGridCell cell) { }
 		internal virtual void OnCellChange(UltraGridCell cell) { }
 		internal virtual void OnCellListSelect(UltraGridCell cell) { }
@@ -184,6 +190,7 @@ namespace Infragistics.Win.UltraWinGrid
 			for (int i = 0; i < nuove.Count; i++) nuove[i].Index = i;
 			rows.Imposta(nuove);
 			if (activeRow != null && !righePerDati.ContainsValue(activeRow)) activeRow = null;
+			if (cellaAttiva != null && !righePerDati.ContainsValue(cellaAttiva.Row)) cellaAttiva = null;
 			foreach (UltraGridRow r in selected.Rows.List.Cast<UltraGridRow>().ToList())
 				if (!righePerDati.ContainsValue(r)) selected.Rows.List.Remove(r);
 			foreach (UltraGridRow r in create) OnInitializeRow(r);
@@ -347,7 +354,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			UltraGridCell cell = CellaDi(e.RowIndex, e.ColumnIndex);
 			if (cell == null || !cell.Modificabile) return;
-			OnCellChange(cell);
+			if (cell.Column.IsCheck) Cambia(cell, Convert.ToString(e.Value));
 			object v = e.Value;
 			if (!cell.Column.IsCheck && cell.Column.DataType != null && v != null && cell.Column.DataType != typeof(string))
 			{
@@ -383,9 +390,28 @@ namespace Infragistics.Win.UltraWinGrid
 			ValueList vl = cell == null ? null : cell.ValueListResolved as ValueList;
 			tendina.Visible = false;
 			if (vl == null || tendina.SelectedIndex < 0) return;
-			OnCellChange(cell);
-			OnCellListSelect(cell);
+			Cambia(cell, vl.ValueListItems[tendina.SelectedIndex].DisplayText);
+			cellaInModifica = cell;
+			testoInModifica = vl.ValueListItems[tendina.SelectedIndex].DisplayText;
+			try { OnCellListSelect(cell); }
+			finally { cellaInModifica = null; }
 			cell.Value = vl.ValueListItems[tendina.SelectedIndex].DataValue;
+		}
+
+		/// <summary>CellChange while the user edits, with the cell's Text giving the text being typed.</summary>
+		private void Cambia(UltraGridCell cell, string testo)
+		{
+			cellaInModifica = cell;
+			testoInModifica = testo;
+			try { OnCellChange(cell); }
+			finally { cellaInModifica = null; }
+		}
+
+		internal string TestoInModifica(UltraGridCell cell)
+		{
+			if (cell == cellaInModifica) return testoInModifica;
+			if (editorAgganciato != null && Vista.IsCurrentCellInEditMode && CellaDi(Vista.CurrentCell) == cell) return editorAgganciato.Text;
+			return null;
 		}
 
 		private void Vista_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -393,7 +419,14 @@ namespace Infragistics.Win.UltraWinGrid
 			UltraGridCell cell = CellaDi(Vista.CurrentCell);
 			TextBox tb = e.Control as TextBox;
 			if (cell == null || tb == null) return;
+			if (editorAgganciato != tb)
+			{
+				editorAgganciato = tb;
+				tb.TextChanged += (s, a) => { UltraGridCell c = CellaDi(Vista.CurrentCell); if (c != null && Vista.IsCurrentCellInEditMode) OnCellChange(c); };
+				tb.KeyPress += (s, a) => OnKeyPress(a);
+			}
 			EditorWithMask ed = cell.Editor as EditorWithMask;
+			if (ed != null) ed.Box = tb;
 			int max = ed != null ? ed.Settings.MaxLength : cell.Column.MaxLength;
 			tb.MaxLength = max > 0 ? max : 32767;
 		}
@@ -413,9 +446,13 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private void Vista_CurrentCellChanged(object sender, EventArgs e)
 		{
-			if (aggiornoVista || Vista.CurrentCell == null) return;
-			int r = Vista.CurrentCell.RowIndex;
-			if (r >= 0 && r < righeVisibili.Count) ActiveRow = righeVisibili[r];
+			if (aggiornoVista) return;
+			UltraGridCell nuova = CellaDi(Vista.CurrentCell);
+			if (nuova == cellaAttiva) return;
+			if (nuova != null) OnBeforeCellActivate(nuova);
+			cellaAttiva = nuova;
+			if (nuova != null) ActiveRow = nuova.Row;
+			if (nuova != null) OnAfterCellActivate();
 		}
 
 		private void Vista_SelectionChanged(object sender, EventArgs e)
@@ -428,7 +465,7 @@ namespace Infragistics.Win.UltraWinGrid
 			OnAfterSelectChange();
 		}
 
-		internal UltraGridCell CellaAttiva { get { return CellaDi(Vista.CurrentCell); } }
+		internal UltraGridCell CellaAttiva { get { return cellaAttiva; } }
 
 		/// <summary>Colours from the cell's, row's and column's appearances; disabled cells are greyed.</summary>
 		private void Vista_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -516,6 +553,8 @@ namespace Infragistics.Win.UltraWinGrid
 		public event DoubleClickCellEventHandler DoubleClickCell;
 		public event DoubleClickRowEventHandler DoubleClickRow;
 		public event EventHandler AfterRowActivate;
+		public event CancelableCellEventHandler BeforeCellActivate;
+		public event EventHandler AfterCellActivate;
 		public event AfterSelectChangeEventHandler AfterSelectChange;
 		public event InitializeRowEventHandler InitializeRow;
 		public event RowScrollRegionEventHandler AfterRowRegionScroll;
@@ -540,6 +579,8 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		internal override void OnAfterRowActivate() { AfterRowActivate?.Invoke(this, EventArgs.Empty); }
+		internal override void OnBeforeCellActivate(UltraGridCell cell) { BeforeCellActivate?.Invoke(this, new CancelableCellEventArgs(cell)); }
+		internal override void OnAfterCellActivate() { AfterCellActivate?.Invoke(this, EventArgs.Empty); }
 		internal override void OnAfterCellUpdate(UltraGridCell cell) { AfterCellUpdate?.Invoke(this, new CellEventArgs(cell)); }
 		internal override void OnCellChange(UltraGridCell cell) { CellChange?.Invoke(this, new CellEventArgs(cell)); }
 		internal override void OnCellListSelect(UltraGridCell cell) { CellListSelect?.Invoke(this, new CellEventArgs(cell)); }

@@ -218,6 +218,10 @@ namespace Infragistics.Win
 	/// <summary>Editor that a grid cell uses to show and edit its value.</summary>
 	public abstract class EmbeddableEditorBase
 	{
+		/// <summary>The value being edited.</summary>
+		public virtual object Value { get { return null; } }
+		/// <summary>Length of the text in the editor.</summary>
+		public virtual int TextLength { get { return 0; } }
 	}
 
 	public class CheckEditor : EmbeddableEditorBase
@@ -228,12 +232,38 @@ namespace Infragistics.Win
 	public class EditorWithMask : EmbeddableEditorBase
 	{
 		internal readonly UltraWinEditors.DefaultEditorOwnerSettings Settings;
+		internal TextBox Box;
 		public EditorWithMask(UltraWinEditors.DefaultEditorOwner owner) { Settings = owner.Settings; }
+		/// <summary>The text typed (without the mask's empty places).</summary>
+		public override object Value { get { return Box == null ? null : Box.Text; } }
+		/// <summary>The text's length with the mask's empty places: the mask's length when there is one.</summary>
+		public override int TextLength
+		{
+			get
+			{
+				int n = Box == null ? 0 : Box.Text.Length;
+				return string.IsNullOrEmpty(Settings.MaskInput) ? n : Math.Max(n, Settings.MaskInput.Length);
+			}
+		}
 	}
 
 	public class UltraControlBase : Control, System.ComponentModel.ISupportInitialize
 	{
 		public bool FlatMode { get; set; }
+
+		/// <summary>Hosts the Windows Forms control that does the work, filling this one; its key, text and mouse
+		/// events are raised as this control's own.</summary>
+		internal void Ospita(Control interno)
+		{
+			interno.Dock = DockStyle.Fill;
+			interno.KeyPress += (s, e) => OnKeyPress(e);
+			interno.KeyDown += (s, e) => OnKeyDown(e);
+			interno.TextChanged += (s, e) => OnTextChanged(e);
+			interno.Click += (s, e) => OnClick(e);
+			interno.MouseClick += (s, e) => OnMouseClick(e);
+			interno.MouseDown += (s, e) => OnMouseDown(e);
+			Controls.Add(interno);
+		}
 		void System.ComponentModel.ISupportInitialize.BeginInit() { }
 		void System.ComponentModel.ISupportInitialize.EndInit() { }
 	}

@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinDataSource;
-using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using ColumnHeader = Infragistics.Win.UltraWinGrid.ColumnHeader;
 
 namespace Centrale6

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinTree;
 using System.Drawing;
 using System.Windows.Forms;
 using myLib;
-using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace Centrale5
 {

@@ -2,6 +2,7 @@ namespace Centrale5
 {
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     using System.Drawing;
     using System.Windows.Forms;
 

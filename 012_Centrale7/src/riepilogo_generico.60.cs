@@ -3,6 +3,7 @@ namespace Centrale7
     using CrystalDecisions.CrystalReports.Engine;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
     using myLib;

@@ -39,7 +39,7 @@ namespace Infragistics.Win.UltraWinEditors
 		public UltraTextEditor() : base(new TextBox())
 		{
 			box = (TextBox)Controls[0];
-			box.TextChanged += (s, e) => { base.Text = box.Text; ValueChanged?.Invoke(this, EventArgs.Empty); };
+			box.TextChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty);
 		}
 		public event EventHandler ValueChanged;
 		public override string Text { get { return box.Text; } set { box.Text = value; } }
@@ -56,20 +56,20 @@ namespace Infragistics.Win.UltraWinEditors
 		private DropDownStyle dropDownStyle;
 		private DataTable tabella;
 		private string valueMember, displayMember;
-		private bool riempio;
+		private object valore;
 
 		public UltraComboEditor() : base(new ComboBox())
 		{
 			box = (ComboBox)Controls[0];
 			box.DropDownStyle = ComboBoxStyle.DropDown;
-			valueList.ValueListItems.Changed += (s, e) => Riempi();
+			valueList.ValueListItems.Aggiunto += Aggiunto;
+			valueList.ValueListItems.Svuotato += () => { box.Items.Clear(); box.SelectedIndex = -1; };
 			box.SelectedIndexChanged += (s, e) =>
 			{
-				if (riempio) return;
 				ValueChanged?.Invoke(this, EventArgs.Empty);
 				SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
 			};
-			box.TextChanged += (s, e) => { if (!riempio && box.SelectedIndex < 0) ValueChanged?.Invoke(this, EventArgs.Empty); };
+			box.TextChanged += (s, e) => { if (box.SelectedIndex < 0) ValueChanged?.Invoke(this, EventArgs.Empty); };
 			box.DropDownClosed += (s, e) => AfterCloseUp?.Invoke(this, EventArgs.Empty);
 			box.SelectionChangeCommitted += (s, e) => SelectionChangeCommitted?.Invoke(this, EventArgs.Empty);
 		}
@@ -109,10 +109,11 @@ namespace Infragistics.Win.UltraWinEditors
 			get
 			{
 				if (box.SelectedIndex >= 0) return Items[box.SelectedIndex].DataValue;
-				return dropDownStyle == DropDownStyle.DropDownList || box.Text.Length == 0 ? null : box.Text;
+				return dropDownStyle == DropDownStyle.DropDownList || box.Text.Length == 0 ? valore : box.Text;
 			}
 			set
 			{
+				valore = value;
 				int i = Items.IndexOfDataValue(value);
 				if (i < 0 && value != null) i = Items.IndexOfText(value.ToString());
 				if (i >= 0) box.SelectedIndex = i;
@@ -146,19 +147,11 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 		}
 
-		private void Riempi()
+		/// <summary>A new item shows in the list; a value set before it was there selects it now.</summary>
+		private void Aggiunto(ValueListItem item)
 		{
-			riempio = true;
-			try
-			{
-				int sel = box.SelectedIndex;
-				box.BeginUpdate();
-				box.Items.Clear();
-				foreach (ValueListItem it in Items.List) box.Items.Add(it.ToString());
-				box.EndUpdate();
-				if (sel >= 0 && sel < box.Items.Count) box.SelectedIndex = sel;
-			}
-			finally { riempio = false; }
+			box.Items.Add(item.ToString());
+			if (box.SelectedIndex < 0 && valore != null && ValueList.StessoValore(item.DataValue, valore)) box.SelectedIndex = box.Items.Count - 1;
 		}
 	}
 

@@ -65,6 +65,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public abstract object Leggi(object riga, string chiave);
 		public abstract void Scrivi(object riga, string chiave, object valore);
 		public abstract bool SoloLettura(string chiave);
+		public abstract Type Tipo(string chiave);
 		public abstract void Stacca();
 
 		public static Fonte Da(object dataSource)
@@ -88,6 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public override object Leggi(object riga, string chiave) { return ((UltraDataRow)riga).GetCellValue(chiave); }
 		public override void Scrivi(object riga, string chiave, object valore) { ((UltraDataRow)riga).SetCellValue(chiave, valore); }
 		public override bool SoloLettura(string chiave) { return ds.Band.ReadOnly == DefaultableBoolean.True || ds.Band.Columns[chiave].ReadOnly == DefaultableBoolean.True; }
+		public override Type Tipo(string chiave) { return ds.Band.Columns[chiave].DataType; }
 		public override void Stacca() { ds.Cambiato -= Notifica; }
 	}
 
@@ -111,6 +113,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public override object Leggi(object riga, string chiave) { return ((DataRow)riga)[chiave]; }
 		public override void Scrivi(object riga, string chiave, object valore) { ((DataRow)riga)[chiave] = valore ?? DBNull.Value; }
 		public override bool SoloLettura(string chiave) { return t.Columns[chiave].ReadOnly; }
+		public override Type Tipo(string chiave) { return t.Columns[chiave].DataType; }
 		public override void Stacca()
 		{
 			t.RowChanged -= Riga_Cambiata;
@@ -311,6 +314,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal UltraGridGroup Group;
 		internal int GroupId = -1;
 		internal bool Legata;
+		internal Type TipoDati;
 
 		public UltraGridColumn(string key)
 		{
@@ -368,7 +372,7 @@ namespace Infragistics.Win.UltraWinGrid
 				return g == null || !g.Hidden;
 			}
 		}
-		internal bool IsCheck { get { return style == ColumnStyle.CheckBox || style == ColumnStyle.TriStateCheckBox || (style == ColumnStyle.Default && DataType == typeof(bool)); } }
+		internal bool IsCheck { get { return style == ColumnStyle.CheckBox || style == ColumnStyle.TriStateCheckBox || (style == ColumnStyle.Default && (DataType ?? TipoDati) == typeof(bool)); } }
 		internal bool IsButton { get { return style == ColumnStyle.Button || style == ColumnStyle.EditButton; } }
 	}
 

@@ -154,6 +154,7 @@ namespace Infragistics.Win.UltraWinGrid
 				int i = band.Columns.IndexOf(k);
 				UltraGridColumn c = i >= 0 ? band.Columns[i] : new UltraGridColumn(k) { Band = band };
 				c.Legata = true;
+				c.TipoDati = fonte.Tipo(k);
 				colonne.Add(c);
 			}
 			foreach (UltraGridColumn c in band.Columns)
@@ -263,6 +264,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal void AggiornaVista()
 		{
 			vistaInCoda = false;
+			if (IsDisposed) return;
 			Sincronizza();
 			if (layout.Bands.Count == 0) return;
 			UltraGridBand band = layout.Bands[0];
@@ -356,12 +358,17 @@ namespace Infragistics.Win.UltraWinGrid
 			if (cell == null || !cell.Modificabile) return;
 			if (cell.Column.IsCheck) Cambia(cell, Convert.ToString(e.Value));
 			object v = e.Value;
-			if (!cell.Column.IsCheck && cell.Column.DataType != null && v != null && cell.Column.DataType != typeof(string))
+			Type tipo = cell.Column.DataType ?? cell.Column.TipoDati;
+			try
 			{
-				try { v = Convert.ChangeType(v, cell.Column.DataType); }
-				catch (Exception) { }
+				if (!cell.Column.IsCheck && tipo != null && v != null && tipo != typeof(string)) v = Convert.ChangeType(v, tipo);
+				cell.Value = v;
 			}
-			cell.Value = v;
+			catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException)
+			{
+				// A value the data does not take: the grid's data-error message, as customised by the program.
+				MessageBox.Show(Resources.Customizer.GetCustomizedString("DataErrorCellUpdateUnableToUpdateValue") ?? ex.Message);
+			}
 		}
 
 		private void Vista_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

@@ -94,7 +94,8 @@ namespace Infragistics.Win
 
 	public class ValueListItemsCollection : SubObjectsCollectionBase<ValueListItem>
 	{
-		internal event EventHandler Changed;
+		internal event Action<ValueListItem> Aggiunto;
+		internal event Action Svuotato;
 		public ValueListItem Add(object dataValue) { return Add(dataValue, dataValue == null ? "" : dataValue.ToString()); }
 		public ValueListItem Add(object dataValue, string displayText)
 		{
@@ -103,13 +104,13 @@ namespace Infragistics.Win
 		public ValueListItem Add(ValueListItem item)
 		{
 			List.Add(item);
-			Changed?.Invoke(this, EventArgs.Empty);
+			Aggiunto?.Invoke(item);
 			return item;
 		}
 		public void Clear()
 		{
 			List.Clear();
-			Changed?.Invoke(this, EventArgs.Empty);
+			Svuotato?.Invoke();
 		}
 		/// <summary>Index of the item holding the data value (numbers compare by value, whatever their type).</summary>
 		internal int IndexOfDataValue(object value)

@@ -39,11 +39,11 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
 	public enum ScrollStyle { Default, Immediate }
 	public enum SelectType { Default, None, Single, Extended }
-	public enum SortIndicator { None, Ascending, Descending, Disabled }
+	public enum SortIndicator { None, Ascending, Disabled }
 	public enum TabNavigation { NextCell, NextControl }
 	public enum UltraGridAction { ExitEditMode }
 	public enum UpdateMode { OnUpdate, OnCellChange, OnRowChangeOrLostFocus, OnCellChangeOrLostFocus }
-	public enum ViewStyle { SingleBand, MultiBand }
+	public enum ViewStyle { SingleBand }
 	public enum ViewStyleBand { Vertical, OutlookGroupBy }
 
 	/// <summary>The grid's own message texts.</summary>

@@ -346,7 +346,9 @@ namespace Infragistics.Win.UltraWinGrid
 			if (cell.Column.IsCheck)
 			{
 				object v = cell.Value;
-				e.Value = v != null && !(v is DBNull) && Convert.ToBoolean(v);
+				bool b;
+				decimal n;
+				e.Value = v is string ? (bool.TryParse((string)v, out b) ? b : decimal.TryParse((string)v, out n) && n != 0) : v != null && !(v is DBNull) && Convert.ToBoolean(v);
 			}
 			else e.Value = cell.Text;
 		}

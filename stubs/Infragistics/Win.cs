@@ -27,12 +27,12 @@ namespace Infragistics.Win
 	public enum DropDownStyle { Default, DropDown, DropDownList }
 	public enum EmbeddableElementDisplayStyle { Default, Office2000 }
 	public enum GradientAlignment { Default, Element }
-	public enum GradientStyle { Default, None, Horizontal, Vertical, Elliptical, ForwardDiagonal, VerticalBump }
-	public enum HAlign { Default, Left, Center, Right }
+	public enum GradientStyle { Default, Horizontal, Vertical, Elliptical, ForwardDiagonal, VerticalBump }
+	public enum HAlign { Default, Left, Center }
 	public enum VAlign { Default, Top, Middle, Bottom }
 	public enum HeaderStyle { Default, Standard, WindowsXPCommand, XPThemed }
 	public enum TextTrimming { Default, EllipsisCharacter }
-	public enum UIElementBorderStyle { Default, None, Solid, Dotted, Dashed }
+	public enum UIElementBorderStyle { Default, Solid, Dotted, Dashed }
 	public enum UIElementButtonStyle { Default, Flat, Office2003ToolbarButton, Office2003CheckBox, Office2010QATButton }
 
 	[Flags]

@@ -234,7 +234,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 	public enum EditAsType { Default, Time, TimeOfDay, Date, DateTime, DateWithoutTime, String, FormattedTextEditInput, ASCII, Binary, FixedWidthString, IPAddress, Numeric }
 	public enum MaskMode { Raw, Always, IncludeBoth }
 
-	/// <summary>Masked text editor; Value is the text typed.</summary>
+	/// <summary>Masked text editor; Value is the text typed, empty while only the mask's literals are there.</summary>
 	public class UltraMaskedEdit : UltraControlBase
 	{
 		private readonly TextBox box = new TextBox();
@@ -243,7 +243,16 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 			Ospita(box);
 			Size = new Size(100, 21);
 		}
-		public object Value { get { return box.Text; } set { box.Text = value == null ? "" : value.ToString(); } }
+		public object Value
+		{
+			get
+			{
+				foreach (char c in box.Text)
+					if (char.IsLetterOrDigit(c)) return box.Text;
+				return "";
+			}
+			set { box.Text = value == null ? "" : value.ToString(); }
+		}
 		public override string Text { get { return box.Text; } set { box.Text = value; } }
 		public EditAsType EditAs { get; set; }
 		public string InputMask { get; set; }

@@ -442,8 +442,9 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private void Vista_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
+			// Raised once the click is over, so after the grid's own Click as the code expects.
 			UltraGridCell cell = CellaDi(e.RowIndex, e.ColumnIndex);
-			if (cell != null && cell.Column.IsButton && cell.Activation != Activation.Disabled) OnClickCellButton(cell);
+			if (cell != null && cell.Column.IsButton && cell.Activation != Activation.Disabled) BeginInvoke(new Action(() => OnClickCellButton(cell)));
 		}
 
 		private void Vista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -34,7 +34,8 @@ namespace Infragistics.Win.Misc
 		public Infragistics.Win.Appearance HeaderAppearance { get; set; }
 	}
 
-	/// <summary>Group box that folds to its header: when collapsed only the header height is left.</summary>
+	/// <summary>Group box that folds to its header (a click on the header toggles it): collapsed, its contents
+	/// are hidden and only the header height is left.</summary>
 	public class UltraExpandableGroupBox : GroupBox, ISupportInitialize
 	{
 		void ISupportInitialize.BeginInit() { }
@@ -55,6 +56,16 @@ namespace Infragistics.Win.Misc
 				foreach (Control c in Controls) c.Visible = value;
 				if (!ExpandedSize.IsEmpty) Size = value ? ExpandedSize : new Size(ExpandedSize.Width, Font.Height + 8);
 			}
+		}
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			e.Control.Visible = expanded;
+		}
+		protected override void OnMouseClick(MouseEventArgs e)
+		{
+			base.OnMouseClick(e);
+			if (e.Y < Font.Height + 4) Expanded = !expanded;
 		}
 	}
 

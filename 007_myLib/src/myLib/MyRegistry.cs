@@ -81,7 +81,7 @@ namespace myLib {
 				RegistryKey sk1 = rk.CreateSubKey(subKey);
 				// Every value is stored as REG_SZ text, so numbers and bools are saved through
 				// ToString. ReadInt32 parses them back with Convert.ToInt32.
-				sk1.SetValue(KeyName, Value, RegistryValueKind.String);
+				sk1.SetValue(KeyName, Value == null ? null : Value.ToString(), RegistryValueKind.String);
 				return true;
 			} catch(Exception e) {
 				ShowErrorMessage(e, "Writing registry " + KeyName);

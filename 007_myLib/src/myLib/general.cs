@@ -133,19 +133,14 @@ namespace myLib
         }
 
         /// <summary>
-        /// Firmware texts ("2.05") and combo items to double. With invariante the text is read
-        /// with either ',' or '.' as the decimal separator, whatever the machine culture.
+        /// Firmware texts ("2.05", '.' whatever the machine culture) and combo items to double;
+        /// with cultura the text is one written by double.ToString under the current culture.
         /// </summary>
-        public static double ConvertiToDouble(object valore, bool invariante = false)
+        public static double ConvertiToDouble(object valore, bool cultura = false)
         {
             if (Vuoto(valore)) return 0;
             if (valore is string)
-            {
-                string s = ((string)valore).Trim();
-                if (invariante) s = s.Replace(',', '.');
-                else return Convert.ToDouble(s.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
-                return Convert.ToDouble(s, System.Globalization.CultureInfo.InvariantCulture);
-            }
+                return Convert.ToDouble(((string)valore).Trim(), cultura ? System.Globalization.CultureInfo.CurrentCulture : System.Globalization.CultureInfo.InvariantCulture);
             return Convert.ToDouble(valore);
         }
 
@@ -516,15 +511,21 @@ namespace myLib
             string reale = "/";
             foreach (string parte in p.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
             {
+                // The names are compared with the folder's listing, since File.Exists may
+                // already ignore case (MONO_IOMAP) while the server does not.
                 string prossimo = Path.Combine(reale, parte);
-                if (!File.Exists(prossimo) && !Directory.Exists(prossimo) && Directory.Exists(reale))
+                if (Directory.Exists(reale))
                 {
                     foreach (string voce in Directory.GetFileSystemEntries(reale))
-                        if (string.Equals(Path.GetFileName(voce), parte, StringComparison.OrdinalIgnoreCase))
+                    {
+                        if (Path.GetFileName(voce) == parte)
                         {
                             prossimo = voce;
                             break;
                         }
+                        if (string.Equals(Path.GetFileName(voce), parte, StringComparison.OrdinalIgnoreCase))
+                            prossimo = voce;
+                    }
                 }
                 reale = prossimo;
             }

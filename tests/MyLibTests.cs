@@ -16,7 +16,7 @@ namespace IxraVex.Tests
             var dati = new globaldatatype();
             dati.Inizializza_Global_Data(ref dati);
             dati.LinguaCorrente = "ENGLISH";
-            dati.CommSettings[3].UserNameTCP = "";
+            dati.CommSettings[3].UserNameTCP = "tecnico";
             dati.CommSettings[3].PasswordTCP = "segreta";
             myLib.MyRegistry.WriteRegistry(ref dati, "misc", 0);
             myLib.MyRegistry.WriteRegistry(ref dati, "communication", 3);
@@ -27,6 +27,7 @@ namespace IxraVex.Tests
             try
             {
                 Assert.Equal("ENGLISH", reg.Read("Lingua", "ITALIANO"));
+                Assert.Equal("tecnico", com.Read("UsernameTCP", ""));
                 string cifrata = com.Read("PasswordTCP", "");
                 Assert.NotEqual("segreta", cifrata);
                 Assert.Equal("segreta", myLib.general.DecryptString(cifrata));

@@ -209,7 +209,7 @@ namespace myLib {
                     myRegistry.Write("CommuncationType", DatiGlobali.CommSettings[TipoCentrale].TipoComm);
 
                     myRegistry.Write("IPAddress", DatiGlobali.CommSettings[TipoCentrale].IPAddress);
-                    myRegistry.Write("UserNameTCP", DatiGlobali.CommSettings[TipoCentrale].UserNameTCP);
+                    myRegistry.Write("UsernameTCP", DatiGlobali.CommSettings[TipoCentrale].UserNameTCP);
                     // The stored text is the output of general.EncryptString, so readers of
                     // PasswordTCP must reverse it.
                     myRegistry.Write("PasswordTCP", general.EncryptString(DatiGlobali.CommSettings[TipoCentrale].PasswordTCP));
@@ -245,7 +245,7 @@ namespace myLib {
                     // type is always stored as 0, whatever the panel setting holds.
                     myRegistry.Write("CommuncationType", 0);
                     myRegistry.Write("IPAddress", DatiGlobali.CommSettings[TipoCentrale].IPAddress);
-                    myRegistry.Write("UserNameTCP", DatiGlobali.CommSettings[TipoCentrale].UserNameTCP);
+                    myRegistry.Write("UsernameTCP", DatiGlobali.CommSettings[TipoCentrale].UserNameTCP);
                     myRegistry.Write("PasswordTCP", general.EncryptString(DatiGlobali.CommSettings[TipoCentrale].PasswordTCP));
                     myRegistry.Write("SecureSI", DatiGlobali.CommSettings[TipoCentrale].SecureSI);
                     break;

@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 using globaldef;
+using Infragistics.Win.UltraWinToolTip;
 
 namespace myLib
 {
@@ -137,6 +139,19 @@ namespace myLib
             stringastruct s;
             Trova(id, tabella, Menu(sub), out s);
             return s;
+        }
+
+        /// <summary>
+        /// Text id as the caption of caption, and its tooltip field as the tooltip of caption
+        /// and of campo (the field the caption describes; may be null).
+        /// </summary>
+        public static void LoadCaptionAndToolTip(Control caption, Control campo, int id, ref globaldatatype.StringheGlobaliType tabella, ref UltraToolTipManager tooltip)
+        {
+            caption.Text = CercaStringa(id, tabella, 0, true);
+            UltraToolTipInfo info = new UltraToolTipInfo();
+            info.ToolTipText = CercaStringa(id, tabella, 1, true);
+            tooltip.SetUltraToolTip(caption, info);
+            if (campo != null) tooltip.SetUltraToolTip(campo, info);
         }
 
         /// <summary>Breaks a long grid header at its spaces, one word a line.</summary>

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 
 namespace globaldef
 {
-    public class globaldatatype
+    // partial: a panel part may keep its own nested types beside its pages.
+    public partial class globaldatatype
     {
         public PrintSettings PrinterSettings;
         public SerialTCPSettings[] CommSettings;

@@ -252,6 +252,10 @@ namespace myLib
 
         #region Campi di testo a lunghezza fissa
 
+        // One byte per character, the Windows code page the panels' texts are written in (the
+        // default encoding on Windows; Mono's default is UTF-8).
+        private static readonly Encoding Ansi = Encoding.GetEncoding(1252);
+
         /// <summary>
         /// Writes testo into a panel field of lunghezza bytes, one byte per character, cut at
         /// lunghezza and padded with 0.
@@ -260,7 +264,7 @@ namespace myLib
         {
             if (dest == null || dest.Length < lunghezza) Array.Resize(ref dest, lunghezza);
             if (testo == null) testo = "";
-            byte[] b = Encoding.Default.GetBytes(testo);
+            byte[] b = Ansi.GetBytes(testo);
             for (int i = 0; i < lunghezza; i++)
                 dest[i] = i < b.Length ? b[i] : (byte)0;
         }
@@ -273,7 +277,7 @@ namespace myLib
         {
             if (dest == null || dest.Length < lunghezza) Array.Resize(ref dest, lunghezza);
             if (testo == null) testo = "";
-            byte[] b = Encoding.Default.GetBytes(testo);
+            byte[] b = Ansi.GetBytes(testo);
             for (int i = 0; i < lunghezza; i++)
                 dest[i] = i < b.Length ? b[i] : (byte)0xFF;
         }
@@ -283,7 +287,7 @@ namespace myLib
         {
             int n = 0;
             while (n < lunghezza && inizio + n < src.Length && src[inizio + n] != 0) n++;
-            testo = Encoding.Default.GetString(src, inizio, n);
+            testo = Ansi.GetString(src, inizio, n);
         }
 
         /// <summary>Nexus counterpart of byteToStr: the text ends at the first 0 or 0xFF.</summary>
@@ -291,7 +295,7 @@ namespace myLib
         {
             int n = 0;
             while (n < lunghezza && inizio + n < src.Length && src[inizio + n] != 0 && src[inizio + n] != 0xFF) n++;
-            testo = Encoding.Default.GetString(src, inizio, n);
+            testo = Ansi.GetString(src, inizio, n);
         }
 
         /// <summary>

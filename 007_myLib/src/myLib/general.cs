@@ -402,19 +402,17 @@ namespace myLib
         }
 
         /// <summary>
-        /// Inverse of TrovaIndiceCorrispondente, giving the component of the installation (0 the
-        /// board, then the 5-terminal expansions, then the 2-terminal ones) and the terminal
-        /// inside it; both -1 when the index falls in no band.
+        /// Inverse of TrovaIndiceCorrispondente, giving the slot of the installation's component
+        /// (Living_Terminali.InizializzaComponenti: 0 the board, 1 + n the expansion n, 41 + n
+        /// the keypad n) and the terminal inside it; both -1 when the index falls in no band.
         /// </summary>
         public static void TrovaDeviceCorrispondente(byte modello, short indice, ref short componente, ref short terminale)
         {
             short device = 0, ordinale = 0;
             TrovaDeviceCorrispondente(modello, indice, ref device, ref ordinale, ref terminale);
-            int max5, base2, max2;
-            BandeModello(modello, out max5, out base2, out max2);
             if (device == 0) componente = 0;
             else if (device == 2) componente = (short)(1 + ordinale);
-            else if (device == 1) componente = (short)(1 + max5 + ordinale);
+            else if (device == 1) componente = (short)(41 + ordinale);
             else { componente = -1; terminale = -1; }
         }
 
@@ -603,11 +601,23 @@ namespace myLib
                 righe.Add(dr);
         }
 
-        /// <summary>CLIENTI into ds.Tables[0].</summary>
+        /// <summary>CLIENTI into the table CLIENTI of ds (rows added to those it holds).</summary>
         public static void LoadCustomersToDataset(string database, int modo, ref DataSet ds)
         {
             if (ds == null) ds = new DataSet();
-            ds.Tables.Add(LeggiClienti(database, "SELECT * FROM CLIENTI"));
+            FbConnection conn = new FbConnection();
+            if (ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", database, true))
+            {
+                try
+                {
+                    using (FbDataAdapter da = new FbDataAdapter("SELECT * FROM CLIENTI", conn))
+                        da.Fill(ds, "CLIENTI");
+                }
+                finally
+                {
+                    ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", database, false);
+                }
+            }
         }
 
         /// <summary>The CLIENTI row with that NUMEROSERIE; riga stays null when there is none.</summary>

@@ -1,27 +1,22 @@
 using System;
 using System.Windows.Forms;
 using myLib;
-using General;
-using com = General.Comunicazione;
-using Proprieta;
 using globaldef;
-using argodll;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinDock;
-using Infragistics.Win.Printing;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.Misc;
 
 namespace Centrale1
 {
-    public partial class Cen1MainForm : Form
+    public partial class Cen1MainForm : Cen1MainForm_p
     {
         #region imposta lingua
         /// <summary>
         /// Refreshes every language-dependent text of the event grid: row descriptions first, then
         /// column and group headers, then the class-code value list.
         /// </summary>
-        public void ImpostaLinguaPubblica()
+        public override void ImpostaLinguaPubblica()
         {
             // Descriptions are reloaded into the global string table before any lookup below,
             // otherwise the texts would stay in the previous language.

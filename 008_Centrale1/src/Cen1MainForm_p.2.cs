@@ -198,7 +198,7 @@ namespace Centrale1
 		/// </summary>
 		/// <param name="numEvento"></param>
 		/// <returns></returns>
-		private string DescrAggiuntivaStato(int numEvento)
+		protected string DescrAggiuntivaStato(int numEvento)
 		{
 			// Events 20 and above get no suffix, so the result is the empty string.
 			string _str = "";

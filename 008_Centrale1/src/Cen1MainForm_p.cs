@@ -9,14 +9,9 @@ using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
-using Infragistics.Win.UltraWinPrintPreviewDialog;
-using General;
-using global::Centrale1.Properties;
 using myLib;
 
-using System.IO.Ports;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UIElementFactories;
 
 
 
@@ -26,7 +21,7 @@ namespace Centrale1
     public partial class Cen1MainForm_p
     {
         #region Gestione Lingua
-        public void ImpostaLinguaPubblica()
+        public virtual void ImpostaLinguaPubblica()
         {
             // The description strings must be loaded before ImpostaLingua and before any
             // CercaStringa lookup below, or the lookups read the previous language.

@@ -17,8 +17,8 @@ namespace Stubs
 {
     public class SimulatoreCentrale
     {
-        /// <summary>Indirizzi della firma hardware per famiglia: 0 Centrale2, 1 Centrale3, 2 Centrale4/SmartLine.</summary>
-        public static readonly uint[] IndirizzoFirma = { 0x200000, 0xFEB2, 0xFED2 };
+        /// <summary>Indirizzi della firma hardware per famiglia: 0 Centrale2, 1 Centrale3, 2 Centrale4/SmartLine, 3 Centrale1.</summary>
+        public static readonly uint[] IndirizzoFirma = { 0x200000, 0xFEB2, 0xFED2, 0x0000 };
 
         /// <summary>Release del firmware riportata nella firma ("2.00").</summary>
         public string Release = "2.00";
@@ -270,6 +270,9 @@ namespace Stubs
                     // Codici del marchio: 0 Talmenex, 1 Lince, 2 Guard, 3 Feel, 4 Brahms.
                     byte marchio = (byte)Array.IndexOf(new string[] { "Talmenex", "Lince", "Guard", "Feel", "Brahms" }, Marchio);
                     return new byte[] { TipoCentrale3, releaseByte, 0, marchio };
+                case 3:
+                    // Testo della release ai byte 0..3.
+                    return Encoding.ASCII.GetBytes(Release.PadRight(4).Substring(0, 4));
                 default:
                     return new byte[] { TipoCentrale4, releaseByte, 0, MarchioCentrale4 };
             }

@@ -13,7 +13,7 @@ namespace Infragistics.Win.UltraWinCalcManager.MultiFormula { internal class Nam
 namespace Infragistics.Win.UltraWinListView { internal class NamespaceMarker { } }
 namespace Infragistics.Win.UltraWinPrintPreviewDialog { internal class NamespaceMarker { } }
 namespace Infragistics.Win.UltraWinSchedule { internal class NamespaceMarker { } }
-namespace Infragistics.Win.UltraWinStatusBar { internal class NamespaceMarker { } }
+
 namespace Infragistics.Win.UltraWinTabbedMdi { internal class NamespaceMarker { } }
 namespace Infragistics.Win.UltraWinTabs { internal class NamespaceMarker { } }
 namespace Infragistics.Win.UltraWinMaskedEdit.GlobalLocalization { internal class NamespaceMarker { } }

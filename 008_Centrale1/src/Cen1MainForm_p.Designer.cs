@@ -32,6 +32,7 @@ namespace Centrale1
             // udEventi
             this.udEventi.Band.Key = "evento";
             // ugEventi
+            this.ugEventi.DisplayLayout.BandsSerializer.Add(new UltraGridBand("evento", -1));
             this.ugEventi.Name = "ugEventi";
             this.ugEventi.Dock = DockStyle.Fill;
             // ultraStatusBar1: 0 cliente, 1 comunicazione con la centrale

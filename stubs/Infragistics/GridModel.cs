@@ -129,11 +129,13 @@ namespace Infragistics.Win.UltraWinGrid
 		internal UltraGridLayout(UltraGridBase grid)
 		{
 			Grid = grid;
-			Bands = new BandsCollection(this);
-			BandsSerializer = new BandsSerializer(Bands);
+			bands = new BandsCollection(this);
+			BandsSerializer = new BandsSerializer(bands);
 			uiElement = new UIElement(Rectangle.Empty, grid) { Trova = grid.ElementoIn, UltimoEntrato = grid.UltimoElemento };
 		}
-		public BandsCollection Bands { get; }
+		private readonly BandsCollection bands;
+		/// <summary>The bands, with band 0's columns brought up to date with the data source first.</summary>
+		public BandsCollection Bands { get { Grid.Sincronizza(); return bands; } }
 		public BandsSerializer BandsSerializer { get; }
 		public UltraGridOverride Override { get; } = new UltraGridOverride();
 		public GroupByBox GroupByBox { get; } = new GroupByBox();

@@ -91,6 +91,49 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void Monitoring_ShowsPanelState()
+        {
+            Stubs.SimulatoreCentrale sim = new Stubs.SimulatoreCentrale(0);
+            sim.Avvia();
+            try
+            {
+                dg.CommSettings[0].TipoComm = 1;
+                dg.CommSettings[0].IPAddress = "127.0.0.1:" + sim.Porta;
+                dg.CommSettings[0].MaxTent = 1;
+                dg.CommSettings[0].TimeOut = 5;
+                NuovaSoluzione(0, "2.00").Dispose();
+                sim.Scrivi(Centrale1.Comm.FAMIGLIA, 255, Centrale1.general.IND_STATO, new byte[] { 1, 0, 0, 0, 0, 0x02, 4, 0 });
+                Centrale1.general.Tag_Monitoring stato = default(Centrale1.general.Tag_Monitoring);
+                Centrale1.Monitoring frm = new Centrale1.Monitoring(ref dg, ref ram, ref stato, null, cliente);
+                frm.Shown += (s, e) => frm.BeginInvoke(new Action(frm.Close));
+                frm.ShowDialog();
+                Assert.Equal(4, frm.StatoCentrale.LivelloGSM);
+                ListView lv = (ListView)frm.Controls[0];
+                Assert.Equal("3125", lv.Items[0].SubItems[1].Text);
+                Assert.Equal("ON", lv.Items[6].SubItems[1].Text);
+            }
+            finally
+            {
+                sim.Ferma();
+            }
+        }
+
+        [Fact]
+        public void Layout_SaveLoad_FloatingPanelsHidden()
+        {
+            Centrale1.Cen1MainForm f = (Centrale1.Cen1MainForm)NuovaSoluzione(1, "2.00");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".udm");
+            f.ultraDockManager1.ControlPanes[0].Float();
+            f.SaveLayout(file);
+            f.HideFloatingPanels();
+            Assert.True(f.ultraDockManager1.ControlPanes[0].Closed);
+            f.LoadLayout(file);
+            Assert.False(f.ultraDockManager1.ControlPanes[0].Closed);
+            File.Delete(file);
+            f.Dispose();
+        }
+
+        [Fact]
         public void Print_ChosenPagesInPreview()
         {
             Centrale1.Cen1MainForm_p f = (Centrale1.Cen1MainForm_p)NuovaSoluzione(2, "2.00");

@@ -3,7 +3,6 @@ using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
 using globaldef;
-using myLib;
 using Infragistics.Win.UltraWinStatusBar;
 
 namespace Centrale1
@@ -23,18 +22,16 @@ namespace Centrale1
         private UltraStatusPanel _Stato;
         /// <summary>Senza messaggi all'utente: l'esito resta nel valore di ritorno.</summary>
         private bool _Silenzioso;
-        /// <summary>Chiede conferma prima di inviare la programmazione.</summary>
-        private bool _ChiediConferma;
         private Channel channel;
         private globaldatatype.SerialTCPSettings _Impostazioni;
 
-        public Comm(globaldatatype DatiGlobali, general.Tag_RAM_Globale RamGlobale, UltraStatusPanel Stato, bool Silenzioso, bool ChiediConferma)
+        /// <param name="Riservato">false da tutti i chiamanti; non cambia nulla in questa famiglia.</param>
+        public Comm(globaldatatype DatiGlobali, general.Tag_RAM_Globale RamGlobale, UltraStatusPanel Stato, bool Silenzioso, bool Riservato)
         {
             _DatiGlobali = DatiGlobali;
             _RamGlobale = RamGlobale;
             _Stato = Stato;
             _Silenzioso = Silenzioso;
-            _ChiediConferma = ChiediConferma;
         }
 
         /// <summary>
@@ -61,8 +58,6 @@ namespace Centrale1
         /// <summary>Scrive nel pannello panel la programmazione della RAM. Ritorna 0 se riuscito.</summary>
         public byte SendToPanel(ref globaldatatype.DatiAnagrafici Cliente, byte panel, string codice, bool mantieniToken)
         {
-            if (_ChiediConferma && MessageBox.Show(StringheFunct.CercaStringa(87, _DatiGlobali.StringheGlobali, 0, true), "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
-                return 0xFF;
             byte esito = Apri(ref Cliente, panel, MODE_WRITE);
             if (esito == 0)
             {

@@ -320,11 +320,18 @@ namespace myLib
             return Encoding.Unicode.GetString(b);
         }
 
-        /// <summary>Escapes a text for a JSON string value of a cloud request.</summary>
+        /// <summary>
+        /// User name or password for a cloud request without the control characters (escape
+        /// sequences such as a pasted new line or tab); the request itself does the JSON and URL
+        /// encoding.
+        /// </summary>
         public static string EscpeSeq(string testo)
         {
             if (testo == null) return "";
-            return testo.Replace("\\", "\\\\").Replace("\"", "\\\"");
+            StringBuilder sb = new StringBuilder();
+            foreach (char c in testo)
+                if (!char.IsControl(c)) sb.Append(c);
+            return sb.ToString();
         }
 
         #endregion

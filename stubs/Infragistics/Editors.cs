@@ -27,8 +27,7 @@ namespace Infragistics.Win.UltraWinEditors
 	{
 		protected TextEditorControlBase(Control interno)
 		{
-			interno.Dock = DockStyle.Fill;
-			Controls.Add(interno);
+			Ospita(interno);
 			Size = new Size(100, 21);
 		}
 		public abstract object Value { get; set; }
@@ -40,7 +39,7 @@ namespace Infragistics.Win.UltraWinEditors
 		public UltraTextEditor() : base(new TextBox())
 		{
 			box = (TextBox)Controls[0];
-			box.TextChanged += (s, e) => { base.Text = box.Text; ValueChanged?.Invoke(this, EventArgs.Empty); };
+			box.TextChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty);
 		}
 		public event EventHandler ValueChanged;
 		public override string Text { get { return box.Text; } set { box.Text = value; } }
@@ -57,20 +56,26 @@ namespace Infragistics.Win.UltraWinEditors
 		private DropDownStyle dropDownStyle;
 		private DataTable tabella;
 		private string valueMember, displayMember;
-		private bool riempio;
+		private object valore;
 
 		public UltraComboEditor() : base(new ComboBox())
 		{
 			box = (ComboBox)Controls[0];
 			box.DropDownStyle = ComboBoxStyle.DropDown;
-			valueList.ValueListItems.Changed += (s, e) => Riempi();
-			box.SelectedIndexChanged += (s, e) => { if (!riempio) ValueChanged?.Invoke(this, EventArgs.Empty); };
-			box.TextChanged += (s, e) => { if (!riempio && box.SelectedIndex < 0) ValueChanged?.Invoke(this, EventArgs.Empty); };
+			valueList.ValueListItems.Aggiunto += Aggiunto;
+			valueList.ValueListItems.Svuotato += () => { box.Items.Clear(); box.SelectedIndex = -1; };
+			box.SelectedIndexChanged += (s, e) =>
+			{
+				ValueChanged?.Invoke(this, EventArgs.Empty);
+				SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+			};
+			box.TextChanged += (s, e) => { if (box.SelectedIndex < 0) ValueChanged?.Invoke(this, EventArgs.Empty); };
 			box.DropDownClosed += (s, e) => AfterCloseUp?.Invoke(this, EventArgs.Empty);
 			box.SelectionChangeCommitted += (s, e) => SelectionChangeCommitted?.Invoke(this, EventArgs.Empty);
 		}
 
 		public event EventHandler ValueChanged;
+		public event EventHandler SelectedIndexChanged;
 		public event EventHandler AfterCloseUp;
 		public event EventHandler SelectionChangeCommitted;
 
@@ -78,6 +83,7 @@ namespace Infragistics.Win.UltraWinEditors
 		public ValueList ValueList { get { return valueList; } }
 		public bool AutoComplete { get; set; }
 		public bool ShowOverflowIndicator { get; set; }
+		public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 		public string DataMember { get; set; }
 		public string DisplayMember { get { return displayMember; } set { displayMember = value; Lega(); } }
 		public string ValueMember { get { return valueMember; } set { valueMember = value; Lega(); } }
@@ -103,10 +109,11 @@ namespace Infragistics.Win.UltraWinEditors
 			get
 			{
 				if (box.SelectedIndex >= 0) return Items[box.SelectedIndex].DataValue;
-				return dropDownStyle == DropDownStyle.DropDownList || box.Text.Length == 0 ? null : box.Text;
+				return dropDownStyle == DropDownStyle.DropDownList || box.Text.Length == 0 ? valore : box.Text;
 			}
 			set
 			{
+				valore = value;
 				int i = Items.IndexOfDataValue(value);
 				if (i < 0 && value != null) i = Items.IndexOfText(value.ToString());
 				if (i >= 0) box.SelectedIndex = i;
@@ -140,19 +147,11 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 		}
 
-		private void Riempi()
+		/// <summary>A new item shows in the list; a value set before it was there selects it now.</summary>
+		private void Aggiunto(ValueListItem item)
 		{
-			riempio = true;
-			try
-			{
-				int sel = box.SelectedIndex;
-				box.BeginUpdate();
-				box.Items.Clear();
-				foreach (ValueListItem it in Items.List) box.Items.Add(it.ToString());
-				box.EndUpdate();
-				if (sel >= 0 && sel < box.Items.Count) box.SelectedIndex = sel;
-			}
-			finally { riempio = false; }
+			box.Items.Add(item.ToString());
+			if (box.SelectedIndex < 0 && valore != null && ValueList.StessoValore(item.DataValue, valore)) box.SelectedIndex = box.Items.Count - 1;
 		}
 	}
 
@@ -235,16 +234,25 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 	public enum EditAsType { Default, Time, TimeOfDay, Date, DateTime, DateWithoutTime, String, FormattedTextEditInput, ASCII, Binary, FixedWidthString, IPAddress, Numeric }
 	public enum MaskMode { Raw, Always, IncludeBoth }
 
-	/// <summary>Masked text editor; Value is the text typed.</summary>
+	/// <summary>Masked text editor; Value is the text typed, empty while only the mask's literals are there.</summary>
 	public class UltraMaskedEdit : UltraControlBase
 	{
-		private readonly TextBox box = new TextBox { Dock = DockStyle.Fill };
+		private readonly TextBox box = new TextBox();
 		public UltraMaskedEdit()
 		{
-			Controls.Add(box);
+			Ospita(box);
 			Size = new Size(100, 21);
 		}
-		public object Value { get { return box.Text; } set { box.Text = value == null ? "" : value.ToString(); } }
+		public object Value
+		{
+			get
+			{
+				foreach (char c in box.Text)
+					if (char.IsLetterOrDigit(c)) return box.Text;
+				return "";
+			}
+			set { box.Text = value == null ? "" : value.ToString(); }
+		}
 		public override string Text { get { return box.Text; } set { box.Text = value; } }
 		public EditAsType EditAs { get; set; }
 		public string InputMask { get; set; }

@@ -39,11 +39,11 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
 	public enum ScrollStyle { Default, Immediate }
 	public enum SelectType { Default, None, Single, Extended }
-	public enum SortIndicator { None, Ascending, Descending, Disabled }
+	public enum SortIndicator { None, Ascending, Disabled }
 	public enum TabNavigation { NextCell, NextControl }
 	public enum UltraGridAction { ExitEditMode }
 	public enum UpdateMode { OnUpdate, OnCellChange, OnRowChangeOrLostFocus, OnCellChangeOrLostFocus }
-	public enum ViewStyle { SingleBand, MultiBand }
+	public enum ViewStyle { SingleBand }
 	public enum ViewStyleBand { Vertical, OutlookGroupBy }
 
 	/// <summary>The grid's own message texts.</summary>
@@ -65,6 +65,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public abstract object Leggi(object riga, string chiave);
 		public abstract void Scrivi(object riga, string chiave, object valore);
 		public abstract bool SoloLettura(string chiave);
+		public abstract Type Tipo(string chiave);
 		public abstract void Stacca();
 
 		public static Fonte Da(object dataSource)
@@ -88,6 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public override object Leggi(object riga, string chiave) { return ((UltraDataRow)riga).GetCellValue(chiave); }
 		public override void Scrivi(object riga, string chiave, object valore) { ((UltraDataRow)riga).SetCellValue(chiave, valore); }
 		public override bool SoloLettura(string chiave) { return ds.Band.ReadOnly == DefaultableBoolean.True || ds.Band.Columns[chiave].ReadOnly == DefaultableBoolean.True; }
+		public override Type Tipo(string chiave) { return ds.Band.Columns[chiave].DataType; }
 		public override void Stacca() { ds.Cambiato -= Notifica; }
 	}
 
@@ -111,6 +113,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public override object Leggi(object riga, string chiave) { return ((DataRow)riga)[chiave]; }
 		public override void Scrivi(object riga, string chiave, object valore) { ((DataRow)riga)[chiave] = valore ?? DBNull.Value; }
 		public override bool SoloLettura(string chiave) { return t.Columns[chiave].ReadOnly; }
+		public override Type Tipo(string chiave) { return t.Columns[chiave].DataType; }
 		public override void Stacca()
 		{
 			t.RowChanged -= Riga_Cambiata;
@@ -311,6 +314,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal UltraGridGroup Group;
 		internal int GroupId = -1;
 		internal bool Legata;
+		internal Type TipoDati;
 
 		public UltraGridColumn(string key)
 		{
@@ -368,7 +372,7 @@ namespace Infragistics.Win.UltraWinGrid
 				return g == null || !g.Hidden;
 			}
 		}
-		internal bool IsCheck { get { return style == ColumnStyle.CheckBox || style == ColumnStyle.TriStateCheckBox || (style == ColumnStyle.Default && DataType == typeof(bool)); } }
+		internal bool IsCheck { get { return style == ColumnStyle.CheckBox || style == ColumnStyle.TriStateCheckBox || (style == ColumnStyle.Default && (DataType ?? TipoDati) == typeof(bool)); } }
 		internal bool IsButton { get { return style == ColumnStyle.Button || style == ColumnStyle.EditButton; } }
 	}
 
@@ -377,9 +381,9 @@ namespace Infragistics.Win.UltraWinGrid
 		private bool hidden;
 		internal UltraGridBand Band;
 		internal int Id = -1;
-		public UltraGridGroup(string key, int id)
+		public UltraGridGroup(string key, int id) : this(id) { Key = key; }
+		public UltraGridGroup(int id)
 		{
-			Key = key;
 			Id = id;
 			Columns = new GroupColumnsCollection(this);
 		}
@@ -550,6 +554,8 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			get
 			{
+				string t = Row.Grid.TestoInModifica(this);
+				if (t != null) return t;
 				object v = Value;
 				ValueList vl = (valueList ?? Column.ValueList) as ValueList;
 				if (vl != null) return vl.TestoDi(v);

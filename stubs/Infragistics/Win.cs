@@ -13,7 +13,7 @@ namespace Infragistics.Win.UltraWinCalcManager.MultiFormula { internal class Nam
 namespace Infragistics.Win.UltraWinListView { internal class NamespaceMarker { } }
 namespace Infragistics.Win.UltraWinPrintPreviewDialog { internal class NamespaceMarker { } }
 namespace Infragistics.Win.UltraWinSchedule { internal class NamespaceMarker { } }
-namespace Infragistics.Win.UltraWinStatusBar { internal class NamespaceMarker { } }
+
 namespace Infragistics.Win.UltraWinTabbedMdi { internal class NamespaceMarker { } }
 namespace Infragistics.Win.UltraWinTabs { internal class NamespaceMarker { } }
 namespace Infragistics.Win.UltraWinMaskedEdit.GlobalLocalization { internal class NamespaceMarker { } }
@@ -27,12 +27,12 @@ namespace Infragistics.Win
 	public enum DropDownStyle { Default, DropDown, DropDownList }
 	public enum EmbeddableElementDisplayStyle { Default, Office2000 }
 	public enum GradientAlignment { Default, Element }
-	public enum GradientStyle { Default, None, Horizontal, Vertical, Elliptical, ForwardDiagonal, VerticalBump }
-	public enum HAlign { Default, Left, Center, Right }
+	public enum GradientStyle { Default, Horizontal, Vertical, Elliptical, ForwardDiagonal, VerticalBump }
+	public enum HAlign { Default, Left, Center }
 	public enum VAlign { Default, Top, Middle, Bottom }
 	public enum HeaderStyle { Default, Standard, WindowsXPCommand, XPThemed }
 	public enum TextTrimming { Default, EllipsisCharacter }
-	public enum UIElementBorderStyle { Default, None, Solid, Dotted, Dashed }
+	public enum UIElementBorderStyle { Default, Solid, Dotted, Dashed }
 	public enum UIElementButtonStyle { Default, Flat, Office2003ToolbarButton, Office2003CheckBox, Office2010QATButton }
 
 	[Flags]
@@ -94,7 +94,8 @@ namespace Infragistics.Win
 
 	public class ValueListItemsCollection : SubObjectsCollectionBase<ValueListItem>
 	{
-		internal event EventHandler Changed;
+		internal event Action<ValueListItem> Aggiunto;
+		internal event Action Svuotato;
 		public ValueListItem Add(object dataValue) { return Add(dataValue, dataValue == null ? "" : dataValue.ToString()); }
 		public ValueListItem Add(object dataValue, string displayText)
 		{
@@ -103,13 +104,13 @@ namespace Infragistics.Win
 		public ValueListItem Add(ValueListItem item)
 		{
 			List.Add(item);
-			Changed?.Invoke(this, EventArgs.Empty);
+			Aggiunto?.Invoke(item);
 			return item;
 		}
 		public void Clear()
 		{
 			List.Clear();
-			Changed?.Invoke(this, EventArgs.Empty);
+			Svuotato?.Invoke();
 		}
 		/// <summary>Index of the item holding the data value (numbers compare by value, whatever their type).</summary>
 		internal int IndexOfDataValue(object value)
@@ -218,6 +219,10 @@ namespace Infragistics.Win
 	/// <summary>Editor that a grid cell uses to show and edit its value.</summary>
 	public abstract class EmbeddableEditorBase
 	{
+		/// <summary>The value being edited.</summary>
+		public virtual object Value { get { return null; } }
+		/// <summary>Length of the text in the editor.</summary>
+		public virtual int TextLength { get { return 0; } }
 	}
 
 	public class CheckEditor : EmbeddableEditorBase
@@ -228,12 +233,38 @@ namespace Infragistics.Win
 	public class EditorWithMask : EmbeddableEditorBase
 	{
 		internal readonly UltraWinEditors.DefaultEditorOwnerSettings Settings;
+		internal TextBox Box;
 		public EditorWithMask(UltraWinEditors.DefaultEditorOwner owner) { Settings = owner.Settings; }
+		/// <summary>The text typed (without the mask's empty places).</summary>
+		public override object Value { get { return Box == null ? null : Box.Text; } }
+		/// <summary>The text's length with the mask's empty places: the mask's length when there is one.</summary>
+		public override int TextLength
+		{
+			get
+			{
+				int n = Box == null ? 0 : Box.Text.Length;
+				return string.IsNullOrEmpty(Settings.MaskInput) ? n : Math.Max(n, Settings.MaskInput.Length);
+			}
+		}
 	}
 
 	public class UltraControlBase : Control, System.ComponentModel.ISupportInitialize
 	{
 		public bool FlatMode { get; set; }
+
+		/// <summary>Hosts the Windows Forms control that does the work, filling this one; its key, text and mouse
+		/// events are raised as this control's own.</summary>
+		internal void Ospita(Control interno)
+		{
+			interno.Dock = DockStyle.Fill;
+			interno.KeyPress += (s, e) => OnKeyPress(e);
+			interno.KeyDown += (s, e) => OnKeyDown(e);
+			interno.TextChanged += (s, e) => OnTextChanged(e);
+			interno.Click += (s, e) => OnClick(e);
+			interno.MouseClick += (s, e) => OnMouseClick(e);
+			interno.MouseDown += (s, e) => OnMouseDown(e);
+			Controls.Add(interno);
+		}
 		void System.ComponentModel.ISupportInitialize.BeginInit() { }
 		void System.ComponentModel.ISupportInitialize.EndInit() { }
 	}

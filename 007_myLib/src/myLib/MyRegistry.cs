@@ -81,7 +81,7 @@ namespace myLib {
 				RegistryKey sk1 = rk.CreateSubKey(subKey);
 				// Every value is stored as REG_SZ text, so numbers and bools are saved through
 				// ToString. ReadInt32 parses them back with Convert.ToInt32.
-				sk1.SetValue(KeyName, Value, RegistryValueKind.String);
+				sk1.SetValue(KeyName, Value == null ? null : Value.ToString(), RegistryValueKind.String);
 				return true;
 			} catch(Exception e) {
 				ShowErrorMessage(e, "Writing registry " + KeyName);
@@ -209,7 +209,7 @@ namespace myLib {
                     myRegistry.Write("CommuncationType", DatiGlobali.CommSettings[TipoCentrale].TipoComm);
 
                     myRegistry.Write("IPAddress", DatiGlobali.CommSettings[TipoCentrale].IPAddress);
-                    myRegistry.Write("UserNameTCP", DatiGlobali.CommSettings[TipoCentrale].UserNameTCP);
+                    myRegistry.Write("UsernameTCP", DatiGlobali.CommSettings[TipoCentrale].UserNameTCP);
                     // The stored text is the output of general.EncryptString, so readers of
                     // PasswordTCP must reverse it.
                     myRegistry.Write("PasswordTCP", general.EncryptString(DatiGlobali.CommSettings[TipoCentrale].PasswordTCP));
@@ -245,7 +245,7 @@ namespace myLib {
                     // type is always stored as 0, whatever the panel setting holds.
                     myRegistry.Write("CommuncationType", 0);
                     myRegistry.Write("IPAddress", DatiGlobali.CommSettings[TipoCentrale].IPAddress);
-                    myRegistry.Write("UserNameTCP", DatiGlobali.CommSettings[TipoCentrale].UserNameTCP);
+                    myRegistry.Write("UsernameTCP", DatiGlobali.CommSettings[TipoCentrale].UserNameTCP);
                     myRegistry.Write("PasswordTCP", general.EncryptString(DatiGlobali.CommSettings[TipoCentrale].PasswordTCP));
                     myRegistry.Write("SecureSI", DatiGlobali.CommSettings[TipoCentrale].SecureSI);
                     break;

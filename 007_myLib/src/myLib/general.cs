@@ -133,19 +133,14 @@ namespace myLib
         }
 
         /// <summary>
-        /// Firmware texts ("2.05") and combo items to double. With invariante the text is read
-        /// with either ',' or '.' as the decimal separator, whatever the machine culture.
+        /// Firmware texts ("2.05", '.' whatever the machine culture) and combo items to double;
+        /// with cultura the text is one written by double.ToString under the current culture.
         /// </summary>
-        public static double ConvertiToDouble(object valore, bool invariante = false)
+        public static double ConvertiToDouble(object valore, bool cultura = false)
         {
             if (Vuoto(valore)) return 0;
             if (valore is string)
-            {
-                string s = ((string)valore).Trim();
-                if (invariante) s = s.Replace(',', '.');
-                else return Convert.ToDouble(s.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
-                return Convert.ToDouble(s, System.Globalization.CultureInfo.InvariantCulture);
-            }
+                return Convert.ToDouble(((string)valore).Trim(), cultura ? System.Globalization.CultureInfo.CurrentCulture : System.Globalization.CultureInfo.InvariantCulture);
             return Convert.ToDouble(valore);
         }
 
@@ -257,6 +252,10 @@ namespace myLib
 
         #region Campi di testo a lunghezza fissa
 
+        // One byte per character, the Windows code page the panels' texts are written in (the
+        // default encoding on Windows; Mono's default is UTF-8).
+        private static readonly Encoding Ansi = Encoding.GetEncoding(1252);
+
         /// <summary>
         /// Writes testo into a panel field of lunghezza bytes, one byte per character, cut at
         /// lunghezza and padded with 0.
@@ -265,7 +264,7 @@ namespace myLib
         {
             if (dest == null || dest.Length < lunghezza) Array.Resize(ref dest, lunghezza);
             if (testo == null) testo = "";
-            byte[] b = Encoding.Default.GetBytes(testo);
+            byte[] b = Ansi.GetBytes(testo);
             for (int i = 0; i < lunghezza; i++)
                 dest[i] = i < b.Length ? b[i] : (byte)0;
         }
@@ -278,7 +277,7 @@ namespace myLib
         {
             if (dest == null || dest.Length < lunghezza) Array.Resize(ref dest, lunghezza);
             if (testo == null) testo = "";
-            byte[] b = Encoding.Default.GetBytes(testo);
+            byte[] b = Ansi.GetBytes(testo);
             for (int i = 0; i < lunghezza; i++)
                 dest[i] = i < b.Length ? b[i] : (byte)0xFF;
         }
@@ -288,7 +287,7 @@ namespace myLib
         {
             int n = 0;
             while (n < lunghezza && inizio + n < src.Length && src[inizio + n] != 0) n++;
-            testo = Encoding.Default.GetString(src, inizio, n);
+            testo = Ansi.GetString(src, inizio, n);
         }
 
         /// <summary>Nexus counterpart of byteToStr: the text ends at the first 0 or 0xFF.</summary>
@@ -296,7 +295,7 @@ namespace myLib
         {
             int n = 0;
             while (n < lunghezza && inizio + n < src.Length && src[inizio + n] != 0 && src[inizio + n] != 0xFF) n++;
-            testo = Encoding.Default.GetString(src, inizio, n);
+            testo = Ansi.GetString(src, inizio, n);
         }
 
         /// <summary>
@@ -321,11 +320,18 @@ namespace myLib
             return Encoding.Unicode.GetString(b);
         }
 
-        /// <summary>Escapes a text for a JSON string value of a cloud request.</summary>
+        /// <summary>
+        /// User name or password for a cloud request without the control characters (escape
+        /// sequences such as a pasted new line or tab); the request itself does the JSON and URL
+        /// encoding.
+        /// </summary>
         public static string EscpeSeq(string testo)
         {
             if (testo == null) return "";
-            return testo.Replace("\\", "\\\\").Replace("\"", "\\\"");
+            StringBuilder sb = new StringBuilder();
+            foreach (char c in testo)
+                if (!char.IsControl(c)) sb.Append(c);
+            return sb.ToString();
         }
 
         #endregion
@@ -403,19 +409,17 @@ namespace myLib
         }
 
         /// <summary>
-        /// Inverse of TrovaIndiceCorrispondente, giving the component of the installation (0 the
-        /// board, then the 5-terminal expansions, then the 2-terminal ones) and the terminal
-        /// inside it; both -1 when the index falls in no band.
+        /// Inverse of TrovaIndiceCorrispondente, giving the slot of the installation's component
+        /// (Living_Terminali.InizializzaComponenti: 0 the board, 1 + n the expansion n, 41 + n
+        /// the keypad n) and the terminal inside it; both -1 when the index falls in no band.
         /// </summary>
         public static void TrovaDeviceCorrispondente(byte modello, short indice, ref short componente, ref short terminale)
         {
             short device = 0, ordinale = 0;
             TrovaDeviceCorrispondente(modello, indice, ref device, ref ordinale, ref terminale);
-            int max5, base2, max2;
-            BandeModello(modello, out max5, out base2, out max2);
             if (device == 0) componente = 0;
             else if (device == 2) componente = (short)(1 + ordinale);
-            else if (device == 1) componente = (short)(1 + max5 + ordinale);
+            else if (device == 1) componente = (short)(41 + ordinale);
             else { componente = -1; terminale = -1; }
         }
 
@@ -516,15 +520,21 @@ namespace myLib
             string reale = "/";
             foreach (string parte in p.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
             {
+                // The names are compared with the folder's listing, since File.Exists may
+                // already ignore case (MONO_IOMAP) while the server does not.
                 string prossimo = Path.Combine(reale, parte);
-                if (!File.Exists(prossimo) && !Directory.Exists(prossimo) && Directory.Exists(reale))
+                if (Directory.Exists(reale))
                 {
                     foreach (string voce in Directory.GetFileSystemEntries(reale))
-                        if (string.Equals(Path.GetFileName(voce), parte, StringComparison.OrdinalIgnoreCase))
+                    {
+                        if (Path.GetFileName(voce) == parte)
                         {
                             prossimo = voce;
                             break;
                         }
+                        if (string.Equals(Path.GetFileName(voce), parte, StringComparison.OrdinalIgnoreCase))
+                            prossimo = voce;
+                    }
                 }
                 reale = prossimo;
             }
@@ -598,11 +608,23 @@ namespace myLib
                 righe.Add(dr);
         }
 
-        /// <summary>CLIENTI into ds.Tables[0].</summary>
+        /// <summary>CLIENTI into the table CLIENTI of ds (rows added to those it holds).</summary>
         public static void LoadCustomersToDataset(string database, int modo, ref DataSet ds)
         {
             if (ds == null) ds = new DataSet();
-            ds.Tables.Add(LeggiClienti(database, "SELECT * FROM CLIENTI"));
+            FbConnection conn = new FbConnection();
+            if (ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", database, true))
+            {
+                try
+                {
+                    using (FbDataAdapter da = new FbDataAdapter("SELECT * FROM CLIENTI", conn))
+                        da.Fill(ds, "CLIENTI");
+                }
+                finally
+                {
+                    ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", database, false);
+                }
+            }
         }
 
         /// <summary>The CLIENTI row with that NUMEROSERIE; riga stays null when there is none.</summary>

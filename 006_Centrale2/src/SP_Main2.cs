@@ -47,6 +47,10 @@ namespace Centrale2
             // almeno la centrale 0 c'e' sempre
             if (!_SP_RAMGlobale.ConfigurazionePannelli[0].IsPresente)
                 _SP_RAMGlobale.ConfigurazionePannelli[0].IsPresente = true;
+            // nuova soluzione: i loop delle centrali presenti non hanno ancora i punti
+            for (byte n = 0; n < MAX_PANELS; n++)
+                if (_SP_RAMGlobale.ConfigurazionePannelli[n].IsPresente && _SP_RAMGlobale.Loops[n].Loop[0].Device == null)
+                    InizializzaLoopNew(ref _SP_RAMGlobale.Loops[n], ref _DatiGlobali.StringheGlobali, 0, _Cliente, persSetting.BR_Centrale2);
             ImpostaLingua();
             RicaricaAlbero();
         }
@@ -377,8 +381,8 @@ namespace Centrale2
             Form f = formCorrente;
             formCorrente = null;
             SalvaPagina(f);
-            panelForm.Controls.Remove(f);
             f.Close();
+            panelForm.Controls.Clear();
             f.Dispose();
         }
 

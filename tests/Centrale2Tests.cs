@@ -54,5 +54,88 @@ namespace IxraVex.Tests
             Assert.Empty(errori);
             f.Dispose();
         }
+
+        [Fact]
+        public void Save_Reopen_Delete()
+        {
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            ram.Zone[0].Zona[4].Label = "CUCINA";
+            ram.Gruppi[0].Gruppo[2].Label = "SIRENE";
+            string db = NuovoDatabase();
+            cliente.Nome = "Prova";
+            cliente.Seriale = -1;
+            new Centrale2.database(f, 0, dg.StringheGlobali, dg.CommSettings).SaveProgrammazione(cliente, ref cliente.Seriale, db, ram);
+            Assert.NotEqual(-1, cliente.Seriale);
+
+            Centrale2.general.Tag_RAM_Globale letta = Apri(db, cliente.Seriale);
+            Assert.Equal("CUCINA", letta.Zone[0].Zona[4].Label);
+            Assert.Equal("SIRENE", letta.Gruppi[0].Gruppo[2].Label);
+            Assert.True(letta.ConfigurazionePannelli[0].IsPresente);
+
+            new Centrale2.database(null, 0, dg.StringheGlobali, dg.CommSettings).EliminaProgrammazione(cliente.Seriale, db);
+            using (FbConnection c = Connessione(db))
+                Assert.Equal(0, Convert.ToInt32(new FbCommand("SELECT COUNT(*) FROM SP_ZONE", c).ExecuteScalar()));
+            f.Dispose();
+        }
+
+        /// <summary>As FormMain.6 opening a saved SmartLoop solution: new RAM image, LoadProgrammazione, SP_Main2.</summary>
+        private Centrale2.general.Tag_RAM_Globale Apri(string db, long seriale)
+        {
+            Centrale2.general.Tag_RAM_Globale r = new Centrale2.general.Tag_RAM_Globale();
+            new Centrale2.general().InizializzaRAMGlobale(ref r, ref dg.StringheGlobali, 1, 0);
+            DataRow dr;
+            using (FbConnection c = Connessione(db))
+            {
+                DataTable t = new DataTable();
+                new FbDataAdapter(new FbCommand("SELECT * FROM CLIENTI WHERE NUMEROSERIE=" + seriale, c)).Fill(t);
+                dr = t.Rows[0];
+            }
+            globaldatatype.DatiAnagrafici c2 = new globaldatatype.DatiAnagrafici();
+            new Centrale2.database(null, 0, dg.StringheGlobali, dg.CommSettings).LoadProgrammazione(ref c2, dg, db, ref r, dr);
+            new Centrale2.SP_Main2(ref c2, ref dg, ref r).Dispose();
+            return r;
+        }
+
+        private static FbConnection Connessione(string db)
+        {
+            FbConnection c = new FbConnection("DataSource=localhost;Database=" + db + ";User=SYSDBA;Password=masterkey;Charset=NONE");
+            c.Open();
+            return c;
+        }
+
+        /// <summary>A solutions database as 002_IxraVex/db/setup.sh makes BELVORIX.FDB (inimdata.sql + solutions.sql).</summary>
+        private static string NuovoDatabase()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "c2test_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            System.Diagnostics.Process.Start("chmod", "777 " + dir).WaitForExit();
+            string db = Path.Combine(dir, "INIMDATA.FDB");
+            string sql = Path.Combine(Radice(), "002_IxraVex", "db");
+            System.Diagnostics.Process isql = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("isql-fb", "-q -b")
+            { RedirectStandardInput = true, UseShellExecute = false });
+            isql.StandardInput.WriteLine("CREATE DATABASE 'localhost:" + db + "' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET NONE;");
+            isql.StandardInput.WriteLine("INPUT '" + Path.Combine(sql, "inimdata.sql") + "';");
+            isql.StandardInput.WriteLine("INPUT '" + Path.Combine(sql, "solutions.sql") + "';");
+            isql.StandardInput.Close();
+            isql.WaitForExit();
+            // the CLIENTI columns that UpdateDatabase adds at the program's start
+            using (FbConnection c = Connessione(db))
+                foreach (string alter in new[] {
+                    "ADD SECURESI SMALLINT, ADD TIPOCOM SMALLINT, ADD IPADDRESS VARCHAR(255), ADD PASSWORDTCP VARCHAR(255), ADD USERNAMETCP VARCHAR(255)",
+                    "ADD IMG_IMPIANTO BLOB", "ADD CLIENTI_FLD VARCHAR(255)",
+                    "ADD IPADDRESS1 VARCHAR(255), ADD USERNAMETCP1 VARCHAR(255), ADD PASSWORDTCP1 VARCHAR(255), ADD NOTAIP1 VARCHAR(512), " +
+                    "ADD IPADDRESS2 VARCHAR(255), ADD USERNAMETCP2 VARCHAR(255), ADD PASSWORDTCP2 VARCHAR(255), ADD NOTAIP2 VARCHAR(512)",
+                    "ADD VETT_DESCRIZIONE VARCHAR(600), ADD VETT_DESCRIZIONE_NOTE VARCHAR(600)",
+                    "ADD PASSWORDTCP_K VARCHAR(255), ADD PASSWORDTCP1_K VARCHAR(255), ADD PASSWORDTCP2_K VARCHAR(255)" })
+                    new FbCommand("ALTER TABLE CLIENTI " + alter, c).ExecuteNonQuery();
+            return db;
+        }
+
+        private static string Radice()
+        {
+            string d = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(d, "IxraVex.csproj"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
+            return d;
+        }
     }
 }

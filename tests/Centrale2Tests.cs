@@ -78,6 +78,37 @@ namespace IxraVex.Tests
             f.Dispose();
         }
 
+        [Fact]
+        public void Programming_WrittenToPanel_ReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            ram.Zone[0].Zona[7].Label = "MAGAZZINO";
+            ram.Sistema.Codici[0].Codice[1].digit = new byte[] { (byte)'1', (byte)'2', (byte)'3', (byte)'4', (byte)'5' };
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+
+            ram.Zone[0].Zona[7].Label = "";
+            ram.Sistema.Codici[0].Codice[1].digit = new byte[5];
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal("MAGAZZINO", ram.Zone[0].Zona[7].Label.Trim());
+            Assert.Equal("12345", System.Text.Encoding.ASCII.GetString(ram.Sistema.Codici[0].Codice[1].digit));
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        /// <summary>Points the Centrale2 link (CommSettings slot 1) at the panel stand-in on 127.0.0.1.</summary>
+        private Stubs.SimulatoreCentrale AvviaCentrale()
+        {
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.Avvia();
+            dg.CommSettings[1].TipoComm = 1;
+            dg.CommSettings[1].IPAddress = "127.0.0.1:" + centrale.Porta;
+            dg.CommSettings[1].MaxTent = 3;
+            dg.CommSettings[1].LenFrame = 64;
+            dg.CommSettings[1].TimeOut = 2000;
+            return centrale;
+        }
+
         /// <summary>As FormMain.6 opening a saved SmartLoop solution: new RAM image, LoadProgrammazione, SP_Main2.</summary>
         private Centrale2.general.Tag_RAM_Globale Apri(string db, long seriale)
         {

@@ -265,7 +265,7 @@ namespace Centrale2
 					FirmaHardware.FW=_Str;
 					myLib.general.byteToStr(buf,14,8,ref FirmaHardware.PROT);
 					myLib.general.byteToStr(buf,26,10,ref FirmaHardware.ID);
-					myLib.general.byteToStr(buf,39,6,ref FirmaHardware.BR);
+					myLib.general.byteToStr(buf,39,8,ref FirmaHardware.BR);
 					myLib.general.byteToStr(buf,47,1,ref FirmaHardware.L);
 					
 					// verificare che FW letta sia compatibile con lettore

@@ -96,6 +96,50 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
+        [Fact]
+        public void ForeignBrandPanel_Refused()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            centrale.Marchio = "Lince";
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            Assert.Equal(-1, f.LeggiScriviCentrale(0, false));
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
+        public void GroupEquation_SavedAsPostfix()
+        {
+            NuovaSoluzione().Dispose();
+            Centrale2.FormEquazioni eq = new Centrale2.FormEquazioni(ref ram, ref dg, cliente);
+            eq.nCent = 0;
+            eq.nGroup = 3;
+            eq.Show();
+            eq.txtEquazione.Text = "G01 OR C02G05 + C03G05 >= 2 AND T04";
+            eq.btOk.PerformClick();
+            Assert.Equal(DialogResult.OK, eq.DialogResult);
+            Centrale2.FormGruppi gruppi = new Centrale2.FormGruppi(ref ram, ref dg, cliente);
+            Assert.Equal(" ( G01 OR  (  (  ( C02G05 + C03G05 )  >= 2 )  AND T04 )  ) ", gruppi.to_infix(ram.Gruppi[0].Gruppo[3].equation));
+            eq.Dispose();
+        }
+
+        [Fact]
+        public void GroupEquation_UnbalancedRefused()
+        {
+            NuovaSoluzione().Dispose();
+            Centrale2.FormEquazioni eq = new Centrale2.FormEquazioni(ref ram, ref dg, cliente);
+            t_equation_item_check(eq, "( G01 OR G02");
+            t_equation_item_check(eq, "G01 G02");
+            t_equation_item_check(eq, "G00 OR G02");
+            eq.Dispose();
+        }
+
+        private void t_equation_item_check(Centrale2.FormEquazioni eq, string testo)
+        {
+            Centrale2.general.t_equation_item[] e;
+            Assert.False(eq.Postfissa(testo, out e));
+        }
+
         /// <summary>Points the Centrale2 link (CommSettings slot 1) at the panel stand-in on 127.0.0.1.</summary>
         private Stubs.SimulatoreCentrale AvviaCentrale()
         {

@@ -45,8 +45,7 @@ namespace Centrale2
             _DatiGlobali = DatiGlobali;
             _SP_RAMGlobale = RamGlobale;
             // almeno la centrale 0 c'e' sempre
-            if (!_SP_RAMGlobale.ConfigurazionePannelli[0].IsPresente)
-                _SP_RAMGlobale.ConfigurazionePannelli[0].IsPresente = true;
+            _SP_RAMGlobale.ConfigurazionePannelli[0].IsPresente = true;
             // nuova soluzione: i loop delle centrali presenti non hanno ancora i punti
             for (byte n = 0; n < MAX_PANELS; n++)
                 if (_SP_RAMGlobale.ConfigurazionePannelli[n].IsPresente && _SP_RAMGlobale.Loops[n].Loop[0].Device == null)

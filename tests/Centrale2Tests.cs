@@ -59,7 +59,12 @@ namespace IxraVex.Tests
         public void Save_Reopen_Delete()
         {
             Centrale2.SP_Main2 f = NuovaSoluzione();
-            ram.Zone[0].Zona[4].Label = "CUCINA";
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ZONE&0");
+            DataGridView dgZone = (DataGridView)Tutti(f).First(c => c.Name == "dgZone");
+            dgZone.CurrentCell = dgZone[1, 4];
+            dgZone.BeginEdit(true);
+            dgZone.EditingControl.Text = "CUCINA";
+            dgZone.EndEdit();
             ram.Gruppi[0].Gruppo[2].Label = "SIRENE";
             string db = NuovoDatabase();
             cliente.Nome = "Prova";
@@ -75,6 +80,7 @@ namespace IxraVex.Tests
             new Centrale2.database(null, 0, dg.StringheGlobali, dg.CommSettings).EliminaProgrammazione(cliente.Seriale, db);
             using (FbConnection c = Connessione(db))
                 Assert.Equal(0, Convert.ToInt32(new FbCommand("SELECT COUNT(*) FROM SP_ZONE", c).ExecuteScalar()));
+            Assert.Empty(errori);
             f.Dispose();
         }
 

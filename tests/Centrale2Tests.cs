@@ -56,6 +56,30 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void EveryPage_OpensFromTree()
+        {
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            ram.SchedeEthernet[0].isPresente = 1;
+            ram.SchedaTelefonica[0].isPresente = 1;
+            ram.ExpansionIO[0].Enrolled = true;
+            ram.LoggerFilters[0].nodeinfo_address = 1;
+            ram.Loops[0].Loop[2].Status.Enrolled = true;
+            ram.StazEsti[0].StazioneEsti[0].Status = true;
+            f.RicaricaAlbero();
+            foreach (TreeNode n in Nodi(f.tvSmartLoop.Nodes[0]))
+            {
+                f.tvSmartLoop.SelectedNode = n;
+                Assert.Empty(errori);
+                Assert.False(f.IsDisposed);
+            }
+            Assert.Equal(20, Nodi(f.tvSmartLoop.Nodes[0]).Count());
+            f.Dispose();
+        }
+
+        private static System.Collections.Generic.IEnumerable<TreeNode> Nodi(TreeNode n) =>
+            new[] { n }.Concat(n.Nodes.Cast<TreeNode>().SelectMany(Nodi));
+
+        [Fact]
         public void Save_Reopen_Delete()
         {
             Centrale2.SP_Main2 f = NuovaSoluzione();

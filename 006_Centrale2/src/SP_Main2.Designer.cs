@@ -16,6 +16,7 @@ namespace Centrale2
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SP_Main2));
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.tsbLeggi = new System.Windows.Forms.ToolStripButton();
             this.tsbScrivi = new System.Windows.Forms.ToolStripButton();
@@ -137,8 +138,7 @@ namespace Centrale2
             // 
             // imageForTree
             // 
-            this.imageForTree.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            this.imageForTree.ImageSize = new System.Drawing.Size(16, 16);
+            this.imageForTree.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageForTree.ImageStream")));
             this.imageForTree.TransparentColor = System.Drawing.Color.Transparent;
             // 
             // SP_Main2

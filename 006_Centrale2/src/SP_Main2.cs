@@ -132,7 +132,6 @@ namespace Centrale2
             AggiungiNodo(centrale, "_SP_TRIGGER&" + n, StringheFunct.CercaStringa(15007, _DatiGlobali.StringheGlobali, 112, true));
             AggiungiNodo(centrale, "_SP_TIMERS&" + n, "Timers");
             AggiungiNodo(centrale, "_SP_NAC&" + n, "NAC");
-            AggiungiNodo(centrale, "_SP_LED&" + n, "Led");
             AggiungiNodo(centrale, "_SP_CENTRALE&" + n, _SP_RAMGlobale.ConfigurazionePannelli[n].Label);
             AggiungiNodo(centrale, "_SP_DATAORA&" + n, "Data/Ora");
         }
@@ -351,12 +350,8 @@ namespace Centrale2
                 case "_SP_NAC":
                     FormNac nac = new FormNac(ref _SP_RAMGlobale, ref _DatiGlobali);
                     nac.nCent = n;
+                    nac.TipoForm = "Nac";
                     f = nac;
-                    break;
-                case "_SP_LED":
-                    FormLed led = new FormLed(ref _SP_RAMGlobale, ref _DatiGlobali);
-                    led.nCent = n;
-                    f = led;
                     break;
                 case "_SP_CENTRALE":
                     FormCentrale cent = new FormCentrale(ref _SP_RAMGlobale, ref _DatiGlobali, ref imageForTree);

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using globaldef;
-using spunkySock;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
 using myLib;

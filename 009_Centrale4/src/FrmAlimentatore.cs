@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 
 using myLib;
-using Comunica;
 using globaldef;
 using Talmenex.Display;
 using Infragistics.Win;

@@ -1,4 +1,3 @@
-using Personal.GlobalData;
 
 namespace Centrale4
 {

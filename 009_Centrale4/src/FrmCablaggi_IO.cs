@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Personal.GlobalData;
 
 namespace Centrale4
 {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using globaldef;
-using general;
+using static Centrale4.general;
 
 
 namespace Centrale4

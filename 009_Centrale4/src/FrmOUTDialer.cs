@@ -8,7 +8,7 @@ using Personal;
 
 using myLib;
 using globaldef;
-using general;
+using static Centrale4.general;
 
 namespace Centrale4
 {

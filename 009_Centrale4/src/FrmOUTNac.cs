@@ -1071,7 +1071,7 @@ namespace Centrale4
 			Comm comm = new Comm(_Tag_Ram, _DatiGlobali, ref _Cliente);
 			if (comm.openComm(_DatiGlobali.CommSettings[3], _DatiGlobali.StringheGlobali) != -1)
 			{
-				int num = comm.init_com_rw(1, enablestatusupdate: true, _Cliente.Modello);
+				int num = comm.init_com_rw(1, true, _Cliente.Modello);
 				if (!general.err_manager(num, _DatiGlobali))
 				{
 					Cursor = Cursors.Default;
@@ -1105,7 +1105,7 @@ namespace Centrale4
 			Cursor = Cursors.WaitCursor;
 			if (comm.openComm(_DatiGlobali.CommSettings[3], _DatiGlobali.StringheGlobali) != -1)
 			{
-				int num = comm.init_com_rw(1, enablestatusupdate: true, _Cliente.Modello);
+				int num = comm.init_com_rw(1, true, _Cliente.Modello);
 				bool flag = false;
 				if (!general.err_manager(num, _DatiGlobali))
 				{
@@ -1131,7 +1131,7 @@ namespace Centrale4
 			Cursor = Cursors.WaitCursor;
 			if (comm.openComm(_DatiGlobali.CommSettings[3], _DatiGlobali.StringheGlobali) != -1)
 			{
-				int num = comm.init_com_rw(1, enablestatusupdate: true, _Cliente.Modello);
+				int num = comm.init_com_rw(1, true, _Cliente.Modello);
 				bool flag2 = false;
 				if (!general.err_manager(num, _DatiGlobali))
 				{

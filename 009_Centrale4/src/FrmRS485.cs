@@ -381,7 +381,7 @@ namespace Centrale4
                 // On a network link, supervision is suspended around the write and resumed
                 // afterwards, even if a write step fails.
                 if (_DatiGlobali.CommSettings[3].TipoComm == (int)global_lib.general.CommMode.NETWORK)
-                    retComando = Com1.InviaComando((UInt16)global_lib.general.COMANDI.SOSPENSIONE_SPV, 0x00, 0x00);
+                    retComando = Com1.InviaComando((byte)global_lib.general.COMANDI.SOSPENSIONE_SPV, 0x00, 0x00);
                 
                 // Both blocks are written even if the first fails. The message is shown once after
                 // the link is closed.
@@ -389,7 +389,7 @@ namespace Centrale4
                 retSmartLanF = Com1.ScriviSmartLanF(0, _Tag_Ram.SmartLAN_F, _DatiGlobali.StringheGlobali, ref toolStripProgressBar1);
                 
                 if (_DatiGlobali.CommSettings[3].TipoComm == (int)global_lib.general.CommMode.NETWORK)
-                    retComando = Com1.InviaComando((UInt16)global_lib.general.COMANDI.RIPRESA_SPV, 0x00, 0x00);
+                    retComando = Com1.InviaComando((byte)global_lib.general.COMANDI.RIPRESA_SPV, 0x00, 0x00);
 
                 Com1.close();
                 if (!retExcBusCfg || !retSmartLanF)

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using globaldef;
-using general;
+using static Centrale4.general;
 
 namespace Centrale4
 {

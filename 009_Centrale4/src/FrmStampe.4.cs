@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using myLib;
-using myLib.Log;
 
 namespace Centrale4
 {

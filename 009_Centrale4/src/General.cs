@@ -7,7 +7,7 @@ namespace Centrale4
     /// <summary>
     /// Dimensioni delle strutture in byte
     /// </summary>
-    public class general
+    public partial class general
     {
         // Dimensioni delle strutture in byte
         public const int LOOPSTRUCT_TOTAL_SIZE = 15210; // Totale i 8 loop per il comando LoopGetInfo

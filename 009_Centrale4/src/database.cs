@@ -232,6 +232,15 @@ namespace Centrale4
         }
 
 
+        /// <summary>
+        /// Forma chiamata da IxraVex (apertura soluzione), con i dati globali come per le altre centrali.
+        /// </summary>
+        public void LoadProgrammazione(ref globaldef.globaldatatype.DatiAnagrafici Cliente, globaldef.globaldatatype DatiGlobali,
+			String nomedata, ref general.Tag_RAM_Globale RamGlobale, DataRow dr, globaldef.globaldatatype.SerialTCPSettings[] comset)
+        {
+            LoadProgrammazione(ref Cliente, nomedata, ref RamGlobale, dr, comset);
+        }
+
         public void LoadProgrammazione(ref globaldef.globaldatatype.DatiAnagrafici Cliente,
 			String nomedata,
 			ref general.Tag_RAM_Globale RamGlobale,

@@ -538,7 +538,7 @@ namespace Centrale4
             SmartLanF = new general.T_SmartLAN_F();
             SmartLanF.LocalIP = "192.168.1.92";
             SmartLanF.LocalPort = 5005;
-            // The gateway and both passwords start empty. ServerCfg and AccountCode keep their
+            // The gateway, both passwords and the account code start empty. ServerCfg keeps its
             // default values.
             SmartLanF.Gateway = "";
             SmartLanF.Subnetmask = "255.255.255.0";
@@ -546,6 +546,7 @@ namespace Centrale4
             SmartLanF.ServerPort = 5004;
             SmartLanF.Password_L3 = "";
             SmartLanF.Password_L2 = "";
+            SmartLanF.AccountCode = "";
         }
 
         public void SetIOLineDefault(ref general.T_IOLine IOLineZona, int Esp, int idZona)

@@ -387,9 +387,9 @@ using globaldef;
 
 		private void FrmEquazioni_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// Saves the equation of the active row on close, so edits made since the last row
-			// change are kept.
-			EquationToStruct((byte)(Convert.ToByte(ugEquazioni.ActiveRow.Cells["num"].Text) - 1));
+			// Saves the equation being edited on close, so edits made since the last row change
+			// are kept. numEquazione follows the active row (ugEquazioni_AfterRowActivate).
+			EquationToStruct(numEquazione);
 		}
 
 		public void compilaListBox(ref CheckedListBox list)
@@ -870,7 +870,7 @@ using globaldef;
 						Comunicazione.close();
 				}
 				this.Cursor = Cursors.Default;
-				EquationToForm((byte)(Convert.ToByte(ugEquazioni.ActiveRow.Cells["num"].Text) - 1));
+				EquationToForm(numEquazione);
 			}
 			toolStripButton1.Enabled = true;
 		}

@@ -92,7 +92,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public UltraGridRow ActiveRow
 		{
-			get { Sincronizza(); return activeRow; }
+			// As the grid follows its data source, the first row is the active one until another is activated.
+			get { Sincronizza(); if (activeRow == null && righeVisibili.Count > 0) activeRow = righeVisibili[0]; return activeRow; }
 			set
 			{
 				if (value == activeRow) return;

@@ -12,7 +12,9 @@ namespace Infragistics.Shared
 	/// <summary>An object that a collection can find by its key.</summary>
 	public abstract class KeyedSubObjectBase
 	{
-		public string Key { get; set; }
+		private string key;
+		/// <summary>Never null: a node or item made without a key has the empty key.</summary>
+		public string Key { get { return key ?? ""; } set { key = value; } }
 	}
 
 	/// <summary>Base of every collection: a list of objects.</summary>

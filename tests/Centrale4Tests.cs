@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Centrale4;
+using globaldef;
+using Xunit;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Jobs of the Centrale4 configurator (panel type 3): FrmMain created as IxraVex creates it for a
+    /// new solution, talking to the panel stand-in on 127.0.0.1.
+    /// </summary>
+    public class Centrale4Tests : IDisposable
+    {
+        private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+        private globaldatatype dati = new globaldatatype();
+        private globaldatatype.DatiAnagrafici cliente;
+        private general.Tag_RAM_Globale ram;
+        private FrmMain frm;
+        private readonly Form host = new Form();
+
+        public Centrale4Tests()
+        {
+            centrale.Avvia();
+            dati.Inizializza_Global_Data(ref dati);
+            dati.CommSettings[3].TipoComm = 1;
+            dati.CommSettings[3].IPAddress = "127.0.0.1:" + centrale.Porta;
+        }
+
+        /// <summary>As FormMain.nuovoCliente (case SmartLine): RAM initialised, FrmMain hosted in a tab.</summary>
+        private void ApriCentrale(Action<general.Tag_RAM_Globale> prima = null, long seriale = 0)
+        {
+            new general();
+            dati.InizializzaCliente(ref cliente, 3, 1, general.Release[1, 0]);
+            cliente.Seriale = seriale;
+            ram = new general.Tag_RAM_Globale();
+            new general().InizializzaRAMGlobale(ref ram, ref dati.StringheGlobali, 3, 1, general.Release[1, 0]);
+            prima?.Invoke(ram);
+            frm = new FrmMain(ref cliente, ref dati, ref ram);
+            frm.TopLevel = false;
+            host.Controls.Add(frm);
+            host.Show();
+            frm.Show();
+            Application.DoEvents();
+        }
+
+        private T Campo<T>(object o, string nome)
+        {
+            return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private Form PaginaDi(string chiave)
+        {
+            frm.ultraTree1.GetNodeByKey(chiave).Selected = true;
+            Application.DoEvents();
+            return (Form)Campo<Panel>(frm, "mainPanel").Controls[0];
+        }
+
+        private IEnumerable<Infragistics.Win.UltraWinTree.UltraTreeNode> Nodi(Infragistics.Win.UltraWinTree.TreeNodesCollection nodi)
+        {
+            foreach (Infragistics.Win.UltraWinTree.UltraTreeNode n in nodi)
+            {
+                yield return n;
+                foreach (var f in Nodi(n.Nodes))
+                    yield return f;
+            }
+        }
+
+        /// <summary>A database of saved solutions made from the SQL that ships with the program.</summary>
+        private void CreaDatabase()
+        {
+            string radice = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
+                radice = Path.GetDirectoryName(radice.TrimEnd('/'));
+            string dir = Path.Combine(Path.GetTempPath(), "c4db" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Process.Start("chmod", "777 " + dir).WaitForExit();
+            string sql = Path.Combine(radice, "002_IxraVex", "db");
+            var isql = new ProcessStartInfo("isql-fb", "-q -b") { RedirectStandardInput = true, UseShellExecute = false };
+            using (var p = Process.Start(isql))
+            {
+                p.StandardInput.WriteLine("CREATE DATABASE 'localhost:" + dir + "/INIMDATA.FDB' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET NONE;");
+                p.StandardInput.WriteLine("INPUT '" + sql + "/inimdata.sql';");
+                p.StandardInput.WriteLine("INPUT '" + sql + "/solutions.sql';");
+                p.StandardInput.Close();
+                p.WaitForExit();
+            }
+            dati.path_data = dir + "/";
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
+        public void OgniNodoDellAlberoApreLaSuaPagina()
+        {
+            // Extinguishing board (bit 0), expansion 1 (bit 4) and repeater 1 (ExtBusConfig bit 0) fitted.
+            ApriCentrale(r => { r.Centrale.BusConfig = 0x11; r.Centrale.ExtBusConfig = 0x01; });
+            var pagine = new HashSet<string>();
+            foreach (var n in Nodi(frm.ultraTree1.Nodes))
+            {
+                n.Selected = true;
+                Application.DoEvents();
+                Panel main = Campo<Panel>(frm, "mainPanel");
+                if (main.Controls.Count > 0)
+                    pagine.Add(main.Controls[0].GetType().Name);
+            }
+            foreach (string p in new[] { "FrmCentrale", "FrmAlimentatore", "FrmRS485", "FrmFestivita", "FrmTimers", "FrmEquazioni",
+                "FrmZone", "FrmUsciteProgrammabili", "FrmOUTDialer", "FrmOUTAuxR", "FrmOUTRelay", "FrmNAC", "FrmOUTNac",
+                "FrmSchedaEstinzione", "FrmSchedaEspansione", "FrmLog" })
+                Assert.Contains(p, pagine);
+        }
+
+        [Fact]
+        public void ProgrammazioneScrittaERiletta()
+        {
+            ApriCentrale(r => r.SmartLAN_F.LocalIP = "127.0.0.1");
+            ram.Centrale.NightSilenceTime = 9;
+            ram.ZoneBase[1].Label = "ZONA PROVA";
+            ram.Timers[2].Start1 = 480;
+            Campo<ToolStripButton>(frm, "toolStripButton2").PerformClick();
+
+            ram.Centrale.NightSilenceTime = 1;
+            ram.ZoneBase[1].Label = "";
+            ram.Timers[2].Start1 = 0;
+            Campo<ToolStripButton>(frm, "toolStripButton1").PerformClick();
+
+            Assert.Equal((byte)9, ram.Centrale.NightSilenceTime);
+            Assert.Equal("ZONA PROVA", ram.ZoneBase[1].Label.Trim());
+            Assert.Equal(480u, ram.Timers[2].Start1);
+        }
+
+        [Fact]
+        public void CentraleDiAltroMarchioRifiutata()
+        {
+            centrale.MarchioCentrale4 = 9;
+            ApriCentrale();
+            Assert.Equal(-5, frm.VerificaBloccoRW());
+        }
+
+        [Fact]
+        public void ReleaseDiversaRifiutata()
+        {
+            centrale.Release = "1.00";
+            ApriCentrale();
+            Assert.Equal(-4, frm.VerificaBloccoRW());
+        }
+
+        [Fact]
+        public void CodiceDiBloccoControllato()
+        {
+            ApriCentrale();
+            var pagina = PaginaDi(frm.chiavi[0] + "&0");
+            Campo<TextBox>(pagina, "txtBlocco").Text = "1234";
+            Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+            Assert.Equal("1234", ram.Centrale.Blocco);
+
+            ram.Centrale.Blocco = "";
+            Assert.Equal(-6, frm.VerificaBloccoRW());
+            ram.Centrale.Blocco = "1234";
+            Assert.Equal(0, frm.VerificaBloccoRW());
+        }
+
+        [Fact]
+        public void SchedaDiReteScrittaERiletta()
+        {
+            ApriCentrale(r =>
+            {
+                r.Centrale.ExtBusConfig = 0x80;   // slave: network card settings in use
+                r.SmartLAN_F.LocalIP = "127.0.0.1";
+                r.SmartLAN_F.LocalPort = 5005;
+                r.SmartLAN_F.ServerCfg.ServerType = 2;
+                r.SmartLAN_F.ServerCfg.EvtLevelMin = 2;
+                r.SmartLAN_F.ServerCfg.CryptSiaIP = 1;
+            });
+            var pagina = PaginaDi(frm.chiavi[7] + "&0$0");
+            Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+            ram.SmartLAN_F.ServerCfg = new general.T_ServerCfg();
+            ram.SmartLAN_F.LocalPort = 0;
+            Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+
+            Assert.Equal((ushort)5005, ram.SmartLAN_F.LocalPort);
+            Assert.Equal((byte)2, ram.SmartLAN_F.ServerCfg.ServerType);
+            Assert.Equal((byte)2, ram.SmartLAN_F.ServerCfg.EvtLevelMin);
+            Assert.Equal((byte)1, ram.SmartLAN_F.ServerCfg.CryptSiaIP);
+        }
+
+        [Fact]
+        public void RegistroEventiSalvatoCaricatoEliminato()
+        {
+            CreaDatabase();
+            ApriCentrale(r => { r.Log.Event[0].OraData = 90000; r.Log.Event[0].EventID = 28; r.Log.Event[0].Subject = 250; r.Log.Event[1].EventID = 255; }, 4242);
+            var pagina = PaginaDi(frm.chiavi[13] + "&0$0");
+            Campo<ToolStripButton>(pagina, "tbSave").PerformClick();
+
+            ram.Log.Event = new general.T_LogElement[0];
+            Campo<ToolStripButton>(pagina, "tbLoad").PerformClick();
+            Assert.Single(ram.Log.Event);
+            Assert.Equal((byte)28, ram.Log.Event[0].EventID);
+            Assert.Equal(90000u, ram.Log.Event[0].OraData);
+
+            Campo<ToolStripButton>(pagina, "tbElimina").PerformClick();
+            Campo<ToolStripButton>(pagina, "tbLoad").PerformClick();
+            Assert.Empty(ram.Log.Event);
+        }
+
+        [Fact]
+        public void StampaDelleImpostazioniCentrale()
+        {
+            ApriCentrale();
+            var stampa = new FrmStampe(ram, dati, cliente, "", "centrale");
+            stampa.Show();
+            Application.DoEvents();
+            var viewer = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(stampa, "CRViewer");
+            Assert.NotNull(viewer.ReportSource);
+            Assert.Contains(ram.Centrale.DataOra.ToString("dd/MM/yyyy"), viewer.Controls.OfType<TextBox>().First().Text);
+            stampa.Close();
+        }
+    }
+}

@@ -87,6 +87,13 @@ namespace IxraVex.Tests
                 p.StandardInput.WriteLine("CREATE DATABASE 'localhost:" + dir + "/INIMDATA.FDB' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET NONE;");
                 p.StandardInput.WriteLine("INPUT '" + sql + "/inimdata.sql';");
                 p.StandardInput.WriteLine("INPUT '" + sql + "/solutions.sql';");
+                // CLIENTI columns that UpdateDatabase adds and myLib.general.SaveCliente writes
+                foreach (string c in new[] { "SECURESI Smallint", "TIPOCOM Smallint", "IPADDRESS Varchar(255)", "USERNAMETCP Varchar(255)",
+                    "PASSWORDTCP Varchar(255)", "IMG_IMPIANTO Blob", "CLIENTI_FLD Varchar(255)", "IPADDRESS1 Varchar(255)", "USERNAMETCP1 Varchar(255)",
+                    "PASSWORDTCP1 Varchar(255)", "NOTAIP1 Varchar(255)", "IPADDRESS2 Varchar(255)", "USERNAMETCP2 Varchar(255)", "PASSWORDTCP2 Varchar(255)",
+                    "NOTAIP2 Varchar(255)", "VETT_DESCRIZIONE Varchar(255)", "VETT_DESCRIZIONE_NOTE Varchar(255)", "PASSWORDTCP_K Varchar(255)",
+                    "PASSWORDTCP1_K Varchar(255)", "PASSWORDTCP2_K Varchar(255)" })
+                    p.StandardInput.WriteLine("ALTER TABLE CLIENTI ADD " + c + ";");
                 p.StandardInput.Close();
                 p.WaitForExit();
             }
@@ -223,6 +230,34 @@ namespace IxraVex.Tests
             Assert.NotNull(viewer.ReportSource);
             Assert.Contains(ram.Centrale.DataOra.ToString("dd/MM/yyyy"), viewer.Controls.OfType<TextBox>().First().Text);
             stampa.Close();
+        }
+
+        [Fact]
+        public void ProgrammazioneSalvataRiapertaEliminataNelDatabase()
+        {
+            CreaDatabase();
+            ApriCentrale();
+            string nomedata = dati.path_data + "INIMDATA.FDB";
+            ram.Centrale.NightSilenceTime = 9;
+            ram.ZoneBase[1].Label = "ZONA DB";
+            long seriale = cliente.Seriale;
+            // As IxraVex saves a solution (FormMain.8) and opens it again (FormMain.6)
+            new database(frm, dati.StringheGlobali).SaveProgrammazione(cliente, ref seriale, nomedata, ram, dati.CommSettings);
+            Assert.True(seriale > 0);
+
+            System.Data.DataRow dr = null;
+            myLib.general.LoadCustomerToDatarow(nomedata, (int)seriale, ref dr);
+            var aperta = new general.Tag_RAM_Globale();
+            new general().InizializzaRAMGlobale(ref aperta, ref dati.StringheGlobali, 3, 1, general.Release[1, 0]);
+            var cl = new globaldatatype.DatiAnagrafici();
+            new database(frm, dati.StringheGlobali).LoadProgrammazione(ref cl, dati, nomedata, ref aperta, dr, dati.CommSettings);
+            Assert.Equal((byte)9, aperta.Centrale.NightSilenceTime);
+            Assert.Equal("ZONA DB", aperta.ZoneBase[1].Label);
+
+            new database(frm, dati.StringheGlobali).EliminaProgrammazione(seriale, nomedata);
+            dr = null;
+            myLib.general.LoadCustomerToDatarow(nomedata, (int)seriale, ref dr);
+            Assert.Null(dr);
         }
     }
 }

@@ -259,5 +259,23 @@ namespace IxraVex.Tests
             myLib.general.LoadCustomerToDatarow(nomedata, (int)seriale, ref dr);
             Assert.Null(dr);
         }
+
+        [Fact]
+        public void TensioneDellAlimentatoreInTempoReale()
+        {
+            ApriCentrale();
+            centrale.Scrivi(2, 0, 3793, new byte[] { 189 });   // tensione letta dal pannello
+            var pagina = PaginaDi(frm.chiavi[6] + "&0$0");
+            var display = Campo<Talmenex.Display.Display1>(pagina, "display11");
+            string atteso = (189 * 118 / 918.0).ToString("#.0");
+            Campo<CheckBox>(pagina, "ChkRT").Checked = true;
+            for (int i = 0; i < 50 && display.Numero != atteso; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
+            }
+            Assert.Equal(atteso, display.Numero);
+            Campo<CheckBox>(pagina, "ChkRT").Checked = false;
+        }
     }
 }

@@ -277,5 +277,39 @@ namespace IxraVex.Tests
             Assert.Equal(atteso, display.Numero);
             Campo<CheckBox>(pagina, "ChkRT").Checked = false;
         }
+
+        [Fact]
+        public void ConversioneGuidataAllaVersione2()
+        {
+            CreaDatabase();
+            new general();
+            dati.InizializzaCliente(ref cliente, 3, 1, general.Release[0, 0]);
+            cliente.Nome = "Casa";
+            ram = new general.Tag_RAM_Globale();
+            new general().InizializzaRAMGlobale(ref ram, ref dati.StringheGlobali, 3, 1, cliente.Firmware);
+            ram.ZoneBase[0].Label = "INGRESSO";
+            string nomedata = dati.path_data + "INIMDATA.FDB";
+            long seriale = -1;
+            new database(null, dati.StringheGlobali).SaveProgrammazione(cliente, ref seriale, nomedata, ram, dati.CommSettings);
+
+            // As frmApriSoluzione opens the wizard on the selected solution
+            System.Data.DataRow dr = null;
+            myLib.general.LoadCustomerToDatarow(nomedata, (int)seriale, ref dr);
+            var wizard = new frmConversioneGuidataVersione(dati, dr);
+            wizard.Show();
+            Campo<Button>(wizard, "btnNext").PerformClick();
+
+            var ds = new System.Data.DataSet();
+            myLib.general.LoadCustomersToDataset(nomedata, 0, ref ds);
+            System.Data.DataRow[] nuova = ds.Tables[0].Select("NOME = 'Casa(FW2.0x)'");
+            Assert.Single(nuova);
+            Assert.Equal("2.0x", nuova[0]["FIRMWARE"]);
+            var convertita = new general.Tag_RAM_Globale();
+            new general().InizializzaRAMGlobale(ref convertita, ref dati.StringheGlobali, 3, 1, "2.0x");
+            var cl = new globaldatatype.DatiAnagrafici();
+            new database(null, dati.StringheGlobali).LoadProgrammazione(ref cl, dati, nomedata, ref convertita, nuova[0], dati.CommSettings);
+            Assert.Equal("INGRESSO", convertita.ZoneBase[0].Label);
+            wizard.Close();
+        }
     }
 }

@@ -1,0 +1,68 @@
+using System;
+using System.Diagnostics;
+using System.Drawing.Printing;
+using System.IO;
+using FirebirdSql.Data.FirebirdClient;
+using Xunit;
+
+namespace IxraVex.Tests
+{
+    public class FormStampaTests : IDisposable
+    {
+        string dir;
+
+        public void Dispose()
+        {
+            FbConnection.ClearAllPools();
+            Directory.Delete(dir, true);
+        }
+
+        static void Invoca(PrintDocument doc, string metodo, object arg) =>
+            doc.GetType().GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(doc, new[] { arg });
+
+        [Fact]
+        public void StampaLeRigheDiTempPrintDataSuPiuPagine()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "002_IxraVex/db/setup.sh")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            dir = Path.Combine(Path.GetTempPath(), "ixstampa-" + Guid.NewGuid().ToString("N"));
+            var p = Process.Start(new ProcessStartInfo("sh", "\"" + root + "/002_IxraVex/db/setup.sh\" \"" + dir + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+
+            // A title row (two columns) and 150 detail rows: more than one page holds.
+            using (var conn = new FbConnection("User=SYSDBA;Password=masterkey;Database=localhost:" + dir + "/INIMDATA.FDB"))
+            {
+                conn.Open();
+                new FbCommand("INSERT INTO TEMPPRINTDATA (TIPOREC, TITOLO, COLCOUNT, PROPERTY, TITOLOCOL1, SIZECOL1, TITOLOCOL2, SIZECOL2) VALUES (0, 'Zone', 2, 0, 'N.', 50, 'Descrizione', 200)", conn).ExecuteNonQuery();
+                for (int i = 1; i <= 150; i++)
+                {
+                    var c = new FbCommand("INSERT INTO TEMPPRINTDATA (TIPOREC, TITOLOCOL1, TITOLOCOL2) VALUES (1, @n, @d)", conn);
+                    c.Parameters.AddWithValue("@n", i.ToString());
+                    c.Parameters.AddWithValue("@d", "Zona " + i);
+                    c.ExecuteNonQuery();
+                }
+            }
+
+            var dati = new globaldef.globaldatatype { path_data = dir + "\\" };
+            dati.PrinterSettings.printimage = "";
+            using (var frm = new Personal.FormStampa(dati))
+            {
+                // PrintDocument.Print's loop, on bitmaps: Mono's Print needs an installed printer.
+                var doc = frm.ultraPrintDocument1;
+                Invoca(doc, "OnBeginPrint", new PrintEventArgs());
+                int pagine = 0;
+                PrintPageEventArgs e;
+                do
+                {
+                    pagine++;
+                    var g = System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100));
+                    e = new PrintPageEventArgs(g, new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), new PageSettings());
+                    Invoca(doc, "OnPrintPage", e);
+                } while (e.HasMorePages && pagine < 100);
+                Assert.InRange(pagine, 2, 99);
+            }
+        }
+    }
+}

@@ -23,6 +23,7 @@ namespace IxraVex.Tests
         private general.Tag_RAM_Globale ram;
         private FrmMain frm;
         private readonly Form host = new Form();
+        private string cartellaDati;
 
         public Centrale4Tests()
         {
@@ -71,39 +72,27 @@ namespace IxraVex.Tests
             }
         }
 
-        /// <summary>A database of saved solutions made from the SQL that ships with the program.</summary>
+        /// <summary>A new data folder as the program makes it: setup.sh, then UpdateDatabase at start.</summary>
         private void CreaDatabase()
         {
             string radice = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
                 radice = Path.GetDirectoryName(radice.TrimEnd('/'));
-            string dir = Path.Combine(Path.GetTempPath(), "c4db" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Process.Start("chmod", "777 " + dir).WaitForExit();
-            string sql = Path.Combine(radice, "002_IxraVex", "db");
-            var isql = new ProcessStartInfo("isql-fb", "-q -b") { RedirectStandardInput = true, UseShellExecute = false };
-            using (var p = Process.Start(isql))
-            {
-                p.StandardInput.WriteLine("CREATE DATABASE 'localhost:" + dir + "/INIMDATA.FDB' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET NONE;");
-                p.StandardInput.WriteLine("INPUT '" + sql + "/inimdata.sql';");
-                p.StandardInput.WriteLine("INPUT '" + sql + "/solutions.sql';");
-                // CLIENTI columns that UpdateDatabase adds and myLib.general.SaveCliente writes
-                foreach (string c in new[] { "SECURESI Smallint", "TIPOCOM Smallint", "IPADDRESS Varchar(255)", "USERNAMETCP Varchar(255)",
-                    "PASSWORDTCP Varchar(255)", "IMG_IMPIANTO Blob", "CLIENTI_FLD Varchar(255)", "IPADDRESS1 Varchar(255)", "USERNAMETCP1 Varchar(255)",
-                    "PASSWORDTCP1 Varchar(255)", "NOTAIP1 Varchar(255)", "IPADDRESS2 Varchar(255)", "USERNAMETCP2 Varchar(255)", "PASSWORDTCP2 Varchar(255)",
-                    "NOTAIP2 Varchar(255)", "VETT_DESCRIZIONE Varchar(255)", "VETT_DESCRIZIONE_NOTE Varchar(255)", "PASSWORDTCP_K Varchar(255)",
-                    "PASSWORDTCP1_K Varchar(255)", "PASSWORDTCP2_K Varchar(255)" })
-                    p.StandardInput.WriteLine("ALTER TABLE CLIENTI ADD " + c + ";");
-                p.StandardInput.Close();
-                p.WaitForExit();
-            }
-            dati.path_data = dir + "/";
+            cartellaDati = Path.Combine(Path.GetTempPath(), "c4db" + Guid.NewGuid().ToString("N"));
+            Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + cartellaDati) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+            dati.path_data = cartellaDati + "\\";
+            new UpdateDatabase(dati).VerificaDatabase(229);
         }
 
         public void Dispose()
         {
             host.Dispose();
             centrale.Ferma();
+            if (cartellaDati != null)
+            {
+                FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+                Directory.Delete(cartellaDati, true);
+            }
         }
 
         [Fact]

@@ -897,7 +897,7 @@ namespace Centrale4
 			database SaveLogger = new database(null,null);
 			FirebirdSql.Data.FirebirdClient.FbConnection con = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			if(myLib.general.ApriChiudiConnessione(ref con,"SYSDBA","masterkey",_DatiGlobali.path_data + "INIMDATA.FDB",true))  //Apre la connessione al DB
-				SaveLogger.SaveLogger(_Cliente.Seriale,con,_Tag_Ram.Log);
+				SaveLogger.SaveLogger(_Cliente.Seriale,con,_Tag_Ram.LogEXT);
 		}
 
 		/// <summary>

@@ -1509,7 +1509,7 @@ using globaldef;
 			this.ugbAltreEquazioni.Size = new System.Drawing.Size(309, 52);
 			this.ugbAltreEquazioni.SupportThemes = false;
 			this.ugbAltreEquazioni.TabIndex = 5;
-			this.ugbAltreEquazioni.Text = "_Segnali di centrale";
+			this.ugbAltreEquazioni.Text = "_Equazioni";
 			// 
 			// btnAddEquazione
 			// 
@@ -1571,7 +1571,7 @@ using globaldef;
 			this.ugbZone.Controls.Add(this.clbZone);
 			this.ugbZone.Controls.Add(this.cmbZone);
 			this.ugbZone.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.ugbZone.Location = new System.Drawing.Point(168, 16);
+			this.ugbZone.Location = new System.Drawing.Point(9, 16);
 			this.ugbZone.Name = "ugbZone";
 			this.ugbZone.Size = new System.Drawing.Size(152, 177);
 			this.ugbZone.SupportThemes = false;

@@ -10,7 +10,6 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
-using IxraVex.Properties;
 using myLib;
 using Personal;
 

@@ -1,12 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using myEnum;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using myList;
-using myTranslator;
 using myLib;
 using globaldef;
 using Personal;
@@ -17,7 +14,6 @@ using Tag_RAM_Globale4 = Centrale4.general.Tag_RAM_Globale;
 using Tag_RAM_Globale5 = Centrale5.general.Tag_RAM_Globale;
 using Tag_RAM_Globale6 = Centrale6.general.Tag_RAM_Globale;
 using Tag_RAM_Globale7 = Centrale7.general.Tag_RAM_Globale;
-using r = StrRes.resourcesStr;
 
 namespace IxraVex
 

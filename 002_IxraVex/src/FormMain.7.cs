@@ -3,7 +3,6 @@
 using globaldef;
 using myLib;
 
-using TalmenexBootLdr;
 
 using System;
 using System.Net;

@@ -19,10 +19,7 @@ using Infragistics.Win.UltraWinStatusBar;
 
 using Personal;
 using globaldef;
-using Talmenex.Crypto;
 
-using Centrale_2;
-using myXmLib;
 
 using Centrale1;
 using Centrale2;
@@ -31,9 +28,6 @@ using Centrale4;
 using Centrale5;
 using Centrale6;
 using Centrale7;
-using Desktop.UI;
-using USB4;
-using Centrale_1.Centrale_2;
 
 
 namespace IxraVex

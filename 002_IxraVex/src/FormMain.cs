@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.IO;
-using General.data_base;
 using globaldef;
 using System.Threading;
 using Infragistics.Win.Printing;

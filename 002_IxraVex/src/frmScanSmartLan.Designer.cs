@@ -236,9 +236,9 @@ namespace IxraVex
 
         }
 
-        private Infragistics.Win.UltraWinGrid.UltraGrid ugLAN;
+        protected Infragistics.Win.UltraWinGrid.UltraGrid ugLAN;
         private System.Windows.Forms.Button btnSearch;
-        private System.Windows.Forms.Button btnSeleziona;
+        protected System.Windows.Forms.Button btnSeleziona;
         private System.Windows.Forms.Button btnChiudi;
         private Infragistics.Win.UltraWinDataSource.UltraDataSource udLAN;
         private System.Windows.Forms.Timer timerRefresh;

@@ -1566,7 +1566,7 @@ namespace IxraVex
             radioButton4.Text = StringheFunct.CercaStringa(239, _DatiGlobali.StringheGlobali, 0, true) + " 4";
             label9.Text = StringheFunct.CercaStringa(240, _DatiGlobali.StringheGlobali, 0, true);
             gbContuten.Text = StringheFunct.CercaStringa(20002, _DatiGlobali.StringheGlobali, 110, true);
-            if (general.IsAuth(_DatiGlobali.Gruppo.Autorizzazioni, 0)) { cbabilitacontrollo.Enabled = true; } else { cbabilitacontrollo.Enabled = false; };
+            if (myLib.general.IsAuth(_DatiGlobali.Gruppo.Autorizzazioni, 0)) { cbabilitacontrollo.Enabled = true; } else { cbabilitacontrollo.Enabled = false; };
             cbabilitacontrollo.Text = StringheFunct.CercaStringa(20002, _DatiGlobali.StringheGlobali, 111, true);
             rbGPRS.Text = StringheFunct.CercaStringa(9462, _DatiGlobali.StringheGlobali, 103, true);
             rbCloud.Text= StringheFunct.CercaStringa(9899, _DatiGlobali.StringheGlobali, 100, true);
@@ -2621,7 +2621,7 @@ namespace IxraVex
                 // The panel list is written straight into the slot for the selected type, and it
                 // replaces the old list even if the user later cancels.
                 Cloud.LeggiCentraliCliente(personalsett.centrale5_Url_Api_Cloud, IDMacchina, token, _modellocentrale, ref _DatiGlobali.CommSettings[cbTipoCentrale.SelectedIndex].ListaCentraliCloud);
-                Cloud.LeggiQuotaInstallatore(personalsett.centrale5_Url_Data_Cloud, IDMacchina, token, out _assigned, out _used);
+                Cloud.LeggiQuotaInstallatore(personalsett.centrale5_Url_Data_Cloud, IDMacchina, token, ref _assigned, ref _used);
                 if (_DatiGlobali.QuotaAssigned.ContainsKey(txtNomeUtenteCloud.Text)) _DatiGlobali.QuotaAssigned[txtNomeUtenteCloud.Text] = _assigned; else _DatiGlobali.QuotaAssigned.Add(txtNomeUtenteCloud.Text, _assigned);
                 if (_DatiGlobali.QuotaUsed.ContainsKey(txtNomeUtenteCloud.Text)) _DatiGlobali.QuotaUsed[txtNomeUtenteCloud.Text] = _used; else _DatiGlobali.QuotaUsed.Add(txtNomeUtenteCloud.Text, _used);
 

@@ -6,7 +6,8 @@ namespace IxraVex
 {
     /// <summary>
     /// The two further addresses of a panel (LAN and WAN: address, user, password, note) edited by the
-    /// settings dialog. The caller sets the properties, shows the dialog and reads them back after OK.
+    /// settings dialog. The caller sets the properties, shows the dialog and reads them back after OK;
+    /// IP_Selezionato tells which of the two (1, 2, 0 none) the user chose to use now.
     /// </summary>
     public class frmLANWAN : Form
     {
@@ -14,6 +15,7 @@ namespace IxraVex
         private GroupBox grp1, grp2;
         private TextBox txtIP1, txtUser1, txtPass1, txtNota1, txtIP2, txtUser2, txtPass2, txtNota2;
         private Button btnOK, btnAnnulla;
+        private RadioButton rbUsa1, rbUsa2;
 
         public frmLANWAN(globaldef.globaldatatype DatiGlobali)
         {
@@ -31,9 +33,10 @@ namespace IxraVex
         public string UserNameTCP2 { get { return txtUser2.Text; } set { txtUser2.Text = value; } }
         public string PasswordTCP2 { get { return txtPass2.Text; } set { txtPass2.Text = value; } }
         public string NotaIP2 { get { return txtNota2.Text; } set { txtNota2.Text = value; } }
+        public int IP_Selezionato { get { return rbUsa1.Checked ? 1 : rbUsa2.Checked ? 2 : 0; } }
 
         /// <summary>A group box with the four fields of one address, labelled.</summary>
-        private GroupBox Gruppo(string titolo, int y, TextBox ip, TextBox user, TextBox pass, TextBox nota)
+        private GroupBox Gruppo(string titolo, int y, TextBox ip, TextBox user, TextBox pass, TextBox nota, RadioButton usa)
         {
             GroupBox g = new GroupBox();
             g.Text = titolo;
@@ -53,6 +56,9 @@ namespace IxraVex
                 g.Controls.Add(campi[i]);
             }
             pass.PasswordChar = '*';
+            usa.Text = titolo;
+            usa.Location = new System.Drawing.Point(12, y + 132);
+            usa.Size = new System.Drawing.Size(100, 20);
             return g;
         }
 
@@ -68,21 +74,23 @@ namespace IxraVex
             this.txtNota2 = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnAnnulla = new System.Windows.Forms.Button();
+            this.rbUsa1 = new System.Windows.Forms.RadioButton();
+            this.rbUsa2 = new System.Windows.Forms.RadioButton();
             this.SuspendLayout();
-            this.grp1 = Gruppo("LAN", 12, this.txtIP1, this.txtUser1, this.txtPass1, this.txtNota1);
-            this.grp2 = Gruppo("WAN", 148, this.txtIP2, this.txtUser2, this.txtPass2, this.txtNota2);
+            this.grp1 = Gruppo("LAN", 12, this.txtIP1, this.txtUser1, this.txtPass1, this.txtNota1, this.rbUsa1);
+            this.grp2 = Gruppo("WAN", 170, this.txtIP2, this.txtUser2, this.txtPass2, this.txtNota2, this.rbUsa2);
             // 
             // btnOK
             // 
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btnOK.Location = new System.Drawing.Point(186, 286);
+            this.btnOK.Location = new System.Drawing.Point(186, 330);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             // 
             // btnAnnulla
             // 
             this.btnAnnulla.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnAnnulla.Location = new System.Drawing.Point(267, 286);
+            this.btnAnnulla.Location = new System.Drawing.Point(267, 330);
             this.btnAnnulla.Name = "btnAnnulla";
             this.btnAnnulla.Size = new System.Drawing.Size(75, 23);
             // 
@@ -90,9 +98,11 @@ namespace IxraVex
             // 
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnAnnulla;
-            this.ClientSize = new System.Drawing.Size(354, 320);
+            this.ClientSize = new System.Drawing.Size(354, 364);
             this.Controls.Add(this.grp1);
             this.Controls.Add(this.grp2);
+            this.Controls.Add(this.rbUsa1);
+            this.Controls.Add(this.rbUsa2);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnAnnulla);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

@@ -212,7 +212,7 @@ namespace IxraVex.Tests
         /// A new solutions database: CLIENTI with the columns myLib.general.SaveCliente writes (as UpdateDatabase
         /// leaves it) and Centrale1's tables from 002_IxraVex/db/centrale1.sql.
         /// </summary>
-        private static string NuovoDatabase()
+        internal static string NuovoDatabase()
         {
             string dir = Path.Combine(Path.GetTempPath(), "c1test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

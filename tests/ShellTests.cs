@@ -1,0 +1,271 @@
+using System;
+using System.Data;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using globaldef;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+// Windows Forms under Mono (libgdiplus/pango) is not thread-safe: forms of two test classes built at once
+// crash the runner, so the classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IxraVex.Tests
+{
+    /// <summary>The program's own dialogs (002_IxraVex) as FormMain and the settings use them.</summary>
+    public class ShellTests
+    {
+        private static Control Trova(Control f, string nome) => f.Controls.Find(nome, true)[0];
+
+        /// <summary>Runs azione as soon as a modal dialog of type T shows.</summary>
+        private static void AlComparire<T>(Action<T> azione) where T : Form
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is T) { t.Stop(); azione((T)f); return; }
+            };
+            t.Start();
+        }
+
+        /// <summary>A new solutions database (Centrale1Tests' CLIENTI) with the users' tables as UpdateDatabase makes them.</summary>
+        private static globaldatatype DatiConDatabase()
+        {
+            string db = Centrale1Tests.NuovoDatabase();
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + db + ";User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                c.Open();
+                new FbCommand("CREATE TABLE UTENTE (NUMEROSERIE INTEGER NOT NULL, UTENTE VARCHAR(100) CHARACTER SET NONE COLLATE NONE, NOME VARCHAR(50) CHARACTER SET NONE COLLATE NONE," +
+                    "COGNOME VARCHAR(50) CHARACTER SET NONE COLLATE NONE, PASSW VARCHAR(100) CHARACTER SET NONE COLLATE NONE, GRUPPO SMALLINT, ABILITATO SMALLINT, CONSTRAINT PK_UTENTE PRIMARY KEY (NUMEROSERIE))", c).ExecuteNonQuery();
+                new FbCommand("CREATE TABLE GRUPPO (NUMEROSERIE INTEGER NOT NULL, NOME VARCHAR(100) CHARACTER SET NONE COLLATE NONE, AUTOR VARCHAR(300) CHARACTER SET NONE COLLATE NONE," +
+                    "CONSTRAINT PK_GRUPPO PRIMARY KEY (NUMEROSERIE))", c).ExecuteNonQuery();
+            }
+            return new globaldatatype { path_data = Path.GetDirectoryName(db) + "/" };
+        }
+
+        [Fact]
+        public void FormCliente_ClienteSalvatoVieneRitrovato()
+        {
+            globaldatatype dg = DatiConDatabase();
+            var cliente = new globaldatatype.DatiAnagrafici();
+            dg.InizializzaCliente(ref cliente, 0, 0, "2.00");
+            using (var f = new FormCliente(ref dg, ref cliente))
+            {
+                f.Show();
+                Assert.Equal("000000", Trova(f, "edCodice").Text);
+                Trova(f, "edNome").Text = "Rossi";
+                ((CheckBox)Trova(f, "chkViaRadio")).Checked = true;
+                ((Button)Trova(f, "ubOk")).PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                cliente = f.DatiCliente;
+            }
+            // Saved as FormMain saves a new type-0 solution.
+            var ram = new Centrale1.general.Tag_RAM_Globale();
+            new Centrale1.general().InizializzaRAMGlobale(ref ram, ref dg.StringheGlobali, 0, 0, true, "2.00");
+            new Centrale1.database().SaveProgrammazione(cliente, ref cliente.Seriale, dg.path_data + "INIMDATA.FDB", ram, dg.CommSettings, dg);
+
+            DataSet ds = null;
+            myLib.general.LoadCustomersToDataset(dg.path_data + "INIMDATA.FDB", 0, ref ds);
+            DataRow r = ds.Tables["CLIENTI"].Rows.Cast<DataRow>().Single();
+            Assert.Equal("000000", r["CODICE"]);
+            Assert.Equal("Rossi", r["NOME"]);
+            Assert.Equal("1-0", r["NEWSTR1"]);
+
+            // The next customer's dialog finds the code taken and offers the next one.
+            var altro = new globaldatatype.DatiAnagrafici();
+            dg.InizializzaCliente(ref altro, 0, 0, "2.00");
+            using (var f = new FormCliente(ref dg, ref altro))
+            {
+                f.Show();
+                Assert.Equal("000001", Trova(f, "edCodice").Text);
+            }
+        }
+
+        [Fact]
+        public void FormLimitiDate_RestituisceLeDateScelte()
+        {
+            var dg = new globaldatatype();
+            using (var f = new FormLimitiDate(ref dg))
+            {
+                AlComparire<FormLimitiDate>(d =>
+                {
+                    d.ultraDateTimeEditor1.Value = new DateTime(2024, 1, 10);
+                    d.ultraDateTimeEditor2.Value = new DateTime(2024, 1, 12);
+                    ((Button)Trova(d, "ultraButton1")).PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, f.ShowDialog());
+                Assert.Equal(new DateTime(2024, 1, 10), f.ultraDateTimeEditor1.DateTime.Date);
+                Assert.Equal(new DateTime(2024, 1, 12), f.ultraDateTimeEditor2.DateTime.Date);
+            }
+        }
+
+        [Fact]
+        public void NuovaSoluzione_SceltaDelModelloDaTipoModelloFirmware()
+        {
+            var dg = new globaldatatype();
+            dg.Gruppo.Autorizzazioni = "11111101111111111111";
+            using (var f = new frmNuovaSoluzione(ref dg))
+            {
+                f.Show();
+                var lista = (ListView)Trova(f, "lstRight");
+                Assert.False(Trova(f, "btnOK").Enabled);
+                lista.Items.Cast<ListViewItem>().First(i => i.Name.EndsWith("#0#2#2")).Selected = true;
+                Assert.True(Trova(f, "btnOK").Enabled);
+                Assert.Equal(0, f._TipoCentrale);
+                Assert.Equal(2, f._Modello);
+                Assert.Equal(2, f._Firmware);
+            }
+        }
+
+        [Fact]
+        public void GruppoEUtenteCreati_LoginLiCarica()
+        {
+            globaldatatype dg = DatiConDatabase();
+            using (var g = new frmGroup_settings(dg))
+            {
+                g.Show();
+                Trova(g, "txtNome").Text = "Tecnici";
+                ((CheckedListBox)Trova(g, "chkAutorizzazioni")).SetItemChecked(0, true);
+                ((CheckedListBox)Trova(g, "chkAutorizzazioni")).SetItemChecked(2, true);
+                ((Button)Trova(g, "btnSalva")).PerformClick();
+            }
+            using (var u = new frmUser_settings(dg))
+            {
+                u.Show();
+                Trova(u, "txtUtente").Text = "mario";
+                Trova(u, "txtNome").Text = "Mario";
+                Trova(u, "txtCognome").Text = "Rossi";
+                Trova(u, "txtPassword").Text = "segreta";
+                ((ComboBox)Trova(u, "cmbGruppo")).SelectedIndex = 0;
+                ((Button)Trova(u, "btnSalva")).PerformClick();
+            }
+            using (var l = new frmLogin(ref dg))
+            {
+                l.Show();
+                Trova(l, "txtUtente").Text = "mario";
+                Trova(l, "txtPassword").Text = "segreta";
+                ((Button)Trova(l, "btnOK")).PerformClick();
+            }
+            Assert.True(dg.islogged);
+            Assert.Equal("Rossi", dg.Utente.Cognome);
+            Assert.Equal("Tecnici", dg.Gruppo.NomeGruppo);
+            Assert.True(myLib.general.IsAuth(dg.Gruppo.Autorizzazioni, 0));
+            Assert.False(myLib.general.IsAuth(dg.Gruppo.Autorizzazioni, 1));
+            Assert.True(myLib.general.IsAuth(dg.Gruppo.Autorizzazioni, 2));
+        }
+
+        [Fact]
+        public void Login_UtenteDisabilitatoORPasswordErrata_NonEntra()
+        {
+            globaldatatype dg = DatiConDatabase();
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + dg.path_data + "INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                c.Open();
+                var cmd = new FbCommand("INSERT INTO UTENTE (NUMEROSERIE, UTENTE, PASSW, GRUPPO, ABILITATO) VALUES (0, 'anna', @p, 0, 1)", c);
+                cmd.Parameters.AddWithValue("@p", myLib.general.EncryptString("giusta"));
+                cmd.ExecuteNonQuery();
+                new FbCommand("INSERT INTO UTENTE (NUMEROSERIE, UTENTE, PASSW, GRUPPO, ABILITATO) SELECT 1, 'ugo', PASSW, 0, 0 FROM UTENTE", c).ExecuteNonQuery();
+            }
+            string[][] prove = { new[] { "anna", "sbagliata" }, new[] { "ugo", "giusta" } };
+            foreach (string[] p in prove)
+                using (var l = new frmLogin(ref dg))
+                {
+                    l.Show();
+                    Trova(l, "txtUtente").Text = p[0];
+                    Trova(l, "txtPassword").Text = p[1];
+                    ((Button)Trova(l, "btnOK")).PerformClick();
+                    Assert.True(l.Visible);
+                    Assert.True(Trova(l, "lblErrore").Visible);
+                    Assert.False(dg.islogged);
+                }
+        }
+
+        [Fact]
+        public void FormLayout_ElencaIFileDelConfiguratoreEDaIlPercorso()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ixlay_" + Path.GetRandomFileName()) + "/";
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(dir + "Cen1Default.udm", "<x/>");
+            File.WriteAllText(dir + "cen1Mio.udm", "<x/>");
+            File.WriteAllText(dir + "altro.udm", "<x/>");
+            var dg = new globaldatatype { path_layout = dir };
+            using (var f = new FormLayout(ref dg, "cen1", 0))
+            {
+                f.Show();
+                var lista = (ListBox)Trova(f, "lstLayout");
+                Assert.Equal(new[] { "Cen1Default", "cen1Mio" }, lista.Items.Cast<string>().OrderBy(s => s).ToArray());
+                lista.SelectedItem = "cen1Mio";
+                ((Button)Trova(f, "btnOK")).PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal(dir + "cen1Mio.udm", f.FileName);
+            }
+            using (var f = new FormLayout(ref dg, "cen1", 1))
+            {
+                f.Show();
+                Trova(f, "txtNome").Text = "Nuovo";
+                ((Button)Trova(f, "btnOK")).PerformClick();
+                Assert.Equal(dir + "cen1Nuovo.udm", f.FileName);
+            }
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void FormStampe_StampaLElencoClienti()
+        {
+            var dg = new globaldatatype();
+            dg.TipiCentrale[3].nome = "SmartLine";
+            var clienti = new globaldatatype.DatiAnagrafici[2];
+            dg.InizializzaCliente(ref clienti[0], 0, 0, "2.00");
+            dg.InizializzaCliente(ref clienti[1], 3, 0, "1.00");
+            clienti[0].Nome = "Rossi";
+            clienti[1].Nome = "Bianchi";
+            using (var f = new FormStampe(dg, clienti))
+            {
+                var lista = (ListView)Trova(f, "lstClienti");
+                Assert.Equal(2, lista.Items.Count);
+                Assert.Equal("Bianchi", lista.Items[1].SubItems[1].Text);
+                Assert.Equal("SmartLine", lista.Items[1].SubItems[5].Text);
+                // No printer here: the document's handlers draw the page on a bitmap.
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                f.GetType().GetMethod("printDocument1_BeginPrint", flags).Invoke(f, new object[] { f.printDocument1, new PrintEventArgs() });
+                var pagina = new PrintPageEventArgs(System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100)),
+                    new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+                f.GetType().GetMethod("printDocument1_PrintPage", flags).Invoke(f, new object[] { f.printDocument1, pagina });
+                Assert.False(pagina.HasMorePages);
+            }
+        }
+
+        [Fact]
+        public void DiscoverySmartLan_PannelloCheRispondeVieneScelto()
+        {
+            using (var f = new frmDiscoverySmartLan("2", new globaldatatype()))
+            {
+                f.Show();
+                ((Button)Trova(f, "btnSearch")).PerformClick();
+                var griglia = (UltraGrid)Trova(f, "ugLAN");
+                byte[] risposta = new byte[26];
+                risposta[23] = 0x13;
+                risposta[24] = 0x8c;
+                DateTime fine = DateTime.Now.AddSeconds(10);
+                using (var u = new UdpClient())
+                    while (griglia.Rows.Count == 0 && DateTime.Now < fine)
+                    {
+                        if (f.Receive.Count == 0) u.Send(risposta, risposta.Length, "127.0.0.1", 5001);
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                Assert.NotEqual(0, griglia.Rows.Count);
+                griglia.ActiveRow = griglia.Rows[0];
+                ((Button)Trova(f, "btnSeleziona")).PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("127.0.0.1", f.IPAddress);
+                Assert.Equal("5004", f.Port);
+            }
+        }
+    }
+}

@@ -209,8 +209,8 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
-        /// A new solutions database: CLIENTI with the columns myLib.general.SaveCliente writes (as UpdateDatabase
-        /// leaves it) and Centrale1's tables from 002_IxraVex/db/centrale1.sql.
+        /// A new INIMDATA.FDB as 002_IxraVex/db/setup.sh makes it (inimdata.sql + centrale1.sql), with the CLIENTI
+        /// columns that UpdateDatabase adds at the program's start.
         /// </summary>
         internal static string NuovoDatabase()
         {
@@ -218,24 +218,25 @@ namespace IxraVex.Tests
             Directory.CreateDirectory(dir);
             System.Diagnostics.Process.Start("chmod", "777 " + dir).WaitForExit();
             string db = Path.Combine(dir, "INIMDATA.FDB");
-            string cs = "DataSource=localhost;Database=" + db + ";User=SYSDBA;Password=masterkey;Charset=NONE";
-            FbConnection.CreateDatabase(cs, 4096, true, false);
-            string v = " Varchar(255)";
-            string sql = "CREATE TABLE CLIENTI (NUMEROSERIE Integer NOT NULL PRIMARY KEY, CODICE" + v + ", NOME" + v + ", INDIRIZZO" + v +
-                ", CITTA" + v + ", NAZIONE" + v + ", TELEFONO1" + v + ", TELEFONO2" + v + ", TELEFONO3" + v + ", DATACREAZIONE Timestamp, DATAULTMODIFICA Timestamp" +
-                ", NOTE" + v + ", FIRMWARE" + v + ", TIPOCENTRALE Smallint, MODELLO Smallint, NEWSTR1" + v + ", SECURESI Smallint, TIPOCOM Smallint" +
-                ", IPADDRESS" + v + ", USERNAMETCP" + v + ", PASSWORDTCP" + v + ", IMG_IMPIANTO Blob, CLIENTI_FLD" + v +
-                ", IPADDRESS1" + v + ", USERNAMETCP1" + v + ", PASSWORDTCP1" + v + ", NOTAIP1" + v + ", IPADDRESS2" + v + ", USERNAMETCP2" + v +
-                ", PASSWORDTCP2" + v + ", NOTAIP2" + v + ", VETT_DESCRIZIONE" + v + ", VETT_DESCRIZIONE_NOTE" + v +
-                ", PASSWORDTCP_K" + v + ", PASSWORDTCP1_K" + v + ", PASSWORDTCP2_K" + v + ");" +
-                "CREATE GENERATOR GEN_CLIENTI;" +
-                File.ReadAllText(Path.Combine(Radice(), "002_IxraVex", "db", "centrale1.sql"));
-            using (FbConnection c = new FbConnection(cs))
+            string sql = Path.Combine(Radice(), "002_IxraVex", "db");
+            System.Diagnostics.Process isql = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("isql-fb", "-q -b")
+            { RedirectStandardInput = true, UseShellExecute = false });
+            isql.StandardInput.WriteLine("CREATE DATABASE 'localhost:" + db + "' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET NONE;");
+            isql.StandardInput.WriteLine("INPUT '" + Path.Combine(sql, "inimdata.sql") + "';");
+            isql.StandardInput.WriteLine("INPUT '" + Path.Combine(sql, "centrale1.sql") + "';");
+            isql.StandardInput.Close();
+            isql.WaitForExit();
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + db + ";User=SYSDBA;Password=masterkey;Charset=NONE"))
             {
                 c.Open();
-                foreach (string s in System.Text.RegularExpressions.Regex.Replace(sql, @"/\*.*?\*/", "", System.Text.RegularExpressions.RegexOptions.Singleline).Split(';'))
-                    if (s.Trim() != "") new FbCommand(s, c).ExecuteNonQuery();
-                new FbCommand("CREATE TRIGGER CLIENTI_BI FOR CLIENTI ACTIVE BEFORE INSERT POSITION 0 AS BEGIN IF (NEW.NUMEROSERIE IS NULL) THEN NEW.NUMEROSERIE = GEN_ID(GEN_CLIENTI, 1); END", c).ExecuteNonQuery();
+                foreach (string alter in new[] {
+                    "ADD SECURESI SMALLINT, ADD TIPOCOM SMALLINT, ADD IPADDRESS VARCHAR(255), ADD PASSWORDTCP VARCHAR(255), ADD USERNAMETCP VARCHAR(255)",
+                    "ADD IMG_IMPIANTO BLOB", "ADD CLIENTI_FLD VARCHAR(255)",
+                    "ADD IPADDRESS1 VARCHAR(255), ADD USERNAMETCP1 VARCHAR(255), ADD PASSWORDTCP1 VARCHAR(255), ADD NOTAIP1 VARCHAR(512), " +
+                    "ADD IPADDRESS2 VARCHAR(255), ADD USERNAMETCP2 VARCHAR(255), ADD PASSWORDTCP2 VARCHAR(255), ADD NOTAIP2 VARCHAR(512)",
+                    "ADD VETT_DESCRIZIONE VARCHAR(600), ADD VETT_DESCRIZIONE_NOTE VARCHAR(600)",
+                    "ADD PASSWORDTCP_K VARCHAR(255), ADD PASSWORDTCP1_K VARCHAR(255), ADD PASSWORDTCP2_K VARCHAR(255)" })
+                    new FbCommand("ALTER TABLE CLIENTI " + alter, c).ExecuteNonQuery();
             }
             return db;
         }

@@ -10,10 +10,6 @@ using globaldef;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
-// Windows Forms under Mono (libgdiplus/pango) is not thread-safe: forms of two test classes built at once
-// crash the runner, so the classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace IxraVex.Tests
 {
     /// <summary>The program's own dialogs (002_IxraVex) as FormMain and the settings use them.</summary>

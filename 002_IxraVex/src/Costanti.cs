@@ -26,14 +26,15 @@ namespace IxraVex
     }
 
     /// <summary>
-    /// Communication types of SerialTCPSettings.TipoComm: 0 serial port, 1 TCP/IP (SmartLAN),
-    /// 4 cloud (the values the panel parts test).
+    /// Communication types of SerialTCPSettings.TipoComm, as the panel parts test them: 0 serial port,
+    /// 1 LAN link with user and password (Comm_SmartLiving "1"), 2 TCP/IP with password only (Comm_SmartLiving
+    /// "2", Centrale4's direct TCP/IP), 3 GPRS, 4 cloud.
     /// </summary>
     public enum smartLogosApi
     {
         Seriale = 0,
-        TCP = 1,
-        Usb = 2,
+        Usb = 1,
+        TCP = 2,
         GPRS = 3,
         CloudSmartLAN_SI = 4
     }

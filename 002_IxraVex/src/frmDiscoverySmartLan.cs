@@ -5,8 +5,9 @@ namespace IxraVex
 {
     /// <summary>
     /// The LAN scanner (frmScanSmartLan) as the settings dialog's discovery: the panel chosen in the grid
-    /// (Seleziona) gives IPAddress and Port ("" where the reply carried none, "-"). Both kinds of panel are
-    /// searched whatever the communication type passed.
+    /// (Seleziona) gives IPAddress and Port ("" where the reply carried none, "-"). The communication type
+    /// chooses the panels searched: "1" (LAN link, SmartLAN/G) the G replies, "2" (TCP/IP, SmartLAN/SI) the SI
+    /// replies, anything else both.
     /// </summary>
     public class frmDiscoverySmartLan : frmScanSmartLan
     {
@@ -15,6 +16,8 @@ namespace IxraVex
 
         public frmDiscoverySmartLan(string TipoComunicazione, globaldef.globaldatatype DatiGlobali)
         {
+            searchLanG = TipoComunicazione != "2";
+            searchlanSI = TipoComunicazione != "1";
             btnSeleziona.Click += new EventHandler(btnSeleziona_Click);
         }
 

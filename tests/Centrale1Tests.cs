@@ -212,7 +212,7 @@ namespace IxraVex.Tests
         /// A new INIMDATA.FDB as 002_IxraVex/db/setup.sh makes it (inimdata.sql + centrale1.sql), with the CLIENTI
         /// columns that UpdateDatabase adds at the program's start.
         /// </summary>
-        private static string NuovoDatabase()
+        internal static string NuovoDatabase()
         {
             string dir = Path.Combine(Path.GetTempPath(), "c1test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

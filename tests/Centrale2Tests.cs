@@ -138,6 +138,36 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void PanelOutput_OptionBits()
+        {
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            ram.Nacs[0].Nac[0].OutputOption = 0x02;
+            Centrale2.FormOut uscita = UscitaNac(f);
+            Assert.True(Casella(uscita, "ckbExitTacita").Checked);
+            Casella(uscita, "ckbExitTacita").Checked = false;
+            Casella(uscita, "ckbExitInvertita").Checked = true;
+            Casella(uscita, "ckbOutputCombinatoreAllarme").Checked = true;
+            uscita.Close();
+            Assert.Equal(0x81, ram.Nacs[0].Nac[0].OutputOption);
+            Assert.True(Casella(UscitaNac(f), "ckbOutputCombinatoreAllarme").Checked);
+            Assert.Empty(errori);
+            f.Dispose();
+        }
+
+        /// <summary>As FormScheda's first NAC label: FormOut on the panel's output 0.</summary>
+        private Centrale2.FormOut UscitaNac(Form padre)
+        {
+            Centrale2.FormOut uscita = new Centrale2.FormOut(ref ram, ref dg, padre, cliente);
+            uscita.nCent = 0;
+            uscita.type = "Nac";
+            uscita.index = 0;
+            uscita.Show();
+            return uscita;
+        }
+
+        private static CheckBox Casella(Control f, string nome) => (CheckBox)Tutti(f).First(c => c.Name == nome);
+
+        [Fact]
         public void GroupEquation_SavedAsPostfix()
         {
             NuovaSoluzione().Dispose();

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
-using general;
+using static Centrale3.general;
 using System.IO.Ports;
 using globaldef;
 using myLib;
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Centrale3
@@ -30,7 +30,7 @@ namespace Centrale3
 					string sens = "";
 					double valoreFisico = 0;
 
-					switch(_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
+					switch((Int16)_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
 					{
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoApollo.SMART_FOTOTERMICO:									//  3	
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoApollo.PLUS_FOTOTERMICO:										//  5	
@@ -118,7 +118,7 @@ namespace Centrale3
 				{
 					double valoreFisico = 0;
 
-					switch(_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
+					switch((Int16)_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
 					{
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoArgus.FOTOTERMICO:												// 1
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoArgus.MODULO_ANALOG_OTTICO:
@@ -163,7 +163,7 @@ namespace Centrale3
 				{
 					double valoreFisico = 0;
 
-					switch(_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
+					switch((Int16)_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
 					{
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoTalmenex.OTTICO_TERMICO_A1R:
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoTalmenex.OTTICO_A2R:
@@ -209,7 +209,7 @@ namespace Centrale3
 				if(_SP_RAMGlobale.Loop.Type == (Int16)Tag_RAM_Globale.TipoLoop.TIPO_TALMENEX)//passo da vecchio a valore fisico
 				{
                     double valoreFisico = 0;
-					switch(_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
+					switch((Int16)_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
 					{
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoTalmenex.TERMICO_A1TE:									//	2	
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoTalmenex.TERMICO_A2TE:									//	3
@@ -252,7 +252,7 @@ namespace Centrale3
 						string sens = "";
 						double valoreFisico = 0;
 
-						switch(_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
+						switch((Int16)_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
 						{
 							case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoApollo.XP95_VOLUMETRIC_DETECTOR://036
 								break;
@@ -293,7 +293,7 @@ namespace Centrale3
 					else if(cmbSensibilitaGiorno.Tag.ToString() == "Apollo")
 					{
 						double valoreFisico = 0;
-					switch(_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
+					switch((Int16)_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
 					{
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoApollo.SMART_FOTOTERMICO:							//  3
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoApollo.PLUS_FOTOTERMICO:							//	5
@@ -352,7 +352,7 @@ namespace Centrale3
 						string sens = "";
 						double valoreFisico = 0;
 
-						switch(_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
+						switch((Int16)_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
 						{
 							case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoApollo.XP95_VOLUMETRIC_DETECTOR://036
 								break;
@@ -390,7 +390,7 @@ namespace Centrale3
 					else if(cmbSensibilitaNotte.Tag.ToString() == "Apollo")
 					{
 					double valoreFisico = 0;
-					switch(_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
+					switch((Int16)_SP_RAMGlobale.Loop.Devices[LogicAdd].F_Type)
 					{
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoApollo.SMART_FOTOTERMICO:							//  3
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoApollo.PLUS_FOTOTERMICO:							//	5

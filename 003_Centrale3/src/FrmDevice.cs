@@ -5,12 +5,8 @@ using System.Windows.Forms;
 
 using globaldef;
 
-using Save_RAM;
-using LoopRFlibrary;
-using SLFW.Window;
 using myLib;
-using SerialRS_USB_Convertor;
-using general;
+using static Centrale3.general;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 
@@ -20,72 +16,6 @@ namespace Centrale3
 {
     public partial class FrmDevice : Form
     {
-        private ComboBox cmbDeviceTypeSW;
-        private TextBox txtDescrizione;
-        private NumericUpDown updSmokeWarning;
-        private ComboBox cmbSensibilitaNotte;
-        private ComboBox cmbSensibilitaGiorno;
-        private CheckBox chkPuntoEstinzione;
-        private System.Windows.Forms.ComboBox cmbZona;
-        private System.Windows.Forms.CheckBox ckWarning;
-        private System.Windows.Forms.CheckBox ck_IN_FiltroPostRiarmo;
-        private System.Windows.Forms.CheckBox chk_IN_PreallarmeNotte;
-        private System.Windows.Forms.CheckBox chk_IN_Ripristinabile;
-        private System.Windows.Forms.CheckBox chk_IN_VerficaAllarme;
-        private System.Windows.Forms.CheckBox chk_IN_Monitor;
-        private System.Windows.Forms.CheckBox chk_IN_Preallarme;
-        private System.Windows.Forms.CheckBox chk_IN_Guasto;
-        private System.Windows.Forms.CheckBox chk_IN_Avviso;
-        private System.Windows.Forms.CheckBox chk_IN_Allarme;
-        private System.Windows.Forms.CheckBox chk_IN_Esclusione;
-        private System.Windows.Forms.CheckBox chkTacitabile;
-        private System.Windows.Forms.CheckBox chkEcoRiarmo;
-        private System.Windows.Forms.CheckBox chkEcoPunto;
-        private System.Windows.Forms.ComboBox cmb_OUT_Equazione;
-        private System.Windows.Forms.NumericUpDown upd_OUT_TipoDurata;
-        private System.Windows.Forms.ComboBox cmb_OUT_Tipo;
-        private System.Windows.Forms.CheckBox chk_OUT_Monitor;
-        private System.Windows.Forms.CheckBox chk_OUT_Esclusione;
-        private System.Windows.Forms.CheckBox chk_OUT_Test;
-        private System.Windows.Forms.CheckBox chk_OUT_Preallarme;
-        private System.Windows.Forms.CheckBox chk_OUT_Guasto;
-        private System.Windows.Forms.CheckBox chk_OUT_EarlyWarning;
-        private System.Windows.Forms.CheckBox chk_OUT_Allarme;
-        private System.Windows.Forms.ComboBox cmb_OUT_ZonaA;
-        private System.Windows.Forms.ComboBox cmb_OUT_ZonaDA;
-        private System.Windows.Forms.ComboBox cmb_OUT_Zona2;
-        private System.Windows.Forms.ComboBox cmb_OUT_Zona1;
-        private System.Windows.Forms.RadioButton rbFasceZone;
-        private System.Windows.Forms.RadioButton rbZoneSeparate;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbBase;
-        private System.Windows.Forms.CheckBox ckLedRemoto;
-        private System.Windows.Forms.CheckBox chk_IN_Test;
-        private RadioButton rb_AE_BloccoEst;
-        private RadioButton rb_AE_EstManuale;
-        private RadioButton rb_AE_ConfEst;
-        private RadioButton rb_AE_Pressostato;
-        private RadioButton rb_AE_EscEstinzioneAuto;
-        private RadioButton rb_AE_EscEstinzioneMan;
-        private RadioButton rb_AE_EscludiEstinzione;
-        private RadioButton rb_AE_Nessuna;
-        private RadioButton rb_UE_BloccoEst;
-        private RadioButton rb_UE_ConfEst;
-        private RadioButton rb_UE_PreEstinzione;
-        private RadioButton rb_UE_Estinzione;
-        private RadioButton rb_UE_Nessuna;
-        private CheckBox chk_UE_Tacitabile;
-        private CheckBox chk_UE_Ripristinabile;
-        private NumericUpDown nud_UE_DurataTipoAttivazione;
-        private ComboBox cmb_UE_TipoAttivazione;
-        private TextBox txtDeviceType;
-
-        public int LogicAdd;
-
-        // zona di memoria da dove estrarre ed in cui immagazzinare
-        // le informazioni
-        private general.Tag_RAM_Globale _SP_RAMGlobale;
-        // strutture x gestione stringhe
-        private globaldatatype _DatiGlobali;
 
         /// <summary>
         /// Copies the stored settings of the device at LogicAdd on the loop into the window's

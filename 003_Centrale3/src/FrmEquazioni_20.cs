@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using general;
+using static Centrale3.general;
 using globaldef;
 
 	public class FrmEquazioni_20 : System.Windows.Forms.Form

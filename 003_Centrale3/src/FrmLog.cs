@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using General;
 
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
@@ -41,7 +40,7 @@ namespace Centrale3 {
             String          Attributo;
             String          Logico;
             String          Fisico;
-            Tag_Evento[]    Eventi = null;
+            general.T_LogElement[] Eventi = null;
 
             fine = false;
             i = 0;

@@ -5,7 +5,6 @@ namespace Centrale3
 {
     public partial class FrmStampe : Form
     {
-        protected globaldef.globaldatatype.DatiAnagrafici _Cliente;
 
         private void CreaDataset(ref DataSet MyDs, string Tipo)
         {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Security;
 using CrystalDecisions.CrystalReports.Engine;
 using myLib;
-using Centrale3.Properties;
 
 namespace Centrale3
 {

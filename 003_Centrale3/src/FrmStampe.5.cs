@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 
-using Ripetitore;
 using myLib;
-using LateralEdit;
 using CrystalDecisions.CrystalReports.Engine;
 
 

@@ -8,7 +8,6 @@ namespace Centrale3
 	using Infragistics.Win.UltraWinGrid;
 	using Infragistics.Win.UltraWinTree;
 	using myLib;
-	using myLib.esporta;
 	using CrystalDecisions.Windows.Forms;
 	
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using General = Centrale3.general;
 
-using system;
 
 using CrystalDecisions.Shared;
 

@@ -11,13 +11,9 @@ using Infragistics.Win;
 using System.Security.Cryptography; //sha1;
 using Talmenex;
 using System.ComponentModel;
-using general;
-using evdef;
+using static Centrale3.general;
 using globaldef;
 using Infragistics.Win.UltraWinGrid;
-using CentraleMI;
-using mieFunzioni;
-using funzioni;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinMaskedEdit;
 

@@ -14,8 +14,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 
 using CrystalDecisions.CrystalReports.Engine;
 
-using LIP;
-using Pannelli;
 
 namespace Centrale3
 {

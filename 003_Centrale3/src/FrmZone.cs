@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using globaldef;
-using general;
+using static Centrale3.general;
 using Personal;
 using myLib;
 

@@ -7,9 +7,8 @@ using System.Windows.Forms;
 using myLib;
 using static myLib.general;
 using globaldef;
-using general;
+using static Centrale3.general;
 using static globaldef.globaldatatype;
-using fileset;
 
 namespace Centrale3
 {

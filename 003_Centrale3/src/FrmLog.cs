@@ -537,6 +537,34 @@ namespace Centrale3 {
                 mydata.SaveLogger (_Cliente.Seriale,myFbConn,_Tag_Ram.Log);
         }
 
+        private void tbLoad_Click (object sender,EventArgs e)
+        {
+            database mydata = new database (null,null);
+            FbConnection myFbConn = new FbConnection ();
+
+            // Il logger salvato sotto il numero di serie del cliente sostituisce quello in memoria
+            if (myLib.general.ApriChiudiConnessione (ref myFbConn,"SYSDBA","masterkey",(_DatiGlobali.path_data + "INIMDATA.FDB"),true))
+            {
+                mydata.LoadLogger (_Cliente.Seriale,myFbConn,ref _Tag_Ram.Log);
+                myFbConn.Close ();
+            }
+            StructToForm ();
+        }
+
+        private void tbElimina_Click (object sender,EventArgs e)
+        {
+            database mydata = new database (null,null);
+            FbConnection myFbConn = new FbConnection ();
+
+            // Elimina dal database tutti gli eventi del cliente e li marca vuoti in memoria
+            if (myLib.general.ApriChiudiConnessione (ref myFbConn,"SYSDBA","masterkey",(_DatiGlobali.path_data + "INIMDATA.FDB"),true))
+            {
+                mydata.EliminaLogger (_Cliente.Seriale,myFbConn,ref _Tag_Ram.Log);
+                myFbConn.Close ();
+            }
+            StructToForm ();
+        }
+
         private void toolStripButton3_Click (object sender,EventArgs e)
         {
             // The print form is opened in "logger" mode over the same log data.

@@ -25,7 +25,7 @@ namespace Centrale3
         /// to 236 first defaults to 0xFF, so slots not listed below stay 0xFF and their keys are
         /// left unchanged. Both arrays must have at least 237 entries.
         /// </summary>
-        private void initChiavi(ref string[] keys, ref byte[] type)
+        internal static void initChiavi(ref string[] keys, ref byte[] type)
         {
             for (int i = 0; i < 237; i++)
             {

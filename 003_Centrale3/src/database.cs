@@ -175,6 +175,10 @@ namespace Centrale3
         /// Reloads a panel stored under the serial in the NUMEROSERIE column of dr. Customer data
         /// comes from dr itself; every other section is read from the database.
         /// </summary>
+        public void LoadProgrammazione(ref globaldef.globaldatatype.DatiAnagrafici Cliente, globaldef.globaldatatype DatiGlobali, string nomedata, ref general.Tag_RAM_Globale RamGlobale, DataRow dr, globaldef.globaldatatype.SerialTCPSettings[] comset)
+        {
+            LoadProgrammazione(ref Cliente, nomedata, ref RamGlobale, dr, comset);
+        }
         public void LoadProgrammazione(ref globaldef.globaldatatype.DatiAnagrafici Cliente, string nomedata, ref general.Tag_RAM_Globale RamGlobale, DataRow dr, globaldef.globaldatatype.SerialTCPSettings[] comset)
         {
             FbConnection miaConn = new FbConnection();

@@ -906,9 +906,10 @@ namespace Centrale3
                 }
                 return 28;
             }
-            if (tipodevice == 255) return 0;
-            // ARGUS e TALMENEX: un'icona per codice, nello stesso ordine dei codici
-            return tipodevice;
+            // ARGUS e TALMENEX: un'icona per codice, nello stesso ordine dei codici, e in fondo "NoImage"
+            if (tipoloop == (byte)Tag_RAM_Globale.TipoLoop.TIPO_ARGUS)
+                return (tipodevice >= AR_PHOTO_SENSOR && tipodevice <= AR_Indicatore_remoto) ? (byte)(tipodevice - 1) : (byte)17;
+            return (tipodevice >= TL_OTTICO && tipodevice <= TL_LAMP) ? (byte)(tipodevice - 1) : (byte)13;
         }
 
         /// <summary>

@@ -9,10 +9,12 @@ namespace Infragistics.Shared.Serialization { internal class NamespaceMarker { }
 
 namespace Infragistics.Shared
 {
-	/// <summary>An object that a collection can find by its key.</summary>
+	/// <summary>An object that a collection can find by its key (empty until one is set: callers compare and search it
+	/// without checking for null, e.g. Centrale3.FrmMain on the tree's designer node).</summary>
 	public abstract class KeyedSubObjectBase
 	{
-		public string Key { get; set; }
+		private string key;
+		public string Key { get { return key ?? ""; } set { key = value; } }
 	}
 
 	/// <summary>Base of every collection: a list of objects.</summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace globaldef
 {
-    public class globaldatatype
+    public partial class globaldatatype
     {
         public PrintSettings PrinterSettings;
         public SerialTCPSettings[] CommSettings;

@@ -1,0 +1,382 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+using globaldef;
+using C3 = Centrale3;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Jobs of the panel type 2 configurator (Centrale3), with FrmMain created as IxraVex's FormMain does for a new
+    /// SmallLoop solution (FormMain.5.cs) and its pages opened from the tree.
+    /// </summary>
+    public class Centrale3Tests
+    {
+        private globaldatatype dg;
+        private globaldatatype.DatiAnagrafici cliente;
+        private C3.general.Tag_RAM_Globale ram;
+
+        private C3.FrmMain CreaFrmMain(string firmware = "2.00")
+        {
+            dg = new globaldatatype();
+            dg.Inizializza_Global_Data(ref dg);
+            new C3.general((byte)0);
+            cliente = new globaldatatype.DatiAnagrafici();
+            dg.InizializzaCliente(ref cliente, 2, 0, firmware);
+            ram = new C3.general.Tag_RAM_Globale();
+            new C3.general((byte)cliente.Modello).InizializzaRAMGlobale(ref ram, ref dg.StringheGlobali, 2, 0, firmware);
+            C3.FrmMain frm = new C3.FrmMain(ref cliente, ref dg, ref ram);
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static UltraTreeNode Cerca(TreeNodesCollection nodi, string chiave)
+        {
+            foreach (UltraTreeNode n in nodi.Cast<UltraTreeNode>())
+            {
+                if (n.Key != null && n.Key.Contains(chiave)) return n;
+                UltraTreeNode f = Cerca(n.Nodes, chiave);
+                if (f != null) return f;
+            }
+            return null;
+        }
+
+        /// <summary>Selects the tree node of a section and returns the page FrmMain opened in its panel.</summary>
+        private static Form ApriPagina(C3.FrmMain frm, string chiave)
+        {
+            UltraTreeNode nodo = Cerca(frm.ultraTree1.Nodes, chiave);
+            Assert.NotNull(nodo);
+            nodo.Selected = true;
+            Application.DoEvents();
+            Panel pannello = (Panel)frm.Controls.Find("mainPanel", true)[0];
+            return (Form)pannello.Controls[0];
+        }
+
+        private static T Controllo<T>(Form f, string nome) where T : Control
+        {
+            return (T)f.Controls.Find(nome, true)[0];
+        }
+
+        [Fact]
+        public void PanelParametersPageWritesTheRam()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                C3.FrmCentrale pagina = Assert.IsType<C3.FrmCentrale>(ApriPagina(frm, "_SL_STANDARD"));
+                pagina.nudRitardoDialer.Value = 60;
+                pagina.chkBuzzerEsclusi.Checked = true;
+                pagina.clbPattern.SetItemChecked(2, true);
+                pagina.FormToStruct();
+                Assert.Equal(12, ram.Centrale.DelayDialer);
+                Assert.True(ram.Centrale.BuzzerEsclusi);
+                Assert.Equal(4, ram.Centrale.Pattern);
+            }
+        }
+
+        [Fact]
+        public void LoopPageListsThePresentDevices()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                ram.Loop.Devices[5].Descrizione = "Corridoio";
+                C3.FrmLoop pagina = Assert.IsType<C3.FrmLoop>(ApriPagina(frm, "_SL_BASE_LOOP"));
+                ListViewItem riga = Assert.Single(pagina.lstLoop.Items.Cast<ListViewItem>());
+                Assert.Equal("005", riga.Text);
+                Assert.Equal("Corridoio", riga.SubItems[2].Text);
+                Assert.Equal(6, riga.ImageIndex);
+            }
+        }
+
+        [Fact]
+        public void DeviceWindowWritesItsSettingsBack()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                C3.FrmLoop elenco = Assert.IsType<C3.FrmLoop>(ApriPagina(frm, "_SL_BASE_LOOP"));
+                // as FrmLoop does on a double click, shown modeless here
+                using (C3.FrmDevice dispositivo = new C3.FrmDevice(ref ram, ref dg, cliente, null, elenco))
+                {
+                    dispositivo.LogicAdd = 5;
+                    dispositivo.Show();
+                    Application.DoEvents();
+                    Controllo<TextBox>(dispositivo, "txtDescrizione").Text = "Scala B";
+                    Controllo<ComboBox>(dispositivo, "cmbZona").SelectedIndex = 3;
+                    Controllo<Button>(dispositivo, "btnOK").PerformClick();
+                }
+                Assert.Equal("Scala B", ram.Loop.Devices[5].Descrizione);
+                Assert.Equal(3, ram.Loop.Devices[5].F_Zona);
+            }
+        }
+
+        [Fact]
+        public void HolidaysPrintFillsTheReport()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                ram.Festivita[0].Label = "Capodanno";
+                // as FrmFestivita's print button does, shown modeless here
+                using (C3.FrmStampe stampa = new C3.FrmStampe(ram, dg, cliente, "", "festivita"))
+                {
+                    stampa.Show();
+                    Application.DoEvents();
+                    var viewer = stampa.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
+                    Assert.Contains("Capodanno", viewer.Controls.OfType<TextBox>().Single().Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void SitePageWritesTheCustomerData()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Form pagina = ApriPagina(frm, "#");
+                Controllo<TextBox>(pagina, "txtNomeImpianto").Text = "Magazzino Nord";
+                Controllo<TextBox>(pagina, "txtCitta").Text = "Parma";
+                ((C3.FrmImpianto)pagina).FormToStruct();
+                Assert.Equal("Magazzino Nord", ram.DatiCliente.Nome);
+                Assert.Equal("Parma", ram.DatiCliente.Citta);
+            }
+        }
+
+        [Fact]
+        public void ZonesPageWritesLabelsAndTimes()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                ram.Zones[2].Label = "Archivio";
+                ram.Zones[2].T_PreAlarmTime = 3;
+                C3.FrmZone pagina = Assert.IsType<C3.FrmZone>(ApriPagina(frm, "_SL_BASE_ZONE"));
+                pagina.FormToStruct();
+                Assert.Equal("Archivio", ram.Zones[2].Label);
+                Assert.Equal(3, ram.Zones[2].T_PreAlarmTime);
+            }
+        }
+
+        [Fact]
+        public void TimersPageOpensWithItsClocks()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Form pagina = Assert.IsType<C3.FrmTimers>(ApriPagina(frm, "_SL_BASE_TIMER"));
+                Assert.NotEmpty(pagina.Controls.Find("ckTimer1_ON", true).OfType<ClockControl.ClockControl>());
+            }
+        }
+
+        [Fact]
+        public void WiringPictureFollowsTheDeviceSoftwareType()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                dg.path_img = "/immagini/";
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[9], true, C3.general.AP_OPTIC_SMOKE, 1,
+                    (byte)C3.XP95.SWTYPE_XP95_OPTICAL_SENSOR, false, false, ram, 9);
+                // as FrmDevice's wiring button does, shown modeless here
+                using (C3.FrmCablaggi cablaggio = new C3.FrmCablaggi(ref ram, ref dg, cliente))
+                {
+                    cablaggio.LogicAdd = 9;
+                    cablaggio.Show();
+                    Application.DoEvents();
+                    Assert.Equal("/immagini/XP95 DETECTORS.JPG", Controllo<PictureBox>(cablaggio, "pbCablaggio").ImageLocation);
+                }
+            }
+        }
+
+        [Fact]
+        public void HolidaysPageOpens()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+                Assert.IsType<C3.FrmFestivita>(ApriPagina(frm, "_SL_BASE_FEST"));
+        }
+
+        [Fact]
+        public void FirmwareOneOpensTheOldEquationPage()
+        {
+            using (C3.FrmMain frm = CreaFrmMain("1.00"))
+                Assert.IsType<C3.FrmEquazioni>(ApriPagina(frm, "_SL_BASE_EQUAZ"));
+        }
+
+        /// <summary>Points the Centrale3 link (CommSettings slot 2) at the panel stand-in on 127.0.0.1.</summary>
+        private Stubs.SimulatoreCentrale AvviaCentrale()
+        {
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.Avvia();
+            dg.CommSettings[2].TipoComm = 1;
+            dg.CommSettings[2].IPAddress = "127.0.0.1:" + centrale.Porta;
+            dg.CommSettings[2].MaxTent = 3;
+            dg.CommSettings[2].LenFrame = 64;
+            dg.CommSettings[2].TimeOut = 2000;
+            return centrale;
+        }
+
+        private static void Premi(C3.FrmMain frm, string pulsante)
+        {
+            ToolStrip barra = frm.Controls.Find("toolStrip1", true).OfType<ToolStrip>().First(b => b.Items.ContainsKey(pulsante));
+            barra.Items[pulsante].PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ProgrammingWrittenToThePanelReadsBack()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Festivita[3].Day = 29;
+                ram.Festivita[3].Month = 6;
+                ram.Festivita[3].Endurance = 1;
+                ram.Timers[1].Attivo = true;
+                ram.Timers[1].Start1 = 480;
+                ram.Zones[4].Label = "Magazzino";
+                Premi(frm, "toolStripButton2");
+                ram.Festivita[3].Day = 1;
+                ram.Timers[1].Start1 = 0;
+                ram.Zones[4].Label = "";
+                Premi(frm, "toolStripButton1");
+                centrale.Ferma();
+                Assert.Equal(29, ram.Festivita[3].Day);
+                Assert.Equal(480u, ram.Timers[1].Start1);
+                Assert.Equal("Magazzino", ram.Zones[4].Label.Trim());
+            }
+        }
+
+        [Fact]
+        public void EventLogIsReadFromThePanel()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                // log status: not wrapped, newest event in slot 1; events are 6 bytes (time, id, subject) in EPROM
+                centrale.Scrivi(1, 2, 0x2810, new byte[] { 0x01 });
+                centrale.Scrivi(1, 2, 0x3000, new byte[] { 0x10, 0, 0, 0, 22, 250, 0x20, 0, 0, 0, 42, 252 });
+                Form pagina = ApriPagina(frm, "_SL_BASE_LOGGER");
+                ToolStrip barra = pagina.Controls.Find("toolStrip1", true).OfType<ToolStrip>().First();
+                barra.Items["toolStripButton1"].PerformClick();
+                Application.DoEvents();
+                centrale.Ferma();
+                Assert.Equal(22, ram.Log.Event[0].EventID);
+                Assert.Equal(252, ram.Log.Event[1].Subject);
+                Assert.Equal(255, ram.Log.Event[2].EventID);
+            }
+        }
+
+        [Fact]
+        public void ClockCalibrationIsWrittenToThePanel()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ApriPagina(frm, "_SL_STANDARD");
+                // as FrmCentrale's clock calibration button does, shown modeless here
+                using (C3.FrmClockSettings taratura = new C3.FrmClockSettings(ref ram, ref dg, cliente))
+                {
+                    taratura.Show();
+                    Application.DoEvents();
+                    Controllo<TrackBar>(taratura, "trackBar1").Value = 0x1234;
+                    Controllo<Button>(taratura, "btnScrivi").PerformClick();
+                }
+                byte[] valore = centrale.Leggi(1, 2, 0x2820, 2);
+                centrale.Ferma();
+                Assert.Equal(new byte[] { 0x34, 0x12 }, valore);
+            }
+        }
+
+        [Fact]
+        public void BatteryCapacityAddsTheLoopDevicesCurrents()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                // device figures in uA per software type, as the program's devices.xml gives them
+                string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ixravex_c3_" + Guid.NewGuid().ToString("N")) + "/";
+                System.IO.Directory.CreateDirectory(cartella);
+                System.IO.File.WriteAllText(cartella + "devices.xml", "<devices><device><sw_type>78</sw_type><stbyCurr>5000</stbyCurr>" +
+                    "<outputCurr>0</outputCurr><stbyLedCurr>2000</stbyLedCurr></device></devices>");
+                dg.path_data = cartella;
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                for (int i = 1; i <= 2; i++)
+                    C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[i], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, i);
+                Form pagina = ApriPagina(frm, "_SL_BASE_ALIM");
+                Controllo<Button>(pagina, "btnCalcolaCapacita").PerformClick();
+                // standby 90 + 10 (added) + 2 x 5 mA for 10 h, alarm 155 + 10 + 2 x 7 mA for 10 min, efficiency 1
+                double atteso = (0.179 * 10 / 60.0 + 0.110 * 10) / 1.0;
+                Assert.Equal(atteso.ToString("F2"), Controllo<TextBox>(pagina, "txtCapacita").Text);
+            }
+        }
+
+        [Fact]
+        public void EquationTextIsEncodedIntoItems()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                C3.FrmEquazioni_20 pagina = Assert.IsType<C3.FrmEquazioni_20>(ApriPagina(frm, "_SL_BASE_EQUAZ"));
+                C3.general.T_Equation_item[] eq = new C3.general.T_Equation_item[255];
+                pagina.string_to_equation("Z[10100]03", ref eq);
+                Assert.Equal(0xA2, eq[0].itype);
+                Assert.Equal(3, eq[0].ivalue);
+                Assert.Equal(255, eq[1].itype);
+            }
+        }
+
+        // Rules the pages rest on
+
+        [Fact]
+        public void LockedPanelRefusesAnotherLockCode()
+        {
+            CreaFrmMain().Dispose();
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            centrale.Scrivi(1, 2, 0x2194, System.Text.Encoding.ASCII.GetBytes("4321"));
+            ram.Centrale.Blocco = "1234";
+            C3.Comm comm = new C3.Comm(ram, dg, ref cliente);
+            int esito = comm.init_com_rw();
+            comm.close();
+            ram.Centrale.Blocco = "4321";
+            comm = new C3.Comm(ram, dg, ref cliente);
+            int esitoGiusto = comm.init_com_rw();
+            comm.close();
+            centrale.Ferma();
+            Assert.Equal((int)C3.dll_errors.ERR_RW_WRONGPASSWORD, esito);
+            Assert.Equal(0, esitoGiusto);
+        }
+
+        [Fact]
+        public void NewRamHasTheTablesThePanelMapHolds()
+        {
+            CreaFrmMain().Dispose();
+            Assert.Equal(15, ram.Festivita.Length);
+            Assert.Equal(8, ram.Timers.Length);
+            Assert.Equal(7, ram.Equazioni.Length);
+            Assert.Equal(30, ram.Zones.Length);
+            Assert.All(ram.Equazioni, eq => Assert.Equal(255, eq.EquationItem[0].itype));
+        }
+
+        [Fact]
+        public void DeviceKindsFollowTheLoopProtocol()
+        {
+            bool ingresso = false, uscita = false;
+            Assert.True(C3.general.HasModulo((byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_ARGUS, C3.general.AR_Interfaccia_zona_convenzionale, ref ingresso, ref uscita));
+            Assert.True(ingresso && uscita);
+            Assert.False(C3.general.HasSensore((byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO, C3.general.AP_CALL_POINT));
+            Assert.True(C3.general.HasSensoreFumo_Dirty((byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_TALMENEX, C3.general.TL_OTTICO));
+            Assert.True(C3.general.isSconosciuto((byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO, 255));
+        }
+
+        [Fact]
+        public void SoftwareTypeIsSearchedInTheLoopFamilyRange()
+        {
+            byte[] tipi = new byte[237];
+            tipi[40] = 7;     // ARGUS range 31..56
+            tipi[100] = 7;    // APOLLO range 77..152
+            Assert.Equal(40, C3.general.TrovaTipoSW(7, (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_ARGUS, tipi));
+            Assert.Equal(100, C3.general.TrovaTipoSW(7, (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO, tipi));
+            Assert.Equal(9, C3.general.TrovaTipoSW(9, (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO, tipi));
+        }
+    }
+}

@@ -6,6 +6,9 @@ using Xunit;
 using globaldef;
 using C3 = Centrale3;
 
+// Windows Forms under Mono: the test classes that create forms must not run on several threads at once (the run hangs).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace IxraVex.Tests
 {
     /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 namespace globaldef
 {
+    // partial: a panel part may keep its own nested types beside its pages.
     public partial class globaldatatype
     {
         public PrintSettings PrinterSettings;

@@ -6,9 +6,6 @@ using Xunit;
 using globaldef;
 using C3 = Centrale3;
 
-// Windows Forms under Mono: the test classes that create forms must not run on several threads at once (the run hangs).
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace IxraVex.Tests
 {
     /// <summary>
@@ -325,6 +322,99 @@ namespace IxraVex.Tests
                 Assert.Equal(0xA2, eq[0].itype);
                 Assert.Equal(3, eq[0].ivalue);
                 Assert.Equal(255, eq[1].itype);
+            }
+        }
+
+        /// <summary>A data folder made by 002_IxraVex/db/setup.sh and upgraded by the program's UpdateDatabase.</summary>
+        private string CreaCartellaDati()
+        {
+            string radice = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(radice, "002_IxraVex/db/setup.sh")))
+                radice = System.IO.Path.GetDirectoryName(radice.TrimEnd('/'));
+            string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ixravex_c3_" + Guid.NewGuid().ToString("N"));
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh",
+                "\"" + radice + "/002_IxraVex/db/setup.sh\" \"" + cartella + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            dg.path_data = cartella + "\\";
+            new IxraVex.UpdateDatabase(dg).VerificaDatabase(229);
+            return dg.path_data + "INIMDATA.FDB";
+        }
+
+        [Fact]
+        public void ProgrammingSavedToTheDatabaseLoadsBack()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                string fdb = CreaCartellaDati();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[7], true, C3.general.AP_OPTIC_SMOKE, 2, 78, false, false, ram, 7);
+                ram.Loop.Devices[7].Descrizione = "Ufficio";
+                ram.Equazioni[0].Descrizione = "Uscita A";
+                ram.Alimentatore.Sw_Add_Allarme = 123;
+                long seriale = -1;
+                C3.database db = new C3.database(frm, dg.StringheGlobali);
+                db.SaveProgrammazione(cliente, ref seriale, fdb, ram, dg.CommSettings);
+
+                System.Data.DataRow riga = null;
+                myLib.general.LoadCustomerToDatarow(fdb, (int)seriale, ref riga);
+                C3.general.Tag_RAM_Globale letta = new C3.general.Tag_RAM_Globale();
+                new C3.general((byte)0).InizializzaRAMGlobale(ref letta, ref dg.StringheGlobali, 2, 0, cliente.Firmware);
+                db.LoadProgrammazione(ref cliente, dg, fdb, ref letta, riga, dg.CommSettings);
+
+                Assert.True(letta.Loop.Devices[7].Presente);
+                Assert.Equal("Ufficio", letta.Loop.Devices[7].Descrizione);
+                Assert.Equal(2, letta.Loop.Type);
+                Assert.Equal("Uscita A", letta.Equazioni[0].Descrizione);
+                Assert.Equal(123, letta.Alimentatore.Sw_Add_Allarme);
+            }
+        }
+
+        [Fact]
+        public void ConversionWizardSavesAFirmwareTwoCopy()
+        {
+            using (C3.FrmMain frm = CreaFrmMain("1.00"))
+            {
+                string fdb = CreaCartellaDati();
+                cliente.Nome = "Deposito";
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[4], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 4);
+                ram.Loop.Devices[4].F_DevOption2 = 0x20;   // 1.0 layout: "tacitabile" in bit 5 of option 2
+                long seriale = -1;
+                new C3.database(frm, dg.StringheGlobali).SaveProgrammazione(cliente, ref seriale, fdb, ram, dg.CommSettings);
+                System.Data.DataRow riga = null;
+                myLib.general.LoadCustomerToDatarow(fdb, (int)seriale, ref riga);
+
+                // as IxraVex's open-solution dialog does for a panel of type 2, shown modeless here
+                using (C3.frmConversioneGuidataVersione wizard = new C3.frmConversioneGuidataVersione(dg, riga))
+                {
+                    wizard.Show();
+                    Application.DoEvents();
+                    Controllo<Button>(wizard, "btnNext").PerformClick();
+                }
+
+                System.Data.DataTable clienti = new System.Data.DataTable();
+                using (var conn = new FirebirdSql.Data.FirebirdClient.FbConnection())
+                {
+                    var c = conn;
+                    Assert.True(myLib.general.ApriChiudiConnessione(ref c, "SYSDBA", "masterkey", fdb, true));
+                    using (var ad = new FirebirdSql.Data.FirebirdClient.FbDataAdapter("SELECT NUMEROSERIE FROM CLIENTI WHERE NUMEROSERIE <> @s", c))
+                    {
+                        ad.SelectCommand.Parameters.AddWithValue("@s", seriale);
+                        ad.Fill(clienti);
+                    }
+                    c.Close();
+                }
+                int nuovo = Convert.ToInt32(Assert.Single(clienti.Rows.Cast<System.Data.DataRow>())[0]);
+                myLib.general.LoadCustomerToDatarow(fdb, nuovo, ref riga);
+                globaldatatype.DatiAnagrafici copia = new globaldatatype.DatiAnagrafici();
+                myLib.general.LoadCliente(ref copia, riga, dg.CommSettings);
+                C3.general.Tag_RAM_Globale letta = new C3.general.Tag_RAM_Globale();
+                new C3.general((byte)0).InizializzaRAMGlobale(ref letta, ref dg.StringheGlobali, 2, 0, copia.Firmware);
+                new C3.database(null, dg.StringheGlobali).LoadProgrammazione(ref copia, fdb, ref letta, riga, dg.CommSettings);
+                Assert.Equal("2.0", copia.Firmware.Substring(0, 3));
+                // 2.0 layout: "tacitabile" in bit 6 of option 1
+                Assert.True(myLib.general.IsBitSet(letta.Loop.Devices[4].F_DevOption1, 6));
             }
         }
 

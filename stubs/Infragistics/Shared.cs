@@ -9,11 +9,11 @@ namespace Infragistics.Shared.Serialization { internal class NamespaceMarker { }
 
 namespace Infragistics.Shared
 {
-	/// <summary>An object that a collection can find by its key (empty until one is set: callers compare and search it
-	/// without checking for null, e.g. Centrale3.FrmMain on the tree's designer node).</summary>
+	/// <summary>An object that a collection can find by its key.</summary>
 	public abstract class KeyedSubObjectBase
 	{
 		private string key;
+		/// <summary>Never null: a node or item made without a key has the empty key.</summary>
 		public string Key { get { return key ?? ""; } set { key = value; } }
 	}
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using General;
 
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
@@ -41,7 +40,7 @@ namespace Centrale3 {
             String          Attributo;
             String          Logico;
             String          Fisico;
-            Tag_Evento[]    Eventi = null;
+            general.T_LogElement[] Eventi = null;
 
             fine = false;
             i = 0;
@@ -536,6 +535,34 @@ namespace Centrale3 {
             // opens. The log is saved under the customer's serial number.
             if (myLib.general.ApriChiudiConnessione (ref myFbConn,"SYSDBA","masterkey",(_DatiGlobali.path_data + "INIMDATA.FDB"),true))
                 mydata.SaveLogger (_Cliente.Seriale,myFbConn,_Tag_Ram.Log);
+        }
+
+        private void tbLoad_Click (object sender,EventArgs e)
+        {
+            database mydata = new database (null,null);
+            FbConnection myFbConn = new FbConnection ();
+
+            // Il logger salvato sotto il numero di serie del cliente sostituisce quello in memoria
+            if (myLib.general.ApriChiudiConnessione (ref myFbConn,"SYSDBA","masterkey",(_DatiGlobali.path_data + "INIMDATA.FDB"),true))
+            {
+                mydata.LoadLogger (_Cliente.Seriale,myFbConn,ref _Tag_Ram.Log);
+                myFbConn.Close ();
+            }
+            StructToForm ();
+        }
+
+        private void tbElimina_Click (object sender,EventArgs e)
+        {
+            database mydata = new database (null,null);
+            FbConnection myFbConn = new FbConnection ();
+
+            // Elimina dal database tutti gli eventi del cliente e li marca vuoti in memoria
+            if (myLib.general.ApriChiudiConnessione (ref myFbConn,"SYSDBA","masterkey",(_DatiGlobali.path_data + "INIMDATA.FDB"),true))
+            {
+                mydata.EliminaLogger (_Cliente.Seriale,myFbConn,ref _Tag_Ram.Log);
+                myFbConn.Close ();
+            }
+            StructToForm ();
         }
 
         private void toolStripButton3_Click (object sender,EventArgs e)

@@ -11,5 +11,5 @@ namespace Centrale2
     /// <summary>
     /// Tipi di loop (general.SP_LOOP_*): 3 è il loop IQ Bus.
     /// </summary>
-    public enum eTipoLoop { ARGUS = general.SP_LOOP_ARGUS, WIZMART = general.SP_LOOP_WIZMART, APOLLO = general.SP_LOOP_APOLLO, IQBUS = general.SP_LOOP_TALMENEX, LGX = general.SP_LOOP_LGX }
+    public enum eTipoLoop { IQBUS = general.SP_LOOP_TALMENEX }
 }

@@ -237,6 +237,26 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void CheckConnection_SmartLine_PannelloRispondeEIlTestRiesce()
+        {
+            var centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.Avvia();
+            try
+            {
+                var dati = new globaldatatype();
+                dati.Inizializza_Global_Data(ref dati);
+                var f = new FormCheckConnection(1, "127.0.0.1:" + centrale.Porta, "", "", "", "", (int)CPar2.CPar2_Centrale.CPar2CN_SmartLine1, dati);
+                f.Show();
+                ((CheckBox)Trova(f, "chkTestPING")).Checked = false;
+                ((Button)Trova(f, "btnChiudi")).PerformClick();
+
+                Assert.Equal(System.Drawing.Color.Green, Trova(f, "lblRESTestCOMM").ForeColor);
+                f.Close();
+            }
+            finally { centrale.Ferma(); }
+        }
+
+        [Fact]
         public void DiscoverySmartLan_PannelloCheRispondeVieneScelto()
         {
             using (var f = new frmDiscoverySmartLan("2", new globaldatatype()))

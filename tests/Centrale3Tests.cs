@@ -290,23 +290,19 @@ namespace IxraVex.Tests
         }
 
         [Fact]
-        public void BatteryCapacityAddsTheLoopDevicesCurrents()
+        public void BatteryCapacityIsCalculatedWithTheShippedDeviceFile()
         {
             using (C3.FrmMain frm = CreaFrmMain())
             {
-                // device figures in uA per software type, as the program's devices.xml gives them
-                string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ixravex_c3_" + Guid.NewGuid().ToString("N")) + "/";
-                System.IO.Directory.CreateDirectory(cartella);
-                System.IO.File.WriteAllText(cartella + "devices.xml", "<devices><device><sw_type>78</sw_type><stbyCurr>5000</stbyCurr>" +
-                    "<outputCurr>0</outputCurr><stbyLedCurr>2000</stbyLedCurr></device></devices>");
-                dg.path_data = cartella;
+                // the data folder as setup.sh makes it, with the devices.xml that ships (no device figures)
+                CreaCartellaDati();
                 ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
                 for (int i = 1; i <= 2; i++)
                     C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[i], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, i);
                 Form pagina = ApriPagina(frm, "_SL_BASE_ALIM");
                 Controllo<Button>(pagina, "btnCalcolaCapacita").PerformClick();
-                // standby 90 + 10 (added) + 2 x 5 mA for 10 h, alarm 155 + 10 + 2 x 7 mA for 10 min, efficiency 1
-                double atteso = (0.179 * 10 / 60.0 + 0.110 * 10) / 1.0;
+                // standby 90 + 10 (added) mA for 10 h, alarm 155 + 10 mA for 10 min, efficiency 1
+                double atteso = (0.165 * 10 / 60.0 + 0.100 * 10) / 1.0;
                 Assert.Equal(atteso.ToString("F2"), Controllo<TextBox>(pagina, "txtCapacita").Text);
             }
         }

@@ -4,6 +4,7 @@
 #   INIMDATA.FDB        base tables only (inimdata.sql) and Centrale1's (centrale1.sql): UpdateDatabase builds the rest at start
 #   BELVORIX.FDB        a whole solutions database (inimdata.sql + solutions.sql + living.sql + centrale1.sql)
 #   DEFAULT*.FDB        the default programming templates (living.sql)
+#   devices.xml         the loop device currents of Centrale3's battery calculation
 # Usage: setup.sh DATA_DIR
 set -e
 [ -n "$1" ] || { echo "usage: $0 DATA_DIR" >&2; exit 1; }
@@ -28,3 +29,4 @@ crea BELVORIX.FDB inimdata.sql solutions.sql living.sql centrale1.sql
 for t in DEFAULT DEFAULT_2 DEFAULT_3 DEFAULT_4 DEFAULT_5 DEFAULT_51 DEFAULT_51_1000 DEFAULT_6 DEFAULT_6_1 DEFAULT_6_2 DEFAULT_6_3; do
 	crea $t.FDB living.sql
 done
+[ -e "$DIR/devices.xml" ] || cp "$SQL/devices.xml" "$DIR/devices.xml"

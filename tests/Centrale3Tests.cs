@@ -249,6 +249,23 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void FullReadGivesLoopDevicesTheirSoftwareType()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[6], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 6);
+                Premi(frm, "toolStripButton2");
+                ram.Loop.Devices[6].SwType = 0;
+                Premi(frm, "toolStripButton1");
+                centrale.Ferma();
+                // hardware type 5 of an APOLLO loop is the XP95 optical smoke detector, software type 78
+                Assert.Equal(78, ram.Loop.Devices[6].SwType);
+            }
+        }
+
+        [Fact]
         public void EventLogIsReadFromThePanel()
         {
             using (C3.FrmMain frm = CreaFrmMain())

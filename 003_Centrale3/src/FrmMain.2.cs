@@ -58,8 +58,8 @@ namespace Centrale3
         private general.Tag_RAM_Globale _Tag_RAM;
 
         /// <summary>
-        /// Only indexes 0, 1 and 3 to 12 are set by initChiavi. Any other index holds null, and
-        /// Contains(null) throws.
+        /// initChiavi sets indexes 0, 1 and 3 to 12 (the sections) and 31 to 236 (the device
+        /// types). Any other index holds null, and Contains(null) throws.
         /// </summary>
         public string[] chiavi = new string[237];
         private byte Quale = 0xff;
@@ -129,6 +129,7 @@ namespace Centrale3
             keys[11] = "_SL_BASE_ZONE";
             keys[3] = "_SL_BASE_LOOP";
             keys[12] = "_SL_BASE_LOGGER";
+            FrmStampe.initChiavi(ref keys, ref type);
         }
 
 

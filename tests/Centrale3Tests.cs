@@ -265,6 +265,54 @@ namespace IxraVex.Tests
             }
         }
 
+        private static void PremiPagina(Form pagina, string pulsante)
+        {
+            pagina.Controls.Find("toolStrip1", true).OfType<ToolStrip>().First().Items[pulsante].PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ExtinguishingBoardIsWrittenToThePanelAndReadBack()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Centrale.BusConfig = 0x01;   // extinguishing board on the bus
+                frm.RicaricaAlberoCentrale();
+                Form pagina = Assert.IsType<C3.FrmSchedaEstinzione>(ApriPagina(frm, "_SL_ACC_ESTINZ"));
+                Controllo<NumericUpDown>(pagina, "nudPreExtTime").Value = 30;
+                Controllo<CheckedListBox>(pagina, "clbZone").SetItemChecked(2, true);
+                PremiPagina(pagina, "toolStripButton2");
+                ram.SchedaEstinz.PreExtTime = 0;
+                ram.SchedaEstinz.ZoneBlock_1 = 0;
+                PremiPagina(pagina, "toolStripButton1");
+                centrale.Ferma();
+                Assert.Equal(30u, ram.SchedaEstinz.PreExtTime);
+                Assert.Equal(0x04, ram.SchedaEstinz.ZoneBlock_1);
+                Assert.Equal(30, Controllo<NumericUpDown>(pagina, "nudPreExtTime").Value);
+            }
+        }
+
+        [Fact]
+        public void SmartLevelOutputIsWrittenToThePanelAndReadBack()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Centrale.BusConfig = 0x08;   // power station 2 on the bus
+                frm.RicaricaAlberoCentrale();
+                // output 2 of power station 2: the fifth SmartLevel output
+                Form pagina = Assert.IsType<C3.FrmOUTSLevel>(ApriPagina(frm, "_SL_ACC_SLEVEL1&0$2"));
+                Controllo<CheckBox>(pagina, "chk_OUT_Guasto").Checked = true;
+                PremiPagina(pagina, "toolStripButton2");
+                ram.SLevelOUT[4].OutMask = 0;
+                PremiPagina(pagina, "toolStripButton1");
+                centrale.Ferma();
+                Assert.Equal(0x04, ram.SLevelOUT[4].OutMask);
+                Assert.True(Controllo<CheckBox>(pagina, "chk_OUT_Guasto").Checked);
+            }
+        }
+
         [Fact]
         public void EventLogIsReadFromThePanel()
         {

@@ -314,6 +314,31 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void DirtyChamberSurveyReadsTheDetectorsContamination()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                // the APOLLO loop's answer to the contamination request: 20, that is 4 steps off the clean 16
+                centrale.Scrivi(1, 0, 0x414, new byte[] { 20 });
+                ApriPagina(frm, "_SL_BASE_LOOP");
+                // as FrmLoop's dirty chambers button does, shown modeless here
+                using (C3.FrmDirtyChambers sporco = new C3.FrmDirtyChambers(ref ram, ref dg, cliente))
+                {
+                    sporco.Show();
+                    Application.DoEvents();
+                    PremiPagina(sporco, "toolStripButton1");
+                    DataGridView griglia = Controllo<DataGridView>(sporco, "dgLoop");
+                    centrale.Ferma();
+                    Assert.Equal("005", griglia.Rows[0].Cells[0].Value);
+                    Assert.Equal("025.00", griglia.Rows[0].Cells[4].Value);
+                }
+            }
+        }
+
+        [Fact]
         public void EventLogIsReadFromThePanel()
         {
             using (C3.FrmMain frm = CreaFrmMain())

@@ -1,7 +1,7 @@
 // Stand-in for the alarm panel itself (the device at the other end of Channel): a plain TCP server on 127.0.0.1
 // that keeps each panel's memory (per panel family and panel byte) and answers the frames Channel sends
 // (frame and commands: 006_Centrale2/src/Channel.Protocollo.cs, compiled here as a link). What is written
-// reads back the same. The hardware signature it reports is that of a panel of the installed brand
+// reads back the same; a loop command of Centrale3 completes at once, its result being what the memory holds. The hardware signature it reports is that of a panel of the installed brand
 // (the defaults of Personal.personalSettings: BR_Centrale2/BR_Centrale3 "Talmenex", BR_Centrale4 0,
 // Tipo_Centrale4 0x80). Start it in-process (new SimulatoreCentrale(porta).Avvia()) or as a process
 // (stubs/SimulatoreCentraleExe).
@@ -29,6 +29,10 @@ namespace Stubs
         public byte TipoCentrale4 = 0x80;
         /// <summary>Primo byte della firma della famiglia 1: protocolli di loop (bit 0..2) e tipo (bit 4).</summary>
         public byte TipoCentrale3 = 0x07;
+
+        /// <summary>Centrale3 (release 2): flag dello scheduler del loop in RAM (pannello 0); il bit 2 chiede
+        /// l'esecuzione del comando scritto nel buffer del loop.</summary>
+        private const uint SCHEDULER_LOOP_CENTRALE3 = 0x420;
 
         private const int PAGINA = 256;
         private readonly object blocco = new object();
@@ -185,6 +189,10 @@ namespace Stubs
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_SCRIVI:
                     Scrivi(famiglia, pannello, indirizzo, dati);
+                    // Centrale3: il comando di loop chiesto e' eseguito subito e il bit torna a zero; il suo
+                    // risultato e' quello che la memoria tiene dove il programma lo legge.
+                    if (famiglia == 1 && pannello == 0 && indirizzo == SCHEDULER_LOOP_CENTRALE3)
+                        Scrivi(famiglia, pannello, indirizzo, new byte[] { (byte)(dati[0] & ~0x04) });
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_BLOCCO_TOKEN:
                 case Channel_protocollo.CMD_BLOCCO_TOKEN_NOCODE:

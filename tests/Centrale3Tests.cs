@@ -339,6 +339,40 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void WalkTestStampsTheDetectorInAlarm()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                // the APOLLO loop's analogue answer to the status request: 60, past the trigger level 55
+                centrale.Scrivi(1, 0, 0x412, new byte[] { 60 });
+                ApriPagina(frm, "_SL_BASE_LOOP");
+                // as FrmLoop's walk test button does, shown modeless here
+                using (C3.FrmWalkTest walk = new C3.FrmWalkTest(ref ram, ref dg, cliente))
+                using (Timer attesa = new Timer { Interval = 200 })
+                {
+                    walk.Show();
+                    Application.DoEvents();
+                    DataGridView griglia = Controllo<DataGridView>(walk, "dgLoop");
+                    int giri = 0;
+                    // the test runs until Stop: pressed once the detector has its time stamp (or after 30 s)
+                    attesa.Tick += (o, e) =>
+                    {
+                        if (Convert.ToString(griglia.Rows[0].Cells[4].Value) != "" || ++giri > 150)
+                            Controllo<Button>(walk, "btnWTStop").PerformClick();
+                    };
+                    attesa.Start();
+                    Controllo<Button>(walk, "btnWTStart").PerformClick();
+                    attesa.Stop();
+                    centrale.Ferma();
+                    Assert.True(DateTime.TryParse(Convert.ToString(griglia.Rows[0].Cells[4].Value), out _));
+                }
+            }
+        }
+
+        [Fact]
         public void EventLogIsReadFromThePanel()
         {
             using (C3.FrmMain frm = CreaFrmMain())

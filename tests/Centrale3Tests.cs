@@ -373,6 +373,35 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void RealTimeWindowPlotsTheDetectorsAnalogueValue()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                // the APOLLO loop's analogue answer to the status request
+                centrale.Scrivi(1, 0, 0x412, new byte[] { 42 });
+                ApriPagina(frm, "_SL_BASE_LOOP");
+                // as FrmDevice's test button does, shown modeless here
+                using (C3.FrmRealTime tempoReale = new C3.FrmRealTime(ref ram, ref dg, cliente))
+                {
+                    tempoReale.LogicAdd = 5;
+                    tempoReale.Show();
+                    Application.DoEvents();
+                    Controllo<Button>(tempoReale, "btValoreAnalogico").PerformClick();
+                    System.Data.DataTable valori = (System.Data.DataTable)Controllo<Infragistics.Win.UltraWinChart.UltraChart>(tempoReale, "ultraChart2").Data.DataSource;
+                    DateTime fine = DateTime.Now.AddSeconds(10);
+                    while (valori.Rows[0]["s40"] is DBNull && DateTime.Now < fine)
+                        Application.DoEvents();
+                    tempoReale.Close();
+                    centrale.Ferma();
+                    Assert.Equal(42.0, valori.Rows[0]["s40"]);
+                }
+            }
+        }
+
+        [Fact]
         public void EventLogIsReadFromThePanel()
         {
             using (C3.FrmMain frm = CreaFrmMain())

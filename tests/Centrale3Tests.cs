@@ -313,14 +313,24 @@ namespace IxraVex.Tests
             }
         }
 
+        /// <summary>Saves the solution in a new data folder, so that the customer has its serial number.</summary>
+        private void SalvaCliente(C3.FrmMain frm)
+        {
+            string fdb = CreaCartellaDati();
+            long seriale = -1;
+            new C3.database(frm, dg.StringheGlobali).SaveProgrammazione(cliente, ref seriale, fdb, ram, dg.CommSettings);
+            cliente.Seriale = seriale;
+        }
+
         [Fact]
-        public void DirtyChamberSurveyReadsTheDetectorsContamination()
+        public void DirtyChamberSurveyReadsTheDetectorsAndIsSaved()
         {
             using (C3.FrmMain frm = CreaFrmMain())
             {
                 Stubs.SimulatoreCentrale centrale = AvviaCentrale();
                 ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
                 C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                SalvaCliente(frm);
                 // the APOLLO loop's answer to the contamination request: 20, that is 4 steps off the clean 16
                 centrale.Scrivi(1, 0, 0x414, new byte[] { 20 });
                 ApriPagina(frm, "_SL_BASE_LOOP");
@@ -334,18 +344,22 @@ namespace IxraVex.Tests
                     centrale.Ferma();
                     Assert.Equal("005", griglia.Rows[0].Cells[0].Value);
                     Assert.Equal("025.00", griglia.Rows[0].Cells[4].Value);
+                    // the survey is saved for the customer and loaded back
+                    PremiPagina(sporco, "toolStripButton2");
+                    Assert.Equal(20, Assert.Single(ram.RilevazioneDirty).Righe[0].Dirty);
                 }
             }
         }
 
         [Fact]
-        public void WalkTestStampsTheDetectorInAlarm()
+        public void WalkTestStampsTheDetectorInAlarmAndIsSaved()
         {
             using (C3.FrmMain frm = CreaFrmMain())
             {
                 Stubs.SimulatoreCentrale centrale = AvviaCentrale();
                 ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
                 C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                SalvaCliente(frm);
                 // the APOLLO loop's analogue answer to the status request: 60, past the trigger level 55
                 centrale.Scrivi(1, 0, 0x412, new byte[] { 60 });
                 ApriPagina(frm, "_SL_BASE_LOOP");
@@ -367,7 +381,11 @@ namespace IxraVex.Tests
                     Controllo<Button>(walk, "btnWTStart").PerformClick();
                     attesa.Stop();
                     centrale.Ferma();
-                    Assert.True(DateTime.TryParse(Convert.ToString(griglia.Rows[0].Cells[4].Value), out _));
+                    string ora = Convert.ToString(griglia.Rows[0].Cells[4].Value);
+                    Assert.True(DateTime.TryParse(ora, out _));
+                    // the session is saved for the customer and loaded back
+                    PremiPagina(walk, "toolStripButton1");
+                    Assert.Equal(ora, Assert.Single(ram.RilevazioneWT).Righe[0].Stamp);
                 }
             }
         }

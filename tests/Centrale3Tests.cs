@@ -249,6 +249,177 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void FullReadGivesLoopDevicesTheirSoftwareType()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[6], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 6);
+                Premi(frm, "toolStripButton2");
+                ram.Loop.Devices[6].SwType = 0;
+                Premi(frm, "toolStripButton1");
+                centrale.Ferma();
+                // hardware type 5 of an APOLLO loop is the XP95 optical smoke detector, software type 78
+                Assert.Equal(78, ram.Loop.Devices[6].SwType);
+            }
+        }
+
+        private static void PremiPagina(Form pagina, string pulsante)
+        {
+            pagina.Controls.Find("toolStrip1", true).OfType<ToolStrip>().First().Items[pulsante].PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ExtinguishingBoardIsWrittenToThePanelAndReadBack()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Centrale.BusConfig = 0x01;   // extinguishing board on the bus
+                frm.RicaricaAlberoCentrale();
+                Form pagina = Assert.IsType<C3.FrmSchedaEstinzione>(ApriPagina(frm, "_SL_ACC_ESTINZ"));
+                Controllo<NumericUpDown>(pagina, "nudPreExtTime").Value = 30;
+                Controllo<CheckedListBox>(pagina, "clbZone").SetItemChecked(2, true);
+                PremiPagina(pagina, "toolStripButton2");
+                ram.SchedaEstinz.PreExtTime = 0;
+                ram.SchedaEstinz.ZoneBlock_1 = 0;
+                PremiPagina(pagina, "toolStripButton1");
+                centrale.Ferma();
+                Assert.Equal(30u, ram.SchedaEstinz.PreExtTime);
+                Assert.Equal(0x04, ram.SchedaEstinz.ZoneBlock_1);
+                Assert.Equal(30, Controllo<NumericUpDown>(pagina, "nudPreExtTime").Value);
+            }
+        }
+
+        [Fact]
+        public void SmartLevelOutputIsWrittenToThePanelAndReadBack()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Centrale.BusConfig = 0x08;   // power station 2 on the bus
+                frm.RicaricaAlberoCentrale();
+                // output 2 of power station 2: the fifth SmartLevel output
+                Form pagina = Assert.IsType<C3.FrmOUTSLevel>(ApriPagina(frm, "_SL_ACC_SLEVEL1&0$2"));
+                Controllo<CheckBox>(pagina, "chk_OUT_Guasto").Checked = true;
+                PremiPagina(pagina, "toolStripButton2");
+                ram.SLevelOUT[4].OutMask = 0;
+                PremiPagina(pagina, "toolStripButton1");
+                centrale.Ferma();
+                Assert.Equal(0x04, ram.SLevelOUT[4].OutMask);
+                Assert.True(Controllo<CheckBox>(pagina, "chk_OUT_Guasto").Checked);
+            }
+        }
+
+        /// <summary>Saves the solution in a new data folder, so that the customer has its serial number.</summary>
+        private void SalvaCliente(C3.FrmMain frm)
+        {
+            string fdb = CreaCartellaDati();
+            long seriale = -1;
+            new C3.database(frm, dg.StringheGlobali).SaveProgrammazione(cliente, ref seriale, fdb, ram, dg.CommSettings);
+            cliente.Seriale = seriale;
+        }
+
+        [Fact]
+        public void DirtyChamberSurveyReadsTheDetectorsAndIsSaved()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                SalvaCliente(frm);
+                // the APOLLO loop's answer to the contamination request: 20, that is 4 steps off the clean 16
+                centrale.Scrivi(1, 0, 0x414, new byte[] { 20 });
+                ApriPagina(frm, "_SL_BASE_LOOP");
+                // as FrmLoop's dirty chambers button does, shown modeless here
+                using (C3.FrmDirtyChambers sporco = new C3.FrmDirtyChambers(ref ram, ref dg, cliente))
+                {
+                    sporco.Show();
+                    Application.DoEvents();
+                    PremiPagina(sporco, "toolStripButton1");
+                    DataGridView griglia = Controllo<DataGridView>(sporco, "dgLoop");
+                    centrale.Ferma();
+                    Assert.Equal("005", griglia.Rows[0].Cells[0].Value);
+                    Assert.Equal("025.00", griglia.Rows[0].Cells[4].Value);
+                    // the survey is saved for the customer and loaded back
+                    PremiPagina(sporco, "toolStripButton2");
+                    Assert.Equal(20, Assert.Single(ram.RilevazioneDirty).Righe[0].Dirty);
+                }
+            }
+        }
+
+        [Fact]
+        public void WalkTestStampsTheDetectorInAlarmAndIsSaved()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                SalvaCliente(frm);
+                // the APOLLO loop's analogue answer to the status request: 60, past the trigger level 55
+                centrale.Scrivi(1, 0, 0x412, new byte[] { 60 });
+                ApriPagina(frm, "_SL_BASE_LOOP");
+                // as FrmLoop's walk test button does, shown modeless here
+                using (C3.FrmWalkTest walk = new C3.FrmWalkTest(ref ram, ref dg, cliente))
+                using (Timer attesa = new Timer { Interval = 200 })
+                {
+                    walk.Show();
+                    Application.DoEvents();
+                    DataGridView griglia = Controllo<DataGridView>(walk, "dgLoop");
+                    int giri = 0;
+                    // the test runs until Stop: pressed once the detector has its time stamp (or after 30 s)
+                    attesa.Tick += (o, e) =>
+                    {
+                        if (Convert.ToString(griglia.Rows[0].Cells[4].Value) != "" || ++giri > 150)
+                            Controllo<Button>(walk, "btnWTStop").PerformClick();
+                    };
+                    attesa.Start();
+                    Controllo<Button>(walk, "btnWTStart").PerformClick();
+                    attesa.Stop();
+                    centrale.Ferma();
+                    string ora = Convert.ToString(griglia.Rows[0].Cells[4].Value);
+                    Assert.True(DateTime.TryParse(ora, out _));
+                    // the session is saved for the customer and loaded back
+                    PremiPagina(walk, "toolStripButton1");
+                    Assert.Equal(ora, Assert.Single(ram.RilevazioneWT).Righe[0].Stamp);
+                }
+            }
+        }
+
+        [Fact]
+        public void RealTimeWindowPlotsTheDetectorsAnalogueValue()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                // the APOLLO loop's analogue answer to the status request
+                centrale.Scrivi(1, 0, 0x412, new byte[] { 42 });
+                ApriPagina(frm, "_SL_BASE_LOOP");
+                // as FrmDevice's test button does, shown modeless here
+                using (C3.FrmRealTime tempoReale = new C3.FrmRealTime(ref ram, ref dg, cliente))
+                {
+                    tempoReale.LogicAdd = 5;
+                    tempoReale.Show();
+                    Application.DoEvents();
+                    Controllo<Button>(tempoReale, "btValoreAnalogico").PerformClick();
+                    System.Data.DataTable valori = (System.Data.DataTable)Controllo<Infragistics.Win.UltraWinChart.UltraChart>(tempoReale, "ultraChart2").Data.DataSource;
+                    DateTime fine = DateTime.Now.AddSeconds(10);
+                    while (valori.Rows[0]["s40"] is DBNull && DateTime.Now < fine)
+                        Application.DoEvents();
+                    tempoReale.Close();
+                    centrale.Ferma();
+                    Assert.Equal(42.0, valori.Rows[0]["s40"]);
+                }
+            }
+        }
+
+        [Fact]
         public void EventLogIsReadFromThePanel()
         {
             using (C3.FrmMain frm = CreaFrmMain())
@@ -290,23 +461,19 @@ namespace IxraVex.Tests
         }
 
         [Fact]
-        public void BatteryCapacityAddsTheLoopDevicesCurrents()
+        public void BatteryCapacityIsCalculatedWithTheShippedDeviceFile()
         {
             using (C3.FrmMain frm = CreaFrmMain())
             {
-                // device figures in uA per software type, as the program's devices.xml gives them
-                string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ixravex_c3_" + Guid.NewGuid().ToString("N")) + "/";
-                System.IO.Directory.CreateDirectory(cartella);
-                System.IO.File.WriteAllText(cartella + "devices.xml", "<devices><device><sw_type>78</sw_type><stbyCurr>5000</stbyCurr>" +
-                    "<outputCurr>0</outputCurr><stbyLedCurr>2000</stbyLedCurr></device></devices>");
-                dg.path_data = cartella;
+                // the data folder as setup.sh makes it, with the devices.xml that ships (no device figures)
+                CreaCartellaDati();
                 ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
                 for (int i = 1; i <= 2; i++)
                     C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[i], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, i);
                 Form pagina = ApriPagina(frm, "_SL_BASE_ALIM");
                 Controllo<Button>(pagina, "btnCalcolaCapacita").PerformClick();
-                // standby 90 + 10 (added) + 2 x 5 mA for 10 h, alarm 155 + 10 + 2 x 7 mA for 10 min, efficiency 1
-                double atteso = (0.179 * 10 / 60.0 + 0.110 * 10) / 1.0;
+                // standby 90 + 10 (added) mA for 10 h, alarm 155 + 10 mA for 10 min, efficiency 1
+                double atteso = (0.165 * 10 / 60.0 + 0.100 * 10) / 1.0;
                 Assert.Equal(atteso.ToString("F2"), Controllo<TextBox>(pagina, "txtCapacita").Text);
             }
         }

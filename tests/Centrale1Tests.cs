@@ -107,10 +107,10 @@ namespace IxraVex.Tests
                 Centrale1.Monitoring frm = new Centrale1.Monitoring(ref dg, ref ram, ref stato, null, cliente);
                 frm.Shown += (s, e) => frm.BeginInvoke(new Action(frm.Close));
                 frm.ShowDialog();
-                Assert.Equal(4, frm.StatoCentrale.LivelloGSM);
                 ListView lv = (ListView)frm.Controls[0];
                 Assert.Equal("3125", lv.Items[0].SubItems[1].Text);
                 Assert.Equal("ON", lv.Items[6].SubItems[1].Text);
+                Assert.Equal("4", lv.Items[10].SubItems[1].Text);
             }
             finally
             {

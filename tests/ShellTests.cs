@@ -24,7 +24,7 @@ namespace IxraVex.Tests
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f is T) { t.Stop(); azione((T)f); return; }
+                    if (f is T && f.Modal && f.Visible) { t.Stop(); azione((T)f); return; }
             };
             t.Start();
         }
@@ -228,10 +228,10 @@ namespace IxraVex.Tests
                 Assert.Equal("SmartLine", lista.Items[1].SubItems[5].Text);
                 // No printer here: the document's handlers draw the page on a bitmap.
                 var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-                f.GetType().GetMethod("printDocument1_BeginPrint", flags).Invoke(f, new object[] { f.printDocument1, new PrintEventArgs() });
+                f.GetType().GetMethod("printDocument1_BeginPrint", flags).Invoke(f, new object[] { null, new PrintEventArgs() });
                 var pagina = new PrintPageEventArgs(System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100)),
                     new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
-                f.GetType().GetMethod("printDocument1_PrintPage", flags).Invoke(f, new object[] { f.printDocument1, pagina });
+                f.GetType().GetMethod("printDocument1_PrintPage", flags).Invoke(f, new object[] { null, pagina });
                 Assert.False(pagina.HasMorePages);
             }
         }

@@ -19,7 +19,7 @@ namespace IxraVex
         private ListView lstClienti;
         private Button btnStampa;
         private Button btnChiudi;
-        public PrintDocument printDocument1;
+        private PrintDocument printDocument1;
         private PrintPreviewDialog printPreviewDialog1;
 
         public FormStampe(globaldef.globaldatatype DatiGlobali, globaldef.globaldatatype.DatiAnagrafici[] Clienti)

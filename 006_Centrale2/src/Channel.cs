@@ -18,7 +18,6 @@ internal partial class Channel
     private SerialPort porta;
     private byte famiglia;
     private ToolStripProgressBar progress_bar;
-    private globaldef.globaldatatype datiglob;
     private TcpClient client;
     private Stream flusso;
     private int maxTent = 1;
@@ -35,7 +34,6 @@ internal partial class Channel
     public Channel(SerialPort porta, int famiglia, globaldef.globaldatatype datiglob)
         : this(porta, famiglia)
     {
-        this.datiglob = datiglob;
     }
 
     /// <summary>

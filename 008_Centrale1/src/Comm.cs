@@ -85,7 +85,6 @@ namespace Centrale1
                     Monitoring.StatoUscite = buf[5];
                     Monitoring.LivelloGSM = buf[6];
                     Monitoring.Guasti = buf[7];
-                    Monitoring.UltimaLettura = DateTime.Now;
                 }
                 Chiudi(panel, MODE_READ, true);
             }

@@ -39,12 +39,6 @@ namespace Centrale1
             FormClosing += (s, e) => timer1.Stop();
         }
 
-        /// <summary>Stato letto per ultimo.</summary>
-        public general.Tag_Monitoring StatoCentrale
-        {
-            get { return _Monitoring; }
-        }
-
         /// <summary>Rilegge lo stato dalla centrale e lo mostra; se la centrale non risponde la lista si svuota.</summary>
         private void Aggiorna()
         {

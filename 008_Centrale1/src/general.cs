@@ -101,7 +101,6 @@ namespace Centrale1
             public byte LivelloGSM;
             /// <summary>Bit 0 mancanza rete, bit 1 batteria bassa, bit 2 guasto linea telefonica.</summary>
             public byte Guasti;
-            public DateTime UltimaLettura;
         }
         #endregion
 

@@ -13,6 +13,28 @@ namespace IxraVex.Tests
         static object Campo(object o, string nome) =>
             o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
+        /// <summary>The menu or toolbar item of the tool with that key.</summary>
+        static ToolStripItem Voce(Control.ControlCollection controlli, string chiave)
+        {
+            foreach (Control c in controlli)
+            {
+                ToolStripItem v = c is ToolStrip ? Voce(((ToolStrip)c).Items, chiave) : Voce(c.Controls, chiave);
+                if (v != null) return v;
+            }
+            return null;
+        }
+
+        static ToolStripItem Voce(ToolStripItemCollection voci, string chiave)
+        {
+            foreach (ToolStripItem v in voci)
+            {
+                if (v.Name == chiave) return v;
+                ToolStripItem d = v is ToolStripDropDownItem ? Voce(((ToolStripDropDownItem)v).DropDownItems, chiave) : null;
+                if (d != null) return d;
+            }
+            return null;
+        }
+
         [Fact]
         public void LaLinguaSalvataVieneRilettaDaStringheFunct()
         {
@@ -37,9 +59,7 @@ namespace IxraVex.Tests
                         if (f is Translator.FormSalva) { t.Stop(); f.DialogResult = DialogResult.OK; return; }
                 };
                 t.Start();
-                var tm = (UltraToolbarsManager)Campo(frm, "ultraToolbarsManager1");
-                frm.GetType().GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(frm, new object[] { tm, new ToolClickEventArgs(tm.Tools["_salva"]) });
+                Voce(frm.Controls, "_salva").PerformClick();
             }
 
             var tab = new globaldef.globaldatatype.StringheGlobaliType();

@@ -247,6 +247,7 @@ namespace Infragistics.Win.UltraWinToolbars
 			Registra(t);
 			ToolStripItem v = t.CreaVoce(inMenu);
 			SharedProps sp = t.SharedProps;
+			v.Name = t.Key;
 			v.Text = sp.Caption ?? t.Key;
 			v.Enabled = sp.Enabled;
 			v.Visible = sp.Visible;

@@ -127,6 +127,52 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void LoopsAndTriggers_WrittenToPanel_ReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            ram.Loops[0].Loop[1].Status.Enrolled = true;
+            ram.Loops[0].Loop[1].Device[5].Descrizione = "RIVELATORE CORRIDOIO";
+            ram.Loops[0].Loop[1].Device[5].MaskZona_A = 0x0104;
+            ram.Triggers[0].Trigger[300].Label = "INGRESSO";
+            ram.Triggers[0].Trigger[300].Uscita.address = 7;
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+
+            ram.Loops[0].Loop[1].Device[5].Descrizione = "";
+            ram.Loops[0].Loop[1].Device[5].MaskZona_A = 0;
+            ram.Triggers[0].Trigger[300].Label = "";
+            ram.Triggers[0].Trigger[300].Uscita.address = 0;
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal("RIVELATORE CORRIDOIO", ram.Loops[0].Loop[1].Device[5].Descrizione.Trim());
+            Assert.Equal(0x0104, ram.Loops[0].Loop[1].Device[5].MaskZona_A);
+            Assert.Equal("INGRESSO", ram.Triggers[0].Trigger[300].Label.Trim());
+            Assert.Equal(7, ram.Triggers[0].Trigger[300].Uscita.address);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
+        public void Codes_WrittenAndRead_ByCodePage()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            NuovaSoluzione().Dispose();
+            Centrale2.FormCode f = new Centrale2.FormCode(ref ram, ref dg, 0, cliente);
+            f.Show();
+            DataGridView dgCode = (DataGridView)Tutti(f).First(c => c.Name == "dgCode");
+            dgCode[1, 2].Value = "MANUTENTORE";
+            Pulsante(f, "toolStripButtonScrivi").PerformClick();
+            ram.Sistema.Codici[0].Codice[2].Label = "";
+            Pulsante(f, "toolStripButtonLeggi").PerformClick();
+            Assert.Equal("MANUTENTORE", dgCode[1, 2].Value.ToString().Trim());
+            Assert.Empty(errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        private static ToolStripItem Pulsante(Control f, string nome) =>
+            Tutti(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == nome);
+
+        [Fact]
         public void ForeignBrandPanel_Refused()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();
@@ -208,7 +254,7 @@ namespace IxraVex.Tests
             dg.CommSettings[1].TipoComm = 1;
             dg.CommSettings[1].IPAddress = "127.0.0.1:" + centrale.Porta;
             dg.CommSettings[1].MaxTent = 3;
-            dg.CommSettings[1].LenFrame = 64;
+            dg.CommSettings[1].LenFrame = 240;
             dg.CommSettings[1].TimeOut = 2000;
             return centrale;
         }

@@ -466,6 +466,22 @@ namespace Centrale2
                     ok = ok && Comunica.ScriviPattern(ref _SP_RAMGlobale, n, panel);
                     ok = ok && Comunica.ScriviTesti(ref _SP_RAMGlobale, n, panel);
                     ok = ok && Comunica.ScriviCodici(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.ScriviTrigger(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && (Comunica.ScriviFestivi(ref _SP_RAMGlobale, n) == 0);
+                    ok = ok && (Comunica.ScriviDataOra(ref _SP_RAMGlobale, n, false) == 0);
+                    ok = ok && (Comunica.ScriviZoneCoincidenti(ref _SP_RAMGlobale, n) == 0);
+                    ok = ok && Comunica.ScriviAlimentatore(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.ScriviRS232Printer(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.ScriviHornet(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.ScriviRubricaTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && Comunica.ScriviAzioneTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && Comunica.ScriviChiamateEmergenza(ref _SP_RAMGlobale, n, panel);
+                    for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
+                    {
+                        ok = Comunica.ScriviLoopsParametri_2_00(ref _SP_RAMGlobale, n, panel, i);
+                        if (_SP_RAMGlobale.Loops[n].Loop[i].Status.Enrolled)
+                            ok = ok && Comunica.ScriviLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
+                    }
                 }
                 else
                 {
@@ -477,6 +493,18 @@ namespace Centrale2
                     ok = ok && Comunica.LeggiPattern(ref _SP_RAMGlobale, n, panel);
                     ok = ok && Comunica.LeggiTesti(ref _SP_RAMGlobale, n, panel);
                     ok = ok && Comunica.LeggiCodici(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.LeggiTrigger(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && Comunica.LeggiFestivi(ref _SP_RAMGlobale);
+                    ok = ok && Comunica.LeggiDataOra(ref _SP_RAMGlobale);
+                    ok = ok && Comunica.LeggiZoneCoincidenti(ref _SP_RAMGlobale);
+                    ok = ok && Comunica.LeggiAlimentatore(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.LeggiRS232Printer(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.LeggiHornet(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.LeggiRubricaTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && Comunica.LeggiAzioneTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && Comunica.LeggiChiamateEmergenza(ref _SP_RAMGlobale, n, panel);
+                    for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
+                        ok = Comunica.LeggiLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
                 }
                 ok = ok && (Comunica.finish_com_rw(panel, modo) == 0);
                 Comunica.close();

@@ -3742,6 +3742,8 @@ namespace Centrale2
             {
                 SchedaTel.Rubrica[j].Descrizione = myLib.StringheFunct.CercaStringa(4403, StrGlob, 0, true) + ' ' + (j+1).ToString().PadLeft(2, '0');
                 SchedaTel.Rubrica[j].Protocollo = UNDEFINED;
+                SchedaTel.Rubrica[j].Numero = "";
+                SchedaTel.Rubrica[j].CodiceCliente = "";
             }
 
             //Inizializza Opzioni Telefoniche

@@ -185,6 +185,9 @@ namespace Stubs
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_SCRIVI:
                     Scrivi(famiglia, pannello, indirizzo, dati);
+                    // Richiesta di lettura/scrittura di un loop (Comm.LoopCanRW/LoopCanRW2): il loop è subito pronto.
+                    if (famiglia == 0 && dati.Length == 1 && RichiestaLoop(indirizzo))
+                        Scrivi(famiglia, pannello, indirizzo, new byte[1]);
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_BLOCCO_TOKEN:
                 case Channel_protocollo.CMD_BLOCCO_TOKEN_NOCODE:
@@ -225,6 +228,15 @@ namespace Stubs
                 default:
                     return (byte)Channel_codes.ERR_GENERALE_GENERICO;
             }
+        }
+
+        /// <summary>Byte di richiesta di un loop di Centrale2 (Comm.4.cs; _LoopsRt da Comm.15.cs): release 1.00 e 2.00.</summary>
+        private static bool RichiestaLoop(uint indirizzo)
+        {
+            for (uint q = 0; q < 8; q++)
+                if (indirizzo == 2497956 + q * 8716 + 8682 || indirizzo == 2532058 + q * 8724 + 8701)
+                    return true;
+            return false;
         }
 
         private Dictionary<uint, byte[]> Memoria(int famiglia, byte pannello)

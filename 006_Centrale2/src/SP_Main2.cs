@@ -476,6 +476,11 @@ namespace Centrale2
                     ok = ok && Comunica.ScriviRubricaTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
                     ok = ok && Comunica.ScriviAzioneTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
                     ok = ok && Comunica.ScriviChiamateEmergenza(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.ScriviSchedaIO(ref _SP_RAMGlobale, n, panel, (byte)(IndiceReleseFirmLetta(_Cliente.Firmware) + 1));
+                    for (byte i = 0; ok && i < MAX_STAZ_ALIM; i++)
+                        ok = Comunica.ScriviStazAlim(ref _SP_RAMGlobale, n, panel, i) && Comunica.ScriviStazEsti(ref _SP_RAMGlobale, n, panel, i);
+                    for (byte i = 0; ok && i < MAX_REPEATER; i++)
+                        ok = Comunica.ScriviLed(ref _SP_RAMGlobale, n, panel, i);
                     for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
                     {
                         ok = Comunica.ScriviLoopsParametri_2_00(ref _SP_RAMGlobale, n, panel, i);
@@ -503,6 +508,11 @@ namespace Centrale2
                     ok = ok && Comunica.LeggiRubricaTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
                     ok = ok && Comunica.LeggiAzioneTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
                     ok = ok && Comunica.LeggiChiamateEmergenza(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.LeggiSchedaIO(ref _SP_RAMGlobale, n, panel);
+                    for (byte i = 0; ok && i < MAX_STAZ_ALIM; i++)
+                        ok = Comunica.LeggiStazAlim(ref _SP_RAMGlobale, n, panel, i) && Comunica.LeggiStazEst(ref _SP_RAMGlobale, n, panel, i);
+                    for (byte i = 0; ok && i < MAX_REPEATER; i++)
+                        ok = Comunica.LeggiLed(ref _SP_RAMGlobale, n, panel, i);
                     for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
                         ok = Comunica.LeggiLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
                 }

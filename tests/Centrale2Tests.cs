@@ -173,6 +173,29 @@ namespace IxraVex.Tests
             Tutti(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == nome);
 
         [Fact]
+        public void DirtyChambers_Scanned_Saved()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            centrale.RispostaDispositivo[0] = 112;
+            NuovaSoluzione().Dispose();
+            ram.Loops[0].Loop[0].Type = 0;
+            ram.Loops[0].Loop[0].Device[3].Status.Enrolled = true;
+            ram.Loops[0].Loop[0].Device[3].Type = 1;
+            string db = NuovoDatabase("BELVORIX.FDB");
+            dg.path_data = Path.GetDirectoryName(db) + "/";
+            cliente.Seriale = 1;
+            Centrale2.FormDirtyChambers f = new Centrale2.FormDirtyChambers(ref ram, ref dg, ref cliente);
+            f.Show();
+            Pulsante(f, "toolStripButton1").PerformClick();
+            Pulsante(f, "toolStripButton2").PerformClick();
+            using (FbConnection c = Connessione(db))
+                Assert.Equal(50, Convert.ToInt32(new FbCommand("SELECT DIRTY FROM SP_ROW_RILEVAZ_DIRTY WHERE NUMEROLOOPDEV=3", c).ExecuteScalar()));
+            Assert.Empty(errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
         public void ForeignBrandPanel_Refused()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();
@@ -285,12 +308,12 @@ namespace IxraVex.Tests
         }
 
         /// <summary>A solutions database as 002_IxraVex/db/setup.sh makes BELVORIX.FDB (inimdata.sql + solutions.sql).</summary>
-        private static string NuovoDatabase()
+        private static string NuovoDatabase(string nome = "INIMDATA.FDB")
         {
             string dir = Path.Combine(Path.GetTempPath(), "c2test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             System.Diagnostics.Process.Start("chmod", "777 " + dir).WaitForExit();
-            string db = Path.Combine(dir, "INIMDATA.FDB");
+            string db = Path.Combine(dir, nome);
             string sql = Path.Combine(Radice(), "002_IxraVex", "db");
             System.Diagnostics.Process isql = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("isql-fb", "-q -b")
             { RedirectStandardInput = true, UseShellExecute = false });

@@ -27,6 +27,8 @@ namespace Stubs
         /// <summary>Marchio e tipo della famiglia 2 (come Personal.personalSettings.BR_Centrale4/Tipo_Centrale4).</summary>
         public byte MarchioCentrale4 = 0;
         public byte TipoCentrale4 = 0x80;
+        /// <summary>Risposta dei dispositivi di loop di Centrale2 ai comandi passanti (misura, sporcamento...).</summary>
+        public byte[] RispostaDispositivo = new byte[4];
         /// <summary>Primo byte della firma della famiglia 1: protocolli di loop (bit 0..2) e tipo (bit 4).</summary>
         public byte TipoCentrale3 = 0x07;
 
@@ -188,6 +190,10 @@ namespace Stubs
                     // Richiesta di lettura/scrittura di un loop (Comm.LoopCanRW/LoopCanRW2): il loop è subito pronto.
                     if (famiglia == 0 && dati.Length == 1 && RichiestaLoop(indirizzo))
                         Scrivi(famiglia, pannello, indirizzo, new byte[1]);
+                    // Comando passante a un dispositivo di loop (Comm.ScriviPassingCmd, release 2.00): il dispositivo
+                    // risponde subito (stato bit 1) con i quattro byte di RispostaDispositivo.
+                    if (famiglia == 0 && dati.Length == 10 && dati[9] == 1 && indirizzo >= 2532058 + 2 * 4338 && (indirizzo - (2532058 + 2 * 4338)) % 8724 == 0)
+                        Scrivi(famiglia, pannello, indirizzo + 5, new byte[] { RispostaDispositivo[0], RispostaDispositivo[1], RispostaDispositivo[2], RispostaDispositivo[3], 0x02 });
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_BLOCCO_TOKEN:
                 case Channel_protocollo.CMD_BLOCCO_TOKEN_NOCODE:

@@ -196,6 +196,34 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void RealTime_DeviceValueCharted()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            System.Text.Encoding.ASCII.GetBytes("042%OBS ", 0, 8, centrale.RispostaInfo, 10);
+            NuovaSoluzione().Dispose();
+            ram.Loops[0].Loop[0].Type = 0;
+            ram.Loops[0].Loop[0].Device[3].Type = 1;
+            Centrale2.FormRealTime f = new Centrale2.FormRealTime(ref ram, ref dg, cliente);
+            f.nCent = 0;
+            f.LoopNum = 0;
+            f.LogicAdd = 3;
+            f.Show();
+            Button avvia = (Button)Tutti(f).First(c => c.Name == "btValoreAnalogico");
+            Label um = (Label)Tutti(f).First(c => c.Name == "lblUM");
+            avvia.PerformClick();
+            DateTime fine = DateTime.Now.AddSeconds(10);
+            while (um.Text == "" && DateTime.Now < fine)
+                Application.DoEvents();
+            avvia.PerformClick();
+            Assert.Equal("%OBS ", um.Text);
+            Infragistics.Win.UltraWinChart.UltraChart grafico = (Infragistics.Win.UltraWinChart.UltraChart)Tutti(f).First(c => c.Name == "ultraChart2");
+            Assert.Equal(42, Convert.ToInt32(grafico.Data.DataSource.Rows[0]["s40"]));
+            Assert.Empty(errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
         public void ForeignBrandPanel_Refused()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();

@@ -29,6 +29,8 @@ namespace Stubs
         public byte TipoCentrale4 = 0x80;
         /// <summary>Risposta dei dispositivi di loop di Centrale2 ai comandi passanti (misura, sporcamento...).</summary>
         public byte[] RispostaDispositivo = new byte[4];
+        /// <summary>Risposta di Centrale2 ai comandi con lettura di informazioni (valori in tempo reale...), dal byte 3.</summary>
+        public byte[] RispostaInfo = new byte[254];
         /// <summary>Primo byte della firma della famiglia 1: protocolli di loop (bit 0..2) e tipo (bit 4).</summary>
         public byte TipoCentrale3 = 0x07;
 
@@ -224,8 +226,9 @@ namespace Stubs
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_COMANDO:
                 case Channel_protocollo.CMD_COMANDO_INFO:
-                    // Comando eseguito (byte 2 = 0); i valori che segue sono a riposo (zero).
-                    risposta = new byte[254];
+                    // Comando eseguito (byte 2 = 0); i valori che seguono sono quelli di RispostaInfo (a riposo, zero).
+                    risposta = comando == Channel_protocollo.CMD_COMANDO_INFO ? (byte[])RispostaInfo.Clone() : new byte[254];
+                    risposta[2] = 0;
                     risposta[0] = dati[0];
                     risposta[1] = dati[1];
                     return (byte)Channel_codes.COMM_OK;

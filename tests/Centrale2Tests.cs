@@ -173,7 +173,7 @@ namespace IxraVex.Tests
             Tutti(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == nome);
 
         [Fact]
-        public void DirtyChambers_Scanned_Saved()
+        public void DirtyChambers_Scanned_Saved_Printed()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();
             centrale.RispostaDispositivo[0] = 112;
@@ -190,6 +190,21 @@ namespace IxraVex.Tests
             Pulsante(f, "toolStripButton2").PerformClick();
             using (FbConnection c = Connessione(db))
                 Assert.Equal(50, Convert.ToInt32(new FbCommand("SELECT DIRTY FROM SP_ROW_RILEVAZ_DIRTY WHERE NUMEROLOOPDEV=3", c).ExecuteScalar()));
+
+            // print preview (modal): closed as soon as it shows
+            Centrale2.FrmStampe stampa = null;
+            EventHandler chiudi = null;
+            chiudi = (s, e) =>
+            {
+                stampa = Application.OpenForms.OfType<Centrale2.FrmStampe>().FirstOrDefault();
+                if (stampa == null || !stampa.Visible) return;
+                Application.Idle -= chiudi;
+                stampa.Close();
+            };
+            Application.Idle += chiudi;
+            Pulsante(f, "toolStripButton4").PerformClick();
+            Assert.Equal("50", stampa.dirty.Tables[0].Rows[0]["Valore"]);
+            Assert.IsType<Centrale2.rpt.Centrale2_Devices>(Tutti(stampa).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().ReportSource);
             Assert.Empty(errori);
             f.Dispose();
             centrale.Ferma();

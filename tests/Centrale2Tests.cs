@@ -127,7 +127,7 @@ namespace IxraVex.Tests
         }
 
         [Fact]
-        public void LoopsAndTriggers_WrittenToPanel_ReadBack()
+        public void LoopsTriggersHolidaysPhoneBook_WrittenToPanel_ReadBack()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();
             Centrale2.SP_Main2 f = NuovaSoluzione();
@@ -136,13 +136,19 @@ namespace IxraVex.Tests
             ram.Loops[0].Loop[1].Device[5].MaskZona_A = 0x0104;
             ram.Triggers[0].Trigger[300].Label = "INGRESSO";
             ram.Triggers[0].Trigger[300].Uscita.address = 7;
+            ram.Sistema.GiorniFestivi[4].GiornoMese = 25;
+            ram.SchedaTelefonica[0].Rubrica[2].Numero = "0212345";
             Assert.Equal(0, f.LeggiScriviCentrale(0, true));
 
             ram.Loops[0].Loop[1].Device[5].Descrizione = "";
             ram.Loops[0].Loop[1].Device[5].MaskZona_A = 0;
             ram.Triggers[0].Trigger[300].Label = "";
             ram.Triggers[0].Trigger[300].Uscita.address = 0;
+            ram.Sistema.GiorniFestivi[4].GiornoMese = 0;
+            ram.SchedaTelefonica[0].Rubrica[2].Numero = "";
             Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal(25, ram.Sistema.GiorniFestivi[4].GiornoMese);
+            Assert.Equal("0212345", ram.SchedaTelefonica[0].Rubrica[2].Numero);
             Assert.Equal("RIVELATORE CORRIDOIO", ram.Loops[0].Loop[1].Device[5].Descrizione.Trim());
             Assert.Equal(0x0104, ram.Loops[0].Loop[1].Device[5].MaskZona_A);
             Assert.Equal("INGRESSO", ram.Triggers[0].Trigger[300].Label.Trim());

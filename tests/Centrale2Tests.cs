@@ -245,6 +245,38 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void PanelTexts_WrittenAndRead_ByLanguagePage()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            NuovaSoluzione().Dispose();
+            dg.path_lang = Path.Combine(Path.GetTempPath(), "c2lang_" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(dg.path_lang);
+            Centrale2.FormLingua f = new Centrale2.FormLingua(ref ram, ref dg, ref cliente);
+            f.Show();
+            DataGridView dgLingua = (DataGridView)Tutti(f).First(c => c.Name == "dgLingua");
+            Pulsante(f, "toolStripButtonLeggi").PerformClick();
+            Tutti(f).First(c => c.Name == "txtNew").Text = "Prova";
+            dgLingua.Rows[3].Cells["destinazione"].Value = "PIANO TERRA";
+            // the page asks before writing: answered yes
+            EventHandler si = null;
+            si = (s, e) =>
+            {
+                Button b = Application.OpenForms.Cast<Form>().SelectMany(Tutti).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes");
+                if (b == null) return;
+                Application.Idle -= si;
+                b.PerformClick();
+            };
+            Application.Idle += si;
+            Pulsante(f, "toolStripButtonScrivi").PerformClick();
+            dgLingua.Rows[3].Cells["destinazione"].Value = "";
+            Pulsante(f, "toolStripButtonLeggi").PerformClick();
+            Assert.Equal("PIANO TERRA", dgLingua.Rows[3].Cells["destinazione"].Value.ToString().Trim());
+            Assert.Empty(errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
         public void ForeignBrandPanel_Refused()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();

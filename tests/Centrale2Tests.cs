@@ -109,6 +109,23 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void PlantData_Edited_SavedAgain_Reopened()
+        {
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            string db = NuovoDatabase();
+            cliente.Nome = "Prova";
+            cliente.Seriale = -1;
+            Centrale2.database d = new Centrale2.database(f, 0, dg.StringheGlobali, dg.CommSettings);
+            d.SaveProgrammazione(cliente, ref cliente.Seriale, db, ram);
+            f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0];
+            Tutti(f).First(c => c.Name == "txtIndirizzo").Text = "VIA ROMA 1";
+            d.SaveProgrammazione(cliente, ref cliente.Seriale, db, ram);
+            Assert.Equal("VIA ROMA 1", Apri(db, cliente.Seriale).DatiCliente.Indirizzo);
+            Assert.Empty(errori);
+            f.Dispose();
+        }
+
+        [Fact]
         public void Programming_WrittenToPanel_ReadBack()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();

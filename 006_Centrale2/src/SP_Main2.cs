@@ -388,6 +388,7 @@ namespace Centrale2
             else if (f is FormEthernet) ((FormEthernet)f).SaveInStruct(ref Dns);
             else if (f is FormHornet) ((FormHornet)f).SaveInStruct();
             else if (f is FormPSTN) ((FormPSTN)f).SaveInStruct();
+            else if (f is FormImpianto) ((FormImpianto)f).FormToStruct();
             SalvaPaginaOrologio(f);
         }
 
@@ -412,6 +413,7 @@ namespace Centrale2
             else if (f is FormEthernet) ((FormEthernet)f).RefreshFormToStruct(Dns);
             else if (f is FormHornet) ((FormHornet)f).RefreshFormToStruct();
             else if (f is FormPSTN) ((FormPSTN)f).RefreshFormToStruct();
+            else if (f is FormImpianto) ((FormImpianto)f).StructToForm();
             AggiornaPaginaOrologio(f);
         }
 

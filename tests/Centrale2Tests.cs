@@ -109,6 +109,23 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void PlantData_Edited_SavedAgain_Reopened()
+        {
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            string db = NuovoDatabase();
+            cliente.Nome = "Prova";
+            cliente.Seriale = -1;
+            Centrale2.database d = new Centrale2.database(f, 0, dg.StringheGlobali, dg.CommSettings);
+            d.SaveProgrammazione(cliente, ref cliente.Seriale, db, ram);
+            f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0];
+            Tutti(f).First(c => c.Name == "txtIndirizzo").Text = "VIA ROMA 1";
+            d.SaveProgrammazione(cliente, ref cliente.Seriale, db, ram);
+            Assert.Equal("VIA ROMA 1", Apri(db, cliente.Seriale).DatiCliente.Indirizzo);
+            Assert.Empty(errori);
+            f.Dispose();
+        }
+
+        [Fact]
         public void Programming_WrittenToPanel_ReadBack()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();
@@ -122,6 +139,156 @@ namespace IxraVex.Tests
             Assert.Equal(0, f.LeggiScriviCentrale(0, false));
             Assert.Equal("MAGAZZINO", ram.Zone[0].Zona[7].Label.Trim());
             Assert.Equal("12345", System.Text.Encoding.ASCII.GetString(ram.Sistema.Codici[0].Codice[1].digit));
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
+        public void LoopsTriggersHolidaysPhoneBook_WrittenToPanel_ReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            ram.Loops[0].Loop[1].Status.Enrolled = true;
+            ram.Loops[0].Loop[1].Device[5].Descrizione = "RIVELATORE CORRIDOIO";
+            ram.Loops[0].Loop[1].Device[5].MaskZona_A = 0x0104;
+            ram.Triggers[0].Trigger[300].Label = "INGRESSO";
+            ram.Triggers[0].Trigger[300].Uscita.address = 7;
+            ram.Sistema.GiorniFestivi[4].GiornoMese = 25;
+            ram.SchedaTelefonica[0].Rubrica[2].Numero = "0212345";
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+
+            ram.Loops[0].Loop[1].Device[5].Descrizione = "";
+            ram.Loops[0].Loop[1].Device[5].MaskZona_A = 0;
+            ram.Triggers[0].Trigger[300].Label = "";
+            ram.Triggers[0].Trigger[300].Uscita.address = 0;
+            ram.Sistema.GiorniFestivi[4].GiornoMese = 0;
+            ram.SchedaTelefonica[0].Rubrica[2].Numero = "";
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal(25, ram.Sistema.GiorniFestivi[4].GiornoMese);
+            Assert.Equal("0212345", ram.SchedaTelefonica[0].Rubrica[2].Numero);
+            Assert.Equal("RIVELATORE CORRIDOIO", ram.Loops[0].Loop[1].Device[5].Descrizione.Trim());
+            Assert.Equal(0x0104, ram.Loops[0].Loop[1].Device[5].MaskZona_A);
+            Assert.Equal("INGRESSO", ram.Triggers[0].Trigger[300].Label.Trim());
+            Assert.Equal(7, ram.Triggers[0].Trigger[300].Uscita.address);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
+        public void Codes_WrittenAndRead_ByCodePage()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            NuovaSoluzione().Dispose();
+            Centrale2.FormCode f = new Centrale2.FormCode(ref ram, ref dg, 0, cliente);
+            f.Show();
+            DataGridView dgCode = (DataGridView)Tutti(f).First(c => c.Name == "dgCode");
+            dgCode[1, 2].Value = "MANUTENTORE";
+            Pulsante(f, "toolStripButtonScrivi").PerformClick();
+            ram.Sistema.Codici[0].Codice[2].Label = "";
+            Pulsante(f, "toolStripButtonLeggi").PerformClick();
+            Assert.Equal("MANUTENTORE", dgCode[1, 2].Value.ToString().Trim());
+            Assert.Empty(errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        private static ToolStripItem Pulsante(Control f, string nome) =>
+            Tutti(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == nome);
+
+        [Fact]
+        public void DirtyChambers_Scanned_Saved_Printed()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            centrale.RispostaDispositivo[0] = 112;
+            NuovaSoluzione().Dispose();
+            ram.Loops[0].Loop[0].Type = 0;
+            ram.Loops[0].Loop[0].Device[3].Status.Enrolled = true;
+            ram.Loops[0].Loop[0].Device[3].Type = 1;
+            string db = NuovoDatabase("BELVORIX.FDB");
+            dg.path_data = Path.GetDirectoryName(db) + "/";
+            cliente.Seriale = 1;
+            Centrale2.FormDirtyChambers f = new Centrale2.FormDirtyChambers(ref ram, ref dg, ref cliente);
+            f.Show();
+            Pulsante(f, "toolStripButton1").PerformClick();
+            Pulsante(f, "toolStripButton2").PerformClick();
+            using (FbConnection c = Connessione(db))
+                Assert.Equal(50, Convert.ToInt32(new FbCommand("SELECT DIRTY FROM SP_ROW_RILEVAZ_DIRTY WHERE NUMEROLOOPDEV=3", c).ExecuteScalar()));
+
+            // print preview (modal): closed as soon as it shows
+            Centrale2.FrmStampe stampa = null;
+            EventHandler chiudi = null;
+            chiudi = (s, e) =>
+            {
+                stampa = Application.OpenForms.OfType<Centrale2.FrmStampe>().FirstOrDefault();
+                if (stampa == null || !stampa.Visible) return;
+                Application.Idle -= chiudi;
+                stampa.Close();
+            };
+            Application.Idle += chiudi;
+            Pulsante(f, "toolStripButton4").PerformClick();
+            Assert.Equal("50", stampa.dirty.Tables[0].Rows[0]["Valore"]);
+            Assert.IsType<Centrale2.rpt.Centrale2_Devices>(Tutti(stampa).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().ReportSource);
+            Assert.Empty(errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
+        public void RealTime_DeviceValueCharted()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            System.Text.Encoding.ASCII.GetBytes("042%OBS ", 0, 8, centrale.RispostaInfo, 10);
+            NuovaSoluzione().Dispose();
+            ram.Loops[0].Loop[0].Type = 0;
+            ram.Loops[0].Loop[0].Device[3].Type = 1;
+            Centrale2.FormRealTime f = new Centrale2.FormRealTime(ref ram, ref dg, cliente);
+            f.nCent = 0;
+            f.LoopNum = 0;
+            f.LogicAdd = 3;
+            f.Show();
+            Button avvia = (Button)Tutti(f).First(c => c.Name == "btValoreAnalogico");
+            Label um = (Label)Tutti(f).First(c => c.Name == "lblUM");
+            avvia.PerformClick();
+            DateTime fine = DateTime.Now.AddSeconds(10);
+            while (um.Text == "" && DateTime.Now < fine)
+                Application.DoEvents();
+            avvia.PerformClick();
+            Assert.Equal("%OBS ", um.Text);
+            Infragistics.Win.UltraWinChart.UltraChart grafico = (Infragistics.Win.UltraWinChart.UltraChart)Tutti(f).First(c => c.Name == "ultraChart2");
+            Assert.Equal(42, Convert.ToInt32(grafico.Data.DataSource.Rows[0]["s40"]));
+            Assert.Empty(errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
+        public void PanelTexts_WrittenAndRead_ByLanguagePage()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            NuovaSoluzione().Dispose();
+            dg.path_lang = Path.Combine(Path.GetTempPath(), "c2lang_" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(dg.path_lang);
+            Centrale2.FormLingua f = new Centrale2.FormLingua(ref ram, ref dg, ref cliente);
+            f.Show();
+            DataGridView dgLingua = (DataGridView)Tutti(f).First(c => c.Name == "dgLingua");
+            Pulsante(f, "toolStripButtonLeggi").PerformClick();
+            Tutti(f).First(c => c.Name == "txtNew").Text = "Prova";
+            dgLingua.Rows[3].Cells["destinazione"].Value = "PIANO TERRA";
+            // the page asks before writing: answered yes
+            EventHandler si = null;
+            si = (s, e) =>
+            {
+                Button b = Application.OpenForms.Cast<Form>().SelectMany(Tutti).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes");
+                if (b == null) return;
+                Application.Idle -= si;
+                b.PerformClick();
+            };
+            Application.Idle += si;
+            Pulsante(f, "toolStripButtonScrivi").PerformClick();
+            dgLingua.Rows[3].Cells["destinazione"].Value = "";
+            Pulsante(f, "toolStripButtonLeggi").PerformClick();
+            Assert.Equal("PIANO TERRA", dgLingua.Rows[3].Cells["destinazione"].Value.ToString().Trim());
+            Assert.Empty(errori);
             f.Dispose();
             centrale.Ferma();
         }
@@ -208,7 +375,7 @@ namespace IxraVex.Tests
             dg.CommSettings[1].TipoComm = 1;
             dg.CommSettings[1].IPAddress = "127.0.0.1:" + centrale.Porta;
             dg.CommSettings[1].MaxTent = 3;
-            dg.CommSettings[1].LenFrame = 64;
+            dg.CommSettings[1].LenFrame = 240;
             dg.CommSettings[1].TimeOut = 2000;
             return centrale;
         }
@@ -239,12 +406,12 @@ namespace IxraVex.Tests
         }
 
         /// <summary>A solutions database as 002_IxraVex/db/setup.sh makes BELVORIX.FDB (inimdata.sql + solutions.sql).</summary>
-        private static string NuovoDatabase()
+        private static string NuovoDatabase(string nome = "INIMDATA.FDB")
         {
             string dir = Path.Combine(Path.GetTempPath(), "c2test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             System.Diagnostics.Process.Start("chmod", "777 " + dir).WaitForExit();
-            string db = Path.Combine(dir, "INIMDATA.FDB");
+            string db = Path.Combine(dir, nome);
             string sql = Path.Combine(Radice(), "002_IxraVex", "db");
             System.Diagnostics.Process isql = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("isql-fb", "-q -b")
             { RedirectStandardInput = true, UseShellExecute = false });

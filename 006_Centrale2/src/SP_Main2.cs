@@ -388,6 +388,7 @@ namespace Centrale2
             else if (f is FormEthernet) ((FormEthernet)f).SaveInStruct(ref Dns);
             else if (f is FormHornet) ((FormHornet)f).SaveInStruct();
             else if (f is FormPSTN) ((FormPSTN)f).SaveInStruct();
+            else if (f is FormImpianto) ((FormImpianto)f).FormToStruct();
             SalvaPaginaOrologio(f);
         }
 
@@ -412,6 +413,7 @@ namespace Centrale2
             else if (f is FormEthernet) ((FormEthernet)f).RefreshFormToStruct(Dns);
             else if (f is FormHornet) ((FormHornet)f).RefreshFormToStruct();
             else if (f is FormPSTN) ((FormPSTN)f).RefreshFormToStruct();
+            else if (f is FormImpianto) ((FormImpianto)f).StructToForm();
             AggiornaPaginaOrologio(f);
         }
 
@@ -466,6 +468,27 @@ namespace Centrale2
                     ok = ok && Comunica.ScriviPattern(ref _SP_RAMGlobale, n, panel);
                     ok = ok && Comunica.ScriviTesti(ref _SP_RAMGlobale, n, panel);
                     ok = ok && Comunica.ScriviCodici(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.ScriviTrigger(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && (Comunica.ScriviFestivi(ref _SP_RAMGlobale, n) == 0);
+                    ok = ok && (Comunica.ScriviDataOra(ref _SP_RAMGlobale, n, false) == 0);
+                    ok = ok && (Comunica.ScriviZoneCoincidenti(ref _SP_RAMGlobale, n) == 0);
+                    ok = ok && Comunica.ScriviAlimentatore(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.ScriviRS232Printer(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.ScriviHornet(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.ScriviRubricaTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && Comunica.ScriviAzioneTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && Comunica.ScriviChiamateEmergenza(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.ScriviSchedaIO(ref _SP_RAMGlobale, n, panel, (byte)(IndiceReleseFirmLetta(_Cliente.Firmware) + 1));
+                    for (byte i = 0; ok && i < MAX_STAZ_ALIM; i++)
+                        ok = Comunica.ScriviStazAlim(ref _SP_RAMGlobale, n, panel, i) && Comunica.ScriviStazEsti(ref _SP_RAMGlobale, n, panel, i);
+                    for (byte i = 0; ok && i < MAX_REPEATER; i++)
+                        ok = Comunica.ScriviLed(ref _SP_RAMGlobale, n, panel, i);
+                    for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
+                    {
+                        ok = Comunica.ScriviLoopsParametri_2_00(ref _SP_RAMGlobale, n, panel, i);
+                        if (_SP_RAMGlobale.Loops[n].Loop[i].Status.Enrolled)
+                            ok = ok && Comunica.ScriviLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
+                    }
                 }
                 else
                 {
@@ -477,6 +500,23 @@ namespace Centrale2
                     ok = ok && Comunica.LeggiPattern(ref _SP_RAMGlobale, n, panel);
                     ok = ok && Comunica.LeggiTesti(ref _SP_RAMGlobale, n, panel);
                     ok = ok && Comunica.LeggiCodici(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.LeggiTrigger(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && Comunica.LeggiFestivi(ref _SP_RAMGlobale);
+                    ok = ok && Comunica.LeggiDataOra(ref _SP_RAMGlobale);
+                    ok = ok && Comunica.LeggiZoneCoincidenti(ref _SP_RAMGlobale);
+                    ok = ok && Comunica.LeggiAlimentatore(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.LeggiRS232Printer(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.LeggiHornet(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.LeggiRubricaTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && Comunica.LeggiAzioneTelefonica(ref _SP_RAMGlobale, n, panel, 0, 255);
+                    ok = ok && Comunica.LeggiChiamateEmergenza(ref _SP_RAMGlobale, n, panel);
+                    ok = ok && Comunica.LeggiSchedaIO(ref _SP_RAMGlobale, n, panel);
+                    for (byte i = 0; ok && i < MAX_STAZ_ALIM; i++)
+                        ok = Comunica.LeggiStazAlim(ref _SP_RAMGlobale, n, panel, i) && Comunica.LeggiStazEst(ref _SP_RAMGlobale, n, panel, i);
+                    for (byte i = 0; ok && i < MAX_REPEATER; i++)
+                        ok = Comunica.LeggiLed(ref _SP_RAMGlobale, n, panel, i);
+                    for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
+                        ok = Comunica.LeggiLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
                 }
                 ok = ok && (Comunica.finish_com_rw(panel, modo) == 0);
                 Comunica.close();

@@ -28,6 +28,10 @@ namespace Stubs
         /// <summary>Marchio e tipo della famiglia 2 (come Personal.personalSettings.BR_Centrale4/Tipo_Centrale4).</summary>
         public byte MarchioCentrale4 = 0;
         public byte TipoCentrale4 = 0x80;
+        /// <summary>Risposta dei dispositivi di loop di Centrale2 ai comandi passanti (misura, sporcamento...).</summary>
+        public byte[] RispostaDispositivo = new byte[4];
+        /// <summary>Risposta di Centrale2 ai comandi con lettura di informazioni (valori in tempo reale...), dal byte 3.</summary>
+        public byte[] RispostaInfo = new byte[254];
         /// <summary>Primo byte della firma della famiglia 1: protocolli di loop (bit 0..2) e tipo (bit 4).</summary>
         public byte TipoCentrale3 = 0x07;
 
@@ -194,6 +198,13 @@ namespace Stubs
                     // risultato e' quello che la memoria tiene dove il programma lo legge.
                     if (famiglia == 1 && pannello == 0 && indirizzo == SCHEDULER_LOOP_CENTRALE3)
                         Scrivi(famiglia, pannello, indirizzo, new byte[] { (byte)(dati[0] & ~0x04) });
+                    // Richiesta di lettura/scrittura di un loop (Comm.LoopCanRW/LoopCanRW2): il loop è subito pronto.
+                    if (famiglia == 0 && dati.Length == 1 && RichiestaLoop(indirizzo))
+                        Scrivi(famiglia, pannello, indirizzo, new byte[1]);
+                    // Comando passante a un dispositivo di loop (Comm.ScriviPassingCmd, release 2.00): il dispositivo
+                    // risponde subito (stato bit 1) con i quattro byte di RispostaDispositivo.
+                    if (famiglia == 0 && dati.Length == 10 && dati[9] == 1 && indirizzo >= 2532058 + 2 * 4338 && (indirizzo - (2532058 + 2 * 4338)) % 8724 == 0)
+                        Scrivi(famiglia, pannello, indirizzo + 5, new byte[] { RispostaDispositivo[0], RispostaDispositivo[1], RispostaDispositivo[2], RispostaDispositivo[3], 0x02 });
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_BLOCCO_TOKEN:
                 case Channel_protocollo.CMD_BLOCCO_TOKEN_NOCODE:
@@ -224,8 +235,9 @@ namespace Stubs
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_COMANDO:
                 case Channel_protocollo.CMD_COMANDO_INFO:
-                    // Comando eseguito (byte 2 = 0); i valori che segue sono a riposo (zero).
-                    risposta = new byte[254];
+                    // Comando eseguito (byte 2 = 0); i valori che seguono sono quelli di RispostaInfo (a riposo, zero).
+                    risposta = comando == Channel_protocollo.CMD_COMANDO_INFO ? (byte[])RispostaInfo.Clone() : new byte[254];
+                    risposta[2] = 0;
                     risposta[0] = dati[0];
                     risposta[1] = dati[1];
                     return (byte)Channel_codes.COMM_OK;
@@ -234,6 +246,15 @@ namespace Stubs
                 default:
                     return (byte)Channel_codes.ERR_GENERALE_GENERICO;
             }
+        }
+
+        /// <summary>Byte di richiesta di un loop di Centrale2 (Comm.4.cs; _LoopsRt da Comm.15.cs): release 1.00 e 2.00.</summary>
+        private static bool RichiestaLoop(uint indirizzo)
+        {
+            for (uint q = 0; q < 8; q++)
+                if (indirizzo == 2497956 + q * 8716 + 8682 || indirizzo == 2532058 + q * 8724 + 8701)
+                    return true;
+            return false;
         }
 
         private Dictionary<uint, byte[]> Memoria(int famiglia, byte pannello)

@@ -243,7 +243,7 @@ namespace IxraVex.Tests
 
         private static string Radice()
         {
-            string d = AppDomain.CurrentDomain.BaseDirectory;
+            string d = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
             while (!File.Exists(Path.Combine(d, "IxraVex.csproj"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
             return d;
         }

@@ -495,7 +495,7 @@ namespace IxraVex.Tests
         /// <summary>A data folder made by 002_IxraVex/db/setup.sh and upgraded by the program's UpdateDatabase.</summary>
         private string CreaCartellaDati()
         {
-            string radice = AppDomain.CurrentDomain.BaseDirectory;
+            string radice = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
             while (!System.IO.File.Exists(System.IO.Path.Combine(radice, "002_IxraVex/db/setup.sh")))
                 radice = System.IO.Path.GetDirectoryName(radice.TrimEnd('/'));
             string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ixravex_c3_" + Guid.NewGuid().ToString("N"));

@@ -75,7 +75,7 @@ namespace IxraVex.Tests
         /// <summary>A new data folder as the program makes it: setup.sh, then UpdateDatabase at start.</summary>
         private void CreaDatabase()
         {
-            string radice = AppDomain.CurrentDomain.BaseDirectory;
+            string radice = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
             while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
                 radice = Path.GetDirectoryName(radice.TrimEnd('/'));
             cartellaDati = Path.Combine(Path.GetTempPath(), "c4db" + Guid.NewGuid().ToString("N"));

@@ -22,7 +22,7 @@ namespace IxraVex.Tests
         // A new data folder made by 002_IxraVex/db/setup.sh, written as the program writes path_data.
         string NuovaCartellaDati()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
+            string root = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
             while (!File.Exists(Path.Combine(root, "002_IxraVex/db/setup.sh")))
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             dir = Path.Combine(Path.GetTempPath(), "ixravex-" + Guid.NewGuid().ToString("N"));

@@ -23,7 +23,7 @@ namespace IxraVex.Tests
         [Fact]
         public void StampaLeRigheDiTempPrintDataSuPiuPagine()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
+            string root = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
             while (!File.Exists(Path.Combine(root, "002_IxraVex/db/setup.sh")))
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             dir = Path.Combine(Path.GetTempPath(), "ixstampa-" + Guid.NewGuid().ToString("N"));

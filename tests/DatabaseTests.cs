@@ -19,22 +19,24 @@ namespace IxraVex.Tests
             Directory.Delete(dir, true);
         }
 
-        // A new data folder made by 002_IxraVex/db/setup.sh, written as the program writes path_data.
-        string NuovaCartellaDati()
+        string NuovaCartellaDati() => (dir = CartellaDatiDaSetup()) + "\\";
+
+        // A new data folder made by 002_IxraVex/db/setup.sh.
+        internal static string CartellaDatiDaSetup()
         {
             string root = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
             while (!File.Exists(Path.Combine(root, "002_IxraVex/db/setup.sh")))
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
-            dir = Path.Combine(Path.GetTempPath(), "ixravex-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "ixravex-" + Guid.NewGuid().ToString("N"));
             var p = Process.Start(new ProcessStartInfo("sh", "\"" + root + "/002_IxraVex/db/setup.sh\" \"" + dir + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
-            return dir + "\\";
+            return dir;
         }
 
         // A failing step sets fl_ChiudiSplash and shows a message box, which blocks the thread.
-        static void VerificaDatabase(globaldatatype dati)
+        internal static void VerificaDatabase(globaldatatype dati)
         {
             Exception errore = null;
             Personal.SplashScreen.fl_ChiudiSplash = false;

@@ -29,19 +29,12 @@ namespace IxraVex.Tests
             t.Start();
         }
 
-        /// <summary>A new solutions database (Centrale1Tests' CLIENTI) with the users' tables as UpdateDatabase makes them.</summary>
+        /// <summary>A data folder as the program finds it after setup.sh and its start's UpdateDatabase.</summary>
         private static globaldatatype DatiConDatabase()
         {
-            string db = Centrale1Tests.NuovoDatabase();
-            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + db + ";User=SYSDBA;Password=masterkey;Charset=NONE"))
-            {
-                c.Open();
-                new FbCommand("CREATE TABLE UTENTE (NUMEROSERIE INTEGER NOT NULL, UTENTE VARCHAR(100) CHARACTER SET NONE COLLATE NONE, NOME VARCHAR(50) CHARACTER SET NONE COLLATE NONE," +
-                    "COGNOME VARCHAR(50) CHARACTER SET NONE COLLATE NONE, PASSW VARCHAR(100) CHARACTER SET NONE COLLATE NONE, GRUPPO SMALLINT, ABILITATO SMALLINT, CONSTRAINT PK_UTENTE PRIMARY KEY (NUMEROSERIE))", c).ExecuteNonQuery();
-                new FbCommand("CREATE TABLE GRUPPO (NUMEROSERIE INTEGER NOT NULL, NOME VARCHAR(100) CHARACTER SET NONE COLLATE NONE, AUTOR VARCHAR(300) CHARACTER SET NONE COLLATE NONE," +
-                    "CONSTRAINT PK_GRUPPO PRIMARY KEY (NUMEROSERIE))", c).ExecuteNonQuery();
-            }
-            return new globaldatatype { path_data = Path.GetDirectoryName(db) + "/" };
+            var dati = new globaldatatype { path_data = DatabaseTests.CartellaDatiDaSetup() + "/" };
+            DatabaseTests.VerificaDatabase(dati);
+            return dati;
         }
 
         [Fact]
@@ -137,7 +130,7 @@ namespace IxraVex.Tests
                 Trova(u, "txtNome").Text = "Mario";
                 Trova(u, "txtCognome").Text = "Rossi";
                 Trova(u, "txtPassword").Text = "segreta";
-                ((ComboBox)Trova(u, "cmbGruppo")).SelectedIndex = 0;
+                ((ComboBox)Trova(u, "cmbGruppo")).SelectedIndex = ((ComboBox)Trova(u, "cmbGruppo")).FindStringExact("Tecnici");
                 ((Button)Trova(u, "btnSalva")).PerformClick();
             }
             using (var l = new frmLogin(ref dg))
@@ -162,10 +155,10 @@ namespace IxraVex.Tests
             using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + dg.path_data + "INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
             {
                 c.Open();
-                var cmd = new FbCommand("INSERT INTO UTENTE (NUMEROSERIE, UTENTE, PASSW, GRUPPO, ABILITATO) VALUES (0, 'anna', @p, 0, 1)", c);
+                var cmd = new FbCommand("INSERT INTO UTENTE (NUMEROSERIE, UTENTE, PASSW, GRUPPO, ABILITATO) VALUES (10, 'anna', @p, 0, 1)", c);
                 cmd.Parameters.AddWithValue("@p", myLib.general.EncryptString("giusta"));
                 cmd.ExecuteNonQuery();
-                new FbCommand("INSERT INTO UTENTE (NUMEROSERIE, UTENTE, PASSW, GRUPPO, ABILITATO) SELECT 1, 'ugo', PASSW, 0, 0 FROM UTENTE", c).ExecuteNonQuery();
+                new FbCommand("INSERT INTO UTENTE (NUMEROSERIE, UTENTE, PASSW, GRUPPO, ABILITATO) SELECT 11, 'ugo', PASSW, 0, 0 FROM UTENTE WHERE NUMEROSERIE = 10", c).ExecuteNonQuery();
             }
             string[][] prove = { new[] { "anna", "sbagliata" }, new[] { "ugo", "giusta" } };
             foreach (string[] p in prove)

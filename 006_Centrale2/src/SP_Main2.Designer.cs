@@ -31,6 +31,10 @@ namespace Centrale2
             this.tvSmartLoop = new System.Windows.Forms.TreeView();
             this.panelForm = new System.Windows.Forms.Panel();
             this.imageForTree = new System.Windows.Forms.ImageList(this.components);
+            this.contextMenuLoop = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.tsmAggiungiPunti = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmMultiProg = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmEmergenza = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -140,6 +144,25 @@ namespace Centrale2
             // 
             this.imageForTree.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageForTree.ImageStream")));
             this.imageForTree.TransparentColor = System.Drawing.Color.Transparent;
+            //
+            // contextMenuLoop (nodi loop dell'albero, SP_Main2.Loop.cs)
+            //
+            this.contextMenuLoop.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmAggiungiPunti,
+            this.tsmMultiProg,
+            this.tsmEmergenza});
+            this.contextMenuLoop.Name = "contextMenuLoop";
+            this.contextMenuLoop.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuLoop_Opening);
+            this.tvSmartLoop.ContextMenuStrip = this.contextMenuLoop;
+            this.tsmAggiungiPunti.Name = "tsmAggiungiPunti";
+            this.tsmAggiungiPunti.Text = "Aggiungi punti";
+            this.tsmAggiungiPunti.Click += new System.EventHandler(this.tsmAggiungiPunti_Click);
+            this.tsmMultiProg.Name = "tsmMultiProg";
+            this.tsmMultiProg.Text = "Programmazione multipla";
+            this.tsmMultiProg.Click += new System.EventHandler(this.tsmMultiProg_Click);
+            this.tsmEmergenza.Name = "tsmEmergenza";
+            this.tsmEmergenza.Text = "Emergenza";
+            this.tsmEmergenza.Click += new System.EventHandler(this.tsmEmergenza_Click);
             // 
             // SP_Main2
             // 
@@ -174,5 +197,9 @@ namespace Centrale2
         public System.Windows.Forms.TreeView tvSmartLoop;
         private System.Windows.Forms.Panel panelForm;
         public System.Windows.Forms.ImageList imageForTree;
+        private System.Windows.Forms.ContextMenuStrip contextMenuLoop;
+        private System.Windows.Forms.ToolStripMenuItem tsmAggiungiPunti;
+        private System.Windows.Forms.ToolStripMenuItem tsmMultiProg;
+        private System.Windows.Forms.ToolStripMenuItem tsmEmergenza;
     }
 }

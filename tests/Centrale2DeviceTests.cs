@@ -32,6 +32,20 @@ namespace IxraVex.Tests
             Application.Idle += h;
         }
 
+        /// <summary>Answers Yes to the next question box.</summary>
+        private static void RispondiSi()
+        {
+            EventHandler h = null;
+            h = (s, e) =>
+            {
+                Button si = Application.OpenForms.Cast<Form>().SelectMany(Centrale2Tests.Tutti).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                if (si == null) return;
+                Application.Idle -= h;
+                si.PerformClick();
+            };
+            Application.Idle += h;
+        }
+
         private static void Voce(Centrale2.SP_Main2 f, string nome) => f.tvSmartLoop.ContextMenuStrip.Items[nome].PerformClick();
 
         private static Control Controllo(Control f, string nome) => Centrale2Tests.Tutti(f).First(c => c.Name == nome);
@@ -57,6 +71,55 @@ namespace IxraVex.Tests
             Assert.True(t.ram.Loops[0].Loop[1].Status.Enrolled);
             Assert.Empty(t.errori);
             f.Dispose();
+        }
+        [Fact]
+        public void MultiProgramming_AppliedToLoopDevices()
+        {
+            Centrale2.SP_Main2 f = NodoLoop();
+            t.ram.Loops[0].Loop[1].Device[2].Status.Enrolled = true;
+            t.ram.Loops[0].Loop[1].Device[5].Status.Enrolled = true;
+            AlDialogo<Centrale2.FormMultiProg>(d =>
+            {
+                Centrale2Tests.Casella(d, "checkBox2").Checked = true;
+                Centrale2Tests.Casella(d, "ckWarning").Checked = true;
+                ((Button)Controllo(d, "btOk")).PerformClick();
+            });
+            RispondiSi();
+            Voce(f, "tsmMultiProg");
+            Assert.True(myLib.general.IsBitSet16(t.ram.Loops[0].Loop[1].Device[2].MaskPanel, 7));
+            Assert.True(myLib.general.IsBitSet16(t.ram.Loops[0].Loop[1].Device[5].MaskPanel, 7));
+            Assert.False(myLib.general.IsBitSet16(t.ram.Loops[0].Loop[1].Device[3].MaskPanel, 7));
+            Assert.Empty(t.errori);
+            f.Dispose();
+        }
+        [Fact]
+        public void EmergencySettings_Saved_WrittenToPanel_ReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = t.AvviaCentrale();
+            Centrale2.SP_Main2 f = NodoLoop();
+            t.ram.Loops[0].Loop[1].Status.Enrolled = true;
+            t.ram.Loops[0].Loop[1].Device[4].Status.Enrolled = true;
+            t.ram.Loops[0].Loop[1].Device[4].sw_type = 38;
+            t.ram.Loops[0].Loop[1].Device[9].Status.Enrolled = true;
+            AlDialogo<Centrale2.FormEmergenza>(d =>
+            {
+                DataGridView dg = (DataGridView)Controllo(d, "dgLoop");
+                dg[2, 0].Value = true;
+                dg[3, 0].Value = true;
+                ((Button)Controllo(d, "btok")).PerformClick();
+            });
+            Voce(f, "tsmEmergenza");
+            Assert.Equal(0x83, t.ram.Loops[0].Loop[1].EmergencyConfig[4]);
+            Assert.Equal(0x80, t.ram.Loops[0].Loop[1].EmergencyConfig[9]);
+            Assert.Equal(1, t.ram.Loops[0].Loop[1].EmergencyConfig[0]);
+
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+            t.ram.Loops[0].Loop[1].EmergencyConfig[4] = 0;
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal(0x83, t.ram.Loops[0].Loop[1].EmergencyConfig[4]);
+            Assert.Empty(t.errori);
+            f.Dispose();
+            centrale.Ferma();
         }
     }
 }

@@ -69,6 +69,7 @@ namespace IxraVex.Tests
             Assert.Equal(0x2BU, t.ram.Loops[0].Loop[1].Device[3].PhyAddress);
             Assert.Equal(3, t.ram.Loops[0].Loop[1].Device[3].PointTrigger);
             Assert.True(t.ram.Loops[0].Loop[1].Status.Enrolled);
+            Assert.True(f.Enabled);
             Assert.Empty(t.errori);
             f.Dispose();
         }
@@ -120,6 +121,45 @@ namespace IxraVex.Tests
             Assert.Empty(t.errori);
             f.Dispose();
             centrale.Ferma();
+        }
+        [Fact]
+        public void OutputMasks_BitOrderAndPattern()
+        {
+            // the 16 signal names of the mask lists (text 15007, entries 36..51): Mono's CheckedListBox
+            // keeps one check state for equal items, so they must differ as in a language file
+            string lingua = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(lingua, Enumerable.Range(36, 16).Select(m => "Segnale " + m + ";;;15007;" + m + ";;;;"), System.Text.Encoding.Unicode);
+            myLib.StringheFunct.LoadStringheInd(lingua, 15007, 15007, ref t.dg.StringheGlobali);
+            t.NuovaSoluzione().Dispose();
+            Centrale2.FormOut uscita = t.UscitaNac(new Form());
+            // activation "other mask" (255, the last entry) as the user picks it
+            ComboBox attivazione = (ComboBox)Controllo(uscita, "cmbOutActivate");
+            attivazione.SelectedIndex = attivazione.Items.Count - 1;
+            AlDialogo<Centrale2.FormMask>(d =>
+            {
+                CheckedListBox centrale = (CheckedListBox)Controllo(d, "ckbMaskCentrale");
+                centrale.SetItemChecked(0, true);
+                centrale.SetItemChecked(9, true);
+                ((ComboBox)Controllo(d, "cmbPattern1")).SelectedIndex = 2;
+                ((ComboBox)Controllo(d, "cmbPattern16")).SelectedIndex = 3;
+                ((Button)Controllo(d, "btOkCause")).PerformClick();
+            });
+            ((Button)Controllo(uscita, "btMask")).PerformClick();
+            Assert.True(uscita.Enabled);
+            Assert.Equal(0x8040, t.ram.Nacs[0].Nac[0].OutMaskPanel);
+            Assert.Equal(0x80000003U, t.ram.Nacs[0].Nac[0].MaskPattern);
+
+            // signals followed: only the labelled bits 3..6 come back
+            t.ram.Nacs[0].Nac[0].FollowSignal = 0x09;
+            AlDialogo<Centrale2.FormByteMask>(d =>
+            {
+                Centrale2Tests.Casella(d, "ckb5").Checked = true;
+                ((Button)Controllo(d, "btOkCause")).PerformClick();
+            });
+            ((Button)Controllo(uscita, "btnOutSignal")).PerformClick();
+            Assert.Equal(0x28, t.ram.Nacs[0].Nac[0].FollowSignal);
+            Assert.Empty(t.errori);
+            uscita.Dispose();
         }
     }
 }

@@ -322,7 +322,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>As FormScheda's first NAC label: FormOut on the panel's output 0.</summary>
-        private Centrale2.FormOut UscitaNac(Form padre)
+        internal Centrale2.FormOut UscitaNac(Form padre)
         {
             Centrale2.FormOut uscita = new Centrale2.FormOut(ref ram, ref dg, padre, cliente);
             uscita.nCent = 0;

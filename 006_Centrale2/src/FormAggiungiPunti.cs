@@ -85,8 +85,9 @@ namespace Centrale2
                     }
                 }
             }
-            // Hide, not Close, so the caller can still read Fisici and nPunti.
-            this.Hide();
+            // The dialog result ends the dialog without disposing it, so the caller can still read
+            // Fisici and nPunti (Hide alone leaves the other windows disabled under Mono).
+            this.DialogResult = DialogResult.OK;
         }
 
         private void FormAggiungiPunti_Load(object sender, EventArgs e)

@@ -912,7 +912,7 @@ namespace Centrale2
                 // own grid.
                 setGridToMaskGroupLoop(ref dgDevice2, PreLoop2);
                 setGridToMaskGroupZone(ref dgZone);
-                this.Hide();
+                this.DialogResult = DialogResult.OK;
             }
             else if (CausaEffetto == "Uscita")
             {
@@ -965,7 +965,7 @@ namespace Centrale2
                 {
                     SetStrucuAction(ref dgAction, nCent);
                 }
-                this.Hide();
+                this.DialogResult = DialogResult.OK;
             }
         }
     }

@@ -437,9 +437,9 @@ namespace Centrale2
                 LoopTrigger = Convert.ToByte(cmbLoop.SelectedValue);
                 PointTrigger = Convert.ToByte(cmbPunto.SelectedValue);
             }
-            // Hide, not Close, leaves the form and its public fields alive for the caller to read
-            // the result.
-            this.Hide();
+            // The dialog result, not Close, leaves the form and its public fields alive for the
+            // caller to read the result (Hide alone leaves the other windows disabled under Mono).
+            this.DialogResult = DialogResult.OK;
         }
         #endregion
 

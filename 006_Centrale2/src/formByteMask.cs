@@ -346,9 +346,9 @@ namespace Centrale2
                     }
                 }
             }
-            // Hide leaves the form undisposed, so the caller can still read mask after the dialog
-            // returns.
-            this.Hide();
+            // The dialog result leaves the form undisposed, so the caller can still read mask after
+            // the dialog returns (Hide alone leaves the other windows disabled under Mono).
+            this.DialogResult = DialogResult.OK;
         }
 
         private void listBox1_DrawItem(object sender, DrawItemEventArgs e)

@@ -161,5 +161,27 @@ namespace IxraVex.Tests
             Assert.Empty(t.errori);
             uscita.Dispose();
         }
+        [Fact]
+        public void GroupCause_PickedFromZoneList()
+        {
+            Centrale2.SP_Main2 f = t.NuovaSoluzione();
+            f.tvSmartLoop.SelectedNode = Centrale2Tests.Nodo(f, "_SP_GRUPPI&0");
+            AlDialogo<Centrale2.FormElenco>(d =>
+            {
+                DataGridView dg = (DataGridView)Controllo(d, "dgZone");
+                dg[0, 2].Value = true;
+                    ((Button)Controllo(d, "btOkCause")).PerformClick();
+            });
+            // the causes list is double-clicked
+            typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(Controllo(f, "listCause"), new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+            Assert.Equal(0U, t.ram.Zone[0].Zona[2].Group1);
+            Assert.Equal(0x8000, t.ram.Zone[0].Zona[2].OutGroupMask1);
+            Assert.Equal(255U, t.ram.Zone[0].Zona[3].Group1);
+            Assert.True(Controllo(f, "btEffetti").Enabled);
+            Assert.True(f.Enabled);
+            Assert.Empty(t.errori);
+            f.Dispose();
+        }
     }
 }

@@ -183,5 +183,61 @@ namespace IxraVex.Tests
             Assert.Empty(t.errori);
             f.Dispose();
         }
+        [Fact]
+        public void DeviceMoved_ToFreeLogicalAddress()
+        {
+            Centrale2.SP_Main2 f = t.NuovaSoluzione();
+            Centrale2.general.T_LoopDevPrg[] punti = t.ram.Loops[0].Loop[1].Device;
+            t.ram.Loops[0].Loop[1].Status.Enrolled = true;
+            punti[5].Status.Enrolled = true;
+            punti[5].Descrizione = "SIRENA SCALE";
+            punti[9].Status.Enrolled = true;
+            punti[9].Father = 5;
+            f.tvSmartLoop.SelectedNode = Centrale2Tests.Nodo(f, "_SP_BASE_LOOP&0$1");
+            DataGridView dg = (DataGridView)Controllo(f, "dgZoneLoop");
+            dg.CurrentCell = dg[1, dg.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "005").Index];
+            AlDialogo<Centrale2.FormLogico>(d =>
+            {
+                ComboBox logico = (ComboBox)Controllo(d, "cmbLogico");
+                logico.SelectedValue = 20;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(logico, new object[] { EventArgs.Empty });
+                ((Button)Controllo(d, "btOk")).PerformClick();
+            });
+            ((ContextMenuStrip)dg.ContextMenuStrip).Items["toolStripIndirizzo"].PerformClick();
+            Assert.False(punti[5].Status.Enrolled);
+            Assert.True(punti[20].Status.Enrolled);
+            Assert.Equal("SIRENA SCALE", punti[20].Descrizione);
+            Assert.Equal(20, punti[20].PointTrigger);
+            Assert.Equal(20, punti[9].Father);
+            Assert.Contains(dg.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[0].Value == "020");
+            Assert.True(f.Enabled);
+            Assert.Empty(t.errori);
+            f.Dispose();
+        }
+        [Fact]
+        public void WiringPicture_ChosenByLoopProtocolAndDeviceType()
+        {
+            Centrale2.SP_Main2 f = t.NuovaSoluzione();
+            t.dg.path_img = "/img";
+            t.ram.Loops[0].Loop[1].Status.Enrolled = true;
+            t.ram.Loops[0].Loop[1].Type = 2;
+            t.ram.Loops[0].Loop[1].Device[6].Status.Enrolled = true;
+            t.ram.Loops[0].Loop[1].Device[6].sw_type = 90;
+            f.tvSmartLoop.SelectedNode = Centrale2Tests.Nodo(f, "_SP_BASE_LOOP&0$1");
+            DataGridView dg = (DataGridView)Controllo(f, "dgZoneLoop");
+            dg.CurrentCell = dg[1, 0];
+            string immagine = null;
+            AlDialogo<Centrale2.FrmCablaggi>(d =>
+            {
+                immagine = ((PictureBox)Controllo(d, "pbCablaggio")).ImageLocation;
+                d.Close();
+            });
+            ((ContextMenuStrip)dg.ContextMenuStrip).Items["toolStripCablaggio"].PerformClick();
+            Assert.Equal(@"/img\XP95 CALL POINT.JPG", immagine);
+            Assert.True(f.Enabled);
+            Assert.Empty(t.errori);
+            f.Dispose();
+        }
     }
 }

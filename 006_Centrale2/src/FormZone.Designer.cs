@@ -36,6 +36,8 @@ namespace Centrale2
             this.contextMenuZone = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripZonaAdd = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripZonaDel = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripIndirizzo = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripCablaggio = new System.Windows.Forms.ToolStripMenuItem();
             this.tabCompatta = new System.Windows.Forms.TabPage();
             this.listVZoneLoop = new System.Windows.Forms.ListView();
             this.tabPuntiGrafico = new System.Windows.Forms.TabPage();
@@ -480,10 +482,13 @@ namespace Centrale2
             this.contextMenuZone.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.contextMenuZone.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripZonaAdd,
-            this.toolStripZonaDel});
+            this.toolStripZonaDel,
+            this.toolStripIndirizzo,
+            this.toolStripCablaggio});
             this.contextMenuZone.Name = "contextMenuZone";
             this.contextMenuZone.Size = new System.Drawing.Size(153, 48);
             this.contextMenuZone.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuZone_Opening);
+            this.contextMenuZone.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuDispositivo_Opening);
             // 
             // toolStripZonaAdd
             // 
@@ -500,6 +505,17 @@ namespace Centrale2
             this.toolStripZonaDel.Size = new System.Drawing.Size(152, 22);
             this.toolStripZonaDel.Text = "Elimina Zona";
             this.toolStripZonaDel.Click += new System.EventHandler(this.toolStripZonaDel_Click);
+            // 
+            // toolStripIndirizzo, toolStripCablaggio (punto della riga corrente, FormZone.Dispositivi.cs)
+            // 
+            this.toolStripIndirizzo.Name = "toolStripIndirizzo";
+            this.toolStripIndirizzo.Size = new System.Drawing.Size(152, 22);
+            this.toolStripIndirizzo.Text = "Indirizzo logico";
+            this.toolStripIndirizzo.Click += new System.EventHandler(this.toolStripIndirizzo_Click);
+            this.toolStripCablaggio.Name = "toolStripCablaggio";
+            this.toolStripCablaggio.Size = new System.Drawing.Size(152, 22);
+            this.toolStripCablaggio.Text = "Cablaggio";
+            this.toolStripCablaggio.Click += new System.EventHandler(this.toolStripCablaggio_Click);
             // 
             // tabCompatta
             // 

@@ -182,6 +182,10 @@ namespace Centrale2
 
 		private System.Windows.Forms.ToolStripMenuItem toolStripZonaDel;
 
+		private System.Windows.Forms.ToolStripMenuItem toolStripIndirizzo;
+
+		private System.Windows.Forms.ToolStripMenuItem toolStripCablaggio;
+
 		private System.Windows.Forms.PictureBox pbLineV;
 
 		private System.Windows.Forms.PictureBox pbLinePadre;

@@ -5,7 +5,10 @@ using Xunit;
 
 namespace IxraVex.Tests
 {
-    /// <summary>Centrale2: the loop node's menu in SP_Main2 (points added, devices programmed together, emergency settings).</summary>
+    /// <summary>
+    /// Centrale2 loop pages: the loop node's menu in SP_Main2 (points added, devices programmed together, emergency
+    /// settings), the loop device grid's menu (logical address, wiring picture), the output mask editors, pick lists.
+    /// </summary>
     public class Centrale2DeviceTests
     {
         private readonly Centrale2Tests t = new Centrale2Tests();
@@ -130,6 +133,7 @@ namespace IxraVex.Tests
             string lingua = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllLines(lingua, Enumerable.Range(36, 16).Select(m => "Segnale " + m + ";;;15007;" + m + ";;;;"), System.Text.Encoding.Unicode);
             myLib.StringheFunct.LoadStringheInd(lingua, 15007, 15007, ref t.dg.StringheGlobali);
+            System.IO.File.Delete(lingua);
             t.NuovaSoluzione().Dispose();
             Centrale2.FormOut uscita = t.UscitaNac(new Form());
             // activation "other mask" (255, the last entry) as the user picks it

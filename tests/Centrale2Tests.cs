@@ -35,10 +35,10 @@ namespace IxraVex.Tests
             return f;
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Tutti(Control c) =>
+        internal static System.Collections.Generic.IEnumerable<Control> Tutti(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Tutti(x)));
 
-        private static TreeNode Nodo(Centrale2.SP_Main2 f, string tag) =>
+        internal static TreeNode Nodo(Centrale2.SP_Main2 f, string tag) =>
             f.tvSmartLoop.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().First(n => (string)n.Tag == tag);
 
 
@@ -192,7 +192,7 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
-        private static ToolStripItem Pulsante(Control f, string nome) =>
+        internal static ToolStripItem Pulsante(Control f, string nome) =>
             Tutti(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == nome);
 
         [Fact]

@@ -440,6 +440,7 @@ namespace Centrale2
                     _SP_RAM.TempLoop[_NumCentrale].Tpoint[j].Father = 0xff;
                     _SP_RAM.TempLoop[_NumCentrale].Tpoint[j].Logical = 0xff;
                     _SP_RAM.TempLoop[_NumCentrale].Tpoint[j].Type = 0xff;
+                    _SP_RAM.TempLoop[_NumCentrale].Tpoint[j].Posizione = "";
                 }
                 for (int i = 0; i < 0xf1; i++)
                 {

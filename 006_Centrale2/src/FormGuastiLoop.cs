@@ -241,12 +241,13 @@ namespace Centrale2
         /// <param name="LoopNum"> la i corrispondente in loop.cs da fare un biancio di che loop è</param>
         public void creaLoopZone(ref Panel pannello, byte LoopNum, byte nCent)
         {
-            // Disposing a control removes it from the collection, so index 0 is disposed count
-            // times, not index i.
+            // Removing a control shifts the collection, so index 0 is removed count times, not
+            // index i. The panel holds the line pictures that creaNodo copies: they are removed,
+            // not disposed, because a disposed PictureBox may drop its Image.
             int count = pannello.Controls.Count;
             for (int i = 0; i < count; i++)
             {
-                pannello.Controls[0].Dispose();
+                pannello.Controls.RemoveAt(0);
             }
             GC.Collect();
 

@@ -303,6 +303,7 @@ namespace Centrale2
                     FormZone zone = new FormZone(ref _SP_RAMGlobale, ref _DatiGlobali, ref ZonaRt, _Cliente);
                     zone.nCent = n;
                     zone.LoopNum = idx;
+                    zone.Loops.GrigliaLoop = GriglieLoop(n);
                     f = zone;
                     break;
                 case "_SP_BASE_ALIM":
@@ -571,6 +572,7 @@ namespace Centrale2
             FormGuastiLoop f = new FormGuastiLoop(ref _SP_RAMGlobale, ref _DatiGlobali, ref _Cliente);
             f.nCent = CentraleSelezionata();
             f.nLoop = Chiave(nodoSelezionato) == "_SP_BASE_LOOP" ? Indice(nodoSelezionato) : (byte)0;
+            f.Griglia = GriglieLoop(f.nCent)[f.nLoop].Griglia;
             f.ShowDialog();
             f.Dispose();
         }

@@ -205,6 +205,11 @@ namespace Stubs
                     // risponde subito (stato bit 1) con i quattro byte di RispostaDispositivo.
                     if (famiglia == 0 && dati.Length == 10 && dati[9] == 1 && indirizzo >= 2532058 + 2 * 4338 && (indirizzo - (2532058 + 2 * 4338)) % 8724 == 0)
                         Scrivi(famiglia, pannello, indirizzo + 5, new byte[] { RispostaDispositivo[0], RispostaDispositivo[1], RispostaDispositivo[2], RispostaDispositivo[3], 0x02 });
+                    // Lettura dello stato di un dispositivo (comando passante 128, FormGuastiLoop): i quattro byte
+                    // vengono dalla memoria, dal record in tempo reale del dispositivo (i 241 record di 36 byte che
+                    // precedono il blocco dei comandi passanti del loop: _LoopsRt + loop * 8724 + dispositivo * 36).
+                    if (famiglia == 0 && dati.Length == 10 && dati[9] == 1 && dati[0] == 128 && indirizzo >= 2532058 + 2 * 4338 && (indirizzo - (2532058 + 2 * 4338)) % 8724 == 0)
+                        Scrivi(famiglia, pannello, indirizzo + 5, Leggi(famiglia, pannello, indirizzo - 2 * 4338 + dati[1] * 36u, 4));
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_BLOCCO_TOKEN:
                 case Channel_protocollo.CMD_BLOCCO_TOKEN_NOCODE:

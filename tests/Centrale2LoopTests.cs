@@ -22,7 +22,7 @@ namespace IxraVex.Tests
 
         /// <summary>
         /// A new solution as FormMain makes it, linked to the panel stand-in, with loop 0 holding device 1 on the
-        /// panel, 2 after 1 and 3 on a branch of 1; the loop's node is selected.
+        /// panel, 2 after 1 and 3 on a branch of 1, 4 after 2 and 5 on a branch of 2; the loop's node is selected.
         /// </summary>
         private Centrale2.SP_Main2 Soluzione()
         {
@@ -37,8 +37,8 @@ namespace IxraVex.Tests
             ram = new Centrale2.general.Tag_RAM_Globale();
             new Centrale2.general().InizializzaRAMGlobale(ref ram, ref dg.StringheGlobali, 1, 0);
             Centrale2.SP_Main2 f = new Centrale2.SP_Main2(ref cliente, ref dg, ref ram);
-            byte[] padre = { 0, 0, 1, 1 };
-            for (int d = 1; d <= 3; d++)
+            byte[] padre = { 0, 0, 1, 1, 2, 2 };
+            for (int d = 1; d <= 5; d++)
             {
                 ram.Loops[0].Loop[0].Device[d].Status.Enrolled = true;
                 ram.Loops[0].Loop[0].Device[d].Type = 1;
@@ -56,7 +56,7 @@ namespace IxraVex.Tests
             EventHandler h = null;
             h = (s, e) =>
             {
-                T d = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T d = Application.OpenForms.OfType<T>().LastOrDefault();
                 if (d == null || !d.Visible) return;
                 if (!passo(d) && DateTime.Now < fine) return;
                 Application.Idle -= h;
@@ -76,8 +76,10 @@ namespace IxraVex.Tests
         {
             Centrale2.SP_Main2 f = Soluzione();
             ((TabControl)Centrale2Tests.Tutti(f).First(c => c.Name == "tabCZone")).SelectedIndex = 2;
-            // row 1 under the panel, column 0; 2 and 3 in the row below 1, side by side (rows and columns 60 px apart)
-            Assert.Equal(new[] { "btDeZone1 110,160", "btDeZone2 170,160", "btDeZone3 170,220" }, Nodi(f, "panelZoneLoop", "btDeZone"));
+            // 1 in row 1 under the panel; 2 below 1, then 4 and 5 below 2; 3 in 2's row, right of 2's branch
+            // (rows and columns 60 px apart)
+            Assert.Equal(new[] { "btDeZone1 110,160", "btDeZone2 170,160", "btDeZone3 170,280", "btDeZone4 230,160", "btDeZone5 230,220" },
+                Nodi(f, "panelZoneLoop", "btDeZone"));
             Assert.Empty(errori);
             f.Dispose();
             centrale.Ferma();
@@ -95,9 +97,9 @@ namespace IxraVex.Tests
                 if (stato == null)
                     Centrale2Tests.Pulsante(g, "toolStripButtonOnTest").PerformClick();
                 stato = Centrale2Tests.Tutti(g).OfType<Label>().Where(l => l.Name.StartsWith("btDevice")).Select(l => l.Name + " " + l.Tag).OrderBy(s => s).ToArray();
-                return stato.Length == 3 && stato[1] != "btDevice2 L=0-S=0-C=0";
+                return stato.Length == 5 && stato[1] != "btDevice2 L=0-S=0-C=0";
             });
-            Assert.Equal(new[] { "btDevice1 L=0-S=0-C=0", "btDevice2 L=0-S=4-C=0", "btDevice3 L=0-S=0-C=0" }, stato);
+            Assert.Equal(new[] { "btDevice1 L=0-S=0-C=0", "btDevice2 L=0-S=4-C=0", "btDevice3 L=0-S=0-C=0", "btDevice4 L=0-S=0-C=0", "btDevice5 L=0-S=0-C=0" }, stato);
             Assert.Empty(errori);
             f.Dispose();
             centrale.Ferma();
@@ -119,11 +121,28 @@ namespace IxraVex.Tests
                 acquisito = Nodi(m, "panel2");
                 return true;
             });
-            Assert.Equal(new[] { "btDevice1 110,160", "btDevice2 170,160", "btDevice3 170,220" }, programmato);
+            Assert.Equal(new[] { "btDevice1 110,160", "btDevice2 170,160", "btDevice3 170,280", "btDevice4 230,160", "btDevice5 230,220" }, programmato);
             Assert.Equal(new[] { "btDevice1 110,160", "btDevice2 170,160" }, acquisito);
             Assert.Empty(errori);
             f.Dispose();
             centrale.Ferma();
+        }
+
+        [Fact]
+        public void LoopMap_PanelNotAnswering_ErrorShown_NoMap()
+        {
+            Centrale2.SP_Main2 f = Soluzione();
+            centrale.Ferma();
+            bool mappa = false, errore = false;
+            Dialogo<Form>(f, "tsbMappe", d =>
+            {
+                mappa |= d is Centrale2.FormMappe;
+                return errore = d.GetType().Name == "MessageBoxForm";
+            });
+            Assert.True(errore);
+            Assert.False(mappa);
+            Assert.Empty(errori);
+            f.Dispose();
         }
     }
 }

@@ -192,7 +192,7 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
-        private static ToolStripItem Pulsante(Control f, string nome) =>
+        internal static ToolStripItem Pulsante(Control f, string nome) =>
             Tutti(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == nome);
 
         [Fact]

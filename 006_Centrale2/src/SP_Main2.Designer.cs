@@ -24,6 +24,7 @@ namespace Centrale2
             this.tsbDirty = new System.Windows.Forms.ToolStripButton();
             this.tsbGuasti = new System.Windows.Forms.ToolStripButton();
             this.tsbRepair = new System.Windows.Forms.ToolStripButton();
+            this.tsbLogger = new System.Windows.Forms.ToolStripButton();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.lblWriteRead = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
@@ -46,7 +47,8 @@ namespace Centrale2
             this.tsbRealTime,
             this.tsbDirty,
             this.tsbGuasti,
-            this.tsbRepair});
+            this.tsbRepair,
+            this.tsbLogger});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(984, 25);
@@ -92,6 +94,13 @@ namespace Centrale2
             this.tsbRepair.Name = "tsbRepair";
             this.tsbRepair.Text = "Repair";
             this.tsbRepair.Click += new System.EventHandler(this.tsbRepair_Click);
+            // 
+            // tsbLogger
+            // 
+            this.tsbLogger.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbLogger.Name = "tsbLogger";
+            this.tsbLogger.Text = "Logger";
+            this.tsbLogger.Click += new System.EventHandler(this.tsbLogger_Click);
             // 
             // statusStrip1
             // 
@@ -167,6 +176,7 @@ namespace Centrale2
         private System.Windows.Forms.ToolStripButton tsbDirty;
         private System.Windows.Forms.ToolStripButton tsbGuasti;
         private System.Windows.Forms.ToolStripButton tsbRepair;
+        private System.Windows.Forms.ToolStripButton tsbLogger;
         private System.Windows.Forms.StatusStrip statusStrip1;
         public System.Windows.Forms.ToolStripStatusLabel lblWriteRead;
         public System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;

@@ -489,6 +489,7 @@ namespace Centrale2
                         if (_SP_RAMGlobale.Loops[n].Loop[i].Status.Enrolled)
                             ok = ok && Comunica.ScriviLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
                     }
+                    ok = ok && ScriviSchede(Comunica, n, panel);
                 }
                 else
                 {
@@ -517,6 +518,7 @@ namespace Centrale2
                         ok = Comunica.LeggiLed(ref _SP_RAMGlobale, n, panel, i);
                     for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
                         ok = Comunica.LeggiLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
+                    ok = ok && LeggiSchede(Comunica, n, panel);
                 }
                 ok = ok && (Comunica.finish_com_rw(panel, modo) == 0);
                 Comunica.close();
@@ -535,7 +537,11 @@ namespace Centrale2
             if (formCorrente != null) SalvaPagina(formCorrente);
             int ret = LeggiScriviCentrale(n, false);
             if (ret == 0)
+            {
                 AggiornaFormImpianto();
+                // schede lette dalla centrale: l'albero le mostra (e creaTreeToStruct le conserva)
+                RicaricaAlbero();
+            }
             else
                 MessageBox.Show(lblWriteRead.Text + " (" + ret + ")", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }

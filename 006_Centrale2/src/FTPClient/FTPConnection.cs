@@ -23,11 +23,13 @@ namespace FTPClient
 
 		/// <summary>
 		/// Connects to host on port 21 and logs in. Transfers always use passive mode, the only mode the
-		/// program asks for.
+		/// program asks for. remoteHost may be a panel link's "host:port" (as Channel takes it): the port
+		/// there is the panel's, the board's FTP server stays on 21.
 		/// </summary>
 		public void Open(string remoteHost, string user, string password, FTPMode mode)
 		{
-			controllo = new TcpClient(remoteHost, 21);
+			int i = remoteHost.LastIndexOf(':');
+			controllo = new TcpClient(i > 0 ? remoteHost.Substring(0, i) : remoteHost, 21);
 			flusso = controllo.GetStream();
 			lettore = new StreamReader(flusso, Encoding.UTF8);
 			Risposta(220);

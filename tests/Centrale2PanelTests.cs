@@ -8,7 +8,7 @@ using Xunit;
 
 namespace IxraVex.Tests
 {
-    /// <summary>Centrale2: the cards, the LAN board and the event logger in SP_Main2's read/write of the panel.</summary>
+    /// <summary>Centrale2: the cards, the LAN board and the event logger in SP_Main2's read/write of the panel; zones in real time.</summary>
     public class Centrale2PanelTests
     {
         private readonly Centrale2Tests c = new Centrale2Tests();
@@ -118,6 +118,29 @@ namespace IxraVex.Tests
                 }
             }
             Assert.Empty(c.errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
+        public void ZonePage_RealTime_ReadsZoneStates()
+        {
+            Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
+            // the first zone's state word of each answer (bytes 12-13, big-endian) with bit 15 set: fire alarm
+            centrale.RispostaInfo[12] = 0x80;
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            Centrale2Tests.Pulsante(f, "tsbZoneRt").PerformClick();
+            Centrale2.FormZone zone = Centrale2Tests.Tutti(f).OfType<Centrale2.FormZone>().Single();
+            Assert.True(zone.RealTime);
+            // the states the page read from the panel, 50 zones a request (its grid's status column holds byte[]
+            // images, a column Mono's DataGridView does not generate: the grid itself is not checked here)
+            Assert.Equal(0x8000, zone.mask[0]);
+            Assert.Equal(0x8000, zone.mask[200]);
+            Assert.Equal(0, zone.mask[1]);
+            // leaving the page ends the real-time mode: opened again, the zone page is the programming one
+            f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0];
+            f.tvSmartLoop.SelectedNode = Centrale2Tests.Nodo(f, "_SP_ZONE&0");
+            Assert.False(Centrale2Tests.Tutti(f).OfType<Centrale2.FormZone>().Single().RealTime);
             f.Dispose();
             centrale.Ferma();
         }

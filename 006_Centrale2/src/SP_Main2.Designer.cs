@@ -25,6 +25,7 @@ namespace Centrale2
             this.tsbGuasti = new System.Windows.Forms.ToolStripButton();
             this.tsbRepair = new System.Windows.Forms.ToolStripButton();
             this.tsbLogger = new System.Windows.Forms.ToolStripButton();
+            this.tsbZoneRt = new System.Windows.Forms.ToolStripButton();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.lblWriteRead = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
@@ -48,7 +49,8 @@ namespace Centrale2
             this.tsbDirty,
             this.tsbGuasti,
             this.tsbRepair,
-            this.tsbLogger});
+            this.tsbLogger,
+            this.tsbZoneRt});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(984, 25);
@@ -101,6 +103,13 @@ namespace Centrale2
             this.tsbLogger.Name = "tsbLogger";
             this.tsbLogger.Text = "Logger";
             this.tsbLogger.Click += new System.EventHandler(this.tsbLogger_Click);
+            // 
+            // tsbZoneRt
+            // 
+            this.tsbZoneRt.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbZoneRt.Name = "tsbZoneRt";
+            this.tsbZoneRt.Text = "Zone real time";
+            this.tsbZoneRt.Click += new System.EventHandler(this.tsbZoneRt_Click);
             // 
             // statusStrip1
             // 
@@ -177,6 +186,7 @@ namespace Centrale2
         private System.Windows.Forms.ToolStripButton tsbGuasti;
         private System.Windows.Forms.ToolStripButton tsbRepair;
         private System.Windows.Forms.ToolStripButton tsbLogger;
+        private System.Windows.Forms.ToolStripButton tsbZoneRt;
         private System.Windows.Forms.StatusStrip statusStrip1;
         public System.Windows.Forms.ToolStripStatusLabel lblWriteRead;
         public System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;

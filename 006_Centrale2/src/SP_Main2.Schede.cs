@@ -6,7 +6,7 @@ namespace Centrale2
 {
     /// <summary>
     /// Schede della centrale nella lettura/scrittura (presenza delle schede LAN, PSTN, espansione I/O e
-    /// stampante; la scheda LAN via FTP) e lettura del logger eventi.
+    /// stampante; la scheda LAN via FTP), lettura del logger eventi e pagina zone in tempo reale.
     /// </summary>
     public partial class SP_Main2
     {
@@ -87,6 +87,23 @@ namespace Centrale2
                 toolStripProgressBar1.Visible = false;
                 lblWriteRead.Visible = false;
             }
+        }
+
+        /// <summary>
+        /// Apre la pagina zone della centrale selezionata in tempo reale (ZonaRt; FormZone legge lo stato
+        /// delle zone dalla centrale finche' resta aperta e rimette ZonaRt a false alla chiusura).
+        /// </summary>
+        private void tsbZoneRt_Click(object sender, EventArgs e)
+        {
+            byte n = CentraleSelezionata();
+            TreeNode[] zone = tvSmartLoop.Nodes.Find("_SP_ZONE&" + n, true);
+            if (zone.Length == 0) return;
+            ChiudiPagina();
+            ZonaRt[n] = true;
+            if (tvSmartLoop.SelectedNode == zone[0])
+                ApriPagina(zone[0]);
+            else
+                tvSmartLoop.SelectedNode = zone[0];
         }
 
         private void tsbLogger_Click(object sender, EventArgs e)

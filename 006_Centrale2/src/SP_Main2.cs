@@ -303,6 +303,7 @@ namespace Centrale2
                     FormZone zone = new FormZone(ref _SP_RAMGlobale, ref _DatiGlobali, ref ZonaRt, _Cliente);
                     zone.nCent = n;
                     zone.LoopNum = idx;
+                    zone.RealTime = ZonaRt[n];
                     f = zone;
                     break;
                 case "_SP_BASE_ALIM":

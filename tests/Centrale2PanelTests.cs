@@ -123,6 +123,32 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void Release100Panel_LoopsWrittenAndReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
+            centrale.Release = "1.00";
+            c.NuovaSoluzione().Dispose();
+            c.cliente.Firmware = "1.00";
+            Centrale2.SP_Main2 f = new Centrale2.SP_Main2(ref c.cliente, ref c.dg, ref c.ram);
+            c.ram.Loops[0].Loop[1].Status.Enrolled = true;
+            c.ram.Loops[0].Loop[1].Device[5].Descrizione = "RIVELATORE SCALE";
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+            // release 1.00 loop layout (loops 15210 bytes apart from 2097202, 62-byte points): loop 1's
+            // presence byte and its sixth point's text
+            Assert.Equal(0x80, centrale.Leggi(0, 0, 2097202 + 15210 + 14962, 1)[0] & 0x80);
+            Assert.Equal("RIVELATORE SCALE", Encoding.ASCII.GetString(centrale.Leggi(0, 0, 2097202 + 15210 + 20 + 5 * 62, 16)));
+
+            c.ram.Loops[0].Loop[1].Status.Enrolled = false;
+            c.ram.Loops[0].Loop[1].Device[5].Descrizione = "";
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.True(c.ram.Loops[0].Loop[1].Status.Enrolled);
+            Assert.False(c.ram.Loops[0].Loop[2].Status.Enrolled);
+            Assert.Equal("RIVELATORE SCALE", c.ram.Loops[0].Loop[1].Device[5].Descrizione.Trim());
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
         public void ZonePage_RealTime_ReadsZoneStates()
         {
             Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();

@@ -486,6 +486,14 @@ namespace Centrale2
                         ok = Comunica.ScriviLed(ref _SP_RAMGlobale, n, panel, i);
                     for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
                     {
+                        if (!Firmware200())
+                        {
+                            // release 1.00: byte di presenza del loop, poi il loop intero se acquisito
+                            ok = Comunica.ScriviPresenzaLoop(panel, i, _SP_RAMGlobale.Loops[n].Loop[i].Status.Enrolled) != 0xff;
+                            if (_SP_RAMGlobale.Loops[n].Loop[i].Status.Enrolled)
+                                ok = ok && Comunica.ScriviLoopsGenerale(ref _SP_RAMGlobale, n, panel, i, 0, 255);
+                            continue;
+                        }
                         ok = Comunica.ScriviLoopsParametri_2_00(ref _SP_RAMGlobale, n, panel, i);
                         if (_SP_RAMGlobale.Loops[n].Loop[i].Status.Enrolled)
                             ok = ok && Comunica.ScriviLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
@@ -518,7 +526,8 @@ namespace Centrale2
                     for (byte i = 0; ok && i < MAX_REPEATER; i++)
                         ok = Comunica.LeggiLed(ref _SP_RAMGlobale, n, panel, i);
                     for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
-                        ok = Comunica.LeggiLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
+                        ok = Firmware200() ? Comunica.LeggiLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255)
+                            : Comunica.LeggiLoopsGenerale(ref _SP_RAMGlobale, n, panel, i, 0, 255);
                     ok = ok && LeggiSchede(Comunica, n, panel);
                 }
                 ok = ok && (Comunica.finish_com_rw(panel, modo) == 0);

@@ -1,5 +1,6 @@
 // Stand-in for the alarm panel, as a process: starts Stubs.SimulatoreCentrale on 127.0.0.1 and waits.
 // Usage: mono SimulatoreCentraleExe.exe [port (default 10001)] [firmware release (default 2.00)]
+//        [folder: the LAN board's file system, served by Stubs.ServerFtp on 127.0.0.1:21]
 using System;
 using System.Threading;
 
@@ -14,6 +15,11 @@ namespace Stubs
                 centrale.Release = args[1];
             centrale.Avvia();
             Console.WriteLine("panel stand-in listening on 127.0.0.1:" + centrale.Porta);
+            if (args.Length > 2)
+            {
+                new ServerFtp(args[2], 21).Avvia();
+                Console.WriteLine("LAN board FTP stand-in on 127.0.0.1:21 serving " + args[2]);
+            }
             Thread.Sleep(Timeout.Infinite);
         }
     }

@@ -398,7 +398,7 @@ namespace IxraVex.Tests
             return r;
         }
 
-        private static FbConnection Connessione(string db)
+        internal static FbConnection Connessione(string db)
         {
             FbConnection c = new FbConnection("DataSource=localhost;Database=" + db + ";User=SYSDBA;Password=masterkey;Charset=NONE");
             c.Open();
@@ -406,7 +406,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>A solutions database as 002_IxraVex/db/setup.sh makes BELVORIX.FDB (inimdata.sql + solutions.sql).</summary>
-        private static string NuovoDatabase(string nome = "INIMDATA.FDB")
+        internal static string NuovoDatabase(string nome = "INIMDATA.FDB")
         {
             string dir = Path.Combine(Path.GetTempPath(), "c2test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

@@ -304,6 +304,7 @@ namespace Centrale2
                     zone.nCent = n;
                     zone.LoopNum = idx;
                     zone.Loops.GrigliaLoop = GriglieLoop(n);
+                    zone.RealTime = ZonaRt[n];
                     f = zone;
                     break;
                 case "_SP_BASE_ALIM":
@@ -486,10 +487,19 @@ namespace Centrale2
                         ok = Comunica.ScriviLed(ref _SP_RAMGlobale, n, panel, i);
                     for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
                     {
+                        if (!Firmware200())
+                        {
+                            // release 1.00: byte di presenza del loop, poi il loop intero se acquisito
+                            ok = Comunica.ScriviPresenzaLoop(panel, i, _SP_RAMGlobale.Loops[n].Loop[i].Status.Enrolled) != 0xff;
+                            if (_SP_RAMGlobale.Loops[n].Loop[i].Status.Enrolled)
+                                ok = ok && Comunica.ScriviLoopsGenerale(ref _SP_RAMGlobale, n, panel, i, 0, 255);
+                            continue;
+                        }
                         ok = Comunica.ScriviLoopsParametri_2_00(ref _SP_RAMGlobale, n, panel, i);
                         if (_SP_RAMGlobale.Loops[n].Loop[i].Status.Enrolled)
                             ok = ok && Comunica.ScriviLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
                     }
+                    ok = ok && ScriviSchede(Comunica, n, panel);
                 }
                 else
                 {
@@ -517,7 +527,9 @@ namespace Centrale2
                     for (byte i = 0; ok && i < MAX_REPEATER; i++)
                         ok = Comunica.LeggiLed(ref _SP_RAMGlobale, n, panel, i);
                     for (byte i = 0; ok && i < MAX_LOOP_NUM; i++)
-                        ok = Comunica.LeggiLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255);
+                        ok = Firmware200() ? Comunica.LeggiLoopsGenerale_2_00(ref _SP_RAMGlobale, n, panel, i, 0, 255)
+                            : Comunica.LeggiLoopsGenerale(ref _SP_RAMGlobale, n, panel, i, 0, 255);
+                    ok = ok && LeggiSchede(Comunica, n, panel);
                 }
                 ok = ok && (Comunica.finish_com_rw(panel, modo) == 0);
                 Comunica.close();
@@ -536,7 +548,11 @@ namespace Centrale2
             if (formCorrente != null) SalvaPagina(formCorrente);
             int ret = LeggiScriviCentrale(n, false);
             if (ret == 0)
+            {
                 AggiornaFormImpianto();
+                // schede lette dalla centrale: l'albero le mostra (e creaTreeToStruct le conserva)
+                RicaricaAlbero();
+            }
             else
                 MessageBox.Show(lblWriteRead.Text + " (" + ret + ")", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }

@@ -3776,6 +3776,8 @@ namespace Centrale2
 
             SchedaEt.NetMask = "255.255.255.0";
 
+            SchedaEt.DynDNSDomainName = "";
+
             int j = 0;
             for (; j < MAX_RUBRICA_IP; j++)
             {

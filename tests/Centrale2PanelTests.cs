@@ -158,9 +158,9 @@ namespace IxraVex.Tests
             Centrale2Tests.Pulsante(f, "tsbZoneRt").PerformClick();
             Centrale2.FormZone zone = Centrale2Tests.Tutti(f).OfType<Centrale2.FormZone>().Single();
             Assert.True(zone.RealTime);
-            // the states the page read from the panel, 50 zones a request (its grid's status column holds byte[]
-            // images, a column Mono's DataGridView does not generate: the grid itself is not checked here)
+            // the states the page read from the panel, 50 zones a request, and the alarm icon in the grid
             Assert.Equal(0x8000, zone.mask[0]);
+            Assert.IsAssignableFrom<System.Drawing.Image>(Centrale2Tests.Tutti(zone).OfType<DataGridView>().Single(g => g.Name == "dgZone")["Stato", 0].Value);
             Assert.Equal(0x8000, zone.mask[200]);
             Assert.Equal(0, zone.mask[1]);
             // leaving the page ends the real-time mode: opened again, the zone page is the programming one

@@ -308,9 +308,9 @@ namespace Centrale2
            ds.Tables.Add();
            DataColumn col0 = new DataColumn("N°", System.Type.GetType("System.String"));
            DataColumn col1 = new DataColumn("Descrizione", System.Type.GetType("System.String"));
-           // Stato holds image bytes or a Bitmap so the grid shows the status icon instead of
+           // Stato holds the status Bitmap so the grid shows the status icon instead of
            // text.
-           DataColumn col2 = new DataColumn("Stato", System.Type.GetType("System.Byte[]"));
+           DataColumn col2 = new DataColumn("Stato", typeof(Image));
             
            DataColumn col3 = new DataColumn("a1", System.Type.GetType("System.String"));
            DataColumn col4 = new DataColumn("a2", System.Type.GetType("System.String"));

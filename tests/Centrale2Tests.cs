@@ -12,11 +12,11 @@ namespace IxraVex.Tests
     /// <summary>Centrale2 (panel type 1): the configurator's jobs as FormMain drives them, then its rules.</summary>
     public class Centrale2Tests
     {
-        private globaldatatype dg = new globaldatatype();
-        private globaldatatype.DatiAnagrafici cliente;
-        private Centrale2.general.Tag_RAM_Globale ram;
+        internal globaldatatype dg = new globaldatatype();
+        internal globaldatatype.DatiAnagrafici cliente;
+        internal Centrale2.general.Tag_RAM_Globale ram;
         // exceptions of the hosted pages' event handlers (Windows Forms would otherwise only report them)
-        private readonly System.Collections.Generic.List<Exception> errori = new System.Collections.Generic.List<Exception>();
+        internal readonly System.Collections.Generic.List<Exception> errori = new System.Collections.Generic.List<Exception>();
 
         public Centrale2Tests()
         {
@@ -24,7 +24,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>As FormMain.nuovoCliente (case SmartLoop): customer, RAM image, then SP_Main2.</summary>
-        private Centrale2.SP_Main2 NuovaSoluzione()
+        internal Centrale2.SP_Main2 NuovaSoluzione()
         {
             new Centrale2.general();
             dg.InizializzaCliente(ref cliente, 1, 0, Centrale2.general.Release[1, 0]);
@@ -35,10 +35,10 @@ namespace IxraVex.Tests
             return f;
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Tutti(Control c) =>
+        internal static System.Collections.Generic.IEnumerable<Control> Tutti(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Tutti(x)));
 
-        private static TreeNode Nodo(Centrale2.SP_Main2 f, string tag) =>
+        internal static TreeNode Nodo(Centrale2.SP_Main2 f, string tag) =>
             f.tvSmartLoop.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().First(n => (string)n.Tag == tag);
 
 
@@ -192,7 +192,7 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
-        private static ToolStripItem Pulsante(Control f, string nome) =>
+        internal static ToolStripItem Pulsante(Control f, string nome) =>
             Tutti(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == nome);
 
         [Fact]
@@ -332,7 +332,7 @@ namespace IxraVex.Tests
             return uscita;
         }
 
-        private static CheckBox Casella(Control f, string nome) => (CheckBox)Tutti(f).First(c => c.Name == nome);
+        internal static CheckBox Casella(Control f, string nome) => (CheckBox)Tutti(f).First(c => c.Name == nome);
 
         [Fact]
         public void GroupEquation_SavedAsPostfix()
@@ -368,7 +368,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>Points the Centrale2 link (CommSettings slot 1) at the panel stand-in on 127.0.0.1.</summary>
-        private Stubs.SimulatoreCentrale AvviaCentrale()
+        internal Stubs.SimulatoreCentrale AvviaCentrale()
         {
             Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
             centrale.Avvia();
@@ -381,7 +381,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>As FormMain.6 opening a saved SmartLoop solution: new RAM image, LoadProgrammazione, SP_Main2.</summary>
-        private Centrale2.general.Tag_RAM_Globale Apri(string db, long seriale)
+        internal Centrale2.general.Tag_RAM_Globale Apri(string db, long seriale)
         {
             Centrale2.general.Tag_RAM_Globale r = new Centrale2.general.Tag_RAM_Globale();
             new Centrale2.general().InizializzaRAMGlobale(ref r, ref dg.StringheGlobali, 1, 0);
@@ -398,7 +398,7 @@ namespace IxraVex.Tests
             return r;
         }
 
-        private static FbConnection Connessione(string db)
+        internal static FbConnection Connessione(string db)
         {
             FbConnection c = new FbConnection("DataSource=localhost;Database=" + db + ";User=SYSDBA;Password=masterkey;Charset=NONE");
             c.Open();
@@ -406,7 +406,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>A solutions database as 002_IxraVex/db/setup.sh makes BELVORIX.FDB (inimdata.sql + solutions.sql).</summary>
-        private static string NuovoDatabase(string nome = "INIMDATA.FDB")
+        internal static string NuovoDatabase(string nome = "INIMDATA.FDB")
         {
             string dir = Path.Combine(Path.GetTempPath(), "c2test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

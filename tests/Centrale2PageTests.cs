@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static IxraVex.Tests.Centrale2Tests;
+
+namespace IxraVex.Tests
+{
+    /// <summary>Centrale2 pages reached from SP_Main2's tree and toolbar: edited, saved, written to the panel.</summary>
+    public class Centrale2PageTests
+    {
+        // SP_Main2 created as IxraVex creates it, its RAM image and customer (Centrale2Tests' helpers)
+        private readonly Centrale2Tests c = new Centrale2Tests();
+
+        [Fact]
+        public void PhoneCard_NumbersAndAction_SavedAndReopened()
+        {
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            c.ram.SchedaTelefonica[0].isPresente = 1;
+            f.RicaricaAlbero();
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_TEL&0");
+            Cella(Griglia(f, "dgRubrica"), "Tel", 2, "0298765");
+            Cella(Griglia(f, "dgRubrica"), "Desc", 2, "VIGILI");
+            // phone action 4: double click on its row opens the action editor (modal)
+            Quando<Centrale2.FormNewAction>(a =>
+            {
+                Tutti(a).First(x => x.Name == "txtNome").Text = "CHIAMA VIGILANZA";
+                Casella(a, "ckbOption3").Checked = true;
+                ((Button)Tutti(a).First(x => x.Name == "btOk")).PerformClick();
+            });
+            DoppioClic(Griglia(f, "dgAction"), 1, 3);
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ZONE&0");
+
+            string db = NuovoDatabase();
+            c.cliente.Nome = "Prova";
+            c.cliente.Seriale = -1;
+            new Centrale2.database(f, 0, c.dg.StringheGlobali, c.dg.CommSettings).SaveProgrammazione(c.cliente, ref c.cliente.Seriale, db, c.ram);
+            Centrale2.general.Tag_RAM_Globale letta = c.Apri(db, c.cliente.Seriale);
+            Assert.Equal("0298765", letta.SchedaTelefonica[0].Rubrica[2].Numero.Trim());
+            Assert.Equal("VIGILI", letta.SchedaTelefonica[0].Rubrica[2].Descrizione.Trim());
+            Assert.Equal("CHIAMA VIGILANZA", letta.SchedaTelefonica[0].AzioneTelefonica[3].sw_descrizione.Trim());
+            Assert.True(myLib.general.IsBitSet(letta.SchedaTelefonica[0].AzioneTelefonica[3].Opzioni, 4));
+            Assert.Empty(c.errori);
+            f.Dispose();
+        }
+
+        private static DataGridView Griglia(Control f, string nome) => (DataGridView)Tutti(f).First(x => x.Name == nome);
+
+        /// <summary>A cell edited as a user does: selected, edited in its editing control, committed.</summary>
+        private static void Cella(DataGridView g, string colonna, int riga, string testo)
+        {
+            g.CurrentCell = g[colonna, riga];
+            g.BeginEdit(true);
+            g.EditingControl.Text = testo;
+            g.EndEdit();
+        }
+
+        private static void DoppioClic(Control x, int colonna, int riga)
+        {
+            if (x is DataGridView) ((DataGridView)x).CurrentCell = ((DataGridView)x)[colonna, riga];
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(x, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
+        }
+
+        /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
+        private static void Quando<T>(Action<T> azione) where T : Form
+        {
+            EventHandler h = null;
+            h = (s, e) =>
+            {
+                T d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (d == null) return;
+                Application.Idle -= h;
+                azione(d);
+            };
+            Application.Idle += h;
+        }
+    }
+}

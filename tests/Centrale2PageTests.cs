@@ -32,17 +32,67 @@ namespace IxraVex.Tests
             DoppioClic(Griglia(f, "dgAction"), 1, 3);
             f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ZONE&0");
 
-            string db = NuovoDatabase();
-            c.cliente.Nome = "Prova";
-            c.cliente.Seriale = -1;
-            new Centrale2.database(f, 0, c.dg.StringheGlobali, c.dg.CommSettings).SaveProgrammazione(c.cliente, ref c.cliente.Seriale, db, c.ram);
-            Centrale2.general.Tag_RAM_Globale letta = c.Apri(db, c.cliente.Seriale);
+            Centrale2.general.Tag_RAM_Globale letta = SalvaERiapri(f);
             Assert.Equal("0298765", letta.SchedaTelefonica[0].Rubrica[2].Numero.Trim());
             Assert.Equal("VIGILI", letta.SchedaTelefonica[0].Rubrica[2].Descrizione.Trim());
             Assert.Equal("CHIAMA VIGILANZA", letta.SchedaTelefonica[0].AzioneTelefonica[3].sw_descrizione.Trim());
             Assert.True(myLib.general.IsBitSet(letta.SchedaTelefonica[0].AzioneTelefonica[3].Opzioni, 4));
             Assert.Empty(c.errori);
             f.Dispose();
+        }
+
+        [Fact]
+        public void LanCard_IpEmailSiaIp_SavedAndReopened()
+        {
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            c.ram.SchedeEthernet[0].isPresente = 1;
+            f.RicaricaAlbero();
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_ETHERN&0");
+            Tutti(f).First(x => x.Name == "txtIP").Text = "127.0.0.20";
+            // action 2 sent by e-mail (option "invia", bit 5), then its recipients
+            Quando<Centrale2.FormNewAction>(a =>
+            {
+                Casella(a, "ckbOption5").Checked = true;
+                ((Button)Tutti(a).First(x => x.Name == "btOk")).PerformClick();
+            });
+            DoppioClic(Griglia(f, "dgAction"), 1, 1);
+            TabControl schede = (TabControl)Tutti(f).First(x => x.Name == "tabControl1");
+            schede.SelectedIndex = (schede.SelectedIndex + 1) % schede.TabCount;
+            Quando<Centrale2.FormEmail>(m =>
+            {
+                m.dgEmail["Email", 0].Value = "guardia@example.com";
+                m.btOk.PerformClick();
+            });
+            DoppioClic(Griglia(f, "dgActionAccodate"), 1, 0);
+            // receiver 1: SIA-IP on 127.0.0.1, with its account
+            DataGridView ricevitori = Griglia(f, "dgIndirizzi");
+            Cella(ricevitori, "IndirizzoColumn", 0, "127.0.0.1");
+            Cella(ricevitori, "PortaColumn", 0, "9000");
+            ricevitori["ProtocolColumn", 0].Value = "SIA-IP";
+            ricevitori.CurrentCell = ricevitori[0, 1];
+            ricevitori.CurrentCell = ricevitori[0, 0];
+            Tutti(f).First(x => x.Name == "txtAccount").Text = "1234";
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ZONE&0");
+
+            Centrale2.general.Tag_RAM_Globale letta = SalvaERiapri(f);
+            Assert.Equal("127.0.0.20", letta.SchedeEthernet[0].IP_Address.Trim());
+            Assert.Equal("guardia@example.com", letta.SchedeEthernet[0].AzioniPrg[1].emails[0].Trim());
+            Assert.Equal("127.0.0.1", letta.SchedeEthernet[0].ip[0].Trim());
+            Assert.Equal(9000, letta.SchedeEthernet[0].porta[0]);
+            Assert.Equal(2, letta.SchedeEthernet[0].protocollo[0]);
+            Assert.Equal("1234", letta.SchedeEthernet[0].SIA_IP[0].AccountCode.Trim());
+            Assert.Empty(c.errori);
+            f.Dispose();
+        }
+
+        /// <summary>The solution saved as FormMain saves it, then opened again from the database.</summary>
+        private Centrale2.general.Tag_RAM_Globale SalvaERiapri(Centrale2.SP_Main2 f)
+        {
+            string db = NuovoDatabase();
+            c.cliente.Nome = "Prova";
+            c.cliente.Seriale = -1;
+            new Centrale2.database(f, 0, c.dg.StringheGlobali, c.dg.CommSettings).SaveProgrammazione(c.cliente, ref c.cliente.Seriale, db, c.ram);
+            return c.Apri(db, c.cliente.Seriale);
         }
 
         private static DataGridView Griglia(Control f, string nome) => (DataGridView)Tutti(f).First(x => x.Name == nome);

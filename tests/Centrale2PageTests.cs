@@ -85,6 +85,46 @@ namespace IxraVex.Tests
             f.Dispose();
         }
 
+        [Fact]
+        public void PhoneAction_CausesAndEffects_SavedAndReopened()
+        {
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            c.ram.SchedaTelefonica[0].isPresente = 1;
+            f.RicaricaAlbero();
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_TEL&0");
+            Quando<Centrale2.FormNewAction>(a =>
+            {
+                // cause: on the "alarm" events of every zone (event page of the cause editor)
+                Quando<Centrale2.FormActionCause>(causa =>
+                {
+                    ((RadioButton)Tutti(causa).First(x => x.Name == "rbEvent")).Checked = true;
+                    Centrale2.FormEventAction ev = Tutti(causa).OfType<Centrale2.FormEventAction>().Single();
+                    ((ComboBox)Tutti(ev).First(x => x.Name == "cmbAzione")).SelectedValue = "20";
+                    ((Button)Tutti(ev).First(x => x.Name == "btOk")).PerformClick();
+                });
+                DoppioClic(Tutti(a).First(x => x.Name == "listCause"), 0, 0);
+                // effect: phone book number 2 called
+                Quando<Centrale2.FormActionEffetti>(eff =>
+                {
+                    Griglia(eff, "dgAzioni")[0, 1].Value = true;
+                    ((Button)Tutti(eff).First(x => x.Name == "btOk")).PerformClick();
+                });
+                DoppioClic(Tutti(a).First(x => x.Name == "listEffetti"), 0, 0);
+                Assert.Equal(1, ((ListBox)Tutti(a).First(x => x.Name == "listEffetti")).Items.Count);
+                ((Button)Tutti(a).First(x => x.Name == "btOk")).PerformClick();
+            });
+            DoppioClic(Griglia(f, "dgAction"), 1, 4);
+            Assert.NotNull(Griglia(f, "dgAction")[3, 4].Value);
+
+            Centrale2.general.T_azione_telefonica_prg azione = SalvaERiapri(f).SchedaTelefonica[0].AzioneTelefonica[4];
+            Assert.Equal(1, azione.Trigger);
+            Assert.Equal(0, azione.attivazione.xEvento.IDEventoA);
+            Assert.Equal(29, azione.attivazione.xEvento.IDEventoDa);
+            Assert.Equal(2u, (uint)azione.MaskNumeri);
+            Assert.Empty(c.errori);
+            f.Dispose();
+        }
+
         /// <summary>The solution saved as FormMain saves it, then opened again from the database.</summary>
         private Centrale2.general.Tag_RAM_Globale SalvaERiapri(Centrale2.SP_Main2 f)
         {

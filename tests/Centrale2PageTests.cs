@@ -125,6 +125,39 @@ namespace IxraVex.Tests
             f.Dispose();
         }
 
+        [Fact]
+        public void LoopRepair_WrongLogicalAddressRewritten()
+        {
+            Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            for (byte i = 1; i <= 3; i++)
+            {
+                c.ram.Loops[0].Loop[0].Device[i].Status.Enrolled = true;
+                c.ram.Loops[0].Loop[0].Device[i].PhyAddress = 0x1000u + i;
+                centrale.Registri(0, 0, 0x1000u + i)[4] = i;
+                centrale.Registri(0, 0, 0x1000u + i)[16] = 255;
+            }
+            centrale.Registri(0, 0, 0x1003)[4] = 7;
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_BASE_LOOP&0$0");
+            string esito = null;
+            // the repair runs by itself, then says it has finished (message box): the page is closed
+            Quando<Form>(m =>
+            {
+                Centrale2.FormRepair r = Application.OpenForms.OfType<Centrale2.FormRepair>().Single();
+                esito = Griglia(r, "dgLoop")[4, 2].Value.ToString();
+                Tutti(m).OfType<Button>().First().PerformClick();
+                r.Close();
+            }, m => !(m is Centrale2.FormRepair) && !(m is Centrale2.SP_Main2));
+            Pulsante(f, "tsbRepair").PerformClick();
+            Assert.Equal(3, centrale.Registri(0, 0, 0x1003)[4]);
+            Assert.EndsWith("3 (7)", esito);
+            // the loop was powered (forced drive 0 for 30 s) before the devices were addressed
+            Assert.Equal(new byte[] { 30, 0 }, centrale.Leggi(0, 0, 2532058 + 2 * 4338 + 10, 2));
+            Assert.Empty(c.errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
         /// <summary>The solution saved as FormMain saves it, then opened again from the database.</summary>
         private Centrale2.general.Tag_RAM_Globale SalvaERiapri(Centrale2.SP_Main2 f)
         {
@@ -154,12 +187,12 @@ namespace IxraVex.Tests
         }
 
         /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
-        private static void Quando<T>(Action<T> azione) where T : Form
+        private static void Quando<T>(Action<T> azione, Func<T, bool> quale = null) where T : Form
         {
             EventHandler h = null;
             h = (s, e) =>
             {
-                T d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.TopLevel && (quale == null || quale(x)));
                 if (d == null) return;
                 Application.Idle -= h;
                 azione(d);

@@ -202,9 +202,9 @@ namespace Stubs
                     if (famiglia == 0 && dati.Length == 1 && RichiestaLoop(indirizzo))
                         Scrivi(famiglia, pannello, indirizzo, new byte[1]);
                     // Comando passante a un dispositivo di loop (Comm.ScriviPassingCmd, release 2.00): il dispositivo
-                    // risponde subito (stato bit 1) con i quattro byte di RispostaDispositivo.
+                    // risponde subito (stato bit 1) dai suoi registri (RispostaPassante) o con i quattro byte di RispostaDispositivo.
                     if (famiglia == 0 && dati.Length == 10 && dati[9] == 1 && indirizzo >= 2532058 + 2 * 4338 && (indirizzo - (2532058 + 2 * 4338)) % 8724 == 0)
-                        Scrivi(famiglia, pannello, indirizzo + 5, new byte[] { RispostaDispositivo[0], RispostaDispositivo[1], RispostaDispositivo[2], RispostaDispositivo[3], 0x02 });
+                        Scrivi(famiglia, pannello, indirizzo + 5, RispostaPassante(pannello, (indirizzo - (2532058 + 2 * 4338)) / 8724, dati));
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_BLOCCO_TOKEN:
                 case Channel_protocollo.CMD_BLOCCO_TOKEN_NOCODE:
@@ -245,6 +245,43 @@ namespace Stubs
                     return (byte)Channel_codes.COMM_OK;
                 default:
                     return (byte)Channel_codes.ERR_GENERALE_GENERICO;
+            }
+        }
+
+        /// <summary>Registri dei dispositivi di loop di Centrale2, per pannello, loop e indirizzo fisico.</summary>
+        private readonly Dictionary<string, byte[]> registri = new Dictionary<string, byte[]>();
+        private readonly Dictionary<string, byte> puntatori = new Dictionary<string, byte>();
+
+        /// <summary>Registro di un dispositivo di loop di Centrale2 (4: indirizzo logico, 16: gruppo).</summary>
+        public byte[] Registri(byte pannello, uint loop, uint fisico)
+        {
+            string k = pannello + "/" + loop + "/" + fisico;
+            byte[] r;
+            if (!registri.TryGetValue(k, out r))
+            {
+                r = new byte[256];
+                registri[k] = r;
+            }
+            return r;
+        }
+
+        /// <summary>Risposta (4 byte e stato) di un dispositivo a un comando passante (FormRepair, FormDirtyChambers):
+        /// 15 sceglie il registro, 17 lo legge, 19 lo scrive, 1 scrive l'indirizzo logico (registro 4);
+        /// gli altri comandi rispondono con RispostaDispositivo.</summary>
+        private byte[] RispostaPassante(byte pannello, uint loop, byte[] dati)
+        {
+            uint fisico = (uint)((dati[1] << 24) | (dati[2] << 16) | (dati[3] << 8) | dati[4]);
+            string k = pannello + "/" + loop + "/" + fisico;
+            byte[] r = Registri(pannello, loop, fisico);
+            byte p;
+            puntatori.TryGetValue(k, out p);
+            switch (dati[0])
+            {
+                case 15: puntatori[k] = dati[5]; return new byte[] { dati[5], dati[6], dati[7], dati[8], 0x02 };
+                case 17: return new byte[] { r[p], 0, 0, 0, 0x02 };
+                case 19: r[p] = dati[5]; return new byte[] { dati[5], 0, 0, 0, 0x02 };
+                case 1: r[4] = dati[5]; return new byte[] { dati[5], 0, 0, 0, 0x02 };
+                default: return new byte[] { RispostaDispositivo[0], RispostaDispositivo[1], RispostaDispositivo[2], RispostaDispositivo[3], 0x02 };
             }
         }
 

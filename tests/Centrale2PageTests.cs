@@ -158,6 +158,49 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
+        [Fact]
+        public void TriggerPopup_NewTriggerWrittenToPanel_ReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0].Nodes[0];
+            // panel page, first sounder output, new trigger on it, then the trigger again and its write to the panel
+            Quando<Centrale2.FormOut>(uscita =>
+            {
+                Quando<Centrale2.FormTrigger>(t =>
+                {
+                    ((ListView)Tutti(t).First(x => x.Name == "listViewOutput")).Items[0].Selected = true;
+                    ((ComboBox)Tutti(t).First(x => x.Name == "cmbAzione")).SelectedValue = "30";
+                    ((Button)Tutti(t).First(x => x.Name == "btOk")).PerformClick();
+                });
+                ((Button)Tutti(uscita).First(x => x.Name == "btNewTrigger")).PerformClick();
+                Quando<Centrale2.FormTrigger>(t =>
+                {
+                    // the write button is hidden by the page's designer (as FormNewAction's): its handler run directly
+                    Clic(Tutti(t).First(x => x.Name == "btScrivi"));
+                    t.Close();
+                });
+                ListBox trigger = (ListBox)Tutti(uscita).First(x => x.Name == "lBoxGruppiTrigger");
+                trigger.SelectedIndex = trigger.Items.Count - 1;
+                DoppioClic(trigger, 0, 0);
+                uscita.DialogResult = DialogResult.Cancel;
+            });
+            Clic(Tutti(f).First(x => x.Name == "lblNac1"));
+            int n = Array.FindIndex(c.ram.Triggers[0].Trigger, x => x.Event_start != 255);
+
+            c.ram.Triggers[0].Trigger[n].Event_start = 255;
+            c.ram.Triggers[0].Trigger[n].Uscita.loop = 0;
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal(30, c.ram.Triggers[0].Trigger[n].Event_start);
+            Assert.Equal(9, c.ram.Triggers[0].Trigger[n].Uscita.loop);
+            Assert.Empty(c.errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        private static void Clic(Control x) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { EventArgs.Empty });
+
         /// <summary>The solution saved as FormMain saves it, then opened again from the database.</summary>
         private Centrale2.general.Tag_RAM_Globale SalvaERiapri(Centrale2.SP_Main2 f)
         {
@@ -189,15 +232,18 @@ namespace IxraVex.Tests
         /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
         private static void Quando<T>(Action<T> azione, Func<T, bool> quale = null) where T : Form
         {
-            EventHandler h = null;
-            h = (s, e) =>
+            // the timer ticks once more after acting: a modal loop closed by the action wakes up and ends
+            Timer t = new Timer { Interval = 100 };
+            bool fatto = false;
+            t.Tick += (s, e) =>
             {
                 T d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.TopLevel && (quale == null || quale(x)));
-                if (d == null) return;
-                Application.Idle -= h;
+                if (fatto) t.Dispose();
+                if (fatto || d == null) return;
+                fatto = true;
                 azione(d);
             };
-            Application.Idle += h;
+            t.Start();
         }
     }
 }

@@ -198,6 +198,32 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
+        [Fact]
+        public void Write_TriggerBlockedByLoggerFilter_ShownAndCancelled()
+        {
+            Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            c.ram.Triggers[0].Trigger[5].Label = "BLOCCATO";
+            c.ram.Triggers[0].Trigger[5].Event_start = 30;
+            c.ram.Triggers[0].Trigger[5].Event_stop = 39;
+            c.ram.Triggers[0].Trigger[5].Panel = 0;
+            c.ram.LoggerFilters[0].LoggerOutputFilter = 10;
+            string stato = null;
+            Quando<Centrale2.FormVerifyTrigger>(v =>
+            {
+                stato = Griglia(v, "dgEspansioni")[1, 0].Value.ToString();
+                ((Button)Tutti(v).First(x => x.Name == "btCancel")).PerformClick();
+            });
+            Pulsante(f, "tsbScrivi").PerformClick();
+            Assert.NotEqual(myLib.StringheFunct.CercaStringa(15007, c.dg.StringheGlobali, 122, true), stato);
+            // cancelled: nothing reached the panel
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.NotEqual("BLOCCATO", c.ram.Triggers[0].Trigger[5].Label.Trim());
+            Assert.Empty(c.errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
         private static void Clic(Control x) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { EventArgs.Empty });
 

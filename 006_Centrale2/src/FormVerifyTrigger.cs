@@ -146,7 +146,7 @@ namespace Centrale2
 
         private void btCancel_Click(object sender, EventArgs e)
         {
-            ritorno = true;
+            ritorno = false;
             this.Hide();
         }
     }

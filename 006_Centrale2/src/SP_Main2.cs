@@ -544,6 +544,7 @@ namespace Centrale2
         {
             byte n = CentraleSelezionata();
             SaveAllInStruct();
+            if (!TriggerVerificati()) return;
             int ret = LeggiScriviCentrale(n, true);
             if (ret != 0)
                 MessageBox.Show(lblWriteRead.Text + " (" + ret + ")", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);

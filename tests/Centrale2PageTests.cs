@@ -224,6 +224,48 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
+        [Fact]
+        public void TimersAndDateTime_WrittenToPanel_ReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            // timer 1, first band 08:30 - 6:00 PM
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_TIMERS&0");
+            Tutti(f).First(x => x.Name == "txtOn1").Text = "08:30";
+            Tutti(f).First(x => x.Name == "txtOff1").Text = "06:00";
+            ((RadioButton)Tutti(f).First(x => x.Name == "rbPmEnd1")).Checked = true;
+            // date, time picked on the clock dialog, automatic daylight saving; the page writes the time itself
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_DATAORA&0");
+            Tutti(f).First(x => x.Name == "txtData").Text = "05/05/2026";
+            Quando<Centrale2.FormSetClock>(o =>
+            {
+                ((NumericUpDown)Tutti(o).First(x => x.Name == "updHour")).Value = 14;
+                ((NumericUpDown)Tutti(o).First(x => x.Name == "updMin")).Value = 25;
+                ((Button)Tutti(o).First(x => x.Name == "btOk")).PerformClick();
+            });
+            DoppioClic(Tutti(f).First(x => x.Name == "txtOra"), 0, 0);
+            ((RadioButton)Tutti(f).First(x => x.Name == "rbAutomatico")).Checked = true;
+            Quando<Form>(m => Tutti(m).OfType<Button>().First().PerformClick(), m => !(m is Centrale2.SP_Main2));
+            // Mono leaves the other forms disabled after a modal dialog that ends by hiding itself (FormSetClock)
+            Assert.False(f.Enabled);
+            foreach (Form x in Application.OpenForms) x.Enabled = true;
+            ((Button)Tutti(f).First(x => x.Name == "btScriviOra")).PerformClick();
+            // the rest with the main window's write
+            Pulsante(f, "tsbScrivi").PerformClick();
+            c.ram.Sistema.DataOra.Secondidal2000 = 0;
+            c.ram.Sistema.DataOra.OraLegale.oralegale = 0;
+            c.ram.Timers[0].Timers[0].Fascia1.OraStop = 255;
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal(new DateTime(2026, 5, 5, 14, 25, 0), new DateTime(2000, 1, 1).AddSeconds(c.ram.Sistema.DataOra.Secondidal2000));
+            Assert.True(myLib.general.IsBitSet(c.ram.Sistema.DataOra.OraLegale.oralegale, 6));
+            Assert.Equal(8, c.ram.Timers[0].Timers[0].Fascia1.OraStart);
+            Assert.Equal(30, c.ram.Timers[0].Timers[0].Fascia1.MinStart);
+            Assert.Equal(18, c.ram.Timers[0].Timers[0].Fascia1.OraStop);
+            Assert.Empty(c.errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
         private static void Clic(Control x) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { EventArgs.Empty });
 

@@ -474,6 +474,7 @@ namespace Centrale2
             this.txtData.Name = "txtData";
             this.txtData.Size = new System.Drawing.Size(121, 20);
             this.txtData.TabIndex = 10;
+            this.txtData.Click += new System.EventHandler(this.txtData_Click);
             // 
             // txtOra
             // 
@@ -481,6 +482,7 @@ namespace Centrale2
             this.txtOra.Name = "txtOra";
             this.txtOra.Size = new System.Drawing.Size(121, 20);
             this.txtOra.TabIndex = 11;
+            this.txtOra.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.txtOra_MouseDoubleClick);
             // 
             // FormDataOra
             // 

@@ -266,6 +266,30 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
+        [Fact]
+        public void NetworkNodePage_PanelAddressChanged()
+        {
+            Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            c.ram.LoggerFilters[0].nodeinfo_address = 1;
+            f.RicaricaAlbero();
+            c.ram.Zone[0].Zona[3].Label = "UFFICI";
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_HORNET&0$0");
+            ((NumericUpDown)Tutti(f).First(x => x.Name == "updNetAddressCen")).Value = 5;
+            // the page asks before sending the new address: confirmed
+            Quando<Form>(m => Tutti(m).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick(), m => !(m is Centrale2.SP_Main2));
+            ((Button)Tutti(f).First(x => x.Name == "btnScrivi")).PerformClick();
+            Assert.Equal(5, c.ram.LoggerFilters[0].nodeinfo_address);
+            // the panel answers at its new address with its programming
+            c.ram.Zone[0].Zona[3].Label = "";
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal("UFFICI", c.ram.Zone[0].Zona[3].Label.Trim());
+            Assert.Empty(c.errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
         private static void Clic(Control x) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { EventArgs.Empty });
 

@@ -228,6 +228,8 @@ namespace Stubs
                     Dictionary<uint, byte[]> m = Memoria(famiglia, pannello);
                     memorie.Remove(chiave);
                     memorie[(famiglia << 8) | dati[0]] = m;
+                    if (famiglia == 0)
+                        NodoInRete(dati[0]);
                     return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_LOGGER_REQUEST:
                     // Nessun evento nel logger del sostituto: primo e ultimo indice 65535.
@@ -246,6 +248,20 @@ namespace Stubs
                 default:
                     return (byte)Channel_codes.ERR_GENERALE_GENERICO;
             }
+        }
+
+        /// <summary>Informazioni di nodo di Centrale2 (release 2.00, Comm.15.cs _nodeinfo).</summary>
+        private const uint NODEINFO_CENTRALE2 = 2523834;
+
+        /// <summary>Centrale2 passata all'indirizzo di rete indirizzo (Comm.CambiaIndirizzo): il nodo lo tiene
+        /// nelle sue informazioni (byte 1, letto da Comm.LeggiHornet) e il pannello collegato (0) vede la rete
+        /// riconfigurata (byte 2 e 3 del nodo, stato 2 al byte 1300) se l'indirizzo non e' 0.</summary>
+        private void NodoInRete(byte indirizzo)
+        {
+            Scrivi(0, indirizzo, NODEINFO_CENTRALE2 + 1, new byte[] { indirizzo });
+            if (indirizzo == 0) return;
+            Scrivi(0, 0, NODEINFO_CENTRALE2 + 2, new byte[] { indirizzo, indirizzo });
+            Scrivi(0, 0, NODEINFO_CENTRALE2 + 1300, new byte[] { 2 });
         }
 
         /// <summary>Registri dei dispositivi di loop di Centrale2, per pannello, loop e indirizzo fisico.</summary>

@@ -290,6 +290,37 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
+        [Fact]
+        public void NacPage_OutputAndBlinkPattern_WrittenToPanel_ReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_NAC&0");
+            Casella(f, "ckbExitInvertita").Checked = true;
+            // blink pattern 3: steps 1 and 2 on, period 5
+            Quando<Centrale2.FormIntermittenze>(p =>
+            {
+                p.dgPattern["P1", 2].Value = true;
+                p.dgPattern["P2", 2].Value = true;
+                p.dgPattern["Period", 2].Value = "5";
+                p.btOk.PerformClick();
+            });
+            ((Button)Tutti(f).First(x => x.Name == "btIntermittenze")).PerformClick();
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ZONE&0");
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+
+            c.ram.Patterns[0].pattern[2].Activation = 0;
+            c.ram.Patterns[0].pattern[2].Period = 0;
+            c.ram.Nacs[0].Nac[0].OutputOption = 0;
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal(0xC000, c.ram.Patterns[0].pattern[2].Activation);
+            Assert.Equal(5, c.ram.Patterns[0].pattern[2].Period);
+            Assert.True(myLib.general.IsBitSet(c.ram.Nacs[0].Nac[0].OutputOption, 0));
+            Assert.Empty(c.errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
         private static void Clic(Control x) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { EventArgs.Empty });
 

@@ -321,6 +321,65 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
+        [Fact]
+        public void IoCard_InputLine_WrittenToPanel_ReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            c.ram.ExpansionIO[0].Enrolled = true;
+            f.RicaricaAlbero();
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_EXP_IO&0$0");
+            // line 2 made an input of zone 4, on the line dialog
+            Quando<Centrale2.FormIO>(io =>
+            {
+                // the line's own type box (the output page hosted below has one too)
+                ((ComboBox)Tutti(io).Last(x => x.Name == "cmbTipo")).SelectedIndex = 1;
+                Centrale2.FormInput ingresso = Tutti(io).OfType<Centrale2.FormInput>().Single();
+                ingresso.txtDescrizione.Text = "PULSANTE";
+                ingresso.cmbZona[0].SelectedIndex = 4;
+                io.DialogResult = DialogResult.OK;
+            });
+            Clic(Tutti(f).First(x => x.Name == "lblIO2"));
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+
+            c.ram.ExpansionIO[0].LinePrg[1].ByInput.Descrizione = "";
+            c.ram.ExpansionIO[0].LinePrg[1].ByInput.Zona_A = 255;
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal("PULSANTE", c.ram.ExpansionIO[0].LinePrg[1].ByInput.Descrizione.Trim());
+            Assert.Equal(4, c.ram.ExpansionIO[0].LinePrg[1].ByInput.Zona_A);
+            Assert.Equal(1, c.ram.ExpansionIO[0].LinePrg[1].tipology);
+            Assert.Empty(c.errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
+        public void Stations_TerminalOutputs_WrittenToPanel_ReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            c.ram.StazEsti[0].StazioneEsti[0].Status = true;
+            f.RicaricaAlbero();
+            // power-supply station: terminal 2; extinguishing station: terminal 1 (output dialogs)
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_BASE_ALIM&0$0");
+            Quando<Centrale2.FormOut>(o => { Tutti(o).First(x => x.Name == "txtDescrizione").Text = "SIRENA ALIM"; o.DialogResult = DialogResult.OK; });
+            Clic(Tutti(f).First(x => x.Name == "lblStaz2"));
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_STAZ_EST&0$0");
+            Quando<Centrale2.FormOut>(o => { Tutti(o).First(x => x.Name == "txtDescrizione").Text = "ELETTROVALVOLA"; o.DialogResult = DialogResult.OK; });
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Tutti(f).First(x => x.Name == "lblStaz1"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+
+            c.ram.StazAlim[0].StazioneAlim[0].Nac[1].Descrizione = "";
+            c.ram.StazEsti[0].StazioneEsti[0].Nac[0].Descrizione = "";
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal("SIRENA ALIM", c.ram.StazAlim[0].StazioneAlim[0].Nac[1].Descrizione.Trim());
+            Assert.Equal("ELETTROVALVOLA", c.ram.StazEsti[0].StazioneEsti[0].Nac[0].Descrizione.Trim());
+            Assert.Empty(c.errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
         private static void Clic(Control x) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { EventArgs.Empty });
 

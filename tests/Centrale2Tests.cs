@@ -381,7 +381,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>As FormMain.6 opening a saved SmartLoop solution: new RAM image, LoadProgrammazione, SP_Main2.</summary>
-        private Centrale2.general.Tag_RAM_Globale Apri(string db, long seriale)
+        internal Centrale2.general.Tag_RAM_Globale Apri(string db, long seriale)
         {
             Centrale2.general.Tag_RAM_Globale r = new Centrale2.general.Tag_RAM_Globale();
             new Centrale2.general().InizializzaRAMGlobale(ref r, ref dg.StringheGlobali, 1, 0);

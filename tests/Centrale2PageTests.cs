@@ -8,10 +8,20 @@ using static IxraVex.Tests.Centrale2Tests;
 namespace IxraVex.Tests
 {
     /// <summary>Centrale2 pages reached from SP_Main2's tree and toolbar: edited, saved, written to the panel.</summary>
-    public class Centrale2PageTests
+    public class Centrale2PageTests : IDisposable
     {
         // SP_Main2 created as IxraVex creates it, its RAM image and customer (Centrale2Tests' helpers)
         private readonly Centrale2Tests c = new Centrale2Tests();
+
+        /// <summary>Forms the pages left open or hidden are disposed here, on this thread: under Mono a form left
+        /// to the finalizer crashes the runner.</summary>
+        public void Dispose()
+        {
+            foreach (Form x in Application.OpenForms.Cast<Form>().ToList())
+                x.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
 
         [Fact]
         public void PhoneCard_NumbersAndAction_SavedAndReopened()
@@ -147,7 +157,7 @@ namespace IxraVex.Tests
                 esito = Griglia(r, "dgLoop")[4, 2].Value.ToString();
                 Tutti(m).OfType<Button>().First().PerformClick();
                 r.Close();
-            }, m => !(m is Centrale2.FormRepair) && !(m is Centrale2.SP_Main2));
+            }, Messaggio);
             Pulsante(f, "tsbRepair").PerformClick();
             Assert.Equal(3, centrale.Registri(0, 0, 0x1003)[4]);
             Assert.EndsWith("3 (7)", esito);
@@ -245,7 +255,7 @@ namespace IxraVex.Tests
             });
             DoppioClic(Tutti(f).First(x => x.Name == "txtOra"), 0, 0);
             ((RadioButton)Tutti(f).First(x => x.Name == "rbAutomatico")).Checked = true;
-            Quando<Form>(m => Tutti(m).OfType<Button>().First().PerformClick(), m => !(m is Centrale2.SP_Main2));
+            Quando<Form>(m => Tutti(m).OfType<Button>().First().PerformClick(), Messaggio);
             // Mono leaves the other forms disabled after a modal dialog that ends by hiding itself (FormSetClock)
             Assert.False(f.Enabled);
             foreach (Form x in Application.OpenForms) x.Enabled = true;
@@ -278,7 +288,7 @@ namespace IxraVex.Tests
             f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_HORNET&0$0");
             ((NumericUpDown)Tutti(f).First(x => x.Name == "updNetAddressCen")).Value = 5;
             // the page asks before sending the new address: confirmed
-            Quando<Form>(m => Tutti(m).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick(), m => !(m is Centrale2.SP_Main2));
+            Quando<Form>(m => Tutti(m).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick(), Messaggio);
             ((Button)Tutti(f).First(x => x.Name == "btnScrivi")).PerformClick();
             Assert.Equal(5, c.ram.LoggerFilters[0].nodeinfo_address);
             // the panel answers at its new address with its programming
@@ -379,6 +389,9 @@ namespace IxraVex.Tests
             f.Dispose();
             centrale.Ferma();
         }
+
+        /// <summary>A message box (Mono's MessageBox form).</summary>
+        private static bool Messaggio(Form m) => m.GetType().Name == "MessageBoxForm";
 
         private static void Clic(Control x) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { EventArgs.Empty });

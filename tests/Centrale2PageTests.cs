@@ -226,6 +226,7 @@ namespace IxraVex.Tests
             });
             Pulsante(f, "tsbScrivi").PerformClick();
             Assert.NotEqual(myLib.StringheFunct.CercaStringa(15007, c.dg.StringheGlobali, 122, true), stato);
+            Assert.True(f.Enabled);
             // cancelled: nothing reached the panel
             Assert.Equal(0, f.LeggiScriviCentrale(0, false));
             Assert.NotEqual("BLOCCATO", c.ram.Triggers[0].Trigger[5].Label.Trim());
@@ -254,11 +255,9 @@ namespace IxraVex.Tests
                 ((Button)Tutti(o).First(x => x.Name == "btOk")).PerformClick();
             });
             DoppioClic(Tutti(f).First(x => x.Name == "txtOra"), 0, 0);
+            Assert.True(f.Enabled);
             ((RadioButton)Tutti(f).First(x => x.Name == "rbAutomatico")).Checked = true;
             Quando<Form>(m => Tutti(m).OfType<Button>().First().PerformClick(), Messaggio);
-            // Mono leaves the other forms disabled after a modal dialog that ends by hiding itself (FormSetClock)
-            Assert.False(f.Enabled);
-            foreach (Form x in Application.OpenForms) x.Enabled = true;
             ((Button)Tutti(f).First(x => x.Name == "btScriviOra")).PerformClick();
             // the rest with the main window's write
             Pulsante(f, "tsbScrivi").PerformClick();

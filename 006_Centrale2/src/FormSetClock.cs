@@ -104,7 +104,8 @@ namespace Centrale2
             // % 24 turns 24 back into 0, so midnight parses as "0:mm:ss". If parsing fails,
             // TryParse leaves oraSet at DateTime.MinValue.
             DateTime.TryParse((updHour.Value % 24).ToString() + ":" + updMin.Value.ToString() + ":" + updSec.Value.ToString(), out oraSet);
-            this.Hide();
+            // the dialog result hides the form (Hide alone leaves the other windows disabled under Mono)
+            this.DialogResult = DialogResult.OK;
         }
 	}
 }

@@ -135,19 +135,19 @@ namespace Centrale2
 
         }
         /// <summary>
-        /// The form is only hidden, so Load runs just once per instance and the grid is not rebuilt
-        /// on a later Show.
+        /// The form is only hidden (by its dialog result: Hide alone leaves the other windows disabled
+        /// under Mono), so Load runs just once per instance and the grid is not rebuilt on a later Show.
         /// </summary>
         private void btOk_Click(object sender, EventArgs e)
         {
             ritorno = true;
-            this.Hide();
+            this.DialogResult = DialogResult.OK;
         }
 
         private void btCancel_Click(object sender, EventArgs e)
         {
             ritorno = false;
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
     }
 }

@@ -184,6 +184,7 @@ namespace IxraVex.Tests
                     ((Button)Tutti(t).First(x => x.Name == "btOk")).PerformClick();
                 });
                 ((Button)Tutti(uscita).First(x => x.Name == "btNewTrigger")).PerformClick();
+                Assert.True(uscita.Enabled);
                 Quando<Centrale2.FormTrigger>(t =>
                 {
                     // the write button is hidden by the page's designer (as FormNewAction's): its handler run directly

@@ -1174,9 +1174,9 @@ namespace Centrale2
                     clearMaskAction();
                 }
             }
-            // Hide, not Dispose, so the caller can still read fields such as groupOk after the
-            // form closes.
-            Hide();
+            // Hide (as a dialog, its result: Hide alone leaves the other windows disabled under Mono),
+            // not Dispose, so the caller can still read fields such as groupOk after the form closes.
+            if (Modal) DialogResult = DialogResult.OK; else Hide();
         }
 
         private void listCause_MouseDoubleClick(object sender, MouseEventArgs e)

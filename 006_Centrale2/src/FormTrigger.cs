@@ -1408,7 +1408,8 @@ namespace Centrale2
         }
 
         /// <summary>
-        /// The trigger is saved only with an event and an output selected. The form is then hidden,
+        /// The trigger is saved only with an event and an output selected. The form is then hidden
+        /// (as a dialog, ended by its result: Hide alone leaves the other windows disabled under Mono),
         /// not closed, so the caller can still read it.
         /// </summary>
         private void btOk_Click(object sender, EventArgs e)
@@ -1418,7 +1419,7 @@ namespace Centrale2
                 if (cmbAzione.SelectedValue.ToString() != "-2" && listViewOutput.SelectedIndices.Count > 0)
                 {
                     SaveTrigger();
-                    this.Hide();
+                    if (Modal) DialogResult = DialogResult.OK; else this.Hide();
                 }
                 else
                 {

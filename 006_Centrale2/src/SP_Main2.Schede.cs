@@ -63,30 +63,7 @@ namespace Centrale2
         /// </summary>
         public int LeggiLoggerCentrale(byte n)
         {
-            byte panel = _SP_RAMGlobale.LoggerFilters[n].nodeinfo_address;
-            Comm Comunica = new Comm(_SP_RAMGlobale);
-            toolStripProgressBar1.Visible = true;
-            lblWriteRead.Visible = true;
-            lblWriteRead.Text = tsbLogger.Text;
-            try
-            {
-                Comunica.open(_DatiGlobali.CommSettings[1], _DatiGlobali.StringheGlobali, toolStripProgressBar1, panel, n, _Cliente);
-                int ret = Comunica.init_com_rw(panel, n, 0, true);
-                if (ret != 0)
-                {
-                    Comunica.close();
-                    return ret;
-                }
-                bool ok = Comunica.LeggiLogger(panel, ref _SP_RAMGlobale.Logger[n].Events);
-                ok = ok && (Comunica.finish_com_rw(panel, 0) == 0);
-                Comunica.close();
-                return ok ? 0 : 1;
-            }
-            finally
-            {
-                toolStripProgressBar1.Visible = false;
-                lblWriteRead.Visible = false;
-            }
+            return Sessione(n, 0, tsbLogger.Text, (Comunica, panel) => Comunica.LeggiLogger(panel, ref _SP_RAMGlobale.Logger[n].Events));
         }
 
         /// <summary>

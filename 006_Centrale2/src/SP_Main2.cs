@@ -444,21 +444,8 @@ namespace Centrale2
         /// </summary>
         public int LeggiScriviCentrale(byte n, bool scrivi)
         {
-            byte panel = _SP_RAMGlobale.LoggerFilters[n].nodeinfo_address;
-            int modo = scrivi ? 1 : 0;
-            Comm Comunica = new Comm(_SP_RAMGlobale);
-            toolStripProgressBar1.Visible = true;
-            lblWriteRead.Visible = true;
-            lblWriteRead.Text = scrivi ? tsbScrivi.Text : tsbLeggi.Text;
-            try
+            return Sessione(n, scrivi ? 1 : 0, scrivi ? tsbScrivi.Text : tsbLeggi.Text, (Comunica, panel) =>
             {
-                Comunica.open(_DatiGlobali.CommSettings[1], _DatiGlobali.StringheGlobali, toolStripProgressBar1, panel, n, _Cliente);
-                int ret = Comunica.init_com_rw(panel, n, modo, true);
-                if (ret != 0)
-                {
-                    Comunica.close();
-                    return ret;
-                }
                 bool ok;
                 if (scrivi)
                 {
@@ -531,6 +518,32 @@ namespace Centrale2
                             : Comunica.LeggiLoopsGenerale(ref _SP_RAMGlobale, n, panel, i, 0, 255);
                     ok = ok && LeggiSchede(Comunica, n, panel);
                 }
+                return ok;
+            });
+        }
+
+        /// <summary>
+        /// Apre la comunicazione con la centrale n in lettura (modo 0) o scrittura (modo 1), con la barra
+        /// di avanzamento e il testo dato, esegue lavoro e la chiude. Restituisce l'esito di init_com_rw
+        /// (0 riuscito) o 1 se il lavoro o la chiusura sono falliti.
+        /// </summary>
+        private int Sessione(byte n, int modo, string testo, Func<Comm, byte, bool> lavoro)
+        {
+            byte panel = _SP_RAMGlobale.LoggerFilters[n].nodeinfo_address;
+            Comm Comunica = new Comm(_SP_RAMGlobale);
+            toolStripProgressBar1.Visible = true;
+            lblWriteRead.Visible = true;
+            lblWriteRead.Text = testo;
+            try
+            {
+                Comunica.open(_DatiGlobali.CommSettings[1], _DatiGlobali.StringheGlobali, toolStripProgressBar1, panel, n, _Cliente);
+                int ret = Comunica.init_com_rw(panel, n, modo, true);
+                if (ret != 0)
+                {
+                    Comunica.close();
+                    return ret;
+                }
+                bool ok = lavoro(Comunica, panel);
                 ok = ok && (Comunica.finish_com_rw(panel, modo) == 0);
                 Comunica.close();
                 return ok ? 0 : 1;

@@ -68,16 +68,7 @@ namespace Centrale2
         {
             byte n = CentraleSelezionata();
             byte nLoop = Chiave(nodoSelezionato) == "_SP_BASE_LOOP" ? Indice(nodoSelezionato) : (byte)0;
-            byte panel = _SP_RAMGlobale.LoggerFilters[n].nodeinfo_address;
-            Comm Comunica = new Comm(_SP_RAMGlobale);
-            Comunica.open(_DatiGlobali.CommSettings[1], _DatiGlobali.StringheGlobali, toolStripProgressBar1, panel, n, _Cliente);
-            int ret = Comunica.init_com_rw(panel, n, 0, true);
-            if (ret == 0)
-            {
-                ret = Comunica.LeggiLoopTemp(panel, nLoop, n, ref _SP_RAMGlobale) ? 0 : 1;
-                if (ret == 0) ret = Comunica.finish_com_rw(panel, 0);
-            }
-            Comunica.close();
+            int ret = Sessione(n, 0, tsbMappe.Text, (Comunica, panel) => Comunica.LeggiLoopTemp(panel, nLoop, n, ref _SP_RAMGlobale));
             if (ret != 0)
             {
                 MessageBox.Show(tsbMappe.Text + " (" + ret + ")", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);

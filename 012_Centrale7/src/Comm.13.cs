@@ -17,7 +17,7 @@ using Talmenex.Perifs;
 
 namespace Centrale7
 {
-	internal class Comm
+	internal partial class Comm
 	{
 		/// <summary>
 		/// Maps an event kind to its block in the combined status table. LBound is the block's

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Centrale7
 {
-    class Comm
+    partial class Comm
     {
         /// <summary>
         /// Returns, through LBound and UBound, the slice of the shared event table that holds

@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using myToolBox;
 using talmenex.Hardcode;
-using general;
+using static Centrale7.general;
 using Telecomando;
 using Centrale7.Classi;
 using static Centrale7.Classi.MessaggiInvioProg;

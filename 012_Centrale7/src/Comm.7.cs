@@ -12,20 +12,6 @@ namespace Centrale7
     internal partial class Comm
     {
         //--------------------------------
-        #region VARIABILI PRIVATE
-
-        private general.Tag_RAM_Globale _ram;
-        private Map mappaRam;
-        /// <summary>
-        /// 255 means no port is set. Every reader returns false at once on this value, without
-        /// showing the bar or a message.
-        /// </summary>
-        private byte PortaSeriale;
-        /// <summary>
-        /// The first three characters of Firmware pick the read routine for each group of settings.
-        /// </summary>
-        private globaldef.globaldatatype.DatiAnagrafici _cliente;
-        #endregion
 
 
         #region LEGGI TELEFONO

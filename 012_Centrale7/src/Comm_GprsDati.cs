@@ -16,7 +16,7 @@ using Microsoft.Win32;
 
 namespace Centrale7
 {
-    public partial class Comm
+    internal partial class Comm
     {
         public bool LeggiGprsNexus(ref general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {

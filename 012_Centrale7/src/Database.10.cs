@@ -11,7 +11,7 @@ namespace Centrale7
     /// Every method catches its own exceptions and shows only the message, so callers get no signal
     /// that a load or save failed.
     /// </summary>
-    public class Database
+    public partial class Database
     {
         /// <summary>
         /// Deletes the rows under seriale1 and writes the current configuration under seriale2.

@@ -29,7 +29,7 @@ using globaldef.firmware;
 
 namespace Centrale7
 {
-    public class Database
+    public partial class Database
     {
         private Infragistics.Win.UltraWinProgressBar.UltraProgressBar _progress_bar;
         private globaldef.globaldatatype.DatiAnagrafici _cli;

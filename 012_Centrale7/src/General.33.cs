@@ -10,7 +10,7 @@ namespace Centrale7
     /// writing an element through one is seen through the other. A default instance has every array
     /// and string null, so each array must be allocated before it is indexed.
     /// </summary>
-    public class general
+    public partial class general
     {
         #region struct
         [StructLayout(LayoutKind.Sequential)]

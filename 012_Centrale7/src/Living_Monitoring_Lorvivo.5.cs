@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabs;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;
-using general;
+using static Centrale7.general;
 using globaldef;
 using _4_tipi;
 using Infragistics.Win.UltraWinChart;

@@ -8,7 +8,7 @@ using myJg;
 using myUC;
 using globaldef;
 using myDmGen;
-using general;
+using static Centrale7.general;
 
 #endregion
 

@@ -8,7 +8,7 @@ using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using myLib;
-using General;
+using static Centrale7.general;
 using Onvif;
 using Discovery;
 using Onvif.Devices;

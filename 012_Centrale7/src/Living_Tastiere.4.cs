@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using globaldef;
-using general;
+using static Centrale7.general;
 using myLib;
 using TALMENEXSocket;
 using System.Drawing.Imaging;

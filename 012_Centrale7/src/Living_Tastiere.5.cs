@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Talmenex.Parameters;
 using Talmenex.Classi;
 using Microsoft.Win32;
-using general;
+using static Centrale7.general;
 using File = System.IO.File;
 using Infragistics;
 using Personal;

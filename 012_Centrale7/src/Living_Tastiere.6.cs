@@ -3,7 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using general;
+using static Centrale7.general;
 using globaldef;
 using Infragistics;
 using Infragistics.Win;

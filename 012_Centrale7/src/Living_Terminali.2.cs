@@ -2,7 +2,7 @@ using System;
 using myLib;
 
 using globaldef;
-using general;
+using static Centrale7.general;
 
 using System.Collections;using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;

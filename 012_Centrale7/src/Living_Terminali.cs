@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 
 using globaldef;
-using general;
+using static Centrale7.general;
 using ini;
 using porte;
 using Talmenex.Tastiere;

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using myLib;
 using declarations;
-using General;
+using static Centrale7.general;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.Win32;
 using Infragistics.Win.UltraWinToolbars;

@@ -6,7 +6,7 @@ namespace Centrale7
     /// InizializzaRam_3_00 fills it, so calling that method is a precondition for any read or write
     /// that uses these values.
     /// </summary>
-    class Map
+    partial class Map
     {
         /// <summary>
         /// Per-model start addresses of configuration data. Each one is set separately in every

@@ -5,7 +5,7 @@ namespace Centrale7
     /// consecutive blocks, one per category. Block sizes come from the MAX_NUM_ constants in
     /// general, plus three fixed widths at the end.
     /// </summary>
-    public class MemoryCopy
+    public partial class MemoryCopy
     {
         private void DeterminaLUBound_51(int dettaglio, ref short LBound, ref short UBound)
         {

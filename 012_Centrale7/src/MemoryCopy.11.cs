@@ -8,7 +8,7 @@ namespace Centrale7
     /// periodic-test block at the end. Nothing else in this class is shown, so the ranges exist
     /// only as values handed back through ref.
     /// </summary>
-    public class MemoryCopy
+    public partial class MemoryCopy
     {
         /// <summary>
         /// Determina limite inferiore e superiore per l'ArrayCopy

@@ -6,7 +6,7 @@ namespace Centrale7
 	/// Only the event-memory layout is shown here. Each event kind owns a run of consecutive
 	/// indexes, and the runs are packed one after another in a fixed order.
 	/// </summary>
-	public class MemoryCopy
+	public partial class MemoryCopy
 	{
 		/// <summary>
 		/// Sets LBound and UBound to the index range that dettaglio occupies. Every range starts

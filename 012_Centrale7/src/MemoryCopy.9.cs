@@ -6,7 +6,7 @@ namespace Centrale7
     /// Works out the layout of the panel's event table, one contiguous block of indices per event
     /// kind.
     /// </summary>
-    public class MemoryCopy
+    public partial class MemoryCopy
     {
         /// <summary>
         /// Maps an event kind, dettaglio, to the index range of its block in the event table and

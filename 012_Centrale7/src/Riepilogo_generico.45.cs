@@ -7,7 +7,7 @@ namespace Centrale7
     using Infragistics.Win.Misc;
     using FirebirdSql.Data.FirebirdClient;
 
-    public class riepilogo_generico : System.Windows.Forms.Form
+    public partial class riepilogo_generico : System.Windows.Forms.Form
     {
         /// <summary>
         /// Maps a raw panel event number to its event group. The event numbers are laid out as

@@ -8,7 +8,7 @@ using System.Drawing.Imaging;
 using System.Media;
 using Talmenex.LightInterface;
 
-using General;
+using static Centrale7.general;
 
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinDataSource;

@@ -7,7 +7,7 @@ namespace Centrale7
     /// Settings form whose DeterminaLUBound1_3 turns an event category index into the start and end
     /// positions of that category in the flat event list.
     /// </summary>
-    public class frmConfOnvif : Form
+    public partial class frmConfOnvif : Form
     {
         /// <summary>
         /// Sets LBound and UBound to the slice of the panel's flat event list that holds category

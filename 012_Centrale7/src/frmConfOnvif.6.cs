@@ -7,7 +7,7 @@ namespace Centrale7
 	/// Windows Forms setup screen that links cameras to panel events. This part holds only the
 	/// helper that turns an event kind into its span in the panel's flat event list.
 	/// </summary>
-	public class frmConfOnvif : System.Windows.Forms.Form
+	public partial class frmConfOnvif : System.Windows.Forms.Form
 	{
 		#region Private
 		private void DeterminaLUBound1_51(int dettaglio, ref short LBound, ref short UBound)

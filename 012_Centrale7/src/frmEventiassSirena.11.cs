@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using globaldef;
-using general;
+using static Centrale7.general;
 using myOlistBoxItem;
 using Infragistics.Win.UltraWinGrid;
 using Centrale7;

@@ -1,5 +1,5 @@
 using Febbraio10;
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 using System;
 using System.Windows.Forms;
 using Infragistics.Win;
@@ -11,7 +11,6 @@ namespace Centrale7
 {
 	public partial class frmEventiassSirena : System.Windows.Forms.Form
 	{
-		public globaldef.globaldatatype.DatiAnagrafici _Cliente;
 
         /// <summary>
         /// Sets the index range for one event detail under the version 6 limits. LBound is always

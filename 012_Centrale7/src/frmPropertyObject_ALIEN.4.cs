@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using general;
+using static Centrale7.general;
 using Infragistics.Win.UltraWinEditors;
 
 namespace Centrale7

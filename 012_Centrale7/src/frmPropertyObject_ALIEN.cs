@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Personal;
-using general;
+using static Centrale7.general;
 using myLib;
 using globaldef;
 

@@ -21,7 +21,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 using general = myLib.general;
 using Infragistics.Win.UltraWinGrid;
-using General;
+using static Centrale7.general;
 using Infragistics.Win.UltraWinTree;
 using GestioneMulitplaMesh;
 using LocalImport;

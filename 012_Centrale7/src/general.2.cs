@@ -12,60 +12,6 @@ namespace Centrale7
     //----------------------------------------------------------------------------
     public partial class general
     {
-        /// <summary>
-        /// Also selects function key slot 10 in InizializzaTastiere, so changing this value moves
-        /// that key's default to another slot.
-        /// </summary>
-        public const int SIZE_DATAMESS = 10;
-
-
-
-        /// <summary>
-        /// Table sizes for each device kind. Nothing here assigns them, so they must be set before
-        /// any Inizializza call. Every array or description table passed in must hold at least that
-        /// many entries. Left at zero, the loops do nothing.
-        /// </summary>
-        public static byte MAX_NUM_TASTIERE;
-        public static byte MAX_NUM_F_TASTIERE;
-        public static byte MAX_NUM_PROXI;
-        public static byte MAX_NUM_EXPANDER;
-        public static byte MAX_NUM_SIRENE;
-        public static byte MAX_NUM_SENSORIVIDEO;
-        public static byte MAX_NUM_SMARTLINK;
-
-        public static byte MAX_NUM_PROGRAMMABILE;
-
-        /// <summary>
-        /// Sizes of the voice message blocks, listed in the order they follow each other in panel
-        /// memory. Each start offset below is one plus the sum of the blocks before it, so changing
-        /// one size shifts every later block. FREE1 and FREE2 are counted only from layout 2 on,
-        /// and CASELLAVOCALE, BASE2 and UTENTE only by layout 1.
-        /// </summary>
-        public static byte MESS_LIBERI;//ok
-        public static byte MESS_MODIINS;//ok
-        public static byte MESS_MACRO;//ok
-        public static byte MESS_FREE1;//ok
-        public static byte MESS_BASE;//ok
-        public static byte MESS_FREE2;//ok
-        public static byte MESS_CASELLAVOCALE;//ok
-        public static byte MESS_ZONE;//ok
-        public static byte MESS_PARTIZIONI;//ok
-        public static byte MESS_CODICI;//ok
-        public static byte MESS_CHIAVI;//ok
-        public static byte MESS_TASTIERE;//ok
-        public static byte MESS_PROXI;//ok
-        public static byte MESS_SUPERTASTI;//ok
-        public static byte MESS_FREE3;//ok
-        public static byte MESS_BASE2;//ok
-        public static byte MESS_UTENTE;//ok
-
-        /// <summary>
-        /// Sizes of the map arrays each keypad gets in InizializzaTastiere. They must be set before
-        /// that call, because a zero leaves empty arrays.
-        /// </summary>
-        public static int MAX_MAPS_ALIEN;
-		public static int MAX_MAP_OBJECTS_ALIEN;
-		public static int MAX_MAP_OBJECTS_ALIEN_STATUS;
 
         /// <summary>
         /// Resets every keypad up to MAX_NUM_TASTIERE in place: one area, no flags, keypad type 0,

@@ -4,7 +4,7 @@ namespace Centrale7
     /// Static limits and sensitivity lookup tables; all fields are public and mutable, so any
     /// assignment changes them for the whole program.
     /// </summary>
-    public class general
+    public partial class general
     {
         // STRUTTURA GENERICA MAPPE GRAFICHE programma
         public static byte MAX_NUM_TEMPORIZZATORI = 20;

@@ -12,7 +12,7 @@ using Personal;
 
 namespace Centrale7
 {
-    public partial class general
+    public partial class general : myLib.general
     {
         public const string MODELLO_0 = "00515";
         public const string MODELLO_1 = "01050";

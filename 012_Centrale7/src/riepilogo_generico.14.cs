@@ -2,7 +2,7 @@ using myLib;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using globaldef;
-using general;
+using static Centrale7.general;
 using Personal;
 
 namespace Centrale7

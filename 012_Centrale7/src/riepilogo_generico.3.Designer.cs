@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using myLib;
 using globaldef;
-using general;
+using static Centrale7.general;
 using Dalle20In;
 using FirebirdSql.Data.FirebirdClient;
 

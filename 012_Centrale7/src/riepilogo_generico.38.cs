@@ -1,4 +1,4 @@
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 using System;
 using System.Windows.Forms;
 
@@ -6,7 +6,6 @@ namespace Centrale7
 {
     public partial class riepilogo_generico : Form
     {
-        private DatiAnagrafici _Cliente;
 
         /// <summary>
         /// Bound table for firmware 5.1. Each check is a separate if rather than else-if, so every

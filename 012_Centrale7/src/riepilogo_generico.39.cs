@@ -26,7 +26,7 @@ namespace Centrale7
     /// Form for the generic summary screen. The code here maps each kind of status detail to its
     /// slice of the panel's combined status array.
     /// </summary>
-    public class riepilogo_generico : System.Windows.Forms.Form
+    public partial class riepilogo_generico : System.Windows.Forms.Form
     {
         /// <summary>
         /// Maps a detail index to the LBound..UBound slice of the combined status array that holds

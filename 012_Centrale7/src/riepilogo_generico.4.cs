@@ -11,7 +11,7 @@ namespace Centrale7
     using Infragistics.Win.UltraWinToolbars;
     using Infragistics.Win.UltraWinTabControl;
 
-    public class riepilogo_generico : Form
+    public partial class riepilogo_generico : Form
     {
         //Tag Ram globale per la digitale
         private general.Tag_RAM_Globale _ram;

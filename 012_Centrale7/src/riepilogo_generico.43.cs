@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using myLib;
-using General;
+using static Centrale7.general;
 using Firebird;
 namespace Centrale7
 {

@@ -11,9 +11,6 @@ namespace Centrale7
     public partial class riepilogo_generico : System.Windows.Forms.Form
     {
         #region definizione variabili
-        general.Tag_RAM_Globale _ram;
-        globaldef.globaldatatype _datiglob;
-        globaldef.globaldatatype.DatiAnagrafici _Cliente;
         #endregion
 
         #region funzioni

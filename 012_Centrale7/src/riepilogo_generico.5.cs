@@ -20,17 +20,10 @@ namespace Centrale7
     public partial class riepilogo_generico : Form
     {
         /// <summary>
-        /// Must be set before CreaRiepilogoTimers runs. Every row is read from it, and a null value
-        /// stops the method at the first row.
-        /// </summary>
-        general.Tag_RAM_Globale _ram;
-        /// <summary>
         /// Must be set before CreaRiepilogoTimers runs. All group and column captions are looked up
         /// in its StringheGlobali.
         /// </summary>
         globaldef.globaldatatype _datiglob;
-        private UltraDataSource ultraDataSource1;
-        private UltraGrid ultraGrid1;
 
         /// <summary>
         /// Riempe la struttura dei dati da riportare nel riepilogo: dati attuali memorizzati in RAM

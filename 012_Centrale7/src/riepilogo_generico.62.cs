@@ -10,7 +10,7 @@ using TALMENEX.Lib.Gestione.Parser;
 using LDLib;
 using Personal;
 using globaldef;
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinChart;

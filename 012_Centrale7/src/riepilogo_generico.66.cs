@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using myLib;
-using general;
+using static Centrale7.general;
 using globaldef;
 
 namespace Centrale7

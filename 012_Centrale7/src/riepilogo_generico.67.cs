@@ -6,9 +6,6 @@ namespace Centrale7
 {
     public partial class riepilogo_generico : Form
     {
-        private general.Tag_RAM_Globale _ram;
-        private globaldef.globaldatatype.DatiAnagrafici _Cliente;
-        private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
 
         /// <summary>
         /// Fills the zone summary grid from the panel memory image, one row per zone terminal and a

@@ -8,7 +8,7 @@ using TalmenexOnvifCTRL_2010;
 using Talmenex.XML;
 using globaldef;
 using Central;
-using general;
+using static Centrale7.general;
 using myLib;
 
 namespace Centrale7

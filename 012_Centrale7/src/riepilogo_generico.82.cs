@@ -8,7 +8,7 @@ using Infragistics.Win.Misc;
 using myLib;
 using globaldef;
 using centrale;
-using general;
+using static Centrale7.general;
 using utility;
 
 namespace Centrale7

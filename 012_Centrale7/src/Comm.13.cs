@@ -2,14 +2,10 @@ using System;
 using System.ServiceModel;
 using System.IO.Ports;
 using System.Timers;
-using Talmenex.Uscite;
-using Talmenex.TalmenexPerif.CieAlarm;
-using Talmenex.TalmenexPerif.Keyboard;
 using System.Windows.Forms;
 using Talmenex;
 
 using FirebirdSql.Data.FirebirdClient;
-using Talmenex.Perifs;
 
 
 

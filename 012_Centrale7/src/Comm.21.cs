@@ -19,8 +19,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinMaskedEdit;
 
 using Talmenex.Display;
-using Utility;
-using security;
 
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -35,14 +33,9 @@ using System.ServiceModel.Discovery;
 using System.Windows.Forms;
 using System.Runtime;
 
-using Onvif.Services.Core.Connector.Discovery;
-using Onvif.Services.Core.Connector.Imaging;
-using Onvif.Services.Core.Connector.Media;
-using Onvif.Services.Core.Connector.Search;
 
 using print = System.Drawing.Printing;
 using System.Diagnostics.Eventing.Reader;
-using Talmenex_ResizeControl;
 namespace Centrale7
 {
     partial class Comm

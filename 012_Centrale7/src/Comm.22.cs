@@ -441,8 +441,8 @@ namespace Centrale7
                 InNewAddress = 65536;
 
             //traslazione descrizioni terminali
-            if (((_cliente.Firmware.Substring(0, 3) == "6.0")) && (_cliente.Modello == (byte)globaldef.TipoCentrale.SmartLAN2 ||
-                _cliente.Modello == (byte)globaldef.TipoCentrale.SmartLAN3))
+            if (((_cliente.Firmware.Substring(0, 3) == "6.0")) && (_cliente.Modello == (byte)Tipo_Centrale.CITY12 ||
+                _cliente.Modello == (byte)Tipo_Centrale.LIGHT))
                 InNewAddress = 65536;
 
 
@@ -495,8 +495,8 @@ namespace Centrale7
                     (_cliente.Firmware.Substring(0, 3) == "5.1")) && (_cliente.Modello == 2))
                 InNewAddress = 65536;
 
-            if (((_cliente.Firmware.Substring(0, 3) == "6.0")) && (_cliente.Modello == (byte)globaldef.TipoCentrale.SmartLAN2 ||
-                _cliente.Modello == (byte)globaldef.TipoCentrale.SmartLAN3))
+            if (((_cliente.Firmware.Substring(0, 3) == "6.0")) && (_cliente.Modello == (byte)Tipo_Centrale.CITY12 ||
+                _cliente.Modello == (byte)Tipo_Centrale.LIGHT))
                 InNewAddress = 65536;
 
 

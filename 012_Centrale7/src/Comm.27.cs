@@ -7,7 +7,6 @@ using Talmenex;
 using myLib;
 
 using general=myLib.general;
-using globaldef=myLib.globaldef;
 
 #endregion
 

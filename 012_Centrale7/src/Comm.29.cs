@@ -1,12 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using myToolBox;
-using talmenex.Hardcode;
 using static Centrale7.general;
-using Telecomando;
-using Centrale7.Classi;
-using static Centrale7.Classi.MessaggiInvioProg;
 
 
 namespace Centrale7

@@ -1,11 +1,8 @@
 using System.Net.NetworkInformation;
 using System.Text;
 using System.Net.Sockets;
-using TalmenexDisplay;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
-using Talmenex.Multislider;
-using Talmenex.ResizeControl;
 using System.Windows.Forms;
 using System.ServiceModel.Discovery;
 using System.ServiceModel;

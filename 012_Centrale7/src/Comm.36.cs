@@ -7,11 +7,9 @@ using System.Net;
 using System.Threading;
 using System.Xml.Serialization;
 
-using Ping_Class;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
-using ExternalTouchScreenLibrary;
 using myLib;
 
 namespace Centrale7

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using System.Text;
-using Centrale7.com.onvif.services.device;
 
 namespace Centrale7
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using globaldef;
-using myGrid;
 using myLib;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using allarmi;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using myLib;

@@ -4,7 +4,6 @@ using myLib;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
 using Talmenex.Display;
-using Professionals;
 using Personal;
 
 namespace Centrale7

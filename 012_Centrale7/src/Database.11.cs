@@ -3,12 +3,10 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win.UltraWinTree;
 using System.Data;
-using myGestdevice;
 using Infragistics.Win.UltraWinMaskedEdit;
 using System.ServiceModel;
 using onvif;
 
-using TalmenexOx1;
 
 
 namespace Centrale7

@@ -3,14 +3,12 @@ using FirebirdSql.Data.FirebirdClient;
 using System.Windows.Forms;
 using System;
 using myLib;
-using Centrale7.DatabaseRW_D;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using System.Linq;
 using System.Data.SqlClient;
 using System.ServiceModel;
-using centrale7.ServiceXML;
 
 
 namespace Centrale7

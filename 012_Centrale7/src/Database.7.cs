@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using System.Net.Sockets;
-using system;
 using myLib;
 
 

@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Text.RegularExpressions;
 using FirebirdSql.Data.FirebirdClient;
-using myFbManager;
 
 using globaldef;
-using globaldef.targa;
-using globaldef.lancia;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinMaskedEdit;
@@ -20,12 +17,10 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.Misc;
 using Talmenex.LinearLR;
-using Talmenex.Multislider;
 using Talmenex.Display;
 using Personal;
 
 using System.Windows.Forms;
-using globaldef.firmware;
 
 namespace Centrale7
 {

@@ -4,11 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 
 
-using Talmenex.ExDatabase;
 
 using myLib;
 using FirebirdSql.Data.Isql;
-using IEC.CSP.CU6000.Main;
 using Talmenex.Display;
 
 namespace Centrale7

@@ -9,9 +9,6 @@ using System.ServiceModel.Description;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Design;
-using Microsoft.Web.Services3.Messaging;
-using Microsoft.Web.Services3.Attachments;
 using Microsoft.Web.Services3.Security;
 using Microsoft.Web.Services3.Security.Tokens;
 

@@ -1,18 +1,14 @@
 using System;
 using System.Windows.Forms;
 using globaldef;
-using localdef;
-using ctrl;
 using myLib;
 using Infragistics.Win.UltraWinEditors;
 using System.Resources;
 using Infragistics.Win.Misc;
 using Infragistics.Win;
-using Onvif_Cams;
 using Infragistics.Win.UltraWinGrid;
 using CrystalDecisions.CrystalReports.Engine;
 using Infragistics.Win.UltraWinDataSource;
-using endpoint_definition;
 
 namespace Centrale7
 {

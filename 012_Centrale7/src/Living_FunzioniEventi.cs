@@ -1,6 +1,5 @@
 namespace Centrale7
 {
-    using NsPublicGlobals;
     using System;
     using System.Windows.Forms;
     using FirebirdSql.Data.FirebirdClient;

@@ -5,10 +5,7 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using general = myLib.general;
-using generalfunc = myLib.generalfunc;
 using globaldatatype = globaldef.globaldatatype;
-using Language = myLib.Language;
-using messaggiInvioSeriali = myLib.messaggiInvioSeriali;
 using StringheFunct = myLib.StringheFunct;
 
 namespace Centrale7

@@ -1,7 +1,6 @@
 using FirebirdSql.Data.FirebirdClient;
 using StringheFunct = myLib.StringheFunct;
 using general = myLib.general;
-using smsMaker = myLib.smsMaker;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;

@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;
 using static Centrale7.general;
 using globaldef;
-using _4_tipi;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Shared.Serialization;

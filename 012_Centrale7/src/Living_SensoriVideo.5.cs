@@ -16,7 +16,6 @@ using System.Security.Cryptography;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 
-using Microsoft.Web.Services3.Messaging;
 
 using System.Drawing.Imaging;
 using System.Xml.XPath;

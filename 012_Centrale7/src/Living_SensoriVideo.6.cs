@@ -13,7 +13,6 @@ using myLib;
 using onvif;
 using onvif.services;
 using TalmenexOnvifCTRL_2010;
-using Microsoft.Web.Services3.Design;
 
 namespace Centrale7
 {

@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
-using myJg;
-using myUC;
 using globaldef;
-using myDmGen;
 using static Centrale7.general;
 
 #endregion

@@ -2,26 +2,16 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using IP.Onvif;
-using IP.Onvif.Proxy.Device;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using myLib;
 using static Centrale7.general;
-using Onvif;
-using Discovery;
-using Onvif.Devices;
-using NetTcpBindingWSDiscoveryClient;
 using Infragistics.Win;
 using System.ServiceModel;
-using OnvifCTRL;
-using Talmenex_ResizeControl;
 using System.Net.NetworkInformation;
-using DDNS;
 
 using System.ServiceModel.Discovery;
-using Talmenex.SystemStructures;
 
 
 

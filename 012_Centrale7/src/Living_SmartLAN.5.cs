@@ -9,8 +9,6 @@ using Infragistics.Win.UltraWinEditors;
 using System.ServiceModel;
 using System.Runtime.InteropServices.ComTypes;
 using System.ServiceModel.Channels;
-using Centrale7.TemperatureNavigator;
-using Centrale7.MultisliderMacro;
 
 namespace Centrale7
 {

@@ -7,13 +7,9 @@ using Infragistics.Win;
  
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
-using Talmenex.Agenda;
 using System.ServiceModel.PeerResolvers;
 
 using System.ServiceModel.Configuration;
-using TalmenexOnvif.Interfaces;
-using TalmenexOnvif.Services;
-using TalmenexOnvif.Manuale;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace Centrale7

@@ -10,10 +10,8 @@ using FirebirdSql.Data.FirebirdClient;
 using System.ServiceModel;
 using TALMENEX.Multislider;
 using Talmenex.Display;
-using TalmenexDisplay;
 using System.Xml.Serialization;
 
-using KeepAlive; //onvif
 
 namespace Centrale7
 {

@@ -16,7 +16,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using System.IO.Ports;
 using Personal;
-using ZenleRel.Link;
 
 namespace Centrale7
 {

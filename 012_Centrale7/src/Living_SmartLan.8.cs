@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using myLib;
-using Talmenex.XmlUtility;
 using Microsoft.Win32;
 
 namespace Centrale7

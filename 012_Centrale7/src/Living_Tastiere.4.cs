@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using globaldef;
 using static Centrale7.general;
 using myLib;
-using TALMENEXSocket;
 using System.Drawing.Imaging;
 using Infragistics.Win.UltraWinEditors;
 

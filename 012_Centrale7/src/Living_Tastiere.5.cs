@@ -5,8 +5,6 @@ using System.IO;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
-using Talmenex.Parameters;
-using Talmenex.Classi;
 using Microsoft.Win32;
 using static Centrale7.general;
 using File = System.IO.File;

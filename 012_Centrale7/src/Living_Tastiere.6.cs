@@ -9,7 +9,6 @@ using Infragistics;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using myLib;
-using UltraGridTasti;
 using System.Media;
 
 namespace Centrale7

@@ -10,8 +10,6 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 
 
-using Micro;
-using LUtility;
 using Infragistics.Win.UltraWinToolTip;
 using System.Security.Cryptography;
 using Infragistics.Win.UltraWinListView;
@@ -106,8 +104,8 @@ namespace Centrale7
                         // The paste is refused, and the source restored, in two cases: device 0 on
                         // BST46/BST87, or device 3 terminals below 5 on MICROBST87/MICROBST108.
                         // Both apply only when the cut state is neither 2 nor 5.
-                        if (!(((SelDevice == 0) && ((_cliente.Modello == enum_ModelloCentrale.BST46) || (_cliente.Modello == enum_ModelloCentrale.BST87)) && (iSelStatoTerminale_1 != 2) && (iSelStatoTerminale_1 != 5)) ||
-                            ((SelDevice == 3) && ((_cliente.Modello == enum_ModelloCentrale.MICROBST87) || (_cliente.Modello == enum_ModelloCentrale.MICROBST108)) && (iSelStatoTerminale_1 != 2) && (iSelStatoTerminale_1 != 5) && (SelTerminale < 5))))
+                        if (!(((SelDevice == 0) && ((_cliente.Modello == (byte)CTIPO.CTIPO_SP48) || (_cliente.Modello == (byte)CTIPO.CTIPO_IPZERO320)) && (iSelStatoTerminale_1 != 2) && (iSelStatoTerminale_1 != 5)) ||
+                            ((SelDevice == 3) && ((_cliente.Modello == (byte)CTIPO.CTIPO_IPZERO640) || (_cliente.Modello == (byte)CTIPO.CTIPO_IPZERO1280)) && (iSelStatoTerminale_1 != 2) && (iSelStatoTerminale_1 != 5) && (SelTerminale < 5))))
                         {
                             // If the paste target is the cut source itself, the else branch simply
                             // writes the original state back.

@@ -5,15 +5,10 @@ using System.Data;
 
 using CrystalDecisions.Windows.Forms;
 
-using GARLANIX.Work;
 using myLib;
 
 using TalmenexOnvifCTRL_2010;
-using Lines;
-using Lines.impianto;
-using Lines.supporto;
 using Infragistics.Win.UltraWinTree;
-using Lines.CentraleRS485;
 
 
 namespace Centrale7

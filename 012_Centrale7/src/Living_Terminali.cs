@@ -5,30 +5,13 @@ using System.IO.Ports;
 
 using globaldef;
 using static Centrale7.general;
-using ini;
-using porte;
-using Talmenex.Tastiere;
-using Talmenex.Logico;
-using TALMENEX.Morsetti;
 
-using Random;
 
-using muxlib;
 
-using GestDB;
 
-using stdsk;
-using pathfinder;
-using parsertp;
-using ECP;
-using myLib_Cmd;
-using codice_evento;
 
-using espansioni;
 
-using wpf;
 
-using espansioni_generiche;
 
 namespace Centrale7
 {

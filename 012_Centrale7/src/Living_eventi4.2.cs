@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using myLib;
-using declarations;
 using static Centrale7.general;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.Win32;
@@ -10,7 +9,6 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinChart;
 using FirebirdSql.Data.FirebirdClient;
 using Talmenex.Display;
-using Talmenex_ResizeControl;
 using Infragistics.Win;
 
 

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using myKeyBoard = Talmenex.CMD_Keyboard;
-using myKeyPad = Talmenex.CMD_Keypad;
-using MyDecoder = Talmenex.DECODER;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
@@ -20,7 +17,6 @@ using Bytes = System.Byte;
 using System.Runtime;
 using Floats = System.Single;
 using Infragistics.Win.UltraWinTree;
-using UltraSetBitLibrary;
 using System.ComponentModel.Design;
 
 namespace Centrale7

@@ -16,7 +16,6 @@ namespace Centrale7
 	using FirebirdSql.Data.FirebirdClient;
 	using Infragistics.Win.Misc;
 	using myLib;
-	using digiplex;
     using System.Resources;
 
 	public partial class Living_eventi4 : System.Windows.Forms.Form

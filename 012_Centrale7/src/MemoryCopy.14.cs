@@ -2,19 +2,13 @@ using System;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using com.talmenex.Firebird;
 using myLib;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.Misc;
-using com.talmenex.Firebird.Crystal;
 using CrystalDecisions.CrystalReports.Engine;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win;
-using myLib.WmvPlayer;
-using Talmenex.ScenarioXMLManager;
-using Centrale7.Classes;
-using Classes;
 
 namespace Centrale7
 {

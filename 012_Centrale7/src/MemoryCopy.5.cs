@@ -1,6 +1,5 @@
 using System;
 using Centrale7;
-using Filtro.Periferiche;
 using myLib;
 using FirebirdSql.Data.FirebirdClient;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using ObjectBlocks;
 using myLib;
-using ObjectDefaults;
 
 namespace Centrale7
 {

@@ -6,12 +6,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using myLib;
 using Infragistics.Win;
-using TALMENEX.General;
 using globaldef;
-using TALMENEX.Rs232;
-using TALMENEX.IPbridge;
-using TALMENEX.RMutility;
-using TALMENEX.RM232;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolTip;
 

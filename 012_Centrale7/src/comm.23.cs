@@ -3,9 +3,7 @@ using System.Text;
 using System.Text;
 using myLib;
 using System.Windows.Forms;
-using ADO_DLL;
 using Personal;
-using StesDll;
 
 
 namespace Centrale7

@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using PistaPrincipale;
-using myUtility;
 using FirebirdSql.Data.FirebirdClient;
 using System.Drawing.Imaging;
 using System.Media;
-using Talmenex.LightInterface;
 
 using static Centrale7.general;
 
@@ -16,9 +13,7 @@ using Infragistics.Win.UltraWinTree;
 
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
-using Talmenex.Multislider;
 using Talmenex.LinearLR;
-using Centrale7.Testina.General;
 using Microsoft.VisualBasic;
 using Talmenex.Display;
 

@@ -8,14 +8,7 @@ using System.ServiceModel;
 using System.ServiceModel.Discovery;
 using System.ServiceModel.Description;
 using onvif.services;
-using onvif.services.DataContract;
 
-using myLib.com.dedager.www.ServiceReference1;
-using myLib.com.dedager.www;
-using Centrale7.foto;
-using Centrale7.Properties;
-using Centrale7.Manutenzione;
-using Playlist=Centrale7.foto.Playlist;
 namespace Centrale7
 	{
     public partial class formSmartLink : Form

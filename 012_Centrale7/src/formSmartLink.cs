@@ -5,14 +5,7 @@ using System.Windows.Forms;
 using System.Timers;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using TableCommon;
-using TableProgress;
 using Infragistics.Win.UltraWinDataSource;
-using myLib.custom;
-using TableCommon.code;
-using TableCommon.device.smsSmartLink;
-using TableCommon.device;
-using TableCommon.device.Telefoni_SL;
 
 namespace Centrale7
 {

@@ -1,6 +1,5 @@
 using myLib;
 using globaldef;
-using containers_pds;
 using System;
 using System.Collections;
 using System.Windows.Forms;

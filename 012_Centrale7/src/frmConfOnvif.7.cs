@@ -14,7 +14,6 @@ using System.Xml.Serialization;
 
 using onvif.services;
 using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Addressing;
 
 namespace Centrale7
 {

@@ -12,7 +12,6 @@ namespace Centrale7
     using Infragistics.Win.UltraWinChart;
     using Infragistics.Win.UltraWinTabControl;
     using globaldef;
-    using Onvif;
 	
 	#endregion
 

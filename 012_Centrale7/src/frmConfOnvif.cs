@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using myFunction;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win;
 

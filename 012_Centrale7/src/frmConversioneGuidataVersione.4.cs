@@ -1,4 +1,3 @@
-using com.mimelio.talmenex.pcb2012;
 namespace Centrale7
 { 
     using System;
@@ -7,7 +6,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using Talmenex.Logging;
 
     public partial class frmConversioneGuidataVersione : Form
     {

@@ -13,8 +13,6 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using System.IO.Ports;
 
-using PersonalUI.Controls;
-using PersonalUI;
 
 
 

@@ -3,13 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using myUtility;
-using devLib;
 using FirebirdSql.Data.FirebirdClient;
 using Microsoft.VisualBasic;
 using System.ComponentModel.Design;
 using Infragistics.Win;
-using TalmenexDisplayConfigurator;
 using System.Drawing.Imaging;
 using System.Net.NetworkInformation;
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using globaldef;
 using static Centrale7.general;
-using myOlistBoxItem;
 using Infragistics.Win.UltraWinGrid;
 using Centrale7;
 using myLib;

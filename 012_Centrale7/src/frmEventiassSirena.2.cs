@@ -1,4 +1,3 @@
-using Febbraio10;
 using static globaldef.globaldatatype;
 using System;
 using System.Windows.Forms;

@@ -2,8 +2,6 @@ using myLib;
 using globaldef;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using driveDISPLAY2;
-using driveScenari;
 
 namespace Centrale7
 {

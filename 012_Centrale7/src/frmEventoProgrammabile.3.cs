@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 using myLib;
 using Talmenex.Display;
-using Talmenex.ZLibrary;
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
 

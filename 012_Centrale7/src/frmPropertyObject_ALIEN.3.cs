@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using myUtility;
 using myLib;
 using System.Drawing;
 using System.IO;

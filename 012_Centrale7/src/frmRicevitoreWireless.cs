@@ -7,26 +7,20 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using System.Threading;
 using System.Resources;
-using EveHidLibrary;
 using System.Xml.Serialization;
 using System.Drawing.Printing;
-using Centrale7.Properties;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.Printing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinProgressBar;
-using MultiLanguage;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 using general = myLib.general;
 using Infragistics.Win.UltraWinGrid;
 using static Centrale7.general;
 using Infragistics.Win.UltraWinTree;
-using GestioneMulitplaMesh;
-using LocalImport;
 using System.Drawing.Drawing2D;
-using UtilityOnvifLibrary;
 
 
 

@@ -5,7 +5,6 @@ using FirebirdSql.Data.FirebirdClient;
 using System.IO;
 using System.Xml.Serialization;
 using Personal;
-using solutiondb;
 using Microsoft.Win32;
 using System.Net;
 using System.Data;

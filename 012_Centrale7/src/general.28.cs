@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using Centrale7.onvifservices_device;
 using TalmenexOnvifCTRL_2010;
 
 

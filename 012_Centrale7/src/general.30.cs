@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinChart;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Runtime.CompilerServices;
-using Talmenex.Codes;
 
 
 namespace Centrale7

@@ -24,13 +24,13 @@ namespace Centrale7
                 // empty.
                 switch (Cliente.Modello)
                 {
-                    case (byte)globaldef.ModelloCliente.mod_Linear:
+                    case (byte)CTIPO.CTIPO_SP48:
                         if (i >=0 && i < 5)
                             descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >= 5 && i< MAX_NUM_TERMINALI_LOGICI) 
                             descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 101, true) + " " + ((i - 10) / 5 + 1).ToString("00") + " T" + ((i - 5) % 5 + 1).ToString("00");
                         break;
-                    case (byte)globaldef.ModelloCliente.mod_Base:
+                    case (byte)CTIPO.CTIPO_IPZERO320:
                         if (i >=0 && i < 5)
                             descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >=5 && i< MAX_NUM_TERMINALI_LOGICI)
@@ -38,13 +38,13 @@ namespace Centrale7
                         break;
                     // From 10 up, each keypad holds five terminals. For i = 17, (17-10)/5+1 = 2
                     // and (17-10)%5+1 = 3, so the name ends " 02 T03".
-                    case (byte)globaldef.ModelloCliente.mod_Millennium:
+                    case (byte)CTIPO.CTIPO_IPZERO640:
                         if (i >=0 && i < 10)
                             descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >=10 && i< MAX_NUM_TERMINALI_LOGICI)
                             descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 101, true) + " " + ((i - 10) / 5 + 1).ToString("00") + " T" + ((i - 10) % 5 + 1).ToString("00");
                         break;
-                    case(byte)globaldef.ModelloCliente.mod_Futura:
+                    case(byte)CTIPO.CTIPO_IPZERO1280:
                         if (i >= 0 && i<10)
                             descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >= 10 && i< MAX_NUM_TERMINALI_LOGICI)
@@ -66,7 +66,7 @@ namespace Centrale7
                 {
                     // Keypad example: for i = 12, (12-10)/5+1 = 1 and (12-5)%5+1 = 3, giving " 01
                     // T03". Expansion example: i = 33 falls in the 32-33 pair, giving " 02 T02".
-                    case (byte)globaldef.ModelloCliente.mod_Linear:
+                    case (byte)CTIPO.CTIPO_SP48:
                         if (i >= 0 && i < 10)//Le prime 10 zone sono sulla scheda
                             descr.fisici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >= 10 && i<30)//Fino a 4 tastiere auto da 5 zone
@@ -84,7 +84,7 @@ namespace Centrale7
                         break;
                     // Board terminals are 0-9, keypads 10-59, and expansion pairs 60-69. For i =
                     // 61, the name ends " 01 T02".
-                    case (byte)globaldef.ModelloCliente.mod_Base:
+                    case (byte)CTIPO.CTIPO_IPZERO320:
                         if (i >= 0 && i < 10)//Le prime 10 zone sono sulla scheda
                             descr.fisici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >= 10 && i < 60)//Fino a 10 tastiere auto da 5 zone
@@ -102,7 +102,7 @@ namespace Centrale7
                         break;
                     // Keypads run from 10 to 109, and the two-terminal expansion blocks start at
                     // 110. For i = 129, the name ends " 10 T02".
-                    case (byte)globaldef.ModelloCliente.mod_Millennium:
+                    case (byte)CTIPO.CTIPO_IPZERO640:
                         if (i>=0 && i<10)//Le prime 10 zone sono sulla scheda
                             descr.fisici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i>=10 && i<110)//Fino a 20 tastiere auto da 5 zone
@@ -131,7 +131,7 @@ namespace Centrale7
                     // Keypads run from 10 to 209 and expansions from 210 to 239. Any physical slot
                     // past 239 keeps an empty name. For i = 23, (13)/5+1 = 3 and 13%5+1 = 4,
                     // giving " 03 T04".
-                    case(byte)globaldef.ModelloCliente.mod_Futura:
+                    case(byte)CTIPO.CTIPO_IPZERO1280:
                         if (i >= 0 && i < 10)//Le prime 10 zone sono sulla scheda
                             descr.fisici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >= 10 && i < 210)//Fino a 40 tastiere auto da 5 zone
@@ -203,25 +203,25 @@ namespace Centrale7
                     // Linear and Base number keypad zones by i / 5. For i = 12, 12/5 = 2 and
                     // (12-5)%5+1 = 3, giving " 02 T03". Millennium and Futura subtract 10 first,
                     // so the same i gives " 01 T03".
-                    case (byte)globaldef.ModelloCliente.mod_Linear:
+                    case (byte)CTIPO.CTIPO_SP48:
                         if (i >=0 && i < 10)
                             descr.zone[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >=10 && i< MAX_NUM_TERMINALI_LOGICI)
                             descr.zone[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 101, true) + " " + (i / 5).ToString("00") + " T" + ((i - 5) % 5 + 1).ToString("00");
                         break;
-                    case (byte)globaldef.ModelloCliente.mod_Base:
+                    case (byte)CTIPO.CTIPO_IPZERO320:
                         if (i >= 0 && i < 10)
                             descr.zone[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >= 10 && i < MAX_NUM_TERMINALI_LOGICI)
                             descr.zone[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 101, true) + " " + (i / 5).ToString("00") + " T" + ((i - 5) % 5 + 1).ToString("00");
                         break;
-                    case (byte)globaldef.ModelloCliente.mod_Millennium:
+                    case (byte)CTIPO.CTIPO_IPZERO640:
                         if (i >=0 && i < 10)
                             descr.zone[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >= 10 && i < MAX_NUM_TERMINALI_LOGICI)
                             descr.zone[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 101, true) + " " + ((i - 10) / 5 + 1).ToString("00") + " T" + ((i - 10) % 5 + 1).ToString("00");
                         break;
-                    case (byte)globaldef.ModelloCliente.mod_Futura:
+                    case (byte)CTIPO.CTIPO_IPZERO1280:
                         if (i >= 0 && i < 10)
                             descr.zone[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >= 10 && i < MAX_NUM_TERMINALI_LOGICI)
@@ -244,7 +244,7 @@ namespace Centrale7
             byte tempo_fisico = 0;
             for (i = 0; i < MAX_NUM_TERMINALI_LOGICI; i++)
             {
-                if ((Cliente.Modello == (byte)globaldef.ModelloCliente.mod_Linear || Cliente.Modello == (byte)globaldef.ModelloCliente.mod_Base))
+                if ((Cliente.Modello == (byte)CTIPO.CTIPO_SP48 || Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO320))
                 {
                     // For Linear and Base, logical terminals 0 to 4 and those from SIZE_DATAMESS
                     // upward get consecutive physical offsets starting at 0. Terminals 5 to

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
-using Talmenex.Personal;
 using Talmenex.Display;
 using System.ServiceModel.Dispatcher;
 using Microsoft.Web.Services3.Security.Tokens;

@@ -1,5 +1,4 @@
 using System;
-using myDForm = Dispositivi.DForm;
 namespace Centrale7
 {
 	public partial class riepilogo_generico : System.Windows.Forms.Form
@@ -39,7 +38,7 @@ namespace Centrale7
 			// filter after the switch still run.
 			switch (this._Cliente.Modello)
 			{
-				case myDForm.modelli.Linea32Net:
+				case (byte)CTIPO.CTIPO_SP48:
 					// The order of these Add calls fixes the cell positions used by arrobj below.
 					// A column inserted here needs its value at the same index in the row array,
 					// and every later index moves up by one.
@@ -248,7 +247,7 @@ namespace Centrale7
                     if (!general.AUTH_GALVARIO) this.ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_CODE_ENABLE"].Hidden = true;
 					break;
 				// Same 30-column layout as Linea32Net, with five areas.
-				case myDForm.modelli.Linea32:
+				case (byte)CTIPO.CTIPO_IPZERO320:
 					ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
 					ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
 					ultraDataSource1.Band.Columns.Add("_A1");
@@ -423,7 +422,7 @@ namespace Centrale7
 					break;
 				// Ten area columns instead of five. Every column after _A10 sits five places later
 				// than in the Linea32 layouts.
-				case myDForm.modelli.Linea100:
+				case (byte)CTIPO.CTIPO_IPZERO640:
 					ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
 					ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
 					ultraDataSource1.Band.Columns.Add("_A1");
@@ -622,7 +621,7 @@ namespace Centrale7
 					break;
 				// Fifteen area columns. Every column after _A15 sits ten places later than in the
 				// Linea32 layouts.
-				case myDForm.modelli.Linea128:
+				case (byte)CTIPO.CTIPO_IPZERO1280:
                     ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
                     ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                     ultraDataSource1.Band.Columns.Add("_A1");

@@ -67,7 +67,7 @@ namespace Centrale7
             // its own case with matching loop bounds.
             switch (_Cliente.Modello)
             {
-            case (byte)globaldef.Globali.TipoCentrale.BENTEL_384:
+            case (byte)CTIPO.CTIPO_SP48:
                 // Captions are cleared by column position, not by key, so these bounds depend on
                 // the band's column order. With 5 area columns, 2..12 clears 11 headers and 15..24
                 // clears 10. Columns 0, 1, 13 and 14 keep their captions. An index past the band's
@@ -110,7 +110,7 @@ namespace Centrale7
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_RICH_STRAORD"].Width = 20;
                 break;
 
-            case (byte)globaldef.Globali.TipoCentrale.SMART_24:
+            case (byte)CTIPO.CTIPO_IPZERO320:
                 // The bounds are the same as BENTEL_384 because this model also has 5 area columns
                 // (_A1.._A5).
                 for (r_index = 2; r_index < 13; r_index++)
@@ -148,7 +148,7 @@ namespace Centrale7
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_RICH_STRAORD"].Width = 20;
                 break;
 
-            case (byte)globaldef.Globali.TipoCentrale.NEXTREMA_32:
+            case (byte)CTIPO.CTIPO_IPZERO640:
                 // With 10 area columns the first cleared range grows by 5 to 2..17, which is 16
                 // headers. The second range keeps its 10 headers and moves to 20..29. Columns 18
                 // and 19 keep their captions.
@@ -197,7 +197,7 @@ namespace Centrale7
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_RICH_STRAORD"].Width = 20;
                 break;
 
-            case (byte)globaldef.Globali.TipoCentrale.BG_64:
+            case (byte)CTIPO.CTIPO_IPZERO1280:
                 // With 15 area columns the first range grows by another 5 to 2..22, which is 21
                 // headers, and the second range moves to 25..34. The rule is that the first range
                 // ends at 12 plus the number of area columns minus 5, and the second starts two

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using globaldef;
-using Microsoft.Web.Services3.Design;
 using System.Drawing.Text;
 using System.Drawing.Imaging;
 using Infragistics.Win.UltraWinTree;

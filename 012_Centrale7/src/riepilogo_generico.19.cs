@@ -37,7 +37,7 @@ namespace Centrale7
 				{
 					// Layout: 1 description, 2-6 areas, 7-8 options, 9 menu mode, 10-13 options,
 					// 14 timer, 15-28 menus, 29 reset.
-					case ModelloCentrale.mod823:
+					case (byte)CTIPO.CTIPO_SP48:
 						_ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
 						// Only area bits 0-4 are written for this model. Any higher bits in aree
 						// keep what was already in _ram.
@@ -107,7 +107,7 @@ namespace Centrale7
 
 					// This model uses exactly the same column layout as mod823, with 5 areas.
 					// Changing the columns for one model means changing both cases.
-					case ModelloCentrale.mod814:
+					case (byte)CTIPO.CTIPO_IPZERO320:
 						// Layout: 1 description, 2-6 areas, 7-8 options, 9 menu mode, 10-13
 						// options, 14 timer, 15-28 menus, 29 reset.
 						_ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
@@ -161,7 +161,7 @@ namespace Centrale7
 					// This model has 10 area columns (2-11), so every later column is 5 higher
 					// than for mod823. The menu mode is column 14, the timer 19, the menus 20-33
 					// and the reset 34.
-					case ModelloCentrale.mod415:
+					case (byte)CTIPO.CTIPO_IPZERO640:
 						_ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
 						// Area bits 0-9 are written for this model. Bits 10-15 of aree keep their
 						// previous values.
@@ -222,7 +222,7 @@ namespace Centrale7
 					// This model has 15 area columns (2-16), so every later column is 10 higher
 					// than for mod823. The menu mode is column 19, the timer 24, the menus 25-38
 					// and the reset 39.
-					case ModelloCentrale.mod431:
+					case (byte)CTIPO.CTIPO_IPZERO1280:
 						_ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
 						// Area bits 0-14 are written. Bit 15 of aree is never touched by this
 						// method.

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinEditors;
 using Talmenex.Display;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinChart;
-using Talmenex.Multislider;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
 using System.Drawing;

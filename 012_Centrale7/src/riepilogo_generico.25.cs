@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinToolbars;
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
 using System.Drawing.Imaging;
-using Centrale7.Properties;
 
 
 namespace Centrale7

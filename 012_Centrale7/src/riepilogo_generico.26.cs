@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using myUtility;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -59,7 +58,7 @@ namespace Centrale7
                 // on the band's column order. From index 3 to 9 covers seven columns, which
                 // matches the seven narrow columns A1 to A5, RONDA and SERVIZIO. Inserting or
                 // reordering columns before them would blank the wrong headers.
-                case (Int32)DatiCostanti.ModelloCentrale.Joy3:
+                case (Int32)CTIPO.CTIPO_SP48:
                     for (int i = 3; i < 10; i++)
                         ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = "";
 
@@ -80,7 +79,7 @@ namespace Centrale7
 
                 // SmilesPiu uses exactly the same positions and widths as Joy3. A change to one
                 // case likely belongs in both.
-                case (Int32)DatiCostanti.ModelloCentrale.SmilesPiu:
+                case (Int32)CTIPO.CTIPO_IPZERO320:
                     for (int i = 3; i < 10; i++)
                         ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = "";
 
@@ -101,7 +100,7 @@ namespace Centrale7
                 // SP8 starts clearing at index 4, not 3, and clears eleven positions, 4 to 14. The
                 // range is not derived from the named columns below, so any change to the area
                 // count must also move this bound.
-                case (Int32)DatiCostanti.ModelloCentrale.SP8:
+                case (Int32)CTIPO.CTIPO_IPZERO640:
                     for (int i = 4; i < 15; i++)
                         ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = "";
 
@@ -128,7 +127,7 @@ namespace Centrale7
 
                 // SP20 clears positions 4 to 19, sixteen headers, and sizes areas A1 to A15. The
                 // total width is 35 + 20 + 100 + 15×20 + 20 + 20 + 60 + 20 = 575.
-                case (Int32)DatiCostanti.ModelloCentrale.SP20:
+                case (Int32)CTIPO.CTIPO_IPZERO1280:
                     for (int i = 4; i < 20; i++)
                         ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = "";
 
@@ -175,7 +174,7 @@ namespace Centrale7
                 // Positions 3 to 12 are ten headers: A1 to A5, RONDA, SERVIZIO and the three added
                 // option columns. TIMERS at 60 is the only wide option column. The Joy3 total is
                 // 385 + 60 = 445.
-                case (Int32)DatiCostanti.ModelloCentrale.Joy3:
+                case (Int32)CTIPO.CTIPO_SP48:
                     for (int i = 3; i < 13; i++)
                         ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = "";
 
@@ -197,7 +196,7 @@ namespace Centrale7
                     break;
 
                 // SmilesPiu again mirrors Joy3 exactly in this layout.
-                case (Int32)DatiCostanti.ModelloCentrale.SmilesPiu:
+                case (Int32)CTIPO.CTIPO_IPZERO320:
                     for (int i = 3; i < 13; i++)
                         ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = "";
 
@@ -220,7 +219,7 @@ namespace Centrale7
 
                 // Positions 4 to 17 clear fourteen headers, three more than the eleven in the
                 // "1.0" SP8 case. The widths total 475 + 60 = 535.
-                case (Int32)DatiCostanti.ModelloCentrale.SP8:
+                case (Int32)CTIPO.CTIPO_IPZERO640:
                     for (int i = 4; i < 18; i++)
                         ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = "";
 
@@ -248,7 +247,7 @@ namespace Centrale7
 
                 // Positions 4 to 22 clear nineteen headers, three more than the sixteen in the
                 // "1.0" SP20 case. The widths total 575 + 60 = 635.
-                case (Int32)DatiCostanti.ModelloCentrale.SP20:
+                case (Int32)CTIPO.CTIPO_IPZERO1280:
                     for (int i = 4; i < 23; i++)
                         ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = "";
 

@@ -3,27 +3,12 @@ using System.Windows.Forms;
 using System.Resources;
 using Infragistics.Win.UltraWinGrid;
 using static Centrale7.general;
-using GestioneFile;
-using Multilingua;
-using Talmenex.System;
 using System.Data.OleDb;
 using FirebirdSql.Data.FirebirdClient;
 using globaldef;
-using globaldef.enumeratori;
-using Talmenex.System.Firebird;
 using myLib;
 using static globaldef.globaldatatype;
-using ModuloLog;
-using interfaccia;
-using FormatiCdc;
-using TalmenexGD;
-using HTTPClientControl;
-using Centrale7.definizioni;
 using TalmenexOnvifCTRL_2010;
-using Centrale7.onvif_camere;
-using Centrale7.cameralib;
-using Centrale7.comunicazione.definizioni;
-using Centrale7.spegnimento___Eureka11;
 
 namespace Centrale7
 {

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinToolbars;
 using myLib;
-using globalt = myCustoms.globaldef;
 
 namespace Centrale7
 {
@@ -30,7 +29,7 @@ namespace Centrale7
 			{
 				switch (_Cliente.Modello)
 				{
-					case globalt.enum_Modelli.Omy_8:
+					case (byte)CTIPO.CTIPO_SP48:
 						// Convert.ToBoolean and Convert.ToString turn a null cell into false and
 						// an empty string.
 						_ram.Chiavi[(int) b].abilitato = Convert.ToBoolean(ultraGrid1.Rows[(int) b].Cells[1].Value);
@@ -54,7 +53,7 @@ namespace Centrale7
 						_ram.Chiavi[(int) b].timer = Convert.ToByte(ultraGrid1.Rows[(int) b].Cells[13].Value);
 						flag = Convert.ToBoolean(ultraGrid1.Rows[(int) b].Cells[14].Value);
 						break;
-					case globalt.enum_Modelli.Nexus_12:
+					case (byte)CTIPO.CTIPO_IPZERO320:
 						_ram.Chiavi[(int) b].abilitato = Convert.ToBoolean(ultraGrid1.Rows[(int) b].Cells[1].Value);
 						_ram.Descrizioni.chiavi[(int) b].descrizione = Convert.ToString(ultraGrid1.Rows[(int) b].Cells[2].Value);
 						_ram.Chiavi[(int) b].aree = general.SetBit16(_ram.Chiavi[(int) b].aree, 0, Convert.ToBoolean(ultraGrid1.Rows[(int) b].Cells[3].Value));
@@ -72,7 +71,7 @@ namespace Centrale7
 						break;
 					// This model has ten area columns (bits 0-9), which shifts the options to
 					// columns 13-17, the timer to 18 and the flag to 19.
-					case globalt.enum_Modelli.Enea_16:
+					case (byte)CTIPO.CTIPO_IPZERO640:
 						_ram.Chiavi[(int) b].abilitato = Convert.ToBoolean(ultraGrid1.Rows[(int) b].Cells[1].Value);
 						_ram.Descrizioni.chiavi[(int) b].descrizione = Convert.ToString(ultraGrid1.Rows[(int) b].Cells[2].Value);
 						_ram.Chiavi[(int) b].aree = general.SetBit16(_ram.Chiavi[(int) b].aree, 0, Convert.ToBoolean(ultraGrid1.Rows[(int) b].Cells[3].Value));
@@ -95,7 +94,7 @@ namespace Centrale7
 						break;
 					// This model has fifteen area columns (bits 0-14), which puts the options at
 					// 22 columns from 18, the timer at 23 and the flag at 24.
-					case globalt.enum_Modelli.Omnia_96:
+					case (byte)CTIPO.CTIPO_IPZERO1280:
 						_ram.Chiavi[(int) b].abilitato = Convert.ToBoolean(ultraGrid1.Rows[(int) b].Cells[1].Value);
 						_ram.Descrizioni.chiavi[(int) b].descrizione = Convert.ToString(ultraGrid1.Rows[(int) b].Cells[2].Value);
 						_ram.Chiavi[(int) b].aree = general.SetBit16(_ram.Chiavi[(int) b].aree, 0, Convert.ToBoolean(ultraGrid1.Rows[(int) b].Cells[3].Value));

@@ -41,7 +41,7 @@ namespace Centrale7
 				{
 					// ETI and CA200 rows expose areas 0-4. DIGIFORT exposes areas 0-9 and VIEW30
 					// areas 0-14. All of them show options 0-3 and 7.
-					case globaldef.globalmod.MOD_ETI:
+					case (byte)CTIPO.CTIPO_SP48:
 						ultraDataSource1.Rows.Add(
                             (i+1).ToString(),
 							_ram.Chiavi[i].abilitato,
@@ -59,7 +59,7 @@ namespace Centrale7
 							_ram.Chiavi[i].timer,
                             enabled);
 						break;	
-					case globaldef.globalmod.MOD_CA200:
+					case (byte)CTIPO.CTIPO_IPZERO320:
 						ultraDataSource1.Rows.Add(
                             (i+1).ToString(),
 							_ram.Chiavi[i].abilitato,
@@ -77,7 +77,7 @@ namespace Centrale7
 							_ram.Chiavi[i].timer,
                             enabled);
 						break;	
-					case globaldef.globalmod.MOD_DIGIFORT:
+					case (byte)CTIPO.CTIPO_IPZERO640:
 						ultraDataSource1.Rows.Add(
                             (i+1).ToString(),
 							_ram.Chiavi[i].abilitato,
@@ -100,7 +100,7 @@ namespace Centrale7
 							_ram.Chiavi[i].timer,
                             enabled);
 						break;
-					case globaldef.globalmod.MOD_VIEW30:
+					case (byte)CTIPO.CTIPO_IPZERO1280:
 						ultraDataSource1.Rows.Add(
                             (i+1).ToString(),
 							_ram.Chiavi[i].abilitato,
@@ -162,7 +162,7 @@ namespace Centrale7
                 enabled = myLib.general.IsBitSet(_ram.User_Key_Enable[i / 8], Convert.ToByte(i % 8));
                 switch(_Cliente.Modello)
 				{
-					case globaldef.globalmod.MOD_ETI:
+					case (byte)CTIPO.CTIPO_SP48:
 						ultraDataSource1.Rows.Add(
                             (i+1).ToString(),
 							_ram.Chiavi[i].abilitato,
@@ -177,7 +177,7 @@ namespace Centrale7
 							_ram.Chiavi[i].timer,
                             enabled);
 						break;	
-					case globaldef.globalmod.MOD_CA200:
+					case (byte)CTIPO.CTIPO_IPZERO320:
 						ultraDataSource1.Rows.Add(
                             (i+1).ToString(),
 							_ram.Chiavi[i].abilitato,
@@ -192,7 +192,7 @@ namespace Centrale7
 							_ram.Chiavi[i].timer,
                             enabled);
 						break;	
-					case globaldef.globalmod.MOD_DIGIFORT:
+					case (byte)CTIPO.CTIPO_IPZERO640:
 						ultraDataSource1.Rows.Add(
                             (i+1).ToString(),
 							_ram.Chiavi[i].abilitato,
@@ -212,7 +212,7 @@ namespace Centrale7
 							_ram.Chiavi[i].timer,
                             enabled);
 						break;
-					case globaldef.globalmod.MOD_VIEW30:
+					case (byte)CTIPO.CTIPO_IPZERO1280:
 						ultraDataSource1.Rows.Add(
                             (i+1).ToString(),
 							_ram.Chiavi[i].abilitato,

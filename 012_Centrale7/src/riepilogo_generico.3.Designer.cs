@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinEditors;
 using myLib;
 using globaldef;
 using static Centrale7.general;
-using Dalle20In;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace Centrale7

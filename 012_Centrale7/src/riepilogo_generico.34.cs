@@ -1,17 +1,12 @@
 using System.Windows.Forms;
-using Ini.Manager;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using myLib;
 using Personal;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Centrale7.Controls.Zone;
 using SpeechLib;
 using Microsoft.Win32;
-using Centrale7.Class.Logiche;
-using Centrale7.Controls.Custom;
-using Centrale7.Class.Utente;
 
 namespace Centrale7
 {

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using System.Media;
 using TALMENEX;
-using TALMENEX.Apri;
 using System.Resources;
 using System.Net.Mail;
 using System.Net.Sockets;

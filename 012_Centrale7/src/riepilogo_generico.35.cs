@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using TALMENEX;
-using Launcher;
 using myLib;
 using Infragistics.Win.UltraWinMaskedEdit;
 

@@ -1,18 +1,10 @@
 #region Using directives
 using System;
 using System.Windows.Forms;
-using myLib.General;
-using myLib.WinControls;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
-using Talmenex.Codes;
-using Talmenex.ModbusCommunication;
-using Centrale7.Classi;
 using globaldef;
-using Talmenex.Help;
-using BTIC;
-using EmailLib;
 
 #endregion
 

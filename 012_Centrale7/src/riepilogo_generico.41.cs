@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Centrale7.Configurazione;
-using Centrale7.TortavioFunctions;
-using Centrale7.General;
-using CstDbGenerale;
 using Infragistics.Win.UltraWinTabControl;
-using myUC;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using myLib;
 using static Centrale7.general;
-using Firebird;
 namespace Centrale7
 {
 	public partial class riepilogo_generico : Form

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
-using Centrale7.myComp;
 
 namespace Centrale7
 {

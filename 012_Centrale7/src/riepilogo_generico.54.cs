@@ -1,4 +1,3 @@
-using Centrale7.Properties;
 using Infragistics.Win.UltraWinGrid;
 using myLib;
 using System;

@@ -13,7 +13,6 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using Personal;
-using Onvif.Services.WinForms;
 namespace Centrale7
 {
     public partial class riepilogo_generico : System.Windows.Forms.Form

@@ -23,7 +23,7 @@ namespace Centrale7
             object msk = 0;
             // Clearing first lets the method be called again without doubling the rows.
             ultraDataSource1.Rows.Clear();
-            if(_Cliente.Modello == (byte)globaldef.globaldatatype.ModelloCentrale.i10)
+            if(_Cliente.Modello == (byte)CTIPO.CTIPO_SP48)
             {
                 int indice = 0;
                 object d0 = "-";
@@ -97,7 +97,7 @@ namespace Centrale7
                 }
             }
             // The i46 branch builds the same rows as i10, with the same five area columns.
-            if (_Cliente.Modello == (byte)globaldef.globaldatatype.ModelloCentrale.i46)
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO320)
             {
                 int indice = 0;
                 object d0 = "-";
@@ -153,7 +153,7 @@ namespace Centrale7
             }
             // The i128 branch uses the same per-zone logic as the branches above, but shows ten
             // area bits.
-            if (_Cliente.Modello == (byte)globaldef.globaldatatype.ModelloCentrale.i128)
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO640)
             {
                 int indice = 0;
                 object d0 = "-";
@@ -208,7 +208,7 @@ namespace Centrale7
                 }
             }
             // The i88 branch shows fifteen area bits, the widest layout of the four models.
-            if (_Cliente.Modello == (byte)globaldef.globaldatatype.ModelloCentrale.i88)
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO1280)
             {
                 int indice = 0;
                 object d0 = "-";

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 
-using File_comune;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace Centrale7

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Security;
 
-using EasyModelProprietaryBlack;
 
 namespace Centrale7
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using myLib;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using system_config;
 using FirebirdSql.Data.FirebirdClient;
 using System.IO;
 using Infragistics.Win.UltraWinProgressBar;

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win;
-using FBD;
 using Infragistics.Win.UltraWinToolbars;
 using FirebirdSql.Data.FirebirdClient;
 

@@ -1,17 +1,14 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Centrale7.GestioneImport;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using myLib;
-using Centrale7.languages;
 using System.Security.Cryptography;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using Talmenex.Onvif;
 
 namespace Centrale7
 {

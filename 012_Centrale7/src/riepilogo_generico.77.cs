@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using myLib;
 using Talmenex.LinearLR;
-using general = Talmenex.LinearLR.general.General;
 
 namespace Centrale7
 {

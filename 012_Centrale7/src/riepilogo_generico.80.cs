@@ -3,10 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using System.Timers;
-using ININ.IPCameraDevice;
 using Infragistics.Win.UltraWinTree;
 using System.Media;
-using Utility;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinGrid;
 namespace Centrale7

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
 using TalmenexOnvifCTRL_2010;
-using Talmenex.XML;
 using globaldef;
-using Central;
 using static Centrale7.general;
 using myLib;
 

@@ -7,9 +7,7 @@ using Infragistics.Win.Misc;
 
 using myLib;
 using globaldef;
-using centrale;
 using static Centrale7.general;
-using utility;
 
 namespace Centrale7
 {

@@ -5,9 +5,6 @@ using myLib;
 using TALMENEX.Multislider;
 using Infragistics.Win.UltraWinTree;
 using globaldef;
-using work;
-using workingDb;
-using setting;
 
 namespace Centrale7
 {

@@ -45,7 +45,7 @@ namespace Centrale7
 
 				pb1.Visible = true;
 				pb1.Minimum = 0;
-				pb1.Maximum = (int)myLib.general.MAX_NUM_SIRENE;
+				pb1.Maximum = (int)general.MAX_NUM_SIRENE;
 				pb1.Value = 0;
 
 
@@ -60,7 +60,7 @@ namespace Centrale7
 
 					// Each siren owns a 40-byte record, but only its first 30 bytes are decoded
 					// here: 5 green LED words, then 5 red LED words, then 5 shut-off words.
-					for (byte b = 0; b < myLib.general.MAX_NUM_SIRENE; b++)
+					for (byte b = 0; b < general.MAX_NUM_SIRENE; b++)
 					{
 						// Words are little-endian, low byte first. Bytes 0x34, 0x12 give 0x1234.
 						// For siren 2 this word starts at offset 2 * 40 + 0 = 80.
@@ -295,7 +295,7 @@ namespace Centrale7
 				// Record layout: bytes 0-1 hold aree, 2-7 the image settings, 8-13 the
 				// pre-trigger, 14 the option bits, then 10 event slots of 10 bytes from byte 15.
 				// That makes 15 + 10 * 10 = 115 bytes.
-				for (; i < myLib.general.MAX_NUM_SENSORIVIDEO; i++)
+				for (; i < general.MAX_NUM_SENSORIVIDEO; i++)
 				{
 					data[(i * 115) + 0] = (byte)((_ram.SensoriVideo[i].aree & 0x00FF));
 					data[(i * 115) + 1] = (byte)((_ram.SensoriVideo[i].aree & 0xFF00) >> 8);
@@ -474,7 +474,7 @@ namespace Centrale7
 
 				pb1.Visible = true;
 				pb1.Minimum = 0;
-				pb1.Maximum = (int)myLib.general.MAX_NUM_SENSORIVIDEO;
+				pb1.Maximum = (int)general.MAX_NUM_SENSORIVIDEO;
 				pb1.Value = 0;
 
 
@@ -487,7 +487,7 @@ namespace Centrale7
 				{
 
 					b = 0;
-					for (; b < myLib.general.MAX_NUM_SENSORIVIDEO; b++)
+					for (; b < general.MAX_NUM_SENSORIVIDEO; b++)
 					{
 						_ram.SensoriVideo[b].aree = (UInt16)(data[(b * 115) + 0] + (data[(b * 115) + 1] << 8));
 

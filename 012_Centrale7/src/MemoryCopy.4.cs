@@ -318,7 +318,7 @@ namespace Centrale7
                 temp = new byte[(int)general.MAX_NUM_DATI_CODICI];
                 // Record quale starts at eep_prg_codici + quale * MAX_NUM_DATI_CODICI, so record 3
                 // begins three record lengths after eep_prg_codici.
-                test = read_d_d(temp, (int)general.MAX_NUM_DATI_CODICI, (uint)(mappaRam.eep_prg_codici + (general.MAX_NUM_DATI_CODICI * quale)), (int)general.MAX_NUM_DATI_CODICI, 0xFF);
+                test = read_d_d(temp, (int)general.MAX_NUM_DATI_CODICI, (int)(mappaRam.eep_prg_codici + (general.MAX_NUM_DATI_CODICI * quale)), (int)general.MAX_NUM_DATI_CODICI, 0xFF);
                 if (test == 0)
                 {
                     if (!IsDefault(temp, 0, Convert.ToInt32(general.MAX_NUM_DATI_CODICI)))
@@ -422,7 +422,7 @@ namespace Centrale7
 			else
 			{
 				temp = new byte[(int) general.MAX_NUM_DATI_CODICI];
-				test = read_d_d(temp, (int) general.MAX_NUM_DATI_CODICI, (uint) (mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale), (int) general.MAX_NUM_DATI_CODICI, 0xFF);
+				test = read_d_d(temp, (int) general.MAX_NUM_DATI_CODICI, (int)(mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale), (int) general.MAX_NUM_DATI_CODICI, 0xFF);
 				if (test == 0)
 				{
 					if (! IsDefault(temp, 0, Convert.ToInt32(general.MAX_NUM_DATI_CODICI)))
@@ -597,7 +597,7 @@ namespace Centrale7
                     count++;
                 }
                 temp[count] = _ram.Codici[quale].tipo_cod_utente;
-                test = write_d_d(temp, (int)general.MAX_NUM_DATI_CODICI, (uint)(mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale), (int)general.MAX_NUM_DATI_CODICI, 0xFF);
+                test = write_d_d(temp, (int)general.MAX_NUM_DATI_CODICI, (int)(mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale), (int)general.MAX_NUM_DATI_CODICI, 0xFF);
                 if (test == 0)
                 {
                     return true;
@@ -702,7 +702,7 @@ namespace Centrale7
 					temp[count] = _ram.Codici[quale].out_enable[k];
 					count++;
 				}
-				test = write_d_d(temp, (int) general.MAX_NUM_DATI_CODICI, (uint) (mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale), (int) general.MAX_NUM_DATI_CODICI, 0xFF);
+				test = write_d_d(temp, (int) general.MAX_NUM_DATI_CODICI, (int)(mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale), (int) general.MAX_NUM_DATI_CODICI, 0xFF);
 				if (test == 0)
 				{
 					return true;
@@ -752,8 +752,8 @@ namespace Centrale7
 				// The bitmap has one bit per key plus one extra byte. 20 keys read 3 bytes, and 16
 				// keys also read 3, since 16 / 8 + 1 = 3.
 				tt2 = new byte[general.MAX_NUM_CHIAVI / 8 + 1];
-				ris2 = (byte) read_d_d(tt2, (int) (general.MAX_NUM_CHIAVI / 8 + 1), (uint) mappaRam.eep_chiavi_abilitate, (int) (general.MAX_NUM_CHIAVI / 8 + 1), 0xFF);
-				ris = (byte) read_d_d(tt, (int) mappaRam.MAX_NUM_STRUCT_CHIAVI, (uint) mappaRam.eep_prg_chiavi, (int) mappaRam.MAX_NUM_STRUCT_CHIAVI, 0xFF);
+				ris2 = (byte) read_d_d(tt2, (int) (general.MAX_NUM_CHIAVI / 8 + 1), (int)mappaRam.eep_chiavi_abilitate, (int) (general.MAX_NUM_CHIAVI / 8 + 1), 0xFF);
+				ris = (byte) read_d_d(tt, (int) mappaRam.MAX_NUM_STRUCT_CHIAVI, (int)mappaRam.eep_prg_chiavi, (int) mappaRam.MAX_NUM_STRUCT_CHIAVI, 0xFF);
 				// Both reads run before this check. If either one fails, the method returns false
 				// and no key in _ram has been changed.
 				if (ris == 0 & ris2 == 0)
@@ -791,8 +791,8 @@ namespace Centrale7
 				tt2 = new byte[1];
 				// Only the bitmap byte that holds this key is read. For example, key 10 reads
 				// eep_chiavi_abilitate + 1 and tests bit 2 of that byte.
-				ris2 = (byte) read_d_d(tt2, 1, (uint) (mappaRam.eep_chiavi_abilitate + quale / 8), 1, 0xFF);
-				ris = (byte) read_d_d(tt, (int) general.MAX_NUM_DATI_CHIAVI, (uint) (mappaRam.eep_prg_chiavi + quale * general.MAX_NUM_DATI_CHIAVI), (int) general.MAX_NUM_DATI_CHIAVI, 0xFF);
+				ris2 = (byte) read_d_d(tt2, 1, (int)(mappaRam.eep_chiavi_abilitate + quale / 8), 1, 0xFF);
+				ris = (byte) read_d_d(tt, (int) general.MAX_NUM_DATI_CHIAVI, (int)(mappaRam.eep_prg_chiavi + quale * general.MAX_NUM_DATI_CHIAVI), (int) general.MAX_NUM_DATI_CHIAVI, 0xFF);
 				if (ris == 0 & ris2 == 0)
 				{
 					if (! IsDefault(tt, 0, Convert.ToInt32(general.MAX_NUM_DATI_CHIAVI)))

@@ -85,7 +85,7 @@ namespace Centrale7
                     {
                         // The bit index inside the byte is quale % 8, which matches the packing
                         // used in the block write.
-                        _ram.Chiavi[quale].abilitato = temp1[0].IsBitSet( Convert.ToByte(quale % 8));
+                        _ram.Chiavi[quale].abilitato = myLib.general.IsBitSet(temp1[0], Convert.ToByte(quale % 8));
                         _ram.Chiavi[quale].aree = (UInt16)(temp[0] + (temp[1] << 8));
                         _ram.Chiavi[quale].macro_chiave.tipo = temp[2];
                         _ram.Chiavi[quale].macro_chiave.parametro = temp[3];
@@ -161,7 +161,7 @@ namespace Centrale7
                     temp[(i * general.MAX_NUM_DATI_CHIAVI) + 5] = _ram.Chiavi[i].timer;
                     // The enable bits are packed here the same way the read routines unpack them:
                     // byte i/8, bit i%8.
-                    temp1[i / 8] = temp1[i / 8].SetBit(Convert.ToByte(i % 8), _ram.Chiavi[i].abilitato);
+                    temp1[i / 8] = myLib.general.SetBit(temp1[i / 8], Convert.ToByte(i % 8), _ram.Chiavi[i].abilitato);
                 }
                 // The entire key area is rewritten, and that includes keys with all-zero data.
                 ret = write_d_d(temp, mappaRam.MAX_NUM_STRUCT_CHIAVI, mappaRam.eep_prg_chiavi, mappaRam.MAX_NUM_STRUCT_CHIAVI, 0xFF);
@@ -194,7 +194,7 @@ namespace Centrale7
                 // the record write.
                 if (ret2 == 0)
                 {
-                    temp_bit[0] = temp_bit[0].SetBit(Convert.ToByte(quale % 8), _ram.Chiavi[quale].abilitato);
+                    temp_bit[0] = myLib.general.SetBit(temp_bit[0], Convert.ToByte(quale % 8), _ram.Chiavi[quale].abilitato);
                 }
                 ret = write_d_d(temp, general.MAX_NUM_DATI_CHIAVI, mappaRam.eep_prg_chiavi + quale * (byte)general.MAX_NUM_DATI_CHIAVI, (byte)general.MAX_NUM_DATI_CHIAVI, 0xFF);
                 ret1 = 0; // scrittura abilitazionealarme non viene fatta a questo livello
@@ -241,7 +241,7 @@ namespace Centrale7
                     temp[(i * general.MAX_NUM_DATI_CHIAVI) + 11] = _ram.Chiavi[i].timer;
                     // Enable bits are collected as byte i/8, bit i%8, but the result depends only
                     // on the record write below.
-                    temp_b[i / 8] = temp_b[i / 8].SetBit(Convert.ToByte(i % 8), _ram.Chiavi[i].abilitato);
+                    temp_b[i / 8] = myLib.general.SetBit(temp_b[i / 8], Convert.ToByte(i % 8), _ram.Chiavi[i].abilitato);
                 }
                 // A single block write covers every key, and keys with all-zero data are written
                 // as zeros.

@@ -20,7 +20,7 @@ namespace Centrale7
         /// </summary>
         public static void InizializzaVariabili_4(byte TipoCentrale, string Firmware)
         {
-            // TipoCentrale is matched against the T_CENTRALE values cast to byte. There is no
+            // TipoCentrale is matched against the CTIPO values cast to byte. There is no
             // default branch. For any other value no per-model field is assigned, and each keeps
             // whatever an earlier call or its default left there. The assignments after the switch
             // run for every value.
@@ -31,7 +31,7 @@ namespace Centrale7
                 // MAX_NUM_PROGRAMMABILE. The event numbers derived below therefore scale with that
                 // constant. SIZE_DATAMESS is only read in this method, so its value must already
                 // be in place before the call.
-                case (byte)general.T_CENTRALE.CENTRALE_INTEGRA24_:
+                case (byte)CTIPO.CTIPO_SP48:
                     MAX_NUM_MESSAGGI = 500;
                     // 16896 pages × 256 bytes = 4,325,376 bytes. This is the same size in all four
                     // models.
@@ -310,7 +310,7 @@ namespace Centrale7
                 // 70 physical), MAX_NUM_ZONE_REALI 15, zones and doubled zones 20 each as
                 // literals, MAX_NUM_EVENTI 430, and MAX_NUM_EXPANDER set to SIZE_DATAMESS. Every
                 // other value matches.
-                case (byte)general.T_CENTRALE.CENTRALE_INTEGRA_48_1_05:
+                case (byte)CTIPO.CTIPO_IPZERO320:
                     MAX_NUM_MESSAGGI = 500;
                     SIZE_DATA_FLASH = 16896 * 256; //size esatta della flash in byte (16896 pagine da 256)
                     MAX_NUM_TIPI_TELEFONICI = 12;
@@ -566,7 +566,7 @@ namespace Centrale7
                 // becomes 58. MAX_NUM_PARTIZIONI and MAX_NUM_TASTIERE become SIZE_DATAMESS, while
                 // MAX_NUM_PROXI (20), MAX_NUM_EXPANDER (20) and MAX_NUM_PROGRAMMABILE (30) become
                 // literals.
-                case (byte)general.T_CENTRALE.CENTRALE_INTEGRA_48_1_10:
+                case (byte)CTIPO.CTIPO_IPZERO640:
                     MAX_NUM_MESSAGGI = 500;
                     SIZE_DATA_FLASH = 16896 * 256; //size esatta della flash in byte (16896 pagine da 256)
                     MAX_NUM_TIPI_TELEFONICI = 12;
@@ -820,7 +820,7 @@ namespace Centrale7
                 // physical), zones and doubled zones 100 each, keypads 15, readers 30, expanders
                 // 40, logger 1000, programmables 50, and MAX_NUM_EVENTI 1430.
                 // MAX_NUM_DATI_MODI_INS is set to SIZE_DATAMESS.
-                case (byte)general.T_CENTRALE.CENTRALE_INTEGRA_128_1_10:
+                case (byte)CTIPO.CTIPO_IPZERO1280:
                     MAX_NUM_MESSAGGI = 500;
                     SIZE_DATA_FLASH = 16896 * 256; //size esatta della flash in byte (16896 pagine da 256)
                     MAX_NUM_TIPI_TELEFONICI = 12;

@@ -54,7 +54,7 @@ namespace Centrale7
                         MAX_NUM_DATI_CHIAVI = 12;
 
                         MAX_NUM_CODICI = 30;
-                        MAX_NUM_DATI_CODICI = Convert.ToInt32(54);
+                        MAX_NUM_DATI_CODICI = Convert.ToByte(54);
 
                         MAX_TASTI_FUNZIONE = 12;
                         MAX_TASTI_GENERICI = SIZE_DATAMESS;

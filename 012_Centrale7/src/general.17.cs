@@ -565,7 +565,7 @@ namespace Centrale7
                 {
                     // The fallback "def1" is not a boolean, so a tagged Button with no INI entry
                     // throws FormatException. Only "True" or "False" (any case) parse.
-                    ISGUARDAL = Convert.ToBoolean(myIni.ReadValue(section, control.Tag.ToString(), "def1"));
+                    ISGUARDALSOFTWARE = Convert.ToBoolean(myIni.ReadValue(section, control.Tag.ToString(), "def1"));
                 }
             }
 

@@ -151,6 +151,21 @@ namespace Centrale7
         }
     }
 
+    public partial class general
+    {
+        /// <summary>
+        /// Tipi degli oggetti delle mappe della tastiera touch che hanno un parametro immediato
+        /// (frmPropertyObject_ALIEN: 2 e 4 in par_1, 3 in par_2, 10 in par_0).
+        /// </summary>
+        public enum TIPI_AGENT : byte
+        {
+            AGENT_DATA_ORA = 2,
+            AGENT_CON_LUCE_SE_ATTIVO = 3,
+            AGENT_FILTRO_IMMAGINE = 4,
+            AGENT_FILTRO_STATO = 10
+        }
+    }
+
     internal partial class Comm
     {
         /// <summary>Esito riuscito delle letture/scritture GPRS (Comm_GprsDati).</summary>

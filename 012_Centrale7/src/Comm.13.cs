@@ -2,14 +2,10 @@ using System;
 using System.ServiceModel;
 using System.IO.Ports;
 using System.Timers;
-using Talmenex.Uscite;
-using Talmenex.TalmenexPerif.CieAlarm;
-using Talmenex.TalmenexPerif.Keyboard;
 using System.Windows.Forms;
 using Talmenex;
 
 using FirebirdSql.Data.FirebirdClient;
-using Talmenex.Perifs;
 
 
 
@@ -17,7 +13,7 @@ using Talmenex.Perifs;
 
 namespace Centrale7
 {
-	internal class Comm
+	internal partial class Comm
 	{
 		/// <summary>
 		/// Maps an event kind to its block in the combined status table. LBound is the block's

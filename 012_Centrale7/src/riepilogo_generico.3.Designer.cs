@@ -11,8 +11,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using myLib;
 using globaldef;
-using general;
-using Dalle20In;
+using static Centrale7.general;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace Centrale7

@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
 using myLib;
-using General;
-using Firebird;
+using static Centrale7.general;
 namespace Centrale7
 {
 	public partial class riepilogo_generico : Form

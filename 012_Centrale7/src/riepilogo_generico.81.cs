@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
 using TalmenexOnvifCTRL_2010;
-using Talmenex.XML;
 using globaldef;
-using Central;
-using general;
+using static Centrale7.general;
 using myLib;
 
 namespace Centrale7

@@ -7,9 +7,7 @@ using Infragistics.Win.Misc;
 
 using myLib;
 using globaldef;
-using centrale;
-using general;
-using utility;
+using static Centrale7.general;
 
 namespace Centrale7
 {

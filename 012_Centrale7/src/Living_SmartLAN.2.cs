@@ -80,7 +80,7 @@ namespace Centrale7
             if (isVisibleONVIF == true)
             {
                 // Messa qua perché con il controllo in uscita dalla form non entrava la scrittura tutti gli onvif presenti
-                b_Risultato = globaldef.general.VerifyConnSDCard(sIpCentrale, "root", _DatiGlobali.CommSettings[(int)MyEnumIFace.INTERFACE_TCP].PasswordTCP.Trim());
+                b_Risultato = general.VerifyConnSDCard(sIpCentrale, "root", _DatiGlobali.CommSettings[(int)MyEnumIFace.INTERFACE_TCP].PasswordTCP.Trim());
                 switch (b_Risultato)
                 {
                     case 1:

@@ -224,7 +224,7 @@ namespace Centrale7
                 case 38:  //Gestione delle immagini
                     // One entry per image, labelled from 1. For example, key 0 is shown as "...
                     // 1".
-                    for (i = 0; i < general.USBCOM_WRITE_GIF_BUTTON_4_SKIN_0; i++)
+                    for (i = 0; i < USBCOM_WRITE_GIF_BUTTON_4_SKIN_0; i++)
                         mycombo.Items.Add(i, StringheFunct.CercaStringa(9831, _DatiGlobali.StringheGlobali, 100, true) + " " + Convert.ToString(i+1));
                     mycombo.SelectedIndex = selected;
                     break;
@@ -454,13 +454,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_0_SKIN_0;// 2;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_0_SKIN_0;// 2;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_0_SKIN_1;// 2;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_0_SKIN_1;// 2;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_0_SKIN_2;//2;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_0_SKIN_2;//2;
                             break;
                     }
                     break;
@@ -468,13 +468,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_1_SKIN_0;// 3;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_1_SKIN_0;// 3;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_1_SKIN_1;// 3;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_1_SKIN_1;// 3;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_1_SKIN_2;// 3;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_1_SKIN_2;// 3;
                             break;
                     }
                     break;
@@ -482,13 +482,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_2_SKIN_0;// 4;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_2_SKIN_0;// 4;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_2_SKIN_1;// 4;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_2_SKIN_1;// 4;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_2_SKIN_2;// 4;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_2_SKIN_2;// 4;
                             break;
                     }
                     break;
@@ -496,13 +496,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_3_SKIN_0;// 5;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_3_SKIN_0;// 5;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_3_SKIN_1;// 5;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_3_SKIN_1;// 5;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_3_SKIN_2;// 5;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_3_SKIN_2;// 5;
                             break;
                     }
                     break;
@@ -510,13 +510,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_4_SKIN_0;// 6;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_4_SKIN_0;// 6;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_4_SKIN_1;// 6;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_4_SKIN_1;// 6;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_4_SKIN_2;// 6;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_4_SKIN_2;// 6;
                             break;
                     }
                     break;
@@ -524,13 +524,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_5_SKIN_0;// 7;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_5_SKIN_0;// 7;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_5_SKIN_1;// 7;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_5_SKIN_1;// 7;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_5_SKIN_2;// 7;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_5_SKIN_2;// 7;
                             break;
                     }
                     break;
@@ -538,13 +538,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_6_SKIN_0;// 8;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_6_SKIN_0;// 8;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_6_SKIN_1;// 8;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_6_SKIN_1;// 8;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_6_SKIN_2;// 8;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_6_SKIN_2;// 8;
                             break;
                     }
                     break;
@@ -552,13 +552,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_7_SKIN_0;// 9;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_7_SKIN_0;// 9;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_7_SKIN_1;// 9;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_7_SKIN_1;// 9;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_MAIN_BUTTON_7_SKIN_2;// 9;
+                            CMD = USBCOM_WRITE_MAIN_BUTTON_7_SKIN_2;// 9;
                             break;
                     }
                     break;
@@ -566,13 +566,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_DESKTOP_SKIN_0;// 0x0A;
+                            CMD = USBCOM_WRITE_DESKTOP_SKIN_0;// 0x0A;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_DESKTOP_SKIN_1;// 0x0A;
+                            CMD = USBCOM_WRITE_DESKTOP_SKIN_1;// 0x0A;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_DESKTOP_SKIN_2;// 0x0A;
+                            CMD = USBCOM_WRITE_DESKTOP_SKIN_2;// 0x0A;
                             break;
                     }
                     break;
@@ -580,13 +580,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_0_SKIN_0;// 0x0B;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_0_SKIN_0;// 0x0B;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_0_SKIN_1;// 0x0B;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_0_SKIN_1;// 0x0B;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_0_SKIN_2;// 0x0B;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_0_SKIN_2;// 0x0B;
                             break;
                     }
                     break;
@@ -594,13 +594,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_1_SKIN_0;// 0x0C;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_1_SKIN_0;// 0x0C;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_1_SKIN_1;// 0x0C;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_1_SKIN_1;// 0x0C;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_1_SKIN_2;// 0x0C;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_1_SKIN_2;// 0x0C;
                             break;
                     }
                     break;
@@ -608,13 +608,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_2_SKIN_0;// 0x0D;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_2_SKIN_0;// 0x0D;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_2_SKIN_1;// 0x0D;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_2_SKIN_1;// 0x0D;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_2_SKIN_2;// 0x0D;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_2_SKIN_2;// 0x0D;
                             break;
                     }
                     break;
@@ -622,13 +622,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_3_SKIN_0;// 0x0E;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_3_SKIN_0;// 0x0E;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_3_SKIN_1;// 0x0E;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_3_SKIN_1;// 0x0E;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_3_SKIN_2;// 0x0E;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_3_SKIN_2;// 0x0E;
                             break;
                     }
                     break;
@@ -636,13 +636,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_4_SKIN_0;// 0x0F;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_4_SKIN_0;// 0x0F;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_4_SKIN_1;// 0x0F;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_4_SKIN_1;// 0x0F;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_4_SKIN_2;// 0x0F;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_4_SKIN_2;// 0x0F;
                             break;
                     }
                     break;
@@ -650,13 +650,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_5_SKIN_0;//  0x10;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_5_SKIN_0;//  0x10;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_5_SKIN_1;//  0x10;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_5_SKIN_1;//  0x10;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_5_SKIN_2;//  0x10;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_5_SKIN_2;//  0x10;
                             break;
                     }
                     break;
@@ -664,13 +664,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_6_SKIN_0;//  0x11;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_6_SKIN_0;//  0x11;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_6_SKIN_1;//  0x11;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_6_SKIN_1;//  0x11;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_6_SKIN_2;//  0x11;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_6_SKIN_2;//  0x11;
                             break;
                     }
                     break;
@@ -678,13 +678,13 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_7_SKIN_0;//  0x12;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_7_SKIN_0;//  0x12;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_7_SKIN_1;//  0x12;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_7_SKIN_1;//  0x12;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_GIF_BUTTON_7_SKIN_2;//  0x12;
+                            CMD = USBCOM_WRITE_GIF_BUTTON_7_SKIN_2;//  0x12;
                             break;
                     }
                     break;
@@ -692,28 +692,28 @@ namespace Centrale7
                     switch (Skin)
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_GIF_TALMENEX_SKIN_0;//  0x13;
+                            CMD = USBCOM_WRITE_GIF_TALMENEX_SKIN_0;//  0x13;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_GIF_TALMENEX_SKIN_1;//  0x13;
+                            CMD = USBCOM_WRITE_GIF_TALMENEX_SKIN_1;//  0x13;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_GIF_TALMENEX_SKIN_2;//  0x13;
+                            CMD = USBCOM_WRITE_GIF_TALMENEX_SKIN_2;//  0x13;
                             break;
                     }
                     break;
                 // From here on the skin is ignored, except in context 23.
                 case 18:
-                    CMD = general.USBCOM_WRITE_FONT_1;//  0x14;
+                    CMD = USBCOM_WRITE_FONT_1;//  0x14;
                     break;
                 case 19:
-                    CMD = general.USBCOM_WRITE_FONT_2;//  0x15;
+                    CMD = USBCOM_WRITE_FONT_2;//  0x15;
                     break;
                 case 20:
-                    CMD = general.USBCOM_WRITE_FONT_3;//  0x16;
+                    CMD = USBCOM_WRITE_FONT_3;//  0x16;
                     break;
                 case 21:
-                    CMD = general.USBCOM_WRITE_LANGUAGES;//  0x18;
+                    CMD = USBCOM_WRITE_LANGUAGES;//  0x18;
                     break;
                 // Context 22 returns 0 on purpose, the same value as an unknown context. Callers
                 // cannot tell the two apart.
@@ -724,141 +724,141 @@ namespace Centrale7
                     switch (Skin)// cmd per inserire trig su sdcard distinguendo i vari casi
                     {
                         case 1:
-                            CMD = general.USBCOM_WRITE_GIF_SDCARD_SKIN_0;
+                            CMD = USBCOM_WRITE_GIF_SDCARD_SKIN_0;
                             break;
                         case 2:
-                            CMD = general.USBCOM_WRITE_GIF_SDCARD_SKIN_1;
+                            CMD = USBCOM_WRITE_GIF_SDCARD_SKIN_1;
                             break;
                         case 3:
-                            CMD = general.USBCOM_WRITE_GIF_SDCARD_SKIN_2;
+                            CMD = USBCOM_WRITE_GIF_SDCARD_SKIN_2;
                             break;
                     }
                     break;
                 case 24:
-                    CMD = general.USBCOM_WRITE_FONT_1_GREEK;//0x71;
+                    CMD = USBCOM_WRITE_FONT_1_GREEK;//0x71;
                     break;
                 case 25:
-                    CMD = general.USBCOM_WRITE_FONT_2_GREEK;//0x72;
+                    CMD = USBCOM_WRITE_FONT_2_GREEK;//0x72;
                     break;
                 case 26:
-                    CMD = general.USBCOM_WRITE_FONT_3_GREEK;//0x73;
+                    CMD = USBCOM_WRITE_FONT_3_GREEK;//0x73;
                     break;
                 case 27:
                     CMD = 0x01;
                     break;
                 case 28:
-                    CMD = general.USBCOM_KNOCK_KNOCK;//0xf2
+                    CMD = USBCOM_KNOCK_KNOCK;//0xf2
                     break;
                 case 29:
-                    CMD = general.USBCOM_WRITE_BMP_RISPONDIT;
+                    CMD = USBCOM_WRITE_BMP_RISPONDIT;
                     break;
                 case 30:
-                    CMD = general.USBCOM_WRITE_BMP_TELEASS;
+                    CMD = USBCOM_WRITE_BMP_TELEASS;
                     break;
                 case 31:
-                    CMD = general.USBCOM_WRITE_BMP_ANTENNA_GSM;
+                    CMD = USBCOM_WRITE_BMP_ANTENNA_GSM;
                     break;
                 case 32:
-                    CMD = general.USBCOM_WRITE_BMP_CHIAVE_FALSA;
+                    CMD = USBCOM_WRITE_BMP_CHIAVE_FALSA;
                     break;
                 case 33:
-                    CMD = general.USBCOM_WRITE_BMP_LINEA_TELEF;
+                    CMD = USBCOM_WRITE_BMP_LINEA_TELEF;
                     break;
                 case 34:
-                    CMD = general.USBCOM_WRITE_BMP_SABOT_CENTRALE;
+                    CMD = USBCOM_WRITE_BMP_SABOT_CENTRALE;
                     break;
                 case 35:
-                    CMD = general.USBCOM_WRITE_BMP_SABOT_PERIF;
+                    CMD = USBCOM_WRITE_BMP_SABOT_PERIF;
                     break;
                 case 36:
-                    CMD = general.USBCOM_WRITE_BMP_SCOMP_PERIF;
+                    CMD = USBCOM_WRITE_BMP_SCOMP_PERIF;
                     break;
                 case 37:
-                    CMD = general.USBCOM_WRITE_BMP_MAINS_AC;
+                    CMD = USBCOM_WRITE_BMP_MAINS_AC;
                     break;
                 case 38:
-                    CMD = general.USBCOM_WRITE_BMP_ZONE_OK;
+                    CMD = USBCOM_WRITE_BMP_ZONE_OK;
                     break;
                 case 39:
-                    CMD = general.USBCOM_WRITE_BMP_GUASTI;
+                    CMD = USBCOM_WRITE_BMP_GUASTI;
                     break;
                 case 40:
-                    CMD = general.USBCOM_WRITE_BMP_ALL_INSER;
+                    CMD = USBCOM_WRITE_BMP_ALL_INSER;
                     break;
                 case 41:
-                    CMD = general.USBCOM_WRITE_BMP_RISPONDIT_BLINK;
+                    CMD = USBCOM_WRITE_BMP_RISPONDIT_BLINK;
                     break;
                 case 42:
-                    CMD = general.USBCOM_WRITE_BMP_TELEASS_BLINK;
+                    CMD = USBCOM_WRITE_BMP_TELEASS_BLINK;
                     break;
                 case 43:
-                    CMD = general.USBCOM_WRITE_BMP_ANTENNA_GSM_BLINK;
+                    CMD = USBCOM_WRITE_BMP_ANTENNA_GSM_BLINK;
                     break;
                 case 44:
-                    CMD = general.USBCOM_WRITE_BMP_CHIAVE_FALSA_BLINK;
+                    CMD = USBCOM_WRITE_BMP_CHIAVE_FALSA_BLINK;
                     break;
                 case 45:
-                    CMD = general.USBCOM_WRITE_BMP_LINEA_TELEF_BLINK;
+                    CMD = USBCOM_WRITE_BMP_LINEA_TELEF_BLINK;
                     break;
                 case 46:
-                    CMD = general.USBCOM_WRITE_BMP_SABOT_CENTRALE_BLINK;
+                    CMD = USBCOM_WRITE_BMP_SABOT_CENTRALE_BLINK;
                     break;
                 case 47:
-                    CMD = general.USBCOM_WRITE_BMP_SABOT_PERIF_BLINK;
+                    CMD = USBCOM_WRITE_BMP_SABOT_PERIF_BLINK;
                     break;
                 case 48:
-                    CMD = general.USBCOM_WRITE_BMP_SCOMP_PERIF_BLINK;
+                    CMD = USBCOM_WRITE_BMP_SCOMP_PERIF_BLINK;
                     break;
                 case 49:
-                    CMD = general.USBCOM_WRITE_BMP_MAINS_AC_BLINK;
+                    CMD = USBCOM_WRITE_BMP_MAINS_AC_BLINK;
                     break;
                 case 50:
-                    CMD = general.USBCOM_WRITE_BMP_ZONE_OK_BLINK;
+                    CMD = USBCOM_WRITE_BMP_ZONE_OK_BLINK;
                     break;
                 case 51:
-                    CMD = general.USBCOM_WRITE_BMP_GUASTI_BLINK;
+                    CMD = USBCOM_WRITE_BMP_GUASTI_BLINK;
                     break;
                 case 52:
-                    CMD = general.USBCOM_WRITE_BMP_ALL_INSER_BLINK;
+                    CMD = USBCOM_WRITE_BMP_ALL_INSER_BLINK;
                     break;
                 case 53:
-                    CMD = general.USBCOM_WRITE_CALDAIA_ON;
+                    CMD = USBCOM_WRITE_CALDAIA_ON;
                     break;
                 case 54:
-                    CMD = general.USBCOM_WRITE_CALDO;
+                    CMD = USBCOM_WRITE_CALDO;
                     break;
                 case 55:
-                    CMD = general.USBCOM_WRITE_CLIMA_FREDDO;
+                    CMD = USBCOM_WRITE_CLIMA_FREDDO;
                     break;
                 case 56:
-                    CMD = general.USBCOM_RESET_ALIEN;
+                    CMD = USBCOM_RESET_ALIEN;
                     break;
                 case 57:
-                    CMD = general.USBCOM_READ_ALIEN_VERSIONE;
+                    CMD = USBCOM_READ_ALIEN_VERSIONE;
                     break;
                 case 58:
-                    CMD = general.USBCOM_WRITE_GIF_TAST_LOCKED;//0xF10A;
+                    CMD = USBCOM_WRITE_GIF_TAST_LOCKED;//0xF10A;
                     break;
                 case 59:
-                    CMD = general.USBCOM_WRITE_GIF_PROXI_LOCKED;//0xF10B;
+                    CMD = USBCOM_WRITE_GIF_PROXI_LOCKED;//0xF10B;
                     break;
                 case 60:
-                    CMD = general.USBCOM_WRITE_BMP_SIAIP_NEXUS;
+                    CMD = USBCOM_WRITE_BMP_SIAIP_NEXUS;
                     break;
                 case 61:
-                    CMD = general.USBCOM_WRITE_BMP_SMS_OUTGOING;
+                    CMD = USBCOM_WRITE_BMP_SMS_OUTGOING;
                     break;
                 case 62:
-                    CMD = general.USBCOM_WRITE_BMP_CALL_NEXUS;
+                    CMD = USBCOM_WRITE_BMP_CALL_NEXUS;
                     break;
                 case 63:
-                    CMD = general.USBCOM_WRITE_BMP_CALL_ON_LAN;
+                    CMD = USBCOM_WRITE_BMP_CALL_ON_LAN;
                     break;
                 case 64:
-                    CMD = general.USBCOM_STOP_TASK_DISPLAY;
+                    CMD = USBCOM_STOP_TASK_DISPLAY;
                     break;
                 case 65:
-                    CMD = general.USBCOM_WRITE_FILE_TO_SDCARD;
+                    CMD = USBCOM_WRITE_FILE_TO_SDCARD;
                     break;
             }
             return CMD;

@@ -49,7 +49,7 @@ namespace Centrale7
             // Index 0 maps to the dom controls and indexes 1 to 6 to lun through sab. The same
             // order must be used here and in StructToForm, or days would swap between screen and
             // memory. The switch covers 0 to 6, so MAX_NUM_DAYSOFWEEK must not exceed 7.
-            for (; t < myLib.general.MAX_NUM_DAYSOFWEEK; t++)
+            for (; t < general.MAX_NUM_DAYSOFWEEK; t++)
             {
                 switch (t)
                 {
@@ -153,7 +153,7 @@ namespace Centrale7
             t = 0;
             // The switch covers indexes 0 to 14, matching controls exc1 to exc15.
             // MAX_NUM_EXCEPTIONS must not exceed 15.
-            for (; t < myLib.general.MAX_NUM_EXCEPTIONS; t++)
+            for (; t < general.MAX_NUM_EXCEPTIONS; t++)
             {
                 switch (t)
                 {
@@ -444,7 +444,7 @@ namespace Centrale7
             tbDescr.Text = _ram.Descrizioni.timers[_TIMER[0]].descrizione;
 
             byte t = 0;
-            for (; t < myLib.general.MAX_NUM_DAYSOFWEEK; t++)
+            for (; t < general.MAX_NUM_DAYSOFWEEK; t++)
             {
                 // For example, h_on 7 and min_on 5 give "07.05". An hour of 0xFF with a real
                 // minute gives "  .05".
@@ -519,7 +519,7 @@ namespace Centrale7
                 }
             }
             t = 0;
-            for (; t < myLib.general.MAX_NUM_EXCEPTIONS; t++)
+            for (; t < general.MAX_NUM_EXCEPTIONS; t++)
             {
                 ON = "";
                 OFF = "";

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;
 using myLib;
-using canaliStessaArea = myLib.general.canaliDaAreaEvento;
-using canaliPerFiltri = myLib.general.canaliDaFiltro;
 
 namespace Centrale7
 {

@@ -173,10 +173,10 @@ namespace Centrale7
                     buffer[x] = Convert.ToByte(_ram.NumeriTel[quale].numero[x]);
                 buffer[general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[quale].data.tipo;
                 buffer[general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[quale].data.listen_time;
-                // For GSMPRO and GPRSPRO terminals the code is padded on the left ("12" becomes
+                // For ContactID and SiaIP numbers the code is padded on the left ("12" becomes
                 // "000012"). For every other type it is padded on the right ("120000").
-                if ((_ram.NumeriTel[quale].data.tipo == (byte)EnumTerminali.GSMPRO) ||
-                    (_ram.NumeriTel[quale].data.tipo == (byte)EnumTerminali.GPRSPRO))
+                if ((_ram.NumeriTel[quale].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.ContactID) ||
+                    (_ram.NumeriTel[quale].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.SiaIP))
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadLeft(6, '0');
                 else
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadRight(6, '0');
@@ -327,8 +327,8 @@ namespace Centrale7
                 buffer[general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[quale].data.tipo;
                 buffer[general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[quale].data.listen_time;
 
-                if ((_ram.NumeriTel[quale].data.tipo == (byte)EnumTerminali.GSMPRO) ||
-                    (_ram.NumeriTel[quale].data.tipo == (byte)EnumTerminali.GPRSPRO))
+                if ((_ram.NumeriTel[quale].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.ContactID) ||
+                    (_ram.NumeriTel[quale].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.SiaIP))
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadLeft(6, '0');
                 else
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadRight(6, '0');

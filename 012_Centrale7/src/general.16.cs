@@ -402,7 +402,7 @@ namespace Centrale7
                         MAX_NUM_CODICI = 30;
                         // The per-code data size differs per model: 54, 55, 59, 65. Code records
                         // read or written for one model cannot be reused unchanged for another.
-                        MAX_NUM_DATI_CODICI = Convert.ToInt32(55);
+                        MAX_NUM_DATI_CODICI = Convert.ToByte(55);
 
                         MAX_TASTI_FUNZIONE = 12;
                         MAX_TASTI_GENERICI = SIZE_DATAMESS;
@@ -699,7 +699,7 @@ namespace Centrale7
                         MAX_NUM_DATI_CHIAVI = 12;
 
                         MAX_NUM_CODICI = 50;
-                        MAX_NUM_DATI_CODICI = Convert.ToInt32(59);
+                        MAX_NUM_DATI_CODICI = Convert.ToByte(59);
 
                         MAX_TASTI_FUNZIONE = 12;
                         MAX_TASTI_GENERICI = SIZE_DATAMESS;
@@ -994,7 +994,7 @@ namespace Centrale7
                         MAX_NUM_DATI_CHIAVI = 12;
 
                         MAX_NUM_CODICI = 1000;
-                        MAX_NUM_DATI_CODICI = Convert.ToInt32(65);
+                        MAX_NUM_DATI_CODICI = Convert.ToByte(65);
 
                         MAX_TASTI_FUNZIONE = 12;
                         MAX_TASTI_GENERICI = SIZE_DATAMESS;

@@ -168,7 +168,7 @@ namespace Centrale7
                             else
                                 _ram.MessaggiVocali.messaggi[IDMsg - 1].TipoCodifica = (byte)1;
                             // ricodifico file
-                            esegui_speech(_ram.MessaggiVocali.buffmsg, (int)myLib.general.SIZE_DATA_FLASH, IDMsg - 1, _datiglob.path_msg, fileName);
+                            esegui_speech(_ram.MessaggiVocali.buffmsg, (int)general.SIZE_DATA_FLASH, IDMsg - 1, _datiglob.path_msg, fileName);
                         }
                         Application.DoEvents();
                         return true;
@@ -351,7 +351,7 @@ namespace Centrale7
                     {
                         // Column 2 holds a message number that starts at 1, while the buffer
                         // routine expects an index that starts at 0.
-                        clean_selected_messages(_ram.MessaggiVocali.buffmsg, (int)myLib.general.SIZE_DATA_FLASH, Convert.ToInt32(row.Cells[2].Value) - 1);
+                        clean_selected_messages(_ram.MessaggiVocali.buffmsg, (int)general.SIZE_DATA_FLASH, Convert.ToInt32(row.Cells[2].Value) - 1);
                         _pb.Value++;
                         _pb.Refresh();
                     }
@@ -359,7 +359,7 @@ namespace Centrale7
                 this.Cursor = Cursors.Default;
 
                 // verifica se ci sono ancora messaggi codificati come ULAW
-                for (int i = 0; i < myLib.general.MAX_NUM_MESSAGGI; i++)
+                for (int i = 0; i < general.MAX_NUM_MESSAGGI; i++)
                 {
                     try
                     {
@@ -430,7 +430,7 @@ namespace Centrale7
 
                 u = 0;
                 ing = 0;
-                for (byte i = 0; i < myLib.general.MAX_NUM_PARTIZIONI; i++)
+                for (byte i = 0; i < general.MAX_NUM_PARTIZIONI; i++)
                 {
                     u = 0;
                     if (myLib.general.IsBitSet(_ram.Aree[i].tempo_uscita, 7))
@@ -460,7 +460,7 @@ namespace Centrale7
 
                 u = 0;
                 ing = 0;
-                for (byte i = 0; i < myLib.general.MAX_NUM_PARTIZIONI; i++)
+                for (byte i = 0; i < general.MAX_NUM_PARTIZIONI; i++)
                 {
                     u = 0;
                     if (myLib.general.IsBitSet(_ram.Aree[i].tempo_uscita, 7))

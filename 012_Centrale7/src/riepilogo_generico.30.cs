@@ -41,7 +41,7 @@ namespace Centrale7
             // Row values are positional and must follow the order in which the columns were added
             // above. This variant passes no values for _IP and _PORTA, and those columns are
             // hidden further down.
-            for (byte i = 0; i < myLib.general.MAX_NUM_TELEFONO; i++)
+            for (byte i = 0; i < general.MAX_NUM_TELEFONO; i++)
                 ultraDataSource1.Rows.Add(
                             _ram.Descrizioni.telefono[i].descrizione,
                             _ram.NumeriTel[i].numero.Replace('\0', ' ').Trim(),
@@ -221,7 +221,7 @@ namespace Centrale7
             this.ultraDataSource1.Band.Columns.Add("_IP").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
             this.ultraDataSource1.Band.Columns.Add("_PORTA").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
 
-            for (byte i = 0; i < myLib.general.MAX_NUM_TELEFONO; i++)
+            for (byte i = 0; i < general.MAX_NUM_TELEFONO; i++)
                 if(_ram.NumeriTel[i].data.tipo==11)
                     ultraDataSource1.Rows.Add(
                                 _ram.Descrizioni.telefono[i].descrizione,

@@ -230,6 +230,19 @@ namespace Talmenex.Linear
 
 
 
+        /// <summary>
+        /// Lower end of the scale as the pages set it; RefreshLinear keeps the scale symmetric (MIN = -MAX).
+        /// </summary>
+        public int pMIN
+        {
+            get { return MIN; }
+            set { MIN = value; }
+        }
+        /// <summary>
+        /// Whether the pages want the reference marker shown; the bar draws none, so the value is only kept.
+        /// </summary>
+        public bool bShow_RIF { get; set; }
+
         public string pUDM
         {
             get { return UDM; }

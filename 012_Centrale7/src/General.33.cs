@@ -144,6 +144,8 @@ namespace Centrale7
             public t_ric_dati_extra ric_dati_extra;
             
             public bool dati;
+            /// <summary>Tipo del ricevitore: sceglie le tabelle dei sensori di frmAnalisiCampo.</summary>
+            public byte TipoRicevitore;
         }
 
         /// <summary>

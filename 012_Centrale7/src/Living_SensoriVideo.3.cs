@@ -35,7 +35,7 @@ namespace Centrale7
                 // A touch-screen terminal gets a second entry. Its key and its description index
                 // are both offset by MAX_NUM_TERMINALI_LOGICI. For example, slot 2 gives key 2 +
                 // MAX_NUM_TERMINALI_LOGICI.
-                if (_ram.Terminali[vtmp].tipo_term == (byte) global_def.tipo_terminale.TERMINALE_TOUCH_SCREEN)
+                if (_ram.Terminali[vtmp].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                     cmbTerminali.Items.Add(i + general.MAX_NUM_TERMINALI_LOGICI,
                         _ram.Descrizioni.logici[vtmp + general.MAX_NUM_TERMINALI_LOGICI].descrizione);
             }

@@ -33,7 +33,7 @@ namespace Centrale7
                 // A destination is only kept if the terminal there can drive an output; any other
                 // terminal type clears the reference. For example, a match that lands on
                 // destination 4 of type TIPO_T_8U returns 5.
-                if(_ram.Terminali[PosEvento].tipo_term == (byte)general.tipi_t.TIPO_T_24A || _ram.Terminali[PosEvento].tipo_term == (byte)general.tipi_t.TIPO_T_8U)
+                if(_ram.Terminali[PosEvento].tipo_term == (byte)myLib.TIPOTERM.DOUBLEBALANCED || _ram.Terminali[PosEvento].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN)
                     return Convert.ToByte(PosEvento + 1);
                 else
                     return 0;
@@ -67,7 +67,7 @@ namespace Centrale7
             {
                 // For example, a match on destination 4 of type TIPO_T_24A returns 4, with no +1
                 // here.
-                if(_ram.Terminali[PosEvento].tipo_term == (byte)general.tipi_t.TIPO_T_24A || _ram.Terminali[PosEvento].tipo_term == (byte)general.tipi_t.TIPO_T_8U)
+                if(_ram.Terminali[PosEvento].tipo_term == (byte)myLib.TIPOTERM.DOUBLEBALANCED || _ram.Terminali[PosEvento].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN)
                     return Convert.ToByte(PosEvento);
                 else
                     return general.MAX_NUM_ZONE;
@@ -98,7 +98,7 @@ namespace Centrale7
             }
             if (uscitaPres)
             {
-                if(_ram.Terminali[PosEvento].tipo_term == (byte)general.tipi_t.TIPO_T_24A || _ram.Terminali[PosEvento].tipo_term == (byte)general.tipi_t.TIPO_T_8U)
+                if(_ram.Terminali[PosEvento].tipo_term == (byte)myLib.TIPOTERM.DOUBLEBALANCED || _ram.Terminali[PosEvento].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN)
                     return Convert.ToByte(PosEvento + 1);
                 else
                     return 0;

@@ -73,9 +73,9 @@ namespace Centrale7
 
                     if (FISICO != 0xFF)
                     {
-                        // On the two Bentel Scorpio models, physical positions 5 to 9 are never
+                        // On the two models with five terminals on board, physical positions 5 to 9 are never
                         // treated as zones.
-                        if (((_Cliente.Modello == general.MODELLO.BENTEL_SCORPIO10) | (_Cliente.Modello == general.MODELLO.BENTEL_SCORPIO_PROTEUS)) & ((FISICO > 4) & (FISICO < 10)))
+                        if (((_Cliente.Modello == (byte)CTIPO.CTIPO_SP48) | (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO320)) & ((FISICO > 4) & (FISICO < 10)))
                             return false;
 
                         if ((_ram.Terminali[term].tipo_term == 0 /* NC */) | (_ram.Terminali[term].tipo_term == 2 /* AN */) | (_ram.Terminali[term].tipo_term == 3))

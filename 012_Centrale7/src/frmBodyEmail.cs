@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using Centrale7.Linguaggio.SC.Generici;
-using Centrale7.Classi;
 using DbManager;
 
 namespace Centrale7

@@ -87,7 +87,7 @@ namespace Centrale7
                     // CENTRALE10 shows areas 0 to 4 (five columns), then primary user, area
                     // filter, menu type, voice, remote, patrol, timer, and menu bits 0 to 10
                     // (eleven columns). That makes 25 values in total.
-                    case (int)general.CENTRALI.CENTRALE10:
+                    case (byte)CTIPO.CTIPO_SP48:
                         ultraDataSource1.Rows.Add(new object[]
                                                       {
                                                           Convert.ToString(i + 1),
@@ -118,7 +118,7 @@ namespace Centrale7
                                                       });
                         break;
                     // CENTRALE20 uses the same 25-value layout as CENTRALE10.
-                    case (int)general.CENTRALI.CENTRALE20:
+                    case (byte)CTIPO.CTIPO_IPZERO320:
                         ultraDataSource1.Rows.Add(new object[]
                                                       {
                                                           Convert.ToString(i + 1),
@@ -150,7 +150,7 @@ namespace Centrale7
                         break;
                     // CENTRALE20D shows areas 0 to 9 (ten columns). Every column after the areas
                     // keeps the CENTRALE10 order, giving 30 values in total.
-                    case (int)general.CENTRALI.CENTRALE20D:
+                    case (byte)CTIPO.CTIPO_IPZERO640:
                         ultraDataSource1.Rows.Add(new object[]
                                                       {
                                                           Convert.ToString(i + 1),
@@ -187,7 +187,7 @@ namespace Centrale7
                         break;
                     // CENTRALE30 shows areas 0 to 14 (fifteen columns), which come from the low
                     // fifteen bits of the 16-bit area mask. That gives 35 values in total.
-                    case (int)general.CENTRALI.CENTRALE30:
+                    case (byte)CTIPO.CTIPO_IPZERO1280:
                         ultraDataSource1.Rows.Add(new object[]
                                                       {
                                                           Convert.ToString(i + 1),

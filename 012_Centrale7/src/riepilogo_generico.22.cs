@@ -62,7 +62,7 @@ namespace Centrale7
                 {
                     // This model has 5 area columns (bits 0 to 4 of aree), so each row holds 26
                     // values.
-                    case (byte)general.versioneCentrale.V143_INTEGRA:
+                    case (byte)CTIPO.CTIPO_SP48:
                         // The first cell is the 1-based code number as text. i + 1 is computed as
                         // int, so code 0 is shown as "1". The areas and menus are tested bit by
                         // bit with IsBitSet16, and the options with IsBitSet on the single options
@@ -97,7 +97,7 @@ namespace Centrale7
                                                                  }); break;
                     // This model also uses 5 area columns, so its row is laid out the same way as
                     // the previous case, with 26 values.
-                    case (byte)general.versioneCentrale.V106_ALIEN:
+                    case (byte)CTIPO.CTIPO_IPZERO320:
                         // This array must stay in step with the previous case. Any new column has
                         // to be added at the same position in every case.
                         ultraDataSource1.Rows.Add(new object[] { Convert.ToString(i + 1), 
@@ -130,7 +130,7 @@ namespace Centrale7
                                                                  }); break;
                     // This model has 10 area columns (bits 0 to 9 of aree), so each row holds 31
                     // values.
-                    case (byte)general.versioneCentrale.V131_UNKNOWN:
+                    case (byte)CTIPO.CTIPO_IPZERO640:
                         // The 13 enabled-menu flags always come from bits 0 to 12 of
                         // menu_abilitati, the same as in the other models.
                         ultraDataSource1.Rows.Add(new object[] { Convert.ToString(i + 1), 
@@ -168,7 +168,7 @@ namespace Centrale7
                                                                 }); break;
                     // This model has 15 area columns (bits 0 to 14 of aree), so each row holds 36
                     // values. That is the widest layout.
-                    case (byte)general.versioneCentrale.V131_ISC_ALIEN_ATS12:                                          
+                    case (byte)CTIPO.CTIPO_IPZERO1280:                                          
                         // The timer is added as the raw stored value, not as a flag, and it sits
                         // just before the enabled-menu flags.
                         ultraDataSource1.Rows.Add(new object[] { Convert.ToString(i + 1), 

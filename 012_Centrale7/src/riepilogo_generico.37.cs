@@ -28,7 +28,7 @@ namespace Centrale7
                 // grid empty.
                 switch (_Cliente.Modello)
                 {
-                    case (byte)general.Modello.EspansioneLinear:
+                    case (byte)CTIPO.CTIPO_SP48:
                         // Each mode byte carries two areas, one per nibble. This model uses five
                         // areas: both nibbles of modo[0] and modo[1], and only nibble 0 of
                         // modo[2].
@@ -43,7 +43,7 @@ namespace Centrale7
                         );
                         break;
 
-                    case (byte)general.Modello.Idra_8:
+                    case (byte)CTIPO.CTIPO_IPZERO320:
                         // Same five-area layout as EspansioneLinear.
                         ultraDataSource1.Rows.Add((object)_ram.Descrizioni.modins[i].descrizione,
                             general.RestituisciNibble(0, _ram.ModoIns[i].modo[0]),
@@ -56,7 +56,7 @@ namespace Centrale7
                         );
                         break;
 
-                    case (byte)general.Modello.Ares_4:
+                    case (byte)CTIPO.CTIPO_IPZERO640:
                         // Ten areas: both nibbles of modo[0] through modo[4].
                         ultraDataSource1.Rows.Add((object)_ram.Descrizioni.modins[i].descrizione,
                             general.RestituisciNibble(0, _ram.ModoIns[i].modo[0]),
@@ -74,7 +74,7 @@ namespace Centrale7
                         );
                         break;
 
-                    case (byte)general.Modello.Hera:
+                    case (byte)CTIPO.CTIPO_IPZERO1280:
                         // Fifteen areas: both nibbles of modo[0] through modo[6], and only nibble
                         // 0 of modo[7]. Nibble 1 of modo[7] is not shown.
                         ultraDataSource1.Rows.Add((object)_ram.Descrizioni.modins[i].descrizione,
@@ -118,7 +118,7 @@ namespace Centrale7
                 // An unlisted model adds no rows, and the grid stays empty.
                 switch (_Cliente.Modello)
                 {
-                    case (byte)general.Modello.EspansioneLinear:
+                    case (byte)CTIPO.CTIPO_SP48:
                         // Five areas, from modo[0], modo[1] and the low nibble index 0 of modo[2],
                         // followed by the icon.
                         ultraDataSource1.Rows.Add((object)_ram.Descrizioni.modins[i].descrizione,
@@ -131,7 +131,7 @@ namespace Centrale7
                         );
                         break;
 
-                    case (byte)general.Modello.Idra_8:
+                    case (byte)CTIPO.CTIPO_IPZERO320:
                         ultraDataSource1.Rows.Add((object)_ram.Descrizioni.modins[i].descrizione,
                             general.RestituisciNibble(0, _ram.ModoIns[i].modo[0]),
                             general.RestituisciNibble(1, _ram.ModoIns[i].modo[0]),
@@ -142,7 +142,7 @@ namespace Centrale7
                         );
                         break;
 
-                    case (byte)general.Modello.Ares_4:
+                    case (byte)CTIPO.CTIPO_IPZERO640:
                         // Ten areas from modo[0] through modo[4], followed by the icon.
                         ultraDataSource1.Rows.Add((object)_ram.Descrizioni.modins[i].descrizione,
                             general.RestituisciNibble(0, _ram.ModoIns[i].modo[0]),
@@ -159,7 +159,7 @@ namespace Centrale7
                         );
                         break;
 
-                    case (byte)general.Modello.Hera:
+                    case (byte)CTIPO.CTIPO_IPZERO1280:
                         // Fifteen areas from modo[0] through modo[6] plus nibble 0 of modo[7],
                         // followed by the icon.
                         ultraDataSource1.Rows.Add((object)_ram.Descrizioni.modins[i].descrizione,

@@ -99,7 +99,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                         II = _ram.VettoreTerminaliFisici[i];
                         // Only these three terminal types produce rows; every other type is
                         // skipped. II must be a valid index into Terminali before this test.
-                        if (_ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.SingolaZona | _ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaMagnetica | _ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaTendaliniMassa)
+                        if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             // Reset for each terminal so that a number from the previous zone is
                             // not carried into this row.
@@ -184,7 +184,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                             // Descrizioni.logici, so both arrays must reach index II +
                             // MAX_NUM_TERMINALI_LOGICI. Its row is added right under the first
                             // one.
-                            if (_ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaTendaliniMassa)
+                            if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                             {
                                 // The second zone has no balancing or sensor values of its own in
                                 // this grid, so those seven cells hold "-". Its physical
@@ -346,7 +346,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                         II = _ram.VettoreTerminaliFisici[i];
                         // Same type filter as in the model-3 branch. ZonaTendaliniMassa again adds
                         // the second row below.
-                        if (_ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.SingolaZona | _ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaMagnetica | _ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaTendaliniMassa)
+                        if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             durata = "-";
                             nsis = "-";
@@ -404,7 +404,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                                 myLib.general.IsBitSet(_ram.Zone[II].opzioni, 4),
                                 II
                             });
-                            if (_ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaTendaliniMassa)
+                            if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                             {
                                 ultraDataSource1.Rows.Add(new object[] {
                                     _ram.Descrizioni.logici[II + general.MAX_NUM_TERMINALI_LOGICI].descrizione,
@@ -547,7 +547,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                     if (_ram.VettoreTerminaliFisici[i] != byte.MaxValue)
                     {
                         II = _ram.VettoreTerminaliFisici[i];
-                        if (_ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.SingolaZona | _ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaMagnetica | _ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaTendaliniMassa)
+                        if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             durata = "-";
                             nsis = "-";
@@ -612,7 +612,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                                 myLib.general.IsBitSet(_ram.Zone[II].opzioni, 4),
                                 II
                             });
-                            if (_ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaTendaliniMassa)
+                            if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                             {
                                 // The second zone's row also carries ten area bits, read from the
                                 // offset Zone entry.
@@ -779,7 +779,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                     if (_ram.VettoreTerminaliFisici[i] != byte.MaxValue)
                     {
                         II = _ram.VettoreTerminaliFisici[i];
-                        if (_ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.SingolaZona | _ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaMagnetica | _ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaTendaliniMassa)
+                        if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             durata = "-";
                             nsis = "-";
@@ -849,7 +849,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                                 myLib.general.IsBitSet(_ram.Zone[II].opzioni, 4),
                                 II
                             });
-                            if (_ram.Terminali[II].tipo_term == sKRAM._Terminali.TipoTerminaleENUM.ZonaTendaliniMassa)
+                            if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                             {
                                 // The second zone's row also carries fifteen area bits, taken from
                                 // the entry at II + MAX_NUM_TERMINALI_LOGICI.

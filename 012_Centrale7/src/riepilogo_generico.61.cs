@@ -31,7 +31,7 @@ namespace Centrale7
 
             switch (_Cliente.Modello)
             {
-                case general.Chi_e.C7_246:
+                case (byte)CTIPO.CTIPO_SP48:
                     // aggiunge puntamenti fissi alle colonne del datasource
                     // e alle colonne del grid
                     // aggiunge puntamenti fissi 
@@ -294,7 +294,7 @@ namespace Centrale7
 
                     break;
 
-                case general.Chi_e.C38_500:
+                case (byte)CTIPO.CTIPO_IPZERO320:
                     // aggiunge puntamenti fissi alle colonne del datasource
                     // e alle colonne del grid
                     // aggiunge puntamenti fissi 
@@ -555,7 +555,7 @@ namespace Centrale7
                     ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].MaxLength = 16;
 
                     break;
-                case general.Chi_e.C1_501:
+                case (byte)CTIPO.CTIPO_IPZERO640:
                     // aggiunge puntamenti fissi alle colonne del datasource
                     // e alle colonne del grid
                     // aggiunge puntamenti fissi 
@@ -844,7 +844,7 @@ namespace Centrale7
                     ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].MaxLength = 16;
 
                     break;
-                case general.Chi_e.C7_502:
+                case (byte)CTIPO.CTIPO_IPZERO1280:
                     // aggiunge puntamenti fissi alle colonne del datasource
                     // e alle colonne del grid
                     // aggiunge puntamenti fissi 

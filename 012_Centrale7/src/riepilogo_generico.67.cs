@@ -38,7 +38,7 @@ namespace Centrale7
                         indice = _ram.VettoreTerminaliFisici[i];
                         // Dual terminals pass this test too, so they get the normal row here and
                         // an extra row below.
-                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaSemplice || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaAttiva || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.NORMAL || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             // Reset on every terminal so a value from the previous row never
                             // reaches a column this mode does not fill.
@@ -86,7 +86,7 @@ namespace Centrale7
                         // The second half of a Dual is stored at indice +
                         // MAX_NUM_TERMINALI_LOGICI. Zone and Descrizioni.logici must therefore be
                         // large enough to hold that offset index.
-                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             // This row shows only type, cycles, areas and options. Balancing, mode
                             // and the three parameter columns are "-". The physical name gets a
@@ -108,7 +108,7 @@ namespace Centrale7
                     if (_ram.VettoreTerminaliFisici[i] != 255)
                     {
                         indice = _ram.VettoreTerminaliFisici[i];
-                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaSemplice || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaAttiva || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.NORMAL || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             d0 = "-";
                             d1 = "-";
@@ -142,7 +142,7 @@ namespace Centrale7
                             // bits, then the index.
                             ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
                         }
-                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             // Dual second half for i46, read from the offset index with the same
                             // "-" columns.
@@ -164,7 +164,7 @@ namespace Centrale7
                     if (_ram.VettoreTerminaliFisici[i] != 255)
                     {
                         indice = _ram.VettoreTerminaliFisici[i];
-                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaSemplice || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaAttiva || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.NORMAL || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             d0 = "-";
                             d1 = "-";
@@ -198,7 +198,7 @@ namespace Centrale7
                             // area columns before the options than i10/i46.
                             ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 5), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 6), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 7), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 8), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 9), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
                         }
-                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             // Dual second half with ten area columns, matching the first row's
                             // layout.
@@ -219,7 +219,7 @@ namespace Centrale7
                     if (_ram.VettoreTerminaliFisici[i] != 255)
                     {
                         indice = _ram.VettoreTerminaliFisici[i];
-                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaSemplice || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.ZonaAttiva || _ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.NORMAL || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             d0 = "-";
                             d1 = "-";
@@ -253,7 +253,7 @@ namespace Centrale7
                             // model must have fifteen area columns in this order.
                             ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 5), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 6), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 7), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 8), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 9), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 10), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 11), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 12), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 13), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 14), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
                         }
-                        if (_ram.Terminali[indice].tipo_term == (byte)general.TipoTerminaliLogici.Dual)
+                        if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             // Dual second half with fifteen area columns. The index passed last is
                             // the offset one, so an edit of this row reaches the second zone of

@@ -166,6 +166,40 @@ namespace Centrale7
         }
     }
 
+    public partial class general
+    {
+        /// <summary>
+        /// Funzioni dei tasti delle tastiere e dei lettori (tasti_funzione[].tipo, mod_ins_*.tipo) che comandano
+        /// un'uscita, la cui posizione sta in parametro.
+        /// </summary>
+        public enum t_funz : byte
+        {
+            TF_MACR_SV = 5,
+            TF_MACR_SR = 6
+        }
+
+        /// <summary>
+        /// Regolazione del termostato di una tastiera (tipo_regolazione), come la pagina di monitoraggio la scrive.
+        /// </summary>
+        public enum Term_Types : byte
+        {
+            TerSpento = 0,
+            TerManuale = 1,
+            TerGiorn = 2,
+            TerSettim = 3,
+            TerAntigelo = 4
+        }
+
+        /// <summary>
+        /// Stagione del termostato (estate_inverno): 0 inverno, ogni altro valore estate.
+        /// </summary>
+        public enum Term_Modes : byte
+        {
+            TerInverno = 0,
+            TerEstate = 1
+        }
+    }
+
     internal partial class Comm
     {
         /// <summary>Esito riuscito delle letture/scritture GPRS (Comm_GprsDati).</summary>

@@ -16,7 +16,7 @@ using System.Threading;
 
 namespace Stubs
 {
-    public class SimulatoreCentrale
+    public partial class SimulatoreCentrale
     {
         /// <summary>Indirizzi della firma hardware per famiglia: 0 Centrale2, 1 Centrale3, 2 Centrale4/SmartLine, 3 Centrale1.</summary>
         public static readonly uint[] IndirizzoFirma = { 0x200000, 0xFEB2, 0xFED2, 0x0000 };
@@ -251,7 +251,7 @@ namespace Stubs
                 case Channel_protocollo.CMD_INVIA_COMANDO:
                     return (byte)Channel_codes.COMM_OK;
                 default:
-                    return (byte)Channel_codes.ERR_GENERALE_GENERICO;
+                    return EseguiLink(c, famiglia, comando, pannello, indirizzo, dati, ref risposta);
             }
         }
 

@@ -265,9 +265,13 @@ namespace SpeechLib
 			psi.UseShellExecute = false;
 			psi.RedirectStandardOutput = true;
 			psi.RedirectStandardInput = ingresso != null;
+			psi.RedirectStandardError = true;
 			psi.CreateNoWindow = true;
 			using (Process p = Process.Start(psi))
 			{
+				// Its complaints (no sound card when speaking aloud) are not the program's output.
+				p.ErrorDataReceived += delegate { };
+				p.BeginErrorReadLine();
 				if (ingresso != null)
 				{
 					p.StandardInput.Write(ingresso);

@@ -7,6 +7,9 @@ namespace Talmenex.Display
 	public partial class Display1 : System.Windows.Forms.UserControl
 	{
 
+        /// <summary>Unit shown beside the number (values of UDM).</summary>
+        public enum GXUNITDETAILDISPLAY { kDD_NODISPLAY = 0, kDD_GRADI = 1, kDD_VOLT = 2, kDD_AMPERE = 3, kDD_OHM = 4, kDD_MAMPERE = 5, kDD_MOHM = 6 }
+
         #region Fields
 
         private string gsNumero;

@@ -115,8 +115,8 @@ namespace Centrale6
                 // Both writes are always attempted, even if the first one fails. Only err is
                 // passed to MessaggioErrore, so a failure of the key write alone is reported using
                 // the phone write's code of 0.
-                err = write_d_d(tel, (uint)(general.MAX_NUM_STRUCT_TELEFONO), MappaRam("df_phone_number"), 0xFE, PortaSeriale);
-                err_c = write_d_d(chiavi_sia, (uint)(general.MAX_NUM_STRUCT_CHIAVI_CRIPT), MappaRam("df_numtel_sia_encryption"), 0xFE, PortaSeriale);
+                err = write_d_d(tel, (int)(general.MAX_NUM_STRUCT_TELEFONO), MappaRam("df_phone_number"), 0xFE, PortaSeriale);
+                err_c = write_d_d(chiavi_sia, (int)(general.MAX_NUM_STRUCT_CHIAVI_CRIPT), MappaRam("df_numtel_sia_encryption"), 0xFE, PortaSeriale);
                 pb1.Value = 2;
                 pb1.Visible = false;
                 if (err == 0 && err_c == 0)
@@ -234,7 +234,7 @@ namespace Centrale6
 
                 // The table is read in a single transfer. The progress bar then advances once for
                 // each description decoded.
-                err = read_d_d(descrizioni, (UInt32)(general.MAX_NUM_DESCRIZIONI_NUMTEL), LeggiIndirizzoDescrizione("NU"), 0xFE, PortaSeriale);
+                err = read_d_d(descrizioni, (int)(general.MAX_NUM_DESCRIZIONI_NUMTEL), LeggiIndirizzoDescrizione("NU"), 0xFE, PortaSeriale);
 
 
                 if (err == 0)
@@ -242,7 +242,7 @@ namespace Centrale6
                     for (byte i = 0; i < general.MAX_NUM_TELEFONO; i++)
                     {
                         // Description i starts at i * MAX_CARATTERI in the buffer.
-                        _ram.Descrizioni.telefono[i].descrizione = MyGetString(descrizioni, (UInt32)(i * general.MAX_CARATTERI), (int)general.MAX_CARATTERI);
+                        _ram.Descrizioni.telefono[i].descrizione = MyGetString(descrizioni, (int)(i * general.MAX_CARATTERI), (int)general.MAX_CARATTERI);
                         pb1.Value += 1;
                     }
                 }

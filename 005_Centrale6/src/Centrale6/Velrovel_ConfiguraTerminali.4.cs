@@ -3,14 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using myLib;
 using globaldef;
-using general;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Shared;
-using metodidb;
 using Infragistics.Win.UltraWinTabControl;
 using Talmenex;
 

@@ -44,7 +44,8 @@ namespace Centrale6
             _Cliente = cliente;
             _EVENTO = EVENTI;
             _Dettaglio = Dettaglio;
-            general.DeterminaLUBound1(_Dettaglio[0], out Int16 Min0s, out Int16 Max0s);
+            Int16 Min0s = 0, Max0s = 0;
+            general.DeterminaLUBound1(_Dettaglio[0], ref Min0s, ref Max0s);
             // The relative index is kept because CodificaDescrizioneEventi below expects the
             // position inside the zone, not the absolute index stored back into _EVENTO[0].
             Int32 ar = _EVENTO[0]; //SALVO L'EVENTO ATTUALE PER LA CODIFICA DELLA DESCRIZIONE DELL'ARRAY EVENTI
@@ -652,7 +653,7 @@ namespace Centrale6
 
             if (chkCombAut.Checked)
             {
-                st = Convert.ToInt16(general.MessaggioPartenza(Convert.ToInt32(uceMessaggioTipo.Value), out nmm));
+                st = Convert.ToInt16(general.MessaggioPartenza(Convert.ToInt32(uceMessaggioTipo.Value), ref nmm));
                 // nmm = 255 means the block runs to the last message. Otherwise it holds nmm
                 // messages: with st = 60 and nmm = 4, indices 60 to 63 become values 61 to 64.
                 if (nmm == 255) en = general.MAX_NUM_MESSAGGI; else en = st + nmm;
@@ -1074,20 +1075,20 @@ namespace Centrale6
             byte st = 0;
             byte en = 0;
             int nmm = 0;
-            Int16 mi1;
-            Int16 ma1;
+            Int16 mi1 = 0;
+            Int16 ma1 = 0;
             GestisciMessaggiTipo();
             if (chkCombAut.Checked)
             {
                 try
                 {
-                    general.DeterminaLUBound1(_Dettaglio[0], out mi1, out ma1);
+                    general.DeterminaLUBound1(_Dettaglio[0], ref mi1, ref ma1);
 
                     byte me;
                     // en = start of the type's block + position of the event inside its zone + 1.
                     // For example, a block starting at 60 with the event 2 places after the zone
                     // minimum gives value 63 (message index 62).
-                    me = Convert.ToByte(general.MessaggioPartenza(Convert.ToInt32(uceMessaggioTipo.Value), out nmm));
+                    me = Convert.ToByte(general.MessaggioPartenza(Convert.ToInt32(uceMessaggioTipo.Value), ref nmm));
                     // An open-ended block (nmm = 255) has no per-event default and keeps 0
                     // ("none").
                     if (nmm != 255)

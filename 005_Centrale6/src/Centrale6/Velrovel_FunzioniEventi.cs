@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
-using general;
+using static Centrale6.general;
 using myLib;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;

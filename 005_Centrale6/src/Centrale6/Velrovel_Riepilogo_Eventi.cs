@@ -675,57 +675,6 @@ namespace Centrale6
         }
 
         /// <summary>
-        /// Returns the local item range of a section: the loop bounds for the rows StructToForm
-        /// builds. Detail values not listed leave both bounds untouched, which at their initial 0
-        /// gives an empty grid.
-        /// </summary>
-        private void DeterminaLUBound(int dettaglio, ref Int16 LBound, ref Int16 UBound)
-        {
-            // Zone-type details cover the zones plus their doubling slots.
-            if (dettaglio == 0)
-            {
-                LBound = 0;
-                UBound = Convert.ToInt16(general.MAX_NUM_ZONE + general.MAX_NUM_ZONE_DOUBLING);
-            }
-            if (dettaglio == 1)
-            {
-                LBound = 0;
-                UBound = Convert.ToInt16(general.MAX_NUM_ZONE);
-            }
-            if (dettaglio == 5)
-            {
-                LBound = 0;
-                UBound = Convert.ToInt16(general.MAX_NUM_ZONE + general.MAX_NUM_ZONE_DOUBLING);
-            }
-            if (dettaglio == 6)
-            {
-                LBound = 0;
-                UBound = Convert.ToInt16(general.MAX_NUM_ZONE + general.MAX_NUM_ZONE_DOUBLING);
-            }
-            if (dettaglio == 20)
-            {
-                LBound = 0;
-                UBound = Convert.ToInt16(general.MAX_NUM_CODICI);
-            }
-            if (dettaglio == 26)
-            {
-                LBound = 0;
-                UBound = Convert.ToInt16(general.MAX_NUM_TELEFONO);
-            }
-            if (dettaglio == 27)
-            {
-                LBound = 0;
-                UBound = Convert.ToInt16(general.MAX_NUM_TIMERS);
-            }
-            // Detail 31 has three fixed items, whose labels come from CodificaDescrizioneEventi.
-            if (dettaglio == 31)
-            {
-                LBound = 0;
-                UBound = 3;
-            }
-        }
-
-        /// <summary>
         /// Returns where a section sits in the shared Eventi table. Sections are laid out one after
         /// another, so each lower bound is the sum of the sizes of all earlier sections, and the
         /// upper bound adds the section's own size. Changing any size constant moves every later
@@ -781,79 +730,6 @@ namespace Centrale6
         }
 
         /// <summary>
-        /// For zone-type details, only terminals below MAX_NUM_ZONE with type 0, 2 or 3 get a row.
-        /// Every other detail lists all items.
-        /// </summary>
-        public bool isZona(int dettaglio, int term)
-        {
-            if ((dettaglio == 0) || (dettaglio == 6) || (dettaglio == 1) || (dettaglio == 5))
-            {
-                if (term < general.MAX_NUM_ZONE)
-                {
-                    if (_ram.Terminali[term].tipo_term == 0 || _ram.Terminali[term].tipo_term == 2 || _ram.Terminali[term].tipo_term == 3)
-                        return true;
-                    else
-                        return false;
-                }
-                else
-                    return false;
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Any out-of-range index or missing description is swallowed, and the row then shows an
-        /// empty description.
-        /// </summary>
-        private string CodificaDescrizioneEventi(int dettaglio, int i)
-        {
-            try
-            {
-                if (dettaglio == 0)
-                    return _ram.Descrizioni.terminali[i].descrizione.Trim();
-                if (dettaglio == 1)
-                    return _ram.Descrizioni.terminali[i].descrizione.Trim();
-                if (dettaglio == 5)
-                    return _ram.Descrizioni.terminali[i].descrizione.Trim();
-                if (dettaglio == 6)
-                    return _ram.Descrizioni.terminali[i].descrizione.Trim();
-                if (dettaglio == 20)
-                    return _ram.Descrizioni.codici[i].descrizione;
-                if (dettaglio == 26)
-                    return _ram.Descrizioni.telefono[i].descrizione;
-                if (dettaglio == 27)
-                    return _ram.Descrizioni.timers[i].descrizione;
-                // Detail 31 uses fixed localized labels for items 0-2. Other indexes fall through
-                // and return "".
-                if (dettaglio == 31)
-                {
-                    switch (i)
-                    {
-                        case 0:
-                            return StringheFunct.CercaStringa(21024, _datiglob.StringheGlobali, 130, true);
-                        case 1:
-                            return StringheFunct.CercaStringa(21024, _datiglob.StringheGlobali, 131, true);
-                        case 2:
-                            return StringheFunct.CercaStringa(21024, _datiglob.StringheGlobali, 132, true);
-                    }
-                }
-            }
-            catch { }
-            return "";
-        }
-
-        /// <summary>
-        /// A terminal of type 3 has a second event, kept MAX_NUM_ZONE slots after its own.
-        /// </summary>
-        public bool isDouble(int term)
-        {
-            if (_ram.Terminali[term].tipo_term == 3)
-                return true;
-            else
-                return false;
-        }
-
-        /// <summary>
         /// Returns the output number unchanged when it is accepted, otherwise 0. Accepted values
         /// are the three just above MAX_NUM_ZONE, the ten starting at MAX_NUM_TERMINALI_FISICI, or
         /// a 1-based terminal of type 1 or 2.
@@ -898,7 +774,7 @@ namespace Centrale6
             ubound = 0;
             lbound1 = 0;
             ubound1 = 0;
-            DeterminaLUBound(_dettaglio, ref lbound, ref ubound);
+            general.DeterminaLUBound(_dettaglio, ref lbound, ref ubound);
             // lbound/ubound bound the loop, and lbound1 turns a local index into a slot in Eventi.
             DeterminaLUBound1(_dettaglio, ref lbound1, ref ubound1);
 
@@ -906,10 +782,10 @@ namespace Centrale6
             udEventi.Rows.Clear();
             for (Int16 i = lbound; i < ubound; i++)
             {
-                if (isZona(_dettaglio, i))
+                if (general.isZona(_ram, _dettaglio, i))
                 {
                     udEventi.Rows.Add(new object[] {
-                                            CodificaDescrizioneEventi(_dettaglio, i),
+                                            general.CodificaDescrizioneEventi(_ram, _dettaglio, i),
                                             myLib.general.IsBitSet16(_ram.Eventi[i + lbound1].numtel_on.num, 0),
                                             myLib.general.IsBitSet16(_ram.Eventi[i + lbound1].numtel_on.num, 1),
                                             myLib.general.IsBitSet16(_ram.Eventi[i + lbound1].numtel_on.num, 2),
@@ -966,10 +842,10 @@ namespace Centrale6
                     // doubled slot.
                     if (_dettaglio == 0 || _dettaglio == 5 || _dettaglio == 6)
                     {
-                        if (isDouble(i))
+                        if (general.isDouble(_ram, i))
                         {
                             udEventi.Rows.Add(new object[] {
-                                                    CodificaDescrizioneEventi(_dettaglio, i + general.MAX_NUM_ZONE),
+                                                    general.CodificaDescrizioneEventi(_ram, _dettaglio, i + general.MAX_NUM_ZONE),
                                                     myLib.general.IsBitSet16(_ram.Eventi[i + lbound1 + general.MAX_NUM_ZONE].numtel_on.num, 0),
                                                     myLib.general.IsBitSet16(_ram.Eventi[i + lbound1 + general.MAX_NUM_ZONE].numtel_on.num, 1),
                                                     myLib.general.IsBitSet16(_ram.Eventi[i + lbound1 + general.MAX_NUM_ZONE].numtel_on.num, 2),
@@ -1295,7 +1171,7 @@ namespace Centrale6
                     e.Cell.Row.Cells["_MESSAGGIO_1"].ValueList = GetMessaggiTipoB(e.Cell.Row.Index);
                     try
                     {
-                        DeterminaLUBound(_dettaglio, ref lbound, ref ubound);
+                        general.DeterminaLUBound(_dettaglio, ref lbound, ref ubound);
 
                         int mess_partenza = Convert.ToInt32(general.MessaggioPartenza(Convert.ToInt32(ugEventi.Rows[e.Cell.Row.Index].Cells["_MESSAGGI_TIPO"].Value), ref range));
                         if (range != 255)

@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinTree;
 using myLib;
-using global = myLib.globaldef;
+using global = globaldef;
 
 #endregion
 

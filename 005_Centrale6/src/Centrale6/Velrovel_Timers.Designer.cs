@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using MyUC;
+using static Centrale6.general;
 
 namespace Centrale6
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Resources;
 using myLib;
+using static Centrale6.general;
 
 namespace Centrale6
 {

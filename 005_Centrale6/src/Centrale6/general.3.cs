@@ -1,8 +1,6 @@
 using System;
 using globaldef;
-using globaldef.globaldatatype;
-using General;
-using ModelliSQLITE;
+using static globaldef.globaldatatype;
 
 namespace Centrale6
 {

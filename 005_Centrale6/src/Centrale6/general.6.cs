@@ -130,11 +130,11 @@ namespace Centrale6
             // whichever of the two assignments is later edited.
             MAX_NUM_MODI_INS = 5;
             MAX_NUM_DATI_MODI_INS = 3;
-            MAX_NUM_STRUCT_MODI_INS = (MAX_NUM_MODI_INS * MAX_NUM_DATI_MODI_INS);
+            MAX_NUM_STRUCT_MODI_INS = (byte)(MAX_NUM_MODI_INS * MAX_NUM_DATI_MODI_INS);
             MAX_NUM_PARTIZIONI = 1;
             MAX_NUM_DATI_PARTIZIONI = 7;
             // With one area and 7 values, the area table holds 1 * 7 = 7 entries.
-            MAX_NUM_STRUCT_PARTIZIONI = (MAX_NUM_PARTIZIONI * MAX_NUM_DATI_PARTIZIONI);
+            MAX_NUM_STRUCT_PARTIZIONI = (byte)(MAX_NUM_PARTIZIONI * MAX_NUM_DATI_PARTIZIONI);
             MAX_NUM_GRP_EVENTI = 78;
 
             // This value must stay one past the highest fixed event number below, which is

@@ -88,13 +88,13 @@ namespace Centrale6
 		// Definizione dell'evento che richiama il numero di telefono
         public struct t_att_num
         {
-            public byte n_tel;   //indice tel evento
+            public UInt16 num;   //indice tel evento
         } ;
 
 		// Stesso come sopra per il ripristino
         public struct t_att_rip
         {
-            public byte n_tel;   //indice tel evento
+            public UInt16 num;   //indice tel evento
             public byte ev_rip;    // ripristino evento
         } ;
 

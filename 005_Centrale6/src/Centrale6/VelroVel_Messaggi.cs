@@ -189,6 +189,20 @@ namespace Centrale6
         /// The order matters. Strings are loaded first, the DLL objects are initialised before
         /// StructToForm calls the DLL, and the buttons are set last from the message state.
         /// </summary>
+        public VelroVel_Messaggi(ref general.Tag_RAM_Globale ram, ref globaldef.globaldatatype DatiGlobali, byte CatMsg, byte NMsg, Int16 NMsgAbs, Infragistics.Win.UltraWinTree.UltraTree myTree, byte nDev, ref globaldef.globaldatatype.DatiAnagrafici cliente, formMain myForm)
+        {
+            InitializeComponent();
+            _ram = ram;
+            _DatiGlobali = DatiGlobali;
+            _CatMsg = CatMsg;
+            _NMsg = NMsg;
+            _NMsgAbs = NMsgAbs;
+            _tree = myTree;
+            _nDev = nDev;
+            _Cliente = cliente;
+            _myForm = myForm;
+        }
+
         private void VelroVel_Messaggi_Load(object sender, System.EventArgs e)
         {
             CaricaLingua();
@@ -954,7 +968,7 @@ namespace Centrale6
         }
         private void btnSettingsTTS_Click(object sender, System.EventArgs e)
         {
-            TTSSettings i = new TTSSettings(_DatiGlobali, _Cliente);
+            Centrale5.TTSSettings i = new Centrale5.TTSSettings(_DatiGlobali, _Cliente);
             i.ShowDialog();
             // The voice settings may change, so only the button states are refreshed. The duration
             // labels stay as they are.

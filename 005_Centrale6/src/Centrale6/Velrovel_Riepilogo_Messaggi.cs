@@ -81,6 +81,25 @@ namespace Centrale6
 		private static extern void put_message_in_buffer(byte[] bufmsg, int NMessaggio, [In][Out][MarshalAs(UnmanagedType.AnsiBStr)]String Canale);
 		[DllImport("mut_api.DLL", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 		private static extern void clean_selected_messages(byte[] bufmsg, int NMessaggio);
+		public Velrovel_Riepilogo_Messaggi(ref general.Tag_RAM_Globale ram, globaldef.globaldatatype datiglob, byte pagina, ref UltraProgressBar pb, int dettaglio, globaldef.globaldatatype.DatiAnagrafici Cliente, formMain myMainForm, Infragistics.Win.UltraWinTree.UltraTree tree, ref string[] chiavi)
+		{
+			InitializeComponent();
+			_ram = ram;
+			_datiglob = datiglob;
+			_pagina = pagina;
+			_pb = pb;
+			_dettaglio = dettaglio;
+			_Cliente = Cliente;
+			_myMainForm = myMainForm;
+			_tree = tree;
+			_chiavi = chiavi;
+			CaricaLingua();
+			Inizializza(pagina);
+			// le colonne prima delle righe
+			CreaRiepilogoMessaggi();
+			StructToForm(pagina);
+		}
+
 		/// <summary>
 		/// The free-message page (6) shows the clear button, while every other page shows the
 		/// restore-defaults button instead.
@@ -873,7 +892,7 @@ namespace Centrale6
 
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
-            TTSSettings frmVoicesSet = new TTSSettings(_datiglob,_Cliente);
+            Centrale5.TTSSettings frmVoicesSet = new Centrale5.TTSSettings(_datiglob,_Cliente);
             frmVoicesSet.ShowDialog();
         }
 

@@ -38,6 +38,8 @@ namespace Centrale6
 
 		// gruppi di eventi dell'albero (dettaglio di Velrovel_Riepilogo_Eventi)
 		private static readonly int[] DettagliEventi = { 0, 1, 5, 6, 20, 26, 27, 31 };
+		// categorie dei messaggi vocali (base, modi di inserimento, zone, macro, eventi, liberi)
+		private static readonly byte[] CategorieMessaggi = { 0, 1, 2, 3, 4, 6 };
 
 		public formMain(ref globaldatatype.DatiAnagrafici cliente, ref globaldatatype DatiGlobali, ref general.Tag_RAM_Globale ram, ref UltraTabControl ultraTabControl1, ref UltraToolbarsManager ultraToolbarsManager1)
 		{
@@ -98,7 +100,10 @@ namespace Centrale6
 			impianto.Nodes.Add(chiavi[general.VELROVEL_TELEFONO], TestoRamo(general.VELROVEL_TELEFONO));
 			impianto.Nodes.Add(CHIAVE_TIMERS, StringheFunct.CercaStringa(21001, _DatiGlobali.StringheGlobali, 119, true));
 			impianto.Nodes.Add(chiavi[general.VELROVEL_EVENTI], TestoRamo(general.VELROVEL_EVENTI));
-			impianto.Nodes.Add(chiavi[general.VELROVEL_MESSAGGI_VOCALI], TestoRamo(general.VELROVEL_MESSAGGI_VOCALI));
+			UltraTreeNode messaggi = impianto.Nodes.Add(chiavi[general.VELROVEL_MESSAGGI_VOCALI], TestoRamo(general.VELROVEL_MESSAGGI_VOCALI));
+			// categorie dei messaggi (pagina di Velrovel_Riepilogo_Messaggi), coi testi delle categorie
+			for (int c = 0; c < CategorieMessaggi.Length; c++)
+				messaggi.Nodes.Add(chiavi[general.VELROVEL_MESSAGGI_VOCALI] + CategorieMessaggi[c].ToString(), StringheFunct.CercaStringa(21002, _DatiGlobali.StringheGlobali, 100 + c, true));
 			impianto.Nodes.Add(chiavi[general.VELROVEL_AZIONIGSM], TestoRamo(general.VELROVEL_AZIONIGSM));
 			impianto.Nodes.Add(chiavi[general.VELROVEL_LOGGER], TestoRamo(general.VELROVEL_LOGGER));
 
@@ -161,7 +166,7 @@ namespace Centrale6
 			ramo.Nodes.Clear();
 			foreach (int dettaglio in DettagliEventi)
 			{
-				UltraTreeNode gruppo = ramo.Nodes.Add(chiavi[general.VELROVEL_EVENTI] + dettaglio.ToString(), StringheFunct.CercaStringa(21001, _DatiGlobali.StringheGlobali, 140 + dettaglio, true));
+				UltraTreeNode gruppo = ramo.Nodes.Add(chiavi[general.VELROVEL_EVENTI] + dettaglio.ToString(), general.TrovaDescrEvento(dettaglio, _DatiGlobali));
 				short lbound = 0, ubound = 0;
 				general.DeterminaLUBound(dettaglio, ref lbound, ref ubound);
 				short inizio = 0, fine = 0;
@@ -263,20 +268,8 @@ namespace Centrale6
 				return new Velrovel_Centrale(ref _ram, ref _DatiGlobali, ref _Cliente, this);
 			if (k == chiavi[general.VELROVEL_AZIONIGSM])
 				return new Velrovel_AzioniGSM(ref _ram, _DatiGlobali, _Cliente, ref ultraProgressBar1, this);
-			if (k == chiavi[general.VELROVEL_TERMINALI])
-			{
-				byte[] term = new byte[general.MAX_NUM_TERMINALI_FISICI];
-				for (int i = 0; i < term.Length; i++) term[i] = (byte)i;
-				return new Velrovel_Terminali(ref _ram, ref _DatiGlobali, term, utSezioni, (byte)term.Length, this, _Cliente, ref ultraProgressBar1, ref chiavi);
-			}
-			if (k == chiavi[general.VELROVEL_ZONE])
-				return new Velrovel_Riepilogo_Zone(ref _ram, _DatiGlobali, general.VELROVEL_ZONE, ref ultraProgressBar1, 0, _Cliente, this, utSezioni, ref chiavi);
-			if (k == chiavi[general.VELROVEL_USCITE])
-				return new Velrovel_Riepilogo_Uscite(ref _ram, _DatiGlobali, general.VELROVEL_USCITE, ref ultraProgressBar1, 0, _Cliente, this, utSezioni, ref chiavi);
 			if (k == chiavi[general.VELROVEL_TELEFONO])
 				return new Velrovel_Riepilogo_Telefoni(ref _ram, _DatiGlobali, general.VELROVEL_TELEFONO, ref ultraProgressBar1, 0, _Cliente, this, utSezioni, ref chiavi);
-			if (k == chiavi[general.VELROVEL_MESSAGGI_VOCALI])
-				return new Velrovel_Riepilogo_Messaggi(ref _ram, _DatiGlobali, general.VELROVEL_MESSAGGI_VOCALI, ref ultraProgressBar1, 0, _Cliente, this, utSezioni, ref chiavi);
 			if (k == chiavi[general.VELROVEL_LOGGER])
 				return new Velrovel_Logger(ref _ram, ref _DatiGlobali, ref _Cliente, this);
 			if (k.StartsWith(chiavi[general.VELROVEL_CODICI]) && k != chiavi[general.VELROVEL_CODICI])
@@ -291,12 +284,19 @@ namespace Centrale6
 			{
 				string resto = k.Substring(chiavi[general.VELROVEL_EVENTI].Length);
 				int dettaglio = Convert.ToInt32(resto.Split('$')[0]);
-				if (resto.Contains("$"))
-					return new Velrovel_Eventi(ref _ram, ref _DatiGlobali, new int[] { Indice(k) }, utSezioni, 1, ultraProgressBar1, ref _Cliente, new int[] { dettaglio }, this);
-				return new Velrovel_Riepilogo_Eventi(ref _ram, _DatiGlobali, general.VELROVEL_EVENTI, ref ultraProgressBar1, dettaglio, _Cliente, this, utSezioni, ref chiavi);
+				if (!resto.Contains("$"))
+					return new Velrovel_Riepilogo_Eventi(ref _ram, _DatiGlobali, general.VELROVEL_EVENTI, ref ultraProgressBar1, dettaglio, _Cliente, this, utSezioni, ref chiavi);
 			}
-			return null;
+			Form pagina = null;
+			CreaPaginaDettaglio(k, ref pagina);
+			return pagina;
 		}
+
+		/// <summary>
+		/// Le pagine dei terminali, delle zone, delle uscite, dei messaggi vocali e del singolo
+		/// evento (formMain.2.cs).
+		/// </summary>
+		partial void CreaPaginaDettaglio(string k, ref Form pagina);
 
 		private void utSezioni_AfterSelect(object sender, SelectEventArgs e)
 		{

@@ -150,6 +150,30 @@ namespace Centrale6
 		}
 
 		/// <summary>
+		/// Il gruppo di ogni evento della tabella eventi, per indice assoluto. I gruppi stanno uno
+		/// dopo l'altro: un gruppo con oggetti (DeterminaLUBound) occupa un evento per oggetto, gli
+		/// altri un evento solo, il gruppo 21 nessuno (usa quello del 22), come li scorre la lista
+		/// degli eventi di un telefono.
+		/// </summary>
+		public static int[] GrpEvento
+		{
+			get
+			{
+				int[] gruppi = new int[MAX_NUM_EVENTI];
+				int contat = 0;
+				for (int gruppo = 0; gruppo <= MAX_NUM_INT_EVENTI && contat < gruppi.Length; gruppo++)
+				{
+					short LBound = 0, UBound = 0;
+					DeterminaLUBound(gruppo, ref LBound, ref UBound);
+					int quanti = (LBound == 0 && UBound == 0) ? (gruppo == 21 ? 0 : 1) : UBound - LBound;
+					for (int j = 0; j < quanti && contat < gruppi.Length; j++)
+						gruppi[contat++] = gruppo;
+				}
+				return gruppi;
+			}
+		}
+
+		/// <summary>
 		/// Descrizione dell'oggetto dell'evento di indice assoluto IDEvento nel gruppo dettaglio
 		/// (la zona, il codice, il telefono ...); vuota se il gruppo non ha oggetti.
 		/// </summary>

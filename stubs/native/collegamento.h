@@ -353,14 +353,14 @@ static void gprs_attendi(int timeout)
 		nanosleep(&passo, NULL);
 }
 
-/* The IMEI the panel told when it called (15 digits, then a terminator). */
+/* The IMEI the panel told when it called, in the callers' 20-byte buffer: 15 digits, then blanks (they trim it). */
 static int gprs_imei(uint8_t *buf)
 {
 	int e = -1;
 	pthread_mutex_lock(&gprs.m);
 	if (gprs.stato == GPRS_CONNESSO && buf) {
+		memset(buf, ' ', 20);
 		memcpy(buf, gprs.imei, 15);
-		buf[15] = 0;
 		e = 0;
 	}
 	pthread_mutex_unlock(&gprs.m);

@@ -2,7 +2,9 @@
  * IxraVex.config): InizializzaOggetti, message_is_void, load_message_features (length in tenths of a second),
  * play_message, stop_message, and the two the parts call without a declaration of their own, esegui_speech (the
  * text-to-speech file tts.wav of the message folder into a message, coded "1" u-law or "2" IMA ADPCM) and
- * clean_selected_messages. They act on the message buffer the parts hand over (messaggi.h). */
+ * clean_selected_messages. They act on the message buffer the parts hand over (messaggi.h).
+ * The message folder comes as a C string (LPStr): Mono does not marshal UnmanagedType.AnsiBStr, so a declaration
+ * written with it fails under Mono before it reaches the stand-in. */
 #include "messaggi.h"
 
 static int in_riproduzione = 0;

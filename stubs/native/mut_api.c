@@ -6,7 +6,9 @@
  * folder: no sound device, so silence as long as the recording lasted), put_message_in_buffer (rec.wav into the
  * message), esegui_speech (tts.wav into the message), play_message, get_message_space and check_message (tenths
  * of a second; 65535 when there is no room), message_is_void, clean_selected_messages. Messages are u-law coded.
- * Link results: 0 when done, 1 when the link fails. */
+ * Link results: 0 when done, 1 when the link fails.
+ * The message folder comes as a C string (LPStr): Mono does not marshal UnmanagedType.AnsiBStr, so a declaration
+ * written with it fails under Mono before it reaches the stand-in. */
 #include "collegamento.h"
 #include "messaggi.h"
 

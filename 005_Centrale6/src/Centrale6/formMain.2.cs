@@ -6,17 +6,7 @@ namespace Centrale6
 	{
 		partial void CreaPaginaDettaglio(string k, ref Form pagina)
 		{
-			if (k == chiavi[general.VELROVEL_TERMINALI])
-			{
-				byte[] term = new byte[general.MAX_NUM_TERMINALI_FISICI];
-				for (int i = 0; i < term.Length; i++) term[i] = (byte)i;
-				pagina = new Velrovel_Terminali(ref _ram, ref _DatiGlobali, term, utSezioni, (byte)term.Length, this, _Cliente, ref ultraProgressBar1, ref chiavi);
-			}
-			else if (k == chiavi[general.VELROVEL_ZONE])
-				pagina = new Velrovel_Riepilogo_Zone(ref _ram, _DatiGlobali, general.VELROVEL_ZONE, ref ultraProgressBar1, 0, _Cliente, this, utSezioni, ref chiavi);
-			else if (k == chiavi[general.VELROVEL_USCITE])
-				pagina = new Velrovel_Riepilogo_Uscite(ref _ram, _DatiGlobali, general.VELROVEL_USCITE, ref ultraProgressBar1, 0, _Cliente, this, utSezioni, ref chiavi);
-			else if (k.StartsWith(chiavi[general.VELROVEL_MESSAGGI_VOCALI]) && k != chiavi[general.VELROVEL_MESSAGGI_VOCALI])
+			if (k.StartsWith(chiavi[general.VELROVEL_MESSAGGI_VOCALI]) && k != chiavi[general.VELROVEL_MESSAGGI_VOCALI])
 				pagina = new Velrovel_Riepilogo_Messaggi(ref _ram, _DatiGlobali, System.Convert.ToByte(k.Substring(chiavi[general.VELROVEL_MESSAGGI_VOCALI].Length)), ref ultraProgressBar1, 0, _Cliente, this, utSezioni, ref chiavi);
 			else if (k.StartsWith(chiavi[general.VELROVEL_EVENTI]) && k.Substring(chiavi[general.VELROVEL_EVENTI].Length).Contains("$"))
 			{

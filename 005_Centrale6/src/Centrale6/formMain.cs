@@ -270,6 +270,16 @@ namespace Centrale6
 				return new Velrovel_AzioniGSM(ref _ram, _DatiGlobali, _Cliente, ref ultraProgressBar1, this);
 			if (k == chiavi[general.VELROVEL_TELEFONO])
 				return new Velrovel_Riepilogo_Telefoni(ref _ram, _DatiGlobali, general.VELROVEL_TELEFONO, ref ultraProgressBar1, 0, _Cliente, this, utSezioni, ref chiavi);
+			if (k == chiavi[general.VELROVEL_TERMINALI])
+			{
+				byte[] term = new byte[general.MAX_NUM_TERMINALI_FISICI];
+				for (int i = 0; i < term.Length; i++) term[i] = (byte)i;
+				return new Velrovel_Terminali(ref _ram, ref _DatiGlobali, term, utSezioni, (byte)term.Length, this, _Cliente, ref ultraProgressBar1, ref chiavi);
+			}
+			if (k == chiavi[general.VELROVEL_ZONE])
+				return new Velrovel_Riepilogo_Zone(ref _ram, _DatiGlobali, general.VELROVEL_ZONE, ref ultraProgressBar1, 0, _Cliente, this, utSezioni, ref chiavi);
+			if (k == chiavi[general.VELROVEL_USCITE])
+				return new Velrovel_Riepilogo_Uscite(ref _ram, _DatiGlobali, general.VELROVEL_USCITE, ref ultraProgressBar1, 0, _Cliente, this, utSezioni, ref chiavi);
 			if (k == chiavi[general.VELROVEL_LOGGER])
 				return new Velrovel_Logger(ref _ram, ref _DatiGlobali, ref _Cliente, this);
 			if (k.StartsWith(chiavi[general.VELROVEL_CODICI]) && k != chiavi[general.VELROVEL_CODICI])
@@ -293,8 +303,7 @@ namespace Centrale6
 		}
 
 		/// <summary>
-		/// Le pagine dei terminali, delle zone, delle uscite, dei messaggi vocali e del singolo
-		/// evento (formMain.2.cs).
+		/// Le pagine dei messaggi vocali e del singolo evento (formMain.2.cs).
 		/// </summary>
 		partial void CreaPaginaDettaglio(string k, ref Form pagina);
 

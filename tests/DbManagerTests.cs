@@ -1,4 +1,7 @@
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
@@ -25,6 +28,39 @@ namespace IxraVex.Tests
                 Assert.EndsWith("INIMDATA.FDB", z[0].Name);
                 Assert.Equal(5, z[0].Size);
             }
+            Directory.Delete(dir, true);
+        }
+            [Fact]
+        public void UtilityAggiornaUnDatabaseAllaStrutturaDiStructDb()
+        {
+            // INIMDATA.FDB as setup.sh leaves it before the program's first start: base tables only
+            string dir = DatabaseTests.CartellaDatiDaSetup();
+            var dati = new globaldef.globaldatatype { path_data = dir + "/", path_xml = Path.Combine(Path.GetDirectoryName(typeof(DbManagerTests).Assembly.Location), "xml") + "/" };
+            using (var frm = new DbManager.AggiornaDB(ref dati, 0))
+            {
+                frm.Show();
+                ((Button)frm.Controls.Find("btnAggiorna", true)[0]).PerformClick();
+                var lista = (ListBox)frm.Controls.Find("lstOperazioni", true)[0];
+                Assert.Contains(lista.Items.Cast<string>(), s => s.StartsWith("CREATE TABLE \"LIVING_ZONE\" "));
+                Assert.Contains(lista.Items.Cast<string>(), s => s == "ALTER TABLE \"CLIENTI\" ADD \"PASSWORDTCP2_K\" VARCHAR(255)");
+            }
+
+            // every table and field of StructDb.xml is now in the database
+            var att = new myLib.general.struct_db();
+            var conn = new FbConnection();
+            Assert.True(myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", dati.path_data + "INIMDATA.FDB", true));
+            myLib.general.leggidati(att, new myLib.general.listpro(), new myLib.general.listgen(), conn);
+            conn.Close();
+            var xml = System.Xml.Linq.XDocument.Load(dati.path_xml + "StructDb.xml");
+            var tabelle = xml.Root.Elements("TABELLA").Select(t => t.Value).ToList();
+            Assert.Equal(162, tabelle.Count);
+            foreach (var t in xml.Root.Elements("TABELLA"))
+            {
+                var campi = ((System.Xml.Linq.XElement)t.NextNode).Elements("NOME").Select(n => n.Value);
+                var tab = att.tabelle.Take(att.count).Single(x => x.nometab == t.Value);
+                Assert.Empty(campi.Except(tab.campi.Take(tab.campicount).Select(c => c.nome)));
+            }
+            FbConnection.ClearAllPools();
             Directory.Delete(dir, true);
         }
     }

@@ -227,7 +227,7 @@ namespace DbManager
             string note = "";
 
             FbConnection conn = new FbConnection();
-            if (myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", _DatiGlobali.path_data + "BELVORIX.FDB", true))
+            if (myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", _DatiGlobali.path_data + "INIMDATA.FDB", true))
             {
                 for (int idx = 0; idx < list.Count; idx++)
                 {
@@ -521,7 +521,7 @@ namespace DbManager
 
         private void CaricaListaClientiDadatabase()
         {
-            string path = _DatiGlobali.path_data + "BELVORIX.FDB";
+            string path = _DatiGlobali.path_data + "INIMDATA.FDB";
             ArrayList lst = new ArrayList();
             myLib.general.LoadCustomersORD(path, CALL_UTILITY, ref lst);
 
@@ -544,7 +544,7 @@ namespace DbManager
 
             bool flag_elementi_selezionati = false;
 
-            if (myLib.general.ApriChiudiConnessione(ref conn, "sysdba", "masterkey", _DatiGlobali.path_data + "belvorix.fdb", true))
+            if (myLib.general.ApriChiudiConnessione(ref conn, "sysdba", "masterkey", _DatiGlobali.path_data + "inimdata.fdb", true))
             {
                 for (int k = 0; k < ugClienti.Rows.Count; k++)
                 {
@@ -682,7 +682,7 @@ namespace DbManager
             this.lblInfoOpUpload.Text = myLib.StringheFunct.CercaStringa(9901, _DatiGlobali.StringheGlobali, 132);
             this.lblInfoOpUpload.Refresh();
 
-            if (myLib.general.ApriChiudiConnessione(ref conn, "sysdba", "masterkey", _DatiGlobali.path_data + "belvorix.fdb", true))
+            if (myLib.general.ApriChiudiConnessione(ref conn, "sysdba", "masterkey", _DatiGlobali.path_data + "inimdata.fdb", true))
             {
                 pb2.Minimum = 0;
                 pb2.Maximum = mystruct.count;
@@ -745,7 +745,7 @@ namespace DbManager
             byte bres = 0x00;
 
             string PathDireProgetto = _DatiGlobali.path_data + "\\MyArchive";
-            string NomeDataBase = "BELVORIX.FDB";
+            string NomeDataBase = "INIMDATA.FDB";
             string PathDataBase = _DatiGlobali.path_data + NomeDataBase;
 
             DataSet ds = new DataSet();
@@ -815,7 +815,7 @@ namespace DbManager
             byte bres = 0x00;
 
             string PathDireProgetto = _DatiGlobali.path_data + "\\MyArchive";
-            string NomeDataBase     = "BELVORIX.FDB";
+            string NomeDataBase     = "INIMDATA.FDB";
             string PathDataBase     = _DatiGlobali.path_data + NomeDataBase;
 
             //Creo directory progetto in MyArchive

@@ -63,5 +63,38 @@ namespace IxraVex.Tests
             FbConnection.ClearAllPools();
             Directory.Delete(dir, true);
         }
+            [Fact]
+        public void AccessoAlCloudDaTokenQuotaEIdMacchina()
+        {
+            var cloud = new Stubs.ServerCloud(0);
+            cloud.Avvia();
+            cloud.AggiungiUtente("installatore", "p&ss w");
+            cloud.QuotaMB = 42;
+            var reg = new myLib.MyRegistry { SubKey = "SOFTWARE\\TalmenexSoftware\\" };
+            reg.Write("Url_Api_Cloud", cloud.Url);
+            reg.Write("Url_Data_Cloud", cloud.Url);
+            try
+            {
+                var dati = new globaldef.globaldatatype();
+                using (var frm = new DbManager.frmLoginCloud(ref dati))
+                {
+                    frm.Show();
+                    frm.Controls.Find("txtUtente", true)[0].Text = "installatore";
+                    frm.Controls.Find("txtPassword", true)[0].Text = "p&ss w";
+                    ((Button)frm.Controls.Find("btnOK", true)[0]).PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Assert.Matches("^[0-9A-F]{16}-[0-9A-F]{12}$", dati.ClientIDCloud);
+                Assert.Equal(32, dati.TokenCloud["installatore"].Length);
+                Assert.Equal(42, dati.QuotaAssigned["installatore"]);
+                Assert.Equal(0, dati.QuotaUsed["installatore"]);
+            }
+            finally
+            {
+                reg.DeleteKey("Url_Api_Cloud");
+                reg.DeleteKey("Url_Data_Cloud");
+                cloud.Ferma();
+            }
+        }
     }
 }

@@ -588,6 +588,9 @@ namespace Personal
                 // the same.
                 centrale5_Url_Data_Cloud = "https://data-test.vendorcloud.example/?req={0}";
             }
+            // Where the settings name the cloud's addresses (a cloud stand-in on 127.0.0.1), they take the place of these
+            centrale5_Url_Api_Cloud = mreg.Read("Url_Api_Cloud", centrale5_Url_Api_Cloud);
+            centrale5_Url_Data_Cloud = mreg.Read("Url_Data_Cloud", centrale5_Url_Data_Cloud);
 
             //Sottoscrizioni
             nexus = true;

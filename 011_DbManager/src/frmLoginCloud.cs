@@ -79,6 +79,7 @@ namespace DbManager
             this.btnOK.Location = new Point(119, 70);
             this.btnOK.Size = new Size(75, 23);
             this.btnOK.Text = "OK";
+            this.btnOK.Name = "btnOK";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.btnAnnulla.DialogResult = DialogResult.Cancel;
             this.btnAnnulla.Location = new Point(200, 70);

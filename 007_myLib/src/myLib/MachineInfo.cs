@@ -44,6 +44,8 @@ namespace myLib
         /// </summary>
         public static string GetMACAddress()
         {
+            // Mono has no WMI: the host's answer comes from the stand-in (stubs/Host/Wmi.cs)
+            if (Environment.OSVersion.Platform == PlatformID.Unix) return Stubs.Wmi.MacAddress();
             //Create an object of class type ManagementClass
             ManagementClass objManagementClass = new ManagementClass("Win32_NetworkAdapterConfiguration");
  
@@ -87,6 +89,7 @@ namespace myLib
         /// </summary>
         public static string GetCPUId()
         {
+            if (Environment.OSVersion.Platform == PlatformID.Unix) return Stubs.Wmi.ProcessorId();
             string cpuInfo = string.Empty;
             string temp = string.Empty;
  

@@ -882,8 +882,8 @@ namespace DbManager
                         // ELIMINA SUB-TABELLE CENTRALE
                         string FielGen;
                         // Overwrite first deletes every row keyed by the existing customer's
-                        // serial (impseriale) in each known table that has NUMEROSERIE or SERIALE.
-                        // Each delete commits on its own.
+                        // serial (impseriale) in each known table of a solution that has NUMEROSERIE
+                        // or SERIALE. Each delete commits on its own.
                         if (imp_operazione == SOVRASCRITTURA) 
                         {
                             FielGen = "NUMEROSERIE";
@@ -898,7 +898,10 @@ namespace DbManager
                                         k = CercaIdxNomeCampo(mystruct.tabelle[j].nometab, "SERIALE");
                                         FielGen = "SERIALE";
                                     }
-                                    if (k > -1) Eliminazione(imp_seriale, mystruct.tabelle[j].nometab, ref miaConn, FielGen);
+                                    // DATABASE_VER, GRUPPO, UTENTE and VARIE are keyed by their own numbers, not by a
+                                    // solution's: the write below ignores them, and so does this delete.
+                                    string sTab = mystruct.tabelle[j].nometab.ToUpper();
+                                    if (k > -1 && sTab != "DATABASE_VER" && sTab != "GRUPPO" && sTab != "UTENTE" && sTab != "VARIE") Eliminazione(imp_seriale, mystruct.tabelle[j].nometab, ref miaConn, FielGen);
                                 }
                             }
                         }

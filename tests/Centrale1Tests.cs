@@ -208,44 +208,7 @@ namespace IxraVex.Tests
             return r;
         }
 
-        /// <summary>
-        /// A new INIMDATA.FDB as 002_IxraVex/db/setup.sh makes it (inimdata.sql + centrale1.sql), with the CLIENTI
-        /// columns that UpdateDatabase adds at the program's start.
-        /// </summary>
-        internal static string NuovoDatabase()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "c1test_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            System.Diagnostics.Process.Start("chmod", "777 " + dir).WaitForExit();
-            string db = Path.Combine(dir, "INIMDATA.FDB");
-            string sql = Path.Combine(Radice(), "002_IxraVex", "db");
-            System.Diagnostics.Process isql = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("isql-fb", "-q -b")
-            { RedirectStandardInput = true, UseShellExecute = false });
-            isql.StandardInput.WriteLine("CREATE DATABASE 'localhost:" + db + "' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET NONE;");
-            isql.StandardInput.WriteLine("INPUT '" + Path.Combine(sql, "inimdata.sql") + "';");
-            isql.StandardInput.WriteLine("INPUT '" + Path.Combine(sql, "centrale1.sql") + "';");
-            isql.StandardInput.Close();
-            isql.WaitForExit();
-            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + db + ";User=SYSDBA;Password=masterkey;Charset=NONE"))
-            {
-                c.Open();
-                foreach (string alter in new[] {
-                    "ADD SECURESI SMALLINT, ADD TIPOCOM SMALLINT, ADD IPADDRESS VARCHAR(255), ADD PASSWORDTCP VARCHAR(255), ADD USERNAMETCP VARCHAR(255)",
-                    "ADD IMG_IMPIANTO BLOB", "ADD CLIENTI_FLD VARCHAR(255)",
-                    "ADD IPADDRESS1 VARCHAR(255), ADD USERNAMETCP1 VARCHAR(255), ADD PASSWORDTCP1 VARCHAR(255), ADD NOTAIP1 VARCHAR(512), " +
-                    "ADD IPADDRESS2 VARCHAR(255), ADD USERNAMETCP2 VARCHAR(255), ADD PASSWORDTCP2 VARCHAR(255), ADD NOTAIP2 VARCHAR(512)",
-                    "ADD VETT_DESCRIZIONE VARCHAR(600), ADD VETT_DESCRIZIONE_NOTE VARCHAR(600)",
-                    "ADD PASSWORDTCP_K VARCHAR(255), ADD PASSWORDTCP1_K VARCHAR(255), ADD PASSWORDTCP2_K VARCHAR(255)" })
-                    new FbCommand("ALTER TABLE CLIENTI " + alter, c).ExecuteNonQuery();
-            }
-            return db;
-        }
-
-        private static string Radice()
-        {
-            string d = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(d, "IxraVex.csproj"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
-            return d;
-        }
+        /// <summary>A new INIMDATA.FDB as 002_IxraVex/db/setup.sh makes it and UpdateDatabase upgrades it.</summary>
+        internal static string NuovoDatabase() => DatabaseTests.Database("INIMDATA.FDB");
     }
 }

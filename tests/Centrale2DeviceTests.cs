@@ -134,36 +134,44 @@ namespace IxraVex.Tests
             System.IO.File.WriteAllLines(lingua, Enumerable.Range(36, 16).Select(m => "Segnale " + m + ";;;15007;" + m + ";;;;"), System.Text.Encoding.Unicode);
             myLib.StringheFunct.LoadStringheInd(lingua, 15007, 15007, ref t.dg.StringheGlobali);
             System.IO.File.Delete(lingua);
-            t.NuovaSoluzione().Dispose();
-            Centrale2.FormOut uscita = t.UscitaNac(new Form());
-            // activation "other mask" (255, the last entry) as the user picks it
-            ComboBox attivazione = (ComboBox)Controllo(uscita, "cmbOutActivate");
-            attivazione.SelectedIndex = attivazione.Items.Count - 1;
-            AlDialogo<Centrale2.FormMask>(d =>
-            {
-                CheckedListBox centrale = (CheckedListBox)Controllo(d, "ckbMaskCentrale");
-                centrale.SetItemChecked(0, true);
-                centrale.SetItemChecked(9, true);
-                ((ComboBox)Controllo(d, "cmbPattern1")).SelectedIndex = 2;
-                ((ComboBox)Controllo(d, "cmbPattern16")).SelectedIndex = 3;
-                ((Button)Controllo(d, "btOkCause")).PerformClick();
-            });
-            ((Button)Controllo(uscita, "btMask")).PerformClick();
-            Assert.True(uscita.Enabled);
-            Assert.Equal(0x8040, t.ram.Nacs[0].Nac[0].OutMaskPanel);
-            Assert.Equal(0x80000003U, t.ram.Nacs[0].Nac[0].MaskPattern);
-
+            Centrale2.SP_Main2 f = t.NuovaSoluzione();
+            f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0].Nodes[0];
             // signals followed: only the labelled bits 3..6 come back
             t.ram.Nacs[0].Nac[0].FollowSignal = 0x09;
-            AlDialogo<Centrale2.FormByteMask>(d =>
+            bool usabile = false;
+            // the panel page's first sounder output (FormOut, modal)
+            Centrale2PageTests.Quando<Centrale2.FormOut>(uscita =>
             {
-                Centrale2Tests.Casella(d, "ckb5").Checked = true;
-                ((Button)Controllo(d, "btOkCause")).PerformClick();
+                // activation "other mask" (255, the last entry) as the user picks it
+                ComboBox attivazione = (ComboBox)Controllo(uscita, "cmbOutActivate");
+                attivazione.SelectedIndex = attivazione.Items.Count - 1;
+                AlDialogo<Centrale2.FormMask>(d =>
+                {
+                    CheckedListBox centrale = (CheckedListBox)Controllo(d, "ckbMaskCentrale");
+                    centrale.SetItemChecked(0, true);
+                    centrale.SetItemChecked(9, true);
+                    ((ComboBox)Controllo(d, "cmbPattern1")).SelectedIndex = 2;
+                    ((ComboBox)Controllo(d, "cmbPattern16")).SelectedIndex = 3;
+                    ((Button)Controllo(d, "btOkCause")).PerformClick();
+                });
+                ((Button)Controllo(uscita, "btMask")).PerformClick();
+                usabile = uscita.Enabled;
+                AlDialogo<Centrale2.FormByteMask>(d =>
+                {
+                    Centrale2Tests.Casella(d, "ckb5").Checked = true;
+                    ((Button)Controllo(d, "btOkCause")).PerformClick();
+                });
+                ((Button)Controllo(uscita, "btnOutSignal")).PerformClick();
+                uscita.DialogResult = DialogResult.Cancel;
             });
-            ((Button)Controllo(uscita, "btnOutSignal")).PerformClick();
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(Controllo(f, "lblNac1"), new object[] { EventArgs.Empty });
+            Assert.True(usabile);
+            Assert.Equal(0x8040, t.ram.Nacs[0].Nac[0].OutMaskPanel);
+            Assert.Equal(0x80000003U, t.ram.Nacs[0].Nac[0].MaskPattern);
             Assert.Equal(0x28, t.ram.Nacs[0].Nac[0].FollowSignal);
             Assert.Empty(t.errori);
-            uscita.Dispose();
+            f.Dispose();
         }
         [Fact]
         public void GroupCause_PickedFromZoneList()

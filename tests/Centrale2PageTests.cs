@@ -24,34 +24,6 @@ namespace IxraVex.Tests
         }
 
         [Fact]
-        public void PhoneCard_NumbersAndAction_SavedAndReopened()
-        {
-            Centrale2.SP_Main2 f = c.NuovaSoluzione();
-            c.ram.SchedaTelefonica[0].isPresente = 1;
-            f.RicaricaAlbero();
-            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_TEL&0");
-            Cella(Griglia(f, "dgRubrica"), "Tel", 2, "0298765");
-            Cella(Griglia(f, "dgRubrica"), "Desc", 2, "VIGILI");
-            // phone action 4: double click on its row opens the action editor (modal)
-            Quando<Centrale2.FormNewAction>(a =>
-            {
-                Tutti(a).First(x => x.Name == "txtNome").Text = "CHIAMA VIGILANZA";
-                Casella(a, "ckbOption3").Checked = true;
-                ((Button)Tutti(a).First(x => x.Name == "btOk")).PerformClick();
-            });
-            DoppioClic(Griglia(f, "dgAction"), 1, 3);
-            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ZONE&0");
-
-            Centrale2.general.Tag_RAM_Globale letta = SalvaERiapri(f);
-            Assert.Equal("0298765", letta.SchedaTelefonica[0].Rubrica[2].Numero.Trim());
-            Assert.Equal("VIGILI", letta.SchedaTelefonica[0].Rubrica[2].Descrizione.Trim());
-            Assert.Equal("CHIAMA VIGILANZA", letta.SchedaTelefonica[0].AzioneTelefonica[3].sw_descrizione.Trim());
-            Assert.True(myLib.general.IsBitSet(letta.SchedaTelefonica[0].AzioneTelefonica[3].Opzioni, 4));
-            Assert.Empty(c.errori);
-            f.Dispose();
-        }
-
-        [Fact]
         public void LanCard_IpEmailSiaIp_SavedAndReopened()
         {
             Centrale2.SP_Main2 f = c.NuovaSoluzione();
@@ -102,8 +74,12 @@ namespace IxraVex.Tests
             c.ram.SchedaTelefonica[0].isPresente = 1;
             f.RicaricaAlbero();
             f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_TEL&0");
+            Cella(Griglia(f, "dgRubrica"), "Tel", 2, "0298765");
+            Cella(Griglia(f, "dgRubrica"), "Desc", 2, "VIGILI");
+            // phone action 5: double click on its row opens the action editor (modal)
             Quando<Centrale2.FormNewAction>(a =>
             {
+                Tutti(a).First(x => x.Name == "txtNome").Text = "CHIAMA VIGILANZA";
                 // cause: on the "alarm" events of every zone (event page of the cause editor)
                 Quando<Centrale2.FormActionCause>(causa =>
                 {
@@ -125,8 +101,13 @@ namespace IxraVex.Tests
             });
             DoppioClic(Griglia(f, "dgAction"), 1, 4);
             Assert.NotNull(Griglia(f, "dgAction")[3, 4].Value);
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ZONE&0");
 
-            Centrale2.general.T_azione_telefonica_prg azione = SalvaERiapri(f).SchedaTelefonica[0].AzioneTelefonica[4];
+            Centrale2.general.Tag_RAM_Globale letta = SalvaERiapri(f);
+            Assert.Equal("0298765", letta.SchedaTelefonica[0].Rubrica[2].Numero.Trim());
+            Assert.Equal("VIGILI", letta.SchedaTelefonica[0].Rubrica[2].Descrizione.Trim());
+            Centrale2.general.T_azione_telefonica_prg azione = letta.SchedaTelefonica[0].AzioneTelefonica[4];
+            Assert.Equal("CHIAMA VIGILANZA", azione.sw_descrizione.Trim());
             Assert.Equal(1, azione.Trigger);
             Assert.Equal(0, azione.attivazione.xEvento.IDEventoA);
             Assert.Equal(29, azione.attivazione.xEvento.IDEventoDa);
@@ -173,8 +154,9 @@ namespace IxraVex.Tests
         {
             Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
             Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            bool usabile = false;
             f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0].Nodes[0];
-            // panel page, first sounder output, new trigger on it, then the trigger again and its write to the panel
+            // panel page, first sounder output, new trigger on it; written by the main window's write button
             Quando<Centrale2.FormOut>(uscita =>
             {
                 Quando<Centrale2.FormTrigger>(t =>
@@ -184,20 +166,13 @@ namespace IxraVex.Tests
                     ((Button)Tutti(t).First(x => x.Name == "btOk")).PerformClick();
                 });
                 ((Button)Tutti(uscita).First(x => x.Name == "btNewTrigger")).PerformClick();
-                Assert.True(uscita.Enabled);
-                Quando<Centrale2.FormTrigger>(t =>
-                {
-                    // the write button is hidden by the page's designer (as FormNewAction's): its handler run directly
-                    Clic(Tutti(t).First(x => x.Name == "btScrivi"));
-                    t.Close();
-                });
-                ListBox trigger = (ListBox)Tutti(uscita).First(x => x.Name == "lBoxGruppiTrigger");
-                trigger.SelectedIndex = trigger.Items.Count - 1;
-                DoppioClic(trigger, 0, 0);
+                usabile = uscita.Enabled;
                 uscita.DialogResult = DialogResult.Cancel;
             });
             Clic(Tutti(f).First(x => x.Name == "lblNac1"));
+            Assert.True(usabile);
             int n = Array.FindIndex(c.ram.Triggers[0].Trigger, x => x.Event_start != 255);
+            Pulsante(f, "tsbScrivi").PerformClick();
 
             c.ram.Triggers[0].Trigger[n].Event_start = 255;
             c.ram.Triggers[0].Trigger[n].Uscita.loop = 0;
@@ -226,7 +201,9 @@ namespace IxraVex.Tests
                 ((Button)Tutti(v).First(x => x.Name == "btCancel")).PerformClick();
             });
             Pulsante(f, "tsbScrivi").PerformClick();
-            Assert.NotEqual(myLib.StringheFunct.CercaStringa(15007, c.dg.StringheGlobali, 122, true), stato);
+            // blocked by panel 0's output filter (10, below the trigger's end event 39)
+            Assert.Equal(myLib.StringheFunct.CercaStringa(15007, c.dg.StringheGlobali, 125, true) + " " + c.ram.ConfigurazionePannelli[0].Label + " " +
+                myLib.StringheFunct.CercaStringa(15007, c.dg.StringheGlobali, 126, true), stato);
             Assert.True(f.Enabled);
             // cancelled: nothing reached the panel
             Assert.Equal(0, f.LeggiScriviCentrale(0, false));
@@ -391,7 +368,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>A message box (Mono's MessageBox form).</summary>
-        private static bool Messaggio(Form m) => m.GetType().Name == "MessageBoxForm";
+        internal static bool Messaggio(Form m) => m.GetType().Name == "MessageBoxForm";
 
         private static void Clic(Control x) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { EventArgs.Empty });
@@ -409,7 +386,7 @@ namespace IxraVex.Tests
         private static DataGridView Griglia(Control f, string nome) => (DataGridView)Tutti(f).First(x => x.Name == nome);
 
         /// <summary>A cell edited as a user does: selected, edited in its editing control, committed.</summary>
-        private static void Cella(DataGridView g, string colonna, int riga, string testo)
+        internal static void Cella(DataGridView g, string colonna, int riga, string testo)
         {
             g.CurrentCell = g[colonna, riga];
             g.BeginEdit(true);
@@ -425,7 +402,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
-        private static void Quando<T>(Action<T> azione, Func<T, bool> quale = null) where T : Form
+        internal static void Quando<T>(Action<T> azione, Func<T, bool> quale = null) where T : Form
         {
             // the timer ticks once more after acting: a modal loop closed by the action wakes up and ends
             Timer t = new Timer { Interval = 100 };

@@ -152,8 +152,9 @@ namespace IxraVex.Tests
         public void ZonePage_RealTime_ReadsZoneStates()
         {
             Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();
-            // the first zone's state word of each answer (bytes 12-13, big-endian) with bit 15 set: fire alarm
-            centrale.RispostaInfo[12] = 0x80;
+            // the state words the panel keeps for zone 0 (bit 15: fire alarm) and zone 200 (release 2.00: _ZoneRt + 26 * (zone + 1))
+            centrale.Scrivi(0, 0, 2517560 + 26 * 1, new byte[] { 0x80, 0x00 });
+            centrale.Scrivi(0, 0, 2517560 + 26 * 201, new byte[] { 0x40, 0x01 });
             Centrale2.SP_Main2 f = c.NuovaSoluzione();
             Centrale2Tests.Pulsante(f, "tsbZoneRt").PerformClick();
             Centrale2.FormZone zone = Centrale2Tests.Tutti(f).OfType<Centrale2.FormZone>().Single();
@@ -161,8 +162,9 @@ namespace IxraVex.Tests
             // the states the page read from the panel, 50 zones a request, and the alarm icon in the grid
             Assert.Equal(0x8000, zone.mask[0]);
             Assert.IsAssignableFrom<System.Drawing.Image>(Centrale2Tests.Tutti(zone).OfType<DataGridView>().Single(g => g.Name == "dgZone")["Stato", 0].Value);
-            Assert.Equal(0x8000, zone.mask[200]);
+            Assert.Equal(0x4001, zone.mask[200]);
             Assert.Equal(0, zone.mask[1]);
+            Assert.Equal(0, zone.mask[199]);
             // leaving the page ends the real-time mode: opened again, the zone page is the programming one
             f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0];
             f.tvSmartLoop.SelectedNode = Centrale2Tests.Nodo(f, "_SP_ZONE&0");

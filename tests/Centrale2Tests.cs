@@ -41,20 +41,6 @@ namespace IxraVex.Tests
         internal static TreeNode Nodo(Centrale2.SP_Main2 f, string tag) =>
             f.tvSmartLoop.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().First(n => (string)n.Tag == tag);
 
-
-        [Fact]
-        public void NewSolution_TreeAndZonePage()
-        {
-            Centrale2.SP_Main2 f = NuovaSoluzione();
-            Assert.Equal("_SP_STANDARD&0", f.tvSmartLoop.Nodes[0].Nodes[0].Name);
-            f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0].Nodes[0];
-            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ZONE&0");
-            Assert.Equal("_SP_ZONE&0", (string)f.nodoSelezionato.Tag);
-            Assert.Single(Tutti(f).OfType<Centrale2.FormZone>());
-            Assert.Empty(errori);
-            f.Dispose();
-        }
-
         [Fact]
         public void EveryPage_OpensFromTree()
         {
@@ -126,28 +112,14 @@ namespace IxraVex.Tests
         }
 
         [Fact]
-        public void Programming_WrittenToPanel_ReadBack()
-        {
-            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
-            Centrale2.SP_Main2 f = NuovaSoluzione();
-            ram.Zone[0].Zona[7].Label = "MAGAZZINO";
-            ram.Sistema.Codici[0].Codice[1].digit = new byte[] { (byte)'1', (byte)'2', (byte)'3', (byte)'4', (byte)'5' };
-            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
-
-            ram.Zone[0].Zona[7].Label = "";
-            ram.Sistema.Codici[0].Codice[1].digit = new byte[5];
-            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
-            Assert.Equal("MAGAZZINO", ram.Zone[0].Zona[7].Label.Trim());
-            Assert.Equal("12345", System.Text.Encoding.ASCII.GetString(ram.Sistema.Codici[0].Codice[1].digit));
-            f.Dispose();
-            centrale.Ferma();
-        }
-
-        [Fact]
         public void LoopsTriggersHolidaysPhoneBook_WrittenToPanel_ReadBack()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();
             Centrale2.SP_Main2 f = NuovaSoluzione();
+            // the zone's name edited on its page, the rest in the RAM image; the main window's write button
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ZONE&0");
+            DataGridView dgZone = (DataGridView)Tutti(f).First(c => c.Name == "dgZone");
+            Centrale2PageTests.Cella(dgZone, dgZone.Columns[1].Name, 7, "MAGAZZINO");
             ram.Loops[0].Loop[1].Status.Enrolled = true;
             ram.Loops[0].Loop[1].Device[5].Descrizione = "RIVELATORE CORRIDOIO";
             ram.Loops[0].Loop[1].Device[5].MaskZona_A = 0x0104;
@@ -155,7 +127,7 @@ namespace IxraVex.Tests
             ram.Triggers[0].Trigger[300].Uscita.address = 7;
             ram.Sistema.GiorniFestivi[4].GiornoMese = 25;
             ram.SchedaTelefonica[0].Rubrica[2].Numero = "0212345";
-            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+            Pulsante(f, "tsbScrivi").PerformClick();
 
             ram.Loops[0].Loop[1].Device[5].Descrizione = "";
             ram.Loops[0].Loop[1].Device[5].MaskZona_A = 0;
@@ -163,7 +135,9 @@ namespace IxraVex.Tests
             ram.Triggers[0].Trigger[300].Uscita.address = 0;
             ram.Sistema.GiorniFestivi[4].GiornoMese = 0;
             ram.SchedaTelefonica[0].Rubrica[2].Numero = "";
+            ram.Zone[0].Zona[7].Label = "";
             Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal("MAGAZZINO", ram.Zone[0].Zona[7].Label.Trim());
             Assert.Equal(25, ram.Sistema.GiorniFestivi[4].GiornoMese);
             Assert.Equal("0212345", ram.SchedaTelefonica[0].Rubrica[2].Numero);
             Assert.Equal("RIVELATORE CORRIDOIO", ram.Loops[0].Loop[1].Device[5].Descrizione.Trim());
@@ -178,15 +152,21 @@ namespace IxraVex.Tests
         public void Codes_WrittenAndRead_ByCodePage()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();
-            NuovaSoluzione().Dispose();
-            Centrale2.FormCode f = new Centrale2.FormCode(ref ram, ref dg, 0, cliente);
-            f.Show();
-            DataGridView dgCode = (DataGridView)Tutti(f).First(c => c.Name == "dgCode");
-            dgCode[1, 2].Value = "MANUTENTORE";
-            Pulsante(f, "toolStripButtonScrivi").PerformClick();
-            ram.Sistema.Codici[0].Codice[2].Label = "";
-            Pulsante(f, "toolStripButtonLeggi").PerformClick();
-            Assert.Equal("MANUTENTORE", dgCode[1, 2].Value.ToString().Trim());
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0].Nodes[0];
+            string letto = null;
+            Centrale2PageTests.Quando<Centrale2.FormCode>(code =>
+            {
+                DataGridView dgCode = (DataGridView)Tutti(code).First(c => c.Name == "dgCode");
+                dgCode[1, 2].Value = "MANUTENTORE";
+                Pulsante(code, "toolStripButtonScrivi").PerformClick();
+                ram.Sistema.Codici[0].Codice[2].Label = "";
+                Pulsante(code, "toolStripButtonLeggi").PerformClick();
+                letto = dgCode[1, 2].Value.ToString().Trim();
+                code.Close();
+            });
+            ((Button)Tutti(f).First(c => c.Name == "btCode")).PerformClick();
+            Assert.Equal("MANUTENTORE", letto);
             Assert.Empty(errori);
             f.Dispose();
             centrale.Ferma();
@@ -199,33 +179,30 @@ namespace IxraVex.Tests
         public void DirtyChambers_Scanned_Saved_Printed()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();
-            centrale.RispostaDispositivo[0] = 112;
-            NuovaSoluzione().Dispose();
-            ram.Loops[0].Loop[0].Type = 0;
-            ram.Loops[0].Loop[0].Device[3].Status.Enrolled = true;
-            ram.Loops[0].Loop[0].Device[3].Type = 1;
+            // device 3 of loop 1, addressed by its logical address (then FF FF FF), answers 112 to the contamination command
+            centrale.Misura(0, 1, 0x03FFFFFF, 129)[0] = 112;
             string db = NuovoDatabase("BELVORIX.FDB");
             dg.path_data = Path.GetDirectoryName(db) + "/";
+            Centrale2.SP_Main2 f = NuovaSoluzione();
             cliente.Seriale = 1;
-            Centrale2.FormDirtyChambers f = new Centrale2.FormDirtyChambers(ref ram, ref dg, ref cliente);
-            f.Show();
-            Pulsante(f, "toolStripButton1").PerformClick();
-            Pulsante(f, "toolStripButton2").PerformClick();
+            ram.Loops[0].Loop[1].Type = 0;
+            ram.Loops[0].Loop[1].Status.Enrolled = true;
+            ram.Loops[0].Loop[1].Device[3].Status.Enrolled = true;
+            ram.Loops[0].Loop[1].Device[3].Type = 1;
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_BASE_LOOP&0$1");
+            Centrale2.FrmStampe stampa = null;
+            Centrale2PageTests.Quando<Centrale2.FormDirtyChambers>(d =>
+            {
+                Pulsante(d, "toolStripButton1").PerformClick();
+                Pulsante(d, "toolStripButton2").PerformClick();
+                // print preview (modal): closed as soon as it shows
+                Centrale2PageTests.Quando<Centrale2.FrmStampe>(s => { stampa = s; s.Close(); });
+                Pulsante(d, "toolStripButton4").PerformClick();
+                d.Close();
+            });
+            Pulsante(f, "tsbDirty").PerformClick();
             using (FbConnection c = Connessione(db))
                 Assert.Equal(50, Convert.ToInt32(new FbCommand("SELECT DIRTY FROM SP_ROW_RILEVAZ_DIRTY WHERE NUMEROLOOPDEV=3", c).ExecuteScalar()));
-
-            // print preview (modal): closed as soon as it shows
-            Centrale2.FrmStampe stampa = null;
-            EventHandler chiudi = null;
-            chiudi = (s, e) =>
-            {
-                stampa = Application.OpenForms.OfType<Centrale2.FrmStampe>().FirstOrDefault();
-                if (stampa == null || !stampa.Visible) return;
-                Application.Idle -= chiudi;
-                stampa.Close();
-            };
-            Application.Idle += chiudi;
-            Pulsante(f, "toolStripButton4").PerformClick();
             Assert.Equal("50", stampa.dirty.Tables[0].Rows[0]["Valore"]);
             Assert.IsType<Centrale2.rpt.Centrale2_Devices>(Tutti(stampa).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().ReportSource);
             Assert.Empty(errori);
@@ -237,25 +214,35 @@ namespace IxraVex.Tests
         public void RealTime_DeviceValueCharted()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();
-            System.Text.Encoding.ASCII.GetBytes("042%OBS ", 0, 8, centrale.RispostaInfo, 10);
-            NuovaSoluzione().Dispose();
-            ram.Loops[0].Loop[0].Type = 0;
-            ram.Loops[0].Loop[0].Device[3].Type = 1;
-            Centrale2.FormRealTime f = new Centrale2.FormRealTime(ref ram, ref dg, cliente);
-            f.nCent = 0;
-            f.LoopNum = 0;
-            f.LogicAdd = 3;
-            f.Show();
-            Button avvia = (Button)Tutti(f).First(c => c.Name == "btValoreAnalogico");
-            Label um = (Label)Tutti(f).First(c => c.Name == "lblUM");
-            avvia.PerformClick();
-            DateTime fine = DateTime.Now.AddSeconds(10);
-            while (um.Text == "" && DateTime.Now < fine)
-                Application.DoEvents();
-            avvia.PerformClick();
-            Assert.Equal("%OBS ", um.Text);
-            Infragistics.Win.UltraWinChart.UltraChart grafico = (Infragistics.Win.UltraWinChart.UltraChart)Tutti(f).First(c => c.Name == "ultraChart2");
-            Assert.Equal(42, Convert.ToInt32(grafico.Data.DataSource.Rows[0]["s40"]));
+            // the value and unit the panel holds for device 3 of loop 1
+            System.Text.Encoding.ASCII.GetBytes("042%OBS ", 0, 8, centrale.ValoriRt(0, 1, 3), 10);
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            ram.Loops[0].Loop[1].Type = 0;
+            ram.Loops[0].Loop[1].Status.Enrolled = true;
+            ram.Loops[0].Loop[1].Device[3].Status.Enrolled = true;
+            ram.Loops[0].Loop[1].Device[3].Type = 1;
+            // the device picked in the loop page's grid, then the toolbar's real-time page
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_BASE_LOOP&0$1");
+            DataGridView punti = (DataGridView)Tutti(f).First(c => c.Name == "dgZoneLoop");
+            punti.CurrentCell = punti[1, punti.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "003").Index];
+            string unita = null;
+            int valore = 0;
+            Centrale2PageTests.Quando<Centrale2.FormRealTime>(rt =>
+            {
+                Button avvia = (Button)Tutti(rt).First(c => c.Name == "btValoreAnalogico");
+                Label um = (Label)Tutti(rt).First(c => c.Name == "lblUM");
+                avvia.PerformClick();
+                DateTime fine = DateTime.Now.AddSeconds(10);
+                while (um.Text == "" && DateTime.Now < fine)
+                    Application.DoEvents();
+                avvia.PerformClick();
+                unita = um.Text;
+                valore = Convert.ToInt32(((Infragistics.Win.UltraWinChart.UltraChart)Tutti(rt).First(c => c.Name == "ultraChart2")).Data.DataSource.Rows[0]["s40"]);
+                rt.Close();
+            });
+            Pulsante(f, "tsbRealTime").PerformClick();
+            Assert.Equal("%OBS ", unita);
+            Assert.Equal(42, valore);
             Assert.Empty(errori);
             f.Dispose();
             centrale.Ferma();
@@ -265,29 +252,27 @@ namespace IxraVex.Tests
         public void PanelTexts_WrittenAndRead_ByLanguagePage()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();
-            NuovaSoluzione().Dispose();
+            Centrale2.SP_Main2 f = NuovaSoluzione();
             dg.path_lang = Path.Combine(Path.GetTempPath(), "c2lang_" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dg.path_lang);
-            Centrale2.FormLingua f = new Centrale2.FormLingua(ref ram, ref dg, ref cliente);
-            f.Show();
-            DataGridView dgLingua = (DataGridView)Tutti(f).First(c => c.Name == "dgLingua");
-            Pulsante(f, "toolStripButtonLeggi").PerformClick();
-            Tutti(f).First(c => c.Name == "txtNew").Text = "Prova";
-            dgLingua.Rows[3].Cells["destinazione"].Value = "PIANO TERRA";
-            // the page asks before writing: answered yes
-            EventHandler si = null;
-            si = (s, e) =>
+            f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0].Nodes[0];
+            object letto = null;
+            Centrale2PageTests.Quando<Centrale2.FormLingua>(l =>
             {
-                Button b = Application.OpenForms.Cast<Form>().SelectMany(Tutti).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes");
-                if (b == null) return;
-                Application.Idle -= si;
-                b.PerformClick();
-            };
-            Application.Idle += si;
-            Pulsante(f, "toolStripButtonScrivi").PerformClick();
-            dgLingua.Rows[3].Cells["destinazione"].Value = "";
-            Pulsante(f, "toolStripButtonLeggi").PerformClick();
-            Assert.Equal("PIANO TERRA", dgLingua.Rows[3].Cells["destinazione"].Value.ToString().Trim());
+                DataGridView dgLingua = (DataGridView)Tutti(l).First(c => c.Name == "dgLingua");
+                Pulsante(l, "toolStripButtonLeggi").PerformClick();
+                Tutti(l).First(c => c.Name == "txtNew").Text = "Prova";
+                dgLingua.Rows[3].Cells["destinazione"].Value = "PIANO TERRA";
+                // the page asks before writing: answered yes
+                Centrale2PageTests.Quando<Form>(m => Tutti(m).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(), Centrale2PageTests.Messaggio);
+                Pulsante(l, "toolStripButtonScrivi").PerformClick();
+                dgLingua.Rows[3].Cells["destinazione"].Value = "";
+                Pulsante(l, "toolStripButtonLeggi").PerformClick();
+                letto = dgLingua.Rows[3].Cells["destinazione"].Value;
+                l.Close();
+            });
+            ((Button)Tutti(f).First(c => c.Name == "btLingua")).PerformClick();
+            Assert.Equal("PIANO TERRA", letto.ToString().Trim());
             Assert.Empty(errori);
             f.Dispose();
             centrale.Ferma();
@@ -304,50 +289,24 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
-        [Fact]
-        public void PanelOutput_OptionBits()
-        {
-            Centrale2.SP_Main2 f = NuovaSoluzione();
-            ram.Nacs[0].Nac[0].OutputOption = 0x02;
-            Centrale2.FormOut uscita = UscitaNac(f);
-            Assert.True(Casella(uscita, "ckbExitTacita").Checked);
-            Casella(uscita, "ckbExitTacita").Checked = false;
-            Casella(uscita, "ckbExitInvertita").Checked = true;
-            Casella(uscita, "ckbOutputCombinatoreAllarme").Checked = true;
-            uscita.Close();
-            Assert.Equal(0x81, ram.Nacs[0].Nac[0].OutputOption);
-            Assert.True(Casella(UscitaNac(f), "ckbOutputCombinatoreAllarme").Checked);
-            Assert.Empty(errori);
-            f.Dispose();
-        }
-
-        /// <summary>As FormScheda's first NAC label: FormOut on the panel's output 0.</summary>
-        internal Centrale2.FormOut UscitaNac(Form padre)
-        {
-            Centrale2.FormOut uscita = new Centrale2.FormOut(ref ram, ref dg, padre, cliente);
-            uscita.nCent = 0;
-            uscita.type = "Nac";
-            uscita.index = 0;
-            uscita.Show();
-            return uscita;
-        }
-
         internal static CheckBox Casella(Control f, string nome) => (CheckBox)Tutti(f).First(c => c.Name == nome);
 
         [Fact]
         public void GroupEquation_SavedAsPostfix()
         {
-            NuovaSoluzione().Dispose();
-            Centrale2.FormEquazioni eq = new Centrale2.FormEquazioni(ref ram, ref dg, cliente);
-            eq.nCent = 0;
-            eq.nGroup = 3;
-            eq.Show();
-            eq.txtEquazione.Text = "G01 OR C02G05 + C03G05 >= 2 AND T04";
-            eq.btOk.PerformClick();
-            Assert.Equal(DialogResult.OK, eq.DialogResult);
-            Centrale2.FormGruppi gruppi = new Centrale2.FormGruppi(ref ram, ref dg, cliente);
-            Assert.Equal(" ( G01 OR  (  (  ( C02G05 + C03G05 )  >= 2 )  AND T04 )  ) ", gruppi.to_infix(ram.Gruppi[0].Gruppo[3].equation));
-            eq.Dispose();
+            // the groups page's equation button (the page edits group 0)
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_GRUPPI&0");
+            Centrale2PageTests.Quando<Centrale2.FormEquazioni>(eq =>
+            {
+                eq.txtEquazione.Text = "G01 OR C02G05 + C03G05 >= 2 AND T04";
+                eq.btOk.PerformClick();
+            });
+            ((Button)Tutti(f).First(c => c.Name == "btEquazioni")).PerformClick();
+            Centrale2.FormGruppi gruppi = Tutti(f).OfType<Centrale2.FormGruppi>().Single();
+            Assert.Equal(" ( G01 OR  (  (  ( C02G05 + C03G05 )  >= 2 )  AND T04 )  ) ", gruppi.to_infix(ram.Gruppi[0].Gruppo[0].equation));
+            Assert.Empty(errori);
+            f.Dispose();
         }
 
         [Fact]
@@ -405,39 +364,7 @@ namespace IxraVex.Tests
             return c;
         }
 
-        /// <summary>A solutions database as 002_IxraVex/db/setup.sh makes BELVORIX.FDB (inimdata.sql + solutions.sql).</summary>
-        internal static string NuovoDatabase(string nome = "INIMDATA.FDB")
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "c2test_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            System.Diagnostics.Process.Start("chmod", "777 " + dir).WaitForExit();
-            string db = Path.Combine(dir, nome);
-            string sql = Path.Combine(Radice(), "002_IxraVex", "db");
-            System.Diagnostics.Process isql = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("isql-fb", "-q -b")
-            { RedirectStandardInput = true, UseShellExecute = false });
-            isql.StandardInput.WriteLine("CREATE DATABASE 'localhost:" + db + "' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET NONE;");
-            isql.StandardInput.WriteLine("INPUT '" + Path.Combine(sql, "inimdata.sql") + "';");
-            isql.StandardInput.WriteLine("INPUT '" + Path.Combine(sql, "solutions.sql") + "';");
-            isql.StandardInput.Close();
-            isql.WaitForExit();
-            // the CLIENTI columns that UpdateDatabase adds at the program's start
-            using (FbConnection c = Connessione(db))
-                foreach (string alter in new[] {
-                    "ADD SECURESI SMALLINT, ADD TIPOCOM SMALLINT, ADD IPADDRESS VARCHAR(255), ADD PASSWORDTCP VARCHAR(255), ADD USERNAMETCP VARCHAR(255)",
-                    "ADD IMG_IMPIANTO BLOB", "ADD CLIENTI_FLD VARCHAR(255)",
-                    "ADD IPADDRESS1 VARCHAR(255), ADD USERNAMETCP1 VARCHAR(255), ADD PASSWORDTCP1 VARCHAR(255), ADD NOTAIP1 VARCHAR(512), " +
-                    "ADD IPADDRESS2 VARCHAR(255), ADD USERNAMETCP2 VARCHAR(255), ADD PASSWORDTCP2 VARCHAR(255), ADD NOTAIP2 VARCHAR(512)",
-                    "ADD VETT_DESCRIZIONE VARCHAR(600), ADD VETT_DESCRIZIONE_NOTE VARCHAR(600)",
-                    "ADD PASSWORDTCP_K VARCHAR(255), ADD PASSWORDTCP1_K VARCHAR(255), ADD PASSWORDTCP2_K VARCHAR(255)" })
-                    new FbCommand("ALTER TABLE CLIENTI " + alter, c).ExecuteNonQuery();
-            return db;
-        }
-
-        private static string Radice()
-        {
-            string d = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(d, "IxraVex.csproj"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
-            return d;
-        }
+        /// <summary>A database of the data folder made by 002_IxraVex/db/setup.sh and upgraded by UpdateDatabase.</summary>
+        internal static string NuovoDatabase(string nome = "INIMDATA.FDB") => DatabaseTests.Database(nome);
     }
 }

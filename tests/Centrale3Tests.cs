@@ -60,6 +60,14 @@ namespace IxraVex.Tests
             return (T)f.Controls.Find(nome, true)[0];
         }
 
+        /// <summary>A double click on the device's line of the loop page: FrmLoop opens the device window (modal).</summary>
+        private static void DoppioClic(C3.FrmLoop elenco, int indirizzo)
+        {
+            elenco.lstLoop.Items.Cast<ListViewItem>().Single(i => Convert.ToInt32(i.Name) == indirizzo).Selected = true;
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(elenco.lstLoop, new object[] { EventArgs.Empty });
+        }
+
         [Fact]
         public void PanelParametersPageWritesTheRam()
         {
@@ -100,16 +108,13 @@ namespace IxraVex.Tests
                 ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
                 C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
                 C3.FrmLoop elenco = Assert.IsType<C3.FrmLoop>(ApriPagina(frm, "_SL_BASE_LOOP"));
-                // as FrmLoop does on a double click, shown modeless here
-                using (C3.FrmDevice dispositivo = new C3.FrmDevice(ref ram, ref dg, cliente, null, elenco))
+                Centrale2PageTests.Quando<C3.FrmDevice>(dispositivo =>
                 {
-                    dispositivo.LogicAdd = 5;
-                    dispositivo.Show();
-                    Application.DoEvents();
                     Controllo<TextBox>(dispositivo, "txtDescrizione").Text = "Scala B";
                     Controllo<ComboBox>(dispositivo, "cmbZona").SelectedIndex = 3;
                     Controllo<Button>(dispositivo, "btnOK").PerformClick();
-                }
+                });
+                DoppioClic(elenco, 5);
                 Assert.Equal("Scala B", ram.Loop.Devices[5].Descrizione);
                 Assert.Equal(3, ram.Loop.Devices[5].F_Zona);
             }
@@ -121,14 +126,16 @@ namespace IxraVex.Tests
             using (C3.FrmMain frm = CreaFrmMain())
             {
                 ram.Festivita[0].Label = "Capodanno";
-                // as FrmFestivita's print button does, shown modeless here
-                using (C3.FrmStampe stampa = new C3.FrmStampe(ram, dg, cliente, "", "festivita"))
+                // the holidays page's print button (print preview, modal)
+                Form pagina = Assert.IsType<C3.FrmFestivita>(ApriPagina(frm, "_SL_BASE_FEST"));
+                string testo = null;
+                Centrale2PageTests.Quando<C3.FrmStampe>(stampa =>
                 {
-                    stampa.Show();
-                    Application.DoEvents();
-                    var viewer = stampa.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
-                    Assert.Contains("Capodanno", viewer.Controls.OfType<TextBox>().Single().Text);
-                }
+                    testo = stampa.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().Controls.OfType<TextBox>().Single().Text;
+                    stampa.Close();
+                });
+                PremiPagina(pagina, "toolStripButton3");
+                Assert.Contains("Capodanno", testo);
             }
         }
 
@@ -151,22 +158,27 @@ namespace IxraVex.Tests
         {
             using (C3.FrmMain frm = CreaFrmMain())
             {
-                ram.Zones[2].Label = "Archivio";
-                ram.Zones[2].T_PreAlarmTime = 3;
                 C3.FrmZone pagina = Assert.IsType<C3.FrmZone>(ApriPagina(frm, "_SL_BASE_ZONE"));
+                Infragistics.Win.UltraWinGrid.UltraGrid griglia = Controllo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "griglia");
+                griglia.Rows[2].Cells["Descrizione"].Value = "Archivio";
+                griglia.Rows[2].Cells["TPreallarme"].Value = 17;
                 pagina.FormToStruct();
                 Assert.Equal("Archivio", ram.Zones[2].Label);
+                // seconds kept in units of 5
                 Assert.Equal(3, ram.Zones[2].T_PreAlarmTime);
             }
         }
 
         [Fact]
-        public void TimersPageOpensWithItsClocks()
+        public void TimersPageWritesTheStartTime()
         {
             using (C3.FrmMain frm = CreaFrmMain())
             {
-                Form pagina = Assert.IsType<C3.FrmTimers>(ApriPagina(frm, "_SL_BASE_TIMER"));
-                Assert.NotEmpty(pagina.Controls.Find("ckTimer1_ON", true).OfType<ClockControl.ClockControl>());
+                C3.FrmTimers pagina = Assert.IsType<C3.FrmTimers>(ApriPagina(frm, "_SL_BASE_TIMER"));
+                Controllo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(pagina, "umeTimer1_ON").Value = "18:30";
+                pagina.FormToStruct();
+                // minutes since midnight
+                Assert.Equal(1110u, ram.Timers[0].Start1);
             }
         }
 
@@ -179,22 +191,18 @@ namespace IxraVex.Tests
                 ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
                 C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[9], true, C3.general.AP_OPTIC_SMOKE, 1,
                     (byte)C3.XP95.SWTYPE_XP95_OPTICAL_SENSOR, false, false, ram, 9);
-                // as FrmDevice's wiring button does, shown modeless here
-                using (C3.FrmCablaggi cablaggio = new C3.FrmCablaggi(ref ram, ref dg, cliente))
+                // the device window's wiring button (modal)
+                C3.FrmLoop elenco = Assert.IsType<C3.FrmLoop>(ApriPagina(frm, "_SL_BASE_LOOP"));
+                string immagine = null;
+                Centrale2PageTests.Quando<C3.FrmDevice>(dispositivo =>
                 {
-                    cablaggio.LogicAdd = 9;
-                    cablaggio.Show();
-                    Application.DoEvents();
-                    Assert.Equal("/immagini/XP95 DETECTORS.JPG", Controllo<PictureBox>(cablaggio, "pbCablaggio").ImageLocation);
-                }
+                    Centrale2PageTests.Quando<C3.FrmCablaggi>(c => { immagine = Controllo<PictureBox>(c, "pbCablaggio").ImageLocation; c.Close(); });
+                    Controllo<Button>(dispositivo, "btCablaggio").PerformClick();
+                    dispositivo.Close();
+                });
+                DoppioClic(elenco, 9);
+                Assert.Equal("/immagini/XP95 DETECTORS.JPG", immagine);
             }
-        }
-
-        [Fact]
-        public void HolidaysPageOpens()
-        {
-            using (C3.FrmMain frm = CreaFrmMain())
-                Assert.IsType<C3.FrmFestivita>(ApriPagina(frm, "_SL_BASE_FEST"));
         }
 
         [Fact]
@@ -267,7 +275,7 @@ namespace IxraVex.Tests
 
         private static void PremiPagina(Form pagina, string pulsante)
         {
-            pagina.Controls.Find("toolStrip1", true).OfType<ToolStrip>().First().Items[pulsante].PerformClick();
+            pagina.Controls.Find("toolStrip1", true).OfType<ToolStrip>().First(b => b.Items.ContainsKey(pulsante)).Items[pulsante].PerformClick();
             Application.DoEvents();
         }
 
@@ -333,21 +341,23 @@ namespace IxraVex.Tests
                 SalvaCliente(frm);
                 // the APOLLO loop's answer to the contamination request: 20, that is 4 steps off the clean 16
                 centrale.Scrivi(1, 0, 0x414, new byte[] { 20 });
-                ApriPagina(frm, "_SL_BASE_LOOP");
-                // as FrmLoop's dirty chambers button does, shown modeless here
-                using (C3.FrmDirtyChambers sporco = new C3.FrmDirtyChambers(ref ram, ref dg, cliente))
+                // the loop page's dirty chambers button (modal): survey, then saved for the customer and loaded back
+                Form elenco = ApriPagina(frm, "_SL_BASE_LOOP");
+                object indirizzo = null, sporco = null;
+                Centrale2PageTests.Quando<C3.FrmDirtyChambers>(d =>
                 {
-                    sporco.Show();
-                    Application.DoEvents();
-                    PremiPagina(sporco, "toolStripButton1");
-                    DataGridView griglia = Controllo<DataGridView>(sporco, "dgLoop");
-                    centrale.Ferma();
-                    Assert.Equal("005", griglia.Rows[0].Cells[0].Value);
-                    Assert.Equal("025.00", griglia.Rows[0].Cells[4].Value);
-                    // the survey is saved for the customer and loaded back
-                    PremiPagina(sporco, "toolStripButton2");
-                    Assert.Equal(20, Assert.Single(ram.RilevazioneDirty).Righe[0].Dirty);
-                }
+                    PremiPagina(d, "toolStripButton1");
+                    DataGridView griglia = Controllo<DataGridView>(d, "dgLoop");
+                    indirizzo = griglia.Rows[0].Cells[0].Value;
+                    sporco = griglia.Rows[0].Cells[4].Value;
+                    PremiPagina(d, "toolStripButton2");
+                    d.Close();
+                });
+                PremiPagina(elenco, "tbDirty");
+                centrale.Ferma();
+                Assert.Equal("005", indirizzo);
+                Assert.Equal("025.00", sporco);
+                Assert.Equal(20, Assert.Single(ram.RilevazioneDirty).Righe[0].Dirty);
             }
         }
 
@@ -362,31 +372,34 @@ namespace IxraVex.Tests
                 SalvaCliente(frm);
                 // the APOLLO loop's analogue answer to the status request: 60, past the trigger level 55
                 centrale.Scrivi(1, 0, 0x412, new byte[] { 60 });
-                ApriPagina(frm, "_SL_BASE_LOOP");
-                // as FrmLoop's walk test button does, shown modeless here
-                using (C3.FrmWalkTest walk = new C3.FrmWalkTest(ref ram, ref dg, cliente))
-                using (Timer attesa = new Timer { Interval = 200 })
+                // the loop page's walk test button (modal)
+                Form elenco = ApriPagina(frm, "_SL_BASE_LOOP");
+                string ora = null;
+                Centrale2PageTests.Quando<C3.FrmWalkTest>(walk =>
                 {
-                    walk.Show();
-                    Application.DoEvents();
-                    DataGridView griglia = Controllo<DataGridView>(walk, "dgLoop");
-                    int giri = 0;
-                    // the test runs until Stop: pressed once the detector has its time stamp (or after 30 s)
-                    attesa.Tick += (o, e) =>
+                    using (Timer attesa = new Timer { Interval = 200 })
                     {
-                        if (Convert.ToString(griglia.Rows[0].Cells[4].Value) != "" || ++giri > 150)
-                            Controllo<Button>(walk, "btnWTStop").PerformClick();
-                    };
-                    attesa.Start();
-                    Controllo<Button>(walk, "btnWTStart").PerformClick();
-                    attesa.Stop();
-                    centrale.Ferma();
-                    string ora = Convert.ToString(griglia.Rows[0].Cells[4].Value);
-                    Assert.True(DateTime.TryParse(ora, out _));
-                    // the session is saved for the customer and loaded back
-                    PremiPagina(walk, "toolStripButton1");
-                    Assert.Equal(ora, Assert.Single(ram.RilevazioneWT).Righe[0].Stamp);
-                }
+                        DataGridView griglia = Controllo<DataGridView>(walk, "dgLoop");
+                        int giri = 0;
+                        // the test runs until Stop: pressed once the detector has its time stamp (or after 30 s)
+                        attesa.Tick += (o, e) =>
+                        {
+                            if (Convert.ToString(griglia.Rows[0].Cells[4].Value) != "" || ++giri > 150)
+                                Controllo<Button>(walk, "btnWTStop").PerformClick();
+                        };
+                        attesa.Start();
+                        Controllo<Button>(walk, "btnWTStart").PerformClick();
+                        attesa.Stop();
+                        ora = Convert.ToString(griglia.Rows[0].Cells[4].Value);
+                        // the session is saved for the customer and loaded back
+                        PremiPagina(walk, "toolStripButton1");
+                    }
+                    walk.Close();
+                });
+                PremiPagina(elenco, "tbWalkTest");
+                centrale.Ferma();
+                Assert.True(DateTime.TryParse(ora, out _));
+                Assert.Equal(ora, Assert.Single(ram.RilevazioneWT).Righe[0].Stamp);
             }
         }
 
@@ -400,22 +413,27 @@ namespace IxraVex.Tests
                 C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
                 // the APOLLO loop's analogue answer to the status request
                 centrale.Scrivi(1, 0, 0x412, new byte[] { 42 });
-                ApriPagina(frm, "_SL_BASE_LOOP");
-                // as FrmDevice's test button does, shown modeless here
-                using (C3.FrmRealTime tempoReale = new C3.FrmRealTime(ref ram, ref dg, cliente))
+                // the device window's test button (modal)
+                C3.FrmLoop elenco = Assert.IsType<C3.FrmLoop>(ApriPagina(frm, "_SL_BASE_LOOP"));
+                object valore = null;
+                Centrale2PageTests.Quando<C3.FrmDevice>(dispositivo =>
                 {
-                    tempoReale.LogicAdd = 5;
-                    tempoReale.Show();
-                    Application.DoEvents();
-                    Controllo<Button>(tempoReale, "btValoreAnalogico").PerformClick();
-                    System.Data.DataTable valori = (System.Data.DataTable)Controllo<Infragistics.Win.UltraWinChart.UltraChart>(tempoReale, "ultraChart2").Data.DataSource;
-                    DateTime fine = DateTime.Now.AddSeconds(10);
-                    while (valori.Rows[0]["s40"] is DBNull && DateTime.Now < fine)
-                        Application.DoEvents();
-                    tempoReale.Close();
-                    centrale.Ferma();
-                    Assert.Equal(42.0, valori.Rows[0]["s40"]);
-                }
+                    Centrale2PageTests.Quando<C3.FrmRealTime>(tempoReale =>
+                    {
+                        Controllo<Button>(tempoReale, "btValoreAnalogico").PerformClick();
+                        System.Data.DataTable valori = (System.Data.DataTable)Controllo<Infragistics.Win.UltraWinChart.UltraChart>(tempoReale, "ultraChart2").Data.DataSource;
+                        DateTime fine = DateTime.Now.AddSeconds(10);
+                        while (valori.Rows[0]["s40"] is DBNull && DateTime.Now < fine)
+                            Application.DoEvents();
+                        valore = valori.Rows[0]["s40"];
+                        tempoReale.Close();
+                    });
+                    Controllo<Button>(dispositivo, "btTest").PerformClick();
+                    dispositivo.Close();
+                });
+                DoppioClic(elenco, 5);
+                centrale.Ferma();
+                Assert.Equal(42.0, valore);
             }
         }
 
@@ -445,15 +463,15 @@ namespace IxraVex.Tests
             using (C3.FrmMain frm = CreaFrmMain())
             {
                 Stubs.SimulatoreCentrale centrale = AvviaCentrale();
-                ApriPagina(frm, "_SL_STANDARD");
-                // as FrmCentrale's clock calibration button does, shown modeless here
-                using (C3.FrmClockSettings taratura = new C3.FrmClockSettings(ref ram, ref dg, cliente))
+                // the panel page's clock calibration button (modal)
+                Form pagina = ApriPagina(frm, "_SL_STANDARD");
+                Centrale2PageTests.Quando<C3.FrmClockSettings>(taratura =>
                 {
-                    taratura.Show();
-                    Application.DoEvents();
                     Controllo<TrackBar>(taratura, "trackBar1").Value = 0x1234;
                     Controllo<Button>(taratura, "btnScrivi").PerformClick();
-                }
+                    taratura.Close();
+                });
+                PremiPagina(pagina, "tbTaratura");
                 byte[] valore = centrale.Leggi(1, 2, 0x2820, 2);
                 centrale.Ferma();
                 Assert.Equal(new byte[] { 0x34, 0x12 }, valore);
@@ -465,15 +483,17 @@ namespace IxraVex.Tests
         {
             using (C3.FrmMain frm = CreaFrmMain())
             {
-                // the data folder as setup.sh makes it, with the devices.xml that ships (no device figures)
+                // the data folder as setup.sh makes it, with figures for the detector (uA): standby 5000, output 2000
                 CreaCartellaDati();
+                System.IO.File.WriteAllText(dg.path_data.TrimEnd('\\') + "/devices.xml", "<devices><device><sw_type>78</sw_type><stbyCurr>5000</stbyCurr>" +
+                    "<outputCurr>2000</outputCurr><stbyLedCurr>0</stbyLedCurr></device></devices>");
                 ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
                 for (int i = 1; i <= 2; i++)
                     C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[i], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, i);
                 Form pagina = ApriPagina(frm, "_SL_BASE_ALIM");
                 Controllo<Button>(pagina, "btnCalcolaCapacita").PerformClick();
-                // standby 90 + 10 (added) mA for 10 h, alarm 155 + 10 mA for 10 min, efficiency 1
-                double atteso = (0.165 * 10 / 60.0 + 0.100 * 10) / 1.0;
+                // standby 90 + 2 * 5 (detectors) + 10 (added) mA for 10 h, alarm 155 + 2 * 7 + 10 mA for 10 min, efficiency 1
+                double atteso = (0.179 * 10 / 60.0 + 0.110 * 10) / 1.0;
                 Assert.Equal(atteso.ToString("F2"), Controllo<TextBox>(pagina, "txtCapacita").Text);
             }
         }
@@ -495,16 +515,7 @@ namespace IxraVex.Tests
         /// <summary>A data folder made by 002_IxraVex/db/setup.sh and upgraded by the program's UpdateDatabase.</summary>
         private string CreaCartellaDati()
         {
-            string radice = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
-            while (!System.IO.File.Exists(System.IO.Path.Combine(radice, "002_IxraVex/db/setup.sh")))
-                radice = System.IO.Path.GetDirectoryName(radice.TrimEnd('/'));
-            string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ixravex_c3_" + Guid.NewGuid().ToString("N"));
-            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh",
-                "\"" + radice + "/002_IxraVex/db/setup.sh\" \"" + cartella + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            dg.path_data = cartella + "\\";
-            new IxraVex.UpdateDatabase(dg).VerificaDatabase(229);
+            dg.path_data = DatabaseTests.CartellaDati() + "\\";
             return dg.path_data + "INIMDATA.FDB";
         }
 
@@ -604,17 +615,6 @@ namespace IxraVex.Tests
             centrale.Ferma();
             Assert.Equal((int)C3.dll_errors.ERR_RW_WRONGPASSWORD, esito);
             Assert.Equal(0, esitoGiusto);
-        }
-
-        [Fact]
-        public void NewRamHasTheTablesThePanelMapHolds()
-        {
-            CreaFrmMain().Dispose();
-            Assert.Equal(15, ram.Festivita.Length);
-            Assert.Equal(8, ram.Timers.Length);
-            Assert.Equal(7, ram.Equazioni.Length);
-            Assert.Equal(30, ram.Zones.Length);
-            Assert.All(ram.Equazioni, eq => Assert.Equal(255, eq.EquationItem[0].itype));
         }
 
         [Fact]

@@ -75,13 +75,8 @@ namespace IxraVex.Tests
         /// <summary>A new data folder as the program makes it: setup.sh, then UpdateDatabase at start.</summary>
         private void CreaDatabase()
         {
-            string radice = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
-                radice = Path.GetDirectoryName(radice.TrimEnd('/'));
-            cartellaDati = Path.Combine(Path.GetTempPath(), "c4db" + Guid.NewGuid().ToString("N"));
-            Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + cartellaDati) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+            cartellaDati = DatabaseTests.CartellaDati();
             dati.path_data = cartellaDati + "\\";
-            new UpdateDatabase(dati).VerificaDatabase(229);
         }
 
         public void Dispose()
@@ -135,23 +130,7 @@ namespace IxraVex.Tests
         }
 
         [Fact]
-        public void CentraleDiAltroMarchioRifiutata()
-        {
-            centrale.MarchioCentrale4 = 9;
-            ApriCentrale();
-            Assert.Equal(-5, frm.VerificaBloccoRW());
-        }
-
-        [Fact]
-        public void ReleaseDiversaRifiutata()
-        {
-            centrale.Release = "1.00";
-            ApriCentrale();
-            Assert.Equal(-4, frm.VerificaBloccoRW());
-        }
-
-        [Fact]
-        public void CodiceDiBloccoControllato()
+        public void CodiceDiBloccoReleaseEMarchioControllati()
         {
             ApriCentrale();
             var pagina = PaginaDi(frm.chiavi[0] + "&0");
@@ -163,6 +142,12 @@ namespace IxraVex.Tests
             Assert.Equal(-6, frm.VerificaBloccoRW());
             ram.Centrale.Blocco = "1234";
             Assert.Equal(0, frm.VerificaBloccoRW());
+            // the panel's signature (type, release, 0, brand): release 1.00, then release 2.00 of another brand
+            uint firma = Stubs.SimulatoreCentrale.IndirizzoFirma[2];
+            centrale.Scrivi(2, 0, firma + 1, new byte[] { 0x10 });
+            Assert.Equal(-4, frm.VerificaBloccoRW());
+            centrale.Scrivi(2, 0, firma + 1, new byte[] { 0x20, 0, 9 });
+            Assert.Equal(-5, frm.VerificaBloccoRW());
         }
 
         [Fact]
@@ -212,13 +197,16 @@ namespace IxraVex.Tests
         public void StampaDelleImpostazioniCentrale()
         {
             ApriCentrale();
-            var stampa = new FrmStampe(ram, dati, cliente, "", "centrale");
-            stampa.Show();
-            Application.DoEvents();
-            var viewer = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(stampa, "CRViewer");
-            Assert.NotNull(viewer.ReportSource);
-            Assert.Contains(ram.Centrale.DataOra.ToString("dd/MM/yyyy"), viewer.Controls.OfType<TextBox>().First().Text);
-            stampa.Close();
+            // the panel page's print button (print preview, modal)
+            var pagina = PaginaDi(frm.chiavi[0] + "&0");
+            string testo = null;
+            Centrale2PageTests.Quando<FrmStampe>(stampa =>
+            {
+                testo = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(stampa, "CRViewer").Controls.OfType<TextBox>().First().Text;
+                stampa.Close();
+            });
+            Campo<ToolStripButton>(pagina, "toolStripButton3").PerformClick();
+            Assert.Contains(ram.Centrale.DataOra.ToString("dd/MM/yyyy"), testo);
         }
 
         [Fact]

@@ -35,6 +35,31 @@ namespace IxraVex.Tests
             return dir;
         }
 
+        // One data folder made by setup.sh and upgraded by UpdateDatabase, made once: each test gets its own copy.
+        private static readonly Lazy<string> modello = new Lazy<string>(() =>
+        {
+            var dati = new globaldatatype { path_data = CartellaDatiDaSetup() + "/" };
+            VerificaDatabase(dati);
+            FbConnection.ClearAllPools();
+            return dati.path_data;
+        });
+
+        /// <summary>A new data folder, a copy of that one: the files named (databases, devices.xml), or all.</summary>
+        internal static string CartellaDati(params string[] nomi)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ixdb_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(modello.Value))
+                if (nomi.Length == 0 || Array.IndexOf(nomi, Path.GetFileName(f)) >= 0)
+                    File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            // the server (user firebird) opens the files
+            Process.Start("chmod", "-R 777 " + dir).WaitForExit();
+            return dir;
+        }
+
+        /// <summary>The database nome (INIMDATA.FDB, BELVORIX.FDB) of a new data folder.</summary>
+        internal static string Database(string nome) => Path.Combine(CartellaDati(nome), nome);
+
         // A failing step sets fl_ChiudiSplash and shows a message box, which blocks the thread.
         internal static void VerificaDatabase(globaldatatype dati)
         {
@@ -57,29 +82,6 @@ namespace IxraVex.Tests
             Assert.True(myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", dati.path_data + "inimdata.fdb", true));
             Assert.Equal(229, new UpdateDatabase(dati).DatabaseVersion(conn));
             conn.Close();
-        }
-
-        [Fact]
-        public void SaveCliente_NuovoClienteHaNumeroSerieEVieneRitrovato()
-        {
-            var dati = new globaldatatype { path_data = NuovaCartellaDati() };
-            VerificaDatabase(dati);
-            string db = dati.path_data + "INIMDATA.FDB";
-
-            var cliente = new globaldatatype.DatiAnagrafici { Codice = "000001", Nome = "Impianto prova", Firmware = "6.00", TipoCentrale = 4, Modello = 1, Datacreazione = DateTime.Now, Datamodifica = DateTime.Now };
-            long seriale = 0;
-            var conn = new FbConnection();
-            Assert.True(myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", db, true));
-            myLib.general.SaveCliente(cliente, ref seriale, db, ref conn);
-            conn.Close();
-            Assert.True(seriale > 0);
-
-            DataRow dr = null;
-            myLib.general.LoadCustomerToDatarow(db, (int)seriale, ref dr);
-            var letto = new globaldatatype.DatiAnagrafici();
-            myLib.general.LoadCliente(ref letto, dr, dati.CommSettings);
-            Assert.Equal(seriale, letto.Seriale);
-            Assert.Equal("Impianto prova", letto.Nome);
         }
     }
 }

@@ -54,14 +54,21 @@ namespace IxraVex.Tests
                 Invoca(doc, "OnBeginPrint", new PrintEventArgs());
                 int pagine = 0;
                 PrintPageEventArgs e;
+                // the first row of the next page (StartRiga, row 0 is the title) after each page
+                var inizi = new System.Collections.Generic.List<int>();
                 do
                 {
                     pagine++;
                     var g = System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100));
                     e = new PrintPageEventArgs(g, new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), new PageSettings());
                     Invoca(doc, "OnPrintPage", e);
+                    inizi.Add((int)frm.GetType().GetField("StartRiga", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm));
                 } while (e.HasMorePages && pagine < 100);
-                Assert.InRange(pagine, 2, 99);
+                // every page but the last holds as many rows as the first, and the pages hold the 150 rows
+                int perPagina = inizi[0] - 1;
+                for (int i = 0; i < pagine - 1; i++)
+                    Assert.Equal(1 + (i + 1) * perPagina, inizi[i]);
+                Assert.Equal((150 + perPagina - 1) / perPagina, pagine);
             }
         }
     }

@@ -17,24 +17,10 @@ namespace IxraVex.Tests
     {
         private static Control Trova(Control f, string nome) => f.Controls.Find(nome, true)[0];
 
-        /// <summary>Runs azione as soon as a modal dialog of type T shows.</summary>
-        private static void AlComparire<T>(Action<T> azione) where T : Form
-        {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f is T && f.Modal && f.Visible) { t.Stop(); azione((T)f); return; }
-            };
-            t.Start();
-        }
-
         /// <summary>A data folder as the program finds it after setup.sh and its start's UpdateDatabase.</summary>
         private static globaldatatype DatiConDatabase()
         {
-            var dati = new globaldatatype { path_data = DatabaseTests.CartellaDatiDaSetup() + "/" };
-            DatabaseTests.VerificaDatabase(dati);
-            return dati;
+            return new globaldatatype { path_data = DatabaseTests.CartellaDati() + "/" };
         }
 
         [Fact]
@@ -72,24 +58,6 @@ namespace IxraVex.Tests
             {
                 f.Show();
                 Assert.Equal("000001", Trova(f, "edCodice").Text);
-            }
-        }
-
-        [Fact]
-        public void FormLimitiDate_RestituisceLeDateScelte()
-        {
-            var dg = new globaldatatype();
-            using (var f = new FormLimitiDate(ref dg))
-            {
-                AlComparire<FormLimitiDate>(d =>
-                {
-                    d.ultraDateTimeEditor1.Value = new DateTime(2024, 1, 10);
-                    d.ultraDateTimeEditor2.Value = new DateTime(2024, 1, 12);
-                    ((Button)Trova(d, "ultraButton1")).PerformClick();
-                });
-                Assert.Equal(DialogResult.OK, f.ShowDialog());
-                Assert.Equal(new DateTime(2024, 1, 10), f.ultraDateTimeEditor1.DateTime.Date);
-                Assert.Equal(new DateTime(2024, 1, 12), f.ultraDateTimeEditor2.DateTime.Date);
             }
         }
 
@@ -152,13 +120,17 @@ namespace IxraVex.Tests
         public void Login_UtenteDisabilitatoORPasswordErrata_NonEntra()
         {
             globaldatatype dg = DatiConDatabase();
-            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + dg.path_data + "INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            // an enabled user and a disabled one, made with the users dialog
+            using (var u = new frmUser_settings(dg))
             {
-                c.Open();
-                var cmd = new FbCommand("INSERT INTO UTENTE (NUMEROSERIE, UTENTE, PASSW, GRUPPO, ABILITATO) VALUES (10, 'anna', @p, 0, 1)", c);
-                cmd.Parameters.AddWithValue("@p", myLib.general.EncryptString("giusta"));
-                cmd.ExecuteNonQuery();
-                new FbCommand("INSERT INTO UTENTE (NUMEROSERIE, UTENTE, PASSW, GRUPPO, ABILITATO) SELECT 11, 'ugo', PASSW, 0, 0 FROM UTENTE WHERE NUMEROSERIE = 10", c).ExecuteNonQuery();
+                u.Show();
+                foreach (string nome in new[] { "anna", "ugo" })
+                {
+                    Trova(u, "txtUtente").Text = nome;
+                    Trova(u, "txtPassword").Text = "giusta";
+                    ((CheckBox)Trova(u, "chkAbilitato")).Checked = nome == "anna";
+                    ((Button)Trova(u, "btnSalva")).PerformClick();
+                }
             }
             string[][] prove = { new[] { "anna", "sbagliata" }, new[] { "ugo", "giusta" } };
             foreach (string[] p in prove)
@@ -208,24 +180,29 @@ namespace IxraVex.Tests
         {
             var dg = new globaldatatype();
             dg.TipiCentrale[3].nome = "SmartLine";
-            var clienti = new globaldatatype.DatiAnagrafici[2];
-            dg.InizializzaCliente(ref clienti[0], 0, 0, "2.00");
+            // more customers than a page holds (one line each)
+            var clienti = new globaldatatype.DatiAnagrafici[80];
+            for (int i = 0; i < clienti.Length; i++)
+                dg.InizializzaCliente(ref clienti[i], 0, 0, "2.00");
             dg.InizializzaCliente(ref clienti[1], 3, 0, "1.00");
             clienti[0].Nome = "Rossi";
             clienti[1].Nome = "Bianchi";
             using (var f = new FormStampe(dg, clienti))
             {
                 var lista = (ListView)Trova(f, "lstClienti");
-                Assert.Equal(2, lista.Items.Count);
+                Assert.Equal(80, lista.Items.Count);
                 Assert.Equal("Bianchi", lista.Items[1].SubItems[1].Text);
                 Assert.Equal("SmartLine", lista.Items[1].SubItems[5].Text);
-                // No printer here: the document's handlers draw the page on a bitmap.
+                // No printer here: the document's handlers draw the pages on bitmaps; the list takes two.
                 var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                 f.GetType().GetMethod("printDocument1_BeginPrint", flags).Invoke(f, new object[] { null, new PrintEventArgs() });
-                var pagina = new PrintPageEventArgs(System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100)),
-                    new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
-                f.GetType().GetMethod("printDocument1_PrintPage", flags).Invoke(f, new object[] { null, pagina });
-                Assert.False(pagina.HasMorePages);
+                foreach (bool altre in new[] { true, false })
+                {
+                    var pagina = new PrintPageEventArgs(System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100)),
+                        new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+                    f.GetType().GetMethod("printDocument1_PrintPage", flags).Invoke(f, new object[] { null, pagina });
+                    Assert.Equal(altre, pagina.HasMorePages);
+                }
             }
         }
 

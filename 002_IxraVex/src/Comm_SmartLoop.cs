@@ -1,8 +1,8 @@
 namespace IxraVex
 {
     /// <summary>
-    /// The SmartLoop (Centrale2) panel link as the connection test uses it: Centrale2's Comm with the
-    /// open and init_com_rw forms FormCheckConnection calls. open always gives 0, as Comm_SmartLine's;
+    /// The Centrale2 (panel type 1) panel link as the connection test uses it: Centrale2's Comm with the
+    /// open and init_com_rw forms FormCheckConnection calls. open always gives 0, as Centrale4's link's;
     /// init_com_rw is Comm's (token, release, programming mode) and leaves TermLow/TermHigh as they are.
     /// </summary>
     internal class Comm_SmartLoop : Centrale2.Comm

@@ -514,7 +514,7 @@ namespace IxraVex
             }
         }
         /// <summary>
-        /// Adds six nullable columns with no default to SP_LOOPDEVICE. The statement either adds
+        /// Adds five nullable columns with no default to SP_LOOPDEVICE. The statement either adds
         /// all of them or none.
         /// </summary>
         private void Altera_SP_LOOPDEVICE(FbConnection miaConn)

@@ -6,8 +6,8 @@ namespace IxraVex
     /// <summary>
     /// The LAN scanner (frmScanSmartLan) as the settings dialog's discovery: the panel chosen in the grid
     /// (Seleziona) gives IPAddress and Port ("" where the reply carried none, "-"). The communication type
-    /// chooses the panels searched: "1" (LAN link, SmartLAN/G) the G replies, "2" (TCP/IP, SmartLAN/SI) the SI
-    /// replies, anything else both.
+    /// chooses the panels searched: "1" (LAN link, the first LAN board) the G replies, "2" (TCP/IP, the
+    /// second LAN board) the SI replies, anything else both.
     /// </summary>
     public class frmDiscoverySmartLan : frmScanSmartLan
     {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Canale di comunicazione con la centrale, su porta seriale o TCP, comune a Centrale2 (famiglia 0),
-/// Centrale3 (famiglia 1), Centrale4 e SmartLine (famiglia 2). Trama e comandi: Channel.Protocollo.cs.
+/// Centrale3 (famiglia 1), Centrale4 (famiglia 2). Trama e comandi: Channel.Protocollo.cs.
 /// I dati oltre lenFrame byte viaggiano in più trame; tra una trama e l'altra e durante l'attesa della
 /// risposta si solleva RefreshEvent.
 /// </summary>

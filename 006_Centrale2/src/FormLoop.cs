@@ -5,7 +5,7 @@ namespace Centrale2
     /// <summary>
     /// Tabelle dei dispositivi di loop: per ogni tipo di dispositivo (general.SP_ARGUS_*, general.SP_APOLLO_*)
     /// la famiglia (general.AP_OTTICO_40 ... AP_MODULO_ZON_49, 0 se non classificato), le funzioni
-    /// supportate dai dispositivi Apollo e i bit delle maschere di allarme (gli stessi di FormRTMask).
+    /// supportate dai dispositivi SP_APOLLO_* e i bit delle maschere di allarme (gli stessi di FormRTMask).
     /// </summary>
     public class FormLoop : Form
     {

@@ -18,9 +18,9 @@ namespace Centrale2
             toolStripCablaggio.Visible = punto;
         }
 
-        private byte PuntoCorrente()
+        internal byte PuntoCorrente()
         {
-            return Convert.ToByte(dgZoneLoop.CurrentRow.Cells[0].Value);
+            return dgZoneLoop.CurrentRow == null ? (byte)0 : Convert.ToByte(dgZoneLoop.CurrentRow.Cells[0].Value);
         }
 
         /// <summary>

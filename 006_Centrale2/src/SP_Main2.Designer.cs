@@ -79,14 +79,14 @@ namespace Centrale2
             // 
             this.tsbRealTime.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbRealTime.Name = "tsbRealTime";
-            this.tsbRealTime.Text = "Real time";
+            this.tsbRealTime.Text = "Tempo reale";
             this.tsbRealTime.Click += new System.EventHandler(this.tsbRealTime_Click);
             // 
             // tsbDirty
             // 
             this.tsbDirty.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbDirty.Name = "tsbDirty";
-            this.tsbDirty.Text = "Dirty chambers";
+            this.tsbDirty.Text = "Camere sporche";
             this.tsbDirty.Click += new System.EventHandler(this.tsbDirty_Click);
             // 
             // tsbGuasti
@@ -100,7 +100,7 @@ namespace Centrale2
             // 
             this.tsbRepair.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbRepair.Name = "tsbRepair";
-            this.tsbRepair.Text = "Repair";
+            this.tsbRepair.Text = "Riparazione";
             this.tsbRepair.Click += new System.EventHandler(this.tsbRepair_Click);
             // 
             // tsbMappe
@@ -121,7 +121,7 @@ namespace Centrale2
             // 
             this.tsbZoneRt.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbZoneRt.Name = "tsbZoneRt";
-            this.tsbZoneRt.Text = "Zone real time";
+            this.tsbZoneRt.Text = "Zone in tempo reale";
             this.tsbZoneRt.Click += new System.EventHandler(this.tsbZoneRt_Click);
             // 
             // statusStrip1

@@ -584,6 +584,9 @@ namespace Centrale2
         {
             FormRealTime f = new FormRealTime(ref _SP_RAMGlobale, ref _DatiGlobali, _Cliente);
             f.nCent = CentraleSelezionata();
+            f.LoopNum = Chiave(nodoSelezionato) == "_SP_BASE_LOOP" ? Indice(nodoSelezionato) : (byte)0;
+            // il punto della riga corrente della pagina del loop
+            f.LogicAdd = Chiave(nodoSelezionato) == "_SP_BASE_LOOP" ? ((FormZone)formCorrente).PuntoCorrente() : (byte)0;
             f.ShowDialog();
             f.Dispose();
         }

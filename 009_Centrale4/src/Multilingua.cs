@@ -1,7 +1,7 @@
 namespace myLib
 {
     /// <summary>
-    /// Resto delle costanti delle pagine della SmartLine (centrale tipo 3), usate da FrmZone.
+    /// Resto delle costanti delle pagine di Centrale4 (centrale tipo 3), usate da FrmZone.
     /// Valori ricavati dal codice della centrale: tipi di zona come _Tipo delle pagine (0 base,
     /// 1..4 espansioni), soglie di default come quelle di General.InizializzaZoneBase, indici di
     /// stringa e comandi come nelle altre pagine.

@@ -18,7 +18,7 @@ namespace Stubs
 {
     public class SimulatoreCentrale
     {
-        /// <summary>Indirizzi della firma hardware per famiglia: 0 Centrale2, 1 Centrale3, 2 Centrale4/SmartLine, 3 Centrale1.</summary>
+        /// <summary>Indirizzi della firma hardware per famiglia: 0 Centrale2, 1 Centrale3, 2 Centrale4, 3 Centrale1.</summary>
         public static readonly uint[] IndirizzoFirma = { 0x200000, 0xFEB2, 0xFED2, 0x0000 };
 
         /// <summary>Release del firmware riportata nella firma ("2.00").</summary>
@@ -28,10 +28,6 @@ namespace Stubs
         /// <summary>Marchio e tipo della famiglia 2 (come Personal.personalSettings.BR_Centrale4/Tipo_Centrale4).</summary>
         public byte MarchioCentrale4 = 0;
         public byte TipoCentrale4 = 0x80;
-        /// <summary>Risposta dei dispositivi di loop di Centrale2 ai comandi passanti (misura, sporcamento...).</summary>
-        public byte[] RispostaDispositivo = new byte[4];
-        /// <summary>Risposta di Centrale2 ai comandi con lettura di informazioni (valori in tempo reale...), dal byte 3.</summary>
-        public byte[] RispostaInfo = new byte[254];
         /// <summary>Primo byte della firma della famiglia 1: protocolli di loop (bit 0..2) e tipo (bit 4).</summary>
         public byte TipoCentrale3 = 0x07;
 
@@ -202,7 +198,7 @@ namespace Stubs
                     if (famiglia == 0 && dati.Length == 1 && RichiestaLoop(indirizzo))
                         Scrivi(famiglia, pannello, indirizzo, new byte[1]);
                     // Comando passante a un dispositivo di loop (Comm.ScriviPassingCmd, release 2.00): il dispositivo
-                    // risponde subito (stato bit 1) dai suoi registri (RispostaPassante) o con i quattro byte di RispostaDispositivo.
+                    // risponde subito (stato bit 1) dai suoi registri (RispostaPassante) o con la sua Misura.
                     if (famiglia == 0 && dati.Length == 10 && dati[9] == 1 && indirizzo >= 2532058 + 2 * 4338 && (indirizzo - (2532058 + 2 * 4338)) % 8724 == 0)
                         Scrivi(famiglia, pannello, indirizzo + 5, RispostaPassante(pannello, (indirizzo - (2532058 + 2 * 4338)) / 8724, dati));
                     // Lettura dello stato di un dispositivo (comando passante 128, FormGuastiLoop): i quattro byte
@@ -236,14 +232,14 @@ namespace Stubs
                     if (famiglia == 0)
                         NodoInRete(dati[0]);
                     return (byte)Channel_codes.COMM_OK;
-                case Channel_protocollo.CMD_LOGGER_REQUEST:
-                    // Nessun evento nel logger del sostituto: primo e ultimo indice 65535.
-                    risposta = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF };
-                    return (byte)Channel_codes.COMM_OK;
                 case Channel_protocollo.CMD_COMANDO:
                 case Channel_protocollo.CMD_COMANDO_INFO:
-                    // Comando eseguito (byte 2 = 0); i valori che seguono sono quelli di RispostaInfo (a riposo, zero).
-                    risposta = comando == Channel_protocollo.CMD_COMANDO_INFO ? (byte[])RispostaInfo.Clone() : new byte[254];
+                    // Comando eseguito (byte 2 = 0); seguono i valori chiesti: 20 gli stati delle zone dati[4]
+                    // dalla dati[3] (parole dal byte 12, dai record in tempo reale delle zone in memoria), 33 i
+                    // valori in tempo reale del dispositivo dati[3] del loop dati[2] (ValoriRt); gli altri, zero.
+                    risposta = comando == Channel_protocollo.CMD_COMANDO_INFO && dati[0] == 33 ? (byte[])ValoriRt(pannello, dati[2], dati[3]).Clone() : new byte[254];
+                    for (int z = 0; comando == Channel_protocollo.CMD_COMANDO_INFO && dati[0] == 20 && z < dati[4]; z++)
+                        Array.Copy(Leggi(famiglia, pannello, ZONERT_CENTRALE2 + 26u * (uint)(dati[3] + z), 2), 0, risposta, 12 + 2 * z, 2);
                     risposta[2] = 0;
                     risposta[0] = dati[0];
                     risposta[1] = dati[1];
@@ -269,26 +265,48 @@ namespace Stubs
             Scrivi(0, 0, NODEINFO_CENTRALE2 + 1300, new byte[] { 2 });
         }
 
-        /// <summary>Registri dei dispositivi di loop di Centrale2, per pannello, loop e indirizzo fisico.</summary>
+        /// <summary>Record in tempo reale delle zone di Centrale2 (release 2.00, Comm.15.cs _ZoneRt): la zona z
+        /// (da 0) al record z + 1 di 26 byte, parola di stato ai byte 0 e 1 (Comm.LeggiZoneRt).</summary>
+        private const uint ZONERT_CENTRALE2 = 2517560;
+
+        /// <summary>Stato dei dispositivi di loop di Centrale2, per pannello, loop e indirizzo.</summary>
         private readonly Dictionary<string, byte[]> registri = new Dictionary<string, byte[]>();
         private readonly Dictionary<string, byte> puntatori = new Dictionary<string, byte>();
 
-        /// <summary>Registro di un dispositivo di loop di Centrale2 (4: indirizzo logico, 16: gruppo).</summary>
-        public byte[] Registri(byte pannello, uint loop, uint fisico)
+        private byte[] Stato(string k, int len)
         {
-            string k = pannello + "/" + loop + "/" + fisico;
             byte[] r;
             if (!registri.TryGetValue(k, out r))
             {
-                r = new byte[256];
+                r = new byte[len];
                 registri[k] = r;
             }
             return r;
         }
 
+        /// <summary>Registro di un dispositivo di loop di Centrale2 (4: indirizzo logico, 16: gruppo).</summary>
+        public byte[] Registri(byte pannello, uint loop, uint fisico)
+        {
+            return Stato(pannello + "/" + loop + "/" + fisico, 256);
+        }
+
+        /// <summary>Risposta (4 byte) di un dispositivo (indirizzo come nel comando: fisico, o logico seguito da
+        /// FF FF FF) al comando passante di misura comando (129 sporcamento, 16/18 tensione, 6, 7, ...).</summary>
+        public byte[] Misura(byte pannello, uint loop, uint fisico, byte comando)
+        {
+            return Stato(pannello + "/" + loop + "/" + fisico + "/" + comando, 4);
+        }
+
+        /// <summary>Valori in tempo reale di un dispositivo (comando 33, FormRealTime): la risposta dal byte 3
+        /// (testo del valore ai byte 10..12, unita' di misura ai byte 13..17).</summary>
+        public byte[] ValoriRt(byte pannello, uint loop, uint dispositivo)
+        {
+            return Stato(pannello + "/" + loop + "/" + dispositivo + "/rt", 254);
+        }
+
         /// <summary>Risposta (4 byte e stato) di un dispositivo a un comando passante (FormRepair, FormDirtyChambers):
         /// 15 sceglie il registro, 17 lo legge, 19 lo scrive, 1 scrive l'indirizzo logico (registro 4);
-        /// gli altri comandi rispondono con RispostaDispositivo.</summary>
+        /// gli altri comandi rispondono con la Misura del dispositivo.</summary>
         private byte[] RispostaPassante(byte pannello, uint loop, byte[] dati)
         {
             uint fisico = (uint)((dati[1] << 24) | (dati[2] << 16) | (dati[3] << 8) | dati[4]);
@@ -302,7 +320,7 @@ namespace Stubs
                 case 17: return new byte[] { r[p], 0, 0, 0, 0x02 };
                 case 19: r[p] = dati[5]; return new byte[] { dati[5], 0, 0, 0, 0x02 };
                 case 1: r[4] = dati[5]; return new byte[] { dati[5], 0, 0, 0, 0x02 };
-                default: return new byte[] { RispostaDispositivo[0], RispostaDispositivo[1], RispostaDispositivo[2], RispostaDispositivo[3], 0x02 };
+                default: byte[] m = Misura(pannello, loop, fisico, dati[0]); return new byte[] { m[0], m[1], m[2], m[3], 0x02 };
             }
         }
 

@@ -270,7 +270,7 @@ namespace myLib
         }
 
         /// <summary>
-        /// As StrTobyte for the fields of the Nexus (GSM) module, which are filled with 0xFF
+        /// As StrTobyte for the fields of the GSM module, which are filled with 0xFF
         /// past the text, the value of an erased memory cell.
         /// </summary>
         public static void StrTobyteNexus(ref byte[] dest, int lunghezza, string testo)
@@ -290,7 +290,7 @@ namespace myLib
             testo = Ansi.GetString(src, inizio, n);
         }
 
-        /// <summary>Nexus counterpart of byteToStr: the text ends at the first 0 or 0xFF.</summary>
+        /// <summary>GSM module counterpart of byteToStr: the text ends at the first 0 or 0xFF.</summary>
         public static void byteToStrNexus(byte[] src, int inizio, int lunghezza, ref string testo)
         {
             int n = 0;
@@ -378,7 +378,7 @@ namespace myLib
 
         #region Terminali (Centrale5)
 
-        // Physical terminal index of a SmartLiving panel: the board has terminals 0..9, then come
+        // Physical terminal index of a panel of type 4 (Centrale5): the board has terminals 0..9, then come
         // the 5-terminal expansions (device 2), then the 2-terminal ones (device 1). The number
         // of expansions and so the bands depend on the model.
         private static bool BandeModello(byte modello, out int max5, out int base2, out int max2)

@@ -1,8 +1,8 @@
 namespace myLib
 {
     /// <summary>
-    /// Panel types as FormMain compares them with DatiAnagrafici.TipoCentrale: AM8 is type 0
-    /// (the Centrale1 configurators), ETI type 4 (SmartLiving); the other families have no
+    /// Panel types as FormMain compares them with DatiAnagrafici.TipoCentrale: Centrale1 is type 0,
+    /// Centrale5 type 4; the other families have no
     /// panel type in this program, so their numbers lie past the types 0..7.
     /// </summary>
     public enum ClientType
@@ -36,12 +36,12 @@ namespace myLib
     }
 
     /// <summary>
-    /// Constants of the SmartLine (panel type 3) pages; partial, so that 009_Centrale4 can hold
+    /// Constants of the Centrale4 (panel type 3) pages; partial, so that 009_Centrale4 can hold
     /// the rest of them beside its pages.
     /// </summary>
     public static partial class Multilingua
     {
-        /// <summary>CommSettings slot of the SmartLine.</summary>
+        /// <summary>CommSettings slot of Centrale4.</summary>
         public const int tpCS = globaldef.globaldatatype.TALMENEX_SMARTLINE;
         /// <summary>Address of the panel itself on its bus.</summary>
         public const byte ModPass_Centrale = 0;

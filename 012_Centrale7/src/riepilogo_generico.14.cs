@@ -1,3 +1,4 @@
+using System;
 using myLib;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
@@ -16,7 +17,7 @@ namespace Centrale7
        // A model without a case here leaves captions and widths as they were.
        switch(_Cliente.Modello) {
 
-        case ModelliCentrali.Mod_SAB500E:
+        case (byte)CTIPO.CTIPO_SP48:
 
           // Headers are cleared by position, not by name. These ranges hold only while the bound
           // columns keep their current order in band 0. An index past the column count throws.
@@ -66,7 +67,7 @@ namespace Centrale7
           ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_CODE_ENABLE"].Width = 20;
 
           break;
-        case ModelliCentrali.Mod_SAB500:
+        case (byte)CTIPO.CTIPO_IPZERO320:
 
           for(i = 2;i < 6;i++) {
            ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = "";
@@ -112,7 +113,7 @@ namespace Centrale7
           ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_CODE_ENABLE"].Width = 20;
 
           break;
-        case ModelliCentrali.Mod_SAB200:
+        case (byte)CTIPO.CTIPO_IPZERO640:
 
           // The blanked ranges sit five positions further on than for the SAB500 models, in line
           // with the extra _A6.._A10 columns this model shows.
@@ -166,7 +167,7 @@ namespace Centrale7
           ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_CODE_ENABLE"].Width = 20;
 
           break;
-        case ModelliCentrali.Mod_SAB100:
+        case (byte)CTIPO.CTIPO_IPZERO1280:
 
           // The ranges sit ten positions further on than for the SAB500 models, in line with the
           // extra _A6.._A15 columns.
@@ -316,13 +317,13 @@ namespace Centrale7
       private ValueList GetTimerAree()
       {
        byte MAX_TIMER;
-       // Only SAB100 panels whose firmware string starts with one of these five prefixes get 15
+       // Only the 15-area panels whose firmware string starts with one of these five prefixes get 15
        // area timers. Every other model or firmware gets general.MAX_NUM_TIMERS. Firmware must be
        // at least three characters long, or Substring throws ArgumentOutOfRangeException. The
        // match is on the exact prefix, so "5.10" counts as "5.1".
        if(((_Cliente.Firmware.Substring(0,3) == "3.0") || (_Cliente.Firmware.Substring(0,3) == "4.0") ||
           (_Cliente.Firmware.Substring(0,3) == "5.0") || (_Cliente.Firmware.Substring(0,3) == "5.1") ||
-          (_Cliente.Firmware.Substring(0,3) == "6.0")) && (_Cliente.Modello == ModelliCentrali.Mod_SAB100))
+          (_Cliente.Firmware.Substring(0,3) == "6.0")) && (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO1280))
         MAX_TIMER = 15;
        else
         MAX_TIMER = general.MAX_NUM_TIMERS;

@@ -33,7 +33,7 @@ namespace Centrale7
                     // This layout has 5 area columns (2-6), type 7, filter 8, menu mode 9, options
                     // 10-13, timer 14, menus 15-29 and the flag at 30. Each row needs at least 31
                     // cells, or Cells[30] throws.
-                    case (byte)personalDataStrCliente.INI_MDL_VALNONEX:
+                    case (byte)CTIPO.CTIPO_SP48:
                         {
                             // Description text goes to the separate Descrizioni table at the same
                             // index as the code.
@@ -126,7 +126,7 @@ namespace Centrale7
 
                     // This layout matches the 5-area layout above column for column. Any change to
                     // one should be mirrored in the other.
-                    case (byte)personalDataStrCliente.INI_MDL_LINEAR:
+                    case (byte)CTIPO.CTIPO_IPZERO320:
                         {
                             _ram.Descrizioni.codici[idx].descrizione = System.Convert.ToString(ultraGrid1.Rows[idx].Cells[1].Value);
                             // Area bits 0-4 come from columns 2-6. Bits 5-15 are not written for
@@ -202,7 +202,7 @@ namespace Centrale7
                     // This layout has 10 area columns (2-11), which shifts every later column by 5
                     // compared with the 5-area layouts. The type is at 12, menu mode at 14, timer
                     // at 19, menus at 20-34 and the flag at 35.
-                    case (byte)personalDataStrCliente.INI_MDL_ELMO:
+                    case (byte)CTIPO.CTIPO_IPZERO640:
                         {
                             _ram.Descrizioni.codici[idx].descrizione = System.Convert.ToString(ultraGrid1.Rows[idx].Cells[1].Value);
                             // Area bits 0-9 come from columns 2-11. Bits 10-15 of aree are not
@@ -286,7 +286,7 @@ namespace Centrale7
                     // This layout has 15 area columns (2-16), which shifts every later column by
                     // 10 compared with the 5-area layouts. The type is at 17, menu mode at 19,
                     // timer at 24, menus at 25-39 and the flag at 40.
-                    case (byte)personalDataStrCliente.INI_MDL_SMILE:
+                    case (byte)CTIPO.CTIPO_IPZERO1280:
                         _ram.Descrizioni.codici[idx].descrizione = System.Convert.ToString(ultraGrid1.Rows[idx].Cells[1].Value);
                         // Area bits 0-14 come from columns 2-16. Bit 15 of aree is the only area
                         // bit this method never writes.

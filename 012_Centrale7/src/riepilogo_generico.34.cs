@@ -28,7 +28,7 @@ namespace Centrale7
             panel3.Visible = true;
 
             // Runs before the switch, so the matrix sizes are set before any row is read.
-            initMatrix(ref MATRIX_X, ref MATRIX_Y);
+            initMatrix(ref x, ref y);
 
             // The band key is set before columns are added, so the grid's first band takes this
             // key.
@@ -39,7 +39,7 @@ namespace Centrale7
 
                 // Two areas share each modo byte. Area k reads modo[(k-1)/2] with nibble index
                 // (k-1)%2, so area 5 reads index 0 of modo[2].
-                case (byte)CLIENTE.DIMAX2200:
+                case (byte)CTIPO.CTIPO_SP48:
                     {
                         ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                         ultraDataSource1.Band.Columns.Add("_AREA1");
@@ -110,7 +110,7 @@ namespace Centrale7
 
                 // Same layout and nibble mapping as DIMAX2200: five areas taken from modo[0] to
                 // modo[2].
-                case (byte)CLIENTE.PRIMO:
+                case (byte)CTIPO.CTIPO_IPZERO320:
                     {
                         ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                         ultraDataSource1.Band.Columns.Add("_AREA1");
@@ -165,7 +165,7 @@ namespace Centrale7
 
                 // Ten areas fill modo[0] to modo[4] completely, two areas per byte. Area 10 reads
                 // index 1 of modo[4].
-                case (byte)CLIENTE.DALVIDOR:
+                case (byte)CTIPO.CTIPO_IPZERO640:
                     {
                         ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                         ultraDataSource1.Band.Columns.Add("_AREA1");
@@ -251,7 +251,7 @@ namespace Centrale7
 
                 // Fifteen areas read modo[0] to modo[7]. Area 15 is modo[7] at index 0, so index 1
                 // of modo[7] is never shown or edited on this screen.
-                case (byte)CLIENTE.RAM16CON:
+                case (byte)CTIPO.CTIPO_IPZERO1280:
                     {
                         ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                         ultraDataSource1.Band.Columns.Add("_AREA1");

@@ -33,7 +33,7 @@ namespace Centrale7
             ultraDataSource1.Rows.Clear();
             /*--------------------------------------------------*/
 
-            if (_Cliente.Modello == (int)cliente.Mod.tipo40)
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_SP48)
             {
                 int k500;
                 // Dynamic so each cell can carry either a numeric setting or "-" when that setting
@@ -198,7 +198,7 @@ namespace Centrale7
             }
 
             // Same layout as tipo40, with five area columns from bits 0-4 of Aree.
-            if (_Cliente.Modello == (int)cliente.Mod.tipo70)
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO320)
             {
                 // Same per-row rules as the tipo40 block: a slot mapped to 255 is skipped, types
                 // 0, 2 and 3 get a full row, and type 3 adds a menu row.
@@ -334,7 +334,7 @@ namespace Centrale7
             // Ten area columns from bits 0-9 of Aree, so every row here is five values longer than
             // for tipo40 and tipo70. The band's columns must follow that layout for the values to
             // land under the right headers.
-            if (_Cliente.Modello == (int)cliente.Mod.tipo95)
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO640)
             {
                 int k500;
                 dynamic DelayTime = "-", Sensivity = "-", Impulse = "-";
@@ -480,7 +480,7 @@ namespace Centrale7
 
             // Fifteen area columns from bits 0-14 of Aree, the widest layout. Bit 15 of Aree is
             // never shown.
-            if (_Cliente.Modello == (int)cliente.Mod.tipo140)
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO1280)
             {
                 int k500;
                 // The starting value 0 never reaches a row, because the loop sets all three to "-"

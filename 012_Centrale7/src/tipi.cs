@@ -90,6 +90,16 @@ namespace Centrale7
     }
 
     /// <summary>
+    /// Tipo di utente di un codice nel riepilogo dei codici (la stringa è il valore più 100).
+    /// </summary>
+    public enum PS_Tipo_Utente : byte
+    {
+        NESSUNO = 0,
+        PRIMARIO = 1,
+        SECONDARIO = 2
+    }
+
+    /// <summary>
     /// Tipo di stampa di Living_Stampe per le tastiere (il caso 100 delle stampe).
     /// </summary>
     public enum DispositiviLiving : byte

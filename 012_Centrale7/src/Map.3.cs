@@ -17,7 +17,7 @@ namespace Centrale7
             // that its neighbours still keep these gaps.
             switch (Modello)
             {
-                case mem5_00.BAC_plus:
+                case (byte)CTIPO.CTIPO_SP48:
                 {
                     // eep_peppe_data, eep_cid_numbers and eep_icon_16x20 differ between models, so
                     // they cannot be moved into the shared block after the switch.
@@ -186,7 +186,7 @@ namespace Centrale7
                     break;
                 }
 
-                case mem5_00.SOLO_plus:
+                case (byte)CTIPO.CTIPO_IPZERO320:
                 {
                     // This is the SOLO_plus layout. It follows the same relative offsets as
                     // BAC_plus, but with a different base for each table.
@@ -336,7 +336,7 @@ namespace Centrale7
                     break;
                 }
 
-                case mem5_00._512_plus:
+                case (byte)CTIPO.CTIPO_IPZERO640:
                 {
                     // This is the _512_plus layout. Only the per-model addresses change; the
                     // eep_sl and k_sw_str blocks stay the same.
@@ -484,7 +484,7 @@ namespace Centrale7
                     break;
                 }
 
-                case mem5_00._1024_plus:
+                case (byte)CTIPO.CTIPO_IPZERO1280:
                 {
                     // This is the _1024_plus layout. Several addresses here go beyond 0xFFFF
                     // (eep_prg_termostato 98304, eep_count_log_head 102400, eep_lingua_utente

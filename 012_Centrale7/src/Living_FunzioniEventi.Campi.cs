@@ -31,7 +31,6 @@ namespace Centrale7
             this.toolStrip1.Location = new System.Drawing.Point(8, 8);
             this.toolStrip1.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.toolStrip1);
-            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
             this.ugbImpostazioniUscite.Name = "ugbImpostazioniUscite";
             this.ugbImpostazioniUscite.Location = new System.Drawing.Point(138, 8);
             this.ugbImpostazioniUscite.Size = new System.Drawing.Size(120, 22);

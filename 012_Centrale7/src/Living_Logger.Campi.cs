@@ -99,17 +99,10 @@ namespace Centrale7
             this.TabellaLogger51.Location = new System.Drawing.Point(398, 36);
             this.TabellaLogger51.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.TabellaLogger51);
-            this.tbElimina.Name = "tbElimina";
-            this.tbLoad.Name = "tbLoad";
-            this.tbSave.Name = "tbSave";
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Location = new System.Drawing.Point(528, 36);
             this.toolStrip1.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.toolStrip1);
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
-            this.udLogger.Name = "udLogger";
             this.ultraGrid1.Name = "ultraGrid1";
             this.ultraGrid1.Location = new System.Drawing.Point(658, 36);
             this.ultraGrid1.Size = new System.Drawing.Size(120, 22);

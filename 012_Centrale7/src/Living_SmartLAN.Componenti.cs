@@ -18,11 +18,8 @@ using Infragistics.Win.UltraWinTree;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Web;
 using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Addressing;
-using Microsoft.Web.Services3.Messaging;
 using Microsoft.Win32;
 using myLib;
-using myPersonalFunction;
 using Personal;
 using System;
 using System.ComponentModel;
@@ -43,6 +40,7 @@ using System.ServiceModel.Discovery;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using TalmenexOnvifCTRL_2010;
+using static Centrale7.general;
 
 namespace Centrale7
 {

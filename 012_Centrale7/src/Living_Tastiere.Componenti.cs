@@ -2,8 +2,6 @@
 // InitializeComponent and constructor, adapted to Centrale7.
 using aejw;
 using Centrale7;
-using Centrale7.GestioneTime;
-using CentraleAllarme.gestioneDB;
 using DbManager;
 using FirebirdSql.Data.FirebirdClient;
 using global::Infragistics.Win.UltraWinTree;
@@ -17,15 +15,12 @@ using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win.UltraWinTree;
-using LibLinguaMultiLoader;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.FileIO;
 using Microsoft.Win32;
 using myLib;
 using onvif.services;
 using Personal;
-using RedCross;
-using static Simply.UsbDevice;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -48,13 +43,8 @@ using System.ServiceModel.Discovery;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Talmenex.Comp485;
-using Talmenex.Connect;
-using Talmenex.Device;
 using TALMENEX.Multislider;
-using Talmenex.Onvif;
-using Talmenex.Winsip.Constants;
-using UTCProtocol;
+using static Centrale7.general;
 
 namespace Centrale7
 {
@@ -2470,22 +2460,17 @@ namespace Centrale7
         public byte[] _TASTIERE;
 
         //ICone
-        #region BOTTONI SKIN 0
         private const int USBCOM_WRITE_MAIN_BUTTON_3_SKIN_1 = 24;
-        #endregion
-        #region BOTTONI SKIN 1
 
         private const int USBCOM_WRITE_GIF_TALMENEX_SKIN_2 = 57;
 
 
 
 
-        #endregion
 
         // CAPIENTE ACK
         private const int USBCOM_ACK = 65531;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSkin;
-        #region Constants
 
         // COSTANTI usate nei comandi dalla USBCOM 
         private const int USBCOM_WRITE_BOOTLOADER = 0x0000;  // WRITE_BOOTLOADER
@@ -2516,7 +2501,6 @@ namespace Centrale7
         private const int USBCOM_WRITE_MAIN_BUTTON_0_SKIN_1 = 0x0015; // WRITE_MAIN_BUTTON_0_SKIN_1
         private const int USBCOM_WRITE_MAIN_BUTTON_1_SKIN_1 = 0x0016; // WRITE_MAIN_BUTTON_1_SKIN_1
         private const int USBCOM_WRITE_MAIN_BUTTON_2_SKIN_1 = 0x0017; // WRITE_MAIN_BUTTON_2_SKIN_1
-        private const int USBCOM_WRITE_MAIN_BUTTON_3_SKIN_1 = 0x0018; // WRITE_MAIN_BUTTON_3_SKIN_1
         private const int USBCOM_WRITE_MAIN_BUTTON_4_SKIN_1 = 0x0019; // WRITE_MAIN_BUTTON_4_SKIN_1
         private const int USBCOM_WRITE_MAIN_BUTTON_5_SKIN_1 = 0x001A; // WRITE_MAIN_BUTTON_5_SKIN_1
         private const int USBCOM_WRITE_MAIN_BUTTON_6_SKIN_1 = 0x001B; // WRITE_MAIN_BUTTON_6_SKIN_1
@@ -2552,7 +2536,6 @@ namespace Centrale7
         private const int USBCOM_WRITE_GIF_BUTTON_5_SKIN_2 = 0x0036; // WRITE_GIF_BUTTON_5_SKIN_2
         private const int USBCOM_WRITE_GIF_BUTTON_6_SKIN_2 = 0x0037; // WRITE_GIF_BUTTON_6_SKIN_2
         private const int USBCOM_WRITE_GIF_BUTTON_7_SKIN_2 = 0x0038; // WRITE_GIF_BUTTON_7_SKIN_2
-        private const int USBCOM_WRITE_GIF_TALMENEX_SKIN_2 = 0x0039; // WRITE_GIF_TALMENEX_SKIN_2
         private const int USBCOM_WRITE_GIF_SDCARD_SKIN_2 = 0x003A;
 
         /// <summary>
@@ -2638,18 +2621,12 @@ namespace Centrale7
 
         private const int USBCOM_RESET_ALIEN = 0xfff9; // RESET_ALIEN
         private const int USBCOM_KNOCK_KNOCK = 0xfffa; // KNOCK_KNOCK
-        private const int USBCOM_ACK = 0xfffb; // ACK
         private const int USBCOM_NACK = 0xfffc; // NACK
         private const int USBCOM_TERMINATED = 0xfffd; // TERMINATED
         private const int USBCOM_CONTINUE = 0xfffe; // CONTINUE
         private const int USBCOM_VOID = 0xffff; // VOID
 
-        // Pacchetto dati
-        private const int pktLen = 512;
 
-        #endregion Constants
-
-        #region Variables
 
         public byte[] imgSelect0;
         public byte[] imgSelect0_GIF;
@@ -2669,15 +2646,7 @@ namespace Centrale7
         public byte[] imgSelect7_GIF;
         public byte[] imgSelect8;
         public byte[] imgSelect8_GIF;
-
-        public bool[] MonitorSezioni_G;
         public bool[] MonitorSezioni_S;
-
-
-        // COMMON
-        public globaldef.globaldatatype _DatiGlobali;
-        public general.Tag_RAM_Globale _ram;
-        public byte[] _TASTIERE;
         UltraTree _tree;
         byte _nDev;
         UltraProgressBar _pb1;
@@ -2842,7 +2811,6 @@ namespace Centrale7
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl TabMappeAlien;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor cbPorte;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbModello;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSkin;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.Label lblIsteresi;
         private System.Windows.Forms.NumericUpDown nudIsteresi;
@@ -2871,9 +2839,7 @@ namespace Centrale7
 
         private System.ComponentModel.IContainer components = null;
 
-        #endregion Variables
 
-        #region Public Methods
 
         /// <summary>
         /// Reads optional developer settings from param.ini. The file is looked up in the process's
@@ -3015,12 +2981,10 @@ namespace Centrale7
                 InfoAlien.Version = "";
             }
         }
-        #endregion Public Methods
 
 
 
 
-        #region Private Properties
 
         private string gsPort = "";
 
@@ -3052,16 +3016,12 @@ namespace Centrale7
 
         private bool bFirstTime = false;
         private byte bSecondiTest = 240;
-        #endregion Private Properties
 
 
 
 
-        #region Structures
 
-        #endregion Structures
 
-        #region Constructor/Desructor
         public Living_Tastiere(ref general.Tag_RAM_Globale ram,
                                ref globaldef.globaldatatype DatiGlobali,
                                byte[] TASTIERE,

@@ -1,18 +1,10 @@
 // The members of Living_Terminali that only the Centrale5 twin (010_Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
-using Centrale7.Finestre;
-using CreazioneFile_Ini;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using DbManager;
 using FirebirdSql.Data.FirebirdClient;
-using general;
-using General;
-using GestioneDBF;
-using GestioneImpianti.my;
 using globaldef;
-using globaldef.globaldatatype;
-using globaldef.privatedatatype;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinChart;
@@ -25,31 +17,13 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using myErrorSender;
 using myLib;
-using Onvif.Services;
-using ORADIR.ToolKit.Available.Standard;
 using Personal;
-using Prt_ext;
-using scrittura.IndirettoAdata;
-using scrittura.ScritturaExtBus;
-using SG_IO;
 using SpeechLib;
-using static Centrale7.addr630;
-using static Centrale7.comuni;
-using static Centrale7.d_nodo;
 using static Centrale7.formMain;
 using static Centrale7.general;
-using static Centrale7.Languages;
 using static Centrale7.Living_Centrale;
 using static Centrale7.Living_Terminali;
-using static Centrale7.my_update;
-using static Centrale7.program;
-using static Centrale7.ram;
-using static Centrale7.secvars;
-using static Centrale7.simulat;
-using static DbManager.dbInt;
-using static myLib.myLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -63,17 +37,11 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Security;
 using System.Windows.Forms;
-using Talmenex_Types;
 using Talmenex;
 using TALMENEX;
-using Talmenex.Bus;
 using Talmenex.Display;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
-using TalmenexOnvifCTRL;
-using TraceDataManager;
-using utility;
-using writeOnLog;
 
 namespace Centrale7
 {
@@ -1757,29 +1725,6 @@ namespace Centrale7
             else DisabilitaComponentiAttivi();
             pnlDrawing.Refresh();
         }
-        public general.Tag_RAM_Globale _ram;
-
-        private DatiAnagrafici _cliente;
-        private PictureBox pbDouble;
-        private PictureBox pbIO;
-        private PictureBox pbMorsettoOFFO;
-        private PictureBox pbConnessioniV;
-        private PictureBox pbBadenia;
-        private PictureBox pbSensore;
-        private PictureBox pbEspansione;
-        private PictureBox pbEspansioneD;
-        private PictureBox PBwireless;
-        private PictureBox pbWirelessoff;
-        private PictureBox pbSensfumo;
-        private PictureBox pbcontattomagn;
-
-        private PictureBox pbMC200;
-        private PictureBox pbDT200;
-        private PictureBox pbXDT200;
-        private PictureBox pbXIR200;
-        private PictureBox pbOTT100;
-        private PictureBox pbVideoSensore;
-        private PictureBox pbOTT100_H;
         /// <summary>
         /// Maps a click at (X, Y) on the wiring drawing to a device type in Device, a position in
         /// ordDevice and a terminal in Terminale. The incoming values of the three ref arguments

@@ -17,7 +17,6 @@ using Infragistics.Win.UltraWinTree;
 using MicrosoftVisualBasic = global::Microsoft.VisualBasic;
 using myLib;
 using static Centrale7.general;
-using static Centrale7.globaldef;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -26,7 +25,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using TALMENEX.ProgrammingWorkflow;
 
 namespace Centrale7
 {

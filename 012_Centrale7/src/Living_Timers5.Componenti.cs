@@ -1,7 +1,6 @@
 // The members of Living_Timers5 that only the Centrale5 twin (010_Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
 using DbManager;
-using DBManager;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -17,6 +16,7 @@ using System;
 using System.ComponentModel;
 using System.Resources;
 using System.Windows.Forms;
+using static Centrale7.general;
 
 namespace Centrale7
 {

@@ -1,6 +1,5 @@
 // The members of Living_eventi that only the Centrale5 twin (010_Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
-using Centrale7.CPAN;
 using DbManager;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
@@ -30,8 +29,7 @@ using Talmenex;
 using Talmenex.Display;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
-using Talmenex.Model;
-using UltraWinDataSourceData;
+using static Centrale7.general;
 
 namespace Centrale7
 {
@@ -245,7 +243,6 @@ namespace Centrale7
 				UBound = Convert.ToInt16(general.MAX_NUM_ZONE + general.MAX_NUM_ZONE_DOUBLING + general.MAX_NUM_ZONE + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_ZONE + general.MAX_NUM_ZONE_DOUBLING + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_CODICI + general.MAX_NUM_CHIAVI + general.MAX_NUM_TASTIERE + general.MAX_NUM_PROXI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_PARTIZIONI + general.MAX_NUM_TELEFONO + general.MAX_NUM_TIMERS + 3);
 			}
 		}
-        #region Definizione funzioni
         /// <summary>
         /// Returns in LBound and UBound the slice of the event table that belongs to category
         /// dettaglio. Blocks sit back to back in a fixed order. Each LBound is the sum of the sizes

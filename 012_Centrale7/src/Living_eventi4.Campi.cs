@@ -376,13 +376,6 @@ namespace Centrale7
             this.toolStrip1.Location = new System.Drawing.Point(398, 204);
             this.toolStrip1.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.toolStrip1);
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripSeparator1.Name = "toolStripSeparator1";
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripSeparator2.Name = "toolStripSeparator2";
-            this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripSeparator3.Name = "toolStripSeparator3";
-            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
             this.checkBox21.Name = "checkBox21";
             this.checkBox21.Location = new System.Drawing.Point(528, 204);
             this.checkBox21.Size = new System.Drawing.Size(120, 22);
@@ -567,7 +560,6 @@ namespace Centrale7
             this.btnTest1.Location = new System.Drawing.Point(138, 428);
             this.btnTest1.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.btnTest1);
-            this.timerPLAYOUT.Name = "timerPLAYOUT";
             this.pbOKDIS.Name = "pbOKDIS";
             this.pbOKDIS.Location = new System.Drawing.Point(268, 428);
             this.pbOKDIS.Size = new System.Drawing.Size(120, 22);
@@ -792,7 +784,6 @@ namespace Centrale7
             this.ucIndice.Location = new System.Drawing.Point(398, 680);
             this.ucIndice.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ucIndice);
-            this.btnEvprog.Name = "btnEvprog";
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Location = new System.Drawing.Point(528, 680);
             this.pictureBox1.Size = new System.Drawing.Size(120, 22);

@@ -4,9 +4,7 @@ using Centrale7;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using DbManager;
-using Engineering_Import;
 using FirebirdSql.Data.FirebirdClient;
-using general;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.Win;
@@ -19,7 +17,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.VisualBasic;
-using MPA_ONVIF_2014;
 using myLib;
 using onvif.services;
 using System;
@@ -36,8 +33,7 @@ using Talmenex.Display;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
 using TALMENEX.Multislider;
-using Talmenex.QueryElement;
-using WSEndPoint_OnVIF;
+using static Centrale7.general;
 
 namespace Centrale7
 {

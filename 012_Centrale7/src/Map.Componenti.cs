@@ -4,6 +4,7 @@ using Centrale7;
 using Personal;
 using System;
 using System.IO.Ports;
+using static Centrale7.general;
 
 namespace Centrale7
 {

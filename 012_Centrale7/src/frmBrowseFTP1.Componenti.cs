@@ -1,6 +1,5 @@
 // The members of frmBrowseFTP1 that only the Centrale5 twin (010_Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
-using ArrayBackupManager;
 using Centrale7;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
@@ -16,7 +15,6 @@ using Infragistics.Win.UltraWinTree;
 using Microsoft.CSharp;
 using Microsoft.VisualBasic;
 using myLib;
-using myUtility;
 using static Centrale7.general;
 using System;
 using System.Collections;
@@ -33,13 +31,11 @@ namespace Centrale7
 {
     partial class frmBrowseFTP1
     {
-        #region FTP VARIABLES
         private FTPClient.FTPConnection client = new FTPClient.FTPConnection();
         private bool bIsConnected = false;
         private string IPAddress = "";
         private string FTPUserName = "root";
         private string FTPPassword = "<FTP_PASSWORD>"; 
-        #endregion
 
         string sPathDirAttach = "/mnt/card/attach";
         string sPathDirAttach1 = "/mnt/card/attach/";

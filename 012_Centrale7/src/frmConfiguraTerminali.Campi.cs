@@ -109,10 +109,10 @@ namespace Centrale7
         internal System.Windows.Forms.Label lblUdmDurataZona;
         internal System.Windows.Forms.Label lblUdmImpulsiD1;
         internal System.Windows.Forms.Label lblUdmImpulsiIO;
-        internal Talmenex.Linear.LinearLR LinearDIREZIONALE;
-        internal Talmenex.Linear.LinearLR LinearMICRO;
-        internal Talmenex.Linear.LinearLR LinearPIR;
-        internal Talmenex.Linear.LinearLR LinearPIR_Singolo;
+        internal Talmenex.Linear.UserControl1 LinearDIREZIONALE;
+        internal Talmenex.Linear.UserControl1 LinearMICRO;
+        internal Talmenex.Linear.UserControl1 LinearPIR;
+        internal Talmenex.Linear.UserControl1 LinearPIR_Singolo;
         internal TALMENEX.Multislider.Multislider multisliderDOUBLE;
         internal TALMENEX.Multislider.Multislider multisliderIO;
         internal TALMENEX.Multislider.Multislider multisliderZona;
@@ -337,10 +337,10 @@ namespace Centrale7
             this.lblUdmDurataZona = new System.Windows.Forms.Label();
             this.lblUdmImpulsiD1 = new System.Windows.Forms.Label();
             this.lblUdmImpulsiIO = new System.Windows.Forms.Label();
-            this.LinearDIREZIONALE = new Talmenex.Linear.LinearLR();
-            this.LinearMICRO = new Talmenex.Linear.LinearLR();
-            this.LinearPIR = new Talmenex.Linear.LinearLR();
-            this.LinearPIR_Singolo = new Talmenex.Linear.LinearLR();
+            this.LinearDIREZIONALE = new Talmenex.Linear.UserControl1();
+            this.LinearMICRO = new Talmenex.Linear.UserControl1();
+            this.LinearPIR = new Talmenex.Linear.UserControl1();
+            this.LinearPIR_Singolo = new Talmenex.Linear.UserControl1();
             this.multisliderDOUBLE = new TALMENEX.Multislider.Multislider();
             this.multisliderIO = new TALMENEX.Multislider.Multislider();
             this.multisliderZona = new TALMENEX.Multislider.Multislider();
@@ -1017,7 +1017,6 @@ namespace Centrale7
             this.tabZona2.Location = new System.Drawing.Point(268, 624);
             this.tabZona2.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.tabZona2);
-            this.TimerTRWireless.Name = "TimerTRWireless";
             this.txtContactIDD1.Name = "txtContactIDD1";
             this.txtContactIDD1.Location = new System.Drawing.Point(398, 624);
             this.txtContactIDD1.Size = new System.Drawing.Size(120, 22);

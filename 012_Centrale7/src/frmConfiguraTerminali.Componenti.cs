@@ -1,7 +1,5 @@
 // The members of frmConfiguraTerminali that only the Centrale5 twin (010_Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
-using Centrale7.Properties;
-using Centrale7.Resources.Language;
 using DbManager;
 using FirebirdSql.Data.FirebirdClient;
 using globaldef;
@@ -12,15 +10,10 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.Web.Services3.Messaging;
 using Microsoft.Win32;
 using myLib;
-using myLib.Centrale7;
-using myPers;
 using onvif.services;
 using Personal;
-using RadioDialog;
-using RadioInserisci;
 using String = System.String;
 using System;
 using System.Data.Common;
@@ -33,29 +26,23 @@ using System.Net.Sockets;
 using System.Security.Policy;
 using System.ServiceModel;
 using System.Windows.Forms;
-using Talmenex_ResizeControl;
 using Talmenex;
 using TALMENEX;
-using Talmenex.DataSet;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
 using TALMENEX.Multislider;
-using Talmenex.Profili;
-using Talmenex.RollingLogs;
-using TalmenexInputBox;
 using TalmenexOnvifCTRL_2010;
+using static Centrale7.general;
 
 namespace Centrale7
 {
     partial class frmConfiguraTerminali
     {
 
-        #region Metodi
 
         private byte AggiornaTR()
         {
 
-            #region Variabili
 
             double _Soglia = 0;
             byte _ret = 0;
@@ -63,9 +50,7 @@ namespace Centrale7
             byte _mw = 0;
             byte _Corpo = 0;
             Comm cmn;
-            #endregion Variabili
 
-            #region Codice
 
             cmn = new Comm(_ram, _DatiGlobali, ref _cliente);
 
@@ -212,7 +197,6 @@ namespace Centrale7
                 cmn.ChiudiConnessione();
                 return 100;
             }
-            #endregion Codice
         }
 
         /// <summary>
@@ -277,30 +261,23 @@ namespace Centrale7
             }
             return res;
         }
-        #region CssBlock_frmConfiguraTerminali_0
         private bool _SetDefault = false;
         private double ReleaseFWRicevitore = 0;
-        #region ICONA_OUT
         private byte _ICONA_OUT = 255;
         private byte _ICONA_IO = 255;
-        #endregion
         /// <summary>
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        #endregion
 
-        #region CssBlock_frmConfiguraTerminali_15
         /// <summary>
         /// Both matrices are public, and the constructor fills them through initMatrix as its last
         /// step.
         /// </summary>
         public byte[,] x = new byte[general.MAX_NUM_RIGHE, general.MAX_NUM_COLONNE];
         public byte[,] y = new byte[general.MAX_NUM_RIGHE, general.MAX_NUM_COLONNE];
-        #endregion
         public frmConfiguraTerminali(ref general.Tag_RAM_Globale ram, short IndiceVettFisici, globaldef.globaldatatype DatiGlobali, globaldef.globaldatatype.DatiAnagrafici cliente, int Device, int OrdDevice, int Terminale, ref formMain myform, bool viaradio)
 		{
-            #region CssBlock_frmConfiguraTerminali_17
             InitializeComponent();
             // ImpostaLinguaZona and ImpostaLinguaOut read the isBrirolix and isLorvivo flags from
             // mypers.
@@ -377,12 +354,9 @@ namespace Centrale7
             LinearDIREZIONALE.pColor_I_3 = "255; 192; 192";
             LinearDIREZIONALE.pColor_F_3 = "255; 0; 0";
             LinearDIREZIONALE.RefreshLinear();
-            #endregion
-            #region CssBlock_frmConfiguraTerminali_18
             // The field initializers have already allocated x and y, so initMatrix gets arrays of
             // MAX_NUM_RIGHE by MAX_NUM_COLONNE.
             initMatrix(ref x, ref y);
-            #endregion
         }
 
         /// <summary>
@@ -455,7 +429,6 @@ namespace Centrale7
             // on SelectedIndex.
             switch (Convert.ToUInt32(cmbTappZona.Value))
             {
-                #region ZONA
                 case 0:
                     ugbParametriDisp.Text = myLib.StringheFunct.CercaStringa(9391, _DatiGlobali.StringheGlobali, 100, true);//TEMPI ZONA
                     lblDurataZona.Text = myLib.StringheFunct.CercaStringa(9303, _DatiGlobali.StringheGlobali, 102, true);//Durata:
@@ -467,8 +440,6 @@ namespace Centrale7
                     lblUdmDurataZona.Visible = false;
                     nudDurataZona.Maximum = 125;
                     break;
-                #endregion
-                #region TAPP
                 case 1:
                     ugbParametriDisp.Text = myLib.StringheFunct.CercaStringa(9391, _DatiGlobali.StringheGlobali, 101, true);//TEMPI ZONA TAPPARELLA
                     // The shutter type has no duration, so its controls are hidden and its limits
@@ -481,8 +452,6 @@ namespace Centrale7
                     lblImpulsiZona.Text = myLib.StringheFunct.CercaStringa(9303, _DatiGlobali.StringheGlobali, 107, true);//Tempo Surf:
                     nudImpulsiZona.Maximum = 20;
                     break;
-                #endregion
-                #region IMPULSIVA
                 case 2:
                     ugbParametriDisp.Text = myLib.StringheFunct.CercaStringa(9391, _DatiGlobali.StringheGlobali, 102, true);//TEMPI ZONA IMPULSIVA
                     lblDurataZona.Text = myLib.StringheFunct.CercaStringa(9303, _DatiGlobali.StringheGlobali, 108, true);//Durata:
@@ -498,7 +467,6 @@ namespace Centrale7
                     nudDurataZona.Minimum = 0;
                     nudDurataZona.Maximum = 40;
                     break;
-                    #endregion
             }
         }
 
@@ -554,7 +522,6 @@ namespace Centrale7
             // The first half of a double terminal uses the same limits as the IO frame.
             switch (this.cmbTappD1.SelectedIndex)
             {
-                #region ZONA
                 case 0:
                     this.ugbParametriDispDOUBLE.Text = myLib.StringheFunct.CercaStringa(9391, _DatiGlobali.StringheGlobali, 100, true);//TEMPI ZONA
                     this.lblDurataD1.Text = myLib.StringheFunct.CercaStringa(9303, _DatiGlobali.StringheGlobali, 102, true);//Durata:
@@ -566,8 +533,6 @@ namespace Centrale7
                     this.lblUdmDurataD1.Visible = false;
                     this.nudDurataD1.Maximum = 125;
                     break;
-                #endregion
-                #region TAPP
                 case 1:
                     this.ugbParametriDispDOUBLE.Text = myLib.StringheFunct.CercaStringa(9391, _DatiGlobali.StringheGlobali, 101, true);//TEMPI ZONA TAPPARELLA
                     this.lblDurataD1.Visible = false;
@@ -578,8 +543,6 @@ namespace Centrale7
                     this.lblImpulsiD1.Text = myLib.StringheFunct.CercaStringa(9303, _DatiGlobali.StringheGlobali, 107, true);//Tempo Surf:
                     this.nudImpulsiD1.Maximum = 20;
                     break;
-                #endregion
-                #region IMPULSIVA
                 case 2:
                     this.ugbParametriDispDOUBLE.Text = myLib.StringheFunct.CercaStringa(9391, _DatiGlobali.StringheGlobali, 102, true);//TEMPI ZONA IMPULSIVA
                     this.lblDurataD1.Text = myLib.StringheFunct.CercaStringa(9303, _DatiGlobali.StringheGlobali, 108, true);//Durata:
@@ -591,26 +554,19 @@ namespace Centrale7
                     this.lblUdmDurataD1.Visible = true;
                     this.nudDurataD1.Maximum = 250;
                     break;
-                    #endregion
             }
         }
-        #endregion
         public void FormToStructZona()
         {
-            #region DESCRIZIONE ZONA
             // The description slot is taken through the physical-terminal vector, while the
             // remaining zone fields use _IndiceLogico.
             this._ram.Descrizioni.logici[_ram.VettoreTerminaliFisici[_IndiceVettFisici]].descrizione = this.txtDescrizioneZona.Text.Trim();
-            #endregion
-            #region CONTACT ID
             // An empty field is written back as "0" so that ToUInt16 does not throw on empty text.
             // Non-numeric text or values above 65535 still throw.
             if (txtContactIDZona.Text == "")
                 txtContactIDZona.Text = "0";
             this._ram.VettoreContactIDTerminaliFisici[_IndiceVettFisici] = Convert.ToUInt16(this.txtContactIDZona.Text);
-            #endregion
 
-            #region AREE ZONA
             // The tag of each visible check editor is its area bit number. Hidden editors are
             // skipped, so their area bits keep whatever the panel memory already held.
             for (byte bg = 0; bg < this.GrpAreeZona.Controls.Count; bg++)
@@ -618,8 +574,6 @@ namespace Centrale7
                 {
                     _ram.Zone[_IndiceLogico].Aree = myLib.general.SetBit16(_ram.Zone[_IndiceLogico].Aree, Convert.ToByte(this.GrpAreeZona.Controls[bg].Tag), ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)this.GrpAreeZona.Controls[bg]).Checked);
                 }
-            #endregion
-            #region OPZIONI ZONE
             //SOLO I FIRMWARE SUCCESSIVI AL 2.1 USANO LA SECONDA BYTE DELLE OPZIONI
             if (_cliente.Firmware.Substring(0, 3) != "1.0" && _cliente.Firmware.Substring(0, 3) != "2.0" && _cliente.Firmware.Substring(0, 3) != "2.1")
             {
@@ -652,26 +606,18 @@ namespace Centrale7
                         _ram.Zone[_IndiceLogico].opzioni = myLib.general.SetBit(_ram.Zone[_IndiceLogico].opzioni, Convert.ToByte(this.GrpOpzioniZona.Controls[bg].Tag), ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)this.GrpOpzioniZona.Controls[bg]).Checked);
                     }
             }
-            #endregion
-            #region TIPO ZONA
             // The combo index is stored directly as the zone type code, so the list order must
             // match the panel's codes. An index of -1 (no selection) makes Convert.ToByte throw.
             this._ram.Zone[_IndiceLogico].tipo_zona = Convert.ToByte(this.cmbTipoZona.SelectedIndex);
-            #endregion
-            #region BILANCIAMENTO
             // Balancing uses the combo's Value rather than its index, so the item values, not
             // their order, carry the code.
             this._ram.Terminali[_IndiceLogico].bilanciamento = Convert.ToByte(this.cmbBilanciamentoZona.Value);
-            #endregion
-            #region CICLI ALLARME
             // 15 is the stored code for unlimited cycles, so the numeric field must never be
             // allowed to produce 15 as an ordinary count.
             if (uceCicliIllimitatiZONE.Checked)
                 this._ram.Zone[_IndiceLogico].cicli = 15;
             else
                 this._ram.Zone[_IndiceLogico].cicli = Convert.ToByte(this.nudCicliZona.Value);
-            #endregion
-            #region TAPPARELLA-ZONA-IMPULSIVA
             // Both type bits are cleared first so that a change of type leaves no stale bit
             // behind. Bit 7 marks the shutter type (value 1), bit 6 the impulsive type (value 2),
             // and the plain zone (value 0) keeps both clear.
@@ -681,8 +627,6 @@ namespace Centrale7
                 _ram.Terminali[_IndiceLogico].livelli_1 = myLib.general.SetBit(_ram.Terminali[_IndiceLogico].livelli_1, 7, true);
             else if (Convert.ToUInt32(this.cmbTappZona.Value) == 2)
                 _ram.Terminali[_IndiceLogico].livelli_1 = myLib.general.SetBit(_ram.Terminali[_IndiceLogico].livelli_1, 6, true);
-            #endregion
-            #region CONFIGURAZIONE TEMPO ZONA
             // The numeric value takes the low 7 bits and bit 7 holds the unit (0 = ms, 1 = min).
             // The value must stay below 128 or the unit bit overwrites it. For example, 30 with
             // minutes selected is stored as 30 | 0x80 = 158.
@@ -694,11 +638,7 @@ namespace Centrale7
                 _ram.Zone[_IndiceLogico].sensibilita = myLib.general.SetBit(_ram.Zone[_IndiceLogico].sensibilita, 7, false);
             else
                 _ram.Zone[_IndiceLogico].sensibilita = myLib.general.SetBit(_ram.Zone[_IndiceLogico].sensibilita, 7, true);
-            #endregion
-            #region CONFIGURAZIONE IMPULSI ZONA
             _ram.Zone[_IndiceLogico].impulsi = Convert.ToByte(this.nudImpulsiZona.Value);
-            #endregion
-            #region CONFIGURAZIONE DURATA ZONA
             _ram.Zone[_IndiceLogico].durata = 0;
             //numerico
             _ram.Zone[_IndiceLogico].durata = Convert.ToByte(this.nudDurataZona.Value);
@@ -712,8 +652,6 @@ namespace Centrale7
                     _ram.Zone[_IndiceLogico].durata = myLib.general.SetBit(_ram.Zone[_IndiceLogico].durata, 7, false);
                 else
                     _ram.Zone[_IndiceLogico].durata = myLib.general.SetBit(_ram.Zone[_IndiceLogico].durata, 7, true);
-            #endregion
-            #region SOGLIE ZONA
             // Each slider value is scaled by 10 into one byte. The product must lie in 0..255 or
             // Convert.ToByte throws OverflowException. For example, a slider value of 12 is stored
             // as 120.
@@ -722,7 +660,6 @@ namespace Centrale7
             this._ram.Terminali[_IndiceLogico].soglie[2] = Convert.ToByte(this.multisliderZona.M_DefaultValue3 * 10);
             this._ram.Terminali[_IndiceLogico].soglie[3] = Convert.ToByte(this.multisliderZona.M_DefaultValue4 * 10);
             this._ram.Terminali[_IndiceLogico].soglie[4] = Convert.ToByte(this.multisliderZona.M_DefaultValue5 * 10);
-            #endregion
         }
         public void FormToStructOut()
         {
@@ -731,7 +668,6 @@ namespace Centrale7
             int TerminaleIO = 0;
             //toglie spazi prima e dopo il testo
             this._ram.Descrizioni.logici[this._IndiceLogico].descrizione = this.txtDescrizioneOut.Text.Trim();
-            #region OPZIONI USCITE
             // The option byte is zeroed before the loop. Hidden or untagged editors therefore
             // leave their bits cleared instead of keeping the old value.
             _ram.Terminali[_IndiceLogico].opt_out.opzioni = 0;
@@ -741,16 +677,12 @@ namespace Centrale7
                 {
                     _ram.Terminali[_IndiceLogico].opt_out.opzioni = myLib.general.SetBit(_ram.Terminali[_IndiceLogico].opt_out.opzioni, Convert.ToByte(this.GrpOpzioniOut.Controls[bg].Tag), ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)this.GrpOpzioniOut.Controls[bg]).Checked);
                 }
-            #endregion
 
-            #region OPZIONI USCITE 4 OUT
             // The byte is reset so that only bit 0 (this option) and bit 1 (interlock, below) can
             // end up set.
             this._ram.VettoreAltreOpzioniUscite[_IndiceLogico] = 0;
             this._ram.VettoreAltreOpzioniUscite[_IndiceLogico] = myLib.general.SetBit(this._ram.VettoreAltreOpzioniUscite[_IndiceLogico], 0, this.ultraCheckEditor19.Checked);
-            #endregion
 
-            #region INTERBLOCCO RELE' USCITE
             this._ram.VettoreAltreOpzioniUscite[_IndiceLogico] = myLib.general.SetBit(this._ram.VettoreAltreOpzioniUscite[_IndiceLogico], 1, this.chkInterblocco.Checked);
             // For _Terminale 0 or 2 the interlock flag is also copied to the terminal in the next
             // physical slot. This happens only if that slot is not empty (0xff) and its type is 1
@@ -766,11 +698,7 @@ namespace Centrale7
                     }
                 }
             }
-            #endregion
-            #region ICONE USCITE
             this._ram.VettoreIconeUscite[_IndiceLogico] = Convert.ToByte(this.cmbIconaOUT.Value);
-            #endregion
-            #region MONOSTABILE USCITA
             // The same layout applies as for the zone times: the value goes in the low 7 bits and
             // bit 7 holds the unit (0 = s, 1 = min). For example, 10 minutes is stored as 10 |
             // 0x80 = 138, so values must stay below 128.
@@ -780,7 +708,6 @@ namespace Centrale7
                 _ram.Terminali[_IndiceLogico].tempo_mono = myLib.general.SetBit(_ram.Terminali[_IndiceLogico].tempo_mono, 7, false);
             else
                 _ram.Terminali[_IndiceLogico].tempo_mono = myLib.general.SetBit(_ram.Terminali[_IndiceLogico].tempo_mono, 7, true);
-            #endregion
         }
 		public void FormToStructIO()
 		{

@@ -1,13 +1,7 @@
 // The members of frmEventoProgrammabile that only the Centrale5 twin (010_Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
 using Centrale7;
-using Centrale7.General;
-using Centralina;
-using Centralina.Centraliner;
-using Com.Talmenex.Linear.Types;
 using DbManager;
-using DbManager.Orm;
-using DrawClessidra;
 using FirebirdSql.Data.FirebirdClient;
 using globaldef;
 using Infragistics.Shared;
@@ -19,15 +13,11 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
-using LinChart;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.FileIO;
 using myLib;
 using onvif.services;
-using onvif.services.Security.WSPasswordDigest;
-using OnvifCtrl;
-using OnvifStandardBinding;
 using Personal;
 using System;
 using System.Collections.Generic;
@@ -41,10 +31,9 @@ using System.ServiceModel.Channels;
 using System.Windows;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Talmenex.Entities;
 using TALMENEX.Multislider;
 using TalmenexOnvifCTRL_2010;
-using TalmenexToControl.TALMENEX_Const;
+using static Centrale7.general;
 
 namespace Centrale7
 {
@@ -300,7 +289,6 @@ namespace Centrale7
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        #region Windows Form Designer generated code
 
         /// <summary>
         /// Required method for Designer support - do not modify
@@ -2321,7 +2309,6 @@ namespace Centrale7
 
         }
 
-        #endregion
 
         private Infragistics.Win.Misc.UltraGroupBox ugbOperatori;
         private System.Windows.Forms.TableLayoutPanel tlOperatori;
@@ -2605,156 +2592,6 @@ namespace Centrale7
 		int _dettaglio;
 		byte _quale_programmabile;
 		Infragistics.Win.UltraWinTree.UltraTree _tree;
-
-		Infragistics.Win.Misc.UltraGroupBox ugbOperatori;
-		private System.Windows.Forms.TableLayoutPanel tlOperatori;
-		private System.Windows.Forms.Button b1;
-		private System.Windows.Forms.Button b2;
-		private ToolStrip toolStrip1;
-		private ToolStripButton toolStripButton1;
-		private ToolStripButton toolStripButton2;
-		private ToolStripButton toolStripButton3;
-		private ToolStripSeparator toolStripSeparator3;
-		private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
-		Infragistics.Win.Misc.UltraGroupBox ugoperatori;
-		private System.Windows.Forms.Button button1;
-		private System.Windows.Forms.Button button2;
-		private System.Windows.Forms.Button b3;
-		private System.Windows.Forms.Button b4;
-		private System.Windows.Forms.Button b5;
-		private System.Windows.Forms.Button b6;
-		private System.Windows.Forms.Button b7;
-		private System.Windows.Forms.Button b8;
-		private System.Windows.Forms.Button b9;
-		private System.Windows.Forms.Button b10;
-		private System.Windows.Forms.Button b11;
-		private System.Windows.Forms.Button b12;
-		private System.Windows.Forms.Button b13;
-		private Infragistics.Win.Misc.UltraGroupBox ugevento;
-		private Infragistics.Win.Misc.UltraGroupBox ugvalore;
-		private Button btnvalore;
-		private NumericUpDown numericUpDown1;
-		private Button btnevento;
-		private Infragistics.Win.UltraWinDataSource.UltraDataSource udtemporizzatori;
-		private Infragistics.Win.UltraWinDataSource.UltraDataSource udcontatori;
-		private Infragistics.Win.UltraWinGrid.UltraGrid ugcontat;
-		private Infragistics.Win.UltraWinGrid.UltraGrid ugtempo;
-		private Infragistics.Win.UltraWinDataSource.UltraDataSource ueeventi;
-		private TextBox txtEquazione;
-		private CheckBox cbOnsucont;
-		private TextBox textBox2;
-		private TextBox textBox3;
-		private System.Data.DataSet dataSet1;
-		private System.Windows.Forms.Button button5;
-		private ImageList imageList1;
-		private Button button6;
-		private Panel panel3;
-		private RadioButton radioButton2;
-		private RadioButton radioButton1;
-		private PictureBox pictureBox2;
-		private PictureBox pictureBox1;
-		private TabControl tabControl1;
-		private TabPage tabTemporizzatori;
-		private TabPage tabContatori;
-		private Label lblNota;
-		private TextBox txtNota;
-		private Button btnEqToDes;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor uceCatEventi;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor ucEventi1;
-		private TextBox txtEquazioneDesc;
-
-		private TabControl tabEventoProgrammabile;
-		private TabPage tabPageEquazione;
-		private TabPage tabTempCont;
-		private Infragistics.Win.Misc.UltraGroupBox ugContatori;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor uceContatori;
-		private Button btnContatori;
-		private Infragistics.Win.Misc.UltraGroupBox ugTemporizzatori;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor uceTemporizzatori;
-		private Button btnTemporizzatori;
-
-		private GroupBox grpContatori;
-		private ComboBox cbrescon4;
-		private Label label9;
-		private Label label2;
-		private Label label3;
-		private Label label4;
-		private Label label5;
-		private Label label6;
-		private Label label7;
-		private Label label14;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteconon1;
-		private Label label16;
-		private ComboBox cboncont1;
-		private ComboBox cboncont2;
-		private ComboBox cbrescon1;
-		private ComboBox cboncont3;
-		private ComboBox cboncont4;
-		private ComboBox cbrescon3;
-		private ComboBox cbrescon2;
-		private Label label12;
-		private Label label15;
-		private Label label10;
-		private Label label8;
-		private Label label11;
-		private Label label13;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteconon2;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteconres1;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteconon3;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteconon4;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteconres3;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteconres2;
-		private Label label1;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteconres4;
-
-		private GroupBox grpTimers;
-		private Label lbfronteres4;
-		private Label lbevon1;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteontem1;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronterestem4;
-		private Label lbfronteon1;
-		private ComboBox cbontemp1;
-		private Label lbevres4;
-		private ComboBox cbrestemp4;
-		private ComboBox cbontemp2;
-		private ComboBox cbrestemp1;
-		private ComboBox cbontemp3;
-		private ComboBox cbontemp4;
-		private ComboBox cbrestemp3;
-		private ComboBox cbrestemp2;
-		private Label lbevon2;
-		private Label lbevres1;
-		private Label lbevon3;
-		private Label lbevon4;
-		private Label lbevres3;
-		private Label lbevres2;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteontem2;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronterestem1;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteontem3;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronteontem4;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronterestem3;
-		private Infragistics.Win.UltraWinEditors.UltraComboEditor fronterestem2;
-		private Label lbfronteon2;
-		private Label lbfronteres1;
-		private Label lbfronteon3;
-		private Label lbfronteon4;
-		private Label lbfronteres3;
-		private Label lbfronteres2;
-		private Label lblTA2;
-		private Label lblTA1;
-		private Label lblTP2;
-		private Label lblTP1;
-		private Label lblTempo2;
-		private Label lblTempo1;
-		private Label lblEventoOff2;
-		private Label lblEventoOn2;
-		private Label lblEventoOn1;				
-		private Infragistics.Win.UltraWinEditors.UltraTextEditor txtDescrizione;
-		private Label lblDescr;
-		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
 
 		/// <summary>
 		/// The order of these calls matters. Every field must be assigned before the structtoform

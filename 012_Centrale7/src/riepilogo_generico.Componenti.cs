@@ -1,63 +1,18 @@
 // The members of riepilogo_generico that only the Centrale5 twin (010_Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
-using ADP;
 using aejw;
-using ANTEPRIMA_DI_STAMPA;
-using AppoggioNotifiche;
-using bit_operation;
-using BitStruttura;
-using centrale;
 using Centrale7 ;
 using Centrale7;
-using Centrale7.Centrale;
-using Centrale7.Code_Generale;
-using Centrale7.Comlib;
-using Centrale7.globaldef;
-using Centrale7.Keyboard;
-using Centrale7.Module.Globale;
-using Centrale7.ONVIF_2017.media;
-using Centrale7.Programmazione;
-using Centrale7.Properties;
-using Centrale7.TVCCS1;
-using CentraleMgr;
-using CentraleUtenti;
-using Chiocciole;
-using color;
 using ColumnHeader = Infragistics.Win.UltraWinGrid.ColumnHeader;
-using comm_5;
 using CRAXDRT =CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
-using data_access.data_logger;
-using data_access.data_logger.be;
-using DBAccess;
-using dbmanager;
 using DbManager;
-using DbManager.DbManager;
-using DLL_Importati;
-using DLLAttivazione;
-using DLLEvento;
-using DLLOggetto;
-using EasyProto;
-using FbExecutionPlanExtractor;
-using Finestra_modale;
 using FirebirdSql;
 using FirebirdSql.Data.FirebirdClient;
-using FormsSupport.Controls;
-using general;
-using General;
-using General.myOggetti;
-using Gestione_Database;
-using Gestione_Database.myOggetti;
 using globaldef ;
 using globaldef;
-using globaldef.globaldatatype;
-using GlobalFunctions;
-using GlobalFunctions.globaldatatype;
-using globSett;
-using icetv;
-using IMG_ImageMessage;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -76,48 +31,19 @@ using Infragistics.Win.UltraWinTabs;
 using Infragistics.Win.UltraWinToolbars ;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
-using Ini;
-using IniziaDbManager;
-using IniziaDbManager.EF6.Model;
-using Interfacce;
-using IpNetwork;
-using localconn;
-using Log_builder;
-using Log_Indirizzi;
-using manageDB;
-using manageFile;
-using manLib;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.FileIO;
 using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Design;
 using Microsoft.Win32;
-using msgBox;
-using myAssert;
 using myLib ;
 using myLib;
-using myUC;
-using myUPnPLib;
-using mywinLib;
-using NetTst;
-using NtpClient3;
-using onvif_external;
 using onvif;
 using onvif.services;
-using param_io_com;
 using Personal;
-using progressbar;
-using relayrouting;
-using SAAP_ext_08_IVASS;
-using servizio;
 using SETTING = Infragistics.Win.UltraWinGrid;
-using ShadowButton;
-using simulation;
-using Sistema3_getpos_getdim;
 using SpeechLib;
 using static Centrale7.general;
-using static general ;
 using static myLib.general;
 using System;
 using System.CodeDom.Compiler;
@@ -150,7 +76,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Security.Cryptography;
 using System.ServiceModel;
-using System.ServiceModel.Addressing;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Configuration;
 using System.ServiceModel.Description;
@@ -165,281 +90,318 @@ using System.Windows.Forms.Layout;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using TALMENEX_INTEGRA_OnvifCTRL;
-using TALMENEX_Interprete;
-using Talmenex_man;
-using talmenex_multisliders;
-using talmenex_net7;
-using TALMENEX_p2000_COMM_ATSApi;
-using Talmenex_ResizeControl;
 using Talmenex;
-using Talmenex.Buzzer;
-using TALMENEX.Centrali.P2000IP;
-using Talmenex.Commons.ComUtility.XmlCommands;
-using Talmenex.Commons.Db;
-using TALMENEX.Componenti;
-using talmenex.dataset;
 using Talmenex.Display;
-using Talmenex.Display.Controls;
-using Talmenex.Display.DrawConst;
-using TALMENEX.GUI ;
-using Talmenex.Interfacciabile;
-using Talmenex.Led;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
-using Talmenex.Multislider;
 using TALMENEX.Multislider;
-using Talmenex.NetSec;
-using Talmenex.Oem.InOut.dll_webservice;
-using Talmenex.Oem.InOut.dll_webservice.MasterService_Create;
-using TalmenexBackupSrv1;
-using TalmenexComPort3;
 using TalmenexOnvifCTRL_2010;
-using TalmenexOnvifCTRL;
-using TalmenexPings;
-using TalmenexTlsCom3;
-using TalmenexUdp;
-using TCPGestioneStrings;
-using UltraEditors;
-using umc;
-using UtenteRemoto;
-using XMLForm;
 
 namespace Centrale7
 {
     partial class riepilogo_generico
     {
 
+
+        private void CreaRiepilogoMessaggi(byte tipo)
+        {
+            ultraDataSource1.Band.Key = "RIGHE";
+
+            ultraDataSource1.Band.Columns.Add("_Numero");
+            ultraDataSource1.Band.Columns.Add("_Selezione");
+            ultraDataSource1.Band.Columns.Add("_Numero1").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
+            ultraDataSource1.Band.Columns.Add("_Descrizione").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
+            ultraDataSource1.Band.Columns.Add("_Tipo Codifica");
+            ultraDataSource1.Band.Columns.Add("_Qualità");
+            ultraDataSource1.Band.Columns.Add("_Durata").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
+            ultraDataSource1.Band.Columns.Add("_Note");
+            ultraDataSource1.Band.Columns.Add("_Text To Speech");
+            ultraDataSource1.Band.Columns.Add("_Anteprima");
+
+            ultraGrid1.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.Vertical;
+            ultraGrid1.DisplayLayout.Override.AllowColMoving = AllowColMoving.NotAllowed;
+
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Numero"].Hidden = true;
+
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Selezione"].Width = 30;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Selezione"].Style = ColumnStyle.CheckBox;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Selezione"].Header.Caption = "";
+
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Numero1"].Width = 30;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Numero1"].Header.Caption = myLib.StringheFunct.CercaStringa(9085, _datiglob.StringheGlobali, 0);
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Descrizione"].Header.Caption = myLib.StringheFunct.CercaStringa(9086, _datiglob.StringheGlobali, 0);
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Descrizione"].MaxLength = 16;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Tipo Codifica"].Header.Caption = myLib.StringheFunct.CercaStringa(9087, _datiglob.StringheGlobali, 0);
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Tipo Codifica"].Width = 90;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Tipo Codifica"].Style = ColumnStyle.DropDownValidate;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Tipo Codifica"].ValueList = GetQualita();
+
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Qualità"].Width = 70;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Qualità"].Header.Caption = myLib.StringheFunct.CercaStringa(9088, _datiglob.StringheGlobali, 0);
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Durata"].Width = 70;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Durata"].Header.Caption = myLib.StringheFunct.CercaStringa(9089, _datiglob.StringheGlobali, 0);
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Note"].Header.Caption = myLib.StringheFunct.CercaStringa(9090, _datiglob.StringheGlobali, 0);
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Note"].Width = 100;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Text To Speech"].Header.Caption = myLib.StringheFunct.CercaStringa(9091, _datiglob.StringheGlobali, 0);
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Text To Speech"].MaxLength = 1000;
+
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Anteprima"].Width = 30;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Anteprima"].Style = ColumnStyle.Button;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Anteprima"].Header.Caption = "";
+
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Numero1"].CellAppearance.BackColor = System.Drawing.Color.LightSteelBlue;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Descrizione"].CellAppearance.BackColor = System.Drawing.Color.LightSteelBlue;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Qualità"].CellAppearance.BackColor = System.Drawing.Color.LightSteelBlue;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Durata"].CellAppearance.BackColor = System.Drawing.Color.LightSteelBlue;
+            ultraGrid1.DisplayLayout.Bands[0].Columns["_Note"].Hidden = true;
+
+            CaricaRigheMessaggi(tipo);
+        }
+
+        /// <summary>Offset of the first message of page tipo (25 free messages ... 40) in the 1.0 message layout.</summary>
         private int DeterminaOrdinaleMsg_1(int tipo)
         {
             switch (tipo)
             {
-                case (int)globaldef.TypeMsg.liberi: return 0;
-                case (int)globaldef.TypeMsg.modiins: return general.MESS_LIBERI;
-                case (int)globaldef.TypeMsg.macro: return general.MESS_LIBERI + general.MESS_MODIINS;
-                case (int)globaldef.TypeMsg.@base: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO;
-                case (int)globaldef.TypeMsg.caselle: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE;
-                case (int)globaldef.TypeMsg.zone: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE;
-                case (int)globaldef.TypeMsg.part: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE;
-                case (int)globaldef.TypeMsg.codici: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI;
-                case (int)globaldef.TypeMsg.chiavi: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI;
-                case (int)globaldef.TypeMsg.tastiere: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI;
-                case (int)globaldef.TypeMsg.prox: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE;
-                case (int)globaldef.TypeMsg.supert: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE + general.MESS_PROXI;
-                case (int)globaldef.TypeMsg.base2: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE + general.MESS_PROXI + general.MESS_SUPERTASTI;
-                case (int)globaldef.TypeMsg.utenti: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE + general.MESS_PROXI + general.MESS_SUPERTASTI + general.MESS_BASE2;
-                case (int)globaldef.TypeMsg.eventi: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE + general.MESS_PROXI + general.MESS_SUPERTASTI + general.MESS_BASE2 + general.MESS_UTENTE;
-                case (int)globaldef.TypeMsg.eventi + 1: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE + general.MESS_PROXI + general.MESS_SUPERTASTI + general.MESS_BASE2 + general.MESS_UTENTE + general.MESS_EVENTO;
+                case 25: return 0;
+                case 26: return general.MESS_LIBERI;
+                case 27: return general.MESS_LIBERI + general.MESS_MODIINS;
+                case 28: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO;
+                case 29: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE;
+                case 30: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE;
+                case 31: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE;
+                case 32: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI;
+                case 33: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI;
+                case 34: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI;
+                case 35: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE;
+                case 36: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE + general.MESS_PROXI;
+                case 37: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE + general.MESS_PROXI + general.MESS_SUPERTASTI;
+                case 38: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE + general.MESS_PROXI + general.MESS_SUPERTASTI + general.MESS_BASE2;
+                case 39: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE + general.MESS_PROXI + general.MESS_SUPERTASTI + general.MESS_BASE2 + general.MESS_UTENTE;
+                case 40: return general.MESS_LIBERI + general.MESS_MODIINS + general.MESS_MACRO + general.MESS_BASE + general.MESS_CASELLAVOCALE + general.MESS_ZONE + general.MESS_PARTIZIONI + general.MESS_CODICI + general.MESS_CHIAVI + general.MESS_TASTIERE + general.MESS_PROXI + general.MESS_SUPERTASTI + general.MESS_BASE2 + general.MESS_UTENTE + general.MESS_EVENTO;
                 default: return 0;
             }
         }
         
         [System.Runtime.InteropServices.DllImport("Messaggi.DLL", EntryPoint = "load_message_features", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         static extern Int32 load_message_features(Byte[] bufmsg, Int32 length, Int32 nMess);
-        #region StructToFormCodici40
 
         /// <summary>
-        /// This fills the code summary for the older layout, with one row per code from 0 to
-        /// MAX_NUM_CODICI - 1. The row shape depends on the model: 29, 34 or 39 values. There is no
-        /// FISSO column and no enabled column.
+        /// Fills the code summary of firmware 4.0 from the RAM image, one row per code, in the
+        /// column order formToStructCodici40 reads back: number, name, one column per area, the
+        /// option flags (primary user, filter with areas, menu type 0/1/2, voice, remote, patrol),
+        /// the timer and the menu enables (bits 0 to 13).
         /// </summary>
         private void StructToFormCodici40()
         {
-            byte tipo = 0;
-            // The grid is cleared first so that a repeat call rebuilds the list from _ram instead
-            // of appending a second copy of every code.
             this.ultraDataSource1.Rows.Clear();
-
-            // i is a byte, so MAX_NUM_CODICI must stay at or below 255. At 256 the counter would
-            // wrap from 255 to 0 and the loop would never end. The same i indexes Codici and
-            // Descrizioni.codici, so both must hold at least MAX_NUM_CODICI entries.
             for (byte i = 0; i < general.MAX_NUM_CODICI; i++)
             {
-                // The menu type comes from two option bits. Neither bit set gives 0, only
-                // MENU_TESTO gives 1, and only MENU_UTENTE gives 2. The result goes into the menu
-                // type column as a byte.
-                if (!myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_UTENTE) &&
-                    !myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_TESTO))
-                    tipo = 0;
-                if (!myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_UTENTE) &&
-                    myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_TESTO))
-                    tipo = 1;
-                if (myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_UTENTE) &&
-                    !myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_TESTO))
-                    tipo = 2;
+                byte tipo = 0;
+                if (myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_TESTO)) tipo = 1;
+                if (myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_UTENTE)) tipo = 2;
+                System.Collections.Generic.List<object> riga = new System.Collections.Generic.List<object>();
+                riga.Add(i + 1);
+                riga.Add(_ram.Descrizioni.codici[i].descrizione);
+                for (byte a = 0; a < general.MAX_NUM_PARTIZIONI; a++)
+                    riga.Add(myLib.general.IsBitSet16(_ram.Codici[i].aree, a));
+                riga.Add(myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_UTENTE_PRIMARIO));
+                riga.Add(myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_FILTRO_CON_AREE));
+                riga.Add(tipo);
+                riga.Add(myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_VOICE_ON));
+                riga.Add(myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_REMOTO));
+                riga.Add(myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA));
+                riga.Add(_ram.Codici[i].timer);
+                for (byte b = 0; b < 14; b++)
+                    riga.Add(myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, b));
+                this.ultraDataSource1.Rows.Add(riga.ToArray());
+            }
+        }
+        /// <summary>
+        /// Clears every assignment listed in the grid after one Yes/No confirmation. Page 9 lists
+        /// phone-call assignments and page 13 lists output assignments; any other page does
+        /// nothing.
+        /// </summary>
+        void lntEliminaTutti_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {//TASTO ELIMINA TUTTI
+            // Set inside the loop, so after the loop it holds the table of the last row, and that
+            // value is used to rebuild the phone panel.
+            byte nTabella = 0;
+            short edi = 0;// "indirizzo_base scheda espansione"
+            short usc = 0;// uscitaa
 
-                // Which columns exist depends on the panel model, so each case must match the grid
-                // layout set up for that model. A model value not listed here adds no row for this
-                // code.
-                switch (_Cliente.Modello)
+            if (_pagina == 9)
+            {
+                // The grid must have more than one row, so a grid with a single row is never
+                // cleared here.
+                if (GridListaOggetti.Rows.Count > 1)
                 {
-                    case (byte)CENTRALI.CENTRALE_TEPRA:
-                        // Cell values are positional, so their order must match the column order
-                        // of the ultraDataSource1 band exactly. If a column is added or moved,
-                        // this list must change in the same way, or values land in the wrong
-                        // columns. This model takes 29 values: number, description, five areas
-                        // (bits 0 to 4), primary user, area filter, menu type, voice, remote,
-                        // ronda, timer, then fifteen menu flags. The number is shown 1-based as
-                        // text, so index 0 appears as "1".
-                        this.ultraDataSource1.Rows.Add(
-                            Convert.ToString(i + 1),
-                            _ram.Descrizioni.codici[i].descrizione,
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 0),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 4),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_UTENTE_PRIMARIO),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_FILTRO_CON_AREE),
-                            tipo,
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_VOICE_ON),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_REMOTO),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
-                            _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_TEST));
-                        break;
+                    if (MessageBox.Show(StringheFunct.CercaStringa(9905, _datiglob.StringheGlobali, 101, true), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    {
+                        for (int i = 0; i < GridListaOggetti.Rows.Count; i++)
+                        {
+                            nTabella = Convert.ToByte(GridListaOggetti.Rows[i].Cells[4].Value);
 
-                    case (byte)CENTRALI.CENTRALE_MICROTEL:
-                        // This has the same 29 values in the same order as the TEPRA row. Only the
-                        // menu flags are read through MICROTEL_EDIT_MENU, so each menu column
-                        // shows the bit that enum assigns to it, while the column order stays
-                        // unchanged.
-                        this.ultraDataSource1.Rows.Add(
-                            Convert.ToString(i + 1),
-                            _ram.Descrizioni.codici[i].descrizione,
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 0),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 4),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_UTENTE_PRIMARIO),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_FILTRO_CON_AREE),
-                            tipo,
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_VOICE_ON),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_REMOTO),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
-                            _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_TEST));
-                        break;
-
-                    case (byte)CENTRALI.CENTRALE_DUEA_NORMALE:
-                        // This model shows ten area columns, bits 0 to 9 of aree, so the row has
-                        // 34 values. The menu flags are read through EDIT_MENU, as for TEPRA.
-                        this.ultraDataSource1.Rows.Add(
-                            Convert.ToString(i + 1),
-                            _ram.Descrizioni.codici[i].descrizione,
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 0),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 4),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 5),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 6),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 7),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 8),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 9),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_UTENTE_PRIMARIO),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_FILTRO_CON_AREE),
-                            tipo,
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_VOICE_ON),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_REMOTO),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
-                            _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_TEST));
-                        break;
-
-                    case (byte)CENTRALI.CENTRALE_DUEA_MICROTEL:
-                        // This model shows fifteen area columns, bits 0 to 14 of aree, so the row
-                        // has 39 values. All of these fit within the 16 bits IsBitSet16 reads. The
-                        // menu flags are read through MICROTEL_EDIT_MENU, as for the MICROTEL row.
-                        this.ultraDataSource1.Rows.Add(
-                            Convert.ToString(i + 1),
-                            _ram.Descrizioni.codici[i].descrizione,
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 0),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 4),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 5),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 6),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 7),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 8),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 9),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 10),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 11),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 12),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 13),
-                            myLib.general.IsBitSet16(_ram.Codici[i].aree, 14),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_UTENTE_PRIMARIO),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_FILTRO_CON_AREE),
-                            tipo,
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_VOICE_ON),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_REMOTO),
-                            myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
-                            _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_TEST));
-                        break;
+                            // Firmware versions 4.0, 5.0, 5.1 and 6.0 keep events in evento4 with
+                            // separate on/off phone structures, while all others use eventi. The
+                            // check reads the first three characters of Firmware, so a string
+                            // shorter than three characters throws.
+                            if (_Cliente.Firmware.Substring(0, 3) == "4.0" || _Cliente.Firmware.Substring(0, 3) == "5.0" ||
+                                _Cliente.Firmware.Substring(0, 3) == "5.1" || _Cliente.Firmware.Substring(0, 3) == "6.0")
+                            {
+                                // Column 3 holds the event index, column 4 the bit (phone number)
+                                // to clear, and column 5 whether the row is an "on" or "off"
+                                // assignment. Only that one bit is cleared, so phone numbers not
+                                // listed stay assigned.
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "on")
+                                    _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].numtel_on.num = myLib.general.SetBit16(_ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].numtel_on.num, Convert.ToByte(GridListaOggetti.Rows[i].Cells[4].Value), false);
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "off")
+                                    _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].numtel_off.num = myLib.general.SetBit16(_ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].numtel_off.num, Convert.ToByte(GridListaOggetti.Rows[i].Cells[4].Value), false);
+                            }
+                            else
+                            {
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "on")
+                                    _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].numtelOn_classCode = myLib.general.SetBit16(_ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].numtelOn_classCode, Convert.ToByte(GridListaOggetti.Rows[i].Cells[4].Value), false);
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "off")
+                                    _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].numtelOff_loggable = myLib.general.SetBit16(_ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].numtelOff_loggable, Convert.ToByte(GridListaOggetti.Rows[i].Cells[4].Value), false);
+                            }
+                        }
+                        // Rebuilds the list from the cleared data. When the row loop has run, the
+                        // table from its last row is used.
+                        ImpostaPannelloListaEventiTelefono(nTabella);
+                    }
                 }
             }
-            // This runs once after the loop, with the full code count, rather than once for each
-            // row added.
-            this._myMainForm.aggiungiCodici(general.MAX_NUM_CODICI, true);
+            else if (_pagina == 13)
+            {
+                if (GridListaOggetti.Rows.Count > 1)
+                {
+                    if (MessageBox.Show(StringheFunct.CercaStringa(9905, _datiglob.StringheGlobali, 101, true), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    {
+                        for (int i = 0; i < GridListaOggetti.Rows.Count; i++)
+                        {
+                            // edi and usc are also overwritten on every row, so the refresh at the
+                            // end uses the expansion base address and output of the last row.
+                            edi = Convert.ToInt16(GridListaOggetti.Rows[i].Cells["_or_index"].Value);
+                            usc = Convert.ToInt16(GridListaOggetti.Rows[i].Cells["_or_iduscita"].Value);
+
+                            // Same firmware split as the phone page: evento4 for the listed
+                            // versions and eventi otherwise.
+                            if (_Cliente.Firmware.Substring(0, 3) == "4.0" || _Cliente.Firmware.Substring(0, 3) == "5.0" ||
+                                _Cliente.Firmware.Substring(0, 3) == "5.1" || _Cliente.Firmware.Substring(0, 3) == "6.0")
+                            {
+                                int nvalue = Convert.ToInt32(GridListaOggetti.Rows[i].Cells[4].Value);
+                                byte iout_on_temp = 0;
+                                byte iout_off_temp = 0;
+
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "on")
+                                {
+                                    _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].uscita_on = 0;
+                                }
+                                // For added outputs, column 4 holds an output address, not a bit.
+                                // The address is searched for in OutAddrOn and its position is the
+                                // bit to clear. If the address is not found, iout_on_temp stays 0
+                                // and bit 0 is cleared.
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "on_altra")
+                                {
+                                    for (byte l = 0; l < _ram.OutAddrOn.Length; l++)
+                                    {
+                                        if (_ram.OutAddrOn[l] == Convert.ToByte(nvalue))
+                                        {
+                                            iout_on_temp = l;
+                                            break;
+                                        }
+                                    }
+                                    _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].output_added_on = myLib.general.SetBit16(_ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].output_added_on, iout_on_temp, false);
+                                }
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "on_dimmer")
+                                {
+                                    _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].uscita_on_dimmer = 0;
+                                }
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "on_macro")
+                                {
+                                    // One chained assignment sets both macro_type and macro_param
+                                    // to 0, which removes the macro as a whole.
+                                    _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].macro_type = _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].macro_param = 0;
+                                }
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "off")
+                                {
+                                    _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].uscita_off = 0;
+                                }
+                                // Mirrors on_altra, using OutAddrOff for the lookup. This branch
+                                // calls SetBit, not SetBit16, and likewise falls back to bit 0
+                                // when the address is not found.
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "off_altra")
+                                {
+                                    for (byte l = 0; l < _ram.OutAddrOff.Length; l++)
+                                    {
+                                        if (_ram.OutAddrOff[l] == Convert.ToByte(nvalue))
+                                        {
+                                            iout_off_temp = l;
+                                            break;
+                                        }
+                                    }
+                                    _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].output_added_off = myLib.general.SetBit(_ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].output_added_off, iout_off_temp, false);
+                                }
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "off_dimmer")
+                                {
+                                    _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].uscita_off_dimmer = 0;
+                                }
+                            }
+                            else
+                            {
+                                // Older firmware keeps a single added-output value per event, so
+                                // on_altra and off_altra clear the whole field rather than one
+                                // bit. Dimmer and macro rows are not handled in this layout.
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "on")
+                                {
+                                    _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].uscita_on = 0;
+                                }
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "on_altra")
+                                {
+                                    _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].output_added_on = 0;
+                                }
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "off")
+                                {
+                                    _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].uscita_off = 0;
+                                }
+                                if (GridListaOggetti.Rows[i].Cells[5].Value.ToString() == "off_altra")
+                                {
+                                    _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[i].Cells[3].Value)].output_added_off = 0;
+                                }
+                            }
+                        }
+                        // Rebuilds the output list for the last row's board and output after all
+                        // the fields have been cleared.
+                        ImpostaPannelloListaEventi(edi, usc);
+                    }
+                }
+            }
+        }//FINE TASTO ELIMINA TUTTI
+
+
+        /// <summary>
+        /// When the "disable periodic test" box is checked, the period field is greyed out. The
+        /// same pairing is used for channel 2.
+        /// </summary>
+        void uceDisPeriodoTestSIAIP_1_CheckedChanged(object sender, EventArgs e)
+        {
+            nudPeriodoTestSIAIP_1.Enabled = !uceDisPeriodoTestSIAIP_1.Checked;
+        }
+        void uceDisPeriodoTestSIAIP_2_CheckedChanged(object sender, EventArgs e)
+        {
+            nudPeriodoTestSIAIP_2.Enabled = !uceDisPeriodoTestSIAIP_2.Checked;
+        }
+        /// <summary>
+        /// Opens the time-window dialog for the event currently selected in _dettaglio. The data
+        /// objects are passed by ref, so the dialog edits the same configuration objects, and
+        /// ShowDialog blocks until it closes.
+        /// </summary>
+        void toolStripButton12_Click(object sender, EventArgs e)
+        {
+            int nomeSelezionato = _dettaglio;
+            frmFinestraTemporaleEventi newForm = new frmFinestraTemporaleEventi(ref _ram, ref _datiglob, ref _Cliente, nomeSelezionato);
+            newForm.ShowDialog();
         }
 
     }

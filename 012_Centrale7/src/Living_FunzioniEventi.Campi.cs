@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinProgressBar;
 
 namespace Centrale7
 {
@@ -38,6 +39,38 @@ namespace Centrale7
             this.ClientSize = new System.Drawing.Size(800, 400);
             this.Name = "Living_FunzioniEventi";
             this.ResumeLayout(false);
+        }
+    }
+}
+
+namespace Centrale7
+{
+    partial class Living_FunzioniEventi
+    {
+        /// <summary>
+        /// Fills an event-output combo as the keypad page fills its output combos: the three fixed
+        /// outputs keyed after the zones (MAX_NUM_ZONE ... +2), then each logical output or
+        /// bidirectional terminal keyed by its logical number; selects the stored value, or the
+        /// first item when it is not offered.
+        /// </summary>
+        private void CaricaComboUscite(ref UltraComboEditor combo, byte selezionato)
+        {
+            combo.Items.Clear();
+            combo.Items.Add(general.MAX_NUM_ZONE, _ram.Descrizioni.uscitefisse[0].descrizione);
+            combo.Items.Add(general.MAX_NUM_ZONE + 1, _ram.Descrizioni.uscitefisse[1].descrizione);
+            combo.Items.Add(general.MAX_NUM_ZONE + 2, _ram.Descrizioni.uscitefisse[2].descrizione);
+            for (int i = 0; i < general.MAX_NUM_TERMINALI_FISICI; i++)
+            {
+                if ((_Cliente.Modello == 0 || _Cliente.Modello == 3) & (i > 4 & i < 10))
+                    continue;
+                byte logico = _ram.VettoreTerminaliFisici[i];
+                if (logico != 255 && (_ram.Terminali[logico].tipo_term == 1 || _ram.Terminali[logico].tipo_term == 2))
+                    combo.Items.Add(logico, _ram.Descrizioni.logici[logico].descrizione.Trim());
+            }
+            if (combo.IsItemInList(selezionato.ToString()))
+                combo.Value = selezionato;
+            else
+                combo.SelectedIndex = 0;
         }
     }
 }

@@ -17,7 +17,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Web;
-using Microsoft.Web.Services3;
 using Microsoft.Win32;
 using myLib;
 using Personal;

@@ -18,6 +18,7 @@ using Infragistics.Win.UltraWinTree;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.FileIO;
 using Microsoft.Win32;
+using globaldef;
 using myLib;
 using onvif.services;
 using Personal;

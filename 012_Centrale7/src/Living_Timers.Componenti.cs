@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using MicrosoftVisualBasic = global::Microsoft.VisualBasic;
+using globaldef;
 using myLib;
 using static Centrale7.general;
 using System;

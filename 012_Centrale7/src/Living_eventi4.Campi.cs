@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinProgressBar;
 
 namespace Centrale7
 {
@@ -860,6 +861,25 @@ namespace Centrale7
             this.lblDimming.Location = new System.Drawing.Point(528, 764);
             this.lblDimming.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.lblDimming);
+            this.toolStripButton1.Click += this.toolStripButton1_Click;
+            this.toolStripButton2.Click += this.toolStripButton2_Click;
+            this.toolStripButton3.Click += this.toolStripButton3_Click;
+            this.checkBox21.Click += this.checkBox21_Click;
+            this.checkBox21.CheckedChanged += this.checkBox21_CheckedChanged;
+            this.ultraComboEditor3.ValueChanged += this.ultraComboEditor3_ValueChanged;
+            this.checkBox29.Click += this.checkBox29_Click;
+            this.ultraTextEditor1.KeyPress += this.ultraTextEditor1_KeyPress;
+            this.ultraTextEditor3.KeyPress += this.ultraTextEditor3_KeyPress;
+            this.ultraTextEditor2.KeyPress += this.ultraTextEditor2_KeyPress;
+            this.btnTest4.Click += this.btnTest4_Click;
+            this.btnTest3.Click += this.btnTest3_Click;
+            this.btnTest2.Click += this.btnTest2_Click;
+            this.btnTest1.Click += this.btnTest1_Click;
+            this.timerPLAYOUT.Tick += this.timerPLAYOUT_Tick;
+            this.cbsmsauto.CheckedChanged += this.cbsmsauto_CheckedChanged;
+            this.btnEvprog.Click += this.btnEvprog_Click;
+            this.cmbMacroFunzioniP1.ValueChanged += this.cmbMacroFunzioniP1_ValueChanged;
+            this.cmbMacroFunzioni.ValueChanged += this.cmbMacroFunzioni_ValueChanged;
             this.ClientSize = new System.Drawing.Size(800, 800);
             this.Name = "Living_eventi4";
             this.ResumeLayout(false);

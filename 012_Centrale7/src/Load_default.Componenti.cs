@@ -17,6 +17,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.VisualBasic;
+using globaldef;
 using myLib;
 using onvif.services;
 using System;

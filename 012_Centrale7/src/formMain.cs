@@ -291,43 +291,43 @@ namespace Centrale7
 
         private UltraTreeNode Ramo(byte ramo) { return ultraTree1.Nodes[NODO_PROGRAMMAZIONE].Nodes[ramo]; }
 
-        public void aggiungiPartizioni(byte num, bool ricrea)
+        public void aggiungiPartizioni(int num, bool ricrea)
         {
             AggiungiRamo(Ramo(RAMO_AREE), idAREE, num, i => _Tag_RAM.Descrizioni.aree[i].descrizione, ricrea);
         }
 
-        public void aggiungiModoInserimento(byte num, bool ricrea)
+        public void aggiungiModoInserimento(int num, bool ricrea)
         {
             AggiungiRamo(Ramo(RAMO_MODIINS), idMODIINS, num, i => _Tag_RAM.Descrizioni.modins[i].descrizione, ricrea);
         }
 
-        public void aggiungiTimers(byte num, bool ricrea)
+        public void aggiungiTimers(int num, bool ricrea)
         {
             AggiungiRamo(Ramo(RAMO_TIMERS), idTIMERS, num, i => _Tag_RAM.Descrizioni.timers[i].descrizione, ricrea);
         }
 
-        public void aggiungiCodici(byte num, bool ricrea)
+        public void aggiungiCodici(int num, bool ricrea)
         {
             AggiungiRamo(Ramo(RAMO_UTENTI).Nodes[0], idCODICI, num, i => _Tag_RAM.Descrizioni.codici[i].descrizione, ricrea);
         }
 
-        public void aggiungiChiavi(byte num, bool ricrea)
+        public void aggiungiChiavi(int num, bool ricrea)
         {
             AggiungiRamo(Ramo(RAMO_UTENTI).Nodes[1], idCHIAVI, num, i => _Tag_RAM.Descrizioni.chiavi[i].descrizione, ricrea);
         }
 
-        public void aggiungiTelefono(byte num, bool ricrea)
+        public void aggiungiTelefono(int num, bool ricrea)
         {
             AggiungiRamo(Ramo(RAMO_TELEFONO), idTELEFONO, num, i => _Tag_RAM.Descrizioni.telefono[i].descrizione, ricrea);
         }
 
-        public void aggiungiIcone(byte num, bool ricrea)
+        public void aggiungiIcone(int num, bool ricrea)
         {
             AggiungiRamo(Ramo(RAMO_ICONE), idICONE, num, i => _Tag_RAM.Icona[i].descrizione, ricrea);
         }
 
         /// <summary>One node per group of voice messages; each opens the riepilogo page of its group.</summary>
-        public void aggiungiIntestazioniMessaggi(byte num, bool ricrea)
+        public void aggiungiIntestazioniMessaggi(int num, bool ricrea)
         {
             AggiungiRamo(Ramo(RAMO_MESSAGGI), idMESSAGGI, num, i => myLib.StringheFunct.CercaStringa(9001, _DatiGlobali.StringheGlobali, 114, true), ricrea);
         }
@@ -336,14 +336,14 @@ namespace Centrale7
         /// The event branch: one node per event group (general.MAX_NUM_INT_EVENTI), each with its
         /// events numbered inside the group; num bounds the last event.
         /// </summary>
-        public void aggiungiEventi(ushort num)
+        public void aggiungiEventi(int num)
         {
             UltraTreeNode ramo = Ramo(RAMO_EVENTI);
             ramo.Nodes.Clear();
             for (int dettaglio = 0; dettaglio < general.MAX_NUM_INT_EVENTI; dettaglio++)
             {
                 short lb = 0, ub = 0;
-                general.DeterminaLUBound1(_Cliente.Firmware, dettaglio, ref lb, ref ub);
+                general.DeterminaLUBound(_Cliente.Firmware, dettaglio, ref lb, ref ub);
                 string gruppo = DescrizioneGruppoEventi(dettaglio);
                 UltraTreeNode nodo = ramo.Nodes.Add(chiavi[idCATEVENTI] + "$" + dettaglio, gruppo);
                 for (int ev = lb; ev <= ub && ev < num; ev++)

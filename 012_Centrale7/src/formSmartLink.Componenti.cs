@@ -1,6 +1,5 @@
 // The members of formSmartLink that only the Centrale5 twin (010_Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
-using Centrale7.globaldef;
 using DbManager;
 using FirebirdSql.Data.FirebirdClient;
 using globaldef;
@@ -8,8 +7,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Design;
 using myLib;
 using Personal;
 using System;
@@ -279,24 +276,17 @@ namespace Centrale7
 
             AbilitaDisabilitaOperazioni(1);
 
-            //Verifica se Aree inserite
-            bool bRicAree = myComm.bVerificaAreeInserite;
-            myComm.bVerificaAreeInserite = false;
-
             //Verifica se il Firmware è corretto
             bool result = myComm.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myMainForm._ActiveTab);
             // A firmware mismatch must close the connection and unlock the UI before returning, or
             // the main form stays disabled.
             if (result == false)
             {
-                myComm.bVerificaAreeInserite = bRicAree;
                 myComm.ChiudiConnessione();
                 AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
                 return;
             }
-
-            myComm.bVerificaAreeInserite = bRicAree;
 
             // The dialog returns a bitmask of sections: bit 0 SMS commands, bit 1 call commands,
             // bit 2 SMS texts, bit 3 other parameters, bit 4 mobile data.
@@ -321,33 +311,33 @@ namespace Centrale7
             toolStripProgressBar1.Value = 0;
 
             if (myLib.general.IsBitSet(qualinexus, 0))
-                myComm.LeggiComandiDaSMS(ref _ram, 0);
+                myComm.LeggiComandiDaSMS(ref _ram, 0, ref toolStripProgressBar1);
             toolStripProgressBar1.Value++;
             toolStripProgressBar1.ProgressBar.Refresh();
 
             if (myLib.general.IsBitSet(qualinexus, 1))
-                myComm.LeggiComandodachiamata(ref _ram, 0);
+                myComm.LeggiComandodachiamata(ref _ram, 0, ref toolStripProgressBar1);
             toolStripProgressBar1.Value++;
             toolStripProgressBar1.ProgressBar.Refresh();
 
             if (myLib.general.IsBitSet(qualinexus, 2))
-                myComm.LeggiTestoXinvioSMS(ref _ram, 0);
+                myComm.LeggiTestoXinvioSMS(ref _ram, 0, ref toolStripProgressBar1);
             toolStripProgressBar1.Value++;
             toolStripProgressBar1.ProgressBar.Refresh();
 
             if (myLib.general.IsBitSet(qualinexus, 3))
-                myComm.LeggiAltriParNexus(ref _ram, 0);
+                myComm.LeggiAltriParNexus(ref _ram, 0, ref toolStripProgressBar1);
             toolStripProgressBar1.Value++;
             toolStripProgressBar1.ProgressBar.Refresh();
 
             if (myLib.general.IsBitSet(qualinexus, 4))
-                myComm.LeggiGprsNexus(ref _ram, 0);
+                myComm.LeggiGprsNexus(ref _ram, 0, ref toolStripProgressBar1);
             toolStripProgressBar1.Value++;
             toolStripProgressBar1.ProgressBar.Refresh();
 
             // The shared warning option is read only when at least one section was chosen.
             if (qualinexus != 0)
-                myComm.LeggiParametro_Opt_disable_gprs_warning(ref _ram);
+                myComm.LeggiParametro_Opt_disable_gprs_warning(ref _ram, ref toolStripProgressBar1);
 
             toolStripProgressBar1.Visible = false;
             myComm.ChiudiConnessione();
@@ -390,7 +380,7 @@ namespace Centrale7
             // runs.
             toolStrip1.Focus();
 
-            if (formTostruct() == true)
+            formTostruct();
             {
                 Comm myComm;
                 myComm = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
@@ -425,28 +415,28 @@ namespace Centrale7
                 toolStripProgressBar1.Value = 0;
 
                 if (myLib.general.IsBitSet(qualinexus, 0))
-                    result = myComm.ScriviComandiDaSMS(ref _ram, 0);
+                    result = myComm.ScriviComandiDaSMS(ref _ram, 0, ref toolStripProgressBar1);
                 toolStripProgressBar1.Value++;
                 toolStripProgressBar1.ProgressBar.Refresh();
 
                 if (result == true)
                 {
                     if (myLib.general.IsBitSet(qualinexus, 1))
-                        result = myComm.ScriviComandodachiamata(ref _ram, 0);
+                        result = myComm.ScriviComandodachiamata(ref _ram, 0, ref toolStripProgressBar1);
                     toolStripProgressBar1.Value++;
                     toolStripProgressBar1.ProgressBar.Refresh();
 
                     if (result == true)
                     {
                         if (myLib.general.IsBitSet(qualinexus, 2))
-                            result = myComm.ScriviTestoXinvioSMS(ref _ram, 0);
+                            result = myComm.ScriviTestoXinvioSMS(ref _ram, 0, ref toolStripProgressBar1);
                         toolStripProgressBar1.Value++;
                         toolStripProgressBar1.ProgressBar.Refresh();
 
                         if (result == true)
                         {
                             if (myLib.general.IsBitSet(qualinexus, 3))
-                                result = myComm.ScriviAltriParNexus(ref _ram, 0);
+                                result = myComm.ScriviAltriParNexus(ref _ram, 0, ref toolStripProgressBar1);
                             toolStripProgressBar1.Value++;
                             toolStripProgressBar1.ProgressBar.Refresh();
 
@@ -467,14 +457,14 @@ namespace Centrale7
                                     }
 
                                     // The result of the mobile data write is not checked.
-                                    myComm.ScriviGprsNexus(ref _ram, 0);
+                                    myComm.ScriviGprsNexus(ref _ram, 0, ref toolStripProgressBar1);
                                     toolStripProgressBar1.Value++;
                                     toolStripProgressBar1.ProgressBar.Refresh();
                                 }
 
                                 if (qualinexus != 0)
                                 {
-                                    myComm.ScriviParametro_Opt_disable_gprs_warning(ref _ram);
+                                    myComm.ScriviParametro_Opt_disable_gprs_warning(ref _ram, ref toolStripProgressBar1);
                                     toolStripProgressBar1.Visible = false;
                                     // The bus reset follows the writes and runs only when at least
                                     // one section was selected and every checked write succeeded.

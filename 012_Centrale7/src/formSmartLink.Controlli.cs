@@ -102,6 +102,10 @@ namespace Centrale7
         private Infragistics.Win.UltraWinGrid.UltraGrid ugmacro;
         private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox1;
 
+        /// <summary>Answer by SMS or by call (panel3 of the designer part).</summary>
+        private System.Windows.Forms.RadioButton rbSmsrispo;
+        private System.Windows.Forms.RadioButton rbchiamrispo;
+
         public formSmartLink(ref general.Tag_RAM_Globale ram, ref globaldef.globaldatatype DatiGlobali, ref globaldef.globaldatatype.DatiAnagrafici cliente, ref UltraProgressBar pb, formMain myForm)
         {
             InitializeComponent();

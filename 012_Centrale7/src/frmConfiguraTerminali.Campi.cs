@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinProgressBar;
 
 namespace Centrale7
 {
@@ -250,6 +251,8 @@ namespace Centrale7
         internal Infragistics.Win.Misc.UltraGroupBox ultraGroupBox3;
         internal Infragistics.Win.Misc.UltraGroupBox ultraGroupBox4;
 
+        internal System.Windows.Forms.TabControl tabPagine;
+
         private void InitializeComponent()
         {
             this.btnAnalisiRF = new System.Windows.Forms.Button();
@@ -476,6 +479,10 @@ namespace Centrale7
             this.ultraComboEditor7 = new UltraComboEditor();
             this.ultraGroupBox3 = new Infragistics.Win.Misc.UltraGroupBox();
             this.ultraGroupBox4 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.tabPagine = new System.Windows.Forms.TabControl();
+            this.tabPagine.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.tabPagine.Height = 200;
+            this.Controls.Add(this.tabPagine);
             this.SuspendLayout();
             this.btnAnalisiRF.Name = "btnAnalisiRF";
             this.btnAnalisiRF.Location = new System.Drawing.Point(8, 8);
@@ -996,27 +1003,27 @@ namespace Centrale7
             this.tabDOUBLE.Name = "tabDOUBLE";
             this.tabDOUBLE.Location = new System.Drawing.Point(398, 596);
             this.tabDOUBLE.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabDOUBLE);
+            this.tabPagine.Controls.Add(this.tabDOUBLE);
             this.tabInput.Name = "tabInput";
             this.tabInput.Location = new System.Drawing.Point(528, 596);
             this.tabInput.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabInput);
+            this.tabPagine.Controls.Add(this.tabInput);
             this.tabIO.Name = "tabIO";
             this.tabIO.Location = new System.Drawing.Point(658, 596);
             this.tabIO.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabIO);
+            this.tabPagine.Controls.Add(this.tabIO);
             this.tabOutput.Name = "tabOutput";
             this.tabOutput.Location = new System.Drawing.Point(8, 624);
             this.tabOutput.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabOutput);
+            this.tabPagine.Controls.Add(this.tabOutput);
             this.tabZona1.Name = "tabZona1";
             this.tabZona1.Location = new System.Drawing.Point(138, 624);
             this.tabZona1.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabZona1);
+            this.tabPagine.Controls.Add(this.tabZona1);
             this.tabZona2.Name = "tabZona2";
             this.tabZona2.Location = new System.Drawing.Point(268, 624);
             this.tabZona2.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabZona2);
+            this.tabPagine.Controls.Add(this.tabZona2);
             this.txtContactIDD1.Name = "txtContactIDD1";
             this.txtContactIDD1.Location = new System.Drawing.Point(398, 624);
             this.txtContactIDD1.Size = new System.Drawing.Size(120, 22);
@@ -1369,6 +1376,22 @@ namespace Centrale7
             this.ultraGroupBox4.Location = new System.Drawing.Point(8, 1044);
             this.ultraGroupBox4.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ultraGroupBox4);
+            this.btnAnalisiRF.Click += this.btnAnalisiRF_Click;
+            this.chkRTOut.CheckedChanged += this.chkRTOut_CheckedChanged;
+            this.cmbIconaIO.ValueChanged += this.cmbIconaIO_ValueChanged;
+            this.cmbIconaOUT.ValueChanged += this.cmbIconaOUT_ValueChanged;
+            this.pnlIconaIO.Paint += this.pnlIconaIO_Paint;
+            this.pnlIconaOUT.Paint += this.pnlIconaOUT_Paint;
+            this.TimerTRWireless.Tick += this.TimerTRWireless_Tick;
+            this.txtContactIDD1.KeyPress += this.txtContactIDD1_KeyPress;
+            this.txtContactIDD2.KeyPress += this.txtContactIDD2_KeyPress;
+            this.txtContactIDIO.KeyPress += this.txtContactIDIO_KeyPress;
+            this.txtContactIDZona.KeyPress += this.txtContactIDZona_KeyPress;
+            this.uceDisInclinazione.CheckedChanged += this.uceDisInclinazione_CheckedChanged;
+            this.uceSensAntimask.CheckedChanged += this.uceSensAntimask_CheckedChanged;
+            this.uceSensInfra.CheckedChanged += this.uceSensInfra_CheckedChanged;
+            this.uceSensMicro.CheckedChanged += this.uceSensMicro_CheckedChanged;
+            this.uceSensSabotaggio.CheckedChanged += this.uceSensSabotaggio_CheckedChanged;
             this.ClientSize = new System.Drawing.Size(800, 1080);
             this.Name = "frmConfiguraTerminali";
             this.ResumeLayout(false);

@@ -34,7 +34,6 @@ using Infragistics.Win.UltraWinTree;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.FileIO;
-using Microsoft.Web.Services3;
 using Microsoft.Win32;
 using myLib ;
 using myLib;

@@ -48,6 +48,7 @@ namespace Infragistics.Win
 		private FontData fontData;
 		public Color BackColor { get; set; }
 		public Color ForeColor { get; set; }
+		public Color ForeColorDisabled { get; set; }
 		public Color BorderColor { get; set; }
 		public Color BackColor2 { get; set; }
 		public GradientStyle BackGradientStyle { get; set; }

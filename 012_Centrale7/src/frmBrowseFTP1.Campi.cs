@@ -1,0 +1,84 @@
+// The designer part of frmBrowseFTP1: the fields its code uses and a plain InitializeComponent laying them out.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.Misc;
+
+namespace Centrale7
+{
+    partial class frmBrowseFTP1
+    {
+
+        private void InitializeComponent()
+        {
+            this.btnRefresh = new System.Windows.Forms.Button();
+            this.btnRemoveRemoteFile = new System.Windows.Forms.Button();
+            this.btnLocalBrowse = new System.Windows.Forms.Button();
+            this.btnUp = new System.Windows.Forms.Button();
+            this.btnGO = new System.Windows.Forms.Button();
+            this.lblIndirizzo = new System.Windows.Forms.Label();
+            this.txtAddress = new System.Windows.Forms.TextBox();
+            this.ugBrowse = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.imageList1 = new System.Windows.Forms.ImageList();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.udBrowse = new Infragistics.Win.UltraWinDataSource.UltraDataSource();
+            this.btnAddAll = new System.Windows.Forms.Button();
+            this.btnAddPage = new System.Windows.Forms.Button();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Location = new System.Drawing.Point(8, 8);
+            this.btnRefresh.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.btnRefresh);
+            this.btnRemoveRemoteFile.Name = "btnRemoveRemoteFile";
+            this.btnRemoveRemoteFile.Location = new System.Drawing.Point(138, 8);
+            this.btnRemoveRemoteFile.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.btnRemoveRemoteFile);
+            this.btnLocalBrowse.Name = "btnLocalBrowse";
+            this.btnLocalBrowse.Location = new System.Drawing.Point(268, 8);
+            this.btnLocalBrowse.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.btnLocalBrowse);
+            this.btnUp.Name = "btnUp";
+            this.btnUp.Location = new System.Drawing.Point(398, 8);
+            this.btnUp.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.btnUp);
+            this.btnGO.Name = "btnGO";
+            this.btnGO.Location = new System.Drawing.Point(528, 8);
+            this.btnGO.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.btnGO);
+            this.lblIndirizzo.Name = "lblIndirizzo";
+            this.lblIndirizzo.Location = new System.Drawing.Point(658, 8);
+            this.lblIndirizzo.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.lblIndirizzo);
+            this.txtAddress.Name = "txtAddress";
+            this.txtAddress.Location = new System.Drawing.Point(8, 36);
+            this.txtAddress.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.txtAddress);
+            this.ugBrowse.Name = "ugBrowse";
+            this.ugBrowse.Location = new System.Drawing.Point(138, 36);
+            this.ugBrowse.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.ugBrowse);
+            this.imageList1.Name = "imageList1";
+            this.udBrowse.Name = "udBrowse";
+            this.btnAddAll.Name = "btnAddAll";
+            this.btnAddAll.Location = new System.Drawing.Point(268, 36);
+            this.btnAddAll.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.btnAddAll);
+            this.btnAddPage.Name = "btnAddPage";
+            this.btnAddPage.Location = new System.Drawing.Point(398, 36);
+            this.btnAddPage.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.btnAddPage);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Location = new System.Drawing.Point(528, 36);
+            this.btnAdd.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.btnAdd);
+            this.ClientSize = new System.Drawing.Size(800, 400);
+            this.Name = "frmBrowseFTP1";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -90,6 +90,16 @@ namespace Centrale7
     }
 
     /// <summary>
+    /// Tipo di utente di un codice nel riepilogo dei codici (la stringa è il valore più 100).
+    /// </summary>
+    public enum PS_Tipo_Utente : byte
+    {
+        NESSUNO = 0,
+        PRIMARIO = 1,
+        SECONDARIO = 2
+    }
+
+    /// <summary>
     /// Tipo di stampa di Living_Stampe per le tastiere (il caso 100 delle stampe).
     /// </summary>
     public enum DispositiviLiving : byte
@@ -163,6 +173,40 @@ namespace Centrale7
             AGENT_CON_LUCE_SE_ATTIVO = 3,
             AGENT_FILTRO_IMMAGINE = 4,
             AGENT_FILTRO_STATO = 10
+        }
+    }
+
+    public partial class general
+    {
+        /// <summary>
+        /// Funzioni dei tasti delle tastiere e dei lettori (tasti_funzione[].tipo, mod_ins_*.tipo) che comandano
+        /// un'uscita, la cui posizione sta in parametro.
+        /// </summary>
+        public enum t_funz : byte
+        {
+            TF_MACR_SV = 5,
+            TF_MACR_SR = 6
+        }
+
+        /// <summary>
+        /// Regolazione del termostato di una tastiera (tipo_regolazione), come la pagina di monitoraggio la scrive.
+        /// </summary>
+        public enum Term_Types : byte
+        {
+            TerSpento = 0,
+            TerManuale = 1,
+            TerGiorn = 2,
+            TerSettim = 3,
+            TerAntigelo = 4
+        }
+
+        /// <summary>
+        /// Stagione del termostato (estate_inverno): 0 inverno, ogni altro valore estate.
+        /// </summary>
+        public enum Term_Modes : byte
+        {
+            TerInverno = 0,
+            TerEstate = 1
         }
     }
 

@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinProgressBar;
 
 namespace Centrale7
 {
@@ -73,7 +74,7 @@ namespace Centrale7
         internal System.Windows.Forms.Label lblK9;
         internal byte[] Led;
         internal bool[] MaskTabRead;
-        internal System.Windows.Forms.PictureBox pbBuffer;
+        internal System.Windows.Forms.ProgressBar pbBuffer;
         internal System.Windows.Forms.PictureBox pbG1;
         internal System.Windows.Forms.PictureBox pbG2;
         internal System.Windows.Forms.PictureBox pbG3;
@@ -241,7 +242,7 @@ namespace Centrale7
             this.lblK7 = new System.Windows.Forms.Label();
             this.lblK8 = new System.Windows.Forms.Label();
             this.lblK9 = new System.Windows.Forms.Label();
-            this.pbBuffer = new System.Windows.Forms.PictureBox();
+            this.pbBuffer = new System.Windows.Forms.ProgressBar();
             this.pbG1 = new System.Windows.Forms.PictureBox();
             this.pbG2 = new System.Windows.Forms.PictureBox();
             this.pbG3 = new System.Windows.Forms.PictureBox();
@@ -461,10 +462,6 @@ namespace Centrale7
             this.GrpTastierePER.Location = new System.Drawing.Point(8, 120);
             this.GrpTastierePER.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.GrpTastierePER);
-            this.imageList3.Name = "imageList3";
-            this.imageList4.Name = "imageList4";
-            this.imageList7.Name = "imageList7";
-            this.imageList8.Name = "imageList8";
             this.lbl_Batt.Name = "lbl_Batt";
             this.lbl_Batt.Location = new System.Drawing.Point(138, 120);
             this.lbl_Batt.Size = new System.Drawing.Size(120, 22);
@@ -888,15 +885,15 @@ namespace Centrale7
             this.tabPageInfoPeriferiche.Name = "tabPageInfoPeriferiche";
             this.tabPageInfoPeriferiche.Location = new System.Drawing.Point(528, 596);
             this.tabPageInfoPeriferiche.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageInfoPeriferiche);
+            this.tabPages.Controls.Add(this.tabPageInfoPeriferiche);
             this.tabPageIsolatore.Name = "tabPageIsolatore";
             this.tabPageIsolatore.Location = new System.Drawing.Point(658, 596);
             this.tabPageIsolatore.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageIsolatore);
+            this.tabPages.Controls.Add(this.tabPageIsolatore);
             this.tabPagePower.Name = "tabPagePower";
             this.tabPagePower.Location = new System.Drawing.Point(8, 624);
             this.tabPagePower.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPagePower);
+            this.tabPages.Controls.Add(this.tabPagePower);
             this.tabPages.Name = "tabPages";
             this.tabPages.Location = new System.Drawing.Point(138, 624);
             this.tabPages.Size = new System.Drawing.Size(120, 22);
@@ -904,18 +901,15 @@ namespace Centrale7
             this.tabPageSirene.Name = "tabPageSirene";
             this.tabPageSirene.Location = new System.Drawing.Point(268, 624);
             this.tabPageSirene.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageSirene);
+            this.tabPages.Controls.Add(this.tabPageSirene);
             this.tabPageWalkTest.Name = "tabPageWalkTest";
             this.tabPageWalkTest.Location = new System.Drawing.Point(398, 624);
             this.tabPageWalkTest.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageWalkTest);
+            this.tabPages.Controls.Add(this.tabPageWalkTest);
             this.tb24.Name = "tb24";
             this.tb24.Location = new System.Drawing.Point(528, 624);
             this.tb24.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.tb24);
-            this.TimerBuffer.Name = "TimerBuffer";
-            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
-            this.toolTip1.Name = "toolTip1";
             this.ultraChart1.Name = "ultraChart1";
             this.ultraChart1.Location = new System.Drawing.Point(658, 624);
             this.ultraChart1.Size = new System.Drawing.Size(120, 22);
@@ -924,19 +918,14 @@ namespace Centrale7
             this.ultraChart2.Location = new System.Drawing.Point(8, 652);
             this.ultraChart2.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ultraChart2);
-            this.ultraDataZoneWT.Name = "ultraDataZoneWT";
             this.tabPagePeriferiche.Name = "tabPagePeriferiche";
             this.tabPagePeriferiche.Location = new System.Drawing.Point(138, 652);
             this.tabPagePeriferiche.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPagePeriferiche);
-            this.timer1.Name = "timer1";
+            this.tabPages.Controls.Add(this.tabPagePeriferiche);
             this.btnWTStart.Name = "btnWTStart";
             this.btnWTStart.Location = new System.Drawing.Point(268, 652);
             this.btnWTStart.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.btnWTStart);
-            this.slblNomeDevice.Name = "slblNomeDevice";
-            this.slblFWDevice.Name = "slblFWDevice";
-            this.slblVoltageDevice.Name = "slblVoltageDevice";
             this.GrpiIsolatoriPER.Name = "GrpiIsolatoriPER";
             this.GrpiIsolatoriPER.Location = new System.Drawing.Point(398, 652);
             this.GrpiIsolatoriPER.Size = new System.Drawing.Size(120, 22);
@@ -949,7 +938,6 @@ namespace Centrale7
             this.chkGuasti.Location = new System.Drawing.Point(658, 652);
             this.chkGuasti.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.chkGuasti);
-            this.imageList6.Name = "imageList6";
             this.lbliNX_Credito.Name = "lbliNX_Credito";
             this.lbliNX_Credito.Location = new System.Drawing.Point(8, 680);
             this.lbliNX_Credito.Size = new System.Drawing.Size(120, 22);
@@ -998,6 +986,10 @@ namespace Centrale7
             this.pbiNX_Troubles.Location = new System.Drawing.Point(658, 708);
             this.pbiNX_Troubles.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.pbiNX_Troubles);
+            this.pnlDisplay.Paint += this.pnlDisplay_Paint;
+            this.TimerBuffer.Tick += this.TimerBuffer_Tick;
+            this.chkGuasti.CheckedChanged += this.chkGuasti_CheckedChanged;
+            this.chkiNX.CheckedChanged += this.chkiNX_CheckedChanged;
             this.ClientSize = new System.Drawing.Size(800, 772);
             this.Name = "Living_Monitoring_Lorvivo";
             this.ResumeLayout(false);

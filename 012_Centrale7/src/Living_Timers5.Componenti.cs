@@ -1,7 +1,6 @@
 // The members of Living_Timers5 that only the Centrale5 twin (010_Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
 using DbManager;
-using DBManager;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -11,12 +10,13 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinMaskedEdit.GlobalLocalization;
 using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinTree;
+using globaldef;
 using myLib;
-using static globaldef;
 using System;
 using System.ComponentModel;
 using System.Resources;
 using System.Windows.Forms;
+using static Centrale7.general;
 
 namespace Centrale7
 {

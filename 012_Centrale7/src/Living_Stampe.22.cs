@@ -42,7 +42,7 @@ namespace Centrale7
 					logico = _Tag_Ram.VettoreTerminaliFisici[fisico];
 					// Only normal, shutter and integrated radio terminals give zone rows; other
 					// terminal types are skipped with no row.
-					if ((_Tag_Ram.Terminali[logico].tipo_term == (int)general.EnumeraTipiTerminali.NORMALE) || (_Tag_Ram.Terminali[logico].tipo_term == (int)general.EnumeraTipiTerminali.TAPPARELLA) || (_Tag_Ram.Terminali[logico].tipo_term == (int)general.EnumeraTipiTerminali.RADIO_INTEGR))
+					if ((_Tag_Ram.Terminali[logico].tipo_term == (int)myLib.TIPOTERM.NORMAL) || (_Tag_Ram.Terminali[logico].tipo_term == (int)myLib.TIPOTERM.OPENDRAIN) || (_Tag_Ram.Terminali[logico].tipo_term == (int)myLib.TIPOTERM.TERMBILANCIATE))
 					{
 						valoreDurata = "-";
 						valoreSensibilita = "-";
@@ -162,7 +162,7 @@ namespace Centrale7
 						ds.Tables[0].Rows.Add(new Object[] { descrizione, contactId, tipoZona, bilanciamento, cicli, tapparella, colDurata, colSensibilita, colImpulsi, aree, opzioni, tipoRadio, sensibilitaRadio, tipoAmpolla, opzioniRadio });
 
 						// Terminali radio integrati
-						if (_Tag_Ram.Terminali[logico].tipo_term == (int)general.EnumeraTipiTerminali.RADIO_INTEGR)
+						if (_Tag_Ram.Terminali[logico].tipo_term == (int)myLib.TIPOTERM.TERMBILANCIATE)
 						{
 							descrizione = _Tag_Ram.Descrizioni.logici[logico + general.MAX_NUM_TERMINALI_LOGICI].descrizione;
 							if (_Cliente.Firmware.Substring(0, 3) == "4.0")

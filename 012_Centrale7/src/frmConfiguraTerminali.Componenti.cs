@@ -52,13 +52,13 @@ namespace Centrale7
             Comm cmn;
 
 
-            cmn = new Comm(_ram, _DatiGlobali, ref _cliente);
+            cmn = new Comm(_ram, _DatiGlobali, _cliente);
 
             try
             {
                 // A failed firmware read and any exception both return 100, the same code the
                 // threshold read can return. The connection is closed on every exit path.
-                if (!cmn.LeggiRevisioneFirmware((_cliente.Firmware), ref _cliente, _ram.Centrale.CodiceInstallatore))
+                if (!cmn.LeggiRevisioneFirmware((_cliente.Firmware), ref _cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab))
                 {
                     cmn.ChiudiConnessione();
                     return 100;

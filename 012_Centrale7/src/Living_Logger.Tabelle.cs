@@ -1,15 +1,10 @@
 // The members of Living_Logger that only the Centrale5 twin (010_Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
-using Autils;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
-using datagrid;
 using DbManager;
-using DbOp;
-using EntitaCliente;
 using FirebirdSql.Data.FirebirdClient;
-using general;
 using globaldef;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -25,20 +20,9 @@ using Infragistics.Win.UltraWinTree;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Web.Services3;
-using microsoft.ws.addressing;
-using microsoft.ws.discovery;
-using MyClasses;
 using myLib;
-using MyLib;
-using myphases;
-using OasysLIB;
 using onvif.services;
 using Personal;
-using PersonalControl;
-using Setting;
-using st_usb_lib;
-using static Centrale7.GestCopyMem;
-using static Centrale7.globaldef;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;
@@ -66,21 +50,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Talmenex;
 using TALMENEX;
-using TALMENEX.Colori;
 using Talmenex.Display;
-using Talmenex.Espansioni;
-using TALMENEX.Ethernet;
-using TALMENEX.Eventi;
 using Talmenex.LinearLR;
-using TALMENEX.Network;
-using TALMENEX.Prints;
-using Talmenex.Settings;
-using Talmenex.Settings.Programmazione;
-using TALMENEX.Tastiere;
-using TALMENEX.WalkTest;
-using TALMENEXCard_Attivazione;
 using TalmenexOnvifCTRL_2010;
-using TelepassoUtilita;
+using static Centrale7.general;
+using Tag_RAM_Globale = Centrale7.general.Tag_RAM_Globale;
 
 namespace Centrale7
 {
@@ -90,7 +64,7 @@ namespace Centrale7
 		/// Same as the 1.0–2.1 version but reads TabellaLogger30. This version also names the code
 		/// for a keypad code recognition and adds agent types 12 and 13.
 		/// </summary>
-		private string TrovaAgente_30(byte evento,byte agente,byte locazione)
+		private string TrovaAgente30(byte evento,byte agente,byte locazione)
 		{
 			String _agente="";
 			if( evento == LOG_RICH_INS_AREA )
@@ -731,7 +705,7 @@ namespace Centrale7
         /// end of an array, yields an empty string rather than an error. Events with no agent also
         /// yield an empty string.
         /// </summary>
-        private string TrovaAgente_40(byte evento, byte agente, byte locazione)
+        private string TrovaAgente40(byte evento, byte agente, byte locazione)
         {
             string e = "";
             try
@@ -903,7 +877,7 @@ namespace Centrale7
         /// Same rules as the 4.0 lookup, used for 5.0 firmware, and it reads the 4.0 logger table
         /// for the category code.
         /// </summary>
-        private string TrovaAgente_50(byte evento, byte agente, byte locazione)
+        private string TrovaAgente50(byte evento, byte agente, byte locazione)
         {
             string e = "";
             try
@@ -1042,7 +1016,7 @@ namespace Centrale7
         /// Lookup for 5.1 firmware. The special cases match 4.0 and 5.0, but the category codes
         /// come from TabellaLogger51.
         /// </summary>
-        private string TrovaAgente_51(byte evento, byte agente, byte locazione)
+        private string TrovaAgente51(byte evento, byte agente, byte locazione)
         {
             string e = "";
             try
@@ -1179,7 +1153,7 @@ namespace Centrale7
         /// effective-arming events get the same location-based rules as arming requests. Periodic
         /// test events and categories 14 and 15 differ from the older versions.
         /// </summary>
-        private string TrovaAgente_60(byte evento, byte agente, byte locazione)
+        private string TrovaAgente60(byte evento, byte agente, byte locazione)
         {
             string e = "";
             try
@@ -1370,11 +1344,11 @@ namespace Centrale7
             return e;
         }
         /// <summary>
-        /// Returns the location name for a logged event in the TrovaLocazione_10_20 variant. A few
+        /// Returns the location name for a logged event in the TrovaLocazione variant. A few
         /// event types have their own rules that depend on the agent and location bytes. All other
         /// events go through TabellaLogger. An event that matches no rule returns an empty string.
         /// </summary>
-        string TrovaLocazione_10_20(byte evento, byte agente, byte locazione)
+        string TrovaLocazione(byte evento, byte agente, byte locazione)
         {
             string descrizioneLocazione = "";
 
@@ -1512,12 +1486,12 @@ namespace Centrale7
             }//else
 
             return descrizioneLocazione;
-        }// TrovaLocazione_10_20
+        }// TrovaLocazione
         /// <summary>
-        /// Same rules as TrovaLocazione_10_20, with two differences. The fallback reads
+        /// Same rules as TrovaLocazione, with two differences. The fallback reads
         /// TabellaLogger30, and the reset event has no separate keypad test for agente 255.
         /// </summary>
-        string TrovaLocazione_30(byte evento, byte agente, byte locazione)
+        string TrovaLocazione30(byte evento, byte agente, byte locazione)
         {
             string descrizioneLocazione = "";
 
@@ -1626,13 +1600,13 @@ namespace Centrale7
             }//else
 
             return descrizioneLocazione;
-        }// TrovaLocazione_30
+        }// TrovaLocazione30
 
         /// <summary>
-        /// Same rules as TrovaLocazione_30, with two differences. It adds LOG_INS_FORZ_PART, and
+        /// Same rules as TrovaLocazione30, with two differences. It adds LOG_INS_FORZ_PART, and
         /// the fallback reads TabellaLogger40.
         /// </summary>
-        string TrovaLocazione_40(byte evento, byte agente, byte locazione)
+        string TrovaLocazione40(byte evento, byte agente, byte locazione)
         {
             string descrizioneLocazione = "";
 
@@ -1750,13 +1724,13 @@ namespace Centrale7
             }//else
 
             return descrizioneLocazione;
-        }// TrovaLocazione_40
+        }// TrovaLocazione40
 
         /// <summary>
-        /// Same rules and the same TabellaLogger40 as TrovaLocazione_40. In addition, the whole
+        /// Same rules and the same TabellaLogger40 as TrovaLocazione40. In addition, the whole
         /// lookup sits inside a try.
         /// </summary>
-        string TrovaLocazione_50(byte evento, byte agente, byte locazione)
+        string TrovaLocazione50(byte evento, byte agente, byte locazione)
         {
             string descrizioneLocazione = "";
 
@@ -1820,7 +1794,7 @@ namespace Centrale7
 
                 else
                 {
-                    // This uses the same TabellaLogger40 as TrovaLocazione_40.
+                    // This uses the same TabellaLogger40 as TrovaLocazione40.
                     switch (TabellaLogger40[evento, 1])
                     {
                         case 1: // Logico
@@ -1877,14 +1851,14 @@ namespace Centrale7
                 descrizioneLocazione = "";
             }
             return descrizioneLocazione;
-        }// TrovaLocazione_50
+        }// TrovaLocazione50
 
 
         /// <summary>
-        /// The body matches TrovaLocazione_50, including the TabellaLogger40 fallback and the outer
+        /// The body matches TrovaLocazione50, including the TabellaLogger40 fallback and the outer
         /// try that turns any failed lookup into an empty name.
         /// </summary>
-        string TrovaLocazione_51(byte evento, byte agente, byte locazione)
+        string TrovaLocazione51(byte evento, byte agente, byte locazione)
         {
             string descrizioneLocazione = "";
 
@@ -2007,13 +1981,13 @@ namespace Centrale7
                 descrizioneLocazione = "";
             }
             return descrizioneLocazione;
-        }// TrovaLocazione_51
+        }// TrovaLocazione51
         /// <summary>
         /// Returns the printable location of a log event for firmware 6.0 and any later or unknown
         /// firmware. How the location byte is read depends on the event and, for some events, on
         /// agente. 0xFF and 0xFE are sentinels, and on any failure the result is empty text.
         /// </summary>
-        private string TrovaLocazione_60(byte evento, byte agente, byte locazione)
+        private string TrovaLocazione60(byte evento, byte agente, byte locazione)
         {
             string aux = "";
             try

@@ -1590,49 +1590,49 @@ namespace Centrale7
 
             switch (_cliente.Firmware.Substring(0, 3))
             {
-                case globaldef.VERSIONE_1_0:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_1;
+                case DefinizioniCentrale7.VERSIONE_1_0:
+                    _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_1;
                     break;
 
-                case globaldef.VERSIONE_2_0:
-                case globaldef.VERSIONE_21:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_2;
+                case DefinizioniCentrale7.VERSIONE_2_0:
+                case DefinizioniCentrale7.VERSIONE_21:
+                    _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_2;
                     break;
 
-                case globaldef.VERSIONE_3_0:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_3;
+                case DefinizioniCentrale7.VERSIONE_3_0:
+                    _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_3;
                     break;
 
-                case globaldef.VERSIONE_4_0:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_4;
+                case DefinizioniCentrale7.VERSIONE_4_0:
+                    _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_4;
                     break;
 
-                case globaldef.VERSIONE_5_0:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_5;
+                case DefinizioniCentrale7.VERSIONE_5_0:
+                    _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_5;
                     break;
 
-                case globaldef.VERSIONE_51:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_51;
+                case DefinizioniCentrale7.VERSIONE_51:
+                    _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_51;
                     break;
 
-                case globaldef.VERSIONE_60:
+                case DefinizioniCentrale7.VERSIONE_60:
                     // Template "0" and any unrecognised template both map to the 6.0 default file.
                     switch (this._DatiGlobali.DefaultTemplate)
                     {
                         case "0"://Default
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_0;
+                            _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_6_0;
                             break;
                         case "1":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_1;
+                            _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_6_1;
                             break;
                         case "2":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_2;
+                            _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_6_2;
                             break;
                         case "3":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_3;
+                            _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_6_3;
                             break;
                         default:
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_0;
+                            _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_6_0;
                             break;
                     }
                     break;
@@ -1642,19 +1642,19 @@ namespace Centrale7
                     switch (this._DatiGlobali.DefaultTemplate)
                     {
                         case "0"://Default
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_0;
+                            _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_6_0;
                             break;
                         case "1":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_1;
+                            _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_6_1;
                             break;
                         case "2":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_2;
+                            _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_6_2;
                             break;
                         case "3":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_3;
+                            _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_6_3;
                             break;
                         default:
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_0;
+                            _nomeFileEventi = DefinizioniCentrale7.DEFAULT_EVENTI_6_0;
                             break;
                     }
                     break;
@@ -1664,10 +1664,10 @@ namespace Centrale7
             // untouched and never opens the database.
             Byte modello = 0xff;
 
-            if (_cliente.Modello == globaldef.MOD_COMBI) modello = globaldef.TAB_COMBI;
-            if (_cliente.Modello == globaldef.MOD_PROTEO) modello = globaldef.TAB_PROTEO;
-            if (_cliente.Modello == globaldef.MOD_SMART24) modello = globaldef.TAB_SMART24;
-            if (_cliente.Modello == globaldef.MOD_PROTEO_PLUS) modello = globaldef.TAB_PROTEOPLUS;
+            if (_cliente.Modello == DefinizioniCentrale7.MODELLO_1) modello = DefinizioniCentrale7.TABELLA_MODELLO_1;
+            if (_cliente.Modello == DefinizioniCentrale7.MODELLO_0) modello = DefinizioniCentrale7.TABELLA_MODELLO_0;
+            if (_cliente.Modello == DefinizioniCentrale7.MODELLO_3) modello = DefinizioniCentrale7.TABELLA_MODELLO_3;
+            if (_cliente.Modello == DefinizioniCentrale7.MODELLO_2) modello = DefinizioniCentrale7.TABELLA_MODELLO_2;
 
             if (modello == 0xff) return;
 
@@ -1680,16 +1680,16 @@ namespace Centrale7
                 // version 4 layout.
                 switch (_cliente.Firmware.Substring(0, 3))
                 {
-                    case globaldef.VERSIONE_1_0:
-                    case globaldef.VERSIONE_2_0:
-                    case globaldef.VERSIONE_21:
-                    case globaldef.VERSIONE_3_0:
+                    case DefinizioniCentrale7.VERSIONE_1_0:
+                    case DefinizioniCentrale7.VERSIONE_2_0:
+                    case DefinizioniCentrale7.VERSIONE_21:
+                    case DefinizioniCentrale7.VERSIONE_3_0:
                         _loadDefault.LoadEventoSingolo_1_2_3(IDEvento, modello, connection, ref _ram);
                         break;
-                    case globaldef.VERSIONE_4_0:
-                    case globaldef.VERSIONE_5_0:
-                    case globaldef.VERSIONE_51:
-                    case globaldef.VERSIONE_60:
+                    case DefinizioniCentrale7.VERSIONE_4_0:
+                    case DefinizioniCentrale7.VERSIONE_5_0:
+                    case DefinizioniCentrale7.VERSIONE_51:
+                    case DefinizioniCentrale7.VERSIONE_60:
                         _loadDefault.LoadEventoSingolo_4(IDEvento, modello, connection, ref _ram);
                         break;
                     default:

@@ -19,6 +19,8 @@ using Infragistics.Win.UltraWinTree;
 using Microsoft.VisualBasic;
 using globaldef;
 using myLib;
+using static Centrale7.general;
+using Tag_RAM_Globale = Centrale7.general.Tag_RAM_Globale;
 using onvif.services;
 using System;
 using System.Data;

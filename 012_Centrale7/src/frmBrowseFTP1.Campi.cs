@@ -62,8 +62,6 @@ namespace Centrale7
             this.ugBrowse.Location = new System.Drawing.Point(138, 36);
             this.ugBrowse.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ugBrowse);
-            this.imageList1.Name = "imageList1";
-            this.udBrowse.Name = "udBrowse";
             this.btnAddAll.Name = "btnAddAll";
             this.btnAddAll.Location = new System.Drawing.Point(268, 36);
             this.btnAddAll.Size = new System.Drawing.Size(120, 22);

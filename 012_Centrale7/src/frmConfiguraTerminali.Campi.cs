@@ -48,7 +48,7 @@ namespace Centrale7
         internal UltraComboEditor cmbUdmDurataIO;
         internal UltraComboEditor cmbUdmDurataZona;
         internal UltraComboEditor cmbUdmTempoD1;
-        internal System.Windows.Forms.ComboBox cmbUdmTempoIncl;
+        internal UltraComboEditor cmbUdmTempoIncl;
         internal UltraComboEditor cmbUdmTempoIO;
         internal UltraComboEditor cmbUdmTempoMonoIO;
         internal UltraComboEditor cmbUdmTempoMonoOUT;
@@ -157,7 +157,7 @@ namespace Centrale7
         internal System.Windows.Forms.Panel pnlZona;
         internal System.Windows.Forms.TabControl tabDOUBLE;
         internal System.Windows.Forms.TabPage tabInput;
-        internal System.Windows.Forms.TabPage tabIO;
+        internal System.Windows.Forms.TabControl tabIO;
         internal System.Windows.Forms.TabPage tabOutput;
         internal System.Windows.Forms.TabPage tabZona1;
         internal System.Windows.Forms.TabPage tabZona2;
@@ -276,7 +276,7 @@ namespace Centrale7
             this.cmbUdmDurataIO = new UltraComboEditor();
             this.cmbUdmDurataZona = new UltraComboEditor();
             this.cmbUdmTempoD1 = new UltraComboEditor();
-            this.cmbUdmTempoIncl = new System.Windows.Forms.ComboBox();
+            this.cmbUdmTempoIncl = new UltraComboEditor();
             this.cmbUdmTempoIO = new UltraComboEditor();
             this.cmbUdmTempoMonoIO = new UltraComboEditor();
             this.cmbUdmTempoMonoOUT = new UltraComboEditor();
@@ -384,7 +384,7 @@ namespace Centrale7
             this.pnlZona = new System.Windows.Forms.Panel();
             this.tabDOUBLE = new System.Windows.Forms.TabControl();
             this.tabInput = new System.Windows.Forms.TabPage();
-            this.tabIO = new System.Windows.Forms.TabPage();
+            this.tabIO = new System.Windows.Forms.TabControl();
             this.tabOutput = new System.Windows.Forms.TabPage();
             this.tabZona1 = new System.Windows.Forms.TabPage();
             this.tabZona2 = new System.Windows.Forms.TabPage();
@@ -1001,15 +1001,15 @@ namespace Centrale7
             this.tabInput.Name = "tabInput";
             this.tabInput.Location = new System.Drawing.Point(528, 596);
             this.tabInput.Size = new System.Drawing.Size(120, 22);
-            this.tabDOUBLE.Controls.Add(this.tabInput);
+            this.tabIO.Controls.Add(this.tabInput);
             this.tabIO.Name = "tabIO";
             this.tabIO.Location = new System.Drawing.Point(658, 596);
             this.tabIO.Size = new System.Drawing.Size(120, 22);
-            this.tabDOUBLE.Controls.Add(this.tabIO);
+            this.Controls.Add(this.tabIO);
             this.tabOutput.Name = "tabOutput";
             this.tabOutput.Location = new System.Drawing.Point(8, 624);
             this.tabOutput.Size = new System.Drawing.Size(120, 22);
-            this.tabDOUBLE.Controls.Add(this.tabOutput);
+            this.tabIO.Controls.Add(this.tabOutput);
             this.tabZona1.Name = "tabZona1";
             this.tabZona1.Location = new System.Drawing.Point(138, 624);
             this.tabZona1.Size = new System.Drawing.Size(120, 22);

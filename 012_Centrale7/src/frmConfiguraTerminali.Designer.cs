@@ -156,7 +156,7 @@ namespace Centrale7
             if (this._cliente.Firmware.Substring(0, 3) != "1.0" && this._cliente.Firmware.Substring(0, 3) != "2.0" && this._cliente.Firmware.Substring(0, 3) != "2.1" && this._cliente.Firmware.Substring(0, 3) != "3.0") this.uceOUT_IO6.Visible = true;
             else this.uceOUT_IO6.Visible = false;
 
-            CaricaCombo("ICON", ref cmbIconaIO);
+            CaricaCombo("ICON", ref cmbIconaIO, 0);
             this.grpIconaIO.Text = myLib.StringheFunct.CercaStringa(9872, _DatiGlobali.StringheGlobali, 100);
 
             if (this._cliente.Firmware.Substring(0, 3) == "1.0" || this._cliente.Firmware.Substring(0, 3) == "2.0" || this._cliente.Firmware.Substring(0, 3) == "2.1" || this._cliente.Firmware.Substring(0, 3) == "3.0" || this._cliente.Firmware.Substring(0, 3) == "4.0" || this._cliente.Firmware.Substring(0, 3) == "5.0" || this._cliente.Firmware.Substring(0, 3) == "5.1")

@@ -243,6 +243,18 @@ namespace Talmenex.Linear
         /// </summary>
         public bool bShow_RIF { get; set; }
 
+        /// <summary>
+        /// Reference value of the sensor's setting (the terminal page's ShowRIF); kept with the
+        /// marker flag, as the bar draws no marker.
+        /// </summary>
+        public double pRIF { get; private set; }
+
+        public void ShowRIF(double riferimento)
+        {
+            pRIF = riferimento;
+            bShow_RIF = true;
+        }
+
         public string pUDM
         {
             get { return UDM; }

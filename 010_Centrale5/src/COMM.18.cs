@@ -3,7 +3,6 @@ using Infragistics.Win.UltraWinTree;
 using System.IO.Ports;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Centrale5.scenario;
 using DbManager;
 using Talmenex.Linear;
 using Talmenex.LinearLR;

@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Media;
 using TALMENEX.Multislider;
-using TALMENEX.Linear;
+using Talmenex.Linear;
 using FirebirdSql.Data.FirebirdClient;
 using System.Net.Sockets;
 

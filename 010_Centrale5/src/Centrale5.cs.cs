@@ -5,7 +5,6 @@ using System.Threading;
 using Infragistics.Win.UltraWinTabControl;
 using System.Timers;
 using myLib;
-using carica;
 using FirebirdSql.Data.FirebirdClient;
 using Timer = System.Timers.Timer;
 using Infragistics.Win;
@@ -18,9 +17,7 @@ using Infragistics.Win.UltraWinDataSource;
 using Personal;
 using System.ServiceModel;
 using onvif.services;
-using CProgrammazioneNexus;
 using System.Security.Permissions;
-using EM140;
 using System.Runtime.Versioning;
 using Microsoft.VisualBasic.Logging;
 namespace Centrale5

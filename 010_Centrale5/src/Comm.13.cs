@@ -1,11 +1,9 @@
 using myLib;
-using myLib.MetodiEstesi;
 using System;
 using System.Data;
 using System.IO.Ports;
 using System.Windows.Forms;
 using globaldef;
-using globaldef.globalclass;
 
 namespace Centrale5
 {

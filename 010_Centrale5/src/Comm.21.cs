@@ -9,7 +9,7 @@ namespace Centrale5
     /// Comm resolves, through DeterminaLUBound_51, which slice of the panel's event-log table each
     /// event detail kind occupies.
     /// </summary>
-    internal class Comm
+    internal partial class Comm
     {
 
         /// <summary>

@@ -1,4 +1,4 @@
-using Centrale5.General;
+using static Centrale5.general;
 using System;
 
 namespace Centrale5

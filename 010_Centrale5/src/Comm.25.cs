@@ -2,20 +2,16 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 
-using ITS.Lib.Rs485SerialPort;
 using globaldef;
-using LogFileName;
 
-using Talmenex.Multislider;
+using TALMENEX.Multislider;
 using System.Security.Cryptography;
 using System.Resources;
 using myLib;
 using System.Windows.Forms.VisualStyles;
-using myLib.guimaster;
 using Infragistics.Win.UltraWinEditors;
 using System.Data.SqlClient;
 
-using TALMENEX.SMTPClient;
 using System.Net.Mail;
 using System.IO.Ports;
 using System.Linq.Expressions;

@@ -1,8 +1,6 @@
 using Personal;
 using globaldef;
-using globaldef.globaldatatype;
-using globalfunctions;
-using globalenumerations;
+using static globaldef.globaldatatype;
 
 using System;
 using System.ServiceModel;
@@ -13,9 +11,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
 
-using MyImportExport;
 using DbManager;
-using Crystal_Report;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
@@ -32,7 +28,7 @@ using CrystalDecisions.ReportSource;
 using CrystalDecisions.Shared;
 using System.Runtime.Serialization.Json;
 using myLib;
-using general;
+using static Centrale5.general;
 using Dict = System.Collections.Generic.Dictionary<string, string>;
 
 namespace Centrale5

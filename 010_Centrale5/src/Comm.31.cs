@@ -1,4 +1,3 @@
-using TalmenexClass.General;
 using Talmenex.LinearLR;
 
 using myLib;
@@ -8,10 +7,9 @@ using System.Data;
 using System.IO.Ports;
 using System.Windows.Forms;
 
-using static general;
+using static Centrale5.general;
 using static globaldef;
 using static globaldef.globaldatatype;
-using static main_Centrale;
 
 namespace Centrale5
 {

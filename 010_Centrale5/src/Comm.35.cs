@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using globaldef;
-using static general;
+using static Centrale5.general;
 using System.IO.Ports;
 
 namespace Centrale5

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using globaldef;
 using myLib;
-using INIMCOM;
 
 namespace Centrale5
 {

@@ -11,16 +11,13 @@ using System.ServiceModel;
 using System.Net.Configuration;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using Talmenex.Multislider;
+using TALMENEX.Multislider;
 using System.Data;
-using Talmenex.Onvif;
 using System.ServiceModel.Discovery;
 using System.Net.NetworkInformation;
 using Microsoft.Web.Services3;
 using FileMode = System.IO.FileMode;
 using FileStream = System.IO.FileStream;
-using Talmenex_ResizeControl;
-using Onvif = Talmenex.Onvif;
 using static Centrale5.general;
 using Infragistics.Win.UltraWinGrid;
 

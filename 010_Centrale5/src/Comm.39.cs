@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using myLib;
 using Personal;
 using globaldef;
-using general;
+using static Centrale5.general;
 
 
 

@@ -25,7 +25,6 @@ using System.ServiceModel.Discovery;
 using System.Net.WebSockets;
 using System.IO;
 using System.Timers;
-using Talmenex_ResizeControl;
 using System.Globalization;
 using TalmenexOnvifCTRL_2010;
 using Microsoft.VisualBasic;

@@ -10,7 +10,6 @@ using System.IO.Ports;
 using System.Threading;
 using System.Data;
 using System.Diagnostics.Eventing.Reader;
-using typeFile;
 using System.Text.RegularExpressions;
 using System.Security.Policy;
 using myLib;

@@ -12,7 +12,7 @@ namespace Centrale5
     /// Reads and writes the network module's setup files. Each method returns false on any
     /// exception instead of throwing, so callers only see success or failure.
     /// </summary>
-    class Comm
+    partial class Comm
     {
         const string REV_10 = "1.00";
         const string REV_20 = "2.00";

@@ -3,7 +3,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.IO;
 using Centrale5.globaldef;
-using Gapi = Centrale5.globaldef.globaldatatype;
 using myLib;
 using System.Net.Sockets;
 using FirebirdSql.Data.FirebirdClient;

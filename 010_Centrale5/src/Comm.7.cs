@@ -11,8 +11,6 @@ using Infragistics.Win.UltraWinGrid;
 using DbManager;
 using myLib;
 using globaldef;
-using myMessageBoxObj;
-using usbDriverDLL;
 using onvif;  
 using onvif.services.wsdl;
 using System.ServiceModel;

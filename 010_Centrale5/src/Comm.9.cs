@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using myLib;
-using static myLib.globaldef.globaldatatype;
 using static myLib.general;
 using static myLib.globaldef;
 using FirebirdSql.Data.FirebirdClient;

@@ -8,8 +8,6 @@ using System.Security.Cryptography;
 
 using Personal;
 using Talmenex;
-using Talmenex.Comunicazioni.Comando;
-using Talmenex.Modelli;
 using myLib;
 using System.ServiceModel.Discovery;
 using System.ServiceModel;
@@ -21,16 +19,13 @@ using System.Runtime.Serialization.Json;
 using Microsoft.VisualBasic;
 using Infragistics.Win;
 using TalmenexOnvif;
-using DevComponents.DotNetBar;
-using Fleck;
 using Infragistics.Win.UltraWinCalcManager.MultiFormula;
-using Talmenex.Rs485;
 using Infragistics.Win.UltraWinTabbedMdi;
 using TalmenexOnvifCTRL_2010;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Web;
-using Talmenex.Multislider;
+using TALMENEX.Multislider;
 
 
 namespace Centrale5

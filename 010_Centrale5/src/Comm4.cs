@@ -4,10 +4,7 @@ using System.Windows;
 using System.Windows.Forms;
 using myLib;
 using static Centrale5.general;
-using static globaldef.globaldata;
 using static myLib.general;
-using static myLib.magicBoxAPI.sound;
-using static Centrale5.Areas;
 using System;
 
 namespace Centrale5

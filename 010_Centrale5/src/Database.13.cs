@@ -20,7 +20,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinStatusBar;
 
 
-using Sim;
 using onvif.services;
 using System.ServiceModel;
 using System.ServiceModel.Description;
@@ -40,11 +39,9 @@ using Infragistics.Win.Layout;
 
 using Microsoft.Win32;
 
-using visualizza;
 
 using TALMENEX;
 using FirebirdSql.Data.Common;
-using Crownwood.Magic.Controls;
 
 using DbManager;
 
@@ -54,15 +51,12 @@ using CrystalDecisions.CrystalReports.Engine;
 
 using CrystalDecisions.ReportSource;
 
-using language;
 
 
 using System.Media;
 using System.Net.NetworkInformation;
 
 
-using TALMENEX.Console;
-using SqlParser;
 using System.Diagnostics.Eventing.Reader;
 using Capability = onvif.services.Capability;
 

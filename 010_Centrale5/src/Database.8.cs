@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 using myLib;
 using FirebirdSql.Data.FirebirdClient;
 
@@ -12,7 +12,7 @@ namespace Centrale5
     /// Every method catches its own exceptions and shows the message in a message box, so callers
     /// are never told of a failure and must not assume the data was loaded or saved.
     /// </summary>
-    public class Database
+    public partial class Database
     {
         /// <summary>
         /// Fills _ram.ModoIns from the rows stored for this serial number. Slots with no row keep

@@ -4,10 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 
 using globaldef;
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 
 using myLib;
-using language;
 using Personal;
 
 using DbManager;

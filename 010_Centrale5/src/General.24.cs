@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinEditors;
 using FirebirdSql.Data.FirebirdClient;
 using onvif;
 using System.ServiceModel;
-using ABSoftware;
 using Infragistics.Win.UltraWinChart;
 using Microsoft.Web.Services3.Diagnostics;
 using Infragistics.Win;

@@ -2,21 +2,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Security.Principal;
 using FirebirdSql.Data.FirebirdClient;
-using Talmenex.Send_Receive_Data;
-using Talmenex.Centrali;
 using DbManager;
 using Microsoft.Win32;
 using TALMENEX.Multislider;
 using myLib;
-using Talmenex.Servizi;
-using Talmenex.Target_Base;
-using Talmenex.Seriale;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
-using Talmenex.Connessioni;
-using Talmenex.Form;
-using Talmenex.Helper;
-using Talmenex.Servizi.ControlPanel;
 using System.ServiceModel;
 
 namespace Centrale5

@@ -1,18 +1,14 @@
 using System;
 using System.Windows.Forms;
-using AxphoneTools;
 using DbManager;
 using FirebirdSql.Data.FirebirdClient;
-using general;
+using static Centrale5.general;
 using globaldef;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
-using Talmenex_ResizeControl;
 using TalmenexOnvifCTRL_2010;
 using TalmenexOnvifCTRL_2010.DEVICE;
-using sqlDB;
-using TabSourceProgettoTalmenex;
 
 namespace Centrale5
 {

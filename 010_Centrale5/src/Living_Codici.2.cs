@@ -15,85 +15,10 @@ namespace Centrale5
 	/// Dialog for one user code; _CODICI[0] is the code number and indexes both _ram.Codici and
 	/// _ram.Descrizioni.codici throughout.
 	/// </summary>
-	public class Living_Codici : Form
+	public partial class Living_Codici : Form
 	{
-		public globaldef.globaldatatype _DatiGlobali;
-		public general.Tag_RAM_Globale _ram;
-		public byte[] _CODICI;
-		public globaldef.globaldatatype.DatiAnagrafici _Cliente;
 
-		private UltraComboEditor ultraComboEditor1;
-		private UltraCheckEditor ultraCheckEditor36;
-		private UltraCheckEditor ultraCheckEditor15;
-		private UltraCheckEditor ultraCheckEditor16;
-		private UltraCheckEditor ultraCheckEditor14;
-		private UltraComboEditor ucpar_10;
-		private UltraComboEditor ucmacro_10;
-		private UltraComboEditor ucpar_9;
-		private UltraComboEditor ucmacro_9;
-		private UltraComboEditor ucpar_8;
-		private UltraComboEditor ucmacro_8;
-		private UltraComboEditor ucpar_7;
-		private UltraComboEditor ucmacro_7;
-		private UltraComboEditor ucpar_6;
-		private UltraComboEditor ucmacro_6;
-		private UltraComboEditor ucpar_5;
-		private UltraComboEditor ucmacro_5;
-		private UltraComboEditor ucpar_4;
-		private UltraComboEditor ucmacro_4;
-		private UltraComboEditor ucpar_3;
-		private UltraComboEditor ucmacro_3;
-		private UltraComboEditor ucpar_2;
-		private UltraComboEditor ucmacro_2;
-		private UltraComboEditor ucpar_1;
-		private UltraComboEditor ucmacro_1;
-		private UltraComboEditor ucpar12;
-		private UltraComboEditor ucmacro12;
-		private UltraComboEditor ucpar11;
-		private UltraComboEditor ucmacro11;
-		private UltraComboEditor ucpar10;
-		private UltraComboEditor ucmacro10;
-		private UltraComboEditor ucpar9;
-		private UltraComboEditor ucmacro9;
-		private UltraComboEditor ucpar8;
-		private UltraComboEditor ucmacro8;
-		private UltraComboEditor ucpar7;
-		private UltraComboEditor ucmacro7;
-		private UltraComboEditor ucpar6;
-		private UltraComboEditor ucmacro6;
-		private UltraComboEditor ucpar5;
-		private UltraComboEditor ucmacro5;
-		private UltraComboEditor ucpar4;
-		private UltraComboEditor ucmacro4;
-		private UltraComboEditor ucpar3;
-		private UltraComboEditor ucmacro3;
-		private UltraComboEditor ucpar2;
-		private UltraComboEditor ucmacro2;
-		private UltraComboEditor ucpar1;
-		private UltraComboEditor ucmacro1;
-		private UltraCheckEditor ultraCheckEditor26;
-		private UltraCheckEditor ultraCheckEditor27;
-		private UltraCheckEditor ultraCheckEditor28;
-		private UltraCheckEditor ultraCheckEditor21;
-		private UltraCheckEditor ultraCheckEditor22;
-		private UltraCheckEditor ultraCheckEditor23;
-		private UltraCheckEditor ultraCheckEditor24;
-		private UltraCheckEditor ultraCheckEditor17;
-		private UltraCheckEditor ultraCheckEditor18;
-		private UltraCheckEditor ultraCheckEditor19;
-		private UltraCheckEditor ultraCheckEditor20;
-		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox4;
-		private UltraCheckEditor ultraCheckEditor2;
-		private UltraComboEditor ultraComboEditor2;
-		private UltraTextEditor tbDescr;
-		private UltraCheckEditor ultraCheckEditor1;
-		private UltraCheckEditor ultraCheckEditor3;
-		private UltraCheckEditor uceTeleassistenzaNexus;
-		private UltraCheckEditor ucbCodLungFissa;
 
-		private UltraComboEditor ucTipoUtente;
-		private UltraCheckEditor uceCodici;
-		private UltraCheckEditor uceTimers;
 
 		private void StructToForm()
 		{

@@ -9,11 +9,9 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using System.Data.OleDb;
 using Talmenex;
-using Talmenex.Centrali.Mapper;
 using Talmenex.Linear;
 using Personal;
 using Infragistics.Win.UltraWinToolbars;
-using myDialog;
 
 namespace Centrale5
 {

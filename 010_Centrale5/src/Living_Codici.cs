@@ -1,7 +1,5 @@
 using Centrale5.Properties;
 using globaldef;
-using IniLinearLR;
-using ONVIFDEVICELib;
 using System;
 using System.Windows.Forms;
 using Talmenex;

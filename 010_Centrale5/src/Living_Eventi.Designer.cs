@@ -1,10 +1,8 @@
 using System;
-using Centrale5.CPAN;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Talmenex;
-using Talmenex.Model;
 using Microsoft.Win32;
 using myLib;
 using System.Collections.Generic;
@@ -12,7 +10,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using UltraWinDataSourceData;
 using System.ServiceModel.Discovery;
 using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;

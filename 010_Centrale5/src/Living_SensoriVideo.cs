@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinTree;
 
 using globaldef;
 using Talmenex;
-using Talmenex.Classi;
 
 namespace Centrale5
 {

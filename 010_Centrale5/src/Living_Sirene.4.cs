@@ -2,23 +2,16 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
-using Talmenex.Devices;
 using System.ServiceModel;
 using Personal;
 using myLib;
 using System.Net.NetworkInformation;
 using Infragistics.Win.UltraWinToolbars;
 using Talmenex.Display;
-using TalmenexPasswordSW;
 
 using General = myLib.general;
 using StringheFunct = myLib.StringheFunct;
-using Talmenex.Centrale.UserInterface;
 using Infragistics.Win.UltraWinTree;
-using Centrale5.Macro;
-using GSSClasses;
-using Talmenex.Zone;
-using Version = Talmenex.Zone.Version;
 using System.Runtime.Remoting.Messaging;
 
 using TALMENEX;

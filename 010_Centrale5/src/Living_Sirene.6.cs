@@ -1,6 +1,4 @@
 using myLib;
-using myLib.Form;
-using ZoomCentrale;
 using System;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.Misc;

@@ -4,8 +4,7 @@ using System.Windows.Forms;
 using globaldef;
 using Talmenex.Linear;
 using Talmenex.Display;
-using general;
-using static general.Funzioni_Comm1;
+using static Centrale5.general;
 using System.Runtime.InteropServices;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win;
@@ -40,7 +39,7 @@ namespace Centrale5
         /// Value type. Editing PrgMap[i].button in place changes the array, but copying an element
         /// to a local and editing that leaves the array unchanged.
         /// </summary>
-        private struct T_PrgMap
+        private struct T_PrgMapPulsante
         {
             public string o1;
             public int button;

@@ -3,15 +3,12 @@ namespace Centrale5
     using System;
     using System.Windows.Forms;
     using myLib;
-    using FSLib;
     using Infragistics.Win.UltraWinGrid;
-    using Onvif;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinChart;
     using FirebirdSql.Data.FirebirdClient;
     using Infragistics.Win.UltraWinToolbars;
     using System.ServiceModel;
-    using wsDiscovery;
 
     public partial class Living_SmartLAN : Form
     {

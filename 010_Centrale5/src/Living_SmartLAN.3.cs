@@ -8,7 +8,6 @@ namespace Centrale5
         /// Customer record for the connected panel. Its Firmware string selects which range table
         /// applies.
         /// </summary>
-        globaldef.globaldatatype.DatiAnagrafici _Cliente;
 
         /// <summary>
         /// Index ranges for firmware 4.0 and 5.0. Each check is an independent if, not else-if. If

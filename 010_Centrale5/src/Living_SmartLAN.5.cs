@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using myPersonalFunction;
 using Microsoft.Web;
 using Microsoft.Web.Services3;
 using System.Xml.Serialization;

@@ -15,12 +15,6 @@ using Infragistics.Win.UltraWinDataSource;
 
 using System.Windows.Forms;
 using TALMENEX;
-using TALMENEX.Ethernet;
-using TALMENEX.Prints;
-using TALMENEX.Tastiere;
-using TALMENEX.WalkTest;
-using TALMENEX.Eventi;
-using TALMENEX.Colori;
 
 using System.Data.OleDb;
 using FirebirdSql.Data.FirebirdClient;
@@ -31,7 +25,6 @@ using System.ServiceModel;
 using System.ServiceModel.Discovery;
 using onvif.services;
 
-using EntitaCliente;
 using System.IO.Ports;
 using System.CodeDom;
 

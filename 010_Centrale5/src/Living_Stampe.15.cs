@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win.Printing;
 using Infragistics.Win.UltraWinChart;
 using Microsoft.VisualBasic.CompilerServices;
-using PersonalControl;
 
 namespace Centrale5
 {

@@ -6,7 +6,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
 using globaldef;
-using datagrid;
 using CrystalDecisions.Windows.Forms;
 using DbManager;
 

@@ -6,13 +6,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using TALMENEX.Network;
-using Talmenex.Espansioni;
-using Talmenex.Settings;
-using MyLib;
 using Talmenex;
-using MyClasses;
-using Talmenex.Settings.Programmazione;
 using DbManager;
 
 namespace Centrale5
@@ -20,7 +14,7 @@ namespace Centrale5
     /// <summary>
     /// Windows Forms form. Only the event-group lookup is shown here.
     /// </summary>
-    public class Living_Stampe : System.Windows.Forms.Form
+    public partial class Living_Stampe : System.Windows.Forms.Form
     {
 
         #region CAIO

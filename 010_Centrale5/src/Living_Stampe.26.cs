@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Personal;
 
-using DbOp;
 
 namespace Centrale5
 {

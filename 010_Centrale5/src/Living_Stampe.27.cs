@@ -15,9 +15,6 @@ using Talmenex.LinearLR;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using OasysLIB;
-using TALMENEXCard_Attivazione;
-using Setting;
 
 namespace Centrale5
 {

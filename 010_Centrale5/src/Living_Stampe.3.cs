@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
 using onvif.services;
-using microsoft.ws.addressing;
-using microsoft.ws.discovery;
 using Personal;
 
 namespace Centrale5
@@ -18,21 +16,12 @@ namespace Centrale5
     /// partitions, keypad macros, event-log entries) into readable text. The _10_20, _30, _40 and
     /// _50 variants word log entries with different string tables and agent limits.
     /// </summary>
-    public class Living_Stampe : Form
+    public partial class Living_Stampe : Form
     {
-        protected general.Tag_RAM_Globale _Tag_Ram = null;
-        protected globaldef.globaldatatype _DatiGlobali;
         /// <summary>
         /// These LOG_* bytes are compared against the event code of a log entry. Any event not
         /// matching one of them falls through to the generic per-event string.
         /// </summary>
-        private byte LOG_ESCLUSIONE_ZONA;
-        private byte LOG_RICH_INS_AREA;
-        private byte LOG_RICH_INS_AREA_STAY;
-        private byte LOG_RESET_ALL_PART;
-        private byte LOG_RIC_COD_SU_TAST;
-        private byte LOG_COD_ERRATO;
-        private byte LOG_INS_FORZ_PART;
 
         /// <summary>
         /// Sets the localised window title and copies the default logo from a FormStampa instance.
@@ -80,7 +69,6 @@ namespace Centrale5
             return stringTemp;
         }
 
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox pictureBox1;
 
         /// <summary>
         /// Returns the logo as BMP bytes for the report. A configured image file replaces the

@@ -5,9 +5,7 @@ using System.IO.Ports;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 
-using TelepassoUtilita;
 
-using st_usb_lib;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;

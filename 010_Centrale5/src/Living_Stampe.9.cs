@@ -3,17 +3,14 @@ using System.Windows.Forms;
 
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win.UltraWinGrid;
-using myphases;
 using System.Data.Common;
 using Infragistics.Win;
 using System.IO.Ports;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using Talmenex;
-using Autils;
 using System.Xml.Serialization;
 using System.Net.Sockets;
-using static Centrale5.GestCopyMem;
 using static Centrale5.globaldef;
 using globaldef;
 

@@ -8,7 +8,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
-using general;
+using static Centrale5.general;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace Centrale5

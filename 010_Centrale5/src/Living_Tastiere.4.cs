@@ -7,10 +7,7 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTree;
-using CentraleAllarme.gestioneDB;
 using System.IO.Ports;
-using Talmenex.Onvif;
-using Talmenex.Winsip.Constants;
 
 #endregion
 namespace Centrale5

@@ -12,23 +12,16 @@ namespace Centrale5
         /// One flag per section, set when a new image has been loaded into that section. The array
         /// holds indexes 0-7.
         /// </summary>
-        public bool[] MonitorSezioni_G = new bool[8];
         // CAPIENTE PACCHETTO DI SCAMBIO PER LA COMUNICAZIONE USB
-        private const int pktLen = 512;
         // DATI GENERALI DEL PROGRAMMA
-        public globaldef.globaldatatype _DatiGlobali;
         // INDIRIZZI DEI TAG DI RAM
-        public general.Tag_RAM_Globale _ram;
 
-        public byte[] _TASTIERE;
 
         //ICone
         #region BOTTONI SKIN 0
-        private const int USBCOM_WRITE_MAIN_BUTTON_3_SKIN_1 = 24;
         #endregion
         #region BOTTONI SKIN 1
 
-        private const int USBCOM_WRITE_GIF_TALMENEX_SKIN_2 = 57;
 
 
 
@@ -36,8 +29,6 @@ namespace Centrale5
         #endregion
 
         // CAPIENTE ACK
-        private const int USBCOM_ACK = 65531;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSkin;
 
 
 

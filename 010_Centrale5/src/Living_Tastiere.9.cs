@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
 using Personal;
-using Talmenex.Connect;
-using Talmenex.Device;
 using DbManager;
-using Talmenex.Comp485;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System.Data.SqlClient;
 using Infragistics.Win.UltraWinEditors;
-using Centrale5.GestioneTime;
 using System.ServiceModel;
 using Infragistics.Win.UltraWinChart;
 

@@ -10,7 +10,6 @@ using System.IO;
 using System.IO.Compression;
 
 using System.Data.SqlClient;
-using LibLinguaMultiLoader;
 using System.Drawing.Imaging;
 
 using System.Resources;
@@ -23,10 +22,8 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinProgressBar;
 
 using aejw;
-using RedCross;
 using System.ServiceModel;
 using onvif.services;
-using UTCProtocol;
 using Personal;
 using System.Text;
 

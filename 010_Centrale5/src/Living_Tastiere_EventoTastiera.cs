@@ -5,7 +5,6 @@ using System.IO;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using static Simply.UsbDevice;
 
 using Personal;
 

@@ -1,12 +1,6 @@
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using general;
-using SG_IO;
-using scrittura.IndirettoAdata;
-using scrittura.ScritturaExtBus;
-using TraceDataManager;
-using utility;
-using CreazioneFile_Ini;
+using static Centrale5.general;
 
 namespace Centrale5
 {

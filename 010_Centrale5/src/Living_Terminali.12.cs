@@ -1,11 +1,9 @@
-using Centrale5.Finestre;
 using FirebirdSql.Data.FirebirdClient;
 using globaldef;
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 using Infragistics.Win.UltraWinGrid;
 using Talmenex.Display;
 using myLib;
-using Prt_ext;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DbManager;
-using Talmenex.Bus;
 using myLib;
-using General;
 using static Centrale5.Living_Terminali;
 
 

@@ -1,6 +1,5 @@
 using globaldef;
-using globaldef.globaldatatype;
-using globaldef.privatedatatype;
+using static globaldef.globaldatatype;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
 using TalmenexOnvifCTRL;
@@ -18,29 +17,8 @@ namespace Centrale5
 {
     public partial class Living_Terminali : Form
     {
-        public general.Tag_RAM_Globale _ram;
 
-        private DatiAnagrafici _cliente;
-        private PictureBox pbDouble;
-        private PictureBox pbIO;
-        private PictureBox pbMorsettoOFFO;
-        private PictureBox pbConnessioniV;
-        private PictureBox pbBadenia;
-        private PictureBox pbSensore;
-        private PictureBox pbEspansione;
-        private PictureBox pbEspansioneD;
-        private PictureBox PBwireless;
-        private PictureBox pbWirelessoff;
-        private PictureBox pbSensfumo;
-        private PictureBox pbcontattomagn;
 
-        private PictureBox pbMC200;
-        private PictureBox pbDT200;
-        private PictureBox pbXDT200;
-        private PictureBox pbXIR200;
-        private PictureBox pbOTT100;
-        private PictureBox pbVideoSensore;
-        private PictureBox pbOTT100_H;
 
         /// <summary>
         /// Draws board number quale together with its radio-link overlay and its five terminals.

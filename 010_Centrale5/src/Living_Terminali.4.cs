@@ -1,5 +1,4 @@
 using FirebirdSql.Data.FirebirdClient;
-using GestioneImpianti.my;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTree;
 using System;

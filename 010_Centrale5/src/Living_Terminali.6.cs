@@ -1,11 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using General;
 using Personal;
-using ORADIR.ToolKit.Available.Standard;
 using globaldef;
-using GestioneDBF;
 using myLib;
 using static Centrale5.formMain;
 using Infragistics.Win;

@@ -1,12 +1,9 @@
 using System;
 
-using General;
-using writeOnLog;
 
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 
-using Onvif.Services;
 using Microsoft.VisualBasic;
 
 using System.Net.NetworkInformation;

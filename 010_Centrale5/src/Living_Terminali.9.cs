@@ -5,7 +5,6 @@ using myLib;
 using Personal;
 using FirebirdSql.Data.FirebirdClient;
 using System.Windows.Forms;
-using Talmenex_Types;
 
 namespace Centrale5
 {

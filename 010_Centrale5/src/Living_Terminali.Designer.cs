@@ -6,22 +6,10 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinChart;
-using myErrorSender;
 
-using static Centrale5.my_update;
 using static Centrale5.general;
-using static Centrale5.program;
-using static Centrale5.addr630;
-using static Centrale5.d_nodo;
-using static Centrale5.Languages;
-using static Centrale5.ram;
-using static Centrale5.comuni;
-using static Centrale5.secvars;
-using static Centrale5.simulat;
 
 
-using static DbManager.dbInt;
-using static myLib.myLib;
 
 
 namespace Centrale5 {

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinChart;
 using System.Drawing.Printing;
-using TALMENEX.ProgrammingWorkflow;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Infragistics.Win;

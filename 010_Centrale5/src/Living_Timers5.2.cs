@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using myLib;
-using DBManager;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;

@@ -20,7 +20,7 @@ using Talmenex.Display;
 
 namespace Centrale5
 {
-    public class Load_default
+    public partial class Load_default
     {
 
 

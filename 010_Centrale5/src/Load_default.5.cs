@@ -3,7 +3,6 @@
 
 
 using Centrale5;
-using Engineering_Import;
 using myLib;
 using System;
 using System.Data;
@@ -14,8 +13,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using WSEndPoint_OnVIF;
-using Talmenex.QueryElement;
 using Microsoft.VisualBasic;
 using CrystalDecisions.Windows.Forms;
 using System.ServiceModel;
@@ -26,7 +23,6 @@ using Talmenex.Display;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
 using TALMENEX.Multislider;
-using MPA_ONVIF_2014;
 using onvif.services;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win.UltraWinEditors;

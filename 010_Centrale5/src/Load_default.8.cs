@@ -3,11 +3,11 @@ using System.Windows.Forms;
 using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
-using general;
+using static Centrale5.general;
 
 namespace Centrale5
 {
-    public class Load_default
+    public partial class Load_default
     {
         /// <summary>
         /// Loads only the basic settings. ritardo_batt_bassa, ritardo_tel_OFF, guasti_non_pronto

@@ -10,7 +10,7 @@ namespace Centrale5
     /// Holds the layout of one flat status table. Each event kind owns one contiguous slice, and
     /// the slices follow one another in the fixed order written in DeterminaLUBound_4.
     /// </summary>
-    public class MemoryCopy
+    public partial class MemoryCopy
     {
         void DeterminaLUBound_4(int dettaglio, ref Int16 LBound, ref Int16 UBound)
         {

@@ -1,11 +1,9 @@
 using System;
-using CSGalileo;
 
 using System.Windows.Forms;
 
 
 using Centrale5;
-using Centrale5.Resources.Language;
 
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
@@ -13,8 +11,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using myLib;
 using DbManager;
-using myAccessLayer;
-using myUtils;
 using Personal;
 using System.Resources;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using myLib;
 
 using general = myLib.general;
-using smslib = myLib.Model.General;
 using Centrale5.Properties;
 using Microsoft.Web.Services3.Messaging;
 using System.Security.Cryptography;
@@ -15,11 +14,8 @@ using System.ServiceModel;
 using System.ServiceModel.Discovery;
 
 using onvif.services;
-using Centrale5.ViewModel;
 using Infragistics.Win.UltraWinGrid;
-using Centrale5.Extension;
 using DbManager;
-using Centrale5.Interfaces;
 #endregion
 
 namespace Centrale5

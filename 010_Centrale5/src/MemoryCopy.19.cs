@@ -1,19 +1,15 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using  Presenter;
 using System.IO.Ports;
-using Interfaces;
 using myLib;
 using Infragistics.Win;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using DbManager.BKO_DS;
 using System.Xml.Schema;
 using System.Diagnostics.Eventing.Reader;
 using onvif;
 using TalmenexOnvifCTRL_2010;
-using Connect;
 namespace Centrale5
 {
     public partial class MemoryCopy

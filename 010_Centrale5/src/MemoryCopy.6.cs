@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Resources;
-using INIMEXE;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

@@ -4,14 +4,12 @@ using System.Data.OleDb;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.Win32;
 using Microsoft.Web.Services3;
-using myUPnPLib;
 using onvif.services;
 using Infragistics.Win.UltraWinDataSource;
-using TALMENEX_INTEGRA_OnvifCTRL;
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
 using globaldef;
-using general;
+using static Centrale5.general;
 using System.Xml.Serialization;
 
 namespace Centrale5

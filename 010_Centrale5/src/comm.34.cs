@@ -1,8 +1,6 @@
 namespace Centrale5
 
 {
-	using mycrcLib;
-	using myUSBCom;
 	using Infragistics.Win.UltraWinGrid ;
     using Infragistics.Win.UltraWinEditors;
 	using Infragistics.Win.Misc;

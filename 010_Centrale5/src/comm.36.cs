@@ -1,7 +1,5 @@
 using Talmenex.Linear;
 using Talmenex.LinearLR;
-using Talmenex.Onvif;
-using Talmenex.Onvif.GestioneWeb;
 using System;
 using System.Net.NetworkInformation;
 using System.Text;

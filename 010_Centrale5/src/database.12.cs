@@ -4,12 +4,11 @@ using System.Windows.Forms;
 
 using System.Resources;
 
-using General;
 
 
 namespace Centrale5
 {
-    public class Database
+    public partial class Database
     {
         /// <summary>
         /// Copies the expansion modules saved for one panel serial into _ram. If several rows

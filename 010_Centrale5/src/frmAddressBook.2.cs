@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 
 namespace Centrale5
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using myGeneral;
-using General;
 using DbManager;
 
 

@@ -2,8 +2,6 @@ using System;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Talmenex.Customer;
-using Localizer;
 using myLib;
 
 namespace Centrale5
@@ -12,7 +10,7 @@ namespace Centrale5
     /// A Windows Forms form. The method shown here only maps an event detail code to its address
     /// range and touches no controls.
     /// </summary>
-    public class frmAddressBook : Form
+    public partial class frmAddressBook : Form
     {
         /// <summary>
         /// Gives the start (LBound) and end (UBound) of the block that one kind of event detail

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Personal.Data;
-using Personal.IO;
 
 namespace Centrale5
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using Centrale5.Linguaggio.SC.Generici;
-using Centrale5.Classi;
 using DbManager;
 
 namespace Centrale5

@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using myUtility;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using DbManager;

@@ -15,7 +15,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Data.SqlClient;
 
-using ArrayBackupManager;
 using System.ServiceModel.Discovery;
 using Microsoft.CSharp;
 #endregion

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DataManager;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -8,17 +7,11 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Talmenex;
-using Talmenex.ExportedImports.Constants;
-using myUtility;
-using SBGridNS.File_IO;
-using WindowUtil;
-using const_mngr;
 
 namespace Centrale5
 {
 	public partial class frmBrowseFTP1_Cloud : Form
 	{
-        private globaldef.globaldatatype.DatiAnagrafici _Cliente;
 
         #region Metodi
 

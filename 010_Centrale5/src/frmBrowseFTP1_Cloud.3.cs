@@ -11,14 +11,9 @@ using Talmenex.Display;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using CrystalDecisions.Windows.Forms;
-using Hardware;
 using Infragistics.Win.UltraWinGrid;
-using static TalmenexSI5;
 using System.ServiceModel;
 using onvif.services;
-using TalmenexSettings;
-using TalmenexDB;
-using Talmenex.Encryption;
 using System.Net.NetworkInformation;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win;
@@ -28,23 +23,12 @@ using Talmenex.LinearLR;
 using TALMENEX.Multislider;
 using Talmenex.Linear;
 using CrystalDecisions.ReportSource;
-using CrystalGraphicLibrary;
-using TALMENEXDevice;
-using skePrint;
-using CR_Engine;
-using Talmenex.Alert;
 using System.ServiceModel.Discovery;
 using System.ServiceModel.Description;
 using System.Linq.Expressions;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinChart;
 using TalmenexOnvifCTRL_2010;
-using FBM;
-using Talmenex.Kla;
-using Talmenex.KlaEvo;
-using Talmenex.KlaSmart;
-using Talmenex.KlaProxi;
-using Talmenex.KlaZioP;
 
 namespace Centrale5
 {

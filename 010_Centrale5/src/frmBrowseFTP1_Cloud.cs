@@ -23,7 +23,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Talmenex.Display;
 using SpeechLib;
-using Talmenex.Multislider;
+using TALMENEX.Multislider;
 using globaldef;
 using onvif.services;
 using TALMENEX;
@@ -31,8 +31,6 @@ using Microsoft.Web.Services3;
 using TalmenexOnvifCTRL_2010;
 using Personal;
 using static globaldef.globaldef;
-using static globaldef.globaldefx86;
-using static Centrale5.frmDlgConfSegnalazioneBroadcast;
 using Microsoft.VisualBasic;
 
 namespace Centrale5

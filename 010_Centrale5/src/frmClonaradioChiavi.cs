@@ -2,11 +2,8 @@ using System;
 using System.Drawing;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using General;
 using myLib;
 using System.Resources;
-using General.RadioModule.Definition;
-using General.RadioModule.SerializationHelpers;
 using System.Xml.Serialization;
 
 namespace Centrale5

@@ -4,14 +4,9 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
 
-using commandVariable;
 
-using inikey;
 using Talmenex.LinearLR;
-using LibStoricoEventi;
 
-using Tag_IP_PERSONAL_LAN;
-using WindowsApplication1.rqsw.globals;
 
 namespace Centrale5
 {
@@ -24,20 +19,9 @@ namespace Centrale5
         private int _SelIndex;
         private int _dett;
 
-        private Button btnAddAll;
-        private Button btnAddPage;
-        private Button btnAdd;
 
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTelecamera;
-        private Label lblTelecamera;
 
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPreset1;
-        private Label lblPreset1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPreset2;
-        private Label lblPreset2;
 
-        private Button btnAddProfili;
-        private Button btnCheckPreset;
 
         /// <summary>
         /// Maps an event kind to the range of item numbers a camera link may use, under the first

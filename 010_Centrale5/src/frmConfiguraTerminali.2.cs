@@ -3,7 +3,6 @@ using System.Data.Common;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
 using System.Windows.Forms;
-using Talmenex.Profili;
 using globaldef;
 using Personal;
 

@@ -1,4 +1,3 @@
-using Centrale5.Resources.Language;
 using DbManager;
 using System;
 using System.Windows.Forms;

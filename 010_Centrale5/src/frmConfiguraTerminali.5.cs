@@ -6,8 +6,6 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;
-using Talmenex.DataSet;
-using Talmenex_ResizeControl;
 
 namespace Centrale5
 {

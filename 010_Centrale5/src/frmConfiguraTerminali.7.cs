@@ -5,7 +5,6 @@ using TALMENEX.Multislider;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using myLib;
-using myLib.Centrale5;
 using onvif.services;
 using System;
 using System.Drawing;

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using String = System.String;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using TalmenexInputBox;
-using RadioInserisci;
-using RadioDialog;
 
 namespace Centrale5
 {

@@ -11,7 +11,6 @@ using System.ServiceModel.Configuration;
 using System.Runtime.ExceptionServices;
 using System.Data.Common;
 using System.Runtime.Remoting.Messaging;
-using Centrale5.SupportUnit;
 using Infragistics.Win.UltraWinTree;
 using System.Net.NetworkInformation;
 

@@ -4,7 +4,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolTip;
 using myLib;
-using static Centrale5.frmPrincipale;
 
 namespace Centrale5
 {

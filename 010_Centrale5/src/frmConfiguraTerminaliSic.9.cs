@@ -4,20 +4,15 @@ using System.Windows.Forms;
 using System.Drawing;
 using myLib;
 using System.ServiceModel;
-using ServEventManager;
-using ONVIF_API;
 using FirebirdSql.Data.FirebirdClient;
 using System.Drawing.Design;
 
 using System.ServiceModel.Discovery;
-using Talmenex.Cameleon.WebComponents;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 
-using Message = Talmenex.Linear.Message;
-using PassiveMessage = Talmenex.Linear.PassiveMessage;
 namespace Centrale5
 {
     /// <summary>

@@ -10,11 +10,9 @@ using System.Security.Cryptography.X509Certificates;
 using Infragistics.Win.UltraWinGrid;
 using myLib;
 using Microsoft.Win32;
-using ServerAstra;
 using FirebirdSql.Data.FirebirdClient;
 using System.ServiceModel.Discovery;
 
-using NewAstra.DbManager;
 
 namespace Centrale5
 {
@@ -30,7 +28,7 @@ namespace Centrale5
         /// </summary>
         private void LoadProgrammazioneTiny_30()
         {
-            Database.Database cmd = new Database.Database((formMain)null, _DatiGlobali.StringheGlobali);
+            Database cmd = new Database((formMain)null, _DatiGlobali.StringheGlobali);
             FbConnection cndDb;
 
             cndDb = new FbConnection();
@@ -233,7 +231,7 @@ namespace Centrale5
         /// </summary>
         private void LoadProgrammazioneTiny_40()
         {
-            Database.Database cmd = new Database.Database((formMain)null, _DatiGlobali.StringheGlobali);
+            Database cmd = new Database((formMain)null, _DatiGlobali.StringheGlobali);
             FbConnection cndDb;
 
             cndDb = new FbConnection();
@@ -435,7 +433,7 @@ namespace Centrale5
         /// </summary>
         private void LoadProgrammazioneTiny_50()
         {
-            Database.Database cmd = new Database.Database((formMain)null, _DatiGlobali.StringheGlobali);
+            Database cmd = new Database((formMain)null, _DatiGlobali.StringheGlobali);
             FbConnection cndDb;
 
             cndDb = new FbConnection();

@@ -1,9 +1,6 @@
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using myApplication;
-using myEventiHSE;
-using myPeripheralStatus;
 using System;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;

@@ -10,28 +10,22 @@ namespace Centrale5
     /// Conversion form that copies a panel's stored configuration, section by section, into a
     /// programming buffer through a MemoryCopy helper.
     /// </summary>
-    public class frmConversioneGuidata2Prime : Form
+    public partial class frmConversioneGuidata2Prime : Form
     {
         /// <summary>
         /// Global data handed to every MemoryCopy this form creates.
         /// </summary>
-        public globaldef.globaldatatype _DatiGlobali;
         /// <summary>
         /// Source panel configuration read by the parameterless CopiaProgrammazioneSuBuffer51.
         /// </summary>
-        public general.Tag_RAM_Globale _RamGlobaleSOURCE;
-        private string _FirmwareSOURCE;
         /// <summary>
         /// Panel type passed unchanged to MemoryCopy; it stays 0 unless set elsewhere in the form.
         /// </summary>
-        private byte _TipoCentraleSOURCE = 0;
 
         /// <summary>
         /// Target buffer of the parameterless CopiaProgrammazioneSuBuffer51; it is passed by ref,
         /// so MemoryCopy may replace the array.
         /// </summary>
-        private byte[] BuffPrgSOURCE;
-        private ProgressBar progressBar2;
 
         /// <summary>
         /// Copies a configuration into BuffPrg without the ScriviEP51 step used by the 51 variants.

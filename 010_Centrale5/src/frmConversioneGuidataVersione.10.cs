@@ -3,12 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using automazioni;
-using CentraleUtility;
-using CentraleUtility.repository.HAL;
-using CentraleUtility.repository;
-using CentraleUtility.bus;
-using encoding;
 
 namespace Centrale5
 {

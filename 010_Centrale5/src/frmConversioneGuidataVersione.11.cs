@@ -1,5 +1,3 @@
-using DllSECOLOGICA;
-using General;
 using TALMENEX;
 using TALMENEX.Multislider;
 using System;

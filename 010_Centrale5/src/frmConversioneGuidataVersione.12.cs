@@ -1,7 +1,6 @@
 namespace Centrale5
 {
-    using Centrale5.Centrale;
-    using Talmenex.Multislider;
+    using TALMENEX.Multislider;
     using Infragistics.Win.UltraWinGrid;
     using Personal;
     using System;

@@ -1,10 +1,7 @@
 using System.Windows.Forms;
-using General;
 using globaldef;
-using General.Traduzioni;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
-using static Centrale5.Nexus;
 
 namespace Centrale5
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using globaldef;
-using Centrale5.Database;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
 
@@ -18,7 +17,7 @@ namespace Centrale5
         /// </summary>
         private void LoadAlien()
         {
-            Database.Database _db = new Database.Database(null, _DatiGlobali.StringheGlobali);
+            Database _db = new Database(null, _DatiGlobali.StringheGlobali);
             FbConnection _connect = new FbConnection();
             if (myLib.general.ApriChiudiConnessione(ref _connect, "SYSDBA", "masterkey", _NomeData, true))
             {
@@ -252,7 +251,7 @@ namespace Centrale5
         /// </summary>
         private void LoadSmartLan60()
         {
-            Database.Database _db = new Database.Database(null, _DatiGlobali.StringheGlobali);
+            Database _db = new Database(null, _DatiGlobali.StringheGlobali);
             FbConnection _connect = new FbConnection();
             // If the connection cannot be opened, nothing is loaded, the progress bar stays
             // hidden, and the destination keeps whatever smart lan data it already held.

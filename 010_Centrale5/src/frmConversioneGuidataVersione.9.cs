@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using global;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 

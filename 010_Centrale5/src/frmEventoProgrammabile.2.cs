@@ -1,7 +1,4 @@
-using Centralina;
-using Centralina.Centraliner;
 using DbManager;
-using DrawClessidra;
 using TalmenexOnvifCTRL_2010;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -10,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using TALMENEX.Multislider;
-using LinChart;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.FileIO;

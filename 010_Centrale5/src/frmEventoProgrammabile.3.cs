@@ -1,16 +1,13 @@
 using System.Windows.Forms;
-using Com.Talmenex.Linear.Types;
 using FirebirdSql.Data.FirebirdClient;
 using globaldef;
 using Centrale5;
 using Microsoft.VisualBasic;
 using myLib;
-using OnvifStandardBinding;
 using onvif.services;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using onvif.services.Security.WSPasswordDigest;
-using OnvifCtrl;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Centrale5

@@ -7,7 +7,6 @@ using Infragistics.Shared;
 #region using Win
 using System.Windows;
 using Infragistics.Win;
-using TalmenexToControl.TALMENEX_Const;
 #endregion
 namespace Centrale5
 {

@@ -1,8 +1,6 @@
-using DbManager.Orm;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using Talmenex.Entities;
 using System;
 using System.Windows.Forms;
 
@@ -20,7 +18,7 @@ namespace Centrale5
         /// block would win. A dettaglio that matches none of them leaves both ref arguments exactly
         /// as the caller passed them.
         /// </summary>
-        void DeterminaLUBound(int dettaglio, ref short LBound, ref short UBound)
+        void DeterminaLUBound_6(int dettaglio, ref short LBound, ref short UBound)
         {
             //Zone: alrllarme, sabotage, esclusione, tempo reale, no ready
             if (dettaglio == general.IDX_ALLARME_ZONA)

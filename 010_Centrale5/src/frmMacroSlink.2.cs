@@ -3,8 +3,6 @@ using myLib;
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using DS_Net;
-using DS_Helper;
 using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Isql;
 

@@ -6,7 +6,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinProgressBar;
 using globaldef;
-using general;
+using static Centrale5.general;
 using myLib;
 
 namespace Centrale5

@@ -1,4 +1,3 @@
-using DLLUtility;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using myLib;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using Personal;
-using static general;
+using static Centrale5.general;
 using DbManager;
 using Infragistics.Win.UltraWinEditors;
 using Microsoft.Win32;

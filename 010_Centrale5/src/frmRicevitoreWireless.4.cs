@@ -5,10 +5,9 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
 using globaldef;
-using general;
+using static Centrale5.general;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
-using Talmenex.Centrale;
 using Infragistics.Win.UltraWinGrid;
 using System.IO.Compression;
 

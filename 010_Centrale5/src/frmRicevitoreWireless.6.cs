@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinEditors;
 using myLib;
 using Infragistics.Win.UltraWinTabControl;
 using globaldef;
-using static globaldef.strutture;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 using FirebirdSql.Data;
@@ -26,8 +25,6 @@ using System.Runtime.InteropServices;
 using Microsoft.Web.Services3.Addressing;
 using CrystalDecisions.Shared;
 using System.ServiceModel.Discovery;
-using static Centrale5.frmProductionTestConfig;
-using static Centrale5.frmProductionTestConfig_TalmenexWirelessMod;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 
 namespace Centrale5

@@ -6,7 +6,7 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Discovery;
 using System.Windows.Forms;
 using Talmenex.Display;
-using Talmenex.Multislider;
+using TALMENEX.Multislider;
 using System.Net.Mime;
 
 namespace Centrale5

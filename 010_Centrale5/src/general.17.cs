@@ -6,7 +6,6 @@ using myLib;
 using System.Data.SqlClient;
 using System.IO;
 using Janus;
-using INIMLR;
 using onvif;
 using globaldef;
 

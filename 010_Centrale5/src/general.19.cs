@@ -4,19 +4,14 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using System.ServiceModel;
 using System.Security.Cryptography;
-using onvifservices;
 using TalmenexOnvifCTRL_2010;
 using System.ServiceModel.Discovery;
 using Microsoft.Win32;
-using Centrale5.Componenti.NotificheInvio;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Infragistics.Win.UltraWinEditors;
-using Centrale5.Componenti;
 using Microsoft.VisualBasic;
 using System.Runtime;
-using VCStringhe = Centrale5.Componenti.VettoreGestioneComando.VCStringhe;
-using VCRegisteredDevice = Centrale5.Componenti.VettoreGestioneComando.VCRegisteredDevice;
 
 #endregion
 

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using Infragistics.Win.UltraWinTabControl;
-using PersonalUtilities;
 using System.Net.Sockets;
-using TALMENEX_Management;
 using Infragistics.Win.UltraWinTree;
 using DbManager;
 

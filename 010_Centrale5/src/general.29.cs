@@ -7,53 +7,6 @@ namespace Centrale5
     {
 
         #region Costanti
-        public const int SIZE_DATAMESS = 10;
-        public static byte MAX_NUM_PARTIZIONI;
-        public static byte MAX_NUM_TIMERS;
-        public static byte MAX_NUM_TELEFONO;
-        public static byte MAX_NUM_MODI_INS;
-        public static byte MAX_NUM_CHIAVI;
-        public static byte MAX_NUM_CODICI;
-        public static byte MAX_NUM_ZONE;
-        public static byte MAX_NUM_ZONE_DOUBLING;
-        public static byte MAX_NUM_TASTIERE;
-        public static byte MAX_NUM_PROXI;
-        public static byte MAX_NUM_INT_EVENTI;
-        public static byte MAX_NUM_PROGRAMMABILE;
-        public static int IDX_ALLARME_ZONA;
-        public static int IDX_SABOTAGGIO_TERMINALE;
-        public static int IDX_ALLARME_PARTIZIONE_INS_TOTALE;
-        public static int IDX_ALLARME_PARTIZIONE_INS_PERIMETRALE;
-        public static int IDX_SABOTAGGIO_PARTIZIONE;
-        public static int IDX_ESCLUSIONE_ZONA;
-        public static int IDX_PARTIZIONE_NON_PRONTA_INS;
-        public static int IDX_RICHIESTA_INS_PARTIZIONE;
-        public static int IDX_RICHIESTA_INS_PARTIZIONE_STAY;
-        public static int IDX_INSERIMENTO_EFF_PART;
-        public static int IDX_INSERIMENTO_EFF_PART_STAY;
-        public static int IDX_RESET_PARTIZIONE;
-        public static int IDX_TEMPO_DI_USCITA_PARTIZIONE;
-        public static int IDX_TEMPO_DI_INGRESSO_PARTIZIONE;
-        public static int IDX_TEMPO_DI_PREAVVISO_PARTIZIONE;
-        public static int IDX_RICHIESTA_STRAORDINARIO_PARTIZIONE;
-        public static int IDX_CAMPANELLO_PARTIZIONE;
-        public static int IDX_RICONOSCIMENTO_CODICE_UTENTE;
-        public static int IDX_RICONOSCIMENTO_CHIAVE_VALIDA;
-        public static int IDX_RICONOSCIMENTO_CODICE_SU_TASTIERA;
-        public static int IDX_RICONOSCIMENTO_CHIAVE_SU_LETTORE;
-        public static int IDX_RICONOSCIMENTO_CODICE_SU_PARTIZIONE;
-        public static int IDX_RICONOSCIMENTO_CHIAVE_SU_PARTIZIONE;
-        public static int IDX_TELEFONATA_FALLITA;
-        public static int IDX_TIMER;
-        public static int IDX_SUPERTASTO;
-        public static int IDX_SABOTAGGIO_CENTRALE_ANTIAPERTURA;
-        public static int IDX_TEMPOREALE_ZONE;
-        public static int IDX_FORZINS_PARTIZIONE;
-        public static int IDX_TERMOSTATO_TASTIERA;
-        public static int IDX_SCENARIO;
-        public static int IDX_CREDITO_SCARSO;
-        public static int IDX_MANCATO_INS_AREA;
-        public static int IDX_PROGRAMMABILE;
         #endregion
 
         /// <summary>

@@ -1,5 +1,4 @@
 using myLib;
-using Interpreter;
 using System;
 
 namespace Centrale5

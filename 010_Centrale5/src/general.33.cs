@@ -3,8 +3,6 @@ using FirebirdSql.Data.FirebirdClient;
 using TALMENEX.Multislider;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
-using Talmenex.Personal;
-using Talmenex.MyLib;
 using Talmenex.Display;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.FileIO;
@@ -12,9 +10,6 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.Windows.Forms;
-using static sfpBdataRegistry;
-using static sfpDatabaseManager;
-using static StrDatiEditorBufferInvioAggiornamento;
 
 namespace Centrale5
 {
@@ -22,7 +17,7 @@ namespace Centrale5
     /// Holds static helpers shared across the application; the only member here translates a panel
     /// event identifier into an event category index.
     /// </summary>
-    public class general
+    public partial class general
     {
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace Centrale5
 	/// Holds shared static helpers for the supervision tool; the method shown here keeps no state
 	/// and can be called from any form.
 	/// </summary>
-	public class general
+	public partial class general
 	{
 		public static int TrovaCategoriaDaEvento51(ushort IDEvento)
 		{

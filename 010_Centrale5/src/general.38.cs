@@ -16,7 +16,7 @@ namespace Centrale5
     /// <summary>
     /// Holds only nested struct types; it declares no members of its own.
     /// </summary>
-    public class general
+    public partial class general
     {
 
         /* structs definitions */

@@ -13,25 +13,14 @@ namespace Centrale5
 		/// terminals that come before the expansion terminals. Zone and terminal numbering below
 		/// relies on this split, so changing it renumbers every expansion name.
 		/// </summary>
-		public const int SIZE_DATAMESS = 10;
 		/// <summary>
 		/// These maxima start at zero, or at the default of zero, so every initializer below does
 		/// nothing until they are set for the connected panel model.
 		/// </summary>
-		public static Byte MAX_NUM_MASK_USCITE = 0;
-		public static Byte MAX_NUM_PARTIZIONI = 0;
-		public static Byte MAX_NUM_MODI_INS = 0;
-		public static Byte MAX_NUM_MACRO;
-		public static Byte MAX_NUM_CHIAVI;
-		public static Byte MAX_NUM_CODICI;
-		public static Byte MAX_TASTI_FUNZIONE;
-		public static Byte MAX_TASTI_GENERICI;
 		/// <summary>
 		/// The loops over this value use a Byte counter and run up to twice the value, so it must
 		/// stay below 128 or the counter wraps and the loop never ends.
 		/// </summary>
-		public static Byte MAX_NUM_TERMINALI_LOGICI = 0;
-		public static Byte MAX_NUM_TERMINALI_FISICI = 0;
 
 
 		/// <summary>

@@ -3,8 +3,6 @@ using DbManager;
 using FirebirdSql.Data.FirebirdClient;
 using System.Diagnostics.Eventing.Reader;
 using Infragistics.Win.UltraWinDataSource;
-using CALBETOR.PRITANO.IOD.OpenOTA.aggiornamento;
-using Centrale5.otaprogramming;
 
 
 

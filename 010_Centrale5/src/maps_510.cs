@@ -3,9 +3,6 @@ using System.Security.Principal;
 
 using System.Windows.Forms;
 
-using TALMENEX.TalmenexDB.CommandsEN;
-using TALMENEX.TalmenexDB.Enums;
-using TALMENEX.TalmenexDB;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 

@@ -12,7 +12,7 @@ namespace Centrale5
     /// Holds the lookup that maps each event kind to its range within one combined table, laid out
     /// from the panel's maximum element counts.
     /// </summary>
-    internal class Comm
+    internal partial class Comm
     {
         /// <summary>
         /// Sets LBound and UBound for the event kind given in dettaglio. The kinds sit end to end

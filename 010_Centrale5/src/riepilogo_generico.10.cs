@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using System.Net.NetworkInformation;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using umc;
 using Infragistics.Win.UltraWinChart;
 using System.ServiceModel;
 using System.ServiceModel.Channels;

@@ -3,9 +3,6 @@ using Infragistics.Win.UltraWinGrid;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using Infragistics.Win;
-using Talmenex.Buzzer;
-using Talmenex.Led;
-using myUC;
 
 namespace Centrale5
 {

@@ -1,35 +1,18 @@
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 using DbManager;
-using globSett;
-using CentraleUtenti;
-using AppoggioNotifiche;
-using servizio;
-using ANTEPRIMA_DI_STAMPA;
-using msgBox;
 using System.Linq.Expressions;
 using System.Data.OleDb;
 
-using XMLForm;
-using EasyProto;
 using System.Net.Mail;
 using Talmenex.Display;
 using FirebirdSql.Data.FirebirdClient;
 using TALMENEX.Multislider;
-using relayrouting;
-using IpNetwork;
-using Talmenex.Commons.ComUtility.XmlCommands;
-using UltraEditors;
 
-using TCPGestioneStrings;
 using System.ServiceModel;
 using onvif.services;
 using TalmenexOnvifCTRL;
-using Talmenex.Commons.Db;
-using data_access.data_logger.be;
-using data_access.data_logger;
-using localconn;
 
 namespace Centrale5
 {

@@ -2,17 +2,13 @@ namespace Centrale5;
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using stdole;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using Talmenex.Display;
 using TALMENEX.Multislider;
-using TALMENEX.ML_UniEventi.Configuratore;
 using onvif.services;
 using Infragistics.Win;
-using Talmenex.IPCamDB;
 using DbManager;
-using Oasis_2.Logiche;
 
 public partial class riepilogo_generico : System.Windows.Forms.Form
 {

@@ -18,7 +18,6 @@ using FirebirdSql;
 
 
 
-using DbManager.DbManager;
 
 
 using Personal;

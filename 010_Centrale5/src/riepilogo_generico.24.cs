@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using globaldef;
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 using myLib;
 using Infragistics.Win;
 

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using Personal;
 using globaldef;
 using myLib;
-using manageFile;
 using DbManager;
-using manageDB;
 
 
 namespace Centrale5

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CentraleMgr;
-using general;
+using static Centrale5.general;
 using Infragistics.Win.UltraWinGrid;
 using myLib;
 

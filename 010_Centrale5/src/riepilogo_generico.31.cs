@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using myLib;
-using SAAP_ext_08_IVASS;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win;
@@ -11,9 +10,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 using System.IO.Ports;
-using ADP;
-using Talmenex.Display.Controls;
-using UtenteRemoto;
 using Personal;
 
 namespace Centrale5

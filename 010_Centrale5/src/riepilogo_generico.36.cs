@@ -12,7 +12,7 @@ using System.Drawing;
 using System.ServiceModel;
 using System.Net.Sockets;
 using System.ServiceModel.Discovery;
-using Talmenex.Multislider;
+using TALMENEX.Multislider;
 
 namespace Centrale5
 {

@@ -1,4 +1,3 @@
-using Centrale5.Programmazione;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Talmenex.Display;

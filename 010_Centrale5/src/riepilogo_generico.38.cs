@@ -2,11 +2,9 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using System.Media;
-using TALMENEX_Interprete;
 using Infragistics.Win.Misc;
 using myLib;
 using System.Resources;
-using BitStruttura;
 
 namespace Centrale5
 {

@@ -1,4 +1,3 @@
-using dbmanager;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
 using Infragistics.Win.Misc;

@@ -6,16 +6,10 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
-using Centrale5.ONVIF_2017.media;
 using globaldef;
 using Infragistics.Win.Misc;
 using System.Drawing.Printing;
 using static Centrale5.general;
-using Centrale5.Keyboard;
-using Centrale5.Centrale;
-using Centrale5.TVCCS1;
-using GlobalFunctions;
-using GlobalFunctions.globaldatatype;
 
 namespace Centrale5
 {

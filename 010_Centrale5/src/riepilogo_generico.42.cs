@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using Talmenex.Linear;
 using TALMENEX.Multislider;
-using talmenex_multisliders;
 using Talmenex.LinearLR;
 using onvif.services;
 using System.ServiceModel;

@@ -19,7 +19,7 @@ namespace Centrale5
     /// start/stop pairs. StructToFormTimers and formToStructTimers both depend on this order, so
     /// the two must change together.
     /// </summary>
-    public class riepilogo_generico : Form
+    public partial class riepilogo_generico : Form
     {
         /// <summary>
         /// In-memory panel configuration. formToStructTimers writes into it directly, with no

@@ -6,7 +6,7 @@ using globaldef;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using general;
+using static Centrale5.general;
 using Infragistics.Win.UltraWinToolbars;
 
 

@@ -7,16 +7,10 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
 using FirebirdSql.Data.FirebirdClient;
-using General;
-using General.myOggetti;
-using DBAccess;
 using Microsoft.VisualBasic;
 
-using FbExecutionPlanExtractor;
 
 using myLib;
-using Gestione_Database;
-using Gestione_Database.myOggetti;
 
 
 namespace Centrale5

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using CRAXDRT =CrystalDecisions.Shared;
 using myLib;
 using Infragistics.Win;
-using talmenex.dataset;
 using Infragistics.Win.UltraWinGrid;
-using Talmenex.NetSec;
 using TalmenexOnvifCTRL;
 
 namespace Centrale5

@@ -1,4 +1,4 @@
-using globaldef.globaldatatype;
+using static globaldef.globaldatatype;
 using Infragistics.Win.UltraWinGrid;
 using System.Windows.Forms;
 

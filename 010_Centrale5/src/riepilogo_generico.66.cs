@@ -4,7 +4,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
-using Talmenex.Multislider;
+using TALMENEX.Multislider;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 using System.ServiceModel;

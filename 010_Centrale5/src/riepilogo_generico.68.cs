@@ -4,8 +4,7 @@ using Infragistics.Win.UltraWinGrid ;
 using Infragistics.Win.UltraWinDataSource ;
 using myLib ;
 using globaldef ;
-using static general ;
-using TALMENEX.GUI ;
+using static Centrale5.general;
 using Infragistics.Win.UltraWinToolbars ;
 
 namespace Centrale5

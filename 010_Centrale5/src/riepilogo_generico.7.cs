@@ -7,8 +7,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using myLib;
-using IniziaDbManager;
-using IniziaDbManager.EF6.Model;
 
 namespace Centrale5
 {

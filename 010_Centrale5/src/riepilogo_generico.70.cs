@@ -17,7 +17,6 @@ namespace Centrale5
         /// Panel memory image that supplies the terminals, zones, descriptions and the
         /// physical-to-logical map read when filling the grid.
         /// </summary>
-        private general.Tag_RAM_Globale _ram;
         #endregion
 
         #region variabili
@@ -34,7 +33,6 @@ namespace Centrale5
         /// Row source for the summary grid. Its column count must match the arrays added for the
         /// current model.
         /// </summary>
-        private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
         #endregion
 
         #region carica la visualizzazione con i dati delle zone

@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
 using System.Windows.Forms;
-using comm_5;
 using DbManager;
 using globaldef;
 using Infragistics.Win;

@@ -10,7 +10,6 @@ using Talmenex.Display;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinChart;
-using General;
 
 namespace Centrale5
 {
@@ -23,7 +22,7 @@ namespace Centrale5
 		{			
 			// Grid rows are read by position, so the grid must hold at least MAX_NUM_PARTIZIONI
 			// rows in area order, or indexing throws.
-			for(Byte i=0; i<globaldef.general.MAX_NUM_PARTIZIONI; i++)
+			for(Byte i=0; i<general.MAX_NUM_PARTIZIONI; i++)
 			{
 				_ram.Descrizioni.aree[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[0].Value);
 				
@@ -248,40 +247,40 @@ namespace Centrale5
 					if (isEventoMiscelannea(TipoEvento))
 					{
 						//calcolo il numero del primo elemento della miscellanea
-						miscellanea = Convert.ToInt16(globaldef.general.MAX_NUM_ZONE +
-													  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-													  globaldef.general.MAX_NUM_ZONE +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_ZONE +
-													  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-													  globaldef.general.MAX_NUM_ZONE +
-													  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_CODICI +
-													  globaldef.general.MAX_NUM_CHIAVI +
-													  globaldef.general.MAX_NUM_TASTIERE +
-													  globaldef.general.MAX_NUM_PROXI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_PARTIZIONI +
-													  globaldef.general.MAX_NUM_TELEFONO +
-													  globaldef.general.MAX_NUM_TIMERS +
-													  globaldef.general.MAX_NUM_TASTIERE +
-													  globaldef.general.MAX_NUM_MODI_INS +
-													  globaldef.general.MAX_NUM_PROGRAMMABILE + 3);//3 tipi macro
+						miscellanea = Convert.ToInt16(general.MAX_NUM_ZONE +
+													  general.MAX_NUM_ZONE_DOUBLING +
+													  general.MAX_NUM_ZONE +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_ZONE +
+													  general.MAX_NUM_ZONE_DOUBLING +
+													  general.MAX_NUM_ZONE +
+													  general.MAX_NUM_ZONE_DOUBLING +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_CODICI +
+													  general.MAX_NUM_CHIAVI +
+													  general.MAX_NUM_TASTIERE +
+													  general.MAX_NUM_PROXI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_PARTIZIONI +
+													  general.MAX_NUM_TELEFONO +
+													  general.MAX_NUM_TIMERS +
+													  general.MAX_NUM_TASTIERE +
+													  general.MAX_NUM_MODI_INS +
+													  general.MAX_NUM_PROGRAMMABILE + 3);//3 tipi macro
 					
 					// On 4.0 and 5.0 the miscellany rows start at 33, with no skipped positions.
 					// For example, the first miscellany event (Indice == miscellanea) gives row
@@ -294,40 +293,40 @@ namespace Centrale5
 				if (isEventoMiscelannea(TipoEvento))
 				{
 					//calcolo il numero del primo elemento della miscellanea
-					miscellanea = Convert.ToInt16(globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_CODICI +
-												  globaldef.general.MAX_NUM_CHIAVI +
-												  globaldef.general.MAX_NUM_TASTIERE +
-												  globaldef.general.MAX_NUM_PROXI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_TELEFONO +
-												  globaldef.general.MAX_NUM_TIMERS +
-												  globaldef.general.MAX_NUM_TASTIERE +
-												  globaldef.general.MAX_NUM_MODI_INS +
-												  globaldef.general.MAX_NUM_PROGRAMMABILE + 3);//3 tipi macro
+					miscellanea = Convert.ToInt16(general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_CODICI +
+												  general.MAX_NUM_CHIAVI +
+												  general.MAX_NUM_TASTIERE +
+												  general.MAX_NUM_PROXI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_TELEFONO +
+												  general.MAX_NUM_TIMERS +
+												  general.MAX_NUM_TASTIERE +
+												  general.MAX_NUM_MODI_INS +
+												  general.MAX_NUM_PROGRAMMABILE + 3);//3 tipi macro
 					
 					result = (33 + Indice - miscellanea);
 				}
@@ -337,41 +336,41 @@ namespace Centrale5
 				if (isEventoMiscelannea(TipoEvento))
 				{
 					//calcolo il numero del primo elemento della miscellanea
-					miscellanea = Convert.ToInt16(globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_CODICI +
-												  globaldef.general.MAX_NUM_CHIAVI +
-												  globaldef.general.MAX_NUM_TASTIERE +
-												  globaldef.general.MAX_NUM_PROXI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_TELEFONO +
-												  globaldef.general.MAX_NUM_TIMERS +
-												  globaldef.general.MAX_NUM_TASTIERE +
-												  globaldef.general.MAX_NUM_MODI_INS +
-												  globaldef.general.MAX_NUM_PROGRAMMABILE + 3 + 15 + 4);//3 tipi macro
+					miscellanea = Convert.ToInt16(general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_CODICI +
+												  general.MAX_NUM_CHIAVI +
+												  general.MAX_NUM_TASTIERE +
+												  general.MAX_NUM_PROXI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_TELEFONO +
+												  general.MAX_NUM_TIMERS +
+												  general.MAX_NUM_TASTIERE +
+												  general.MAX_NUM_MODI_INS +
+												  general.MAX_NUM_PROGRAMMABILE + 3 + 15 + 4);//3 tipi macro
 					
 					// Indice minus miscellanea is the position inside the miscellany block.
 					// Positions 11 and 17 have no row on this firmware, so 0 is returned. Later
@@ -406,12 +405,12 @@ namespace Centrale5
 				{
 					switch (TipoEvento)
 					{
-						case globaldef.general.IDX_PANICO:
+						case general.IDX_PANICO:
 							result = 0;
 							break;
 						// On 5.1 test periodici is placed at TipoEvento+24 instead of its natural
 						// position.
-						case globaldef.general.IDX_TEST_PERIODICI:
+						case general.IDX_TEST_PERIODICI:
 							result = TipoEvento + 24;
 							break;
 						default:
@@ -424,41 +423,41 @@ namespace Centrale5
 				if (isEventoMiscelannea(TipoEvento))
 				{
 					//calcolo il numero del primo elemento della miscellanea
-					miscellanea = Convert.ToInt16(globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_CODICI +
-												  globaldef.general.MAX_NUM_CHIAVI +
-												  globaldef.general.MAX_NUM_TASTIERE +
-												  globaldef.general.MAX_NUM_PROXI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_TELEFONO +
-												  globaldef.general.MAX_NUM_TIMERS +
-												  globaldef.general.MAX_NUM_TASTIERE +
-												  globaldef.general.MAX_NUM_MODI_INS +
-												  globaldef.general.MAX_NUM_PROGRAMMABILE + 3 + 15 + 4);//3 tipi macro
+					miscellanea = Convert.ToInt16(general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_CODICI +
+												  general.MAX_NUM_CHIAVI +
+												  general.MAX_NUM_TASTIERE +
+												  general.MAX_NUM_PROXI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_TELEFONO +
+												  general.MAX_NUM_TIMERS +
+												  general.MAX_NUM_TASTIERE +
+												  general.MAX_NUM_MODI_INS +
+												  general.MAX_NUM_PROGRAMMABILE + 3 + 15 + 4);//3 tipi macro
 					
 					// Same scheme as 5.1, with every skipped position one higher, because one more
 					// event (disarm area) precedes the block. Positions 11, 12, 18 and 19 return
@@ -490,15 +489,15 @@ namespace Centrale5
 				{
 					switch (TipoEvento)
 					{
-						case globaldef.general.IDX_DISARM_AREA:
+						case general.IDX_DISARM_AREA:
 							result = 0;
 							break;
-						case globaldef.general.IDX_PANICO:
+						case general.IDX_PANICO:
 							result = 0;
 							break;
 						// Test periodici moves to a fixed row after the shifted events. It uses
 						// +23 here against +24 on 5.1, because disarm area takes one index here.
-						case globaldef.general.IDX_TEST_PERIODICI:
+						case general.IDX_TEST_PERIODICI:
 							result = TipoEvento + 23;
 							break;
 						default:
@@ -516,41 +515,41 @@ namespace Centrale5
 				if (isEventoMiscelannea(TipoEvento))
 				{
 					//calcolo il numero del primo elemento della miscellanea
-					miscellanea = Convert.ToInt16(globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_ZONE +
-												  globaldef.general.MAX_NUM_ZONE_DOUBLING +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_CODICI +
-												  globaldef.general.MAX_NUM_CHIAVI +
-												  globaldef.general.MAX_NUM_TASTIERE +
-												  globaldef.general.MAX_NUM_PROXI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_PARTIZIONI +
-												  globaldef.general.MAX_NUM_TELEFONO +
-												  globaldef.general.MAX_NUM_TIMERS +
-												  globaldef.general.MAX_NUM_TASTIERE +
-												  globaldef.general.MAX_NUM_MODI_INS +
-												  globaldef.general.MAX_NUM_PROGRAMMABILE + 3 + 15 + 4);//3 tipi macro
+					miscellanea = Convert.ToInt16(general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_ZONE +
+												  general.MAX_NUM_ZONE_DOUBLING +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_CODICI +
+												  general.MAX_NUM_CHIAVI +
+												  general.MAX_NUM_TASTIERE +
+												  general.MAX_NUM_PROXI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_PARTIZIONI +
+												  general.MAX_NUM_TELEFONO +
+												  general.MAX_NUM_TIMERS +
+												  general.MAX_NUM_TASTIERE +
+												  general.MAX_NUM_MODI_INS +
+												  general.MAX_NUM_PROGRAMMABILE + 3 + 15 + 4);//3 tipi macro
 					
 					// Unknown or newer firmware strings are handled the same way as 6.0. Keep this
 					// block identical to the 6.0 branch when either one changes.
@@ -578,13 +577,13 @@ namespace Centrale5
 				{
 					switch (TipoEvento)
 					{
-						case globaldef.general.IDX_DISARM_AREA:
+						case general.IDX_DISARM_AREA:
 							result = 0;
 							break;
-						case globaldef.general.IDX_PANICO:
+						case general.IDX_PANICO:
 							result = 0;
 							break;
-						case globaldef.general.IDX_TEST_PERIODICI:
+						case general.IDX_TEST_PERIODICI:
 							result = TipoEvento + 23;
 							break;
 						default:

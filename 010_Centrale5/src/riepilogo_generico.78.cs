@@ -1,7 +1,4 @@
-using Centrale5.Code_Generale;
-using Centrale5.Comlib;
 using Centrale5.globaldef;
-using Centrale5.Module.Globale;
 using FirebirdSql.Data.FirebirdClient;
 using Talmenex.Display;
 using Infragistics.Win;
@@ -9,7 +6,6 @@ using Infragistics.Win.UltraWinGrid;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Talmenex.Interfacciabile;
 using Infragistics.Shared;
 
 namespace Centrale5

@@ -11,17 +11,13 @@ using Talmenex.Display;
 using Infragistics.Win.UltraWinToolbars;
 using System.Diagnostics;
 using CrystalDecisions.Shared;
-using Talmenex_ResizeControl;
 using TALMENEX.Multislider;
 using Infragistics.Shared;
 using System.Linq;
-using TALMENEX.Componenti;
 using CrystalDecisions.CrystalReports.Engine;
 using System.ServiceModel;
 using System.ServiceModel.Addressing;
 using System.ServiceModel.Configuration;
-using Talmenex.Oem.InOut.dll_webservice;
-using Talmenex.Oem.InOut.dll_webservice.MasterService_Create;
 
 namespace Centrale5
 {

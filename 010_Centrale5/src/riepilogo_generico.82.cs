@@ -1,14 +1,10 @@
-using DLLEvento;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using centrale;
 using myLib;
 using Infragistics.Win.UltraWinGrid;
 using globaldef;
-using DLLOggetto;
-using DLLAttivazione;
 using TALMENEX.Multislider;
 using ColumnHeader = Infragistics.Win.UltraWinGrid.ColumnHeader;
 

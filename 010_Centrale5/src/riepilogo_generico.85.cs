@@ -12,7 +12,6 @@ using CrystalDecisions.Shared;
 # region Using directives
 
 using SETTING = Infragistics.Win.UltraWinGrid;
-using simulation;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using System.Linq;

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using myLib;
 using Infragistics.Shared;
-using Interfacce;
 
 
 #endregion

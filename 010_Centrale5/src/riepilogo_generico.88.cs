@@ -7,7 +7,7 @@ namespace Centrale5
    using System.Drawing;
    using System.Drawing.Drawing2D;
 
-    using Talmenex.Multislider;
+    using TALMENEX.Multislider;
 
     public partial class riepilogo_generico : System.Windows.Forms.Form
    {

@@ -3,43 +3,14 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using myUC;
-using ShadowButton;
 using Talmenex.Linear;
 using onvif.services;
 using Infragistics.Win.UltraWinGrid;
-using Finestra_modale;
-using progressbar;
-using Ini;
 
-using bit_operation;
-using manLib;
 using myLib;
-using mywinLib;
-using General;
-using DLL_Importati;
-using TalmenexTlsCom3;
-using TalmenexComPort3;
-using TalmenexUdp;
-using Talmenex_man;
-using Log_builder;
-using Log_Indirizzi;
-using Chiocciole;
-using Sistema3_getpos_getdim;
-using FormsSupport.Controls;
 
-using param_io_com;
-using NtpClient3;
-using onvif_external;
 using System.Net.NetworkInformation;
-using talmenex_net7;
-using TalmenexPings;
-using TalmenexBackupSrv1;
-using NetTst;
-using icetv;
-using color;
 
-using myAssert;
 
 namespace Centrale5
 {

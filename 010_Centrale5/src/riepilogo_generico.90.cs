@@ -22,18 +22,14 @@ using myLib;
 using System.Xml.Serialization;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Talmenex.Display.DrawConst;
 using Infragistics.Win.UltraWinChart;
 using Talmenex.Linear;
-using TALMENEX_p2000_COMM_ATSApi;
-using TALMENEX.Centrali.P2000IP;
 using CrystalDecisions.Windows.Forms;
 using System.Drawing.Printing;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using general;
+using static Centrale5.general;
 using globaldef;
-using Talmenex_ResizeControl;
 
 namespace Centrale5
 {

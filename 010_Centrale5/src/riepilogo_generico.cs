@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
 
-using IMG_ImageMessage;
 
 using DbManager;
 
@@ -27,7 +26,7 @@ using myLib;
 using Talmenex.Linear;
 
 
-using general;
+using static Centrale5.general;
 
 using TALMENEX.Multislider;
 

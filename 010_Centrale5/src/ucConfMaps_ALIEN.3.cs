@@ -7,14 +7,7 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Discovery;
 using System.Security.Principal;
 using System.Linq.Expressions;
-using MapUpdate;
 
-using Org.Onvif.Ver10.Schema;
-using Org.Onvif.Ver20.Media.Wsdl;
-using Org.Onvif.Ver10.Events.Wsdl;
-using OnvifCtrl;
-using Talmenex.Onvif;
-using talmenexOnvifDevicesDiscovery;
 
 namespace Centrale5
 {

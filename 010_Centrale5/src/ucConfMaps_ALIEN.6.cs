@@ -1,14 +1,6 @@
 #region
 
-using Centrale5.Classi;
-using Centrale5.Classi.Display;
-using Centrale5.Comunica;
-using Centrale5.Display;
-using Centrale5.Funzioni;
-using IngSw;
-using Talmenex.AnalyzeBlock;
 using Infragistics.Win.UltraWinGrid;
-using ModuloMenu;
 using Personal;
 using System;
 using System.Collections.Generic;

@@ -10,7 +10,7 @@ namespace Centrale5
         /// 4.0/5.0 routine uses four, so it can also fill Opzioni bits 40, 42 and 43. It returns
         /// false when no port is set or when a required read fails.
         /// </summary>
-        public bool LeggiParametriTelefono51(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiParametriTelefono51(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             byte esito = 0xFF;
             byte esito1 = 0xFF;
@@ -76,7 +76,7 @@ namespace Centrale5
         /// <summary>
         /// Used for firmware 4.0 and 5.0. It reads four option bytes and maps bits up to 31.
         /// </summary>
-        public bool LeggiParametriTelefono40(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiParametriTelefono40(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             byte esito = 0xFF;
             byte esito1 = 0xFF;
@@ -129,7 +129,7 @@ namespace Centrale5
         /// Used for firmware 3.0. It maps the same bits as the 4.0 routine except bits 30 and 31,
         /// and it reports its own error code.
         /// </summary>
-        public bool LeggiParametriTelefono30(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiParametriTelefono30(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             byte esito = 0xFF;
             byte esito1 = 0xFF;
@@ -179,7 +179,7 @@ namespace Centrale5
         /// Used for firmware 1.0, 2.0 and 2.1. Only three option bytes exist here, and the ring
         /// sensitivity address depends on the version.
         /// </summary>
-        public bool LeggiParametriTelefono10_20(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiParametriTelefono10_20(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             byte esito = 0xFF;
             byte esito1 = 0xFF;
@@ -240,7 +240,7 @@ namespace Centrale5
         /// Chooses the phone-parameter reader from the first three characters of the firmware
         /// string, such as "5.1" from "5.1x". Versions it does not recognise use the 6.0 routine.
         /// </summary>
-        public bool LeggiParametriTelefono(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiParametriTelefono(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             bool esito = false;
             switch (this._cliente.Firmware.Substring(0, 3))
@@ -274,7 +274,7 @@ namespace Centrale5
         /// Keypad options for firmware 1.0 to 4.0. Only bits 3 and 4 of option byte 1 are copied,
         /// into Opzioni bits 11 and 12.
         /// </summary>
-        public bool LeggiParametriTastiere10_40(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiParametriTastiere10_40(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             byte esito = 0xFF;
             byte[] _optVal = new byte[3];
@@ -305,7 +305,7 @@ namespace Centrale5
         /// Keypad options for firmware 5.0 and later. Five option bytes are read so that byte 4 bit
         /// 2 can set Opzioni bit 34, because 4*8+2 = 34.
         /// </summary>
-        public bool LeggiParametriTastiere50(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiParametriTastiere50(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             byte esito = 0xFF;
             byte[] _optVal = new byte[5];
@@ -336,7 +336,7 @@ namespace Centrale5
         /// <summary>
         /// Unknown or newer firmware versions use the 5.0 keypad routine.
         /// </summary>
-        public bool LeggiParametriTastiere(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiParametriTastiere(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             bool esito = false;
             switch (this._cliente.Firmware.Substring(0, 3))
@@ -365,7 +365,7 @@ namespace Centrale5
         /// Card-reader option. Only option byte 1 bit 2 is copied, into Opzioni bit 10, because
         /// 1*8+2 = 10.
         /// </summary>
-        public bool LeggiParametriLettori(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiParametriLettori(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             byte esito = 0xFF;
             byte[] _optVal = new byte[3];
@@ -395,7 +395,7 @@ namespace Centrale5
         /// Reads how long a message stays on the keypad and stores the raw byte as the model value,
         /// with no scaling.
         /// </summary>
-        public bool LeggiMessTast(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiMessTast(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             byte esito = 0xFF;
             byte[] _optTimeMess = new byte[1];
@@ -425,7 +425,7 @@ namespace Centrale5
         /// General panel settings for firmware 1.0 to 2.x. The first group of reads must all
         /// succeed. The telephone gain and wireless supervision reads at the end are optional.
         /// </summary>
-        public bool LeggiParametriCentrale10_20(ref myLib.general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
+        public bool LeggiParametriCentrale10_20(ref general.Tag_RAM_Globale _ram, ref ToolStripProgressBar pb1)
         {
             uint _optVal = 0;
             byte esito1 = 0xFF;

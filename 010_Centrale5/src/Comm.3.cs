@@ -783,7 +783,7 @@ namespace Centrale5
             }
             return ret;
         }
-        private byte read_d_d(ref byte[] Punt, int len, int AddrStart, int Num, byte Device, byte num_dev, byte seriale, byte modem)
+        private byte read_d_d(ref byte[] Punt, int len, int AddrStart, int Num, byte Device, byte num_dev, byte seriale, byte modem = 0)
         {
             Personal.personalSettings MyPers = new Personal.personalSettings();
             byte ret = 0;

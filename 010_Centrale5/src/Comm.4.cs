@@ -68,7 +68,7 @@ namespace Centrale5
         /// write_d over the modem serial port; otherwise _DatiSeriale.TipoComm picks serial (0),
         /// network (1), one socket transport (2), GPRS (3) or cloud (4).
         /// </summary>
-        private byte write_d_d(byte[] Punt, int len, int AddrStart, int Num, byte Device, byte num_dev, byte seriale, byte modem)
+        private byte write_d_d(byte[] Punt, int len, int AddrStart, int Num, byte Device, byte num_dev, byte seriale, byte modem = 0)
         {
             Personal.personalSettings _MyPers = new Personal.personalSettings();
             byte esito = 0;

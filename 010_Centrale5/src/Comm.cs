@@ -32,7 +32,7 @@ namespace Centrale5
 {
     internal partial class Comm
     {
-        private byte read_d_d_rec(byte[] Punt, int len, int AddrStart, int Num, byte Device, byte num_dev, byte seriale, byte modem)
+        private byte read_d_d_rec(byte[] Punt, int len, int AddrStart, int Num, byte Device, byte num_dev, byte seriale, byte modem = 0)
         {
 
             Personal.personalSettings personalSett = new Personal.personalSettings();

@@ -5,7 +5,7 @@ namespace Centrale5
     /// start at their default values (zero, false, null) and the code that reads them relies on
     /// them being assigned for the selected panel model first.
     /// </summary>
-    public partial class general
+    public partial class general : myLib.general
     {
         // Versione programma supportata
         public static string[,] Release;

@@ -40,6 +40,12 @@ namespace Centrale5
             public string IMEI;
             public string GsmModuleRevision;
             public Byte GprsPresente;
+            public byte is_nexus_g;
+            public bool NexusNuovaGenerazione;
+            public bool Nexus4G;
+            public bool Volte_presente;
+            public byte Battery;
+            public byte RAT;
         }
 
         public struct componente

@@ -19,6 +19,7 @@ namespace Centrale5
 			public byte Guasti;
 			public string IMEI,GsmModuleRevision;
 			public byte GprsPresente;
+			public byte is_nexus_g;
 		}
 
 		public struct componente

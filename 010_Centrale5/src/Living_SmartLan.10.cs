@@ -9,6 +9,7 @@ using myLib;
 using System.ServiceModel.Discovery;
 
 using Infragistics.Win.UltraWinGrid;
+using Centrale5.Living_MappeGrafiche;
 
 namespace Centrale5
 {

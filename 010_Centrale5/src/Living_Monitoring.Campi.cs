@@ -155,7 +155,7 @@ namespace Centrale5
         internal System.Windows.Forms.RadioButton rbTermo_PRG_Giornaliera;
         internal System.Windows.Forms.RadioButton rbTermo_Settimanale;
         internal System.Windows.Forms.RadioButton rbTermo_Spento;
-        internal object /*?*/ StatoDAC;
+        internal general.T_StatoDAC StatoDAC;
         internal general.T_StatoIsolatore StatoIsolatore;
         internal general.T_StatoSirena[] StatoSirene;
         internal System.Windows.Forms.TabPage tabPageDAC;
@@ -556,9 +556,6 @@ namespace Centrale5
             this.GrpTastierePER.Location = new System.Drawing.Point(398, 232);
             this.GrpTastierePER.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.GrpTastierePER);
-            this.imageList3.Name = "imageList3";
-            this.imageList4.Name = "imageList4";
-            this.imageList5.Name = "imageList5";
             this.lblK9.Name = "lblK9";
             this.lblK9.Location = new System.Drawing.Point(528, 232);
             this.lblK9.Size = new System.Drawing.Size(120, 22);
@@ -879,10 +876,7 @@ namespace Centrale5
             this.textBox2.Location = new System.Drawing.Point(658, 596);
             this.textBox2.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.textBox2);
-            this.timer1.Name = "timer1";
-            this.TimerBuffer.Name = "TimerBuffer";
             this.toolStripProgressBar1.Name = "toolStripProgressBar1";
-            this.toolTip1.Name = "toolTip1";
             this.trackBar1.Name = "trackBar1";
             this.trackBar1.Location = new System.Drawing.Point(8, 624);
             this.trackBar1.Size = new System.Drawing.Size(120, 22);
@@ -941,3 +935,5 @@ namespace Centrale5
         }
     }
 }
+
+

@@ -561,10 +561,6 @@ namespace Centrale5
             this.GrpTastierePER.Location = new System.Drawing.Point(528, 232);
             this.GrpTastierePER.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.GrpTastierePER);
-            this.imageList3.Name = "imageList3";
-            this.imageList4.Name = "imageList4";
-            this.imageList5.Name = "imageList5";
-            this.imageList8.Name = "imageList8";
             this.lbl1_Grp1.Name = "lbl1_Grp1";
             this.lbl1_Grp1.Location = new System.Drawing.Point(658, 232);
             this.lbl1_Grp1.Size = new System.Drawing.Size(120, 22);
@@ -941,8 +937,6 @@ namespace Centrale5
             this.tb24.Location = new System.Drawing.Point(268, 680);
             this.tb24.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.tb24);
-            this.timer1.Name = "timer1";
-            this.toolTip1.Name = "toolTip1";
             this.ultraChart1.Name = "ultraChart1";
             this.ultraChart1.Location = new System.Drawing.Point(398, 680);
             this.ultraChart1.Size = new System.Drawing.Size(120, 22);
@@ -951,10 +945,11 @@ namespace Centrale5
             this.ultraChart2.Location = new System.Drawing.Point(528, 680);
             this.ultraChart2.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ultraChart2);
-            this.ultraDataZoneWT.Name = "ultraDataZoneWT";
             this.ClientSize = new System.Drawing.Size(800, 716);
             this.Name = "Living_Monitoring_Brirolix";
             this.ResumeLayout(false);
         }
     }
 }
+
+

@@ -461,10 +461,6 @@ namespace Centrale5
             this.GrpTastierePER.Location = new System.Drawing.Point(8, 120);
             this.GrpTastierePER.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.GrpTastierePER);
-            this.imageList3.Name = "imageList3";
-            this.imageList4.Name = "imageList4";
-            this.imageList7.Name = "imageList7";
-            this.imageList8.Name = "imageList8";
             this.lbl_Batt.Name = "lbl_Batt";
             this.lbl_Batt.Location = new System.Drawing.Point(138, 120);
             this.lbl_Batt.Size = new System.Drawing.Size(120, 22);
@@ -913,9 +909,7 @@ namespace Centrale5
             this.tb24.Location = new System.Drawing.Point(528, 624);
             this.tb24.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.tb24);
-            this.TimerBuffer.Name = "TimerBuffer";
             this.toolStripProgressBar1.Name = "toolStripProgressBar1";
-            this.toolTip1.Name = "toolTip1";
             this.ultraChart1.Name = "ultraChart1";
             this.ultraChart1.Location = new System.Drawing.Point(658, 624);
             this.ultraChart1.Size = new System.Drawing.Size(120, 22);
@@ -924,12 +918,10 @@ namespace Centrale5
             this.ultraChart2.Location = new System.Drawing.Point(8, 652);
             this.ultraChart2.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ultraChart2);
-            this.ultraDataZoneWT.Name = "ultraDataZoneWT";
             this.tabPagePeriferiche.Name = "tabPagePeriferiche";
             this.tabPagePeriferiche.Location = new System.Drawing.Point(138, 652);
             this.tabPagePeriferiche.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.tabPagePeriferiche);
-            this.timer1.Name = "timer1";
             this.btnWTStart.Name = "btnWTStart";
             this.btnWTStart.Location = new System.Drawing.Point(268, 652);
             this.btnWTStart.Size = new System.Drawing.Size(120, 22);
@@ -949,7 +941,6 @@ namespace Centrale5
             this.chkGuasti.Location = new System.Drawing.Point(658, 652);
             this.chkGuasti.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.chkGuasti);
-            this.imageList6.Name = "imageList6";
             this.lbliNX_Credito.Name = "lbliNX_Credito";
             this.lbliNX_Credito.Location = new System.Drawing.Point(8, 680);
             this.lbliNX_Credito.Size = new System.Drawing.Size(120, 22);
@@ -1004,3 +995,5 @@ namespace Centrale5
         }
     }
 }
+
+

@@ -1014,22 +1014,22 @@ namespace Centrale5
                             // previous one succeeded. A failed step closes the connection but does
                             // not return, so the remaining sections and the final tree rebuild
                             // still run.
-                            if (comm.LeggiComandiDaSMS(ref _ram, 0, ref _Mainform.toolStripProgressBar1))
+                            if (comm.LeggiComandiDaSMS(ref _ram, 0))
                             {
                                 // comando per la lettura del comando da chiamata
-                                if (comm.LeggiComandodachiamata(ref _ram, 0, ref _Mainform.toolStripProgressBar1))
+                                if (comm.LeggiComandodachiamata(ref _ram, 0))
                                 {
                                     // comando per la lettura del messaggio di testo per l'invio via sms
-                                    if (comm.LeggiTestoXinvioSMS(ref _ram, 0, ref _Mainform.toolStripProgressBar1))
+                                    if (comm.LeggiTestoXinvioSMS(ref _ram, 0))
                                     {
                                         // comando per la lettura dei Parametri dei nexus IP
-                                        if (comm.LeggiAltriParNexus(ref _ram, 0, ref _Mainform.toolStripProgressBar1))
+                                        if (comm.LeggiAltriParNexus(ref _ram, 0))
                                         {
                                             // comando per la lettura dei Parametri dei nexus IP
-                                            if(comm.LeggiGprsNexus(ref _ram, 0, ref _Mainform.toolStripProgressBar1))
+                                            if(comm.LeggiGprsNexus(ref _ram, 0))
                                             {
                                                 // comando per la lettura dei Parametri dei nexus IP
-                                                if (!comm.LeggiParametro_Opt_disable_gprs_warning(ref _ram, ref _Mainform.toolStripProgressBar1))
+                                                if (!comm.LeggiParametro_Opt_disable_gprs_warning(ref _ram))
                                                     comm.ChiudiConnessione();
                                             }
                                             else
@@ -1866,22 +1866,22 @@ namespace Centrale5
                         comm.ResetBus();
                         System.Threading.Thread.Sleep(20000);
                         // comando per la scrittura dei comandi da SMS
-                        if (comm.ScriviComandiDaSMS(ref _ram,0, ref _Mainform.toolStripProgressBar1))
+                        if (comm.ScriviComandiDaSMS(ref _ram,0))
                         {
                             // comando per la scrittura del comando da chiamata
-                            if (comm.ScriviComandodachiamata(ref _ram,0, ref _Mainform.toolStripProgressBar1))
+                            if (comm.ScriviComandodachiamata(ref _ram,0))
                             {
                                 // comando per la scrittura del messaggio di testo per l'invio via sms 
-                                if (comm.ScriviTestoXinvioSMS(ref _ram,0, ref _Mainform.toolStripProgressBar1))
+                                if (comm.ScriviTestoXinvioSMS(ref _ram,0))
                                 {
                                     // comando per la scrittura dei Parametri dei nexus IP
-                                    if (comm.ScriviAltriParNexus(ref _ram,0, ref _Mainform.toolStripProgressBar1))
+                                    if (comm.ScriviAltriParNexus(ref _ram,0))
                                     {
                                             // comando per la scrittura dei Parametri dei nexus IP
-                                            if (comm.ScriviGprsNexus(ref _ram,0, ref _Mainform.toolStripProgressBar1))
+                                            if (comm.ScriviGprsNexus(ref _ram,0))
                                             {
                                                 // comando per la scrittura dei Parametri dei nexus IP
-                                                if (!comm.ScriviParametro_Opt_disable_gprs_warning(ref _ram, ref _Mainform.toolStripProgressBar1))
+                                                if (!comm.ScriviParametro_Opt_disable_gprs_warning(ref _ram))
                                                     comm.ChiudiConnessione();
                                             }
                                             else

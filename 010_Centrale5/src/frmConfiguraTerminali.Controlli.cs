@@ -574,7 +574,7 @@ namespace Centrale5
             this.ultraComboEditor7 = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.ultraGroupBox3 = new Infragistics.Win.Misc.UltraGroupBox();
             this.ultraGroupBox4 = new Infragistics.Win.Misc.UltraGroupBox();
-            this.ultraToolTipManager1 = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager();
+            this.ultraToolTipManager1 = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(this.components);
             this.SuspendLayout();
             System.Windows.Forms.FlowLayoutPanel pannello = new System.Windows.Forms.FlowLayoutPanel();
             pannello.AutoScroll = true;
@@ -1121,8 +1121,6 @@ namespace Centrale5
             pannello.Controls.Add(this.ultraGroupBox3);
             this.ultraGroupBox4.Name = "ultraGroupBox4";
             pannello.Controls.Add(this.ultraGroupBox4);
-            this.ultraToolTipManager1.Name = "ultraToolTipManager1";
-            pannello.Controls.Add(this.ultraToolTipManager1);
             this.TimerTRWireless.Tick += this.TimerTRWireless_Tick;
             this.btnAnalisiRF.Click += this.btnAnalisiRF_Click;
             this.uceDisInclinazione.CheckedChanged += this.uceDisInclinazione_CheckedChanged;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using myLib;
-using TalmenexOnvifCTRL_2010;
 
 namespace Centrale5
 {
@@ -12,7 +11,8 @@ namespace Centrale5
         private globaldef.globaldatatype.DatiAnagrafici _Cliente;
         bool _leggi;
         ToolStripProgressBar _pb;
-        public frmScriviLeggiViaradio(ref general.Tag_RAM_Globale ram, ref globaldef.globaldatatype DatiGlobali, ref globaldef.globaldatatype.DatiAnagrafici Cliente, bool leggi, ref ToolStripProgressBar pb)
+        byte[] _Radiointerfaces;
+        public frmScriviLeggiViaradio(byte[] Radiointerfaces, ref general.Tag_RAM_Globale ram, ref globaldef.globaldatatype DatiGlobali, ref globaldef.globaldatatype.DatiAnagrafici Cliente, bool leggi, ref ToolStripProgressBar pb)
         {
             InitializeComponent();
             _ram = ram;
@@ -20,6 +20,7 @@ namespace Centrale5
             _Cliente = Cliente;
             _leggi = leggi ;
             _pb = pb;
+            _Radiointerfaces = Radiointerfaces;
             Impostalingua();
         }
 
@@ -29,11 +30,11 @@ namespace Centrale5
             if (_leggi) button1.Text = myLib.StringheFunct.CercaStringa(5, _DatiGlobali.StringheGlobali, 0);
             else button1.Text = myLib.StringheFunct.CercaStringa(6, _DatiGlobali.StringheGlobali, 0);
             clRicevitori.CheckBoxes = true;
-            for (int iii = 0; iii < _ram.Radiointerfaces.Length; iii++)
+            for (int iii = 0; iii < _Radiointerfaces.Length; iii++)
             {
                 for (byte i = 0; i < 8; i++)
                 {
-                    if (myLib.general.IsBitSet(_ram.Radiointerfaces[iii], i))
+                    if (myLib.general.IsBitSet(_Radiointerfaces[iii], i))
                     {
                         // Bit i of byte iii marks receiver index i + 8*iii. For example, byte 1
                         // bit 2 gives index 10, shown as receiver 11. Indices at or above

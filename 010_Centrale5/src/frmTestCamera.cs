@@ -6,12 +6,21 @@ namespace Centrale5
 {
     public partial class frmTestCamera : Form
     {
+        private string _DeviceServiceUrl;
+        private string _MediaServiceUrl;
+        private string _PtzServiceUrl;
+
         /// <summary>
         /// Builds a camera control that fills the form and copies the connection and profile
         /// settings onto it.
         /// </summary>
-        public frmTestCamera(string IPAddress, int Porta, bool isHTTPS, string UserName, string Password, int IDProfilo, string Descrizione, string TokenProfilo, string StreamURI, string sPTZ, string NomeProfilo, string[] ListaPreset)
+        public frmTestCamera(string IPAddress, int Porta, bool isHTTPS, string UserName, string Password, int IDProfilo, string Descrizione, string TokenProfilo, string StreamURI, string sPTZ, string NomeProfilo, string[] ListaPreset, string DeviceServiceUrl, string MediaServiceUrl, string PtzServiceUrl)
         {
+            // The camera page hands on the service addresses the camera reported; the viewer
+            // finds its own through the stream address, so they are only kept here.
+            _DeviceServiceUrl = DeviceServiceUrl;
+            _MediaServiceUrl = MediaServiceUrl;
+            _PtzServiceUrl = PtzServiceUrl;
             Camera_Ctrl_1 _Camera_Ctrl = new Camera_Ctrl_1();
             InitializeComponent();
             this.Text = Descrizione;

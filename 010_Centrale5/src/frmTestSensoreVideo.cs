@@ -12,9 +12,11 @@ namespace Centrale5
         public globaldef.globaldatatype.DatiAnagrafici _Cliente;
         public byte _IDSensoreVideo;
         Comm myComm = null;
+        private formMain _myMainForm;
 
-        public frmTestSensoreVideo(general.Tag_RAM_Globale ram, globaldef.globaldatatype DatiGlobali, globaldef.globaldatatype.DatiAnagrafici Cliente, byte IDSensoreVideo)
+        public frmTestSensoreVideo(general.Tag_RAM_Globale ram, globaldef.globaldatatype DatiGlobali, globaldef.globaldatatype.DatiAnagrafici Cliente, byte IDSensoreVideo, formMain myMainForm)
         {
+            _myMainForm = myMainForm;
             _ram = ram;
             _DatiGlobali = DatiGlobali;
             _Cliente = Cliente;
@@ -54,7 +56,7 @@ namespace Centrale5
             parametri[8] = 0xFF;
             parametri[9] = 0xFF;
             parametri[15] = 0x01;
-            int n = myComm.read_image_sensore_video(ref data, parametri,9, _IDSensoreVideo);
+            int n = myComm.read_image_sensore_video(ref data, 9, _IDSensoreVideo, parametri);
             // A count of zero or less returns null, and callers then keep the image already shown.
             if (n>0) return data;
             else return null;

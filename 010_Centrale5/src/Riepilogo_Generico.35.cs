@@ -206,7 +206,7 @@ namespace Centrale5
 				// The IP branch is chosen by the type already held in memory, before the type from
 				// cell 2 is copied in on the next step. A row whose type was just changed in the
 				// grid is therefore written in the format of its previous type.
-				if(_ram.NumeriTel[i].data.tipo==General.E_TEL_IP)
+				if(_ram.NumeriTel[i].data.tipo==E_TEL_IP)
 				{
 					formtoip(ref _ram.NumeriTel[i].numero,i);
 				}
@@ -237,7 +237,7 @@ namespace Centrale5
                 // other types it is padded with trailing zeros ("123" gives "123000").
                 if (_Cliente.Firmware.Substring(0, 3) == "4.0" || _Cliente.Firmware.Substring(0, 3) == "3.0")
                 {
-                    if (_ram.NumeriTel[i].data.tipo == General.E_TEL_SIAIP || _ram.NumeriTel[i].data.tipo == General.E_TEL_IP)
+                    if (_ram.NumeriTel[i].data.tipo == E_TEL_SIAIP || _ram.NumeriTel[i].data.tipo == E_TEL_IP)
                         _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadLeft(6, '0');
                     else
                         _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadRight(6, '0');
@@ -286,7 +286,7 @@ namespace Centrale5
             for (byte i = 0; i < ultraGrid1.Rows.Count; i++)
             {
                 _ram.Descrizioni.telefono[i].descrizione = System.Convert.ToString(ultraGrid1.Rows[i].Cells[0].Value);
-                if (_ram.NumeriTel[i].data.tipo == General.E_TEL_IP)
+                if (_ram.NumeriTel[i].data.tipo == E_TEL_IP)
                 {
                     formtoip_500(ref _ram.NumeriTel[i].numero, i);
                 }
@@ -359,7 +359,7 @@ namespace Centrale5
             for (byte i = 0; i < ultraGrid1.Rows.Count; i++)
             {
                 _ram.Descrizioni.telefono[i].descrizione = System.Convert.ToString(ultraGrid1.Rows[i].Cells[0].Value);
-                if (_ram.NumeriTel[i].data.tipo == General.E_TEL_IP)
+                if (_ram.NumeriTel[i].data.tipo == E_TEL_IP)
                 {
                     formtoip_500(ref _ram.NumeriTel[i].numero, i);
                 }
@@ -466,7 +466,7 @@ namespace Centrale5
         {
             if (_Cliente.Firmware.Substring(0, 3) == "6.0" || _Cliente.Firmware.Substring(0, 3) == "5.1" || _Cliente.Firmware.Substring(0, 3) == "5.0" || _Cliente.Firmware.Substring(0, 3) == "4.0" || _Cliente.Firmware.Substring(0, 3) == "3.0")
             {
-                if (tipo == General.E_TEL_SIAIP || tipo == General.E_TEL_IP)
+                if (tipo == E_TEL_SIAIP || tipo == E_TEL_IP)
                     return codice;
                 else
                 {

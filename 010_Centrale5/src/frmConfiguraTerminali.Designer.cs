@@ -31,7 +31,7 @@ namespace Centrale5
 
             switch (_cliente.Modello)
             {
-                case (byte)_Costanti_Elenco.Tipomodello.EASY256:
+                case (byte)VERS.Modello505:
                     uceD1_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD1_2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceD1_3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -48,7 +48,7 @@ namespace Centrale5
                     uceD1_14.Visible = false;
                     uceD1_15.Visible = false;
                     break;
-                case (byte)_Costanti_Elenco.Tipomodello.J100:
+                case (byte)VERS.Modello515:
                     uceD1_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD1_2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceD1_3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -65,7 +65,7 @@ namespace Centrale5
                     uceD1_14.Visible = false;
                     uceD1_15.Visible = false;
                     break;
-                case (byte)_Costanti_Elenco.Tipomodello.JOY16:
+                case (byte)VERS.Modello1050:
                     uceD1_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD1_2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceD1_3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -82,7 +82,7 @@ namespace Centrale5
                     uceD1_14.Visible = false;
                     uceD1_15.Visible = false;
                     break;
-                case (byte)_Costanti_Elenco.Tipomodello.JOY40:
+                case (byte)VERS.Modello10100:
                     uceD1_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD1_2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceD1_3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -171,7 +171,7 @@ namespace Centrale5
             GrpAreeD2.Text = myLib.StringheFunct.CercaStringa(9001, _DatiGlobali.StringheGlobali, 101);
             switch (_cliente.Modello)
             {
-                case (byte)_Costanti_Elenco.Tipomodello.EASY256:
+                case (byte)VERS.Modello505:
                     uceD2_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD2_2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceD2_3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -188,7 +188,7 @@ namespace Centrale5
                     uceD2_14.Visible = false;
                     uceD2_15.Visible = false;
                     break;
-                case (byte)_Costanti_Elenco.Tipomodello.J100:
+                case (byte)VERS.Modello515:
                     uceD2_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD2_2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceD2_3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -205,7 +205,7 @@ namespace Centrale5
                     uceD2_14.Visible = false;
                     uceD2_15.Visible = false;
                     break;
-                case (byte)_Costanti_Elenco.Tipomodello.JOY16:
+                case (byte)VERS.Modello1050:
                     uceD2_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD2_2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceD2_3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -222,7 +222,7 @@ namespace Centrale5
                     uceD2_14.Visible = false;
                     uceD2_15.Visible = false;
                     break;
-                case (byte)_Costanti_Elenco.Tipomodello.JOY40:
+                case (byte)VERS.Modello10100:
                     uceD2_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD2_2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceD2_3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -293,7 +293,7 @@ namespace Centrale5
                 label11.Text = myLib.StringheFunct.CercaStringa(9055, _DatiGlobali.StringheGlobali);
                 switch (_TipoTerminale)
                 {
-                    case (int)_Costanti.TipoTerminale.RadioUP:
+                    case 0:
                         ultraComboEditor6.Items.Add(0, myLib.StringheFunct.CercaStringa(9425, _DatiGlobali.StringheGlobali, 100));
                         ultraComboEditor6.Items.Add(1, myLib.StringheFunct.CercaStringa(9425, _DatiGlobali.StringheGlobali, 101));
                         ultraComboEditor6.Items.Add(2, myLib.StringheFunct.CercaStringa(9425, _DatiGlobali.StringheGlobali, 102));
@@ -303,8 +303,8 @@ namespace Centrale5
                         ultraComboEditor6.Items.Add(10, myLib.StringheFunct.CercaStringa(9425, _DatiGlobali.StringheGlobali, 107));
                         ultraComboEditor6.Items.Add(11, myLib.StringheFunct.CercaStringa(9425, _DatiGlobali.StringheGlobali, 108));
                         break;
-                    case (int)_Costanti.TipoTerminale.RadioUvWX:
-                    case (int)_Costanti.TipoTerminale.RadioUvAX:
+                    case 1:
+                    case 2:
                         if (mypers.isBrirolix)
                             ultraGroupBox3.Visible = false;
                         else
@@ -314,7 +314,7 @@ namespace Centrale5
                             ultraComboEditor6.Items.Add(4, myLib.StringheFunct.CercaStringa(9425, _DatiGlobali.StringheGlobali, 104));
                         }
                         break;
-                    case (int)_Costanti.TipoTerminale.RIR_Master:
+                    case 3:
                         if (_cliente.Firmware.Substring(0, 3) == "5.0" || _cliente.Firmware.Substring(0, 3) == "5.1" || _cliente.Firmware.Substring(0, 3) == "6.0")
                         {
                             ultraComboEditor6.Items.Add(0, myLib.StringheFunct.CercaStringa(9425, _DatiGlobali.StringheGlobali, 100));

@@ -36,7 +36,7 @@ namespace Centrale5
             // unlisted model leaves every checkbox unchanged.
             switch (_cliente.Modello)
             {
-                case (byte)Costanti.TipoTalmenex.SmartLiving_505_515:
+                case (byte)VERS.Modello505:
                     {
                         uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                         uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
@@ -57,7 +57,7 @@ namespace Centrale5
                         uceIO15.Visible = false;
                     }
                     break;
-                case (byte)Costanti.TipoTalmenex.SmartLiving_10:
+                case (byte)VERS.Modello515:
                     {
                         uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                         uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
@@ -77,7 +77,7 @@ namespace Centrale5
                         uceIO15.Visible = false;
                     }
                     break;
-                case (byte)Costanti.TipoTalmenex.SmartLiving_1050_1050L:
+                case (byte)VERS.Modello1050:
                     {
                         uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                         uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
@@ -98,7 +98,7 @@ namespace Centrale5
                         uceIO15.Visible = false;
                     }
                     break;
-                case (byte)Costanti.TipoTalmenex.SmartLiving_1050XL:
+                case (byte)VERS.Modello10100:
                     {
                         uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                         uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
@@ -267,8 +267,8 @@ namespace Centrale5
                     uceOUT_IO7.Enabled = true;
                     uceOUT_IO8.Enabled = true;
                     // Even on a valid dimmer output, the interlock can be enabled only on
-                    // SMARTLOGOS_30M and SMARTLOGOS_30M_SSD terminals.
-                    if (_Terminale == (int)Costanti.TipoTerminali.SMARTLOGOS_30M || _Terminale == (int)Costanti.TipoTerminali.SMARTLOGOS_30M_SSD)
+                    // OUT and IO terminals.
+                    if (_Terminale == (Int32)globaldef.globaldatatype.RAMLocale.TipologiaTerminale.OUT || _Terminale == (Int32)globaldef.globaldatatype.RAMLocale.TipologiaTerminale.IO)
                         chkInterbloccoIO.Enabled = true;
                     else
                         chkInterbloccoIO.Enabled = false;

@@ -27,7 +27,7 @@ namespace Centrale5
             {
                 // This case is identical to the codCompactPMAXINTERNAL case below, so a change to
                 // one usually has to be repeated in the other.
-                case (int)globalConst.CodiceModelliCentrali.codCompactHSR:
+                case (int)VERS.Modello505:
                     {
                         // The index runs 2..12 and 15..24, so columns 0, 1, 13 and 14 keep their
                         // captions. The loops go by position, not key, so adding, removing or
@@ -80,7 +80,7 @@ namespace Centrale5
                     break;
                 // This case has the same blanking ranges and widths as codCompactHSR. The two
                 // cases must stay in step unless the models diverge.
-                case (int)globalConst.CodiceModelliCentrali.codCompactPMAXINTERNAL:
+                case (int)VERS.Modello515:
                     {
                         // Index runs 2..12 and 15..24, the same positions as the codCompactHSR
                         // case. The band must have at least 25 columns.
@@ -125,7 +125,7 @@ namespace Centrale5
                     }
                     break;
                 // This model sizes ten area columns, _A1.._A10.
-                case (int)globalConst.CodiceModelliCentrali.codCompactPLUS:
+                case (int)VERS.Modello1050:
                     {
                         // The first run ends at 17 instead of 12, five columns further than the
                         // five-area models, matching the five extra _A columns. The second run
@@ -180,7 +180,7 @@ namespace Centrale5
                     break;
 
                 // This model sizes fifteen area columns, _A1.._A15.
-                case (int)globalConst.CodiceModelliCentrali.codCerberusPRO:
+                case (int)VERS.Modello10100:
                     {
                         // The first run ends at 22, ten further than the five-area models, and the
                         // second run is 25..34. Columns 23 and 24 keep their captions, and the

@@ -47,7 +47,7 @@ namespace Centrale5
                 // code.
                 switch (_Cliente.Modello)
                 {
-                    case (byte)CENTRALI.CENTRALE_TEPRA:
+                    case (byte)VERS.Modello505:
                         // Cell values are positional, so their order must match the column order
                         // of the ultraDataSource1 band exactly. If a column is added or moved,
                         // this list must change in the same way, or values land in the wrong
@@ -70,26 +70,26 @@ namespace Centrale5
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_REMOTO),
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
                             _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_TEST));
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 0),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 1),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 2),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 3),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 4),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 5),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 6),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 7),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 8),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 9),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 10),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 11),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 12),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 13),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 14));
                         break;
 
-                    case (byte)CENTRALI.CENTRALE_MICROTEL:
-                        // This has the same 29 values in the same order as the TEPRA row. Only the
-                        // menu flags are read through MICROTEL_EDIT_MENU, so each menu column
+                    case (byte)VERS.Modello515:
+                        // This has the same 29 values in the same order as the model 3 row. Only the
+                        // menu flags are read by their bit numbers, so each menu column
                         // shows the bit that enum assigns to it, while the column order stays
                         // unchanged.
                         this.ultraDataSource1.Rows.Add(
@@ -107,26 +107,26 @@ namespace Centrale5
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_REMOTO),
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
                             _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_TEST));
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 0),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 1),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 2),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 3),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 4),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 5),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 6),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 7),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 8),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 9),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 10),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 11),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 12),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 13),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 14));
                         break;
 
-                    case (byte)CENTRALI.CENTRALE_DUEA_NORMALE:
+                    case (byte)VERS.Modello1050:
                         // This model shows ten area columns, bits 0 to 9 of aree, so the row has
-                        // 34 values. The menu flags are read through EDIT_MENU, as for TEPRA.
+                        // 34 values. The menu flags are read by their bit numbers, as for model 3.
                         this.ultraDataSource1.Rows.Add(
                             Convert.ToString(i + 1),
                             _ram.Descrizioni.codici[i].descrizione,
@@ -147,27 +147,27 @@ namespace Centrale5
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_REMOTO),
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
                             _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_TEST));
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 0),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 1),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 2),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 3),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 4),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 5),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 6),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 7),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 8),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 9),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 10),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 11),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 12),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 13),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 14));
                         break;
 
-                    case (byte)CENTRALI.CENTRALE_DUEA_MICROTEL:
+                    case (byte)VERS.Modello10100:
                         // This model shows fifteen area columns, bits 0 to 14 of aree, so the row
                         // has 39 values. All of these fit within the 16 bits IsBitSet16 reads. The
-                        // menu flags are read through MICROTEL_EDIT_MENU, as for the MICROTEL row.
+                        // menu flags are read by their bit numbers, as for the model 0 row.
                         this.ultraDataSource1.Rows.Add(
                             Convert.ToString(i + 1),
                             _ram.Descrizioni.codici[i].descrizione,
@@ -193,21 +193,21 @@ namespace Centrale5
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_REMOTO),
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
                             _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_TEST));
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 0),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 1),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 2),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 3),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 4),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 5),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 6),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 7),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 8),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 9),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 10),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 11),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 12),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 13),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 14));
                         break;
                 }
             }
@@ -266,8 +266,8 @@ namespace Centrale5
                 // code.
                 switch (_Cliente.Modello)
                 {
-                    case (byte)CENTRALI.CENTRALE_TEPRA:
-                        // There are 31 values: the TEPRA order of the 40 layout with FISSO
+                    case (byte)VERS.Modello505:
+                        // There are 31 values: the model 3 order of the 40 layout with FISSO
                         // inserted before the timer and the enabled flag appended last. The column
                         // order of the newer grid must follow this list.
                         this.ultraDataSource1.Rows.Add(
@@ -286,28 +286,28 @@ namespace Centrale5
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_FISSO),
                             _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_TEST),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 0),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 1),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 2),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 3),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 4),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 5),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 6),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 7),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 8),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 9),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 10),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 11),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 12),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 13),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 14),
                             userCodeActivation);
                         break;
 
-                    case (byte)CENTRALI.CENTRALE_MICROTEL:
-                        // There are 31 values: the MICROTEL order of the 40 layout with FISSO
-                        // before the timer and the enabled flag last. Menu bits are read through
-                        // MICROTEL_EDIT_MENU.
+                    case (byte)VERS.Modello515:
+                        // There are 31 values: the model 0 order of the 40 layout with FISSO
+                        // before the timer and the enabled flag last. Menu bits are read by
+                        // their bit numbers.
                         this.ultraDataSource1.Rows.Add(
                             Convert.ToString(i + 1),
                             _ram.Descrizioni.codici[i].descrizione,
@@ -324,27 +324,27 @@ namespace Centrale5
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_FISSO),
                             _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_TEST),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 0),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 1),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 2),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 3),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 4),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 5),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 6),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 7),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 8),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 9),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 10),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 11),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 12),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 13),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 14),
                             userCodeActivation);
                         break;
 
-                    case (byte)CENTRALI.CENTRALE_DUEA_NORMALE:
+                    case (byte)VERS.Modello1050:
                         // There are 36 values: ten areas (bits 0 to 9), FISSO before the timer,
-                        // and the enabled flag last. Menu bits are read through EDIT_MENU.
+                        // and the enabled flag last. Menu bits are read by their bit numbers.
                         this.ultraDataSource1.Rows.Add(
                             Convert.ToString(i + 1),
                             _ram.Descrizioni.codici[i].descrizione,
@@ -366,28 +366,28 @@ namespace Centrale5
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_FISSO),
                             _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)EDIT_MENU.POSSIBILE_ACCEDERE_TEST),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 0),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 1),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 2),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 3),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 4),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 5),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 6),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 7),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 8),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 9),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 10),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 11),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 12),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 13),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 14),
                             userCodeActivation);
                         break;
 
-                    case (byte)CENTRALI.CENTRALE_DUEA_MICROTEL:
+                    case (byte)VERS.Modello10100:
                         // There are 41 values: fifteen areas (bits 0 to 14), FISSO before the
-                        // timer, and the enabled flag last. Menu bits are read through
-                        // MICROTEL_EDIT_MENU.
+                        // timer, and the enabled flag last. Menu bits are read by
+                        // their bit numbers.
                         this.ultraDataSource1.Rows.Add(
                             Convert.ToString(i + 1),
                             _ram.Descrizioni.codici[i].descrizione,
@@ -414,21 +414,21 @@ namespace Centrale5
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_RONDA),
                             myLib.general.IsBitSet(_ram.Codici[i].opzioni.byte_opzioni, general.CODICI_OPZ_FISSO),
                             _ram.Codici[i].timer,
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_CAMBIARE_CODICE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_CODICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_VISUALIZZTECNICI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_OROLOGIO),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_ATTIVAZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_DESCRIZIONI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_PIANTINA),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_1),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_2),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_LEGGERE_BUFFER_3),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_VISUALIZZARE_RADIO_GPS),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_RESETTARE_ALLARMI),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_MANUTENZIONE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_TACITARE_SIRENE),
-                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, (byte)MICROTEL_EDIT_MENU.POSSIBILE_ACCEDERE_TEST),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 0),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 1),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 2),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 3),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 4),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 5),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 6),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 7),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 8),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 9),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 10),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 11),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 12),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 13),
+                            myLib.general.IsBitSet16(_ram.Codici[i].menu_abilitati, 14),
                             userCodeActivation);
                         break;
                 }

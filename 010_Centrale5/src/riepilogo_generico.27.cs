@@ -30,7 +30,7 @@ namespace Centrale5
             {
                 // MC20P and MC20S build the same layout with 5 area columns, MC60 uses 10 and MC96
                 // uses 15. Apart from the area count, the four cases must be kept in step.
-                case ModelloCentrale.MC20P:
+                case (byte)VERS.Modello505:
                     // carico il datasource delle definizioni del grid
                     ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
                     // Rows.Add below fills cells by position, so the order of these Columns.Add
@@ -152,7 +152,7 @@ namespace Centrale5
                         ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_KEY_ENABLE"].Hidden = true;
                     break;
                 // Same layout as MC20P: 5 areas, taken from bits 0-4 of aree.
-                case ModelloCentrale.MC20S:
+                case (byte)VERS.Modello515:
                     // carico il datasource delle definizioni del grid
                     ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
                     ultraDataSource1.Band.Columns.Add("_ABILITAZIONE");
@@ -251,7 +251,7 @@ namespace Centrale5
                         ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_KEY_ENABLE"].Hidden = true;
                     break;
                 // MC60 shows 10 areas, taken from bits 0-9 of aree.
-                case ModelloCentrale.MC60:
+                case (byte)VERS.Modello1050:
                     // carico il datasource delle definizioni del grid
                     ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
                     ultraDataSource1.Band.Columns.Add("_ABILITAZIONE");
@@ -373,7 +373,7 @@ namespace Centrale5
                     break;
                 // MC96 shows 15 areas, taken from bits 0-14 of the 16-bit aree. Bit 15 is not
                 // shown.
-                case ModelloCentrale.MC96:
+                case (byte)VERS.Modello10100:
                     // carico il datasource delle definizioni del grid
                     ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
                     ultraDataSource1.Band.Columns.Add("_ABILITAZIONE");

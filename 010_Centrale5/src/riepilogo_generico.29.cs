@@ -27,7 +27,7 @@ namespace Centrale5
                 // user-key must be renumbered to match.
                 switch (_Cliente.Modello)
                 {
-                    case (byte)Costanti.APPARATI_CENTRALE.LARES_4WL_16:
+                    case (byte)VERS.Modello505:
                         this._ram.Chiavi[i].abilitato = Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[1].Value);
                         this._ram.Descrizioni.chiavi[i].descrizione = Convert.ToString(this.ultraGrid1.Rows[i].Cells[2].Value);
 
@@ -54,7 +54,7 @@ namespace Centrale5
                         break;
                     // Same column layout as LARES_4WL_16: areas 0–4 in cells 3–7, options in cells
                     // 8–9, timer in cell 10, user-key in cell 11.
-                    case (byte)Costanti.APPARATI_CENTRALE.LARES_4WL_40:
+                    case (byte)VERS.Modello515:
                         this._ram.Chiavi[i].abilitato = Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[1].Value);
                         this._ram.Descrizioni.chiavi[i].descrizione = Convert.ToString(this.ultraGrid1.Rows[i].Cells[2].Value);
 
@@ -72,7 +72,7 @@ namespace Centrale5
 
                     // Ten areas are in cells 3–12, which moves the options to cells 13–14, the
                     // timer to cell 15 and the user-key flag to cell 16.
-                    case (byte)Costanti.APPARATI_CENTRALE.Nexus_45:
+                    case (byte)VERS.Modello1050:
                         this._ram.Chiavi[i].abilitato = Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[1].Value);
                         this._ram.Descrizioni.chiavi[i].descrizione = Convert.ToString(this.ultraGrid1.Rows[i].Cells[2].Value);
 
@@ -96,7 +96,7 @@ namespace Centrale5
                     // Fifteen areas, bits 0–14, are in cells 3–17. Bit 15 of aree is not written
                     // here. The options are in cells 18–19, the timer in cell 20 and the user-key
                     // flag in cell 21.
-                    case (byte)Costanti.APPARATI_CENTRALE.Nexus_88:
+                    case (byte)VERS.Modello10100:
                         this._ram.Chiavi[i].abilitato = Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[1].Value);
                         this._ram.Descrizioni.chiavi[i].descrizione = Convert.ToString(this.ultraGrid1.Rows[i].Cells[2].Value);
 

@@ -31,7 +31,7 @@ namespace Centrale5
 
             switch (_Cliente.Modello)
             {
-                case (int)CENTRALI.PERFO:
+                case (int)VERS.Modello505:
                     ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                     ultraDataSource1.Band.Columns.Add("_AREA1");
                     ultraDataSource1.Band.Columns.Add("_AREA2");
@@ -93,7 +93,7 @@ namespace Centrale5
                     break;
 
                 // Same layout and packing as PERFO: 5 areas taken from modo[0]..modo[2].
-                case (int)CENTRALI.BIG:
+                case (int)VERS.Modello515:
                     ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                     ultraDataSource1.Band.Columns.Add("_AREA1");
                     ultraDataSource1.Band.Columns.Add("_AREA2");
@@ -134,7 +134,7 @@ namespace Centrale5
 
                 // This case adds 10 area columns. Rows.Add and the loops of style, ValueList and
                 // caption below all rely on that count.
-                case (int)CENTRALI.COMBIVOX:
+                case (int)VERS.Modello1050:
                     ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                     ultraDataSource1.Band.Columns.Add("_AREA1");
                     ultraDataSource1.Band.Columns.Add("_AREA2");
@@ -204,7 +204,7 @@ namespace Centrale5
 
                 // This case adds 15 area columns, the most of any model. The areas are packed into
                 // eight bytes of modo.
-                case (int)CENTRALI.EVOLUTION:
+                case (int)VERS.Modello10100:
                     ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                     ultraDataSource1.Band.Columns.Add("_AREA1");
                     ultraDataSource1.Band.Columns.Add("_AREA2");

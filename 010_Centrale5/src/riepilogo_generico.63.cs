@@ -117,10 +117,10 @@ namespace Centrale5
         /// </summary>
         private void RidimensionaColonneZone10_20(short tipo)
         {
-            // Radio and wired zones use identical widths, including _DESCFISICO and five area
+            // Models 3 and 0 use identical widths, including _DESCFISICO and five area
             // columns. A change to one branch must be copied to the other to keep the two layouts
             // equal.
-            if (tipo == (byte)NuovaTopologiaELITE.Radio)
+            if (tipo == (byte)VERS.Modello505)
             {
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Width = 120;
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCFISICO"].Width = 120;
@@ -144,7 +144,7 @@ namespace Centrale5
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_CAMPANELLO"].Width = 30;
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_TEST"].Width = 30;
             }
-            if (tipo == (byte)NuovaTopologiaELITE.Filare)
+            if (tipo == (byte)VERS.Modello515)
             {
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Width = 120;
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCFISICO"].Width = 120;
@@ -168,9 +168,9 @@ namespace Centrale5
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_CAMPANELLO"].Width = 30;
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_TEST"].Width = 30;
             }
-            // Serial zones set no width for _DESCFISICO and widen the area set to _AREA1 through
+            // Model 1 sets no width for _DESCFISICO and widen the area set to _AREA1 through
             // _AREA10.
-            if (tipo == (byte)NuovaTopologiaELITE.Seriale)
+            if (tipo == (byte)VERS.Modello1050)
             {
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Width = 120;
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_TIPO"].Width = 60;
@@ -198,10 +198,10 @@ namespace Centrale5
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_CAMPANELLO"].Width = 30;
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_TEST"].Width = 30;
             }
-            // Polled-bus zones also skip _DESCFISICO and carry the largest area set, _AREA1
+            // Model 2 also skips _DESCFISICO and carry the largest area set, _AREA1
             // through _AREA15. Each area column is 30 wide, so the fifteen add 450 to the row
             // width.
-            if (tipo == (byte)NuovaTopologiaELITE.FilareOnPolling)
+            if (tipo == (byte)VERS.Modello10100)
             {
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Width = 120;
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_TIPO"].Width = 60;

@@ -37,7 +37,7 @@ private void StructToFormZone10_20()
 	// The four model blocks below share the same row logic. They differ only in how many area
 	// columns each row carries: 5 here and for INTREX30, 10 for IPBRIDGE, and 15 for INTREX14.
 	// Each row array must match the grid's column count and order for that model.
-	if ( _Cliente.Modello == (byte)TipoCentrale.INTREX )
+	if ( _Cliente.Modello == (byte)VERS.Modello505 )
 	{
 		// Logical index of the terminal mapped to the current physical slot. It indexes Terminali,
 		// Zone and Descrizioni.logici, while j indexes Descrizioni.fisici.
@@ -59,9 +59,9 @@ private void StructToFormZone10_20()
 				 NumeroProgressivo = _ram.VettoreTerminaliFisici[j];
 				 // Only wired-type terminals (FILARI_NORMALI, ENI, FILARI_2FILI) get a main row.
 				 // Other terminal types in the map are skipped here.
-				 if ( _ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.FILARI_NORMALI ||
-					 _ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.ENI ||
-					 _ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.FILARI_2FILI ) 
+				 if ( _ram.Terminali[NumeroProgressivo].tipo_term == 0 ||
+					 _ram.Terminali[NumeroProgressivo].tipo_term == 2 ||
+					 _ram.Terminali[NumeroProgressivo].tipo_term == 3 ) 
 				 {
 					 // The timing cells are reset to "-" on every zone so values from the previous
 					 // zone never carry over when the current sensor type leaves a cell unset.
@@ -73,7 +73,7 @@ private void StructToFormZone10_20()
 					 // The sensor type is computed from livelli_1 and decides which timing cells
 					 // are meaningful. NO shows a masked delay plus the slow flag, SI shows no
 					 // delay, and TAP shows the raw durata byte.
-					 if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.NO)
+					 if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 0)
 					 {
 						 // durata packs a delay in bits 0-6 and a slow flag in bit 7. For example,
 						 // 0x85 gives a delay of 5 here and sets TapSlow to 1 below.
@@ -85,13 +85,13 @@ private void StructToFormZone10_20()
 						 TapSlow = 0 ;
 						 // Bit 7 of durata is shown as its own 0/1 column, which is why the delay
 						 // above is masked with 0x7F.
-						 if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].durata, (byte) BIT.b7 ) )
+						 if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].durata, 7 ) )
 							TapSlow = 1 ;
 
 					 }
 					 // For this type the delay cell keeps its "-" default and the slow column
 					 // shows "-".
-					 if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.SI)
+					 if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 1)
 					 {
 						 ZoneSensorTime = _ram.Zone[NumeroProgressivo].sensibilita & 0x7F ;
 						 TapeImpulse =  _ram.Zone[NumeroProgressivo].impulsi ;
@@ -100,7 +100,7 @@ private void StructToFormZone10_20()
 					 }
 					 // Here durata is shown unmasked, so bit 7 counts toward the value. For
 					 // example, 0x85 shows 133 rather than 5, and there is no separate slow flag.
-					 if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.TAP)
+					 if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 2)
 					 {
 						 TapDelay_secondi = _ram.Zone[NumeroProgressivo].durata ;
 						 ZoneSensorTime = _ram.Zone[NumeroProgressivo].sensibilita & 0x7F ;
@@ -112,7 +112,7 @@ private void StructToFormZone10_20()
 					 // Bit 7 of sensibilita becomes a separate 0/1 column. For example, 0x8A gives
 					 // 1 here and 10 in the time column.
 					 ZoneSensorSensi = 0 ;
-					 if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].sensibilita, (byte) BIT.b7 ) )
+					 if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].sensibilita, 7 ) )
 						ZoneSensorSensi = 1 ;
 
 					 // The cell order is: logical name, physical name, zone type, balancing,
@@ -132,16 +132,16 @@ private void StructToFormZone10_20()
 												 ZoneSensorTime,
 												 ZoneSensorSensi,
 												 TapeImpulse,
-												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b0),
-												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b1),
-												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b2),
-												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b3),
-												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b4),
-												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b0),
-												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b1),
-												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b2),
-												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b3),
-												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b4),
+												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 0),
+												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 1),
+												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 2),
+												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 3),
+												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 4),
+												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 0),
+												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 1),
+												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 2),
+												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 3),
+												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 4),
 												 NumeroProgressivo
 											 } );
 				 }
@@ -149,7 +149,7 @@ private void StructToFormZone10_20()
 				 // A double-bus terminal also owns a second zone stored at its logical index plus
 				 // MAX_NUM_TERMINALI_LOGICI. That zone gets its own row immediately after the
 				 // first one.
-				 if ( _ram.Terminali[NumeroProgressivo].tipo_term == (byte) Terminale.TipoTerminale.FILARI_2FILI )
+				 if ( _ram.Terminali[NumeroProgressivo].tipo_term == 3 )
 				 {
 					 // The second zone reuses the physical description with a "D" suffix. It has
 					 // no balancing or sensor-timing settings of its own, so those cells are "-".
@@ -168,16 +168,16 @@ private void StructToFormZone10_20()
 												 "-",
 												 "-",
 												 "-",
-												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b0),
-												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b1),
-												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b2),
-												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b3),
-												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b4),
-												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b0),
-												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b1),
-												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b2),
-												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b3),
-												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b4),
+												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 0),
+												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 1),
+												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 2),
+												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 3),
+												 myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 4),
+												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
+												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
+												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
+												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
+												 myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
 												 NumeroProgressivo + MAX_NUM_TERMINALI_LOGICI
 											 } );
 				 }
@@ -188,7 +188,7 @@ private void StructToFormZone10_20()
 		#endregion
 #region Intrex 30_40_IPBridge
 		// This block has the same logic and the same 5 area columns as the INTREX block above.
-		if (_Cliente.Modello == (byte)TipoCentrale.INTREX30 )
+		if (_Cliente.Modello == (byte)VERS.Modello515 )
 		{
 			int NumeroProgressivo = 0;
 			object TapDelay_secondi = "-";
@@ -202,16 +202,16 @@ private void StructToFormZone10_20()
 				if ( _ram.VettoreTerminaliFisici[j] != 255 )
 				{
 					NumeroProgressivo = _ram.VettoreTerminaliFisici[j];
-					if ( _ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.FILARI_NORMALI ||
-						_ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.ENI ||
-						_ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.FILARI_2FILI ) 
+					if ( _ram.Terminali[NumeroProgressivo].tipo_term == 0 ||
+						_ram.Terminali[NumeroProgressivo].tipo_term == 2 ||
+						_ram.Terminali[NumeroProgressivo].tipo_term == 3 ) 
 					{
 						TapDelay_secondi = "-";
 						ZoneSensorTime = "-";
 						TapeImpulse = "-";
 
 						#region Verifica se la zona è una tapparella inerziale
-						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.NO)
+						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 0)
 						{
 							// Delay comes from bits 0-6 and the slow flag from bit 7 of durata, as
 							// in the INTREX block.
@@ -219,18 +219,18 @@ private void StructToFormZone10_20()
 							ZoneSensorTime = _ram.Zone[NumeroProgressivo].sensibilita & 0x7F ;
 							TapeImpulse =  _ram.Zone[NumeroProgressivo].impulsi ;
 							TapSlow = 0 ;
-							if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].durata, (byte) BIT.b7 ) )
+							if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].durata, 7 ) )
 								TapSlow = 1 ;
 
 						}
-						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.SI)
+						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 1)
 						{
 							ZoneSensorTime = _ram.Zone[NumeroProgressivo].sensibilita & 0x7F ;
 							TapeImpulse =  _ram.Zone[NumeroProgressivo].impulsi ;
 							TapSlow = "-" ;
 
 						}
-						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.TAP)
+						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 2)
 						{
 							// The TAP type shows the whole durata byte, including bit 7.
 							TapDelay_secondi = _ram.Zone[NumeroProgressivo].durata ;
@@ -241,7 +241,7 @@ private void StructToFormZone10_20()
 						#endregion
 
 						ZoneSensorSensi = 0 ;
-						if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].sensibilita, (byte) BIT.b7 ) )
+						if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].sensibilita, 7 ) )
 							ZoneSensorSensi = 1 ;
 
 						// The cell order must match the INTREX30 grid columns, with five area
@@ -258,23 +258,23 @@ private void StructToFormZone10_20()
 													ZoneSensorTime,
 													ZoneSensorSensi,
 													TapeImpulse,
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b0),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b1),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b2),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b3),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b4),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b0),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b1),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b2),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b3),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b4),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 0),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 1),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 2),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 3),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 4),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 0),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 1),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 2),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 3),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 4),
 													NumeroProgressivo
 												} );
 					}
 					#region Terminali DGP2 = DOPPIO BUS
 					// The second zone of a double-bus terminal is stored at the logical index plus
 					// MAX_NUM_TERMINALI_LOGICI.
-					if ( _ram.Terminali[NumeroProgressivo].tipo_term == (byte) Terminale.TipoTerminale.FILARI_2FILI )
+					if ( _ram.Terminali[NumeroProgressivo].tipo_term == 3 )
 					{
 						ultraDataSource1.Rows.Add ( new object[] { 
 													this._ram.Descrizioni.logici[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].descrizione, 
@@ -288,16 +288,16 @@ private void StructToFormZone10_20()
 													"-",
 													"-",
 													"-",
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b0),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b1),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b2),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b3),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b4),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b0),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b1),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b2),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b3),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b4),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 0),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 1),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 2),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 3),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 4),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
 													NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI
 												} );
 					}
@@ -309,7 +309,7 @@ private void StructToFormZone10_20()
 #region IPBridge
 		// IPBRIDGE rows carry ten area columns (Aree bits 0-9). Every array here, including the
 		// double-bus row, must have those ten area cells to keep the option columns aligned.
-		if ( _Cliente.Modello == (byte)TipoCentrale.IPBRIDGE )
+		if ( _Cliente.Modello == (byte)VERS.Modello1050 )
 		{
 			int NumeroProgressivo = 0;
 			object TapDelay_secondi = "-";
@@ -322,16 +322,16 @@ private void StructToFormZone10_20()
 				if ( _ram.VettoreTerminaliFisici[j] != 255 )
 				{
 					NumeroProgressivo = _ram.VettoreTerminaliFisici[j];
-					if ( _ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.FILARI_NORMALI ||
-						_ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.ENI ||
-						_ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.FILARI_2FILI ) 
+					if ( _ram.Terminali[NumeroProgressivo].tipo_term == 0 ||
+						_ram.Terminali[NumeroProgressivo].tipo_term == 2 ||
+						_ram.Terminali[NumeroProgressivo].tipo_term == 3 ) 
 					{
 						TapDelay_secondi = "-";
 						ZoneSensorTime = "-";
 						TapeImpulse = "-";
 
 						#region Verifica se la zona è una tapparella inerziale
-						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.NO)
+						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 0)
 						{
 							// Bits 0-6 of durata hold the delay and bit 7 holds the slow flag. For
 							// example, 0x03 gives a delay of 3 with slow 0.
@@ -339,18 +339,18 @@ private void StructToFormZone10_20()
 							ZoneSensorTime = _ram.Zone[NumeroProgressivo].sensibilita & 0x7F ;
 							TapeImpulse =  _ram.Zone[NumeroProgressivo].impulsi ;
 							TapSlow = 0 ;
-							if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].durata, (byte) BIT.b7 ) )
+							if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].durata, 7 ) )
 								TapSlow = 1 ;
 
 						}
-						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.SI)
+						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 1)
 						{
 							ZoneSensorTime = _ram.Zone[NumeroProgressivo].sensibilita & 0x7F ;
 							TapeImpulse =  _ram.Zone[NumeroProgressivo].impulsi ;
 							TapSlow = "-" ;
 
 						}
-						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.TAP)
+						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 2)
 						{
 							// Unmasked for this sensor type, so a set bit 7 adds 128 to the shown
 							// value.
@@ -362,7 +362,7 @@ private void StructToFormZone10_20()
 						#endregion
 
 						ZoneSensorSensi = 0 ;
-						if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].sensibilita, (byte) BIT.b7 ) )
+						if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].sensibilita, 7 ) )
 							ZoneSensorSensi = 1 ;
 
 						// This array has ten area cells instead of five. Everything after them
@@ -380,26 +380,26 @@ private void StructToFormZone10_20()
 													ZoneSensorTime,
 													ZoneSensorSensi,
 													TapeImpulse,
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b0),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b1),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b2),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b3),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b4),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b5),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b6),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b7),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b8),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b9),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b0),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b1),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b2),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b3),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b4),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 0),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 1),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 2),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 3),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 4),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 5),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 6),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 7),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 8),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 9),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 0),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 1),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 2),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 3),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 4),
 													NumeroProgressivo
 												} );
 					}
 					#region Terminali DGP2 = DOPPIO BUS
-					if ( _ram.Terminali[NumeroProgressivo].tipo_term == (byte) Terminale.TipoTerminale.FILARI_2FILI )
+					if ( _ram.Terminali[NumeroProgressivo].tipo_term == 3 )
 					{
 						// The double-bus row uses ten area cells as well. It must keep the same
 						// length as the main row so the trailing index lands in the last column.
@@ -415,21 +415,21 @@ private void StructToFormZone10_20()
 													"-",
 													"-",
 													"-",
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b0),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b1),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b2),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b3),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b4),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b5),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b6),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b7),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b8),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b9),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b0),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b1),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b2),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b3),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b4),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 0),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 1),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 2),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 3),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 4),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 5),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 6),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 7),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 8),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 9),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
 													NumeroProgressivo + MAX_NUM_TERMINALI_LOGICI
 												} );
 					}
@@ -441,7 +441,7 @@ private void StructToFormZone10_20()
 #region Intrex 14
 		// INTREX14 rows carry fifteen area columns (Aree bits 0-14). Bit 15 of the 16-bit area
 		// word is not shown.
-		if ( _Cliente.Modello == (byte)TipoCentrale.INTREX14 )
+		if ( _Cliente.Modello == (byte)VERS.Modello10100 )
 		{
 			int NumeroProgressivo = 0;
 			object TapDelay_secondi = "-";
@@ -455,16 +455,16 @@ private void StructToFormZone10_20()
 				if ( _ram.VettoreTerminaliFisici[j] != 255 )
 				{
 					NumeroProgressivo = _ram.VettoreTerminaliFisici[j];
-					if ( _ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.FILARI_NORMALI ||
-						_ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.ENI ||
-						_ram.Terminali[NumeroProgressivo].tipo_term == (byte)Terminale.TipoTerminale.FILARI_2FILI ) 
+					if ( _ram.Terminali[NumeroProgressivo].tipo_term == 0 ||
+						_ram.Terminali[NumeroProgressivo].tipo_term == 2 ||
+						_ram.Terminali[NumeroProgressivo].tipo_term == 3 ) 
 					{
 						TapDelay_secondi = "-";
 						ZoneSensorTime = "-";
 						TapeImpulse = "-";
 
 						#region Verifica se la zona è una tapparella inerziale
-						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.NO)
+						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 0)
 						{
 							// This applies the same split of durata as in the other models: bits
 							// 0-6 are the delay and bit 7 is the slow flag.
@@ -472,18 +472,18 @@ private void StructToFormZone10_20()
 							ZoneSensorTime = _ram.Zone[NumeroProgressivo].sensibilita & 0x7F ;
 							TapeImpulse =  _ram.Zone[NumeroProgressivo].impulsi ;
 							TapSlow = 0 ;
-							if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].durata, (byte) BIT.b7 ) )
+							if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].durata, 7 ) )
 								TapSlow = 1 ;
 
 						}
-						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.SI)
+						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 1)
 						{
 							ZoneSensorTime = _ram.Zone[NumeroProgressivo].sensibilita & 0x7F ;
 							TapeImpulse =  _ram.Zone[NumeroProgressivo].impulsi ;
 							TapSlow = "-" ;
 
 						}
-						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == (byte)TapInerziale.TAP)
+						if ( TapparellaInerziale ( _ram.Terminali[NumeroProgressivo].livelli_1 ) == 2)
 						{
 							// The raw durata byte is shown, including bit 7.
 							TapDelay_secondi = _ram.Zone[NumeroProgressivo].durata ;
@@ -494,7 +494,7 @@ private void StructToFormZone10_20()
 						#endregion
 
 						ZoneSensorSensi = 0 ;
-						if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].sensibilita, (byte) BIT.b7 ) )
+						if ( myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].sensibilita, 7 ) )
 							ZoneSensorSensi = 1 ;
 
 						// This array has fifteen area cells, so the option bits start at cell 26
@@ -511,33 +511,33 @@ private void StructToFormZone10_20()
 													ZoneSensorTime,
 													ZoneSensorSensi,
 													TapeImpulse,
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b0),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b1),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b2),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b3),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b4),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b5),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b6),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b7),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b8),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b9),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b10),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b11),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b12),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b13),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, (byte) BIT.b14),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b0),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b1),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b2),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b3),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, (byte) BIT.b4),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 0),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 1),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 2),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 3),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 4),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 5),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 6),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 7),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 8),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 9),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 10),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 11),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 12),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 13),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo].Aree, 14),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 0),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 1),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 2),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 3),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo].opzioni, 4),
 													NumeroProgressivo
 												} );
 					}
 					#region Terminali DGP2 = DOPPIO BUS
 					// The second zone of a double-bus terminal is placed at the logical index plus
 					// MAX_NUM_TERMINALI_LOGICI and uses the "D"-suffixed physical name.
-					if ( _ram.Terminali[NumeroProgressivo].tipo_term == (byte) Terminale.TipoTerminale.FILARI_2FILI )
+					if ( _ram.Terminali[NumeroProgressivo].tipo_term == 3 )
 					{
 						// This row also needs all fifteen area cells so its column count equals
 						// the main row's count.
@@ -553,26 +553,26 @@ private void StructToFormZone10_20()
 													"-",
 													"-",
 													"-",
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b0),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b1),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b2),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b3),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b4),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b5),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b6),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b7),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b8),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b9),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b10),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b11),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b12),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b13),
-													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, (byte) BIT.b14),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b0),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b1),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b2),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b3),
-													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, (byte) BIT.b4),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 0),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 1),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 2),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 3),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 4),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 5),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 6),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 7),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 8),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 9),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 10),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 11),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 12),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 13),
+													myLib.general.IsBitSet16 ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].Aree, 14),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
+													myLib.general.IsBitSet ( _ram.Zone[NumeroProgressivo+MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
 													NumeroProgressivo + MAX_NUM_TERMINALI_LOGICI
 												} );
 					}

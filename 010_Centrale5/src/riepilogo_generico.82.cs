@@ -233,7 +233,7 @@ namespace Centrale5
         /// </summary>
         private void ultraGrid1_MouseClick(object sender, MouseEventArgs e)
         {
-            if (_pagina == (byte)cfg.MenuElenco.Dispositiviperifbase)
+            if (_pagina == 1)
             {
                 // On this page the check-header menu opens on any button, not only the right one.
                 if (isColumnCheckHeaderClick(sender))
@@ -267,7 +267,7 @@ namespace Centrale5
 
             // This is a separate if rather than an else-if, so the peripheral branch above and
             // this chain are tested independently; _pagina matches at most one of them.
-            if (_pagina == (byte)cfg.MenuElenco.Zone)
+            if (_pagina == 12)
             {
                 //evento_zone
                 if (!isColumnHeaderClick(sender))
@@ -299,7 +299,7 @@ namespace Centrale5
                     }
                 }
             }
-            else if (_pagina == (byte)cfg.MenuElenco.Uscite)
+            else if (_pagina == 13)
             {
                 //evento_uscite
                 if (!isColumnHeaderClick(sender))
@@ -331,7 +331,7 @@ namespace Centrale5
                     }
                 }
             }
-            else if (_pagina == (byte)cfg.MenuElenco.Telefoni)
+            else if (_pagina == 9)
             {
                 //evento_Telefoni
                 if (!isColumnHeaderClick(sender))
@@ -363,7 +363,7 @@ namespace Centrale5
                     }
                 }
             }
-            else if (_pagina == (byte)cfg.MenuElenco.evento_eventi)
+            else if (_pagina == 8)
             {
                 if (isColumnCheckHeaderClick(sender))
                 {
@@ -423,7 +423,7 @@ namespace Centrale5
                     }
                 }
             }
-            else if (_pagina == (byte)cfg.MenuElenco.Programmazioni)
+            else if (_pagina == 5)
             {
                 Point menu;
                 menu = new Point();
@@ -440,7 +440,7 @@ namespace Centrale5
                     }
                 }
             }
-            else if (_pagina == (byte)cfg.MenuElenco.Exception)
+            else if (_pagina == 6)
             {
                 Point menu;
                 menu = new Point();

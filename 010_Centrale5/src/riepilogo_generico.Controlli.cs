@@ -32,6 +32,9 @@ namespace Centrale5
         private int indicecolonna;
         /// <summary>Message being turned into speech; the speech-end handler reads it.</summary>
         private int IDMsg;
+        /// <summary>Phone number types (NumeriTel.data.tipo) whose number is a SIA-IP or IP receiver.</summary>
+        private const byte E_TEL_SIAIP = 8;
+        private const byte E_TEL_IP = 11;
         /// <summary>Pixel positions of the icon preview (panel4), filled by initMatrix.</summary>
         private byte[,] x;
         private byte[,] y;

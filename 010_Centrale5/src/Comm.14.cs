@@ -1,4 +1,3 @@
-using Centrale5.globaldef;
 using Microsoft.VisualBasic;
 using System;
 using System.Windows.Forms;

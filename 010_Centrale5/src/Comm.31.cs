@@ -8,7 +8,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 
 using static Centrale5.general;
-using static globaldef;
 using static globaldef.globaldatatype;
 
 namespace Centrale5

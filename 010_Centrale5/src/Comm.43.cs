@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.IO;
-using Centrale5.globaldef;
 using myLib;
 using System.Net.Sockets;
 using FirebirdSql.Data.FirebirdClient;

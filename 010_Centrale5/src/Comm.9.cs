@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using myLib;
 using static myLib.general;
-using static myLib.globaldef;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace Centrale5

@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinTree;
 using myLib;
 using static Centrale5.formMain;
-using static Centrale5.globaldef;
 
 namespace Centrale5
 {

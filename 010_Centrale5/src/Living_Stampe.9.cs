@@ -11,7 +11,6 @@ using System.Security.Principal;
 using Talmenex;
 using System.Xml.Serialization;
 using System.Net.Sockets;
-using static Centrale5.globaldef;
 using globaldef;
 
 

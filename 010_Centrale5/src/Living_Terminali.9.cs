@@ -157,27 +157,27 @@ namespace Centrale5
         {
             switch (_cliente.Firmware.Substring(0, 3))
             {
-                case globaldef.VERSIONE_1_0:
+                case DefinizioniCentrale5.VERSIONE_1_0:
                     _PulisciEvento_1(IDEvento, TermFisico);
                     break;
 
-                case globaldef.VERSIONE_2_0:
-                case globaldef.VERSIONE_21:
+                case DefinizioniCentrale5.VERSIONE_2_0:
+                case DefinizioniCentrale5.VERSIONE_21:
                     _PulisciEvento_2(IDEvento, TermFisico);
                     break;
 
-                case globaldef.VERSIONE_3_0:
+                case DefinizioniCentrale5.VERSIONE_3_0:
                     _PulisciEvento_3(IDEvento, TermFisico);
                     break;
 
-                case globaldef.VERSIONE_4_0:
+                case DefinizioniCentrale5.VERSIONE_4_0:
                     _PulisciEvento_4(IDEvento, TermFisico);
                     break;
 
                 // Versions 5.0, 5.1 and 6.0 share the version 4 event layout.
-                case globaldef.VERSIONE_5_0:
-                case globaldef.VERSIONE_51:
-                case globaldef.VERSIONE_60:
+                case DefinizioniCentrale5.VERSIONE_5_0:
+                case DefinizioniCentrale5.VERSIONE_51:
+                case DefinizioniCentrale5.VERSIONE_60:
                     _PulisciEvento_4(IDEvento, TermFisico);
                     break;
 
@@ -197,49 +197,49 @@ namespace Centrale5
 
             switch (_cliente.Firmware.Substring(0, 3))
             {
-                case globaldef.VERSIONE_1_0:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_1;
+                case DefinizioniCentrale5.VERSIONE_1_0:
+                    _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_1;
                     break;
 
-                case globaldef.VERSIONE_2_0:
-                case globaldef.VERSIONE_21:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_2;
+                case DefinizioniCentrale5.VERSIONE_2_0:
+                case DefinizioniCentrale5.VERSIONE_21:
+                    _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_2;
                     break;
 
-                case globaldef.VERSIONE_3_0:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_3;
+                case DefinizioniCentrale5.VERSIONE_3_0:
+                    _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_3;
                     break;
 
-                case globaldef.VERSIONE_4_0:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_4;
+                case DefinizioniCentrale5.VERSIONE_4_0:
+                    _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_4;
                     break;
 
-                case globaldef.VERSIONE_5_0:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_5;
+                case DefinizioniCentrale5.VERSIONE_5_0:
+                    _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_5;
                     break;
 
-                case globaldef.VERSIONE_51:
-                    _nomeFileEventi = globaldef.DEFAULT_EVENTI_51;
+                case DefinizioniCentrale5.VERSIONE_51:
+                    _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_51;
                     break;
 
-                case globaldef.VERSIONE_60:
+                case DefinizioniCentrale5.VERSIONE_60:
                     // Template "0" and any unrecognised template both map to the 6.0 default file.
                     switch (this._DatiGlobali.DefaultTemplate)
                     {
                         case "0"://Default
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_0;
+                            _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_6_0;
                             break;
                         case "1":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_1;
+                            _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_6_1;
                             break;
                         case "2":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_2;
+                            _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_6_2;
                             break;
                         case "3":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_3;
+                            _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_6_3;
                             break;
                         default:
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_0;
+                            _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_6_0;
                             break;
                     }
                     break;
@@ -249,19 +249,19 @@ namespace Centrale5
                     switch (this._DatiGlobali.DefaultTemplate)
                     {
                         case "0"://Default
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_0;
+                            _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_6_0;
                             break;
                         case "1":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_1;
+                            _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_6_1;
                             break;
                         case "2":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_2;
+                            _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_6_2;
                             break;
                         case "3":
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_3;
+                            _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_6_3;
                             break;
                         default:
-                            _nomeFileEventi = globaldef.DEFAULT_EVENTI_6_0;
+                            _nomeFileEventi = DefinizioniCentrale5.DEFAULT_EVENTI_6_0;
                             break;
                     }
                     break;
@@ -271,10 +271,10 @@ namespace Centrale5
             // untouched and never opens the database.
             Byte modello = 0xff;
 
-            if (_cliente.Modello == globaldef.MOD_COMBI) modello = globaldef.TAB_COMBI;
-            if (_cliente.Modello == globaldef.MOD_PROTEO) modello = globaldef.TAB_PROTEO;
-            if (_cliente.Modello == globaldef.MOD_SMART24) modello = globaldef.TAB_SMART24;
-            if (_cliente.Modello == globaldef.MOD_PROTEO_PLUS) modello = globaldef.TAB_PROTEOPLUS;
+            if (_cliente.Modello == DefinizioniCentrale5.MOD_COMBI) modello = DefinizioniCentrale5.TAB_COMBI;
+            if (_cliente.Modello == DefinizioniCentrale5.MOD_PROTEO) modello = DefinizioniCentrale5.TAB_PROTEO;
+            if (_cliente.Modello == DefinizioniCentrale5.MOD_SMART24) modello = DefinizioniCentrale5.TAB_SMART24;
+            if (_cliente.Modello == DefinizioniCentrale5.MOD_PROTEO_PLUS) modello = DefinizioniCentrale5.TAB_PROTEOPLUS;
 
             if (modello == 0xff) return;
 
@@ -287,16 +287,16 @@ namespace Centrale5
                 // version 4 layout.
                 switch (_cliente.Firmware.Substring(0, 3))
                 {
-                    case globaldef.VERSIONE_1_0:
-                    case globaldef.VERSIONE_2_0:
-                    case globaldef.VERSIONE_21:
-                    case globaldef.VERSIONE_3_0:
+                    case DefinizioniCentrale5.VERSIONE_1_0:
+                    case DefinizioniCentrale5.VERSIONE_2_0:
+                    case DefinizioniCentrale5.VERSIONE_21:
+                    case DefinizioniCentrale5.VERSIONE_3_0:
                         _loadDefault.LoadEventoSingolo_1_2_3(IDEvento, modello, connection, ref _ram);
                         break;
-                    case globaldef.VERSIONE_4_0:
-                    case globaldef.VERSIONE_5_0:
-                    case globaldef.VERSIONE_51:
-                    case globaldef.VERSIONE_60:
+                    case DefinizioniCentrale5.VERSIONE_4_0:
+                    case DefinizioniCentrale5.VERSIONE_5_0:
+                    case DefinizioniCentrale5.VERSIONE_51:
+                    case DefinizioniCentrale5.VERSIONE_60:
                         _loadDefault.LoadEventoSingolo_4(IDEvento, modello, connection, ref _ram);
                         break;
                     default:
@@ -465,10 +465,10 @@ namespace Centrale5
                 ElaboraSelezione(posMousePos_X, posMousePos_Y, ref dev, ref ord, ref term);
 
                 // On firmware up to 4.0, state 5 cannot be dropped on a radio keypad.
-                if (((_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_1_0) ||
-                    (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_2_0) ||
-                    (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_21) ||
-                    (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_3_0)) || (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_4_0))
+                if (((_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_1_0) ||
+                    (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_2_0) ||
+                    (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_21) ||
+                    (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_3_0)) || (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_4_0))
                 {
                     if (dev == 2)	// tastiere
                     {
@@ -502,8 +502,8 @@ namespace Centrale5
                         if ((estatt == 0) || (estatt == 1))// attivo
                         {
                             // controlli sulla linea terminali
-                            if (!((dev == 0) && ((_cliente.Modello == globaldef.MOD_COMBI) || (_cliente.Modello == globaldef.MOD_PROTEO_PLUS)) && (termsrc != 2) && (termsrc != 5)) &&
-                                !((dev == 3) && ((_cliente.Modello == globaldef.MOD_PROTEO) || (_cliente.Modello == globaldef.MOD_SMART24)) && (termsrc != 2) && (termsrc != 5) && (term < 5)))
+                            if (!((dev == 0) && ((_cliente.Modello == DefinizioniCentrale5.MOD_COMBI) || (_cliente.Modello == DefinizioniCentrale5.MOD_PROTEO_PLUS)) && (termsrc != 2) && (termsrc != 5)) &&
+                                !((dev == 3) && ((_cliente.Modello == DefinizioniCentrale5.MOD_PROTEO) || (_cliente.Modello == DefinizioniCentrale5.MOD_SMART24)) && (termsrc != 2) && (termsrc != 5) && (term < 5)))
                             {
                                 if ((dev != devdrag) || (ord != ordDrag) || (term != termDrag))// l'operazione ha senso solo se e' fatta con terminali diversi
                                 {
@@ -596,7 +596,7 @@ namespace Centrale5
             {
                 // Radio keypad data exists only on 6.0 and must be read before the keypad dataset
                 // is filled.
-                if (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_60)
+                if (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_60)
                     myComm.LeggiWLSDevice_Tastiere(ref _ram);
 
                 _tree.Nodes[0].Nodes.Clear();
@@ -649,9 +649,9 @@ namespace Centrale5
             }
             else return;
             // Sirens are only read on firmware above 2.1.
-            if (((_cliente.Firmware.Substring(0, 3) != globaldef.VERSIONE_1_0) &&
-                    (_cliente.Firmware.Substring(0, 3) != globaldef.VERSIONE_2_0) &&
-                    (_cliente.Firmware.Substring(0, 3) != globaldef.VERSIONE_21)))
+            if (((_cliente.Firmware.Substring(0, 3) != DefinizioniCentrale5.VERSIONE_1_0) &&
+                    (_cliente.Firmware.Substring(0, 3) != DefinizioniCentrale5.VERSIONE_2_0) &&
+                    (_cliente.Firmware.Substring(0, 3) != DefinizioniCentrale5.VERSIONE_21)))
             {
                 if (myPersonal.ivybus)
                 {
@@ -661,7 +661,7 @@ namespace Centrale5
                         // 0xffff asks for the descriptions of all sirens.
                         if (myComm.LeggiDescrizioniSirene(ref _ram, 0xffff, ref toolStripProgressBar1))
                         {
-                            if (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_60)
+                            if (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_60)
                                 myComm.LeggiWLSDevice_Sirene(ref _ram);
 
                             _tree.Nodes[3].Nodes.Clear();
@@ -752,7 +752,7 @@ namespace Centrale5
                 // Firmware 2.0 and 2.1 use the original radio discovery calls, while 3.0 and later
                 // use the 30 variants. A failed programming-data read only re-enables the
                 // controls, and StructToForm still runs.
-                if ((_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_2_0) || (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_21))
+                if ((_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_2_0) || (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_21))
                 {
                     if (myComm.FindRadioInterface(ref _ram, ref toolStripProgressBar1))
                         if (myComm.FindRadioExpander(ref _ram, ref toolStripProgressBar1))
@@ -762,11 +762,11 @@ namespace Centrale5
                                 this.Cursor = Cursors.Default;
                             }
                 }
-                else if ((_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_3_0) ||
-                    (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_4_0) ||
-                    (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_5_0) ||
-                    (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_51) ||
-                    (_cliente.Firmware.Substring(0, 3) == globaldef.VERSIONE_60))
+                else if ((_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_3_0) ||
+                    (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_4_0) ||
+                    (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_5_0) ||
+                    (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_51) ||
+                    (_cliente.Firmware.Substring(0, 3) == DefinizioniCentrale5.VERSIONE_60))
                 {
                     if (myComm.FindRadioInterface30(ref _ram, ref toolStripProgressBar1))
                         if (myComm.FindRadioExpander30(ref _ram, ref toolStripProgressBar1))

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinTree;
-using static Centrale5.globaldef;
 using static Centrale5.general;
 
 namespace Centrale5

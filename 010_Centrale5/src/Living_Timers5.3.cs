@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinTree;
 using myLib;
 using System;
 using System.Windows.Forms;
-using static globaldef;
 
 namespace Centrale5
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Centrale5.globaldef;
 using myLib;
 
 using System.Xml.Serialization;

@@ -30,7 +30,6 @@ using TALMENEX;
 using Microsoft.Web.Services3;
 using TalmenexOnvifCTRL_2010;
 using Personal;
-using static globaldef.globaldef;
 using Microsoft.VisualBasic;
 
 namespace Centrale5

@@ -1,4 +1,3 @@
-using Centrale5.globaldef;
 using FirebirdSql.Data.FirebirdClient;
 using Talmenex.Display;
 using Infragistics.Win;

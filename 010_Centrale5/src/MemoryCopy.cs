@@ -610,7 +610,7 @@ namespace Centrale5
 		//
 		//  DATA    :  15-01-2002
 		//******************************************************************************
-		private byte read_d_d(ref byte[] Punt, int len, int AddrStart, int Num, byte Device)
+		private byte read_d_d(ref byte[] Punt, int len, int AddrStart, int Num, byte Device = 0xff)
 		{
 			// Num and Device are ignored here, and the result is always 0. The failure branches in
 			// the callers are therefore never taken with this implementation.
@@ -627,7 +627,7 @@ namespace Centrale5
 		//
 		//  DATA    :  15-01-2002
 		//******************************************************************************
-		private byte write_d_d(byte[] Punt, int len, int AddrStart, int Num, byte Device)
+		private byte write_d_d(byte[] Punt, int len, int AddrStart, int Num, byte Device = 0xff)
 		{
 			// Like read_d_d, this always returns 0, whatever Num and Device are.
 			byte Ret = 0;

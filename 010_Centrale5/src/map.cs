@@ -24,6 +24,7 @@ namespace Centrale5
         public int eep_opt_per_ev;
         public int eep_talveza_data;
         public int eep_pelvilin_data;
+        public int eep_peppe_data;
         public int eep_cloud_url;
         public int eep_options;
         public int eep_bus_baudrate;

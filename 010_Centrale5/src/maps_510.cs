@@ -13,432 +13,435 @@ namespace Centrale5
     partial class maps_510
     {
         // Tabella degli indirizzi della memoria del pannello per il firmware 5.10, letta da Map.6.cs InizializzaRam_5_10 per nome.
-        // Gli indirizzi reali di questo firmware non sono nel progetto: qui ogni nome ha un suo blocco di 1 MB
-        // (da 0x01000000, un blocco dopo l'altro), ampio per qualunque sezione vi si legga o scriva, cosicché
-        // ciò che si scrive a un nome si rilegge dallo stesso nome e nessuna sezione ne copre un'altra.
+        // Gli indirizzi reali di questo firmware non sono nel progetto: ogni nome ha qui un suo intervallo, grande quanto
+        // la sezione che lo segue nelle mappe dei firmware precedenti (Map.2-5, MapRam, map.cs; 1 KB o 4 KB se il nome
+        // non vi compare; numero di byte in commento). I nomi che MemoryCopy copia stanno nei 128 KB del buffer di
+        // programmazione, fuori dagli intervalli delle descrizioni (MemoryCopy.InizializzaIndirizziStringhe, 0x7000-0xA000
+        // e 0x10000-0x14000); gli altri da 0x100000. I nomi di un modello (prefisso cinque_, quindici_, cinquanta_, cento_)
+        // si sovrappongono solo a quelli degli altri modelli. Ciò che si scrive a un nome si rilegge dallo stesso nome.
         static readonly System.Collections.Generic.Dictionary<string, int> Indirizzi = new System.Collections.Generic.Dictionary<string, int>
         {
-            { "cinque_lingua", 0x01000000 },
-            { "cinque_serial_number_prod", 0x01100000 },
-            { "cinque_eep_sl_bus_presenti", 0x01200000 },
-            { "cinque_eep_internet_verify", 0x01300000 },
-            { "cinque_eep_opt_per_ev", 0x01400000 },
-            { "cinque_eep_peppe_data", 0x01500000 },
-            { "cinque_eep_options", 0x01600000 },
-            { "cinque_eep_bus_baudrate", 0x01700000 },
-            { "cinque_eep_delay_fault_ac", 0x01800000 },
-            { "cinque_eep_time_cnt", 0x01900000 },
-            { "cinque_eep_evt_periodico", 0x01A00000 },
-            { "cinque_eep_periodicita", 0x01B00000 },
-            { "cinque_eep_time_mess_on_kbd", 0x01C00000 },
-            { "cinque_eep_pin_codici", 0x01D00000 },
-            { "cinque_eep_cid_numbers", 0x01E00000 },
-            { "cinque_eep_icon_16x20", 0x01F00000 },
-            { "cinque_eep_prg_aree", 0x02000000 },
-            { "cinque_eep_prg_scenari", 0x02100000 },
-            { "cinque_eep_prg_macro", 0x02200000 },
-            { "cinque_eep_prg_codici", 0x02300000 },
-            { "cinque_eep_prg_chiavi", 0x02400000 },
-            { "cinque_eep_prg_timers", 0x02500000 },
-            { "cinque_eep_prg_term_cent", 0x02600000 },
-            { "cinque_eep_prg_terminals", 0x02700000 },
-            { "cinque_eep_prg_term_onboard", 0x02800000 },
-            { "cinque_eep_prg_zones", 0x02900000 },
-            { "cinque_eep_chiavi_abilitate", 0x02A00000 },
-            { "cinque_eep_chiavi_programmate", 0x02B00000 },
-            { "cinque_eep_user_code_enable", 0x02C00000 },
-            { "cinque_eep_voice_vol", 0x02D00000 },
-            { "cinque_eep_user_timer_enable", 0x02E00000 },
-            { "cinque_eep_guadagno_telefonico", 0x02F00000 },
-            { "cinque_eep_supervisione_wls", 0x03000000 },
-            { "cinque_eep_ritardo_batt_bassa", 0x03100000 },
-            { "cinque_eep_guasti_non_pronto", 0x03200000 },
-            { "cinque_eep_out_add_on", 0x03300000 },
-            { "cinque_eep_out_add_off", 0x03400000 },
-            { "cinque_eep_pattern_sirena", 0x03500000 },
-            { "cinque_eep_prg_termostato", 0x03600000 },
-            { "cinque_eep_eventi", 0x03700000 },
-            { "cinque_eep_phone_number", 0x03800000 },
-            { "cinque_eep_n_squilli", 0x03900000 },
-            { "cinque_eep_n_attempts", 0x03A00000 },
-            { "cinque_eep_n_messages", 0x03B00000 },
-            { "cinque_eep_equation_prg", 0x03C00000 },
-            { "cinque_eep_count_log_head", 0x03D00000 },
-            { "cinque_eep_logger_ev", 0x03E00000 },
-            { "cinque_eep_tast_presenti", 0x03F00000 },
-            { "cinque_eep_chiavi_serial", 0x04000000 },
-            { "cinque_eep_user_tast_enable", 0x04100000 },
-            { "cinque_eep_sirene_presenti", 0x04200000 },
-            { "cinque_eep_user_proxi_enable", 0x04300000 },
-            { "cinque_eep_prg_tastiere", 0x04400000 },
-            { "cinque_eep_prg_proxi", 0x04500000 },
-            { "cinque_eep_lett_presenti", 0x04600000 },
-            { "cinque_eep_exp_presenti", 0x04700000 },
-            { "cinque_eep_lingua_utente", 0x04800000 },
-            { "cinque_eep_wls_pgm_data", 0x04900000 },
-            { "cinque_eep_contatori", 0x04A00000 },
-            { "cinque_eep_temporizzatori", 0x04B00000 },
-            { "cinque_eep_prg_sirena", 0x04C00000 },
-            { "cinque_eep_advanced_par", 0x04D00000 },
-            { "cinque_eep_sensib_squillo", 0x04E00000 },
-            { "cinque_eep_ritardo_mancanza_linea", 0x04F00000 },
-            { "cinque_eep_exp_wireless", 0x05000000 },
-            { "cinque_eep_encrypted_key", 0x05100000 },
-            { "cinque_tastiere_scomparse", 0x05200000 },
-            { "cinque_tastiere_sabotate", 0x05300000 },
-            { "cinque_tastiere_vocali", 0x05400000 },
-            { "cinque_expander_scomparsi", 0x05500000 },
-            { "cinque_expander_sabotati", 0x05600000 },
-            { "cinque_proxi_scomparsi", 0x05700000 },
-            { "cinque_proxi_sabotati", 0x05800000 },
-            { "cinque_sirene_scomparse", 0x05900000 },
-            { "cinque_sirene_sabotate", 0x05A00000 },
-            { "cinque_time_cnt", 0x05B00000 },
-            { "cinque_stato_timers_rt", 0x05C00000 },
-            { "cinque_k_sw_str_aree", 0x05D00000 },
-            { "cinque_k_sw_str_chiavi", 0x05E00000 },
-            { "cinque_k_sw_str_codici", 0x05F00000 },
-            { "cinque_k_sw_str_expander", 0x06000000 },
-            { "cinque_k_sw_str_sirene", 0x06100000 },
-            { "cinque_k_sw_str_macro", 0x06200000 },
-            { "cinque_k_sw_str_scenari", 0x06300000 },
-            { "cinque_k_sw_str_numtel", 0x06400000 },
-            { "cinque_k_sw_str_proxi", 0x06500000 },
-            { "cinque_k_sw_str_rele", 0x06600000 },
-            { "cinque_k_sw_str_tastiere", 0x06700000 },
-            { "cinque_k_sw_str_timers", 0x06800000 },
-            { "cinque_k_sw_str_zone", 0x06900000 },
-            { "cinque_zone_analogiche", 0x06A00000 },
-            { "cinque_stato_centrale", 0x06B00000 },
-            { "cinque_var_prg_1", 0x06C00000 },
-            { "cinque_walk_test_zones", 0x06D00000 },
-            { "cinque_sw_user_options", 0x06E00000 },
-            { "cinque_lettori_via_radio", 0x06F00000 },
-            { "eep_sl_LIMITE_CREDITO", 0x07000000 },
-            { "eep_sl_SIM900_volume_BALANCE", 0x07100000 },
-            { "eep_sl_SIM900_volume_IN", 0x07200000 },
-            { "eep_sl_SIM900_volume_OUT", 0x07300000 },
-            { "eep_sl_SOS_auto_SMS", 0x07400000 },
-            { "eep_sl_TEMP_REQ_CREDIT", 0x07500000 },
-            { "eep_sl_eventi", 0x07600000 },
-            { "eep_sl_factory_data", 0x07700000 },
-            { "eep_sl_fat_messaggi", 0x07800000 },
-            { "eep_sl_indice_sms", 0x07900000 },
-            { "eep_sl_macro_sms", 0x07A00000 },
-            { "eep_sl_messaggi", 0x07B00000 },
-            { "eep_sl_n_attempts", 0x07C00000 },
-            { "eep_sl_n_messages", 0x07D00000 },
-            { "eep_sl_numero_telefonico", 0x07E00000 },
-            { "eep_sl_option_req_credit", 0x07F00000 },
-            { "eep_sl_opzioni_generiche", 0x08000000 },
-            { "eep_sl_param_req_credit", 0x08100000 },
-            { "eep_sl_phone_number", 0x08200000 },
-            { "eep_sl_ricevi_deviati", 0x08300000 },
-            { "eep_sl_rubo_spazio", 0x08400000 },
-            { "eep_sl_tel_options", 0x08500000 },
-            { "eep_sl_TEMP_RIT_EMERGENCY", 0x08600000 },
-            { "eep_sl_apn_name", 0x08700000 },
-            { "eep_sl_user_apn", 0x08800000 },
-            { "eep_sl_pass_apn", 0x08900000 },
-            { "eep_sl_port", 0x08A00000 },
-            { "eep_sl_domain_name", 0x08B00000 },
-            { "eep_sl_user_name", 0x08C00000 },
-            { "eep_sl_apn_db", 0x08D00000 },
-            { "eep_sl_GSM_module_revision", 0x08E00000 },
-            { "eep_sl_imei_code", 0x08F00000 },
-            { "d_valori_letti", 0x09000000 },
-            { "d_frame_disp_addr", 0x09100000 },
-            { "d_temperatura", 0x09200000 },
-            { "e_valori_letti", 0x09300000 },
-            { "quindici_lingua", 0x09400000 },
-            { "quindici_serial_number_prod", 0x09500000 },
-            { "quindici_eep_sl_bus_presenti", 0x09600000 },
-            { "quindici_eep_internet_verify", 0x09700000 },
-            { "quindici_eep_opt_per_ev", 0x09800000 },
-            { "quindici_eep_peppe_data", 0x09900000 },
-            { "quindici_eep_options", 0x09A00000 },
-            { "quindici_eep_bus_baudrate", 0x09B00000 },
-            { "quindici_eep_delay_fault_ac", 0x09C00000 },
-            { "quindici_eep_time_cnt", 0x09D00000 },
-            { "quindici_eep_evt_periodico", 0x09E00000 },
-            { "quindici_eep_periodicita", 0x09F00000 },
-            { "quindici_eep_time_mess_on_kbd", 0x0A000000 },
-            { "quindici_eep_pin_codici", 0x0A100000 },
-            { "quindici_eep_cid_numbers", 0x0A200000 },
-            { "quindici_eep_icon_16x20", 0x0A300000 },
-            { "quindici_eep_prg_aree", 0x0A400000 },
-            { "quindici_eep_prg_scenari", 0x0A500000 },
-            { "quindici_eep_prg_macro", 0x0A600000 },
-            { "quindici_eep_prg_codici", 0x0A700000 },
-            { "quindici_eep_prg_chiavi", 0x0A800000 },
-            { "quindici_eep_prg_timers", 0x0A900000 },
-            { "quindici_eep_prg_term_cent", 0x0AA00000 },
-            { "quindici_eep_prg_terminals", 0x0AB00000 },
-            { "quindici_eep_prg_term_onboard", 0x0AC00000 },
-            { "quindici_eep_prg_zones", 0x0AD00000 },
-            { "quindici_eep_chiavi_abilitate", 0x0AE00000 },
-            { "quindici_eep_chiavi_programmate", 0x0AF00000 },
-            { "quindici_eep_user_code_enable", 0x0B000000 },
-            { "quindici_eep_voice_vol", 0x0B100000 },
-            { "quindici_eep_user_timer_enable", 0x0B200000 },
-            { "quindici_eep_guadagno_telefonico", 0x0B300000 },
-            { "quindici_eep_supervisione_wls", 0x0B400000 },
-            { "quindici_eep_ritardo_batt_bassa", 0x0B500000 },
-            { "quindici_eep_guasti_non_pronto", 0x0B600000 },
-            { "quindici_eep_out_add_on", 0x0B700000 },
-            { "quindici_eep_out_add_off", 0x0B800000 },
-            { "quindici_eep_pattern_sirena", 0x0B900000 },
-            { "quindici_eep_prg_termostato", 0x0BA00000 },
-            { "quindici_eep_eventi", 0x0BB00000 },
-            { "quindici_eep_phone_number", 0x0BC00000 },
-            { "quindici_eep_n_squilli", 0x0BD00000 },
-            { "quindici_eep_n_attempts", 0x0BE00000 },
-            { "quindici_eep_n_messages", 0x0BF00000 },
-            { "quindici_eep_equation_prg", 0x0C000000 },
-            { "quindici_eep_count_log_head", 0x0C100000 },
-            { "quindici_eep_logger_ev", 0x0C200000 },
-            { "quindici_eep_tast_presenti", 0x0C300000 },
-            { "quindici_eep_chiavi_serial", 0x0C400000 },
-            { "quindici_eep_user_tast_enable", 0x0C500000 },
-            { "quindici_eep_sirene_presenti", 0x0C600000 },
-            { "quindici_eep_user_proxi_enable", 0x0C700000 },
-            { "quindici_eep_prg_tastiere", 0x0C800000 },
-            { "quindici_eep_prg_proxi", 0x0C900000 },
-            { "quindici_eep_lett_presenti", 0x0CA00000 },
-            { "quindici_eep_exp_presenti", 0x0CB00000 },
-            { "quindici_eep_lingua_utente", 0x0CC00000 },
-            { "quindici_eep_wls_pgm_data", 0x0CD00000 },
-            { "quindici_eep_contatori", 0x0CE00000 },
-            { "quindici_eep_temporizzatori", 0x0CF00000 },
-            { "quindici_eep_prg_sirena", 0x0D000000 },
-            { "quindici_eep_advanced_par", 0x0D100000 },
-            { "quindici_eep_sensib_squillo", 0x0D200000 },
-            { "quindici_eep_ritardo_mancanza_linea", 0x0D300000 },
-            { "quindici_eep_exp_wireless", 0x0D400000 },
-            { "quindici_eep_encrypted_key", 0x0D500000 },
-            { "quindici_tastiere_scomparse", 0x0D600000 },
-            { "quindici_tastiere_sabotate", 0x0D700000 },
-            { "quindici_tastiere_vocali", 0x0D800000 },
-            { "quindici_expander_scomparsi", 0x0D900000 },
-            { "quindici_expander_sabotati", 0x0DA00000 },
-            { "quindici_proxi_scomparsi", 0x0DB00000 },
-            { "quindici_proxi_sabotati", 0x0DC00000 },
-            { "quindici_sirene_scomparse", 0x0DD00000 },
-            { "quindici_sirene_sabotate", 0x0DE00000 },
-            { "quindici_time_cnt", 0x0DF00000 },
-            { "quindici_stato_timers_rt", 0x0E000000 },
-            { "quindici_k_sw_str_aree", 0x0E100000 },
-            { "quindici_k_sw_str_chiavi", 0x0E200000 },
-            { "quindici_k_sw_str_codici", 0x0E300000 },
-            { "quindici_k_sw_str_expander", 0x0E400000 },
-            { "quindici_k_sw_str_sirene", 0x0E500000 },
-            { "quindici_k_sw_str_macro", 0x0E600000 },
-            { "quindici_k_sw_str_scenari", 0x0E700000 },
-            { "quindici_k_sw_str_numtel", 0x0E800000 },
-            { "quindici_k_sw_str_proxi", 0x0E900000 },
-            { "quindici_k_sw_str_rele", 0x0EA00000 },
-            { "quindici_k_sw_str_tastiere", 0x0EB00000 },
-            { "quindici_k_sw_str_timers", 0x0EC00000 },
-            { "quindici_k_sw_str_zone", 0x0ED00000 },
-            { "quindici_zone_analogiche", 0x0EE00000 },
-            { "quindici_stato_centrale", 0x0EF00000 },
-            { "quindici_var_prg_1", 0x0F000000 },
-            { "quindici_walk_test_zones", 0x0F100000 },
-            { "quindici_sw_user_options", 0x0F200000 },
-            { "quindici_lettori_via_radio", 0x0F300000 },
-            { "cinquanta_lingua", 0x0F400000 },
-            { "cinquanta_serial_number_prod", 0x0F500000 },
-            { "cinquanta_eep_sl_bus_presenti", 0x0F600000 },
-            { "cinquanta_eep_internet_verify", 0x0F700000 },
-            { "cinquanta_eep_opt_per_ev", 0x0F800000 },
-            { "cinquanta_eep_peppe_data", 0x0F900000 },
-            { "cinquanta_eep_options", 0x0FA00000 },
-            { "cinquanta_eep_bus_baudrate", 0x0FB00000 },
-            { "cinquanta_eep_delay_fault_ac", 0x0FC00000 },
-            { "cinquanta_eep_time_cnt", 0x0FD00000 },
-            { "cinquanta_eep_evt_periodico", 0x0FE00000 },
-            { "cinquanta_eep_periodicita", 0x0FF00000 },
-            { "cinquanta_eep_time_mess_on_kbd", 0x10000000 },
-            { "cinquanta_eep_pin_codici", 0x10100000 },
-            { "cinquanta_eep_cid_numbers", 0x10200000 },
-            { "cinquanta_eep_icon_16x20", 0x10300000 },
-            { "cinquanta_eep_prg_aree", 0x10400000 },
-            { "cinquanta_eep_prg_scenari", 0x10500000 },
-            { "cinquanta_eep_prg_macro", 0x10600000 },
-            { "cinquanta_eep_prg_codici", 0x10700000 },
-            { "cinquanta_eep_prg_chiavi", 0x10800000 },
-            { "cinquanta_eep_prg_timers", 0x10900000 },
-            { "cinquanta_eep_prg_term_cent", 0x10A00000 },
-            { "cinquanta_eep_prg_terminals", 0x10B00000 },
-            { "cinquanta_eep_prg_term_onboard", 0x10C00000 },
-            { "cinquanta_eep_prg_zones", 0x10D00000 },
-            { "cinquanta_eep_chiavi_abilitate", 0x10E00000 },
-            { "cinquanta_eep_chiavi_programmate", 0x10F00000 },
-            { "cinquanta_eep_user_code_enable", 0x11000000 },
-            { "cinquanta_eep_voice_vol", 0x11100000 },
-            { "cinquanta_eep_user_timer_enable", 0x11200000 },
-            { "cinquanta_eep_guadagno_telefonico", 0x11300000 },
-            { "cinquanta_eep_supervisione_wls", 0x11400000 },
-            { "cinquanta_eep_ritardo_batt_bassa", 0x11500000 },
-            { "cinquanta_eep_guasti_non_pronto", 0x11600000 },
-            { "cinquanta_eep_out_add_on", 0x11700000 },
-            { "cinquanta_eep_out_add_off", 0x11800000 },
-            { "cinquanta_eep_pattern_sirena", 0x11900000 },
-            { "cinquanta_eep_prg_termostato", 0x11A00000 },
-            { "cinquanta_eep_eventi", 0x11B00000 },
-            { "cinquanta_eep_phone_number", 0x11C00000 },
-            { "cinquanta_eep_n_squilli", 0x11D00000 },
-            { "cinquanta_eep_n_attempts", 0x11E00000 },
-            { "cinquanta_eep_n_messages", 0x11F00000 },
-            { "cinquanta_eep_equation_prg", 0x12000000 },
-            { "cinquanta_eep_count_log_head", 0x12100000 },
-            { "cinquanta_eep_logger_ev", 0x12200000 },
-            { "cinquanta_eep_tast_presenti", 0x12300000 },
-            { "cinquanta_eep_chiavi_serial", 0x12400000 },
-            { "cinquanta_eep_user_tast_enable", 0x12500000 },
-            { "cinquanta_eep_sirene_presenti", 0x12600000 },
-            { "cinquanta_eep_user_proxi_enable", 0x12700000 },
-            { "cinquanta_eep_prg_tastiere", 0x12800000 },
-            { "cinquanta_eep_prg_proxi", 0x12900000 },
-            { "cinquanta_eep_lett_presenti", 0x12A00000 },
-            { "cinquanta_eep_exp_presenti", 0x12B00000 },
-            { "cinquanta_eep_lingua_utente", 0x12C00000 },
-            { "cinquanta_eep_wls_pgm_data", 0x12D00000 },
-            { "cinquanta_eep_contatori", 0x12E00000 },
-            { "cinquanta_eep_temporizzatori", 0x12F00000 },
-            { "cinquanta_eep_prg_sirena", 0x13000000 },
-            { "cinquanta_eep_advanced_par", 0x13100000 },
-            { "cinquanta_eep_sensib_squillo", 0x13200000 },
-            { "cinquanta_eep_ritardo_mancanza_linea", 0x13300000 },
-            { "cinquanta_eep_exp_wireless", 0x13400000 },
-            { "cinquanta_eep_encrypted_key", 0x13500000 },
-            { "cinquanta_tastiere_scomparse", 0x13600000 },
-            { "cinquanta_tastiere_sabotate", 0x13700000 },
-            { "cinquanta_tastiere_vocali", 0x13800000 },
-            { "cinquanta_expander_scomparsi", 0x13900000 },
-            { "cinquanta_expander_sabotati", 0x13A00000 },
-            { "cinquanta_proxi_scomparsi", 0x13B00000 },
-            { "cinquanta_proxi_sabotati", 0x13C00000 },
-            { "cinquanta_sirene_scomparse", 0x13D00000 },
-            { "cinquanta_sirene_sabotate", 0x13E00000 },
-            { "cinquanta_time_cnt", 0x13F00000 },
-            { "cinquanta_stato_timers_rt", 0x14000000 },
-            { "cinquanta_k_sw_str_aree", 0x14100000 },
-            { "cinquanta_k_sw_str_chiavi", 0x14200000 },
-            { "cinquanta_k_sw_str_codici", 0x14300000 },
-            { "cinquanta_k_sw_str_expander", 0x14400000 },
-            { "cinquanta_k_sw_str_sirene", 0x14500000 },
-            { "cinquanta_k_sw_str_macro", 0x14600000 },
-            { "cinquanta_k_sw_str_scenari", 0x14700000 },
-            { "cinquanta_k_sw_str_numtel", 0x14800000 },
-            { "cinquanta_k_sw_str_proxi", 0x14900000 },
-            { "cinquanta_k_sw_str_rele", 0x14A00000 },
-            { "cinquanta_k_sw_str_tastiere", 0x14B00000 },
-            { "cinquanta_k_sw_str_timers", 0x14C00000 },
-            { "cinquanta_k_sw_str_zone", 0x14D00000 },
-            { "cinquanta_zone_analogiche", 0x14E00000 },
-            { "cinquanta_stato_centrale", 0x14F00000 },
-            { "cinquanta_var_prg_1", 0x15000000 },
-            { "cinquanta_walk_test_zones", 0x15100000 },
-            { "cinquanta_sw_user_options", 0x15200000 },
-            { "cinquanta_lettori_via_radio", 0x15300000 },
-            { "cento_lingua", 0x15400000 },
-            { "cento_serial_number_prod", 0x15500000 },
-            { "cento_eep_sl_bus_presenti", 0x15600000 },
-            { "cento_eep_internet_verify", 0x15700000 },
-            { "cento_eep_opt_per_ev", 0x15800000 },
-            { "cento_eep_peppe_data", 0x15900000 },
-            { "cento_eep_options", 0x15A00000 },
-            { "cento_eep_bus_baudrate", 0x15B00000 },
-            { "cento_eep_delay_fault_ac", 0x15C00000 },
-            { "cento_eep_time_cnt", 0x15D00000 },
-            { "cento_eep_evt_periodico", 0x15E00000 },
-            { "cento_eep_periodicita", 0x15F00000 },
-            { "cento_eep_time_mess_on_kbd", 0x16000000 },
-            { "cento_eep_pin_codici", 0x16100000 },
-            { "cento_eep_cid_numbers", 0x16200000 },
-            { "cento_eep_icon_16x20", 0x16300000 },
-            { "cento_eep_prg_aree", 0x16400000 },
-            { "cento_eep_prg_scenari", 0x16500000 },
-            { "cento_eep_prg_macro", 0x16600000 },
-            { "cento_eep_prg_codici", 0x16700000 },
-            { "cento_eep_prg_chiavi", 0x16800000 },
-            { "cento_eep_prg_timers", 0x16900000 },
-            { "cento_eep_prg_term_cent", 0x16A00000 },
-            { "cento_eep_prg_terminals", 0x16B00000 },
-            { "cento_eep_prg_term_onboard", 0x16C00000 },
-            { "cento_eep_prg_zones", 0x16D00000 },
-            { "cento_eep_chiavi_abilitate", 0x16E00000 },
-            { "cento_eep_chiavi_programmate", 0x16F00000 },
-            { "cento_eep_user_code_enable", 0x17000000 },
-            { "cento_eep_voice_vol", 0x17100000 },
-            { "cento_eep_user_timer_enable", 0x17200000 },
-            { "cento_eep_guadagno_telefonico", 0x17300000 },
-            { "cento_eep_supervisione_wls", 0x17400000 },
-            { "cento_eep_ritardo_batt_bassa", 0x17500000 },
-            { "cento_eep_guasti_non_pronto", 0x17600000 },
-            { "cento_eep_out_add_on", 0x17700000 },
-            { "cento_eep_out_add_off", 0x17800000 },
-            { "cento_eep_pattern_sirena", 0x17900000 },
-            { "cento_eep_prg_termostato", 0x17A00000 },
-            { "cento_eep_eventi", 0x17B00000 },
-            { "cento_eep_phone_number", 0x17C00000 },
-            { "cento_eep_n_squilli", 0x17D00000 },
-            { "cento_eep_n_attempts", 0x17E00000 },
-            { "cento_eep_n_messages", 0x17F00000 },
-            { "cento_eep_equation_prg", 0x18000000 },
-            { "cento_eep_count_log_head", 0x18100000 },
-            { "cento_eep_logger_ev", 0x18200000 },
-            { "cento_eep_tast_presenti", 0x18300000 },
-            { "cento_eep_chiavi_serial", 0x18400000 },
-            { "cento_eep_user_tast_enable", 0x18500000 },
-            { "cento_eep_sirene_presenti", 0x18600000 },
-            { "cento_eep_user_proxi_enable", 0x18700000 },
-            { "cento_eep_prg_tastiere", 0x18800000 },
-            { "cento_eep_prg_proxi", 0x18900000 },
-            { "cento_eep_lett_presenti", 0x18A00000 },
-            { "cento_eep_exp_presenti", 0x18B00000 },
-            { "cento_eep_lingua_utente", 0x18C00000 },
-            { "cento_eep_wls_pgm_data", 0x18D00000 },
-            { "cento_eep_contatori", 0x18E00000 },
-            { "cento_eep_temporizzatori", 0x18F00000 },
-            { "cento_eep_prg_sirena", 0x19000000 },
-            { "cento_eep_advanced_par", 0x19100000 },
-            { "cento_eep_sensib_squillo", 0x19200000 },
-            { "cento_eep_ritardo_mancanza_linea", 0x19300000 },
-            { "cento_eep_exp_wireless", 0x19400000 },
-            { "cento_eep_encrypted_key", 0x19500000 },
-            { "cento_tastiere_scomparse", 0x19600000 },
-            { "cento_tastiere_sabotate", 0x19700000 },
-            { "cento_tastiere_vocali", 0x19800000 },
-            { "cento_expander_scomparsi", 0x19900000 },
-            { "cento_expander_sabotati", 0x19A00000 },
-            { "cento_proxi_scomparsi", 0x19B00000 },
-            { "cento_proxi_sabotati", 0x19C00000 },
-            { "cento_sirene_scomparse", 0x19D00000 },
-            { "cento_sirene_sabotate", 0x19E00000 },
-            { "cento_time_cnt", 0x19F00000 },
-            { "cento_stato_timers_rt", 0x1A000000 },
-            { "cento_k_sw_str_aree", 0x1A100000 },
-            { "cento_k_sw_str_chiavi", 0x1A200000 },
-            { "cento_k_sw_str_codici", 0x1A300000 },
-            { "cento_k_sw_str_expander", 0x1A400000 },
-            { "cento_k_sw_str_sirene", 0x1A500000 },
-            { "cento_k_sw_str_macro", 0x1A600000 },
-            { "cento_k_sw_str_scenari", 0x1A700000 },
-            { "cento_k_sw_str_numtel", 0x1A800000 },
-            { "cento_k_sw_str_proxi", 0x1A900000 },
-            { "cento_k_sw_str_rele", 0x1AA00000 },
-            { "cento_k_sw_str_tastiere", 0x1AB00000 },
-            { "cento_k_sw_str_timers", 0x1AC00000 },
-            { "cento_k_sw_str_zone", 0x1AD00000 },
-            { "cento_zone_analogiche", 0x1AE00000 },
-            { "cento_stato_centrale", 0x1AF00000 },
-            { "cento_var_prg_1", 0x1B000000 },
-            { "cento_walk_test_zones", 0x1B100000 },
-            { "cento_sw_user_options", 0x1B200000 },
-            { "cento_lettori_via_radio", 0x1B300000 },
-            { "pw_PwrStatusComplete", 0x1B400000 },
+            { "cinque_lingua", 0x10E28E }, // 664
+            { "cinque_serial_number_prod", 0x10E526 }, // 4096
+            { "cinque_eep_sl_bus_presenti", 0x10F526 }, // 4
+            { "cinque_eep_internet_verify", 0x000000 }, // 1024
+            { "cinque_eep_opt_per_ev", 0x000400 }, // 1024
+            { "cinque_eep_peppe_data", 0x000800 }, // 8291
+            { "cinque_eep_options", 0x002863 }, // 10
+            { "cinque_eep_bus_baudrate", 0x00286D }, // 14
+            { "cinque_eep_delay_fault_ac", 0x00287B }, // 1
+            { "cinque_eep_time_cnt", 0x10F52A }, // 1558
+            { "cinque_eep_evt_periodico", 0x00287C }, // 4
+            { "cinque_eep_periodicita", 0x002880 }, // 4
+            { "cinque_eep_time_mess_on_kbd", 0x002884 }, // 2
+            { "cinque_eep_pin_codici", 0x002886 }, // 612
+            { "cinque_eep_cid_numbers", 0x002AEA }, // 960
+            { "cinque_eep_icon_16x20", 0x002EAA }, // 5072
+            { "cinque_eep_prg_aree", 0x00427A }, // 346
+            { "cinque_eep_prg_scenari", 0x0043D4 }, // 300
+            { "cinque_eep_prg_macro", 0x004500 }, // 6044
+            { "cinque_eep_prg_codici", 0x00A000 }, // 6528
+            { "cinque_eep_prg_chiavi", 0x005C9C }, // 1800
+            { "cinque_eep_prg_timers", 0x00B980 }, // 3200
+            { "cinque_eep_prg_term_cent", 0x0063A4 }, // 240
+            { "cinque_eep_prg_terminals", 0x006494 }, // 1200
+            { "cinque_eep_prg_term_onboard", 0x006944 }, // 6
+            { "cinque_eep_prg_zones", 0x00C600 }, // 1800
+            { "cinque_eep_chiavi_abilitate", 0x00694A }, // 79
+            { "cinque_eep_chiavi_programmate", 0x006999 }, // 1024
+            { "cinque_eep_user_code_enable", 0x00CD08 }, // 729
+            { "cinque_eep_voice_vol", 0x00CFE1 }, // 7920
+            { "cinque_eep_user_timer_enable", 0x10FB40 }, // 199
+            { "cinque_eep_guadagno_telefonico", 0x006D99 }, // 355
+            { "cinque_eep_supervisione_wls", 0x006EFC }, // 1
+            { "cinque_eep_ritardo_batt_bassa", 0x00EED1 }, // 1864
+            { "cinque_eep_guasti_non_pronto", 0x006EFD }, // 3
+            { "cinque_eep_out_add_on", 0x006F00 }, // 16
+            { "cinque_eep_out_add_off", 0x006F10 }, // 8
+            { "cinque_eep_pattern_sirena", 0x006F18 }, // 70
+            { "cinque_eep_prg_termostato", 0x10FC07 }, // 4096
+            { "cinque_eep_eventi", 0x014000 }, // 2994
+            { "cinque_eep_phone_number", 0x00F619 }, // 310
+            { "cinque_eep_n_squilli", 0x006F5E }, // 5
+            { "cinque_eep_n_attempts", 0x006F63 }, // 1
+            { "cinque_eep_n_messages", 0x006F64 }, // 1
+            { "cinque_eep_equation_prg", 0x014BB2 }, // 2400
+            { "cinque_eep_count_log_head", 0x006F65 }, // 60
+            { "cinque_eep_logger_ev", 0x015512 }, // 14540
+            { "cinque_eep_tast_presenti", 0x006FA1 }, // 2
+            { "cinque_eep_chiavi_serial", 0x00F74F }, // 623
+            { "cinque_eep_user_tast_enable", 0x110C07 }, // 1228
+            { "cinque_eep_sirene_presenti", 0x006FA3 }, // 2
+            { "cinque_eep_user_proxi_enable", 0x1110D3 }, // 188
+            { "cinque_eep_prg_tastiere", 0x00F9BE }, // 619
+            { "cinque_eep_prg_proxi", 0x00FC29 }, // 904
+            { "cinque_eep_lett_presenti", 0x018DDE }, // 1024
+            { "cinque_eep_exp_presenti", 0x006FA5 }, // 6
+            { "cinque_eep_lingua_utente", 0x11118F }, // 6932
+            { "cinque_eep_wls_pgm_data", 0x0191DE }, // 200
+            { "cinque_eep_contatori", 0x0192A6 }, // 210
+            { "cinque_eep_temporizzatori", 0x019378 }, // 380
+            { "cinque_eep_prg_sirena", 0x0194F4 }, // 2775
+            { "cinque_eep_advanced_par", 0x019FCB }, // 4146
+            { "cinque_eep_sensib_squillo", 0x006FAB }, // 1
+            { "cinque_eep_ritardo_mancanza_linea", 0x006FAC }, // 1
+            { "cinque_eep_exp_wireless", 0x006FAD }, // 7
+            { "cinque_eep_encrypted_key", 0x01AFFD }, // 1024
+            { "cinque_tastiere_scomparse", 0x112CA3 }, // 2
+            { "cinque_tastiere_sabotate", 0x112CA5 }, // 6
+            { "cinque_tastiere_vocali", 0x112CAB }, // 4
+            { "cinque_expander_scomparsi", 0x112CAF }, // 6
+            { "cinque_expander_sabotati", 0x112CB5 }, // 6
+            { "cinque_proxi_scomparsi", 0x112CBB }, // 4
+            { "cinque_proxi_sabotati", 0x112CBF }, // 12
+            { "cinque_sirene_scomparse", 0x112CCB }, // 6
+            { "cinque_sirene_sabotate", 0x112CD1 }, // 6
+            { "cinque_time_cnt", 0x112CD7 }, // 4843
+            { "cinque_stato_timers_rt", 0x113FC2 }, // 4589
+            { "cinque_k_sw_str_aree", 0x1151AF }, // 2
+            { "cinque_k_sw_str_chiavi", 0x1151B1 }, // 2
+            { "cinque_k_sw_str_codici", 0x1151B3 }, // 2
+            { "cinque_k_sw_str_expander", 0x1151B5 }, // 2
+            { "cinque_k_sw_str_sirene", 0x1151B7 }, // 6150
+            { "cinque_k_sw_str_macro", 0x1169BD }, // 14038
+            { "cinque_k_sw_str_scenari", 0x11A093 }, // 2
+            { "cinque_k_sw_str_numtel", 0x11A095 }, // 2
+            { "cinque_k_sw_str_proxi", 0x11A097 }, // 2
+            { "cinque_k_sw_str_rele", 0x11A099 }, // 2
+            { "cinque_k_sw_str_tastiere", 0x11A09B }, // 2
+            { "cinque_k_sw_str_timers", 0x11A09D }, // 2
+            { "cinque_k_sw_str_zone", 0x11A09F }, // 2
+            { "cinque_zone_analogiche", 0x11A0A1 }, // 4096
+            { "cinque_stato_centrale", 0x11B0A1 }, // 4
+            { "cinque_var_prg_1", 0x11B0A5 }, // 4096
+            { "cinque_walk_test_zones", 0x11C0A5 }, // 4717
+            { "cinque_sw_user_options", 0x11D312 }, // 4096
+            { "cinque_lettori_via_radio", 0x11E312 }, // 4096
+            { "eep_sl_LIMITE_CREDITO", 0x100000 }, // 1
+            { "eep_sl_SIM900_volume_BALANCE", 0x100001 }, // 1
+            { "eep_sl_SIM900_volume_IN", 0x100002 }, // 1
+            { "eep_sl_SIM900_volume_OUT", 0x100003 }, // 1
+            { "eep_sl_SOS_auto_SMS", 0x100004 }, // 140
+            { "eep_sl_TEMP_REQ_CREDIT", 0x100090 }, // 1
+            { "eep_sl_eventi", 0x100091 }, // 76
+            { "eep_sl_factory_data", 0x1000DD }, // 4096
+            { "eep_sl_fat_messaggi", 0x1010DD }, // 200
+            { "eep_sl_indice_sms", 0x1011A5 }, // 8192
+            { "eep_sl_macro_sms", 0x1031A5 }, // 8192
+            { "eep_sl_messaggi", 0x1051A5 }, // 4096
+            { "eep_sl_n_attempts", 0x1061A5 }, // 1
+            { "eep_sl_n_messages", 0x1061A6 }, // 1
+            { "eep_sl_numero_telefonico", 0x1061A7 }, // 4116
+            { "eep_sl_option_req_credit", 0x1071BB }, // 1
+            { "eep_sl_opzioni_generiche", 0x1071BC }, // 1
+            { "eep_sl_param_req_credit", 0x1071BD }, // 364
+            { "eep_sl_phone_number", 0x107329 }, // 465
+            { "eep_sl_ricevi_deviati", 0x1074FA }, // 1
+            { "eep_sl_rubo_spazio", 0x1074FB }, // 4
+            { "eep_sl_tel_options", 0x1074FF }, // 4
+            { "eep_sl_TEMP_RIT_EMERGENCY", 0x107503 }, // 3042
+            { "eep_sl_apn_name", 0x1080E5 }, // 30
+            { "eep_sl_user_apn", 0x108103 }, // 30
+            { "eep_sl_pass_apn", 0x108121 }, // 30
+            { "eep_sl_port", 0x10813F }, // 6
+            { "eep_sl_domain_name", 0x108145 }, // 100
+            { "eep_sl_user_name", 0x1081A9 }, // 236
+            { "eep_sl_apn_db", 0x108295 }, // 3634
+            { "eep_sl_GSM_module_revision", 0x1090C7 }, // 2
+            { "eep_sl_imei_code", 0x1090C9 }, // 453
+            { "d_valori_letti", 0x10928E }, // 4096
+            { "d_frame_disp_addr", 0x10A28E }, // 4096
+            { "d_temperatura", 0x10B28E }, // 4096
+            { "e_valori_letti", 0x10C28E }, // 4096
+            { "quindici_lingua", 0x11F312 }, // 664
+            { "quindici_serial_number_prod", 0x11F5AA }, // 4096
+            { "quindici_eep_sl_bus_presenti", 0x1205AA }, // 4
+            { "quindici_eep_internet_verify", 0x000000 }, // 1024
+            { "quindici_eep_opt_per_ev", 0x000400 }, // 1024
+            { "quindici_eep_peppe_data", 0x000800 }, // 8291
+            { "quindici_eep_options", 0x002863 }, // 10
+            { "quindici_eep_bus_baudrate", 0x00286D }, // 14
+            { "quindici_eep_delay_fault_ac", 0x00287B }, // 1
+            { "quindici_eep_time_cnt", 0x1205AE }, // 1558
+            { "quindici_eep_evt_periodico", 0x00287C }, // 4
+            { "quindici_eep_periodicita", 0x002880 }, // 4
+            { "quindici_eep_time_mess_on_kbd", 0x002884 }, // 2
+            { "quindici_eep_pin_codici", 0x002886 }, // 612
+            { "quindici_eep_cid_numbers", 0x002AEA }, // 960
+            { "quindici_eep_icon_16x20", 0x002EAA }, // 5072
+            { "quindici_eep_prg_aree", 0x00427A }, // 346
+            { "quindici_eep_prg_scenari", 0x0043D4 }, // 300
+            { "quindici_eep_prg_macro", 0x004500 }, // 6044
+            { "quindici_eep_prg_codici", 0x00A000 }, // 6528
+            { "quindici_eep_prg_chiavi", 0x005C9C }, // 1800
+            { "quindici_eep_prg_timers", 0x00B980 }, // 3200
+            { "quindici_eep_prg_term_cent", 0x0063A4 }, // 240
+            { "quindici_eep_prg_terminals", 0x006494 }, // 1200
+            { "quindici_eep_prg_term_onboard", 0x006944 }, // 6
+            { "quindici_eep_prg_zones", 0x00C600 }, // 1800
+            { "quindici_eep_chiavi_abilitate", 0x00694A }, // 79
+            { "quindici_eep_chiavi_programmate", 0x006999 }, // 1024
+            { "quindici_eep_user_code_enable", 0x00CD08 }, // 729
+            { "quindici_eep_voice_vol", 0x00CFE1 }, // 7920
+            { "quindici_eep_user_timer_enable", 0x120BC4 }, // 199
+            { "quindici_eep_guadagno_telefonico", 0x006D99 }, // 355
+            { "quindici_eep_supervisione_wls", 0x006EFC }, // 1
+            { "quindici_eep_ritardo_batt_bassa", 0x00EED1 }, // 1864
+            { "quindici_eep_guasti_non_pronto", 0x006EFD }, // 3
+            { "quindici_eep_out_add_on", 0x006F00 }, // 16
+            { "quindici_eep_out_add_off", 0x006F10 }, // 8
+            { "quindici_eep_pattern_sirena", 0x006F18 }, // 70
+            { "quindici_eep_prg_termostato", 0x120C8B }, // 4096
+            { "quindici_eep_eventi", 0x014000 }, // 2994
+            { "quindici_eep_phone_number", 0x00F619 }, // 310
+            { "quindici_eep_n_squilli", 0x006F5E }, // 5
+            { "quindici_eep_n_attempts", 0x006F63 }, // 1
+            { "quindici_eep_n_messages", 0x006F64 }, // 1
+            { "quindici_eep_equation_prg", 0x014BB2 }, // 2400
+            { "quindici_eep_count_log_head", 0x006F65 }, // 60
+            { "quindici_eep_logger_ev", 0x015512 }, // 14540
+            { "quindici_eep_tast_presenti", 0x006FA1 }, // 2
+            { "quindici_eep_chiavi_serial", 0x00F74F }, // 623
+            { "quindici_eep_user_tast_enable", 0x121C8B }, // 1228
+            { "quindici_eep_sirene_presenti", 0x006FA3 }, // 2
+            { "quindici_eep_user_proxi_enable", 0x122157 }, // 188
+            { "quindici_eep_prg_tastiere", 0x00F9BE }, // 619
+            { "quindici_eep_prg_proxi", 0x00FC29 }, // 904
+            { "quindici_eep_lett_presenti", 0x018DDE }, // 1024
+            { "quindici_eep_exp_presenti", 0x006FA5 }, // 6
+            { "quindici_eep_lingua_utente", 0x122213 }, // 6932
+            { "quindici_eep_wls_pgm_data", 0x0191DE }, // 200
+            { "quindici_eep_contatori", 0x0192A6 }, // 210
+            { "quindici_eep_temporizzatori", 0x019378 }, // 380
+            { "quindici_eep_prg_sirena", 0x0194F4 }, // 2775
+            { "quindici_eep_advanced_par", 0x019FCB }, // 4146
+            { "quindici_eep_sensib_squillo", 0x006FAB }, // 1
+            { "quindici_eep_ritardo_mancanza_linea", 0x006FAC }, // 1
+            { "quindici_eep_exp_wireless", 0x006FAD }, // 7
+            { "quindici_eep_encrypted_key", 0x01AFFD }, // 1024
+            { "quindici_tastiere_scomparse", 0x123D27 }, // 2
+            { "quindici_tastiere_sabotate", 0x123D29 }, // 6
+            { "quindici_tastiere_vocali", 0x123D2F }, // 4
+            { "quindici_expander_scomparsi", 0x123D33 }, // 6
+            { "quindici_expander_sabotati", 0x123D39 }, // 6
+            { "quindici_proxi_scomparsi", 0x123D3F }, // 4
+            { "quindici_proxi_sabotati", 0x123D43 }, // 12
+            { "quindici_sirene_scomparse", 0x123D4F }, // 6
+            { "quindici_sirene_sabotate", 0x123D55 }, // 6
+            { "quindici_time_cnt", 0x123D5B }, // 4843
+            { "quindici_stato_timers_rt", 0x125046 }, // 4589
+            { "quindici_k_sw_str_aree", 0x126233 }, // 2
+            { "quindici_k_sw_str_chiavi", 0x126235 }, // 2
+            { "quindici_k_sw_str_codici", 0x126237 }, // 2
+            { "quindici_k_sw_str_expander", 0x126239 }, // 2
+            { "quindici_k_sw_str_sirene", 0x12623B }, // 6150
+            { "quindici_k_sw_str_macro", 0x127A41 }, // 14038
+            { "quindici_k_sw_str_scenari", 0x12B117 }, // 2
+            { "quindici_k_sw_str_numtel", 0x12B119 }, // 2
+            { "quindici_k_sw_str_proxi", 0x12B11B }, // 2
+            { "quindici_k_sw_str_rele", 0x12B11D }, // 2
+            { "quindici_k_sw_str_tastiere", 0x12B11F }, // 2
+            { "quindici_k_sw_str_timers", 0x12B121 }, // 2
+            { "quindici_k_sw_str_zone", 0x12B123 }, // 2
+            { "quindici_zone_analogiche", 0x12B125 }, // 4096
+            { "quindici_stato_centrale", 0x12C125 }, // 4
+            { "quindici_var_prg_1", 0x12C129 }, // 4096
+            { "quindici_walk_test_zones", 0x12D129 }, // 4717
+            { "quindici_sw_user_options", 0x12E396 }, // 4096
+            { "quindici_lettori_via_radio", 0x12F396 }, // 4096
+            { "cinquanta_lingua", 0x130396 }, // 664
+            { "cinquanta_serial_number_prod", 0x13062E }, // 4096
+            { "cinquanta_eep_sl_bus_presenti", 0x13162E }, // 4
+            { "cinquanta_eep_internet_verify", 0x000000 }, // 1024
+            { "cinquanta_eep_opt_per_ev", 0x000400 }, // 1024
+            { "cinquanta_eep_peppe_data", 0x000800 }, // 8291
+            { "cinquanta_eep_options", 0x002863 }, // 10
+            { "cinquanta_eep_bus_baudrate", 0x00286D }, // 14
+            { "cinquanta_eep_delay_fault_ac", 0x00287B }, // 1
+            { "cinquanta_eep_time_cnt", 0x131632 }, // 1558
+            { "cinquanta_eep_evt_periodico", 0x00287C }, // 4
+            { "cinquanta_eep_periodicita", 0x002880 }, // 4
+            { "cinquanta_eep_time_mess_on_kbd", 0x002884 }, // 2
+            { "cinquanta_eep_pin_codici", 0x002886 }, // 612
+            { "cinquanta_eep_cid_numbers", 0x002AEA }, // 960
+            { "cinquanta_eep_icon_16x20", 0x002EAA }, // 5072
+            { "cinquanta_eep_prg_aree", 0x00427A }, // 346
+            { "cinquanta_eep_prg_scenari", 0x0043D4 }, // 300
+            { "cinquanta_eep_prg_macro", 0x004500 }, // 6044
+            { "cinquanta_eep_prg_codici", 0x00A000 }, // 6528
+            { "cinquanta_eep_prg_chiavi", 0x005C9C }, // 1800
+            { "cinquanta_eep_prg_timers", 0x00B980 }, // 3200
+            { "cinquanta_eep_prg_term_cent", 0x0063A4 }, // 240
+            { "cinquanta_eep_prg_terminals", 0x006494 }, // 1200
+            { "cinquanta_eep_prg_term_onboard", 0x006944 }, // 6
+            { "cinquanta_eep_prg_zones", 0x00C600 }, // 1800
+            { "cinquanta_eep_chiavi_abilitate", 0x00694A }, // 79
+            { "cinquanta_eep_chiavi_programmate", 0x006999 }, // 1024
+            { "cinquanta_eep_user_code_enable", 0x00CD08 }, // 729
+            { "cinquanta_eep_voice_vol", 0x00CFE1 }, // 7920
+            { "cinquanta_eep_user_timer_enable", 0x131C48 }, // 199
+            { "cinquanta_eep_guadagno_telefonico", 0x006D99 }, // 355
+            { "cinquanta_eep_supervisione_wls", 0x006EFC }, // 1
+            { "cinquanta_eep_ritardo_batt_bassa", 0x00EED1 }, // 1864
+            { "cinquanta_eep_guasti_non_pronto", 0x006EFD }, // 3
+            { "cinquanta_eep_out_add_on", 0x006F00 }, // 16
+            { "cinquanta_eep_out_add_off", 0x006F10 }, // 8
+            { "cinquanta_eep_pattern_sirena", 0x006F18 }, // 70
+            { "cinquanta_eep_prg_termostato", 0x131D0F }, // 4096
+            { "cinquanta_eep_eventi", 0x014000 }, // 2994
+            { "cinquanta_eep_phone_number", 0x00F619 }, // 310
+            { "cinquanta_eep_n_squilli", 0x006F5E }, // 5
+            { "cinquanta_eep_n_attempts", 0x006F63 }, // 1
+            { "cinquanta_eep_n_messages", 0x006F64 }, // 1
+            { "cinquanta_eep_equation_prg", 0x014BB2 }, // 2400
+            { "cinquanta_eep_count_log_head", 0x006F65 }, // 60
+            { "cinquanta_eep_logger_ev", 0x015512 }, // 14540
+            { "cinquanta_eep_tast_presenti", 0x006FA1 }, // 2
+            { "cinquanta_eep_chiavi_serial", 0x00F74F }, // 623
+            { "cinquanta_eep_user_tast_enable", 0x132D0F }, // 1228
+            { "cinquanta_eep_sirene_presenti", 0x006FA3 }, // 2
+            { "cinquanta_eep_user_proxi_enable", 0x1331DB }, // 188
+            { "cinquanta_eep_prg_tastiere", 0x00F9BE }, // 619
+            { "cinquanta_eep_prg_proxi", 0x00FC29 }, // 904
+            { "cinquanta_eep_lett_presenti", 0x018DDE }, // 1024
+            { "cinquanta_eep_exp_presenti", 0x006FA5 }, // 6
+            { "cinquanta_eep_lingua_utente", 0x133297 }, // 6932
+            { "cinquanta_eep_wls_pgm_data", 0x0191DE }, // 200
+            { "cinquanta_eep_contatori", 0x0192A6 }, // 210
+            { "cinquanta_eep_temporizzatori", 0x019378 }, // 380
+            { "cinquanta_eep_prg_sirena", 0x0194F4 }, // 2775
+            { "cinquanta_eep_advanced_par", 0x019FCB }, // 4146
+            { "cinquanta_eep_sensib_squillo", 0x006FAB }, // 1
+            { "cinquanta_eep_ritardo_mancanza_linea", 0x006FAC }, // 1
+            { "cinquanta_eep_exp_wireless", 0x006FAD }, // 7
+            { "cinquanta_eep_encrypted_key", 0x01AFFD }, // 1024
+            { "cinquanta_tastiere_scomparse", 0x134DAB }, // 2
+            { "cinquanta_tastiere_sabotate", 0x134DAD }, // 6
+            { "cinquanta_tastiere_vocali", 0x134DB3 }, // 4
+            { "cinquanta_expander_scomparsi", 0x134DB7 }, // 6
+            { "cinquanta_expander_sabotati", 0x134DBD }, // 6
+            { "cinquanta_proxi_scomparsi", 0x134DC3 }, // 4
+            { "cinquanta_proxi_sabotati", 0x134DC7 }, // 12
+            { "cinquanta_sirene_scomparse", 0x134DD3 }, // 6
+            { "cinquanta_sirene_sabotate", 0x134DD9 }, // 6
+            { "cinquanta_time_cnt", 0x134DDF }, // 4843
+            { "cinquanta_stato_timers_rt", 0x1360CA }, // 4589
+            { "cinquanta_k_sw_str_aree", 0x1372B7 }, // 2
+            { "cinquanta_k_sw_str_chiavi", 0x1372B9 }, // 2
+            { "cinquanta_k_sw_str_codici", 0x1372BB }, // 2
+            { "cinquanta_k_sw_str_expander", 0x1372BD }, // 2
+            { "cinquanta_k_sw_str_sirene", 0x1372BF }, // 6150
+            { "cinquanta_k_sw_str_macro", 0x138AC5 }, // 14038
+            { "cinquanta_k_sw_str_scenari", 0x13C19B }, // 2
+            { "cinquanta_k_sw_str_numtel", 0x13C19D }, // 2
+            { "cinquanta_k_sw_str_proxi", 0x13C19F }, // 2
+            { "cinquanta_k_sw_str_rele", 0x13C1A1 }, // 2
+            { "cinquanta_k_sw_str_tastiere", 0x13C1A3 }, // 2
+            { "cinquanta_k_sw_str_timers", 0x13C1A5 }, // 2
+            { "cinquanta_k_sw_str_zone", 0x13C1A7 }, // 2
+            { "cinquanta_zone_analogiche", 0x13C1A9 }, // 4096
+            { "cinquanta_stato_centrale", 0x13D1A9 }, // 4
+            { "cinquanta_var_prg_1", 0x13D1AD }, // 4096
+            { "cinquanta_walk_test_zones", 0x13E1AD }, // 4717
+            { "cinquanta_sw_user_options", 0x13F41A }, // 4096
+            { "cinquanta_lettori_via_radio", 0x14041A }, // 4096
+            { "cento_lingua", 0x14141A }, // 664
+            { "cento_serial_number_prod", 0x1416B2 }, // 4096
+            { "cento_eep_sl_bus_presenti", 0x1426B2 }, // 4
+            { "cento_eep_internet_verify", 0x000000 }, // 1024
+            { "cento_eep_opt_per_ev", 0x000400 }, // 1024
+            { "cento_eep_peppe_data", 0x000800 }, // 8291
+            { "cento_eep_options", 0x002863 }, // 10
+            { "cento_eep_bus_baudrate", 0x00286D }, // 14
+            { "cento_eep_delay_fault_ac", 0x00287B }, // 1
+            { "cento_eep_time_cnt", 0x1426B6 }, // 1558
+            { "cento_eep_evt_periodico", 0x00287C }, // 4
+            { "cento_eep_periodicita", 0x002880 }, // 4
+            { "cento_eep_time_mess_on_kbd", 0x002884 }, // 2
+            { "cento_eep_pin_codici", 0x002886 }, // 612
+            { "cento_eep_cid_numbers", 0x002AEA }, // 960
+            { "cento_eep_icon_16x20", 0x002EAA }, // 5072
+            { "cento_eep_prg_aree", 0x00427A }, // 346
+            { "cento_eep_prg_scenari", 0x0043D4 }, // 300
+            { "cento_eep_prg_macro", 0x004500 }, // 6044
+            { "cento_eep_prg_codici", 0x00A000 }, // 6528
+            { "cento_eep_prg_chiavi", 0x005C9C }, // 1800
+            { "cento_eep_prg_timers", 0x00B980 }, // 3200
+            { "cento_eep_prg_term_cent", 0x0063A4 }, // 240
+            { "cento_eep_prg_terminals", 0x006494 }, // 1200
+            { "cento_eep_prg_term_onboard", 0x006944 }, // 6
+            { "cento_eep_prg_zones", 0x00C600 }, // 1800
+            { "cento_eep_chiavi_abilitate", 0x00694A }, // 79
+            { "cento_eep_chiavi_programmate", 0x006999 }, // 1024
+            { "cento_eep_user_code_enable", 0x00CD08 }, // 729
+            { "cento_eep_voice_vol", 0x00CFE1 }, // 7920
+            { "cento_eep_user_timer_enable", 0x142CCC }, // 199
+            { "cento_eep_guadagno_telefonico", 0x006D99 }, // 355
+            { "cento_eep_supervisione_wls", 0x006EFC }, // 1
+            { "cento_eep_ritardo_batt_bassa", 0x00EED1 }, // 1864
+            { "cento_eep_guasti_non_pronto", 0x006EFD }, // 3
+            { "cento_eep_out_add_on", 0x006F00 }, // 16
+            { "cento_eep_out_add_off", 0x006F10 }, // 8
+            { "cento_eep_pattern_sirena", 0x006F18 }, // 70
+            { "cento_eep_prg_termostato", 0x142D93 }, // 4096
+            { "cento_eep_eventi", 0x014000 }, // 2994
+            { "cento_eep_phone_number", 0x00F619 }, // 310
+            { "cento_eep_n_squilli", 0x006F5E }, // 5
+            { "cento_eep_n_attempts", 0x006F63 }, // 1
+            { "cento_eep_n_messages", 0x006F64 }, // 1
+            { "cento_eep_equation_prg", 0x014BB2 }, // 2400
+            { "cento_eep_count_log_head", 0x006F65 }, // 60
+            { "cento_eep_logger_ev", 0x015512 }, // 14540
+            { "cento_eep_tast_presenti", 0x006FA1 }, // 2
+            { "cento_eep_chiavi_serial", 0x00F74F }, // 623
+            { "cento_eep_user_tast_enable", 0x143D93 }, // 1228
+            { "cento_eep_sirene_presenti", 0x006FA3 }, // 2
+            { "cento_eep_user_proxi_enable", 0x14425F }, // 188
+            { "cento_eep_prg_tastiere", 0x00F9BE }, // 619
+            { "cento_eep_prg_proxi", 0x00FC29 }, // 904
+            { "cento_eep_lett_presenti", 0x018DDE }, // 1024
+            { "cento_eep_exp_presenti", 0x006FA5 }, // 6
+            { "cento_eep_lingua_utente", 0x14431B }, // 6932
+            { "cento_eep_wls_pgm_data", 0x0191DE }, // 200
+            { "cento_eep_contatori", 0x0192A6 }, // 210
+            { "cento_eep_temporizzatori", 0x019378 }, // 380
+            { "cento_eep_prg_sirena", 0x0194F4 }, // 2775
+            { "cento_eep_advanced_par", 0x019FCB }, // 4146
+            { "cento_eep_sensib_squillo", 0x006FAB }, // 1
+            { "cento_eep_ritardo_mancanza_linea", 0x006FAC }, // 1
+            { "cento_eep_exp_wireless", 0x006FAD }, // 7
+            { "cento_eep_encrypted_key", 0x01AFFD }, // 1024
+            { "cento_tastiere_scomparse", 0x145E2F }, // 2
+            { "cento_tastiere_sabotate", 0x145E31 }, // 6
+            { "cento_tastiere_vocali", 0x145E37 }, // 4
+            { "cento_expander_scomparsi", 0x145E3B }, // 6
+            { "cento_expander_sabotati", 0x145E41 }, // 6
+            { "cento_proxi_scomparsi", 0x145E47 }, // 4
+            { "cento_proxi_sabotati", 0x145E4B }, // 12
+            { "cento_sirene_scomparse", 0x145E57 }, // 6
+            { "cento_sirene_sabotate", 0x145E5D }, // 6
+            { "cento_time_cnt", 0x145E63 }, // 4843
+            { "cento_stato_timers_rt", 0x14714E }, // 4589
+            { "cento_k_sw_str_aree", 0x14833B }, // 2
+            { "cento_k_sw_str_chiavi", 0x14833D }, // 2
+            { "cento_k_sw_str_codici", 0x14833F }, // 2
+            { "cento_k_sw_str_expander", 0x148341 }, // 2
+            { "cento_k_sw_str_sirene", 0x148343 }, // 6150
+            { "cento_k_sw_str_macro", 0x149B49 }, // 14038
+            { "cento_k_sw_str_scenari", 0x14D21F }, // 2
+            { "cento_k_sw_str_numtel", 0x14D221 }, // 2
+            { "cento_k_sw_str_proxi", 0x14D223 }, // 2
+            { "cento_k_sw_str_rele", 0x14D225 }, // 2
+            { "cento_k_sw_str_tastiere", 0x14D227 }, // 2
+            { "cento_k_sw_str_timers", 0x14D229 }, // 2
+            { "cento_k_sw_str_zone", 0x14D22B }, // 2
+            { "cento_zone_analogiche", 0x14D22D }, // 4096
+            { "cento_stato_centrale", 0x14E22D }, // 4
+            { "cento_var_prg_1", 0x14E231 }, // 4096
+            { "cento_walk_test_zones", 0x14F231 }, // 4717
+            { "cento_sw_user_options", 0x15049E }, // 4096
+            { "cento_lettori_via_radio", 0x15149E }, // 4096
+            { "pw_PwrStatusComplete", 0x10D28E }, // 4096
         };
 
         /// <summary>

@@ -4,508 +4,511 @@ namespace Centrale5
     class maps_600
     {
         // Tabella degli indirizzi della memoria del pannello per il firmware 6.00, letta da Map.7.cs InizializzaRam_6_00 per nome.
-        // Gli indirizzi reali di questo firmware non sono nel progetto: qui ogni nome ha un suo blocco di 1 MB
-        // (da 0x01000000, un blocco dopo l'altro), ampio per qualunque sezione vi si legga o scriva, cosicché
-        // ciò che si scrive a un nome si rilegge dallo stesso nome e nessuna sezione ne copre un'altra.
+        // Gli indirizzi reali di questo firmware non sono nel progetto: ogni nome ha qui un suo intervallo, grande quanto
+        // la sezione che lo segue nelle mappe dei firmware precedenti (Map.2-5, MapRam, map.cs; 1 KB o 4 KB se il nome
+        // non vi compare; numero di byte in commento). I nomi che MemoryCopy copia stanno nei 128 KB del buffer di
+        // programmazione, fuori dagli intervalli delle descrizioni (MemoryCopy.InizializzaIndirizziStringhe, 0x7000-0xA000
+        // e 0x10000-0x14000); gli altri da 0x100000. I nomi di un modello (prefisso cinque_, quindici_, cinquanta_, cento_)
+        // si sovrappongono solo a quelli degli altri modelli. Ciò che si scrive a un nome si rilegge dallo stesso nome.
         static readonly System.Collections.Generic.Dictionary<string, int> Indirizzi = new System.Collections.Generic.Dictionary<string, int>
         {
-            { "cinque_exf_event_lim", 0x01000000 },
-            { "cinque_eep_porta_nexus_sia_ip", 0x01100000 },
-            { "cinque_eep_periodo_test_sia_ip", 0x01200000 },
-            { "cinque_lingua", 0x01300000 },
-            { "cinque_serial_number_prod", 0x01400000 },
-            { "cinque_eep_fuso_orario", 0x01500000 },
-            { "cinque_eep_sl_bus_presenti", 0x01600000 },
-            { "cinque_eep_prg_sirena_wls", 0x01700000 },
-            { "cinque_eep_wls_sirens", 0x01800000 },
-            { "cinque_eep_wls_tastiere", 0x01900000 },
-            { "cinque_eep_out_dimm_evt", 0x01A00000 },
-            { "cinque_eep_icon_out", 0x01B00000 },
-            { "cinque_eep_add_opt_out", 0x01C00000 },
-            { "cinque_eep_opt_exp", 0x01D00000 },
-            { "cinque_eep_isteresi_temp", 0x01E00000 },
-            { "cinque_eep_internet_verify", 0x01F00000 },
-            { "cinque_eep_opt_per_ev", 0x02000000 },
-            { "cinque_eep_talveza_data", 0x02100000 },
-            { "cinque_eep_pelvilin_data", 0x02200000 },
-            { "cinque_eep_cloud_url", 0x02300000 },
-            { "cinque_eep_options", 0x02400000 },
-            { "cinque_eep_bus_baudrate", 0x02500000 },
-            { "cinque_eep_delay_fault_ac", 0x02600000 },
-            { "cinque_eep_time_cnt", 0x02700000 },
-            { "cinque_eep_evt_periodico", 0x02800000 },
-            { "cinque_eep_periodicita", 0x02900000 },
-            { "cinque_eep_time_mess_on_kbd", 0x02A00000 },
-            { "cinque_eep_pin_codici", 0x02B00000 },
-            { "cinque_eep_cid_numbers", 0x02C00000 },
-            { "cinque_eep_icon_16x20", 0x02D00000 },
-            { "cinque_eep_prg_aree", 0x02E00000 },
-            { "cinque_eep_prg_scenari", 0x02F00000 },
-            { "cinque_eep_prg_macro", 0x03000000 },
-            { "cinque_eep_prg_codici", 0x03100000 },
-            { "cinque_eep_prg_chiavi", 0x03200000 },
-            { "cinque_eep_prg_timers", 0x03300000 },
-            { "cinque_eep_prg_video", 0x03400000 },
-            { "cinque_eep_prg_term_cent", 0x03500000 },
-            { "cinque_eep_prg_terminals", 0x03600000 },
-            { "cinque_eep_prg_term_onboard", 0x03700000 },
-            { "cinque_eep_prg_zones", 0x03800000 },
-            { "cinque_eep_chiavi_abilitate", 0x03900000 },
-            { "cinque_eep_chiavi_programmate", 0x03A00000 },
-            { "cinque_eep_user_code_enable", 0x03B00000 },
-            { "cinque_eep_voice_vol", 0x03C00000 },
-            { "cinque_eep_user_timer_enable", 0x03D00000 },
-            { "cinque_eep_video_presenti", 0x03E00000 },
-            { "cinque_eep_guadagno_telefonico", 0x03F00000 },
-            { "cinque_eep_supervisione_wls", 0x04000000 },
-            { "cinque_eep_ritardo_batt_bassa", 0x04100000 },
-            { "cinque_eep_guasti_non_pronto", 0x04200000 },
-            { "cinque_eep_out_add_on", 0x04300000 },
-            { "cinque_eep_out_add_off", 0x04400000 },
-            { "cinque_eep_pattern_sirena", 0x04500000 },
-            { "cinque_eep_prg_termostato", 0x04600000 },
-            { "cinque_eep_eventi", 0x04700000 },
-            { "cinque_eep_phone_number", 0x04800000 },
-            { "cinque_eep_n_squilli", 0x04900000 },
-            { "cinque_eep_n_attempts", 0x04A00000 },
-            { "cinque_eep_n_messages", 0x04B00000 },
-            { "cinque_eep_equation_prg", 0x04C00000 },
-            { "cinque_eep_count_log_head", 0x04D00000 },
-            { "cinque_eep_logger_ev", 0x04E00000 },
-            { "cinque_eep_tast_presenti", 0x04F00000 },
-            { "cinque_eep_chiavi_serial", 0x05000000 },
-            { "cinque_eep_user_tast_enable", 0x05100000 },
-            { "cinque_eep_sirene_presenti", 0x05200000 },
-            { "cinque_eep_user_proxi_enable", 0x05300000 },
-            { "cinque_eep_prg_tastiere", 0x05400000 },
-            { "cinque_eep_prg_proxi", 0x05500000 },
-            { "cinque_eep_lett_presenti", 0x05600000 },
-            { "cinque_eep_exp_presenti", 0x05700000 },
-            { "cinque_eep_lingua_utente", 0x05800000 },
-            { "cinque_eep_wls_pgm_data", 0x05900000 },
-            { "cinque_eep_contatori", 0x05A00000 },
-            { "cinque_eep_temporizzatori", 0x05B00000 },
-            { "cinque_eep_prg_sirena", 0x05C00000 },
-            { "cinque_eep_advanced_par", 0x05D00000 },
-            { "cinque_eep_sensib_squillo", 0x05E00000 },
-            { "cinque_eep_ritardo_mancanza_linea", 0x05F00000 },
-            { "cinque_eep_exp_wireless", 0x06000000 },
-            { "cinque_eep_encrypted_key", 0x06100000 },
-            { "cinque_eep_sia_ip_url", 0x06200000 },
-            { "cinque_tastiere_scomparse", 0x06300000 },
-            { "cinque_tastiere_sabotate", 0x06400000 },
-            { "cinque_tastiere_vocali", 0x06500000 },
-            { "cinque_expander_scomparsi", 0x06600000 },
-            { "cinque_expander_sabotati", 0x06700000 },
-            { "cinque_proxi_scomparsi", 0x06800000 },
-            { "cinque_proxi_sabotati", 0x06900000 },
-            { "cinque_sirene_scomparse", 0x06A00000 },
-            { "cinque_sirene_sabotate", 0x06B00000 },
-            { "cinque_time_cnt", 0x06C00000 },
-            { "cinque_stato_timers_rt", 0x06D00000 },
-            { "cinque_k_sw_str_aree", 0x06E00000 },
-            { "cinque_k_sw_str_chiavi", 0x06F00000 },
-            { "cinque_k_sw_str_codici", 0x07000000 },
-            { "cinque_k_sw_str_expander", 0x07100000 },
-            { "cinque_k_sw_str_sirene", 0x07200000 },
-            { "cinque_k_sw_str_macro", 0x07300000 },
-            { "cinque_k_sw_str_scenari", 0x07400000 },
-            { "cinque_k_sw_str_numtel", 0x07500000 },
-            { "cinque_k_sw_str_proxi", 0x07600000 },
-            { "cinque_k_sw_str_rele", 0x07700000 },
-            { "cinque_k_sw_str_tastiere", 0x07800000 },
-            { "cinque_k_sw_str_timers", 0x07900000 },
-            { "cinque_k_sw_str_zone", 0x07A00000 },
-            { "cinque_k_sw_str_ev_prog", 0x07B00000 },
-            { "cinque_k_sw_str_sens_video", 0x07C00000 },
-            { "cinque_zone_analogiche", 0x07D00000 },
-            { "cinque_stato_centrale", 0x07E00000 },
-            { "cinque_var_prg_1", 0x07F00000 },
-            { "cinque_walk_test_zones", 0x08000000 },
-            { "cinque_sw_user_options", 0x08100000 },
-            { "cinque_lettori_via_radio", 0x08200000 },
-            { "eep_sl_LIMITE_CREDITO", 0x08300000 },
-            { "eep_sl_SIM900_volume_BALANCE", 0x08400000 },
-            { "eep_sl_SIM900_volume_IN", 0x08500000 },
-            { "eep_sl_SIM900_volume_OUT", 0x08600000 },
-            { "eep_sl_SOS_auto_SMS", 0x08700000 },
-            { "eep_sl_TEMP_REQ_CREDIT", 0x08800000 },
-            { "eep_sl_eventi", 0x08900000 },
-            { "eep_sl_factory_data", 0x08A00000 },
-            { "eep_sl_fat_messaggi", 0x08B00000 },
-            { "eep_sl_indice_sms", 0x08C00000 },
-            { "eep_sl_macro_sms", 0x08D00000 },
-            { "eep_sl_messaggi", 0x08E00000 },
-            { "eep_sl_n_attempts", 0x08F00000 },
-            { "eep_sl_n_messages", 0x09000000 },
-            { "eep_sl_numero_telefonico", 0x09100000 },
-            { "eep_sl_option_req_credit", 0x09200000 },
-            { "eep_sl_opzioni_generiche", 0x09300000 },
-            { "eep_sl_param_req_credit", 0x09400000 },
-            { "eep_sl_phone_number", 0x09500000 },
-            { "eep_sl_ricevi_deviati", 0x09600000 },
-            { "eep_sl_rubo_spazio", 0x09700000 },
-            { "eep_sl_tel_options", 0x09800000 },
-            { "eep_sl_TEMP_RIT_EMERGENCY", 0x09900000 },
-            { "eep_sl_apn_name", 0x09A00000 },
-            { "eep_sl_user_apn", 0x09B00000 },
-            { "eep_sl_pass_apn", 0x09C00000 },
-            { "eep_sl_port", 0x09D00000 },
-            { "eep_sl_domain_name", 0x09E00000 },
-            { "eep_sl_user_name", 0x09F00000 },
-            { "eep_sl_apn_db", 0x0A000000 },
-            { "eep_sl_GSM_module_revision", 0x0A100000 },
-            { "eep_sl_imei_code", 0x0A200000 },
-            { "d_valori_letti", 0x0A300000 },
-            { "d_frame_disp_addr", 0x0A400000 },
-            { "d_temperatura", 0x0A500000 },
-            { "e_valori_letti", 0x0A600000 },
-            { "quindici_exf_event_lim", 0x0A700000 },
-            { "quindici_eep_porta_nexus_sia_ip", 0x0A800000 },
-            { "quindici_eep_periodo_test_sia_ip", 0x0A900000 },
-            { "quindici_lingua", 0x0AA00000 },
-            { "quindici_serial_number_prod", 0x0AB00000 },
-            { "quindici_eep_fuso_orario", 0x0AC00000 },
-            { "quindici_eep_sl_bus_presenti", 0x0AD00000 },
-            { "quindici_eep_prg_sirena_wls", 0x0AE00000 },
-            { "quindici_eep_wls_sirens", 0x0AF00000 },
-            { "quindici_eep_wls_tastiere", 0x0B000000 },
-            { "quindici_eep_out_dimm_evt", 0x0B100000 },
-            { "quindici_eep_icon_out", 0x0B200000 },
-            { "quindici_eep_add_opt_out", 0x0B300000 },
-            { "quindici_eep_opt_exp", 0x0B400000 },
-            { "quindici_eep_isteresi_temp", 0x0B500000 },
-            { "quindici_eep_internet_verify", 0x0B600000 },
-            { "quindici_eep_opt_per_ev", 0x0B700000 },
-            { "quindici_eep_talveza_data", 0x0B800000 },
-            { "quindici_eep_pelvilin_data", 0x0B900000 },
-            { "quindici_eep_cloud_url", 0x0BA00000 },
-            { "quindici_eep_options", 0x0BB00000 },
-            { "quindici_eep_bus_baudrate", 0x0BC00000 },
-            { "quindici_eep_delay_fault_ac", 0x0BD00000 },
-            { "quindici_eep_time_cnt", 0x0BE00000 },
-            { "quindici_eep_evt_periodico", 0x0BF00000 },
-            { "quindici_eep_periodicita", 0x0C000000 },
-            { "quindici_eep_time_mess_on_kbd", 0x0C100000 },
-            { "quindici_eep_pin_codici", 0x0C200000 },
-            { "quindici_eep_cid_numbers", 0x0C300000 },
-            { "quindici_eep_icon_16x20", 0x0C400000 },
-            { "quindici_eep_prg_aree", 0x0C500000 },
-            { "quindici_eep_prg_scenari", 0x0C600000 },
-            { "quindici_eep_prg_macro", 0x0C700000 },
-            { "quindici_eep_prg_codici", 0x0C800000 },
-            { "quindici_eep_prg_chiavi", 0x0C900000 },
-            { "quindici_eep_prg_timers", 0x0CA00000 },
-            { "quindici_eep_prg_video", 0x0CB00000 },
-            { "quindici_eep_prg_term_cent", 0x0CC00000 },
-            { "quindici_eep_prg_terminals", 0x0CD00000 },
-            { "quindici_eep_prg_term_onboard", 0x0CE00000 },
-            { "quindici_eep_prg_zones", 0x0CF00000 },
-            { "quindici_eep_chiavi_abilitate", 0x0D000000 },
-            { "quindici_eep_chiavi_programmate", 0x0D100000 },
-            { "quindici_eep_user_code_enable", 0x0D200000 },
-            { "quindici_eep_voice_vol", 0x0D300000 },
-            { "quindici_eep_user_timer_enable", 0x0D400000 },
-            { "quindici_eep_video_presenti", 0x0D500000 },
-            { "quindici_eep_guadagno_telefonico", 0x0D600000 },
-            { "quindici_eep_supervisione_wls", 0x0D700000 },
-            { "quindici_eep_ritardo_batt_bassa", 0x0D800000 },
-            { "quindici_eep_guasti_non_pronto", 0x0D900000 },
-            { "quindici_eep_out_add_on", 0x0DA00000 },
-            { "quindici_eep_out_add_off", 0x0DB00000 },
-            { "quindici_eep_pattern_sirena", 0x0DC00000 },
-            { "quindici_eep_prg_termostato", 0x0DD00000 },
-            { "quindici_eep_eventi", 0x0DE00000 },
-            { "quindici_eep_phone_number", 0x0DF00000 },
-            { "quindici_eep_n_squilli", 0x0E000000 },
-            { "quindici_eep_n_attempts", 0x0E100000 },
-            { "quindici_eep_n_messages", 0x0E200000 },
-            { "quindici_eep_equation_prg", 0x0E300000 },
-            { "quindici_eep_count_log_head", 0x0E400000 },
-            { "quindici_eep_logger_ev", 0x0E500000 },
-            { "quindici_eep_tast_presenti", 0x0E600000 },
-            { "quindici_eep_chiavi_serial", 0x0E700000 },
-            { "quindici_eep_user_tast_enable", 0x0E800000 },
-            { "quindici_eep_sirene_presenti", 0x0E900000 },
-            { "quindici_eep_user_proxi_enable", 0x0EA00000 },
-            { "quindici_eep_prg_tastiere", 0x0EB00000 },
-            { "quindici_eep_prg_proxi", 0x0EC00000 },
-            { "quindici_eep_lett_presenti", 0x0ED00000 },
-            { "quindici_eep_exp_presenti", 0x0EE00000 },
-            { "quindici_eep_lingua_utente", 0x0EF00000 },
-            { "quindici_eep_wls_pgm_data", 0x0F000000 },
-            { "quindici_eep_contatori", 0x0F100000 },
-            { "quindici_eep_temporizzatori", 0x0F200000 },
-            { "quindici_eep_prg_sirena", 0x0F300000 },
-            { "quindici_eep_advanced_par", 0x0F400000 },
-            { "quindici_eep_sensib_squillo", 0x0F500000 },
-            { "quindici_eep_ritardo_mancanza_linea", 0x0F600000 },
-            { "quindici_eep_exp_wireless", 0x0F700000 },
-            { "quindici_eep_encrypted_key", 0x0F800000 },
-            { "quindici_eep_sia_ip_url", 0x0F900000 },
-            { "quindici_tastiere_scomparse", 0x0FA00000 },
-            { "quindici_tastiere_sabotate", 0x0FB00000 },
-            { "quindici_tastiere_vocali", 0x0FC00000 },
-            { "quindici_expander_scomparsi", 0x0FD00000 },
-            { "quindici_expander_sabotati", 0x0FE00000 },
-            { "quindici_proxi_scomparsi", 0x0FF00000 },
-            { "quindici_proxi_sabotati", 0x10000000 },
-            { "quindici_sirene_scomparse", 0x10100000 },
-            { "quindici_sirene_sabotate", 0x10200000 },
-            { "quindici_time_cnt", 0x10300000 },
-            { "quindici_stato_timers_rt", 0x10400000 },
-            { "quindici_k_sw_str_aree", 0x10500000 },
-            { "quindici_k_sw_str_chiavi", 0x10600000 },
-            { "quindici_k_sw_str_codici", 0x10700000 },
-            { "quindici_k_sw_str_expander", 0x10800000 },
-            { "quindici_k_sw_str_sirene", 0x10900000 },
-            { "quindici_k_sw_str_macro", 0x10A00000 },
-            { "quindici_k_sw_str_scenari", 0x10B00000 },
-            { "quindici_k_sw_str_numtel", 0x10C00000 },
-            { "quindici_k_sw_str_proxi", 0x10D00000 },
-            { "quindici_k_sw_str_rele", 0x10E00000 },
-            { "quindici_k_sw_str_tastiere", 0x10F00000 },
-            { "quindici_k_sw_str_timers", 0x11000000 },
-            { "quindici_k_sw_str_zone", 0x11100000 },
-            { "quindici_k_sw_str_ev_prog", 0x11200000 },
-            { "quindici_k_sw_str_sens_video", 0x11300000 },
-            { "quindici_zone_analogiche", 0x11400000 },
-            { "quindici_stato_centrale", 0x11500000 },
-            { "quindici_var_prg_1", 0x11600000 },
-            { "quindici_walk_test_zones", 0x11700000 },
-            { "quindici_sw_user_options", 0x11800000 },
-            { "quindici_lettori_via_radio", 0x11900000 },
-            { "cinquanta_exf_event_lim", 0x11A00000 },
-            { "cinquanta_eep_porta_nexus_sia_ip", 0x11B00000 },
-            { "cinquanta_eep_periodo_test_sia_ip", 0x11C00000 },
-            { "cinquanta_lingua", 0x11D00000 },
-            { "cinquanta_serial_number_prod", 0x11E00000 },
-            { "cinquanta_eep_fuso_orario", 0x11F00000 },
-            { "cinquanta_eep_sl_bus_presenti", 0x12000000 },
-            { "cinquanta_eep_prg_sirena_wls", 0x12100000 },
-            { "cinquanta_eep_wls_sirens", 0x12200000 },
-            { "cinquanta_eep_wls_tastiere", 0x12300000 },
-            { "cinquanta_eep_out_dimm_evt", 0x12400000 },
-            { "cinquanta_eep_icon_out", 0x12500000 },
-            { "cinquanta_eep_add_opt_out", 0x12600000 },
-            { "cinquanta_eep_opt_exp", 0x12700000 },
-            { "cinquanta_eep_isteresi_temp", 0x12800000 },
-            { "cinquanta_eep_internet_verify", 0x12900000 },
-            { "cinquanta_eep_opt_per_ev", 0x12A00000 },
-            { "cinquanta_eep_talveza_data", 0x12B00000 },
-            { "cinquanta_eep_pelvilin_data", 0x12C00000 },
-            { "cinquanta_eep_cloud_url", 0x12D00000 },
-            { "cinquanta_eep_options", 0x12E00000 },
-            { "cinquanta_eep_bus_baudrate", 0x12F00000 },
-            { "cinquanta_eep_delay_fault_ac", 0x13000000 },
-            { "cinquanta_eep_time_cnt", 0x13100000 },
-            { "cinquanta_eep_evt_periodico", 0x13200000 },
-            { "cinquanta_eep_periodicita", 0x13300000 },
-            { "cinquanta_eep_time_mess_on_kbd", 0x13400000 },
-            { "cinquanta_eep_pin_codici", 0x13500000 },
-            { "cinquanta_eep_cid_numbers", 0x13600000 },
-            { "cinquanta_eep_icon_16x20", 0x13700000 },
-            { "cinquanta_eep_prg_aree", 0x13800000 },
-            { "cinquanta_eep_prg_scenari", 0x13900000 },
-            { "cinquanta_eep_prg_macro", 0x13A00000 },
-            { "cinquanta_eep_prg_codici", 0x13B00000 },
-            { "cinquanta_eep_prg_chiavi", 0x13C00000 },
-            { "cinquanta_eep_prg_timers", 0x13D00000 },
-            { "cinquanta_eep_prg_video", 0x13E00000 },
-            { "cinquanta_eep_prg_term_cent", 0x13F00000 },
-            { "cinquanta_eep_prg_terminals", 0x14000000 },
-            { "cinquanta_eep_prg_term_onboard", 0x14100000 },
-            { "cinquanta_eep_prg_zones", 0x14200000 },
-            { "cinquanta_eep_chiavi_abilitate", 0x14300000 },
-            { "cinquanta_eep_chiavi_programmate", 0x14400000 },
-            { "cinquanta_eep_user_code_enable", 0x14500000 },
-            { "cinquanta_eep_voice_vol", 0x14600000 },
-            { "cinquanta_eep_video_presenti", 0x14700000 },
-            { "cinquanta_eep_user_timer_enable", 0x14800000 },
-            { "cinquanta_eep_guadagno_telefonico", 0x14900000 },
-            { "cinquanta_eep_supervisione_wls", 0x14A00000 },
-            { "cinquanta_eep_ritardo_batt_bassa", 0x14B00000 },
-            { "cinquanta_eep_guasti_non_pronto", 0x14C00000 },
-            { "cinquanta_eep_out_add_on", 0x14D00000 },
-            { "cinquanta_eep_out_add_off", 0x14E00000 },
-            { "cinquanta_eep_pattern_sirena", 0x14F00000 },
-            { "cinquanta_eep_prg_termostato", 0x15000000 },
-            { "cinquanta_eep_eventi", 0x15100000 },
-            { "cinquanta_eep_phone_number", 0x15200000 },
-            { "cinquanta_eep_n_squilli", 0x15300000 },
-            { "cinquanta_eep_n_attempts", 0x15400000 },
-            { "cinquanta_eep_n_messages", 0x15500000 },
-            { "cinquanta_eep_equation_prg", 0x15600000 },
-            { "cinquanta_eep_count_log_head", 0x15700000 },
-            { "cinquanta_eep_logger_ev", 0x15800000 },
-            { "cinquanta_eep_tast_presenti", 0x15900000 },
-            { "cinquanta_eep_chiavi_serial", 0x15A00000 },
-            { "cinquanta_eep_user_tast_enable", 0x15B00000 },
-            { "cinquanta_eep_sirene_presenti", 0x15C00000 },
-            { "cinquanta_eep_user_proxi_enable", 0x15D00000 },
-            { "cinquanta_eep_prg_tastiere", 0x15E00000 },
-            { "cinquanta_eep_prg_proxi", 0x15F00000 },
-            { "cinquanta_eep_lett_presenti", 0x16000000 },
-            { "cinquanta_eep_exp_presenti", 0x16100000 },
-            { "cinquanta_eep_lingua_utente", 0x16200000 },
-            { "cinquanta_eep_wls_pgm_data", 0x16300000 },
-            { "cinquanta_eep_contatori", 0x16400000 },
-            { "cinquanta_eep_temporizzatori", 0x16500000 },
-            { "cinquanta_eep_prg_sirena", 0x16600000 },
-            { "cinquanta_eep_advanced_par", 0x16700000 },
-            { "cinquanta_eep_sensib_squillo", 0x16800000 },
-            { "cinquanta_eep_ritardo_mancanza_linea", 0x16900000 },
-            { "cinquanta_eep_exp_wireless", 0x16A00000 },
-            { "cinquanta_eep_encrypted_key", 0x16B00000 },
-            { "cinquanta_eep_sia_ip_url", 0x16C00000 },
-            { "cinquanta_tastiere_scomparse", 0x16D00000 },
-            { "cinquanta_tastiere_sabotate", 0x16E00000 },
-            { "cinquanta_tastiere_vocali", 0x16F00000 },
-            { "cinquanta_expander_scomparsi", 0x17000000 },
-            { "cinquanta_expander_sabotati", 0x17100000 },
-            { "cinquanta_proxi_scomparsi", 0x17200000 },
-            { "cinquanta_proxi_sabotati", 0x17300000 },
-            { "cinquanta_sirene_scomparse", 0x17400000 },
-            { "cinquanta_sirene_sabotate", 0x17500000 },
-            { "cinquanta_time_cnt", 0x17600000 },
-            { "cinquanta_stato_timers_rt", 0x17700000 },
-            { "cinquanta_k_sw_str_aree", 0x17800000 },
-            { "cinquanta_k_sw_str_chiavi", 0x17900000 },
-            { "cinquanta_k_sw_str_codici", 0x17A00000 },
-            { "cinquanta_k_sw_str_expander", 0x17B00000 },
-            { "cinquanta_k_sw_str_sirene", 0x17C00000 },
-            { "cinquanta_k_sw_str_macro", 0x17D00000 },
-            { "cinquanta_k_sw_str_scenari", 0x17E00000 },
-            { "cinquanta_k_sw_str_numtel", 0x17F00000 },
-            { "cinquanta_k_sw_str_proxi", 0x18000000 },
-            { "cinquanta_k_sw_str_rele", 0x18100000 },
-            { "cinquanta_k_sw_str_tastiere", 0x18200000 },
-            { "cinquanta_k_sw_str_timers", 0x18300000 },
-            { "cinquanta_k_sw_str_zone", 0x18400000 },
-            { "cinquanta_k_sw_str_ev_prog", 0x18500000 },
-            { "cinquanta_k_sw_str_sens_video", 0x18600000 },
-            { "cinquanta_zone_analogiche", 0x18700000 },
-            { "cinquanta_stato_centrale", 0x18800000 },
-            { "cinquanta_var_prg_1", 0x18900000 },
-            { "cinquanta_walk_test_zones", 0x18A00000 },
-            { "cinquanta_sw_user_options", 0x18B00000 },
-            { "cinquanta_lettori_via_radio", 0x18C00000 },
-            { "cento_exf_event_lim", 0x18D00000 },
-            { "cento_eep_porta_nexus_sia_ip", 0x18E00000 },
-            { "cento_eep_periodo_test_sia_ip", 0x18F00000 },
-            { "cento_lingua", 0x19000000 },
-            { "cento_serial_number_prod", 0x19100000 },
-            { "cento_eep_fuso_orario", 0x19200000 },
-            { "cento_eep_sl_bus_presenti", 0x19300000 },
-            { "cento_eep_prg_sirena_wls", 0x19400000 },
-            { "cento_eep_wls_sirens", 0x19500000 },
-            { "cento_eep_wls_tastiere", 0x19600000 },
-            { "cento_eep_out_dimm_evt", 0x19700000 },
-            { "cento_eep_icon_out", 0x19800000 },
-            { "cento_eep_add_opt_out", 0x19900000 },
-            { "cento_eep_opt_exp", 0x19A00000 },
-            { "cento_eep_isteresi_temp", 0x19B00000 },
-            { "cento_eep_internet_verify", 0x19C00000 },
-            { "cento_eep_opt_per_ev", 0x19D00000 },
-            { "cento_eep_talveza_data", 0x19E00000 },
-            { "cento_eep_pelvilin_data", 0x19F00000 },
-            { "cento_eep_cloud_url", 0x1A000000 },
-            { "cento_eep_options", 0x1A100000 },
-            { "cento_eep_bus_baudrate", 0x1A200000 },
-            { "cento_eep_delay_fault_ac", 0x1A300000 },
-            { "cento_eep_time_cnt", 0x1A400000 },
-            { "cento_eep_evt_periodico", 0x1A500000 },
-            { "cento_eep_periodicita", 0x1A600000 },
-            { "cento_eep_time_mess_on_kbd", 0x1A700000 },
-            { "cento_eep_pin_codici", 0x1A800000 },
-            { "cento_eep_cid_numbers", 0x1A900000 },
-            { "cento_eep_icon_16x20", 0x1AA00000 },
-            { "cento_eep_prg_aree", 0x1AB00000 },
-            { "cento_eep_prg_scenari", 0x1AC00000 },
-            { "cento_eep_prg_macro", 0x1AD00000 },
-            { "cento_eep_prg_codici", 0x1AE00000 },
-            { "cento_eep_prg_chiavi", 0x1AF00000 },
-            { "cento_eep_prg_timers", 0x1B000000 },
-            { "cento_eep_prg_video", 0x1B100000 },
-            { "cento_eep_prg_term_cent", 0x1B200000 },
-            { "cento_eep_prg_terminals", 0x1B300000 },
-            { "cento_eep_prg_term_onboard", 0x1B400000 },
-            { "cento_eep_prg_zones", 0x1B500000 },
-            { "cento_eep_chiavi_abilitate", 0x1B600000 },
-            { "cento_eep_chiavi_programmate", 0x1B700000 },
-            { "cento_eep_user_code_enable", 0x1B800000 },
-            { "cento_eep_voice_vol", 0x1B900000 },
-            { "cento_eep_video_presenti", 0x1BA00000 },
-            { "cento_eep_user_timer_enable", 0x1BB00000 },
-            { "cento_eep_guadagno_telefonico", 0x1BC00000 },
-            { "cento_eep_supervisione_wls", 0x1BD00000 },
-            { "cento_eep_ritardo_batt_bassa", 0x1BE00000 },
-            { "cento_eep_guasti_non_pronto", 0x1BF00000 },
-            { "cento_eep_out_add_on", 0x1C000000 },
-            { "cento_eep_out_add_off", 0x1C100000 },
-            { "cento_eep_pattern_sirena", 0x1C200000 },
-            { "cento_eep_prg_termostato", 0x1C300000 },
-            { "cento_eep_eventi", 0x1C400000 },
-            { "cento_eep_phone_number", 0x1C500000 },
-            { "cento_eep_n_squilli", 0x1C600000 },
-            { "cento_eep_n_attempts", 0x1C700000 },
-            { "cento_eep_n_messages", 0x1C800000 },
-            { "cento_eep_equation_prg", 0x1C900000 },
-            { "cento_eep_count_log_head", 0x1CA00000 },
-            { "cento_eep_logger_ev", 0x1CB00000 },
-            { "cento_eep_tast_presenti", 0x1CC00000 },
-            { "cento_eep_chiavi_serial", 0x1CD00000 },
-            { "cento_eep_user_tast_enable", 0x1CE00000 },
-            { "cento_eep_sirene_presenti", 0x1CF00000 },
-            { "cento_eep_user_proxi_enable", 0x1D000000 },
-            { "cento_eep_prg_tastiere", 0x1D100000 },
-            { "cento_eep_prg_proxi", 0x1D200000 },
-            { "cento_eep_lett_presenti", 0x1D300000 },
-            { "cento_eep_exp_presenti", 0x1D400000 },
-            { "cento_eep_lingua_utente", 0x1D500000 },
-            { "cento_eep_wls_pgm_data", 0x1D600000 },
-            { "cento_eep_contatori", 0x1D700000 },
-            { "cento_eep_temporizzatori", 0x1D800000 },
-            { "cento_eep_prg_sirena", 0x1D900000 },
-            { "cento_eep_advanced_par", 0x1DA00000 },
-            { "cento_eep_sensib_squillo", 0x1DB00000 },
-            { "cento_eep_ritardo_mancanza_linea", 0x1DC00000 },
-            { "cento_eep_exp_wireless", 0x1DD00000 },
-            { "cento_eep_encrypted_key", 0x1DE00000 },
-            { "cento_eep_sia_ip_url", 0x1DF00000 },
-            { "cento_tastiere_scomparse", 0x1E000000 },
-            { "cento_tastiere_sabotate", 0x1E100000 },
-            { "cento_tastiere_vocali", 0x1E200000 },
-            { "cento_expander_scomparsi", 0x1E300000 },
-            { "cento_expander_sabotati", 0x1E400000 },
-            { "cento_proxi_scomparsi", 0x1E500000 },
-            { "cento_proxi_sabotati", 0x1E600000 },
-            { "cento_sirene_scomparse", 0x1E700000 },
-            { "cento_sirene_sabotate", 0x1E800000 },
-            { "cento_time_cnt", 0x1E900000 },
-            { "cento_stato_timers_rt", 0x1EA00000 },
-            { "cento_k_sw_str_aree", 0x1EB00000 },
-            { "cento_k_sw_str_chiavi", 0x1EC00000 },
-            { "cento_k_sw_str_codici", 0x1ED00000 },
-            { "cento_k_sw_str_expander", 0x1EE00000 },
-            { "cento_k_sw_str_sirene", 0x1EF00000 },
-            { "cento_k_sw_str_macro", 0x1F000000 },
-            { "cento_k_sw_str_scenari", 0x1F100000 },
-            { "cento_k_sw_str_numtel", 0x1F200000 },
-            { "cento_k_sw_str_proxi", 0x1F300000 },
-            { "cento_k_sw_str_rele", 0x1F400000 },
-            { "cento_k_sw_str_tastiere", 0x1F500000 },
-            { "cento_k_sw_str_timers", 0x1F600000 },
-            { "cento_k_sw_str_zone", 0x1F700000 },
-            { "cento_k_sw_str_ev_prog", 0x1F800000 },
-            { "cento_k_sw_str_sens_video", 0x1F900000 },
-            { "cento_zone_analogiche", 0x1FA00000 },
-            { "cento_stato_centrale", 0x1FB00000 },
-            { "cento_var_prg_1", 0x1FC00000 },
-            { "cento_walk_test_zones", 0x1FD00000 },
-            { "cento_sw_user_options", 0x1FE00000 },
-            { "cento_lettori_via_radio", 0x1FF00000 },
-            { "pw_PwrStatusComplete", 0x20000000 },
+            { "cinque_exf_event_lim", 0x10E28E }, // 4096
+            { "cinque_eep_porta_nexus_sia_ip", 0x000000 }, // 1024
+            { "cinque_eep_periodo_test_sia_ip", 0x000400 }, // 1024
+            { "cinque_lingua", 0x10F28E }, // 664
+            { "cinque_serial_number_prod", 0x10F526 }, // 4096
+            { "cinque_eep_fuso_orario", 0x110526 }, // 4096
+            { "cinque_eep_sl_bus_presenti", 0x111526 }, // 4
+            { "cinque_eep_prg_sirena_wls", 0x000800 }, // 1024
+            { "cinque_eep_wls_sirens", 0x000C00 }, // 1024
+            { "cinque_eep_wls_tastiere", 0x001000 }, // 1024
+            { "cinque_eep_out_dimm_evt", 0x001400 }, // 1024
+            { "cinque_eep_icon_out", 0x001800 }, // 1024
+            { "cinque_eep_add_opt_out", 0x001C00 }, // 1024
+            { "cinque_eep_opt_exp", 0x002000 }, // 1024
+            { "cinque_eep_isteresi_temp", 0x002400 }, // 1024
+            { "cinque_eep_internet_verify", 0x002800 }, // 1024
+            { "cinque_eep_opt_per_ev", 0x002C00 }, // 1024
+            { "cinque_eep_talveza_data", 0x003000 }, // 6
+            { "cinque_eep_pelvilin_data", 0x003006 }, // 1024
+            { "cinque_eep_cloud_url", 0x11152A }, // 4096
+            { "cinque_eep_options", 0x003406 }, // 10
+            { "cinque_eep_bus_baudrate", 0x003410 }, // 14
+            { "cinque_eep_delay_fault_ac", 0x00341E }, // 1
+            { "cinque_eep_time_cnt", 0x11252A }, // 1558
+            { "cinque_eep_evt_periodico", 0x00341F }, // 4
+            { "cinque_eep_periodicita", 0x003423 }, // 4
+            { "cinque_eep_time_mess_on_kbd", 0x003427 }, // 2
+            { "cinque_eep_pin_codici", 0x003429 }, // 612
+            { "cinque_eep_cid_numbers", 0x00368D }, // 960
+            { "cinque_eep_icon_16x20", 0x003A4D }, // 5072
+            { "cinque_eep_prg_aree", 0x004E1D }, // 346
+            { "cinque_eep_prg_scenari", 0x004F77 }, // 300
+            { "cinque_eep_prg_macro", 0x0050A3 }, // 6044
+            { "cinque_eep_prg_codici", 0x00A000 }, // 6528
+            { "cinque_eep_prg_chiavi", 0x00683F }, // 1800
+            { "cinque_eep_prg_timers", 0x00B980 }, // 3200
+            { "cinque_eep_prg_video", 0x112B40 }, // 4096
+            { "cinque_eep_prg_term_cent", 0x00C600 }, // 240
+            { "cinque_eep_prg_terminals", 0x00C6F0 }, // 1200
+            { "cinque_eep_prg_term_onboard", 0x006F47 }, // 6
+            { "cinque_eep_prg_zones", 0x00CBA0 }, // 1800
+            { "cinque_eep_chiavi_abilitate", 0x006F4D }, // 79
+            { "cinque_eep_chiavi_programmate", 0x00D2A8 }, // 1024
+            { "cinque_eep_user_code_enable", 0x00D6A8 }, // 729
+            { "cinque_eep_voice_vol", 0x00D981 }, // 7920
+            { "cinque_eep_user_timer_enable", 0x113B40 }, // 199
+            { "cinque_eep_video_presenti", 0x113C07 }, // 4096
+            { "cinque_eep_guadagno_telefonico", 0x00F871 }, // 355
+            { "cinque_eep_supervisione_wls", 0x006F9C }, // 1
+            { "cinque_eep_ritardo_batt_bassa", 0x014000 }, // 1864
+            { "cinque_eep_guasti_non_pronto", 0x006F9D }, // 3
+            { "cinque_eep_out_add_on", 0x006FA0 }, // 16
+            { "cinque_eep_out_add_off", 0x006FB0 }, // 8
+            { "cinque_eep_pattern_sirena", 0x006FB8 }, // 70
+            { "cinque_eep_prg_termostato", 0x114C07 }, // 4096
+            { "cinque_eep_eventi", 0x014748 }, // 2994
+            { "cinque_eep_phone_number", 0x00F9D4 }, // 310
+            { "cinque_eep_n_squilli", 0x00FB0A }, // 5
+            { "cinque_eep_n_attempts", 0x006FFE }, // 1
+            { "cinque_eep_n_messages", 0x006FFF }, // 1
+            { "cinque_eep_equation_prg", 0x0152FA }, // 2400
+            { "cinque_eep_count_log_head", 0x00FB0F }, // 60
+            { "cinque_eep_logger_ev", 0x015C5A }, // 14540
+            { "cinque_eep_tast_presenti", 0x00FB4B }, // 2
+            { "cinque_eep_chiavi_serial", 0x00FB4D }, // 623
+            { "cinque_eep_user_tast_enable", 0x115C07 }, // 1228
+            { "cinque_eep_sirene_presenti", 0x00FDBC }, // 2
+            { "cinque_eep_user_proxi_enable", 0x1160D3 }, // 188
+            { "cinque_eep_prg_tastiere", 0x019526 }, // 619
+            { "cinque_eep_prg_proxi", 0x019791 }, // 904
+            { "cinque_eep_lett_presenti", 0x019B19 }, // 1024
+            { "cinque_eep_exp_presenti", 0x00FDBE }, // 6
+            { "cinque_eep_lingua_utente", 0x11618F }, // 6932
+            { "cinque_eep_wls_pgm_data", 0x00FDC4 }, // 200
+            { "cinque_eep_contatori", 0x00FE8C }, // 210
+            { "cinque_eep_temporizzatori", 0x019F19 }, // 380
+            { "cinque_eep_prg_sirena", 0x01A095 }, // 2775
+            { "cinque_eep_advanced_par", 0x01AB6C }, // 4146
+            { "cinque_eep_sensib_squillo", 0x00FF5E }, // 1
+            { "cinque_eep_ritardo_mancanza_linea", 0x00FF5F }, // 1
+            { "cinque_eep_exp_wireless", 0x00FF60 }, // 7
+            { "cinque_eep_encrypted_key", 0x01BB9E }, // 1024
+            { "cinque_eep_sia_ip_url", 0x117CA3 }, // 4096
+            { "cinque_tastiere_scomparse", 0x118CA3 }, // 2
+            { "cinque_tastiere_sabotate", 0x118CA5 }, // 6
+            { "cinque_tastiere_vocali", 0x118CAB }, // 4
+            { "cinque_expander_scomparsi", 0x118CAF }, // 6
+            { "cinque_expander_sabotati", 0x118CB5 }, // 6
+            { "cinque_proxi_scomparsi", 0x118CBB }, // 4
+            { "cinque_proxi_sabotati", 0x118CBF }, // 12
+            { "cinque_sirene_scomparse", 0x118CCB }, // 6
+            { "cinque_sirene_sabotate", 0x118CD1 }, // 6
+            { "cinque_time_cnt", 0x118CD7 }, // 4843
+            { "cinque_stato_timers_rt", 0x119FC2 }, // 4589
+            { "cinque_k_sw_str_aree", 0x11B1AF }, // 2
+            { "cinque_k_sw_str_chiavi", 0x11B1B1 }, // 2
+            { "cinque_k_sw_str_codici", 0x11B1B3 }, // 2
+            { "cinque_k_sw_str_expander", 0x11B1B5 }, // 2
+            { "cinque_k_sw_str_sirene", 0x11B1B7 }, // 6150
+            { "cinque_k_sw_str_macro", 0x11C9BD }, // 14038
+            { "cinque_k_sw_str_scenari", 0x120093 }, // 2
+            { "cinque_k_sw_str_numtel", 0x120095 }, // 2
+            { "cinque_k_sw_str_proxi", 0x120097 }, // 2
+            { "cinque_k_sw_str_rele", 0x120099 }, // 2
+            { "cinque_k_sw_str_tastiere", 0x12009B }, // 2
+            { "cinque_k_sw_str_timers", 0x12009D }, // 2
+            { "cinque_k_sw_str_zone", 0x12009F }, // 2
+            { "cinque_k_sw_str_ev_prog", 0x1200A1 }, // 4096
+            { "cinque_k_sw_str_sens_video", 0x1210A1 }, // 4096
+            { "cinque_zone_analogiche", 0x1220A1 }, // 4096
+            { "cinque_stato_centrale", 0x1230A1 }, // 4
+            { "cinque_var_prg_1", 0x1230A5 }, // 4096
+            { "cinque_walk_test_zones", 0x1240A5 }, // 4717
+            { "cinque_sw_user_options", 0x125312 }, // 4096
+            { "cinque_lettori_via_radio", 0x126312 }, // 4096
+            { "eep_sl_LIMITE_CREDITO", 0x100000 }, // 1
+            { "eep_sl_SIM900_volume_BALANCE", 0x100001 }, // 1
+            { "eep_sl_SIM900_volume_IN", 0x100002 }, // 1
+            { "eep_sl_SIM900_volume_OUT", 0x100003 }, // 1
+            { "eep_sl_SOS_auto_SMS", 0x100004 }, // 140
+            { "eep_sl_TEMP_REQ_CREDIT", 0x100090 }, // 1
+            { "eep_sl_eventi", 0x100091 }, // 76
+            { "eep_sl_factory_data", 0x1000DD }, // 4096
+            { "eep_sl_fat_messaggi", 0x1010DD }, // 200
+            { "eep_sl_indice_sms", 0x1011A5 }, // 8192
+            { "eep_sl_macro_sms", 0x1031A5 }, // 8192
+            { "eep_sl_messaggi", 0x1051A5 }, // 4096
+            { "eep_sl_n_attempts", 0x1061A5 }, // 1
+            { "eep_sl_n_messages", 0x1061A6 }, // 1
+            { "eep_sl_numero_telefonico", 0x1061A7 }, // 4116
+            { "eep_sl_option_req_credit", 0x1071BB }, // 1
+            { "eep_sl_opzioni_generiche", 0x1071BC }, // 1
+            { "eep_sl_param_req_credit", 0x1071BD }, // 364
+            { "eep_sl_phone_number", 0x107329 }, // 465
+            { "eep_sl_ricevi_deviati", 0x1074FA }, // 1
+            { "eep_sl_rubo_spazio", 0x1074FB }, // 4
+            { "eep_sl_tel_options", 0x1074FF }, // 4
+            { "eep_sl_TEMP_RIT_EMERGENCY", 0x107503 }, // 3042
+            { "eep_sl_apn_name", 0x1080E5 }, // 30
+            { "eep_sl_user_apn", 0x108103 }, // 30
+            { "eep_sl_pass_apn", 0x108121 }, // 30
+            { "eep_sl_port", 0x10813F }, // 6
+            { "eep_sl_domain_name", 0x108145 }, // 100
+            { "eep_sl_user_name", 0x1081A9 }, // 236
+            { "eep_sl_apn_db", 0x108295 }, // 3634
+            { "eep_sl_GSM_module_revision", 0x1090C7 }, // 2
+            { "eep_sl_imei_code", 0x1090C9 }, // 453
+            { "d_valori_letti", 0x10928E }, // 4096
+            { "d_frame_disp_addr", 0x10A28E }, // 4096
+            { "d_temperatura", 0x10B28E }, // 4096
+            { "e_valori_letti", 0x10C28E }, // 4096
+            { "quindici_exf_event_lim", 0x127312 }, // 4096
+            { "quindici_eep_porta_nexus_sia_ip", 0x000000 }, // 1024
+            { "quindici_eep_periodo_test_sia_ip", 0x000400 }, // 1024
+            { "quindici_lingua", 0x128312 }, // 664
+            { "quindici_serial_number_prod", 0x1285AA }, // 4096
+            { "quindici_eep_fuso_orario", 0x1295AA }, // 4096
+            { "quindici_eep_sl_bus_presenti", 0x12A5AA }, // 4
+            { "quindici_eep_prg_sirena_wls", 0x000800 }, // 1024
+            { "quindici_eep_wls_sirens", 0x000C00 }, // 1024
+            { "quindici_eep_wls_tastiere", 0x001000 }, // 1024
+            { "quindici_eep_out_dimm_evt", 0x001400 }, // 1024
+            { "quindici_eep_icon_out", 0x001800 }, // 1024
+            { "quindici_eep_add_opt_out", 0x001C00 }, // 1024
+            { "quindici_eep_opt_exp", 0x002000 }, // 1024
+            { "quindici_eep_isteresi_temp", 0x002400 }, // 1024
+            { "quindici_eep_internet_verify", 0x002800 }, // 1024
+            { "quindici_eep_opt_per_ev", 0x002C00 }, // 1024
+            { "quindici_eep_talveza_data", 0x003000 }, // 6
+            { "quindici_eep_pelvilin_data", 0x003006 }, // 1024
+            { "quindici_eep_cloud_url", 0x12A5AE }, // 4096
+            { "quindici_eep_options", 0x003406 }, // 10
+            { "quindici_eep_bus_baudrate", 0x003410 }, // 14
+            { "quindici_eep_delay_fault_ac", 0x00341E }, // 1
+            { "quindici_eep_time_cnt", 0x12B5AE }, // 1558
+            { "quindici_eep_evt_periodico", 0x00341F }, // 4
+            { "quindici_eep_periodicita", 0x003423 }, // 4
+            { "quindici_eep_time_mess_on_kbd", 0x003427 }, // 2
+            { "quindici_eep_pin_codici", 0x003429 }, // 612
+            { "quindici_eep_cid_numbers", 0x00368D }, // 960
+            { "quindici_eep_icon_16x20", 0x003A4D }, // 5072
+            { "quindici_eep_prg_aree", 0x004E1D }, // 346
+            { "quindici_eep_prg_scenari", 0x004F77 }, // 300
+            { "quindici_eep_prg_macro", 0x0050A3 }, // 6044
+            { "quindici_eep_prg_codici", 0x00A000 }, // 6528
+            { "quindici_eep_prg_chiavi", 0x00683F }, // 1800
+            { "quindici_eep_prg_timers", 0x00B980 }, // 3200
+            { "quindici_eep_prg_video", 0x12BBC4 }, // 4096
+            { "quindici_eep_prg_term_cent", 0x00C600 }, // 240
+            { "quindici_eep_prg_terminals", 0x00C6F0 }, // 1200
+            { "quindici_eep_prg_term_onboard", 0x006F47 }, // 6
+            { "quindici_eep_prg_zones", 0x00CBA0 }, // 1800
+            { "quindici_eep_chiavi_abilitate", 0x006F4D }, // 79
+            { "quindici_eep_chiavi_programmate", 0x00D2A8 }, // 1024
+            { "quindici_eep_user_code_enable", 0x00D6A8 }, // 729
+            { "quindici_eep_voice_vol", 0x00D981 }, // 7920
+            { "quindici_eep_user_timer_enable", 0x12CBC4 }, // 199
+            { "quindici_eep_video_presenti", 0x12CC8B }, // 4096
+            { "quindici_eep_guadagno_telefonico", 0x00F871 }, // 355
+            { "quindici_eep_supervisione_wls", 0x006F9C }, // 1
+            { "quindici_eep_ritardo_batt_bassa", 0x014000 }, // 1864
+            { "quindici_eep_guasti_non_pronto", 0x006F9D }, // 3
+            { "quindici_eep_out_add_on", 0x006FA0 }, // 16
+            { "quindici_eep_out_add_off", 0x006FB0 }, // 8
+            { "quindici_eep_pattern_sirena", 0x006FB8 }, // 70
+            { "quindici_eep_prg_termostato", 0x12DC8B }, // 4096
+            { "quindici_eep_eventi", 0x014748 }, // 2994
+            { "quindici_eep_phone_number", 0x00F9D4 }, // 310
+            { "quindici_eep_n_squilli", 0x00FB0A }, // 5
+            { "quindici_eep_n_attempts", 0x006FFE }, // 1
+            { "quindici_eep_n_messages", 0x006FFF }, // 1
+            { "quindici_eep_equation_prg", 0x0152FA }, // 2400
+            { "quindici_eep_count_log_head", 0x00FB0F }, // 60
+            { "quindici_eep_logger_ev", 0x015C5A }, // 14540
+            { "quindici_eep_tast_presenti", 0x00FB4B }, // 2
+            { "quindici_eep_chiavi_serial", 0x00FB4D }, // 623
+            { "quindici_eep_user_tast_enable", 0x12EC8B }, // 1228
+            { "quindici_eep_sirene_presenti", 0x00FDBC }, // 2
+            { "quindici_eep_user_proxi_enable", 0x12F157 }, // 188
+            { "quindici_eep_prg_tastiere", 0x019526 }, // 619
+            { "quindici_eep_prg_proxi", 0x019791 }, // 904
+            { "quindici_eep_lett_presenti", 0x019B19 }, // 1024
+            { "quindici_eep_exp_presenti", 0x00FDBE }, // 6
+            { "quindici_eep_lingua_utente", 0x12F213 }, // 6932
+            { "quindici_eep_wls_pgm_data", 0x00FDC4 }, // 200
+            { "quindici_eep_contatori", 0x00FE8C }, // 210
+            { "quindici_eep_temporizzatori", 0x019F19 }, // 380
+            { "quindici_eep_prg_sirena", 0x01A095 }, // 2775
+            { "quindici_eep_advanced_par", 0x01AB6C }, // 4146
+            { "quindici_eep_sensib_squillo", 0x00FF5E }, // 1
+            { "quindici_eep_ritardo_mancanza_linea", 0x00FF5F }, // 1
+            { "quindici_eep_exp_wireless", 0x00FF60 }, // 7
+            { "quindici_eep_encrypted_key", 0x01BB9E }, // 1024
+            { "quindici_eep_sia_ip_url", 0x130D27 }, // 4096
+            { "quindici_tastiere_scomparse", 0x131D27 }, // 2
+            { "quindici_tastiere_sabotate", 0x131D29 }, // 6
+            { "quindici_tastiere_vocali", 0x131D2F }, // 4
+            { "quindici_expander_scomparsi", 0x131D33 }, // 6
+            { "quindici_expander_sabotati", 0x131D39 }, // 6
+            { "quindici_proxi_scomparsi", 0x131D3F }, // 4
+            { "quindici_proxi_sabotati", 0x131D43 }, // 12
+            { "quindici_sirene_scomparse", 0x131D4F }, // 6
+            { "quindici_sirene_sabotate", 0x131D55 }, // 6
+            { "quindici_time_cnt", 0x131D5B }, // 4843
+            { "quindici_stato_timers_rt", 0x133046 }, // 4589
+            { "quindici_k_sw_str_aree", 0x134233 }, // 2
+            { "quindici_k_sw_str_chiavi", 0x134235 }, // 2
+            { "quindici_k_sw_str_codici", 0x134237 }, // 2
+            { "quindici_k_sw_str_expander", 0x134239 }, // 2
+            { "quindici_k_sw_str_sirene", 0x13423B }, // 6150
+            { "quindici_k_sw_str_macro", 0x135A41 }, // 14038
+            { "quindici_k_sw_str_scenari", 0x139117 }, // 2
+            { "quindici_k_sw_str_numtel", 0x139119 }, // 2
+            { "quindici_k_sw_str_proxi", 0x13911B }, // 2
+            { "quindici_k_sw_str_rele", 0x13911D }, // 2
+            { "quindici_k_sw_str_tastiere", 0x13911F }, // 2
+            { "quindici_k_sw_str_timers", 0x139121 }, // 2
+            { "quindici_k_sw_str_zone", 0x139123 }, // 2
+            { "quindici_k_sw_str_ev_prog", 0x139125 }, // 4096
+            { "quindici_k_sw_str_sens_video", 0x13A125 }, // 4096
+            { "quindici_zone_analogiche", 0x13B125 }, // 4096
+            { "quindici_stato_centrale", 0x13C125 }, // 4
+            { "quindici_var_prg_1", 0x13C129 }, // 4096
+            { "quindici_walk_test_zones", 0x13D129 }, // 4717
+            { "quindici_sw_user_options", 0x13E396 }, // 4096
+            { "quindici_lettori_via_radio", 0x13F396 }, // 4096
+            { "cinquanta_exf_event_lim", 0x140396 }, // 4096
+            { "cinquanta_eep_porta_nexus_sia_ip", 0x000000 }, // 1024
+            { "cinquanta_eep_periodo_test_sia_ip", 0x000400 }, // 1024
+            { "cinquanta_lingua", 0x141396 }, // 664
+            { "cinquanta_serial_number_prod", 0x14162E }, // 4096
+            { "cinquanta_eep_fuso_orario", 0x14262E }, // 4096
+            { "cinquanta_eep_sl_bus_presenti", 0x14362E }, // 4
+            { "cinquanta_eep_prg_sirena_wls", 0x000800 }, // 1024
+            { "cinquanta_eep_wls_sirens", 0x000C00 }, // 1024
+            { "cinquanta_eep_wls_tastiere", 0x001000 }, // 1024
+            { "cinquanta_eep_out_dimm_evt", 0x001400 }, // 1024
+            { "cinquanta_eep_icon_out", 0x001800 }, // 1024
+            { "cinquanta_eep_add_opt_out", 0x001C00 }, // 1024
+            { "cinquanta_eep_opt_exp", 0x002000 }, // 1024
+            { "cinquanta_eep_isteresi_temp", 0x002400 }, // 1024
+            { "cinquanta_eep_internet_verify", 0x002800 }, // 1024
+            { "cinquanta_eep_opt_per_ev", 0x002C00 }, // 1024
+            { "cinquanta_eep_talveza_data", 0x003000 }, // 6
+            { "cinquanta_eep_pelvilin_data", 0x003006 }, // 1024
+            { "cinquanta_eep_cloud_url", 0x143632 }, // 4096
+            { "cinquanta_eep_options", 0x003406 }, // 10
+            { "cinquanta_eep_bus_baudrate", 0x003410 }, // 14
+            { "cinquanta_eep_delay_fault_ac", 0x00341E }, // 1
+            { "cinquanta_eep_time_cnt", 0x144632 }, // 1558
+            { "cinquanta_eep_evt_periodico", 0x00341F }, // 4
+            { "cinquanta_eep_periodicita", 0x003423 }, // 4
+            { "cinquanta_eep_time_mess_on_kbd", 0x003427 }, // 2
+            { "cinquanta_eep_pin_codici", 0x003429 }, // 612
+            { "cinquanta_eep_cid_numbers", 0x00368D }, // 960
+            { "cinquanta_eep_icon_16x20", 0x003A4D }, // 5072
+            { "cinquanta_eep_prg_aree", 0x004E1D }, // 346
+            { "cinquanta_eep_prg_scenari", 0x004F77 }, // 300
+            { "cinquanta_eep_prg_macro", 0x0050A3 }, // 6044
+            { "cinquanta_eep_prg_codici", 0x00A000 }, // 6528
+            { "cinquanta_eep_prg_chiavi", 0x00683F }, // 1800
+            { "cinquanta_eep_prg_timers", 0x00B980 }, // 3200
+            { "cinquanta_eep_prg_video", 0x144C48 }, // 4096
+            { "cinquanta_eep_prg_term_cent", 0x00C600 }, // 240
+            { "cinquanta_eep_prg_terminals", 0x00C6F0 }, // 1200
+            { "cinquanta_eep_prg_term_onboard", 0x006F47 }, // 6
+            { "cinquanta_eep_prg_zones", 0x00CBA0 }, // 1800
+            { "cinquanta_eep_chiavi_abilitate", 0x006F4D }, // 79
+            { "cinquanta_eep_chiavi_programmate", 0x00D2A8 }, // 1024
+            { "cinquanta_eep_user_code_enable", 0x00D6A8 }, // 729
+            { "cinquanta_eep_voice_vol", 0x00D981 }, // 7920
+            { "cinquanta_eep_video_presenti", 0x145C48 }, // 4096
+            { "cinquanta_eep_user_timer_enable", 0x146C48 }, // 199
+            { "cinquanta_eep_guadagno_telefonico", 0x00F871 }, // 355
+            { "cinquanta_eep_supervisione_wls", 0x006F9C }, // 1
+            { "cinquanta_eep_ritardo_batt_bassa", 0x014000 }, // 1864
+            { "cinquanta_eep_guasti_non_pronto", 0x006F9D }, // 3
+            { "cinquanta_eep_out_add_on", 0x006FA0 }, // 16
+            { "cinquanta_eep_out_add_off", 0x006FB0 }, // 8
+            { "cinquanta_eep_pattern_sirena", 0x006FB8 }, // 70
+            { "cinquanta_eep_prg_termostato", 0x146D0F }, // 4096
+            { "cinquanta_eep_eventi", 0x014748 }, // 2994
+            { "cinquanta_eep_phone_number", 0x00F9D4 }, // 310
+            { "cinquanta_eep_n_squilli", 0x00FB0A }, // 5
+            { "cinquanta_eep_n_attempts", 0x006FFE }, // 1
+            { "cinquanta_eep_n_messages", 0x006FFF }, // 1
+            { "cinquanta_eep_equation_prg", 0x0152FA }, // 2400
+            { "cinquanta_eep_count_log_head", 0x00FB0F }, // 60
+            { "cinquanta_eep_logger_ev", 0x015C5A }, // 14540
+            { "cinquanta_eep_tast_presenti", 0x00FB4B }, // 2
+            { "cinquanta_eep_chiavi_serial", 0x00FB4D }, // 623
+            { "cinquanta_eep_user_tast_enable", 0x147D0F }, // 1228
+            { "cinquanta_eep_sirene_presenti", 0x00FDBC }, // 2
+            { "cinquanta_eep_user_proxi_enable", 0x1481DB }, // 188
+            { "cinquanta_eep_prg_tastiere", 0x019526 }, // 619
+            { "cinquanta_eep_prg_proxi", 0x019791 }, // 904
+            { "cinquanta_eep_lett_presenti", 0x019B19 }, // 1024
+            { "cinquanta_eep_exp_presenti", 0x00FDBE }, // 6
+            { "cinquanta_eep_lingua_utente", 0x148297 }, // 6932
+            { "cinquanta_eep_wls_pgm_data", 0x00FDC4 }, // 200
+            { "cinquanta_eep_contatori", 0x00FE8C }, // 210
+            { "cinquanta_eep_temporizzatori", 0x019F19 }, // 380
+            { "cinquanta_eep_prg_sirena", 0x01A095 }, // 2775
+            { "cinquanta_eep_advanced_par", 0x01AB6C }, // 4146
+            { "cinquanta_eep_sensib_squillo", 0x00FF5E }, // 1
+            { "cinquanta_eep_ritardo_mancanza_linea", 0x00FF5F }, // 1
+            { "cinquanta_eep_exp_wireless", 0x00FF60 }, // 7
+            { "cinquanta_eep_encrypted_key", 0x01BB9E }, // 1024
+            { "cinquanta_eep_sia_ip_url", 0x149DAB }, // 4096
+            { "cinquanta_tastiere_scomparse", 0x14ADAB }, // 2
+            { "cinquanta_tastiere_sabotate", 0x14ADAD }, // 6
+            { "cinquanta_tastiere_vocali", 0x14ADB3 }, // 4
+            { "cinquanta_expander_scomparsi", 0x14ADB7 }, // 6
+            { "cinquanta_expander_sabotati", 0x14ADBD }, // 6
+            { "cinquanta_proxi_scomparsi", 0x14ADC3 }, // 4
+            { "cinquanta_proxi_sabotati", 0x14ADC7 }, // 12
+            { "cinquanta_sirene_scomparse", 0x14ADD3 }, // 6
+            { "cinquanta_sirene_sabotate", 0x14ADD9 }, // 6
+            { "cinquanta_time_cnt", 0x14ADDF }, // 4843
+            { "cinquanta_stato_timers_rt", 0x14C0CA }, // 4589
+            { "cinquanta_k_sw_str_aree", 0x14D2B7 }, // 2
+            { "cinquanta_k_sw_str_chiavi", 0x14D2B9 }, // 2
+            { "cinquanta_k_sw_str_codici", 0x14D2BB }, // 2
+            { "cinquanta_k_sw_str_expander", 0x14D2BD }, // 2
+            { "cinquanta_k_sw_str_sirene", 0x14D2BF }, // 6150
+            { "cinquanta_k_sw_str_macro", 0x14EAC5 }, // 14038
+            { "cinquanta_k_sw_str_scenari", 0x15219B }, // 2
+            { "cinquanta_k_sw_str_numtel", 0x15219D }, // 2
+            { "cinquanta_k_sw_str_proxi", 0x15219F }, // 2
+            { "cinquanta_k_sw_str_rele", 0x1521A1 }, // 2
+            { "cinquanta_k_sw_str_tastiere", 0x1521A3 }, // 2
+            { "cinquanta_k_sw_str_timers", 0x1521A5 }, // 2
+            { "cinquanta_k_sw_str_zone", 0x1521A7 }, // 2
+            { "cinquanta_k_sw_str_ev_prog", 0x1521A9 }, // 4096
+            { "cinquanta_k_sw_str_sens_video", 0x1531A9 }, // 4096
+            { "cinquanta_zone_analogiche", 0x1541A9 }, // 4096
+            { "cinquanta_stato_centrale", 0x1551A9 }, // 4
+            { "cinquanta_var_prg_1", 0x1551AD }, // 4096
+            { "cinquanta_walk_test_zones", 0x1561AD }, // 4717
+            { "cinquanta_sw_user_options", 0x15741A }, // 4096
+            { "cinquanta_lettori_via_radio", 0x15841A }, // 4096
+            { "cento_exf_event_lim", 0x15941A }, // 4096
+            { "cento_eep_porta_nexus_sia_ip", 0x000000 }, // 1024
+            { "cento_eep_periodo_test_sia_ip", 0x000400 }, // 1024
+            { "cento_lingua", 0x15A41A }, // 664
+            { "cento_serial_number_prod", 0x15A6B2 }, // 4096
+            { "cento_eep_fuso_orario", 0x15B6B2 }, // 4096
+            { "cento_eep_sl_bus_presenti", 0x15C6B2 }, // 4
+            { "cento_eep_prg_sirena_wls", 0x000800 }, // 1024
+            { "cento_eep_wls_sirens", 0x000C00 }, // 1024
+            { "cento_eep_wls_tastiere", 0x001000 }, // 1024
+            { "cento_eep_out_dimm_evt", 0x001400 }, // 1024
+            { "cento_eep_icon_out", 0x001800 }, // 1024
+            { "cento_eep_add_opt_out", 0x001C00 }, // 1024
+            { "cento_eep_opt_exp", 0x002000 }, // 1024
+            { "cento_eep_isteresi_temp", 0x002400 }, // 1024
+            { "cento_eep_internet_verify", 0x002800 }, // 1024
+            { "cento_eep_opt_per_ev", 0x002C00 }, // 1024
+            { "cento_eep_talveza_data", 0x003000 }, // 6
+            { "cento_eep_pelvilin_data", 0x003006 }, // 1024
+            { "cento_eep_cloud_url", 0x15C6B6 }, // 4096
+            { "cento_eep_options", 0x003406 }, // 10
+            { "cento_eep_bus_baudrate", 0x003410 }, // 14
+            { "cento_eep_delay_fault_ac", 0x00341E }, // 1
+            { "cento_eep_time_cnt", 0x15D6B6 }, // 1558
+            { "cento_eep_evt_periodico", 0x00341F }, // 4
+            { "cento_eep_periodicita", 0x003423 }, // 4
+            { "cento_eep_time_mess_on_kbd", 0x003427 }, // 2
+            { "cento_eep_pin_codici", 0x003429 }, // 612
+            { "cento_eep_cid_numbers", 0x00368D }, // 960
+            { "cento_eep_icon_16x20", 0x003A4D }, // 5072
+            { "cento_eep_prg_aree", 0x004E1D }, // 346
+            { "cento_eep_prg_scenari", 0x004F77 }, // 300
+            { "cento_eep_prg_macro", 0x0050A3 }, // 6044
+            { "cento_eep_prg_codici", 0x00A000 }, // 6528
+            { "cento_eep_prg_chiavi", 0x00683F }, // 1800
+            { "cento_eep_prg_timers", 0x00B980 }, // 3200
+            { "cento_eep_prg_video", 0x15DCCC }, // 4096
+            { "cento_eep_prg_term_cent", 0x00C600 }, // 240
+            { "cento_eep_prg_terminals", 0x00C6F0 }, // 1200
+            { "cento_eep_prg_term_onboard", 0x006F47 }, // 6
+            { "cento_eep_prg_zones", 0x00CBA0 }, // 1800
+            { "cento_eep_chiavi_abilitate", 0x006F4D }, // 79
+            { "cento_eep_chiavi_programmate", 0x00D2A8 }, // 1024
+            { "cento_eep_user_code_enable", 0x00D6A8 }, // 729
+            { "cento_eep_voice_vol", 0x00D981 }, // 7920
+            { "cento_eep_video_presenti", 0x15ECCC }, // 4096
+            { "cento_eep_user_timer_enable", 0x15FCCC }, // 199
+            { "cento_eep_guadagno_telefonico", 0x00F871 }, // 355
+            { "cento_eep_supervisione_wls", 0x006F9C }, // 1
+            { "cento_eep_ritardo_batt_bassa", 0x014000 }, // 1864
+            { "cento_eep_guasti_non_pronto", 0x006F9D }, // 3
+            { "cento_eep_out_add_on", 0x006FA0 }, // 16
+            { "cento_eep_out_add_off", 0x006FB0 }, // 8
+            { "cento_eep_pattern_sirena", 0x006FB8 }, // 70
+            { "cento_eep_prg_termostato", 0x15FD93 }, // 4096
+            { "cento_eep_eventi", 0x014748 }, // 2994
+            { "cento_eep_phone_number", 0x00F9D4 }, // 310
+            { "cento_eep_n_squilli", 0x00FB0A }, // 5
+            { "cento_eep_n_attempts", 0x006FFE }, // 1
+            { "cento_eep_n_messages", 0x006FFF }, // 1
+            { "cento_eep_equation_prg", 0x0152FA }, // 2400
+            { "cento_eep_count_log_head", 0x00FB0F }, // 60
+            { "cento_eep_logger_ev", 0x015C5A }, // 14540
+            { "cento_eep_tast_presenti", 0x00FB4B }, // 2
+            { "cento_eep_chiavi_serial", 0x00FB4D }, // 623
+            { "cento_eep_user_tast_enable", 0x160D93 }, // 1228
+            { "cento_eep_sirene_presenti", 0x00FDBC }, // 2
+            { "cento_eep_user_proxi_enable", 0x16125F }, // 188
+            { "cento_eep_prg_tastiere", 0x019526 }, // 619
+            { "cento_eep_prg_proxi", 0x019791 }, // 904
+            { "cento_eep_lett_presenti", 0x019B19 }, // 1024
+            { "cento_eep_exp_presenti", 0x00FDBE }, // 6
+            { "cento_eep_lingua_utente", 0x16131B }, // 6932
+            { "cento_eep_wls_pgm_data", 0x00FDC4 }, // 200
+            { "cento_eep_contatori", 0x00FE8C }, // 210
+            { "cento_eep_temporizzatori", 0x019F19 }, // 380
+            { "cento_eep_prg_sirena", 0x01A095 }, // 2775
+            { "cento_eep_advanced_par", 0x01AB6C }, // 4146
+            { "cento_eep_sensib_squillo", 0x00FF5E }, // 1
+            { "cento_eep_ritardo_mancanza_linea", 0x00FF5F }, // 1
+            { "cento_eep_exp_wireless", 0x00FF60 }, // 7
+            { "cento_eep_encrypted_key", 0x01BB9E }, // 1024
+            { "cento_eep_sia_ip_url", 0x162E2F }, // 4096
+            { "cento_tastiere_scomparse", 0x163E2F }, // 2
+            { "cento_tastiere_sabotate", 0x163E31 }, // 6
+            { "cento_tastiere_vocali", 0x163E37 }, // 4
+            { "cento_expander_scomparsi", 0x163E3B }, // 6
+            { "cento_expander_sabotati", 0x163E41 }, // 6
+            { "cento_proxi_scomparsi", 0x163E47 }, // 4
+            { "cento_proxi_sabotati", 0x163E4B }, // 12
+            { "cento_sirene_scomparse", 0x163E57 }, // 6
+            { "cento_sirene_sabotate", 0x163E5D }, // 6
+            { "cento_time_cnt", 0x163E63 }, // 4843
+            { "cento_stato_timers_rt", 0x16514E }, // 4589
+            { "cento_k_sw_str_aree", 0x16633B }, // 2
+            { "cento_k_sw_str_chiavi", 0x16633D }, // 2
+            { "cento_k_sw_str_codici", 0x16633F }, // 2
+            { "cento_k_sw_str_expander", 0x166341 }, // 2
+            { "cento_k_sw_str_sirene", 0x166343 }, // 6150
+            { "cento_k_sw_str_macro", 0x167B49 }, // 14038
+            { "cento_k_sw_str_scenari", 0x16B21F }, // 2
+            { "cento_k_sw_str_numtel", 0x16B221 }, // 2
+            { "cento_k_sw_str_proxi", 0x16B223 }, // 2
+            { "cento_k_sw_str_rele", 0x16B225 }, // 2
+            { "cento_k_sw_str_tastiere", 0x16B227 }, // 2
+            { "cento_k_sw_str_timers", 0x16B229 }, // 2
+            { "cento_k_sw_str_zone", 0x16B22B }, // 2
+            { "cento_k_sw_str_ev_prog", 0x16B22D }, // 4096
+            { "cento_k_sw_str_sens_video", 0x16C22D }, // 4096
+            { "cento_zone_analogiche", 0x16D22D }, // 4096
+            { "cento_stato_centrale", 0x16E22D }, // 4
+            { "cento_var_prg_1", 0x16E231 }, // 4096
+            { "cento_walk_test_zones", 0x16F231 }, // 4717
+            { "cento_sw_user_options", 0x17049E }, // 4096
+            { "cento_lettori_via_radio", 0x17149E }, // 4096
+            { "pw_PwrStatusComplete", 0x10D28E }, // 4096
         };
 
         /// <summary>

@@ -122,8 +122,8 @@ namespace Centrale7
                         contextMenu.Items.Add(myLib.StringheFunct.CercaStringa(9825, _DatiGlobali.StringheGlobali, 105, true), pbSensore.Image, toolStripMenuItem2_Click); //"Punto-Punto", 
 
                     // Verifichiamo che non siamo sulla scheda senza uscite o senza Selettore Uscite
-                    if (!((SelDevice == 0 && (_cliente.Modello == (UInt16)parametri.MODELLOCENTRALE.MOD16CI || _cliente.Modello == (UInt16)parametri.MODELLOCENTRALE.MOD46CI))
-                           || (SelDevice == 3 && (_cliente.Modello == (UInt16)parametri.MODELLOCENTRALE.MOD44 || _cliente.Modello == (UInt16)parametri.MODELLOCENTRALE.MOD28) && SelTerminale < 5)))
+                    if (!((SelDevice == 0 && (_cliente.Modello == (UInt16)CTIPO.CTIPO_SP48 || _cliente.Modello == (UInt16)CTIPO.CTIPO_IPZERO320))
+                           || (SelDevice == 3 && (_cliente.Modello == (UInt16)CTIPO.CTIPO_IPZERO640 || _cliente.Modello == (UInt16)CTIPO.CTIPO_IPZERO1280) && SelTerminale < 5)))
                     {
                         if (bViaRadio == false)
                         {
@@ -175,8 +175,8 @@ namespace Centrale7
                         contextMenu.Items.Add(myLib.StringheFunct.CercaStringa(9825, _DatiGlobali.StringheGlobali, 105, true), pbSensore.Image, toolStripMenuItem2_Click); //"Punto-Punto", 
 
                     // Verifichiamo che non siamo sulla scheda senza uscite o senza Selettore Uscite
-                    if (!((SelDevice == 0 && (_cliente.Modello == (UInt16)parametri.MODELLOCENTRALE.MOD16CI || _cliente.Modello == (UInt16)parametri.MODELLOCENTRALE.MOD46CI))
-                           || (SelDevice == 3 && (_cliente.Modello == (UInt16)parametri.MODELLOCENTRALE.MOD44 || _cliente.Modello == (UInt16)parametri.MODELLOCENTRALE.MOD28) && SelTerminale < 5)))
+                    if (!((SelDevice == 0 && (_cliente.Modello == (UInt16)CTIPO.CTIPO_SP48 || _cliente.Modello == (UInt16)CTIPO.CTIPO_IPZERO320))
+                           || (SelDevice == 3 && (_cliente.Modello == (UInt16)CTIPO.CTIPO_IPZERO640 || _cliente.Modello == (UInt16)CTIPO.CTIPO_IPZERO1280) && SelTerminale < 5)))
                     {
                         if (bViaRadio == false)
                         {

@@ -1016,7 +1016,7 @@ namespace Centrale7
         /// Lookup for 5.1 firmware. The special cases match 4.0 and 5.0, but the category codes
         /// come from TabellaLogger51.
         /// </summary>
-        private string TrovaAgente51(byte evento, byte agente, byte locazione)
+        private string TrovaAgente51(byte evento, ushort agente, byte locazione)
         {
             string e = "";
             try
@@ -1153,7 +1153,7 @@ namespace Centrale7
         /// effective-arming events get the same location-based rules as arming requests. Periodic
         /// test events and categories 14 and 15 differ from the older versions.
         /// </summary>
-        private string TrovaAgente60(byte evento, byte agente, byte locazione)
+        private string TrovaAgente60(byte evento, ushort agente, byte locazione)
         {
             string e = "";
             try
@@ -1858,7 +1858,7 @@ namespace Centrale7
         /// The body matches TrovaLocazione50, including the TabellaLogger40 fallback and the outer
         /// try that turns any failed lookup into an empty name.
         /// </summary>
-        string TrovaLocazione51(byte evento, byte agente, byte locazione)
+        string TrovaLocazione51(byte evento, ushort agente, byte locazione)
         {
             string descrizioneLocazione = "";
 
@@ -1987,7 +1987,7 @@ namespace Centrale7
         /// firmware. How the location byte is read depends on the event and, for some events, on
         /// agente. 0xFF and 0xFE are sentinels, and on any failure the result is empty text.
         /// </summary>
-        private string TrovaLocazione60(byte evento, byte agente, byte locazione)
+        private string TrovaLocazione60(byte evento, ushort agente, byte locazione)
         {
             string aux = "";
             try

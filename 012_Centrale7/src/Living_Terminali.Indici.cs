@@ -16,6 +16,19 @@ namespace Centrale7
         /// Logical terminal types InserisciTerminaleLogico takes; each goes with the status digit
         /// type + 2 written into the component's terminal string ('2' balanced ... '5' tamper).
         /// </summary>
+        /// <summary>
+        /// Kinds of component in the installation drawing (currimpianto.componenti[].device), as
+        /// the terminal page's devices number them: 0 the board, 1 the 10-zone board, 2 an
+        /// expansion, 3 a keypad.
+        /// </summary>
+        private enum componenti
+        {
+            centrale = Centrale,
+            centrale10Z = Centrale10Z,
+            espansione = 2,
+            tastiera = 3
+        }
+
         private static class g7Tipi
         {
             internal static class enum_TipoTerminale

@@ -5,6 +5,13 @@ namespace Centrale7
     partial class Map
     {
         /// <summary>
+        /// Addresses of the events and of the user codes in the panel's external memory, read and
+        /// written by Comm on firmware 4.0; no table of this part sets them.
+        /// </summary>
+        public int exf_eventi;
+        public int exf_prg_codici;
+
+        /// <summary>
         /// Fills the address table of the firmware (its first three characters) for the panel
         /// model. This part holds the tables of 3.0, 4.0 and 5.0; any other firmware leaves every
         /// address at zero.

@@ -75,23 +75,3 @@ namespace Centrale7
     }
 }
 
-namespace Centrale7
-{
-    partial class Living_FunzioniEventi
-    {
-        /// <summary>
-        /// The panel models as the default archives number their tables: model n has table n + 1
-        /// (the order Load_default.LoadProgrammazione gives its product codes).
-        /// </summary>
-        private static class NsPublicGlobals
-        {
-            internal static class centrale
-            {
-                internal const int LYNX = 0;
-                internal const int SMART = 1;
-                internal const int Prime = 2;
-                internal const int Terra = 3;
-            }
-        }
-    }
-}

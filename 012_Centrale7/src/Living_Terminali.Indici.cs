@@ -29,6 +29,28 @@ namespace Centrale7
             tastiera = 3
         }
 
+        /// <summary>Radio type of a wireless zone (low nibble of type_amp): 0 is no zone.</summary>
+        private enum TYPE_AMP
+        {
+            NO_ZONA = 0
+        }
+
+        /// <summary>
+        /// The models whose board has no output terminals (model 0 and 3) and those whose keypads'
+        /// first five terminals are inputs only (models 1 and 2): the same rule the drop of a
+        /// terminal applies with the model numbers (Living_Terminali.3).
+        /// </summary>
+        private static class parametri
+        {
+            internal enum MODELLOCENTRALE : ushort
+            {
+                MOD16CI = 0,
+                MOD46CI = 3,
+                MOD44 = 1,
+                MOD28 = 2
+            }
+        }
+
         private static class g7Tipi
         {
             internal static class enum_TipoTerminale

@@ -391,17 +391,5 @@ namespace Centrale7
         {
             nudPeriodoTestSIAIP_2.Enabled = !uceDisPeriodoTestSIAIP_2.Checked;
         }
-        /// <summary>
-        /// Opens the time-window dialog for the event currently selected in _dettaglio. The data
-        /// objects are passed by ref, so the dialog edits the same configuration objects, and
-        /// ShowDialog blocks until it closes.
-        /// </summary>
-        void toolStripButton12_Click(object sender, EventArgs e)
-        {
-            int nomeSelezionato = _dettaglio;
-            frmFinestraTemporaleEventi newForm = new frmFinestraTemporaleEventi(ref _ram, ref _datiglob, ref _Cliente, nomeSelezionato);
-            newForm.ShowDialog();
-        }
-
     }
 }

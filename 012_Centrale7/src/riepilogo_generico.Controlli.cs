@@ -80,7 +80,6 @@ namespace Centrale7
             toolStripButton7.Visible = messaggi;
             toolStripButton9.Visible = messaggi;
             toolStripButton10.Visible = messaggi;
-            toolStripButton12.Visible = _pagina == 8;
 
             // The columns must exist before StructToForm fills the rows.
             switch (_pagina)
@@ -147,7 +146,6 @@ namespace Centrale7
         private System.Windows.Forms.ToolStripButton toolStripButton9;
         private System.Windows.Forms.ToolStripButton toolStripButton10;
         private System.Windows.Forms.ToolStripButton toolStripButton11;
-        private System.Windows.Forms.ToolStripButton toolStripButton12;
         private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.ImageList imageList2;
@@ -237,7 +235,6 @@ namespace Centrale7
             this.toolStripButton9 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton10 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton12 = new System.Windows.Forms.ToolStripButton();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.imageList2 = new System.Windows.Forms.ImageList(this.components);
@@ -323,15 +320,12 @@ namespace Centrale7
             this.toolStripButton11.Name = "toolStripButton11";
             this.toolStripButton11.Text = "_banco";
             this.toolStripButton11.Click += new System.EventHandler(this.toolStripButton11_Click);
-            this.toolStripButton12.Name = "toolStripButton12";
-            this.toolStripButton12.Text = "_finestra temporale";
-            this.toolStripButton12.Click += new System.EventHandler(this.toolStripButton12_Click);
             this.toolStripProgressBar1.Name = "toolStripProgressBar1";
             this.toolStripProgressBar1.Visible = false;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.toolStripButton1, this.toolStripButton2, this.toolStripButton3, this.toolStripButton4,
                 this.toolStripButton5, this.toolStripButton6, this.toolStripButton7, this.toolStripButton9,
-                this.toolStripButton10, this.toolStripButton11, this.toolStripButton12, this.toolStripProgressBar1 });
+                this.toolStripButton10, this.toolStripButton11, this.toolStripProgressBar1 });
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Top;
             //

@@ -476,8 +476,7 @@ namespace Centrale7
             {
                 if (p - 41 < _ram.tastiere.Length)
                 {
-                    if (_ram.tastiere[p - 41].TipoTastiera == (int)dllEast.SMSGestione.TastieraType.TipoTastiera_ALIEN_G
-                        || _ram.tastiere[p - 41].TipoTastiera == (int)dllEast.SMSGestione.TastieraType.TipoTastiera_ARIA)
+                    if (_ram.tastiere[p - 41].TipoTastiera == TASTIERA_SENZA_MORSETTI)
                     {
                         currimpianto.componenti[p].terminali = "00";
                     }
@@ -562,8 +561,7 @@ namespace Centrale7
             {
                 if (p - 41 < _ram.tastiere.Length)
                 {
-                    if (_ram.tastiere[p - 41].TipoTastiera == (int)dllEast.SMSGestione.TastieraType.TipoTastiera_ALIEN_G
-                        || _ram.tastiere[p - 41].TipoTastiera == (int)dllEast.SMSGestione.TastieraType.TipoTastiera_ARIA)
+                    if (_ram.tastiere[p - 41].TipoTastiera == TASTIERA_SENZA_MORSETTI)
                     {
                         currimpianto.componenti[p].terminali = "00";
                     }

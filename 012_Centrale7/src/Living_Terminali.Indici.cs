@@ -29,6 +29,24 @@ namespace Centrale7
             tastiera = 3
         }
 
+        /// <summary>
+        /// Status digits of a dragged terminal that the slots without outputs accept: the sensor
+        /// ("Punto-Punto", '2') and the double terminal ("Doppio", '5'), the two types their
+        /// context menu offers; radio devices on firmware up to 4.0 offer no double terminal.
+        /// </summary>
+        private enum TipoTerminale : byte
+        {
+            Campo = 2,
+            SoloAllarme = 5
+        }
+
+        /// <summary>
+        /// Keypad type drawn without terminals: the second touchscreen (ALIEN_G on the keypad
+        /// page's maps tab). The copied drawing code also named a keypad kind this part's keypad
+        /// types do not have.
+        /// </summary>
+        private const byte TASTIERA_SENZA_MORSETTI = 4;
+
         /// <summary>Radio type of a wireless zone (low nibble of type_amp): 0 is no zone.</summary>
         private enum TYPE_AMP
         {

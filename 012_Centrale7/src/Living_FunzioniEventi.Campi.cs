@@ -74,3 +74,4 @@ namespace Centrale7
         }
     }
 }
+

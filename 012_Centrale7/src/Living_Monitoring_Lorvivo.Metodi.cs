@@ -167,5 +167,25 @@ namespace Centrale7
             }
         }
 
+        /// <summary>After the devices are read: their status icons, from the RAM image.</summary>
+        private void AggiornaPeriferiche()
+        {
+            InizializzaPeriferiche();
+        }
+
+        /// <summary>After the sirens are read: their information page.</summary>
+        private void AggiornaSirene()
+        {
+            InizializzaSireneInfo();
+        }
+
+        /// <summary>The status bar of the selected device, empty when the device gives no answer.</summary>
+        private void PulisciStatusPanel()
+        {
+            slblNomeDevice.Text = "";
+            slblFWDevice.Text = "";
+            slblVoltageDevice.Text = "";
+        }
+
     }
 }

@@ -30,44 +30,11 @@ namespace Centrale7
         }
 
         /// <summary>
-        /// Status digits of a dragged terminal that the slots without outputs accept: the sensor
-        /// ("Punto-Punto", '2') and the double terminal ("Doppio", '5'), the two types their
-        /// context menu offers; radio devices on firmware up to 4.0 offer no double terminal.
-        /// </summary>
-        private enum TipoTerminale : byte
-        {
-            Campo = 2,
-            SoloAllarme = 5
-        }
-
-        /// <summary>
         /// Keypad type drawn without terminals: the second touchscreen (ALIEN_G on the keypad
         /// page's maps tab). The copied drawing code also named a keypad kind this part's keypad
         /// types do not have.
         /// </summary>
         private const byte TASTIERA_SENZA_MORSETTI = 4;
-
-        /// <summary>Radio type of a wireless zone (low nibble of type_amp): 0 is no zone.</summary>
-        private enum TYPE_AMP
-        {
-            NO_ZONA = 0
-        }
-
-        /// <summary>
-        /// The models whose board has no output terminals (model 0 and 3) and those whose keypads'
-        /// first five terminals are inputs only (models 1 and 2): the same rule the drop of a
-        /// terminal applies with the model numbers (Living_Terminali.3).
-        /// </summary>
-        private static class parametri
-        {
-            internal enum MODELLOCENTRALE : ushort
-            {
-                MOD16CI = 0,
-                MOD46CI = 3,
-                MOD44 = 1,
-                MOD28 = 2
-            }
-        }
 
         private static class g7Tipi
         {

@@ -100,6 +100,52 @@ namespace Centrale7
     }
 
     /// <summary>
+    /// Tipi di tastiera (tastiere[].TipoTastiera): 0 e le due touch integrate si mostrano come tastiera normale,
+    /// 3 e 4 sono i due touchscreen (mappe S e G di ucConfMaps_ALIEN).
+    /// </summary>
+    public static class Tastiera
+    {
+        public enum TipoTastiera : byte
+        {
+            tastiera_STD = 0,
+            touch_builtIn_verde = 1,
+            touch_builtIn_bianca = 2,
+            touchscreen_2_6__Talmenex105TSB = 3,
+            touchscreen_2_6__Talmenex107W2 = 4
+        }
+    }
+
+    /// <summary>
+    /// Scelta del tipo di tastiera nella pagina delle tastiere (ucTipoTastiera: 0 normale, 1 touchscreen) e i tipi
+    /// dei due touchscreen che ne derivano.
+    /// </summary>
+    public enum TipoTastierePerMappe
+    {
+        VIKINGCOM = 0,
+        ALIENCS = 1,
+        ALIEN_S = 3,
+        ALIEN_G = 4
+    }
+
+    /// <summary>
+    /// Stato di un terminale nella stringa dei terminali di un componente (la pagina dei terminali): 2 zona,
+    /// 5 zona doppia; gli unici che vanno sui morsetti delle schede senza uscite.
+    /// </summary>
+    public enum TipoTerminale : byte
+    {
+        Campo = 2,
+        SoloAllarme = 5
+    }
+
+    /// <summary>
+    /// Tipo di un dispositivo via radio (nibble 0 di wls_pgm_data[].type_amp): 0 nessuna zona.
+    /// </summary>
+    public enum TYPE_AMP
+    {
+        NO_ZONA = 0
+    }
+
+    /// <summary>
     /// Tipo di stampa di Living_Stampe per le tastiere (il caso 100 delle stampe).
     /// </summary>
     public enum DispositiviLiving : byte

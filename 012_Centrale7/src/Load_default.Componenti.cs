@@ -424,8 +424,8 @@ namespace Centrale7
                 {
                     LoadPatternSirene(CodProdotto, miaConn, ref RamGlobale); //caricamento dati pattern sirene
 
-                    // Inside this block only 3.0 to 6.0 can reach the switch. 6.0 is the only
-                    // version that uses the separate siren loader.
+                    // Inside this block only 3.0 to 6.0 can reach the switch; this part keeps the
+                    // same 16 siren bytes (LIVING_PRGSIRENA) for 6.0 as for the earlier versions.
                     switch (Cliente.Firmware.Substring(0, 3))
                     {
                         case "3.0":
@@ -435,7 +435,7 @@ namespace Centrale7
                             LoadPrgSirene(CodProdotto, miaConn, ref RamGlobale); //caricamento dati programmazione sirene
                             break;
                         case "6.0":
-                            new Database(null, DatiGlobali.StringheGlobali).LoadPrgSirena(CodProdotto, miaConn, ref RamGlobale);
+                            LoadPrgSirene(CodProdotto, miaConn, ref RamGlobale);
                             break; //caricamento dati programmazione sirene 6.0
                     }
                 }

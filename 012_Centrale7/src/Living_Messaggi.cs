@@ -100,7 +100,7 @@ namespace Centrale7
             this.btnAnnulla.Location = new System.Drawing.Point(305, 172);
             this.btnAnnulla.Size = new System.Drawing.Size(75, 23);
             this.btnAnnulla.Name = "btnAnnulla";
-            this.btnAnnulla.Text = "X";
+            this.btnAnnulla.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali, 113, true);
             this.btnAnnulla.DialogResult = DialogResult.Cancel;
 
             this.AcceptButton = this.btnOK;

@@ -1,0 +1,113 @@
+using System;
+
+namespace Centrale5
+{
+    // Costanti e tipi della tastiera touch per Living_Tastiere.
+    public partial class Living_Tastiere
+    {
+        // Contesti delle immagini, delle stringhe e delle letture della tastiera touch (Living_Tastiere.5 li traduce nei
+        // comandi USBCOM_*): numerati nell'ordine della traduzione, così i pulsanti fino a BTN_FOTOGRAFA6 vengono prima
+        // di ogni altro contesto, come richiede CaricaFile.
+        private const int BTN_PROTEGGI_SEZIONI_0 = 1;
+        private const int BTN_AREE_ALLARMATE_1 = 2;
+        private const int BTN_FOTOGRAFA1 = 3;
+        private const int BTN_FOTOGRAFA2 = 4;
+        private const int BTN_FOTOGRAFA3 = 5;
+        private const int BTN_FOTOGRAFA4 = 6;
+        private const int BTN_FOTOGRAFA5 = 7;
+        private const int BTN_FOTOGRAFA6 = 8;
+        private const int IMG_SFONDO = 9;
+        private const int BTN_GIF_INSERITE_0 = 10;
+        private const int BTN_GIF_INSERITE_1 = 11;
+        private const int BTN_GIF_INSERITE_2 = 12;
+        private const int BTN_GIF_INSERITE_3 = 13;
+        private const int BTN_GIF_INSERITE_4 = 14;
+        private const int BTN_GIF_INSERITE_5 = 15;
+        private const int BTN_GIF_INSERITE_6 = 16;
+        private const int BTN_GIF_INSERITE_7 = 17;
+        private const int IMG_TALMENEX_HOME = 18;
+        private const int STR_DESCR_FONT_L = 19;
+        private const int STR_DESCR_FONT_M = 20;
+        private const int STR_DESCR_FONT_R = 21;
+        private const int STR_ID_LANGUAGE = 22;
+        private const int IMG_DX_SK_SN = 23;
+        private const int IMG_GIF_SDCARD = 24;
+        private const int STR_DESCR_FONT_L_GREEK = 25;
+        private const int STR_DESCR_FONT_M_GREEK = 26;
+        private const int STR_DESCR_FONT_R_GREEK = 27;
+        private const int IMG_MSG_RISPONDIT = 28;
+        private const int IMG_MSG_TELEASS = 29;
+        private const int IMG_MSG_ANTENNA_GSM = 30;
+        private const int IMG_MSG_CHIAVE_FALSA = 31;
+        private const int IMG_MSG_LINEA_TELEF = 32;
+        private const int IMG_MSG_SABOT_CENTRALE = 33;
+        private const int IMG_MSG_SABOT_PERIF = 34;
+        private const int IMG_MSG_SCOMP_PERIF = 35;
+        private const int IMG_MSG_MAINS_AC = 36;
+        private const int IMG_MSG_ZONE_OK = 37;
+        private const int IMG_MSG_GUASTI = 38;
+        private const int IMG_MSG_ALL_INSER = 39;
+        private const int IMG_MSG_RISPONDIT_BLINK = 40;
+        private const int IMG_MSG_TELEASS_BLINK = 41;
+        private const int IMG_MSG_ANTENNA_GSM_BLINK = 42;
+        private const int IMG_MSG_CHIAVE_FALSA_BLINK = 43;
+        private const int IMG_MSG_LINEA_TELEF_BLINK = 44;
+        private const int IMG_MSG_SABOT_CENTRALE_BLINK = 45;
+        private const int IMG_MSG_SABOT_PERIF_BLINK = 46;
+        private const int IMG_MSG_SCOMP_PERIF_BLINK = 47;
+        private const int IMG_MSG_MAINS_AC_BLINK = 48;
+        private const int IMG_MSG_ZONE_OK_BLINK = 49;
+        private const int IMG_MSG_GUASTI_BLINK = 50;
+        private const int IMG_MSG_ALL_INSER_BLINK = 51;
+        private const int EN_CALDAIA_ON = 52;
+        private const int CALDO = 53;
+        private const int CLIMA_FREDDO = 54;
+        private const int READ_VERSIONE_ALIEN = 56;
+        private const int IMG_GIF_TAST_LOCKED = 57;
+        private const int IMG_GIF_PROXI_LOCKED = 58;
+        private const int IMG_MSG_SIAIP_NEXUS = 59;
+        private const int IMG_MSG_SMS_OUTGOING = 60;
+        private const int IMG_MSG_CALL_NEXUS = 61;
+        private const int IMG_MSG_CALL_ON_LAN = 62;
+        private const int IMG_GIF_MACCH_FOTOGR = 65;
+        private const int IMG_GIF_NOTA_MUSICALE = 66;
+        private const int IMG_GIF_SELEZIONATO = 67;
+        private const int IMG_GIF_ANNULLATO = 68;
+
+        // Tipo di tastiera salvato in tastiere[].TipoTastiera (0 tastiera con mappe, 3 e 4 le touch dei due modelli).
+        enum EnumTipoTastiera : byte { MAPPE = 0, ALIEN = 3, ALIEN55 = 4, ALIENTASTWEBSERVICE = 5 }
+
+        // Modelli della tastiera touch nella combo cmbModello.
+        enum typKeypad { keypadTouch7 = 0, keypadAlien55 = 1 }
+
+        // Tipo di tastiera scelto in ucTipoTastiera.
+        enum TIPO_TASTIERE { TASTIERA_NORMALE = 0, TASTIERA_ALIEN = 1, TASTIERA_SATELLITE_RADIO = 2 }
+
+        // Comunicazione dei comandi della tastiera: ShowPopup di Comm (0, come le altre pagine).
+        enum EnumPlatform : byte { COMMAPI = 0 }
+
+        // Macro dei tasti della tastiera touch (TAST_MACRO.TIPO).
+        enum EnumMacro : byte { ABILITAZIONE_MODO_INSERIMENTO = 1, ATTIVAZIONE_USCITA = 2, DISATTIVAZIONE_USCITA = 3, NOTA_MUSICALE_PER_TASTO = 4 }
+
+        // Tipi di terminale delle uscite (Terminali[].tipo_term 1 e 2, come in Living_Codici e Living_Terminali).
+        enum tipiTerm : byte { tipoUscita = 1, tipoUscitaMonostabile = 2 }
+
+        // Stampa della pagina: il riepilogo delle tastiere di Living_Stampe (tipo 100, come frmParametriTastiere).
+        enum PrintFormTagName : byte { CENTRALE = 100 }
+
+        static class Global
+        {
+            // Modelli senza le posizioni fisiche 5-9 come uscite: nessuno dei modelli 0-3 di questo pannello.
+            public enum ProductIDs : short { MXN = 4, MXN_3G = 5 }
+            // Numero delle note musicali selezionabili per un tasto.
+            public enum MusicalNote { SongSelection = 10 }
+            // Indici delle stringhe nei gruppi 9815 e 9831.
+            public enum StringheId { MappePerStar = 100, MappePerStarAlien = 101, noteMusicali = 100 }
+        }
+
+        static System.Drawing.Image byteArrayToImage(byte[] byteArrayIn)
+        {
+            return general.byteArrayToImage(byteArrayIn);
+        }
+    }
+}

@@ -244,7 +244,7 @@ namespace Centrale5
 							// On VIRGO and NEXT panels, physical terminals 5 to 9 are skipped. 255
 							// in VettoreTerminaliFisici marks a physical slot with no logical
 							// terminal.
-							if (!(((_Cliente.Modello == (byte)general.TIPO_MASTER.VIRGO) | (_Cliente.Modello == (byte)general.TIPO_MASTER.NEXT)) & (x > 4 & x < 10)))
+							if (!(((_Cliente.Modello == (byte)VERS.Modello515) | (_Cliente.Modello == (byte)VERS.Modello505)) & (x > 4 & x < 10)))
 								if (_ram.VettoreTerminaliFisici[x] != 255)
 								{
 									// Only logical terminals configured as open or standard

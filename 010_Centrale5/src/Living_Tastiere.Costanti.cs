@@ -7,7 +7,7 @@ namespace Centrale5
     {
         // Contesti delle immagini, delle stringhe e delle letture della tastiera touch (Living_Tastiere.5 li traduce nei
         // comandi USBCOM_*): numerati nell'ordine della traduzione, così i pulsanti fino a BTN_FOTOGRAFA6 vengono prima
-        // di ogni altro contesto, come richiede CaricaFile.
+        // di ogni altro contesto, come richiede CaricaFile; 27 e 28 sono contesti senza nome (Living_Tastiere.5).
         private const int BTN_PROTEGGI_SEZIONI_0 = 1;
         private const int BTN_AREE_ALLARMATE_1 = 2;
         private const int BTN_FOTOGRAFA1 = 3;
@@ -34,45 +34,45 @@ namespace Centrale5
         private const int IMG_GIF_SDCARD = 24;
         private const int STR_DESCR_FONT_L_GREEK = 25;
         private const int STR_DESCR_FONT_M_GREEK = 26;
-        private const int STR_DESCR_FONT_R_GREEK = 27;
-        private const int IMG_MSG_RISPONDIT = 28;
-        private const int IMG_MSG_TELEASS = 29;
-        private const int IMG_MSG_ANTENNA_GSM = 30;
-        private const int IMG_MSG_CHIAVE_FALSA = 31;
-        private const int IMG_MSG_LINEA_TELEF = 32;
-        private const int IMG_MSG_SABOT_CENTRALE = 33;
-        private const int IMG_MSG_SABOT_PERIF = 34;
-        private const int IMG_MSG_SCOMP_PERIF = 35;
-        private const int IMG_MSG_MAINS_AC = 36;
-        private const int IMG_MSG_ZONE_OK = 37;
-        private const int IMG_MSG_GUASTI = 38;
-        private const int IMG_MSG_ALL_INSER = 39;
-        private const int IMG_MSG_RISPONDIT_BLINK = 40;
-        private const int IMG_MSG_TELEASS_BLINK = 41;
-        private const int IMG_MSG_ANTENNA_GSM_BLINK = 42;
-        private const int IMG_MSG_CHIAVE_FALSA_BLINK = 43;
-        private const int IMG_MSG_LINEA_TELEF_BLINK = 44;
-        private const int IMG_MSG_SABOT_CENTRALE_BLINK = 45;
-        private const int IMG_MSG_SABOT_PERIF_BLINK = 46;
-        private const int IMG_MSG_SCOMP_PERIF_BLINK = 47;
-        private const int IMG_MSG_MAINS_AC_BLINK = 48;
-        private const int IMG_MSG_ZONE_OK_BLINK = 49;
-        private const int IMG_MSG_GUASTI_BLINK = 50;
-        private const int IMG_MSG_ALL_INSER_BLINK = 51;
-        private const int EN_CALDAIA_ON = 52;
-        private const int CALDO = 53;
-        private const int CLIMA_FREDDO = 54;
-        private const int READ_VERSIONE_ALIEN = 56;
-        private const int IMG_GIF_TAST_LOCKED = 57;
-        private const int IMG_GIF_PROXI_LOCKED = 58;
-        private const int IMG_MSG_SIAIP_NEXUS = 59;
-        private const int IMG_MSG_SMS_OUTGOING = 60;
-        private const int IMG_MSG_CALL_NEXUS = 61;
-        private const int IMG_MSG_CALL_ON_LAN = 62;
-        private const int IMG_GIF_MACCH_FOTOGR = 65;
-        private const int IMG_GIF_NOTA_MUSICALE = 66;
-        private const int IMG_GIF_SELEZIONATO = 67;
-        private const int IMG_GIF_ANNULLATO = 68;
+        private const int STR_DESCR_FONT_R_GREEK = 29;
+        private const int IMG_MSG_RISPONDIT = 30;
+        private const int IMG_MSG_TELEASS = 31;
+        private const int IMG_MSG_ANTENNA_GSM = 32;
+        private const int IMG_MSG_CHIAVE_FALSA = 33;
+        private const int IMG_MSG_LINEA_TELEF = 34;
+        private const int IMG_MSG_SABOT_CENTRALE = 35;
+        private const int IMG_MSG_SABOT_PERIF = 36;
+        private const int IMG_MSG_SCOMP_PERIF = 37;
+        private const int IMG_MSG_MAINS_AC = 38;
+        private const int IMG_MSG_ZONE_OK = 39;
+        private const int IMG_MSG_GUASTI = 40;
+        private const int IMG_MSG_ALL_INSER = 41;
+        private const int IMG_MSG_RISPONDIT_BLINK = 42;
+        private const int IMG_MSG_TELEASS_BLINK = 43;
+        private const int IMG_MSG_ANTENNA_GSM_BLINK = 44;
+        private const int IMG_MSG_CHIAVE_FALSA_BLINK = 45;
+        private const int IMG_MSG_LINEA_TELEF_BLINK = 46;
+        private const int IMG_MSG_SABOT_CENTRALE_BLINK = 47;
+        private const int IMG_MSG_SABOT_PERIF_BLINK = 48;
+        private const int IMG_MSG_SCOMP_PERIF_BLINK = 49;
+        private const int IMG_MSG_MAINS_AC_BLINK = 50;
+        private const int IMG_MSG_ZONE_OK_BLINK = 51;
+        private const int IMG_MSG_GUASTI_BLINK = 52;
+        private const int IMG_MSG_ALL_INSER_BLINK = 53;
+        private const int EN_CALDAIA_ON = 54;
+        private const int CALDO = 55;
+        private const int CLIMA_FREDDO = 56;
+        private const int READ_VERSIONE_ALIEN = 58;
+        private const int IMG_GIF_TAST_LOCKED = 59;
+        private const int IMG_GIF_PROXI_LOCKED = 60;
+        private const int IMG_MSG_SIAIP_NEXUS = 61;
+        private const int IMG_MSG_SMS_OUTGOING = 62;
+        private const int IMG_MSG_CALL_NEXUS = 63;
+        private const int IMG_MSG_CALL_ON_LAN = 64;
+        private const int IMG_GIF_MACCH_FOTOGR = 67;
+        private const int IMG_GIF_NOTA_MUSICALE = 68;
+        private const int IMG_GIF_SELEZIONATO = 69;
+        private const int IMG_GIF_ANNULLATO = 70;
 
         // Tipo di tastiera salvato in tastiere[].TipoTastiera (0 tastiera con mappe, 3 e 4 le touch dei due modelli).
         enum EnumTipoTastiera : byte { MAPPE = 0, ALIEN = 3, ALIEN55 = 4, ALIENTASTWEBSERVICE = 5 }
@@ -97,8 +97,8 @@ namespace Centrale5
 
         static class Global
         {
-            // Modelli senza le posizioni fisiche 5-9 come uscite: nessuno dei modelli 0-3 di questo pannello.
-            public enum ProductIDs : short { MXN = 4, MXN_3G = 5 }
+            // Modelli senza le posizioni fisiche 5-9 (i modelli 0 e 3, come in Living_Sirene).
+            public enum ProductIDs : short { MXN = (short)VERS.Modello515, MXN_3G = (short)VERS.Modello505 }
             // Numero delle note musicali selezionabili per un tasto.
             public enum MusicalNote { SongSelection = 10 }
             // Indici delle stringhe nei gruppi 9815 e 9831.

@@ -25,7 +25,7 @@ namespace Centrale5
             // cases, or the models not updated keep a stale address from an earlier call.
             switch (Modello)
             {
-                case (Int16)general.CodeMachine.CINQUE:
+                case (Int16)VERS.Modello505:
                     {
                         #region TABELLA_ALARM_RAM
 
@@ -297,7 +297,7 @@ namespace Centrale5
                     break;
 
                 // Uses the quindici_ key prefix even though the enum member has a different name.
-                case (Int16)general.CodeMachine.QUDQUEX:
+                case (Int16)VERS.Modello515:
                     {
                         #region TABELLA_ALARM_RAM
                         exf_event_lim = MapCent.getValue("quindici_exf_event_lim");
@@ -550,7 +550,7 @@ namespace Centrale5
                 // Uses the same field assignments as the other cases. The advanced-parameter bit
                 // comment in this case places RIVIP one bit lower than in the CINQUE and QUDQUEX
                 // blocks.
-                case (Int16)general.CodeMachine.CINQUANTA:
+                case (Int16)VERS.Modello1050:
                     {
                         #region TABELLA_ALARM_RAM
                         exf_event_lim = MapCent.getValue("cinquanta_exf_event_lim");
@@ -800,7 +800,7 @@ namespace Centrale5
                     break;
 
                 // Matches the CINQUANTA block apart from its key prefix and lettore_wls_sw.
-                case (Int16)general.CodeMachine.CENTO:
+                case (Int16)VERS.Modello10100:
                     {
                         #region TABELLA_ALARM_RAM
                         exf_event_lim = MapCent.getValue("cento_exf_event_lim");

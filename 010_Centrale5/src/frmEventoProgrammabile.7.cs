@@ -21,8 +21,8 @@ namespace Centrale5
                 // On AncRp1r and AncRp2r, physical devices 5-9 are never treated as zones.
                 if(
                     (
-                        _Cliente.Modello == (int)general.ModelAncs.AncRp1r | 
-                        _Cliente.Modello == (int)general.ModelAncs.AncRp2r
+                        _Cliente.Modello == (int)VERS.Modello515 | 
+                        _Cliente.Modello == (int)VERS.Modello505
                     )
                     & (disp > 4 & disp < 10)
                 )

@@ -77,7 +77,7 @@ namespace Centrale5
                 // arguments unchanged.
                 default:
                     break;
-                case (Int16)general.enum_tipo_centrale.ECOPLUS:
+                case (Int16)VERS.Modello505:
                     // A non-short-circuit & gives the same result as && here, because both sides
                     // are plain comparisons with no side effects.
                     if (((IndiceFisico >= 0) & (IndiceFisico < SIZE_DATAMESS)))
@@ -107,7 +107,7 @@ namespace Centrale5
                         }
 
                     break;
-                case (Int16)general.enum_tipo_centrale.EVO96:
+                case (Int16)VERS.Modello515:
                     if ((IndiceFisico >= 0 && IndiceFisico < SIZE_DATAMESS))
 					{
 						t = 1;
@@ -129,7 +129,7 @@ namespace Centrale5
                             IndiceTerminale = (IndiceFisico - 60) % 2;
                         }
                     break;
-                case (Int16)general.enum_tipo_centrale.EVO192:
+                case (Int16)VERS.Modello1050:
                     if ((IndiceFisico >= 0 && IndiceFisico < SIZE_DATAMESS))
 					{
 						t = 1;
@@ -151,7 +151,7 @@ namespace Centrale5
                             IndiceTerminale = (IndiceFisico - 110) % 2;
                         }
                     break;
-                case (Int16)general.enum_tipo_centrale.EVO384:
+                case (Int16)VERS.Modello10100:
                     if ((IndiceFisico >= 0 && IndiceFisico < SIZE_DATAMESS))
 					{
 						t = 1;

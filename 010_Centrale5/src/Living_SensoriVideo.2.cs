@@ -266,7 +266,7 @@ namespace Centrale5
             {
                 // Only uceD1_1 to uceD1_5 are filled, from aree[0] to aree[4]. The other ten are
                 // hidden, so aree must hold at least 5 entries for this model.
-                case (byte)Costanti.TipoCE.CE500:
+                case (byte)VERS.Modello505:
                     // aree inseribili
                     uceD1_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD1_2.Text = _ram.Descrizioni.aree[1].descrizione;
@@ -287,7 +287,7 @@ namespace Centrale5
                     break;
                 // This case sets the same 5 areas as CE500 and hides the same ten checkboxes. A
                 // change to one case has to be repeated here.
-                case (byte)Costanti.TipoCE.CE280:
+                case (byte)VERS.Modello515:
                     // aree inseribili
                     uceD1_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD1_2.Text = _ram.Descrizioni.aree[1].descrizione;
@@ -308,7 +308,7 @@ namespace Centrale5
                     break;
                 // Ten areas are filled from aree[0] to aree[9], and uceD1_11 to uceD1_15 are
                 // hidden.
-                case (byte)Costanti.TipoCE.CE65:
+                case (byte)VERS.Modello1050:
                     // aree inseribili
                     uceD1_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD1_2.Text = _ram.Descrizioni.aree[1].descrizione;
@@ -330,7 +330,7 @@ namespace Centrale5
                 // All fifteen checkboxes are filled from aree[0] to aree[14], so aree must hold at
                 // least 15 entries. No Visible flag is set here. The checkboxes stay visible only
                 // if nothing earlier has hidden them.
-                case (byte)Costanti.TipoCE.CE50:
+                case (byte)VERS.Modello10100:
                     // aree inseribili
                     uceD1_1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceD1_2.Text = _ram.Descrizioni.aree[1].descrizione;

@@ -23,7 +23,7 @@ namespace Centrale5
                 // In this model several limits, such as zones, timers and programmables, take
                 // SIZE_DATAMESS instead of a literal. Every event offset built on them therefore
                 // moves with that shared value.
-                case (int)enumTipiCentrali.TALMENEX_SMART24:
+                case (int)VERS.Modello505:
                     // Message slots are given as two summed parts, 200 + 300 = 500. The logger
                     // capacity later in this case uses the same split.
                     MAX_NUM_MESSAGGI = (200 + 300);
@@ -354,7 +354,7 @@ namespace Centrale5
                     break;
                 // This model uses literal zone counts of 20 + 20. That puts SABOTAGGIO_TERMINALE
                 // at 40 and ALLARME_PARTIZIONE_INS_TOTALE at 60.
-                case (int)enumTipiCentrali.ALREVAN_ABSOLUTA:
+                case (int)VERS.Modello515:
                     MAX_NUM_MESSAGGI = (200 + 300);
                     SIZE_DATA_FLASH = 66 * 65536;
                     MAX_NUM_TIPI_TELEFONICI = (5 + 8);
@@ -628,7 +628,7 @@ namespace Centrale5
                     break;
                 // In this model the partition and keypad counts come from SIZE_DATAMESS. Every
                 // partition-wide block therefore has that width.
-                case (int)enumTipiCentrali.TALMENEX_PREVEDO:
+                case (int)VERS.Modello1050:
                     MAX_NUM_MESSAGGI = (200 + 300);
                     SIZE_DATA_FLASH = 66 * 65536;
                     MAX_NUM_TIPI_TELEFONICI = (5 + 8);
@@ -903,7 +903,7 @@ namespace Centrale5
                 // This is the largest model: 100 zones, 100 doubled zones, 15 partitions, 100
                 // codes and 150 keys. The offsets grow accordingly. For example, ESCLUSIONE_ZONA =
                 // 200 + 100 + 3*15 = 345.
-                case (int)enumTipiCentrali.TALMENEX_PREVEDO_XL:
+                case (int)VERS.Modello10100:
                     MAX_NUM_MESSAGGI = (200 + 300);
                     SIZE_DATA_FLASH = 66 * 65536;
                     MAX_NUM_TIPI_TELEFONICI = (5 + 8);

@@ -720,9 +720,9 @@ namespace Centrale5
             {
                 if (control.Tag != null)
                 {
-                    // The value goes into the shared ISGUARDAL field, so the last tagged button
+                    // The value goes into the shared ISGUARDALSOFTWARE field, so the last tagged button
                     // visited decides its value.
-                    ISGUARDAL = Convert.ToBoolean(myIni.ReadValue(section, control.Tag.ToString(), "def1"));
+                    ISGUARDALSOFTWARE = Convert.ToBoolean(myIni.ReadValue(section, control.Tag.ToString(), "def1"));
                 }
             }
             if (control is MaskedTextBox)

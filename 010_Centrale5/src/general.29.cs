@@ -54,7 +54,7 @@ namespace Centrale5
             {
                 // On these keypad models, physical ids 5 to 9 are virtual multifunction terminals,
                 // so they are never counted as zones.
-                if ((Modello == (byte)ConstTastiere.TASTIERA_320 || Modello == (byte)ConstTastiere.TASTIERA_TVCC) & (IDFisico > 4 & IDFisico < 10))
+                if ((Modello == (byte)VERS.Modello515 || Modello == (byte)VERS.Modello505) & (IDFisico > 4 & IDFisico < 10))
                     return false; // multifunzione virtuale
                 else
                 {

@@ -250,25 +250,25 @@ namespace Centrale5
                 // Models not listed here always return false.
                 switch (Modello)
                 {
-                    case (Int16)enum_tipo_centrale.ECOPLUS:
+                    case (Int16)VERS.Modello505:
                         if ((f >= SIZE_DATAMESS) & (f <= 29))
                         {
                             salva = true;
                         }
                         break;
-                    case (Int16)enum_tipo_centrale.EVO96:
+                    case (Int16)VERS.Modello515:
                         if ((f >= SIZE_DATAMESS) & (f <= 59))
                         {
                             salva = true;
                         }
                         break;
-                    case (Int16)enum_tipo_centrale.EVO192:
+                    case (Int16)VERS.Modello1050:
                         if ((f >= SIZE_DATAMESS) & (f <= 109))
                         {
                             salva = true;
                         }
                         break;
-                    case (Int16)enum_tipo_centrale.EVO384:
+                    case (Int16)VERS.Modello10100:
                         if ((f >= SIZE_DATAMESS) & (f <= 209))
                         {
                             salva = true;

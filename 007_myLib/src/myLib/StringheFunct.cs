@@ -97,12 +97,14 @@ namespace myLib
         }
 
         /// <summary>
-        /// Text number id. sub below 100 picks a field of the main record (0 the text, 1 the
+        /// Text number id. I (the sub index; lingua expands "\\n") below 100 picks a field of the main record (0 the text, 1 the
         /// tooltip, 2 the short text, ... 7 the image index, as in the file); from 100 it picks a
         /// sub-entry (see Trova). A missing text gives the id's digits.
         /// </summary>
-        public static string CercaStringa(long id, globaldatatype.StringheGlobaliType tabella, long sub = 0, bool espandi = true)
+        public static string CercaStringa(long id, globaldatatype.StringheGlobaliType tabella, long I = 0, bool lingua = true)
         {
+            long sub = I;
+            bool espandi = lingua;
             stringastruct s;
             if (!Trova(id, tabella, Menu(sub), out s)) return id.ToString();
             if (sub >= 100) return Testo(s.stringa, espandi);

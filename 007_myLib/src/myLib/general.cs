@@ -44,9 +44,9 @@ namespace myLib
             return ((valore >> bit) & 1) == 1;
         }
 
-        public static byte SetBit(byte valore, int bit, bool stato)
+        public static byte SetBit(byte valore, int bit, bool value)
         {
-            if (stato) return (byte)(valore | (1 << bit));
+            if (value) return (byte)(valore | (1 << bit));
             return (byte)(valore & ~(1 << bit));
         }
 

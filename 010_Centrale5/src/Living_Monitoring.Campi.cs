@@ -87,7 +87,6 @@ namespace Centrale5
         internal System.Windows.Forms.Label lblPowerFactor_DAC_OUT5;
         internal byte[] Led;
         internal bool[] MaskTabRead;
-        internal object /*?*/ MessaggiRighe;
         internal Comm myComm;
         internal System.Windows.Forms.PictureBox pbBuffer;
         internal System.Windows.Forms.PictureBox pbK9;
@@ -876,7 +875,6 @@ namespace Centrale5
             this.textBox2.Location = new System.Drawing.Point(658, 596);
             this.textBox2.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.textBox2);
-            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
             this.trackBar1.Name = "trackBar1";
             this.trackBar1.Location = new System.Drawing.Point(8, 624);
             this.trackBar1.Size = new System.Drawing.Size(120, 22);
@@ -935,5 +933,3 @@ namespace Centrale5
         }
     }
 }
-
-

@@ -43,4 +43,10 @@ namespace Centrale5
             inizializzaTermostato();
         }
     }
+
+    /// <summary>String table of the monitoring forms' device tooltips (tamper, cloning, disappearance), as in Centrale7.</summary>
+    internal static class MessaggiRighe
+    {
+        public const int NoEI_TamperMessagges = 9373;
+    }
 }

@@ -951,5 +951,3 @@ namespace Centrale5
         }
     }
 }
-
-

@@ -909,7 +909,6 @@ namespace Centrale5
             this.tb24.Location = new System.Drawing.Point(528, 624);
             this.tb24.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.tb24);
-            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
             this.ultraChart1.Name = "ultraChart1";
             this.ultraChart1.Location = new System.Drawing.Point(658, 624);
             this.ultraChart1.Size = new System.Drawing.Size(120, 22);
@@ -926,9 +925,6 @@ namespace Centrale5
             this.btnWTStart.Location = new System.Drawing.Point(268, 652);
             this.btnWTStart.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.btnWTStart);
-            this.slblNomeDevice.Name = "slblNomeDevice";
-            this.slblFWDevice.Name = "slblFWDevice";
-            this.slblVoltageDevice.Name = "slblVoltageDevice";
             this.GrpiIsolatoriPER.Name = "GrpiIsolatoriPER";
             this.GrpiIsolatoriPER.Location = new System.Drawing.Point(398, 652);
             this.GrpiIsolatoriPER.Size = new System.Drawing.Size(120, 22);
@@ -995,5 +991,3 @@ namespace Centrale5
         }
     }
 }
-
-

@@ -249,7 +249,7 @@ namespace Centrale5
                             break;
                     }
                     break;
-                case (byte)objNumAlien.type__ZONA: //ZONA tastiera => 3
+                case OBJ_TYPE_ZONA: //ZONA tastiera => 3
                     // Zone kind: states 1 to 8 and state 10 get pictures from the ZONE folder.
                     // State 9 is the only one emptied.
                     switch (btn.Name.Split(new string[] { "btnDelStato" }, StringSplitOptions.None)[1])
@@ -342,7 +342,7 @@ namespace Centrale5
                             break;
                     }
                     break;
-                case (byte)objNumAlien.type__USCITA:  //USCITA tastiera => 4
+                case OBJ_TYPE_OUT:  //USCITA tastiera => 4
                     // Output kind: only states 1, 2 and 10 get pictures, from the OUTPUT folder,
                     // and states 3 to 9 are emptied.
                     switch (btn.Name.Split(new string[] { "btnDelStato" }, StringSplitOptions.None)[1])
@@ -505,7 +505,7 @@ namespace Centrale5
                             break;
                     }
                     break;
-                case (byte)objNumAlien.type__SCENARIO:   //SCENARIO => 7
+                case OBJ_TYPE_SCENARIO:   //SCENARIO => 7
                     // Scenario kind: only states 1, 2 and 10 get pictures, from the SCENARIO
                     // folder, and states 3 to 9 are emptied.
                     switch (btn.Name.Split(new string[] { "btnDelStato" }, StringSplitOptions.None)[1])
@@ -590,7 +590,7 @@ namespace Centrale5
                             break;
                     }
                     break;
-                case (byte)objNumAlien.type__ALARM_FAULT:  //FAULT => 8
+                case OBJ_TYPE_LISTA_GUASTI:  //FAULT => 8
                     // Fault kind: only states 1, 2 and 10 get pictures, from the FAULT folder, and
                     // states 3 to 9 are emptied.
                     switch (btn.Name.Split(new string[] { "btnDelStato" }, StringSplitOptions.None)[1])
@@ -676,7 +676,7 @@ namespace Centrale5
                             break;
                     }
                     break;
-                case (byte)objNumAlien.type__CLIMA:  //CLIMA => 9
+                case OBJ_TYPE_CLIMA:  //CLIMA => 9
                     // Climate kind: states 1 to 5 and state 10 get pictures from the CLIMA folder,
                     // and states 6 to 9 are emptied.
                     switch (btn.Name.Split(new string[] { "btnDelStato" }, StringSplitOptions.None)[1])
@@ -762,7 +762,7 @@ namespace Centrale5
                     }
                     break;
 
-                case (byte)objNumAlien.type__RESET:  //RESET => 10
+                case OBJ_TYPE_RESET_AREE:  //RESET => 10
                     // Reset kind: only state 10 gets a picture, and states 1 to 9 are emptied.
                     switch (btn.Name.Split(new string[] { "btnDelStato" }, StringSplitOptions.None)[1])
                     {
@@ -842,7 +842,7 @@ namespace Centrale5
                     }
                     break;
 
-                case (byte)objNumAlien.type__DELETE_CALL:  //DELETE_CALL => 11
+                case OBJ_TYPE_CANC_TELEFONATE:  //DELETE_CALL => 11
                     // Delete-call kind: only state 10 gets a picture, from DELETE_CALL, and states
                     // 1 to 9 are emptied.
                     switch (btn.Name.Split(new string[] { "btnDelStato" }, StringSplitOptions.None)[1])
@@ -921,7 +921,7 @@ namespace Centrale5
                     }
                     break;
 
-                case (byte)objNumAlien.type__STOP_ALARM:  //STOP_ALARM => 12
+                case OBJ_TYPE_STOP_ALLARMI:  //STOP_ALARM => 12
                     // Stop-alarm kind: only state 10 gets a picture, from STOP_ALARM, and states 1
                     // to 9 are emptied.
                     switch (btn.Name.Split(new string[] { "btnDelStato" }, StringSplitOptions.None)[1])
@@ -1000,7 +1000,7 @@ namespace Centrale5
                     }
                     break;
 
-                case (byte)objNumAlien.type__VIEW_LOG:  //VIEW_LOG => 13
+                case OBJ_TYPE_LISTA_LOGGER:  //VIEW_LOG => 13
                     // View-log kind: only state 10 gets a picture, and states 1 to 9 are emptied.
                     switch (btn.Name.Split(new string[] { "btnDelStato" }, StringSplitOptions.None)[1])
                     {

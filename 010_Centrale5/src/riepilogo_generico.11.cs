@@ -49,7 +49,7 @@ namespace Centrale5
             switch (_Cliente.Modello)
             {
                 // Five areas: bits 0 to 4 of aree feed _A1 to _A5.
-                case general.SETTINGS_NEW_MODEL.INT_RADIO_BUS_485_TASTIERA_60:
+                case (byte)VERS.Modello505:
                     #region "SETTINGS_NEW_MODEL.INT_RADIO_BUS_485_TASTIERA_60 == 3"
                     // _NUMERO is read-only because it shows the code's position in the panel list,
                     // not a stored setting.
@@ -223,7 +223,7 @@ namespace Centrale5
                     break;
                 // Same layout as the INT_RADIO_BUS_485_TASTIERA_60 case, with five areas. The two
                 // cases share column keys and value order.
-                case general.SETTINGS_NEW_MODEL.AXPRO_KNX:
+                case (byte)VERS.Modello515:
                     #region "Enum.SETTINGS_NEW_MODEL.AXPRO_KNX == 0"
                     ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = DefaultableBoolean.True;
                     ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
@@ -374,7 +374,7 @@ namespace Centrale5
                     break;
                 // Ten areas: bits 0 to 9 of aree feed _A1 to _A10. aree is read with IsBitSet16,
                 // so it covers more than eight areas.
-                case general.SETTINGS_NEW_MODEL.INT_KNX_60:
+                case (byte)VERS.Modello1050:
                     #region "SETTINGS_NEW_MODEL.INT_KNX_60 == 1"
                     ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = DefaultableBoolean.True;
                     ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
@@ -538,7 +538,7 @@ namespace Centrale5
                     break;
                 // Fifteen areas: bits 0 to 14 of aree feed _A1 to _A15. Bit 15 of aree is not
                 // shown in any column.
-                case general.SETTINGS_NEW_MODEL.INT_BUS_485_60:
+                case (byte)VERS.Modello10100:
                     #region "SETTINGS_NEW_MODEL.INT_BUS_485_60 == 2"
                     ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = DefaultableBoolean.True;
                     ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");

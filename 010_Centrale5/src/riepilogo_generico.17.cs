@@ -31,7 +31,7 @@ namespace Centrale5
                     // Absoluta20 layout: 1 description, 2-6 areas 0-4, 7-8 primary user and area
                     // filter, 9 menu mode, 10-12 voice, remote and patrol, 13 timer, 14-24 menu
                     // bits 0-10.
-                    case (byte)general.Cliente.Absoluta20:
+                    case (byte)VERS.Modello505:
                         // A null description cell does not throw here, because Convert.ToString
                         // accepts null.
                         _ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
@@ -91,7 +91,7 @@ namespace Centrale5
                     // Absoluta30 uses exactly the same columns and bits as Absoluta20. A change to
                     // one layout must be mirrored in the other, or the grid built for that model
                     // will no longer line up.
-                    case (byte)general.Cliente.Absoluta30:
+                    case (byte)VERS.Modello515:
                         _ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
                         _ram.Codici[i].aree = myLib.general.SetBit16(_ram.Codici[i].aree, (byte)0, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[2].Value));
                         _ram.Codici[i].aree = myLib.general.SetBit16(_ram.Codici[i].aree, (byte)1, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[3].Value));
@@ -136,7 +136,7 @@ namespace Centrale5
                     // everything after them five cells to the right compared with Absoluta20. The
                     // options are in 12-13, the menu mode in 14, voice, remote and patrol in
                     // 15-17, the timer in 18 and the menus in 19-29.
-                    case (byte)general.Cliente.Absoluta512:
+                    case (byte)VERS.Modello1050:
                         _ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
                         _ram.Codici[i].aree = myLib.general.SetBit16(_ram.Codici[i].aree, (byte)0, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[2].Value));
                         _ram.Codici[i].aree = myLib.general.SetBit16(_ram.Codici[i].aree, (byte)1, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[3].Value));
@@ -191,7 +191,7 @@ namespace Centrale5
                     // layout. The options are in 17-18, the menu mode in 19, voice, remote and
                     // patrol in 20-22, the timer in 23 and the menus in 24-34, so the grid must
                     // have at least 35 columns.
-                    case (byte)general.Cliente.Absoluta999:
+                    case (byte)VERS.Modello10100:
                         _ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
                         // Area bit n comes from cell 2 + n, for example bit 14 from cell 16. All
                         // fifteen bits fit in the 16-bit aree field that SetBit16 writes.

@@ -61,7 +61,7 @@ namespace Centrale5
 				// or 40.
 				switch (_Cliente.Modello)
 				{
-					case (byte)general.ModelloCentrale.Atlas:
+					case (byte)VERS.Modello505:
 					{
 						// Convert.ToString turns a null cell into an empty description rather than
 						// null.
@@ -161,7 +161,7 @@ namespace Centrale5
 
 					// Same column layout and the same writes as Atlas: five area columns in cells
 					// 2 to 6.
-					case (byte)general.ModelloCentrale.M1R:
+					case (byte)VERS.Modello515:
 					{
 						_ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
 						_ram.Codici[i].aree = myLib.general.SetBit16(_ram.Codici[i].aree, 0, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[2].Value));
@@ -233,7 +233,7 @@ namespace Centrale5
 
 					// Ten area columns (cells 2 to 11, bits 0 to 9), so every later column is five
 					// cells to the right of the Atlas layout.
-					case (byte)general.ModelloCentrale.M4R:
+					case (byte)VERS.Modello1050:
 					{
 						_ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
 						_ram.Codici[i].aree = myLib.general.SetBit16(_ram.Codici[i].aree, 0, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[2].Value));
@@ -313,7 +313,7 @@ namespace Centrale5
 
 					// Fifteen area columns (cells 2 to 16, bits 0 to 14). Area bit 15 is never
 					// written for any model.
-					case (byte)general.ModelloCentrale.M30:
+					case (byte)VERS.Modello10100:
 		{
 						_ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
 						_ram.Codici[i].aree = myLib.general.SetBit16(_ram.Codici[i].aree, 0, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[2].Value));

@@ -527,7 +527,7 @@ namespace Centrale5
             RidimensionaColonneChiavi20();
 
             // dipingo i vari gruppi e le colonne di colori diversi
-            ultraGrid1.DrawFilter = new HeaderDrawChiavi20(_datiglob, _ram, (int)_Cliente.Modello);
+            ultraGrid1.DrawFilter = new HeaderDrawChiavi20(_datiglob, _ram, _Cliente.Modello);
         }
     }
 }

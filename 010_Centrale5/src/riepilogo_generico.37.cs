@@ -22,7 +22,7 @@ namespace Centrale5
             // lookup below goes through that band.
             ultraDataSource1.Band.Key = "RIGHE";
 
-            if (_Cliente.Modello == (int)general.ModeliCentrali.HSA20xx_4) {
+            if (_Cliente.Modello == (int)VERS.Modello505) {
                 // The data source columns must exist before any row is added and before the grid
                 // columns below are looked up by key, because those lookups use these same key
                 // strings.
@@ -86,7 +86,7 @@ namespace Centrale5
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_ICONA"].Header.Caption = myLib.StringheFunct.CercaStringa(9037, _datiglob.StringheGlobali);
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_USCITA"].Header.Caption = myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, 113);
 
-            } else if (_Cliente.Modello == (int)general.ModeliCentrali.HSA20xx) {
+            } else if (_Cliente.Modello == (int)VERS.Modello515) {
                 ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                 ultraDataSource1.Band.Columns.Add("_AREA1");
                 ultraDataSource1.Band.Columns.Add("_AREA2");
@@ -134,7 +134,7 @@ namespace Centrale5
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_ICONA"].Header.Caption = myLib.StringheFunct.CercaStringa(9037, _datiglob.StringheGlobali);
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_USCITA"].Header.Caption = myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, 113);
 
-            } else if (_Cliente.Modello == (int)general.ModeliCentrali.HSA20xx_V3) {
+            } else if (_Cliente.Modello == (int)VERS.Modello1050) {
                 ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                 ultraDataSource1.Band.Columns.Add("_AREA1");
                 ultraDataSource1.Band.Columns.Add("_AREA2");
@@ -211,7 +211,7 @@ namespace Centrale5
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_ICONA"].Header.Caption = myLib.StringheFunct.CercaStringa(9037, _datiglob.StringheGlobali);
                 ultraGrid1.DisplayLayout.Bands[0].Columns["_USCITA"].Header.Caption = myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, 113);
 
-            } else if (_Cliente.Modello == (int)general.ModeliCentrali.HSA20xx_6) {
+            } else if (_Cliente.Modello == (int)VERS.Modello10100) {
                 ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
                 ultraDataSource1.Band.Columns.Add("_AREA1");
                 ultraDataSource1.Band.Columns.Add("_AREA2");

@@ -29,7 +29,7 @@ namespace Centrale5
                 // any arming mode, and the grid stays empty after the Clear above.
                 switch (_Cliente.Modello)
                 {
-                    case (int)general.MDLN.TALMENEX_ALREVAN_24:
+                    case (int)VERS.Modello505:
                         {
                             // Values are matched to ultraDataSource1 columns by position. The
                             // order and count must match the band's columns: description, five
@@ -49,7 +49,7 @@ namespace Centrale5
                                 });
                             break;
                         }
-                    case (int)general.MDLN.SPARROW8IP:
+                    case (int)VERS.Modello515:
                         {
                             // This layout is the same as the TALMENEX_ALREVAN_24 row: five
                             // nibbles from modo[0..2], then icon and output.
@@ -66,7 +66,7 @@ namespace Centrale5
                             });
                             break;
                         }
-                    case (int)general.MDLN.SPARROW16IP:
+                    case (int)VERS.Modello1050:
                         {
                             // Five modo bytes give ten nibble columns, with both nibbles of
                             // modo[0] to modo[4], before icon and output. Adding or removing a
@@ -89,7 +89,7 @@ namespace Centrale5
                            });
                             break;
                         }
-                    case (int)general.MDLN.NEXT_PLUS:
+                    case (int)VERS.Modello10100:
                         {
                             // Eight modo bytes are read, but modo[7] contributes only nibble 0,
                             // giving fifteen nibble columns. The data source must define that many
@@ -134,7 +134,7 @@ namespace Centrale5
                 // any arming mode, and the grid stays empty after the Clear above.
                 switch (_Cliente.Modello)
                 {
-                    case (int)general.MDLN.TALMENEX_ALREVAN_24:
+                    case (int)VERS.Modello505:
                         {
                             // Same positional rule as the firmware 2.0 layout, but without the
                             // output column. The row ends at the icon, so the bound band must not
@@ -151,7 +151,7 @@ namespace Centrale5
                                 });
                             break;
                         }
-                    case (int)general.MDLN.SPARROW8IP:
+                    case (int)VERS.Modello515:
                         {
                             ultraDataSource1.Rows.Add(new object[]
                                 {
@@ -165,7 +165,7 @@ namespace Centrale5
                             });
                             break;
                         }
-                    case (int)general.MDLN.SPARROW16IP:
+                    case (int)VERS.Modello1050:
                         {
                             // Ten nibble columns from modo[0..4], with no output column in this
                             // firmware layout.
@@ -186,7 +186,7 @@ namespace Centrale5
                            });
                             break;
                         }
-                    case (int)general.MDLN.NEXT_PLUS:
+                    case (int)VERS.Modello10100:
                         {
                             // Fifteen nibble columns from modo[0..7], where modo[7] gives nibble 0
                             // only. There is no output column in this layout.

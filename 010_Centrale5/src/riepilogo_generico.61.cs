@@ -34,7 +34,7 @@ namespace Centrale5
 			UltraGridGroup gruppoOpzioni = null;
 			switch (_Cliente.Modello)
 			{
-				case (uint)(VERS)3:
+				case (short)VERS.Modello505:
 					// The four cases build the same layout and differ only in the number of area
 					// columns. Model 3 and model 0 have 5, model 1 has 10 and model 2 has 15. Each
 					// area column maps to Aree bit n-1. Any other model adds no columns and no
@@ -229,7 +229,7 @@ namespace Centrale5
 					// typed in the grid.
 					ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].MaxLength = 16;
 					break;
-				case (uint)(VERS)0:
+				case (short)VERS.Modello515:
 					ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
 					ultraDataSource1.Band.Columns.Add("_DESCFISICO").ReadOnly = DefaultableBoolean.True;
 					ultraDataSource1.Band.Columns.Add("_TIPO");
@@ -373,7 +373,7 @@ namespace Centrale5
 					ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].MaxLength = 16;
 					break;
 				// Model 1 widens the area group to ten columns. Everything else matches model 3.
-				case (uint)(VERS)1:
+				case (short)VERS.Modello1050:
 					ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
 					ultraDataSource1.Band.Columns.Add("_DESCFISICO").ReadOnly = DefaultableBoolean.True;
 					ultraDataSource1.Band.Columns.Add("_TIPO");
@@ -538,7 +538,7 @@ namespace Centrale5
 					break;
 				// Model 2 widens the area group to fifteen columns. Everything else matches model
 				// 3.
-				case (uint)(VERS)2:
+				case (short)VERS.Modello10100:
 					ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
 					ultraDataSource1.Band.Columns.Add("_DESCFISICO").ReadOnly = DefaultableBoolean.True;
 					ultraDataSource1.Band.Columns.Add("_TIPO");

@@ -71,7 +71,7 @@ namespace Centrale5
                             // The value returned by TapparellaInerziale picks which sensor fields
                             // apply. Mode 0 shows duration with its bit-7 flag, plus sensitivity
                             // and pulses.
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 0)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 0)
                             {
                                 // The low 7 bits are the duration value and bit 7 is a separate
                                 // flag. For example, durata 0x85 (133) shows as duration 5 with
@@ -85,7 +85,7 @@ namespace Centrale5
                             }
                             // Mode 1 has no duration, so l stays "-" and the duration flag cell
                             // shows "-".
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 1)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 1)
                             {
                                 m = _ram.Zone[k].sensibilita & 127;
                                 n = _ram.Zone[k].impulsi;
@@ -93,7 +93,7 @@ namespace Centrale5
                             }
                             // Mode 2 shows durata as the full byte without masking bit 7. A stored
                             // 0x85 therefore shows as 133, and its flag cell is "-".
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 2)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 2)
                             {
                                 l = _ram.Zone[k].durata;
                                 m = _ram.Zone[k].sensibilita & 127;
@@ -124,7 +124,7 @@ namespace Centrale5
 
                                 _ram.Zone[k].cicli,
 
-                                TapparellaInerziale((int)_ram.Terminali[k].livelli_1) ,
+                                TapparellaInerziale(_ram.Terminali[k].livelli_1) ,
 
                                 l,
                                 tmp1,
@@ -231,7 +231,7 @@ namespace Centrale5
             #region 46
 
             // Same logic as the model 3 block, also with 5 area columns.
-            if (_Cliente.Modello == (int)general.enum_modello_centrale.moby_46)
+            if (_Cliente.Modello == (int)VERS.Modello515)
             {
                 int k;
                 object l = "-";
@@ -250,7 +250,7 @@ namespace Centrale5
                             n = "-";
                             // The sensor mode selects the fields as in the model 3 block. Bit 7 of
                             // durata and of sensibilita is split off into its own flag.
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 0)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 0)
                             {
                                 l = _ram.Zone[k].durata & 127;
                                 m = _ram.Zone[k].sensibilita & 127;
@@ -258,13 +258,13 @@ namespace Centrale5
                                 tmp1 = 0;
                                 if (myLib.general.IsBitSet(_ram.Zone[k].durata, 7)) tmp1 = 1;
                             }
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 1)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 1)
                             {
                                 m = _ram.Zone[k].sensibilita & 127;
                                 n = _ram.Zone[k].impulsi;
                                 tmp1 = "-";
                             }
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 2)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 2)
                             {
                                 // The full byte is shown, with bit 7 not masked.
                                 l = _ram.Zone[k].durata;
@@ -290,7 +290,7 @@ namespace Centrale5
 
                                 _ram.Zone[k].cicli,
 
-                                TapparellaInerziale((int)_ram.Terminali[k].livelli_1) ,
+                                TapparellaInerziale(_ram.Terminali[k].livelli_1) ,
 
                                 l,
                                 tmp1,
@@ -386,7 +386,7 @@ namespace Centrale5
 
             // Same logic as the earlier blocks, but this model fills 10 area columns, from bit 0
             // to bit 9 of Aree, in both the main and expanded rows.
-            if (_Cliente.Modello == (int)general.enum_modello_centrale.moby_96)
+            if (_Cliente.Modello == (int)VERS.Modello1050)
             {
                 int k;
                 object l = "-";
@@ -405,7 +405,7 @@ namespace Centrale5
                             n = "-";
                             // The sensor mode selects the fields. Bit 7 of durata and of
                             // sensibilita is split off into its own flag.
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 0)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 0)
                             {
                                 l = _ram.Zone[k].durata & 127;
                                 m = _ram.Zone[k].sensibilita & 127;
@@ -413,13 +413,13 @@ namespace Centrale5
                                 tmp1 = 0;
                                 if (myLib.general.IsBitSet(_ram.Zone[k].durata, 7)) tmp1 = 1;
                             }
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 1)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 1)
                             {
                                 m = _ram.Zone[k].sensibilita & 127;
                                 n = _ram.Zone[k].impulsi;
                                 tmp1 = "-";
                             }
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 2)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 2)
                             {
                                 // The full byte is shown, with bit 7 not masked.
                                 l = _ram.Zone[k].durata;
@@ -445,7 +445,7 @@ namespace Centrale5
 
                                 _ram.Zone[k].cicli,
 
-                                TapparellaInerziale((int)_ram.Terminali[k].livelli_1) ,
+                                TapparellaInerziale(_ram.Terminali[k].livelli_1) ,
 
                                 l,
                                 tmp1,
@@ -552,7 +552,7 @@ namespace Centrale5
 
             // Same logic, but this model fills 15 area columns, from bit 0 to bit 14 of the 16-bit
             // Aree, in both the main and expanded rows.
-            if (_Cliente.Modello == (int)general.enum_modello_centrale.moby_250)
+            if (_Cliente.Modello == (int)VERS.Modello10100)
             {
                 int k;
                 object l = "-";
@@ -571,7 +571,7 @@ namespace Centrale5
                             n = "-";
                             // The sensor mode selects the fields. Bit 7 of durata and of
                             // sensibilita is split off into its own flag.
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 0)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 0)
                             {
                                 l = _ram.Zone[k].durata & 127;
                                 m = _ram.Zone[k].sensibilita & 127;
@@ -579,13 +579,13 @@ namespace Centrale5
                                 tmp1 = 0;
                                 if (myLib.general.IsBitSet(_ram.Zone[k].durata, 7)) tmp1 = 1;
                             }
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 1)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 1)
                             {
                                 m = _ram.Zone[k].sensibilita & 127;
                                 n = _ram.Zone[k].impulsi;
                                 tmp1 = "-";
                             }
-                            if (TapparellaInerziale((int)_ram.Terminali[k].livelli_1) == 2)
+                            if (TapparellaInerziale(_ram.Terminali[k].livelli_1) == 2)
                             {
                                 // The full byte is shown, with bit 7 not masked.
                                 l = _ram.Zone[k].durata;
@@ -611,7 +611,7 @@ namespace Centrale5
 
                                 _ram.Zone[k].cicli,
 
-                                TapparellaInerziale((int)_ram.Terminali[k].livelli_1) ,
+                                TapparellaInerziale(_ram.Terminali[k].livelli_1) ,
 
                                 
                                 l,

@@ -57,7 +57,7 @@ namespace Centrale5
 
             // The four model blocks are separate ifs with the same loop. An unrecognised model
             // adds no rows and leaves the grid empty after the Clear above.
-            if (_Cliente.Modello == (int)general.ModelliCentrale.AM8)
+            if (_Cliente.Modello == (int)VERS.Modello505)
             {
                 int i = 0;
                 object durata = "-";
@@ -77,9 +77,9 @@ namespace Centrale5
                     // Only undefined, input and "vuoto con n_O" terminals produce a main row.
                     // Other terminal types add nothing here. The doubled row below applies to the
                     // last type only.
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_non_definito ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_ingresso ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 0 ||
+                        _ram.Terminali[i].tipo_term == 2 ||
+                        _ram.Terminali[i].tipo_term == 3)
                     {
                         // Columns default to "-" for each terminal, so a value from the previous
                         // terminal never appears when no branch fills it.
@@ -88,7 +88,7 @@ namespace Centrale5
                         impulsi = "-";
                         // Which columns are filled depends on the shutter/inertial mode decoded
                         // from livelli_1. Plain zones show duration, sensitivity and pulses.
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.No)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 0)
                         {
                             // The low 7 bits of durata hold the value. For example, 0x85 shows 5.
                             durata = (_ram.Zone[i].durata & 0x7f);
@@ -101,7 +101,7 @@ namespace Centrale5
                         }
                         // Passive inertial terminals leave duration as "-" and show only
                         // sensitivity and pulses.
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_PASSIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 1)
                         {
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
                             impulsi = _ram.Zone[i].impulsi;
@@ -111,7 +111,7 @@ namespace Centrale5
                         }
                         // For active inertial terminals, duration is shown as the whole byte, bit
                         // 7 included. For example, 0x85 shows 133, not 5.
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_ATTIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 2)
                         {
                             durata = _ram.Zone[i].durata;
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -161,7 +161,7 @@ namespace Centrale5
                     // A "vuoto con n_O" terminal also gets a second row for its paired zone. That
                     // zone sits at i + MAX_NUM_TERMINALI_LOGICI, in the upper half of Zone and of
                     // Descrizioni.logici.
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 3)
                     {
                         // The paired zone has no balancing, mode, duration, sensitivity or pulse
                         // values, so those seven columns are "-". The physical description gets a
@@ -203,7 +203,7 @@ namespace Centrale5
                 }
             }
             // AM24 uses the same columns as AM8, with 5 area bits.
-            if (_Cliente.Modello == (int)general.ModelliCentrale.AM24)
+            if (_Cliente.Modello == (int)VERS.Modello515)
             {
                 int i = 0;
                 object durata = "-";
@@ -214,14 +214,14 @@ namespace Centrale5
                     if (_ram.VettoreTerminaliFisici[j] == 0xff) continue;
                     i = _ram.VettoreTerminaliFisici[j];
 
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_non_definito ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_ingresso ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 0 ||
+                        _ram.Terminali[i].tipo_term == 2 ||
+                        _ram.Terminali[i].tipo_term == 3)
                     {
                         durata = "-";
                         sensibilita = "-";
                         impulsi = "-";
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.No)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 0)
                         {
                             durata = (_ram.Zone[i].durata & 0x7f);
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -229,13 +229,13 @@ namespace Centrale5
                             loc_impulsi = 0;
                             if ((_ram.Zone[i].durata & 0x80) == 0x80) loc_impulsi = 1;
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_PASSIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 1)
                         {
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
                             impulsi = _ram.Zone[i].impulsi;
                             loc_impulsi = "-";
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_ATTIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 2)
                         {
                             durata = _ram.Zone[i].durata;
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -276,7 +276,7 @@ namespace Centrale5
 
                     }
 
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 3)
                     {
                         ultraDataSource1.Rows.Add(new object[]{_ram.Descrizioni.logici[i+general.MAX_NUM_TERMINALI_LOGICI].descrizione,
                             _ram.Descrizioni.fisici[j].descrizione+"D",
@@ -315,7 +315,7 @@ namespace Centrale5
             }
             // AM48 uses the same steps, but its rows carry 10 area bits, so its grid has five more
             // columns than AM8 and AM24.
-            if (_Cliente.Modello == (int)general.ModelliCentrale.AM48)
+            if (_Cliente.Modello == (int)VERS.Modello1050)
             {
                 int i = 0;
                 object durata = "-";
@@ -326,14 +326,14 @@ namespace Centrale5
                     if (_ram.VettoreTerminaliFisici[j] == 0xff) continue;
                     i = _ram.VettoreTerminaliFisici[j];
 
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_non_definito ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_ingresso ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 0 ||
+                        _ram.Terminali[i].tipo_term == 2 ||
+                        _ram.Terminali[i].tipo_term == 3)
                     {
                         durata = "-";
                         sensibilita = "-";
                         impulsi = "-";
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.No)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 0)
                         {
                             durata = (_ram.Zone[i].durata & 0x7f);
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -341,13 +341,13 @@ namespace Centrale5
                             loc_impulsi = 0;
                             if ((_ram.Zone[i].durata & 0x80) == 0x80) loc_impulsi = 1;
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_PASSIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 1)
                         {
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
                             impulsi = _ram.Zone[i].impulsi;
                             loc_impulsi = "-";
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_ATTIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 2)
                         {
                             durata = _ram.Zone[i].durata;
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -397,7 +397,7 @@ namespace Centrale5
 
                     // Paired-zone row for AM48. It must carry the same 10 area columns as the main
                     // row.
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 3)
                     {
                         ultraDataSource1.Rows.Add(new object[]{_ram.Descrizioni.logici[i+general.MAX_NUM_TERMINALI_LOGICI].descrizione,
                             _ram.Descrizioni.fisici[j].descrizione+"D",
@@ -440,7 +440,7 @@ namespace Centrale5
             }
             // AM168 uses the same steps with 15 area bits, bits 0–14 of Aree. Bit 15 is never
             // shown.
-            if (_Cliente.Modello == (int)general.ModelliCentrale.AM168)
+            if (_Cliente.Modello == (int)VERS.Modello10100)
             {
                 int i = 0;
                 object durata = "-";
@@ -451,14 +451,14 @@ namespace Centrale5
                     if (_ram.VettoreTerminaliFisici[j] == 0xff) continue;
                     i = _ram.VettoreTerminaliFisici[j];
 
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_non_definito ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_ingresso ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 0 ||
+                        _ram.Terminali[i].tipo_term == 2 ||
+                        _ram.Terminali[i].tipo_term == 3)
                     {
                         durata = "-";
                         sensibilita = "-";
                         impulsi = "-";
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.No)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 0)
                         {
                             durata = (_ram.Zone[i].durata & 0x7f);
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -466,13 +466,13 @@ namespace Centrale5
                             loc_impulsi = 0;
                             if ((_ram.Zone[i].durata & 0x80) == 0x80) loc_impulsi = 1;
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_PASSIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 1)
                         {
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
                             impulsi = _ram.Zone[i].impulsi;
                             loc_impulsi = "-";
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_ATTIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 2)
                         {
                             durata = _ram.Zone[i].durata;
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -527,7 +527,7 @@ namespace Centrale5
 
                     // Paired-zone row for AM168. It must carry the same 15 area columns as the
                     // main row.
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 3)
                     {
                         ultraDataSource1.Rows.Add(new object[]{_ram.Descrizioni.logici[i+general.MAX_NUM_TERMINALI_LOGICI].descrizione,
                             _ram.Descrizioni.fisici[j].descrizione+"D",

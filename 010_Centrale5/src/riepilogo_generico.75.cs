@@ -403,20 +403,16 @@ namespace Centrale5
 				}
 				else
 				{
-					switch (TipoEvento)
-					{
-						case general.IDX_PANICO:
-							result = 0;
-							break;
-						// On 5.1 test periodici is placed at TipoEvento+24 instead of its natural
-						// position.
-						case general.IDX_TEST_PERIODICI:
-							result = TipoEvento + 24;
-							break;
-						default:
-							result = TipoEvento + 1;
-							break;
-					}
+					// The event indexes depend on the firmware (set by InizializzaVariabili), so
+					// they are compared one by one.
+					if (TipoEvento == general.IDX_PANICO)
+						result = 0;
+					// On 5.1 test periodici is placed at TipoEvento+24 instead of its natural
+					// position.
+					else if (TipoEvento == general.IDX_TEST_PERIODICI)
+						result = TipoEvento + 24;
+					else
+						result = TipoEvento + 1;
 				}
 				break;
 				case "6.0":
@@ -487,27 +483,19 @@ namespace Centrale5
 				}
 				else
 				{
-					switch (TipoEvento)
-					{
-						case general.IDX_DISARM_AREA:
-							result = 0;
-							break;
-						case general.IDX_PANICO:
-							result = 0;
-							break;
-						// Test periodici moves to a fixed row after the shifted events. It uses
-						// +23 here against +24 on 5.1, because disarm area takes one index here.
-						case general.IDX_TEST_PERIODICI:
-							result = TipoEvento + 23;
-							break;
-						default:
-							//gli eventi successivi a DISARM_AREA sono slittati di uno.
-							if (TipoEvento > general.IDX_DISARM_AREA)
-								result = TipoEvento;
-							else
-								result = TipoEvento + 1;
-							break;
-					}
+					if (TipoEvento == general.IDX_DISARM_AREA)
+						result = 0;
+					else if (TipoEvento == general.IDX_PANICO)
+						result = 0;
+					// Test periodici moves to a fixed row after the shifted events. It uses
+					// +23 here against +24 on 5.1, because disarm area takes one index here.
+					else if (TipoEvento == general.IDX_TEST_PERIODICI)
+						result = TipoEvento + 23;
+					//gli eventi successivi a DISARM_AREA sono slittati di uno.
+					else if (TipoEvento > general.IDX_DISARM_AREA)
+						result = TipoEvento;
+					else
+						result = TipoEvento + 1;
 				}
 				break;
 				
@@ -575,25 +563,17 @@ namespace Centrale5
 				}
 				else
 				{
-					switch (TipoEvento)
-					{
-						case general.IDX_DISARM_AREA:
-							result = 0;
-							break;
-						case general.IDX_PANICO:
-							result = 0;
-							break;
-						case general.IDX_TEST_PERIODICI:
-							result = TipoEvento + 23;
-							break;
-						default:
-							//gli eventi successivi a DISARM_AREA sono slittati di uno.
-							if (TipoEvento > general.IDX_DISARM_AREA)
-								result = TipoEvento;
-							else
-								result = TipoEvento + 1;
-							break;
-					}
+					if (TipoEvento == general.IDX_DISARM_AREA)
+						result = 0;
+					else if (TipoEvento == general.IDX_PANICO)
+						result = 0;
+					else if (TipoEvento == general.IDX_TEST_PERIODICI)
+						result = TipoEvento + 23;
+					//gli eventi successivi a DISARM_AREA sono slittati di uno.
+					else if (TipoEvento > general.IDX_DISARM_AREA)
+						result = TipoEvento;
+					else
+						result = TipoEvento + 1;
 				}
 				break;
 			}

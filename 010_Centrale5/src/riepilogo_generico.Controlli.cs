@@ -203,15 +203,6 @@ namespace Centrale5
         private Infragistics.Win.UltraWinEditors.UltraCheckEditor uceD1_18;
         private ACTIVEVOICEPROJECTLib.DirectSS axDirectSS1 = new ACTIVEVOICEPROJECTLib.DirectSS();
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private static NumericUpDown NuovoNumerico(int massimo)
         {
             NumericUpDown n = new NumericUpDown();

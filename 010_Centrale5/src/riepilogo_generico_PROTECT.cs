@@ -280,7 +280,7 @@ namespace Centrale5
 
                     // One checkbox per area; the count here must match the area columns and
                     // IsBitSet16 calls above.
-                    _Group_Aree = _Band.Groups.Add("aree", myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, I: 101));//"Aree di zona"
+                    _Group_Aree = _Band.Groups.Add("aree", myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, 101));//"Aree di zona"
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA1"]);
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA2"]);
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA3"]);
@@ -346,11 +346,11 @@ namespace Centrale5
                     this.ultraGrid1.DisplayLayout.Bands[0].Columns["_ULTIMA_USCITA"].Style = ColumnStyle.CheckBox;
                     this.ultraGrid1.DisplayLayout.Bands[0].Columns["_REINC_ON_DISARM"].Style = ColumnStyle.CheckBox;
 
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Header.Caption = myLib.StringheFunct.CercaStringa(9086, _datiglob.StringheGlobali, I: 0);//"Nome zona"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCFISICO"].Header.Caption = myLib.StringheFunct.CercaStringa(9409, _datiglob.StringheGlobali, I: 0);//"Nome terminale"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TIPO"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, I: 111);//"Tipo zona\nDurata"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_BILANCIAMENTO"].Header.Caption = myLib.StringheFunct.CercaStringa(9072, _datiglob.StringheGlobali, I: 0);//"Bilanciamento"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TAPP_IN"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, I: 101);//"Tipo zona\nApertura in"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Header.Caption = myLib.StringheFunct.CercaStringa(9086, _datiglob.StringheGlobali, 0);//"Nome zona"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCFISICO"].Header.Caption = myLib.StringheFunct.CercaStringa(9409, _datiglob.StringheGlobali, 0);//"Nome terminale"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TIPO"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, 111);//"Tipo zona\nDurata"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_BILANCIAMENTO"].Header.Caption = myLib.StringheFunct.CercaStringa(9072, _datiglob.StringheGlobali, 0);//"Bilanciamento"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TAPP_IN"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, 101);//"Tipo zona\nApertura in"
 
                     // _ID stays in the row data so each row keeps its zone index, but it is not
                     // shown.
@@ -586,7 +586,7 @@ namespace Centrale5
 
                     // Ten area checkboxes, matching the ten area columns and the IsBitSet16 calls
                     // in this case.
-                    _Group_Aree = _Band.Groups.Add("aree", myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, I: 101));//"Aree di zona"
+                    _Group_Aree = _Band.Groups.Add("aree", myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, 101));//"Aree di zona"
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA1"]);
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA2"]);
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA3"]);
@@ -654,11 +654,11 @@ namespace Centrale5
 
                     // Captions come from _datiglob.StringheGlobali by id and index; only these
                     // five columns get one here.
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Header.Caption = myLib.StringheFunct.CercaStringa(9086, _datiglob.StringheGlobali, I: 0);//"Nome zona"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCFISICO"].Header.Caption = myLib.StringheFunct.CercaStringa(9409, _datiglob.StringheGlobali, I: 0);//"Nome terminale"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TIPO"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, I: 111);//"Tipo zona\nDurata"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_BILANCIAMENTO"].Header.Caption = myLib.StringheFunct.CercaStringa(9072, _datiglob.StringheGlobali, I: 0);//"Bilanciamento"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TAPP_IN"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, I: 101);//"Tipo zona\nApertura in"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Header.Caption = myLib.StringheFunct.CercaStringa(9086, _datiglob.StringheGlobali, 0);//"Nome zona"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCFISICO"].Header.Caption = myLib.StringheFunct.CercaStringa(9409, _datiglob.StringheGlobali, 0);//"Nome terminale"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TIPO"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, 111);//"Tipo zona\nDurata"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_BILANCIAMENTO"].Header.Caption = myLib.StringheFunct.CercaStringa(9072, _datiglob.StringheGlobali, 0);//"Bilanciamento"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TAPP_IN"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, 101);//"Tipo zona\nApertura in"
 
                     // Kept in the data as the zone index, not shown.
                     this.ultraGrid1.DisplayLayout.Bands[0].Columns["_ID"].Hidden = true;
@@ -896,7 +896,7 @@ namespace Centrale5
 
                     // Fifteen area checkboxes, matching the area columns and IsBitSet16 calls in
                     // this case.
-                    _Group_Aree = _Band.Groups.Add("aree", myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, I: 101));//"Aree di zona"
+                    _Group_Aree = _Band.Groups.Add("aree", myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, 101));//"Aree di zona"
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA1"]);
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA2"]);
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA3"]);
@@ -977,11 +977,11 @@ namespace Centrale5
                     this.ultraGrid1.DisplayLayout.Bands[0].Columns["_REINC_ON_DISARM"].Style = ColumnStyle.CheckBox;
 
                     // Only these five columns get captions here.
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Header.Caption = myLib.StringheFunct.CercaStringa(9086, _datiglob.StringheGlobali, I: 0);//"Nome zona"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCFISICO"].Header.Caption = myLib.StringheFunct.CercaStringa(9409, _datiglob.StringheGlobali, I: 0);//"Nome terminale"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TIPO"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, I: 111);//"Tipo zona\nDurata"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_BILANCIAMENTO"].Header.Caption = myLib.StringheFunct.CercaStringa(9072, _datiglob.StringheGlobali, I: 0);//"Bilanciamento"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TAPP_IN"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, I: 101);//"Tipo zona\nApertura in"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Header.Caption = myLib.StringheFunct.CercaStringa(9086, _datiglob.StringheGlobali, 0);//"Nome zona"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCFISICO"].Header.Caption = myLib.StringheFunct.CercaStringa(9409, _datiglob.StringheGlobali, 0);//"Nome terminale"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TIPO"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, 111);//"Tipo zona\nDurata"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_BILANCIAMENTO"].Header.Caption = myLib.StringheFunct.CercaStringa(9072, _datiglob.StringheGlobali, 0);//"Bilanciamento"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TAPP_IN"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, 101);//"Tipo zona\nApertura in"
 
                     // Kept as the zone index and hidden.
                     this.ultraGrid1.DisplayLayout.Bands[0].Columns["_ID"].Hidden = true;
@@ -1191,7 +1191,7 @@ namespace Centrale5
 
                     //Aree
 
-                    _Group_Aree = _Band.Groups.Add("aree", myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, I: 101));//"Aree di zona"
+                    _Group_Aree = _Band.Groups.Add("aree", myLib.StringheFunct.CercaStringa(9001, _datiglob.StringheGlobali, 101));//"Aree di zona"
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA1"]);
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA2"]);
                     _Group_Aree.Columns.Add(this.ultraGrid1.DisplayLayout.Bands[0].Columns["_AREA3"]);
@@ -1245,11 +1245,11 @@ namespace Centrale5
                     this.ultraGrid1.DisplayLayout.Bands[0].Columns["_REINC_ON_DISARM"].Style = ColumnStyle.CheckBox;
 
                     // Only these five columns get captions here.
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Header.Caption = myLib.StringheFunct.CercaStringa(9086, _datiglob.StringheGlobali, I: 0);//"Nome zona"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCFISICO"].Header.Caption = myLib.StringheFunct.CercaStringa(9409, _datiglob.StringheGlobali, I: 0);//"Nome terminale"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TIPO"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, I: 111);//"Tipo zona\nDurata"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_BILANCIAMENTO"].Header.Caption = myLib.StringheFunct.CercaStringa(9072, _datiglob.StringheGlobali, I: 0);//"Bilanciamento"
-                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TAPP_IN"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, I: 101);//"Tipo zona\nApertura in"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].Header.Caption = myLib.StringheFunct.CercaStringa(9086, _datiglob.StringheGlobali, 0);//"Nome zona"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCFISICO"].Header.Caption = myLib.StringheFunct.CercaStringa(9409, _datiglob.StringheGlobali, 0);//"Nome terminale"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TIPO"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, 111);//"Tipo zona\nDurata"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_BILANCIAMENTO"].Header.Caption = myLib.StringheFunct.CercaStringa(9072, _datiglob.StringheGlobali, 0);//"Bilanciamento"
+                    this.ultraGrid1.DisplayLayout.Bands[0].Columns["_TAPP_IN"].Header.Caption = myLib.StringheFunct.CercaStringa(9303, _datiglob.StringheGlobali, 101);//"Tipo zona\nApertura in"
 
                     // Kept as the zone index and hidden.
                     this.ultraGrid1.DisplayLayout.Bands[0].Columns["_ID"].Hidden = true;

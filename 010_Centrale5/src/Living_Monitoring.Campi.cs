@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinProgressBar;
 
 namespace Centrale5
 {
@@ -88,7 +89,7 @@ namespace Centrale5
         internal byte[] Led;
         internal bool[] MaskTabRead;
         internal Comm myComm;
-        internal System.Windows.Forms.PictureBox pbBuffer;
+        internal System.Windows.Forms.ProgressBar pbBuffer;
         internal System.Windows.Forms.PictureBox pbK9;
         internal System.Windows.Forms.PictureBox pbLedBluLENTO;
         internal System.Windows.Forms.PictureBox pbLedBluLENTO1;
@@ -255,7 +256,7 @@ namespace Centrale5
             this.lblPowerFactor_DAC_OUT3 = new System.Windows.Forms.Label();
             this.lblPowerFactor_DAC_OUT4 = new System.Windows.Forms.Label();
             this.lblPowerFactor_DAC_OUT5 = new System.Windows.Forms.Label();
-            this.pbBuffer = new System.Windows.Forms.PictureBox();
+            this.pbBuffer = new System.Windows.Forms.ProgressBar();
             this.pbK9 = new System.Windows.Forms.PictureBox();
             this.pbLedBluLENTO = new System.Windows.Forms.PictureBox();
             this.pbLedBluLENTO1 = new System.Windows.Forms.PictureBox();
@@ -842,19 +843,19 @@ namespace Centrale5
             this.tabPageDAC.Name = "tabPageDAC";
             this.tabPageDAC.Location = new System.Drawing.Point(398, 568);
             this.tabPageDAC.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageDAC);
+            this.tabPages.Controls.Add(this.tabPageDAC);
             this.tabPageInfoPeriferiche.Name = "tabPageInfoPeriferiche";
             this.tabPageInfoPeriferiche.Location = new System.Drawing.Point(528, 568);
             this.tabPageInfoPeriferiche.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageInfoPeriferiche);
+            this.tabPages.Controls.Add(this.tabPageInfoPeriferiche);
             this.tabPageIsolatore.Name = "tabPageIsolatore";
             this.tabPageIsolatore.Location = new System.Drawing.Point(658, 568);
             this.tabPageIsolatore.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageIsolatore);
+            this.tabPages.Controls.Add(this.tabPageIsolatore);
             this.tabPagePower.Name = "tabPagePower";
             this.tabPagePower.Location = new System.Drawing.Point(8, 596);
             this.tabPagePower.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPagePower);
+            this.tabPages.Controls.Add(this.tabPagePower);
             this.tabPages.Name = "tabPages";
             this.tabPages.Location = new System.Drawing.Point(138, 596);
             this.tabPages.Size = new System.Drawing.Size(120, 22);
@@ -862,11 +863,11 @@ namespace Centrale5
             this.tabPageSirene.Name = "tabPageSirene";
             this.tabPageSirene.Location = new System.Drawing.Point(268, 596);
             this.tabPageSirene.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageSirene);
+            this.tabPages.Controls.Add(this.tabPageSirene);
             this.tabPageWalkTest.Name = "tabPageWalkTest";
             this.tabPageWalkTest.Location = new System.Drawing.Point(398, 596);
             this.tabPageWalkTest.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageWalkTest);
+            this.tabPages.Controls.Add(this.tabPageWalkTest);
             this.tb24.Name = "tb24";
             this.tb24.Location = new System.Drawing.Point(528, 596);
             this.tb24.Size = new System.Drawing.Size(120, 22);
@@ -927,6 +928,8 @@ namespace Centrale5
             this.ultraChart2.Location = new System.Drawing.Point(8, 680);
             this.ultraChart2.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ultraChart2);
+            this.pnlDisplay.Paint += this.pnlDisplay_Paint;
+            this.TimerBuffer.Tick += this.TimerBuffer_Tick;
             this.ClientSize = new System.Drawing.Size(800, 716);
             this.Name = "Living_Monitoring";
             this.ResumeLayout(false);

@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinProgressBar;
 
 namespace Centrale5
 {
@@ -73,7 +74,7 @@ namespace Centrale5
         internal System.Windows.Forms.Label lblK9;
         internal byte[] Led;
         internal bool[] MaskTabRead;
-        internal System.Windows.Forms.PictureBox pbBuffer;
+        internal System.Windows.Forms.ProgressBar pbBuffer;
         internal System.Windows.Forms.PictureBox pbG1;
         internal System.Windows.Forms.PictureBox pbG2;
         internal System.Windows.Forms.PictureBox pbG3;
@@ -241,7 +242,7 @@ namespace Centrale5
             this.lblK7 = new System.Windows.Forms.Label();
             this.lblK8 = new System.Windows.Forms.Label();
             this.lblK9 = new System.Windows.Forms.Label();
-            this.pbBuffer = new System.Windows.Forms.PictureBox();
+            this.pbBuffer = new System.Windows.Forms.ProgressBar();
             this.pbG1 = new System.Windows.Forms.PictureBox();
             this.pbG2 = new System.Windows.Forms.PictureBox();
             this.pbG3 = new System.Windows.Forms.PictureBox();
@@ -884,15 +885,15 @@ namespace Centrale5
             this.tabPageInfoPeriferiche.Name = "tabPageInfoPeriferiche";
             this.tabPageInfoPeriferiche.Location = new System.Drawing.Point(528, 596);
             this.tabPageInfoPeriferiche.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageInfoPeriferiche);
+            this.tabPages.Controls.Add(this.tabPageInfoPeriferiche);
             this.tabPageIsolatore.Name = "tabPageIsolatore";
             this.tabPageIsolatore.Location = new System.Drawing.Point(658, 596);
             this.tabPageIsolatore.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageIsolatore);
+            this.tabPages.Controls.Add(this.tabPageIsolatore);
             this.tabPagePower.Name = "tabPagePower";
             this.tabPagePower.Location = new System.Drawing.Point(8, 624);
             this.tabPagePower.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPagePower);
+            this.tabPages.Controls.Add(this.tabPagePower);
             this.tabPages.Name = "tabPages";
             this.tabPages.Location = new System.Drawing.Point(138, 624);
             this.tabPages.Size = new System.Drawing.Size(120, 22);
@@ -900,11 +901,11 @@ namespace Centrale5
             this.tabPageSirene.Name = "tabPageSirene";
             this.tabPageSirene.Location = new System.Drawing.Point(268, 624);
             this.tabPageSirene.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageSirene);
+            this.tabPages.Controls.Add(this.tabPageSirene);
             this.tabPageWalkTest.Name = "tabPageWalkTest";
             this.tabPageWalkTest.Location = new System.Drawing.Point(398, 624);
             this.tabPageWalkTest.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageWalkTest);
+            this.tabPages.Controls.Add(this.tabPageWalkTest);
             this.tb24.Name = "tb24";
             this.tb24.Location = new System.Drawing.Point(528, 624);
             this.tb24.Size = new System.Drawing.Size(120, 22);
@@ -920,7 +921,7 @@ namespace Centrale5
             this.tabPagePeriferiche.Name = "tabPagePeriferiche";
             this.tabPagePeriferiche.Location = new System.Drawing.Point(138, 652);
             this.tabPagePeriferiche.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPagePeriferiche);
+            this.tabPages.Controls.Add(this.tabPagePeriferiche);
             this.btnWTStart.Name = "btnWTStart";
             this.btnWTStart.Location = new System.Drawing.Point(268, 652);
             this.btnWTStart.Size = new System.Drawing.Size(120, 22);
@@ -985,6 +986,10 @@ namespace Centrale5
             this.pbiNX_Troubles.Location = new System.Drawing.Point(658, 708);
             this.pbiNX_Troubles.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.pbiNX_Troubles);
+            this.pnlDisplay.Paint += this.pnlDisplay_Paint;
+            this.TimerBuffer.Tick += this.TimerBuffer_Tick;
+            this.chkGuasti.CheckedChanged += this.chkGuasti_CheckedChanged;
+            this.chkiNX.CheckedChanged += this.chkiNX_CheckedChanged;
             this.ClientSize = new System.Drawing.Size(800, 772);
             this.Name = "Living_Monitoring_Lorvivo";
             this.ResumeLayout(false);

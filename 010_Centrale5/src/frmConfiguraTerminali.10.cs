@@ -26,7 +26,7 @@ namespace Centrale5
 
             #region Codice
 
-            cmn = new Comm(_ram, _DatiGlobali, ref _cliente);
+            cmn = new Comm(_ram, _DatiGlobali, _cliente);
 
             try
             {
@@ -189,7 +189,7 @@ namespace Centrale5
 
             #region Codice
 
-            cmn = new Comm(_ram, _DatiGlobali, ref _cliente);
+            cmn = new Comm(_ram, _DatiGlobali, _cliente);
 
             try
             {
@@ -387,7 +387,7 @@ namespace Centrale5
 
             byte _risultato = 0;
             frmAnalisiCampo f = null;
-            Comm cmn = new Comm(_ram, _DatiGlobali, ref _cliente);
+            Comm cmn = new Comm(_ram, _DatiGlobali, _cliente);
 
             #endregion Variabili
 

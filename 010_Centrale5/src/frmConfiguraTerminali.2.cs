@@ -41,12 +41,12 @@ namespace Centrale5
             GrpAreeIO.Text = StringheFunct.CercaStringa(9001, _DatiGlobali.StringheGlobali, 101);
             chkRTIO.Text = StringheFunct.CercaStringa(9331, _DatiGlobali.StringheGlobali, 0);
 
-            // Each model reads aree by fixed index: 5 entries for INPUT10 and MAX_LITE, 10 for MAX
-            // and 15 for FORTYK. A shorter array throws. Any other model leaves all 15 area
+            // Each model reads aree by fixed index: 5 entries for models 3 and 0, 10 for model 1
+            // and 15 for model 2. A shorter array throws. Any other model leaves all 15 area
             // captions and their visibility unchanged.
             switch (_cliente.Modello)
             {
-                case (Int16)globaldef.globaldatatype.DatiAnagrafici.Modelli.INPUT10:
+                case (Int16)VERS.Modello505:
                     uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceIO3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -64,7 +64,7 @@ namespace Centrale5
                     uceIO15.Visible = false;
                     break;
                 //********************************************************************************
-                case (Int16)globaldef.globaldatatype.DatiAnagrafici.Modelli.MAX_LITE:
+                case (Int16)VERS.Modello515:
                     uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceIO3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -82,7 +82,7 @@ namespace Centrale5
                     uceIO15.Visible = false;
                     break;
                 //********************************************************************************
-                case (Int16)globaldef.globaldatatype.DatiAnagrafici.Modelli.MAX:
+                case (Int16)VERS.Modello1050:
                     uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceIO3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -100,7 +100,7 @@ namespace Centrale5
                     uceIO15.Visible = false;
                     break;
                 //********************************************************************************
-                case (Int16)globaldef.globaldatatype.DatiAnagrafici.Modelli.FORTYK:
+                case (Int16)VERS.Modello10100:
                     uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceIO3.Text = _ram.Descrizioni.aree[2].descrizione;

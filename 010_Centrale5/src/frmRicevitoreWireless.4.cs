@@ -603,19 +603,19 @@ namespace Centrale5
                             // receiver ids, and then _SPUNTA. Moving a column there without
                             // changing this array shifts every value into the wrong column.
                             UDListaOggetti.Rows.Add(new Object[]{"T", bli.ToString(), _RamApp.Descrizioni.tastiere[bli].descrizione,
-                                                                 (Cfg == 1? general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
-                                                                  general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
-                                                                 (IsVR == 1?general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
-                                                                  general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
-                                                                 (InRic == 1?general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) : 
-                                                                  general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
+                                                                 (Cfg == 1? myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
+                                                                  myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
+                                                                 (IsVR == 1?myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
+                                                                  myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
+                                                                 (InRic == 1?myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) : 
+                                                                  myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
                                                                   Cfg,
                                                                   IsVR,
                                                                   InRic,
                                                                   IDRic_Cen,
                                                                   IDRic_Ric,
-                                                                  (isWarningObject(Cfg, IsVR, InRic) ? general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 149) :
-                                                                                                     general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 150))
+                                                                  (isWarningObject(Cfg, IsVR, InRic) ? myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 149) :
+                                                                                                     myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 150))
                                                                  });
 
 
@@ -631,19 +631,19 @@ namespace Centrale5
                             InRic = CheckSirenaInRicevitore(_RamApp, bli, ref IDRic_Ric);
 
                             UDListaOggetti.Rows.Add(new Object[]{"S", bli.ToString(), _RamApp.Descrizioni.sirene[bli].descrizione,
-                                                                 (Cfg == 1? general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
-                                                                  general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
-                                                                 (IsVR == 1?general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
-                                                                  general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
-                                                                 (InRic == 1?general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) : 
-                                                                  general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
+                                                                 (Cfg == 1? myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
+                                                                  myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
+                                                                 (IsVR == 1?myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
+                                                                  myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
+                                                                 (InRic == 1?myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) : 
+                                                                  myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
                                                                   Cfg,
                                                                   IsVR,
                                                                   InRic,
                                                                   IDRic_Cen,
                                                                   IDRic_Ric,
-                                                                  (isWarningObject(Cfg, IsVR, InRic) ? general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 149) :
-                                                                                                     general.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 150))
+                                                                  (isWarningObject(Cfg, IsVR, InRic) ? myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 149) :
+                                                                                                     myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 150))
                                                                  });
 
 

@@ -43,9 +43,9 @@ namespace Centrale5
             // with the raw values that the click handler reads back.
             byte lTipo = 0;
             byte lStato;
-            string IDRicevitoreCentrale;
-            string IDRicevitoreRicevitore;
-            byte Ricevitore;
+            string IDRicevitoreCentrale = "";
+            string IDRicevitoreRicevitore = "";
+            byte Ricevitore = 0;
             byte Posizione;
             bool loc;
             byte lConfigurato;
@@ -57,8 +57,8 @@ namespace Centrale5
             // If the reload fails, the row is left exactly as it was.
             if (loc)
             {
-                lStato = CheckSensoreIsViaradio(_RamApp, IDTerminaleFisico, _RamApp.VettoreTerminaliFisici[IDTerminaleFisico], out IDRicevitoreCentrale);
-                Posizione = CheckSensoreInRicevitore(_RamApp, IDTerminaleFisico, out IDRicevitoreRicevitore, out Ricevitore, out lTipo);
+                lStato = CheckSensoreIsViaradio(_RamApp, IDTerminaleFisico, _RamApp.VettoreTerminaliFisici[IDTerminaleFisico], ref IDRicevitoreCentrale);
+                Posizione = CheckSensoreInRicevitore(_RamApp, IDTerminaleFisico, ref IDRicevitoreRicevitore, ref Ricevitore, ref lTipo);
 
                 // A terminal byte of 255 means not configured; _CONFIGURAZIONE_VAL stores 0 for
                 // that case and 1 otherwise, and the click handler depends on this encoding.
@@ -117,9 +117,9 @@ namespace Centrale5
             short bID;
             byte bTerminarle;
 
-            short bDispositivo;
-            short bCategoria;
-            short bCorrispondente;
+            short bDispositivo = 0;
+            short bCategoria = 0;
+            short bCorrispondente = 0;
             #endregion
 
             
@@ -143,7 +143,7 @@ namespace Centrale5
             // bDispositivo and bCategoria come from the panel model and this ID; only bDispositivo
             // == 2 enables the receiver-clearing and expander branches, and bCategoria is the bit
             // number set in the three expander masks.
-            general.TrovaDeviceCorrispondente(System.Convert.ToByte(_Cliente.Modello), bID, out bDispositivo, out bCategoria, out bCorrispondente);
+            general.TrovaDeviceCorrispondente(System.Convert.ToByte(_Cliente.Modello), bID, ref bDispositivo, ref bCategoria, ref bCorrispondente);
 
             // The three _VAL cells are read back as a triple (configured, radio, receiver); only
             // five of the eight combinations have a branch, so 0/0/0, 1/0/0 and 1/1/1 do nothing

@@ -137,7 +137,7 @@ namespace Centrale5
 
         private void ImpostaLingua()
         {
-            string[] strings = _DatiGlobali.StringheGlobali;
+            globaldef.globaldatatype.StringheGlobaliType strings = _DatiGlobali.StringheGlobali;
             // Tool Tips
             toolStripButton1.ToolTipText = myLib.StringheFunct.CercaStringa(9092, strings, 0);
             toolStripButton2.ToolTipText = myLib.StringheFunct.CercaStringa(9093, strings, 0);

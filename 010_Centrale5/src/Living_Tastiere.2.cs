@@ -1,3 +1,4 @@
+using static Centrale5.general;
 using System.Windows.Forms;
 
 using FirebirdSql.Data.FirebirdClient;

@@ -5,26 +5,9 @@ namespace Centrale5
     // Costanti e tipi della tastiera touch per Living_Tastiere.
     public partial class Living_Tastiere
     {
-        // Contesti delle immagini, delle stringhe e delle letture della tastiera touch (Living_Tastiere.5 li traduce nei
-        // comandi USBCOM_*): numerati nell'ordine della traduzione, così i pulsanti fino a BTN_FOTOGRAFA6 vengono prima
-        // di ogni altro contesto, come richiede CaricaFile; 27 e 28 sono contesti senza nome (Living_Tastiere.5).
-        private const int BTN_PROTEGGI_SEZIONI_0 = 1;
-        private const int BTN_AREE_ALLARMATE_1 = 2;
-        private const int BTN_FOTOGRAFA1 = 3;
-        private const int BTN_FOTOGRAFA2 = 4;
-        private const int BTN_FOTOGRAFA3 = 5;
-        private const int BTN_FOTOGRAFA4 = 6;
-        private const int BTN_FOTOGRAFA5 = 7;
-        private const int BTN_FOTOGRAFA6 = 8;
-        private const int IMG_SFONDO = 9;
-        private const int BTN_GIF_INSERITE_0 = 10;
-        private const int BTN_GIF_INSERITE_1 = 11;
-        private const int BTN_GIF_INSERITE_2 = 12;
-        private const int BTN_GIF_INSERITE_3 = 13;
-        private const int BTN_GIF_INSERITE_4 = 14;
-        private const int BTN_GIF_INSERITE_5 = 15;
-        private const int BTN_GIF_INSERITE_6 = 16;
-        private const int BTN_GIF_INSERITE_7 = 17;
+        // Altri contesti delle immagini, delle stringhe e delle letture della tastiera touch (Living_Tastiere.5 li traduce
+        // nei comandi USBCOM_*), dopo quelli dei pulsanti (Living_Tastiere.Contesti.cs), nell'ordine della traduzione;
+        // 27 e 28 sono contesti senza nome (Living_Tastiere.5).
         private const int IMG_TALMENEX_HOME = 18;
         private const int STR_DESCR_FONT_L = 19;
         private const int STR_DESCR_FONT_M = 20;
@@ -105,9 +88,5 @@ namespace Centrale5
             public enum StringheId { MappePerStar = 100, MappePerStarAlien = 101, noteMusicali = 100 }
         }
 
-        static System.Drawing.Image byteArrayToImage(byte[] byteArrayIn)
-        {
-            return general.byteArrayToImage(byteArrayIn);
-        }
     }
 }

@@ -20,22 +20,6 @@ namespace Centrale5
         /// <summary>Terminali d'uscita (tipo_term 1 e 2, come Living_Codici li elenca).</summary>
         public enum TIPO_TERMINALE_LOGICO : byte { USCITA_STANDARD = 1, USCITA_OPEN = 2 }
 
-        /// <summary>Esiti di Comm.VerificaArruolamento: 16 arruolamento finito, 0 passo fatto con sensori ancora da
-        /// rilevare, 254 nessun ricevitore, 255 errore di lettura.</summary>
-        public static class StatoArruolamento
-        {
-            public const byte Arruolato = 16;
-            public const byte ErroreSensoreMolteplice = 0;
-            public const byte ErroreSensore = 254;
-            public const byte ErroreComunicazione = 255;
-        }
-
-        /// <summary>Regolazione del termostato di una tastiera (tipo_regolazione), come in Centrale7.</summary>
-        public enum Term_Types : byte { TerSpento = 0, TerManuale = 1, TerGiorn = 2, TerSettim = 3, TerAntigelo = 4 }
-
-        /// <summary>Stagione del termostato (estate_inverno): 0 inverno, ogni altro valore estate.</summary>
-        public enum Term_Modes : byte { TerInverno = 0, TerEstate = 1 }
-
         /// <summary>Aree inserite mostrate nelle righe di stato delle tastiere: tutte le aree del modello.</summary>
         public static byte MAX_NUM_AREE_INS
         {

@@ -8,6 +8,12 @@ namespace Personal
     public class personalSettings
     {
         /// <summary>
+        /// DynDNS provider of the LAN board (SmartLan.DynDNSType): the providers' combo order (dyndns.org,
+        /// freedns.afraid.org, no-ip.com, then the brand's own service), a custom server last.
+        /// </summary>
+        public enum enumDynDnsList { dyndns = 0, freedns = 1, noip = 2, customTalmenex = 3, custom = 4 }
+
+        /// <summary>
         /// Address of the update descriptor. The same domain appears in URL, Print_rigaint4, the
         /// link fields and the mail links, so a change of domain must be made in each of them.
         /// </summary>

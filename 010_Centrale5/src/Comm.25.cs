@@ -712,8 +712,8 @@ namespace Centrale5
             if (ris == 0)
             {
                 _ram.Centrale.TelSquilli = vut[0];
-                _ram.Centrale.TelTentativi = (int)vut[1];
-                _ram.Centrale.TelRipetizione = (int)vut[2];
+                _ram.Centrale.TelTentativi = (byte)vut[1];
+                _ram.Centrale.TelRipetizione = (byte)vut[2];
             }
             else
             {

@@ -123,7 +123,7 @@ namespace Centrale5 {
 
                 // The address of the entry is eep_phone_number + quale * MAX_NUM_DATI_TELEFONO.
                 // This must match the stride used by the bulk path.
-                e = read_d_d(ref tmp, general.MAX_NUM_DATI_TELEFONO, (uint)(mappaRam.eep_phone_number + (quale * general.MAX_NUM_DATI_TELEFONO)), general.MAX_NUM_DATI_TELEFONO, 0xFF, 0, PortaSeriale);
+                e = read_d_d(ref tmp, general.MAX_NUM_DATI_TELEFONO, (int)(mappaRam.eep_phone_number + (quale * general.MAX_NUM_DATI_TELEFONO)), general.MAX_NUM_DATI_TELEFONO, 0xFF, 0, PortaSeriale);
                 pb1.Value = 1;
                 if (e == 0) {
                     _ram.NumeriTel[quale].numero = "";
@@ -221,7 +221,7 @@ namespace Centrale5 {
                 pb1.Maximum = 2;
                 pb1.Value = 0;
 
-                e = read_d_d(ref tmp, general.MAX_NUM_DATI_TELEFONO, (uint)(mappaRam.eep_phone_number + (quale * general.MAX_NUM_DATI_TELEFONO)), general.MAX_NUM_DATI_TELEFONO, 0xFF, 0, PortaSeriale);
+                e = read_d_d(ref tmp, general.MAX_NUM_DATI_TELEFONO, (int)(mappaRam.eep_phone_number + (quale * general.MAX_NUM_DATI_TELEFONO)), general.MAX_NUM_DATI_TELEFONO, 0xFF, 0, PortaSeriale);
                 pb1.Value = 1;
                 if (e == 0) {
                     _ram.NumeriTel[quale].numero = "";
@@ -358,11 +358,11 @@ namespace Centrale5 {
                 pb1.Maximum = 2;
                 pb1.Value = 0;
 
-                e = read_d_d(ref tmp, general.MAX_NUM_DATI_TELEFONO, (uint)(mappaRam.eep_phone_number + (quale * general.MAX_NUM_DATI_TELEFONO)), general.MAX_NUM_DATI_TELEFONO, 0xFF, 0, PortaSeriale);
+                e = read_d_d(ref tmp, general.MAX_NUM_DATI_TELEFONO, (int)(mappaRam.eep_phone_number + (quale * general.MAX_NUM_DATI_TELEFONO)), general.MAX_NUM_DATI_TELEFONO, 0xFF, 0, PortaSeriale);
                 // The single-entry key is read from eep_encrypted_key + quale *
                 // MAX_NUM_DATI_CHIAVI_CRIPT into the start of the buffer, so it is decoded from
                 // offset 0.
-                ea = read_d_d(ref key, general.MAX_NUM_DATI_CHIAVI_CRIPT, (uint)(mappaRam.eep_encrypted_key + (quale * general.MAX_NUM_DATI_CHIAVI_CRIPT)), general.MAX_NUM_DATI_CHIAVI_CRIPT, 0xFF, 0, PortaSeriale);
+                ea = read_d_d(ref key, general.MAX_NUM_DATI_CHIAVI_CRIPT, (int)(mappaRam.eep_encrypted_key + (quale * general.MAX_NUM_DATI_CHIAVI_CRIPT)), general.MAX_NUM_DATI_CHIAVI_CRIPT, 0xFF, 0, PortaSeriale);
 
                 // The bar moves to step 1 only after both the number read and the key read have
                 // returned.

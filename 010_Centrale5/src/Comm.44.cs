@@ -323,9 +323,9 @@ namespace Centrale5
 						if (general.IsBitSet(Dati[4 + 8 * i + 4], 1)) StatoPower.ControlledOut[i].overvoltage = 2; else StatoPower.ControlledOut[i].overvoltage = 1;
 						if (general.IsBitSet(Dati[4 + 8 * i + 4], 2)) StatoPower.ControlledOut[i].undervoltage = 2; else StatoPower.ControlledOut[i].undervoltage = 1;
 						if (general.IsBitSet(Dati[4 + 8 * i + 4], 3)) StatoPower.ControlledOut[i].shortcirc = 2; else StatoPower.ControlledOut[i].shortcirc = 1;
-						StatoPower.ControlledOut[i].count_voltage_sample = System.Convert.ToUInt16(Dati[4 + 8 * i + 5]);
-						StatoPower.ControlledOut[i].count_current_sample = System.Convert.ToUInt16(Dati[4 + 8 * i + 6]);
-						StatoPower.ControlledOut[i].EnableRT = System.Convert.ToUInt16(Dati[4 + 8 * i + 7]);
+						StatoPower.ControlledOut[i].count_voltage_sample = System.Convert.ToByte(Dati[4 + 8 * i + 5]);
+						StatoPower.ControlledOut[i].count_current_sample = System.Convert.ToByte(Dati[4 + 8 * i + 6]);
+						StatoPower.ControlledOut[i].EnableRT = System.Convert.ToByte(Dati[4 + 8 * i + 7]);
 					}
 
 					StatoPower.SupplierAnswer.batt_charger_temperature = System.BitConverter.ToUInt16(Dati, 38);

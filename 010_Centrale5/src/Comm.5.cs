@@ -150,15 +150,15 @@ namespace Centrale5
 					// unless one of these codes matches, and any mismatch with the customer's
 					// model stops the connection.
 					if (rev.Substring(5, 5) == "00515")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_416;
+						mytipo = (byte)VERS.Modello515;
 					if (rev.Substring(5, 5) == "01050")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_832;
+						mytipo = (byte)VERS.Modello1050;
 
 					if (rev.Substring(5, 5) == "10100")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_832_1G;
+						mytipo = (byte)VERS.Modello10100;
 
 					if (rev.Substring(5, 5) == "00505")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_816;
+						mytipo = (byte)VERS.Modello505;
 
 					if (cliente.Modello != mytipo)
 					{
@@ -350,15 +350,15 @@ namespace Centrale5
 					}
 
 					if (rev.Substring(5, 5) == "00515")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_416;
+						mytipo = (byte)VERS.Modello515;
 					if (rev.Substring(5, 5) == "01050")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_832;
+						mytipo = (byte)VERS.Modello1050;
 
 					if (rev.Substring(5, 5) == "10100")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_832_1G;
+						mytipo = (byte)VERS.Modello10100;
 
 					if (rev.Substring(5, 5) == "00505")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_816;
+						mytipo = (byte)VERS.Modello505;
 
 					if (cliente.Modello != mytipo)
 					{
@@ -533,15 +533,15 @@ namespace Centrale5
 					}
 
 					if (rev.Substring(5, 5) == "00515")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_416;
+						mytipo = (byte)VERS.Modello515;
 					if (rev.Substring(5, 5) == "01050")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_832;
+						mytipo = (byte)VERS.Modello1050;
 
 					if (rev.Substring(5, 5) == "10100")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_832_1G;
+						mytipo = (byte)VERS.Modello10100;
 
 					if (rev.Substring(5, 5) == "00505")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_816;
+						mytipo = (byte)VERS.Modello505;
 
 					if (cliente.Modello != mytipo)
 					{
@@ -698,15 +698,15 @@ namespace Centrale5
 					}
 
 					if (rev.Substring(5, 5) == "00515")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_416;
+						mytipo = (byte)VERS.Modello515;
 					if (rev.Substring(5, 5) == "01050")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_832;
+						mytipo = (byte)VERS.Modello1050;
 
 					if (rev.Substring(5, 5) == "10100")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_832_1G;
+						mytipo = (byte)VERS.Modello10100;
 
 					if (rev.Substring(5, 5) == "00505")
-						mytipo = (byte)globaldef.globaldatatype.TIPO_MOD_CENTRALE.modello_816;
+						mytipo = (byte)VERS.Modello505;
 
 					if (cliente.Modello != mytipo)
 					{

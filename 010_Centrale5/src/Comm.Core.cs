@@ -208,6 +208,9 @@ namespace Centrale5
         // Tipo di dispositivo letto nel byte 6 del blocco informazioni (0x03 e 0x0E sono gli NC mini)
         enum TipoDispositivo : byte { IN = 0x01, IR = 0x02, EX = 0x04, PGM5 = 0x05 }
 
+        // Modelli certificati EN 50131 (DatiAnagrafici.Modello): nessuno dei modelli 0-3, le descrizioni restano al loro posto.
+        enum Modelli : short { EN50131 = 4, EN50131_V14 = 5 }
+
         // Esito di un'operazione sul dispositivo
         enum operation_state : byte { op_done = 0, op_PH = 1 }
 

@@ -27,14 +27,16 @@ namespace Centrale5
         public const string DEFAULT_EVENTI_6_2 = "DEFAULT_6_2.FDB";
         public const string DEFAULT_EVENTI_6_3 = "DEFAULT_6_3.FDB";
 
-        public const short MOD_PROTEO = 0;
-        public const short MOD_COMBI = 1;
-        public const short MOD_PROTEO_PLUS = 2;
-        public const short MOD_SMART24 = 3;
+        // Modelli 0 e 3 senza bilanciamenti sulla scheda (componente 0), 1 e 2 sugli analogici (componente 3), come
+        // Living_Terminali.6 li distingue.
+        public const short MOD_COMBI = 0;
+        public const short MOD_PROTEO = 1;
+        public const short MOD_SMART24 = 2;
+        public const short MOD_PROTEO_PLUS = 3;
 
-        public const byte TAB_PROTEO = 1;
-        public const byte TAB_COMBI = 2;
-        public const byte TAB_PROTEOPLUS = 3;
-        public const byte TAB_SMART24 = 4;
+        public const byte TAB_COMBI = 1;
+        public const byte TAB_PROTEO = 2;
+        public const byte TAB_SMART24 = 3;
+        public const byte TAB_PROTEOPLUS = 4;
     }
 }

@@ -59,7 +59,7 @@ namespace Centrale5
             // designer captions and visibility.
             switch (_Cliente.Modello)
             {
-                case Enumerazioni.CentraliTipo.SMARTLIGHT:
+                case (short)VERS.Modello505:
                     this.ultraCheckEditor4.Text = _ram.Descrizioni.aree[0].descrizione;
                     this.ultraCheckEditor5.Text = _ram.Descrizioni.aree[1].descrizione;
                     this.ultraCheckEditor6.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -82,7 +82,7 @@ namespace Centrale5
                     break;
 
                 // SMART8I is laid out exactly like SMARTLIGHT, with five areas.
-                case Enumerazioni.CentraliTipo.SMART8I:
+                case (short)VERS.Modello515:
                     this.ultraCheckEditor4.Text = _ram.Descrizioni.aree[0].descrizione;
                     this.ultraCheckEditor5.Text = _ram.Descrizioni.aree[1].descrizione;
                     this.ultraCheckEditor6.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -102,7 +102,7 @@ namespace Centrale5
 
                     break;
 
-                case Enumerazioni.CentraliTipo.SMART32I:
+                case (short)VERS.Modello1050:
                     this.ultraCheckEditor4.Text = _ram.Descrizioni.aree[0].descrizione;
                     this.ultraCheckEditor5.Text = _ram.Descrizioni.aree[1].descrizione;
                     this.ultraCheckEditor6.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -122,7 +122,7 @@ namespace Centrale5
                     this.ultraCheckEditor29.Visible = false;
                     break;
 
-                case Enumerazioni.CentraliTipo.MAXXI:
+                case (short)VERS.Modello10100:
                     this.ultraCheckEditor4.Text = _ram.Descrizioni.aree[0].descrizione;
                     this.ultraCheckEditor5.Text = _ram.Descrizioni.aree[1].descrizione;
                     this.ultraCheckEditor6.Text = _ram.Descrizioni.aree[2].descrizione;

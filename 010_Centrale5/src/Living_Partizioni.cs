@@ -4,6 +4,7 @@ using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinTree;
 using myLib;
 using static Centrale5.formMain;
+using globaldef;
 
 namespace Centrale5
 {

@@ -210,7 +210,7 @@ namespace Centrale5
         /// and its text comes from the global string table. sel is a list index, not an item value.
         /// Any mode not listed here leaves cmb untouched.
         /// </summary>
-        private void CaricaCombo(string mode, ref Infragistics.Win.UltraWinEditors.UltraComboEditor cmb, int sel)
+        private void CaricaCombo(string mode, ref Infragistics.Win.UltraWinEditors.UltraComboEditor cmb, int sel = 0)
         {
             switch (mode)
             {

@@ -27,7 +27,7 @@ namespace Centrale5 {
       ds.Tables[0].Rows.Clear();
       // The counter is a byte, so MAX_NUM_TIMERS must stay at 255 or below. A larger limit would
       // wrap the counter and the loop would never end.
-      for (byte i=0; i<global::general.MAX_NUM_TIMERS; i++){
+      for (byte i=0; i<general.MAX_NUM_TIMERS; i++){
         ss1  = _Tag_Ram.Descrizioni.timers[i].descrizione;
 
         ss34 = CodificaTimerToString(_Tag_Ram.Timers[i].week_days[0].h_on) + "." + CodificaTimerToString(_Tag_Ram.Timers[i].week_days[0].min_on);
@@ -285,7 +285,7 @@ namespace Centrale5 {
 
       ds.Tables[0].Rows.Clear();
       // Descrizioni.uscitefisse and Uscite must both hold at least MAX_NUM_USCITE_FISSE entries.
-      for (int idx=0; idx<global::general.MAX_NUM_USCITE_FISSE; idx++){
+      for (int idx=0; idx<general.MAX_NUM_USCITE_FISSE; idx++){
         ss1 = _Tag_Ram.Descrizioni.uscitefisse[idx].descrizione;
         // Same packing as ritardo_tel_OFF. The value is tempo_mono & 0x7F and bit 7 picks text
         // entry 101 or 100. Here the number and the text go into separate columns ss2 and ss3, not
@@ -315,7 +315,7 @@ namespace Centrale5 {
       // After the fixed outputs, the same table gets one row per physical terminal. Those rows are
       // appended in VettoreTerminaliFisici order, so their row positions do not follow terminal
       // indexes.
-      for (int w=0; w<global::general.MAX_NUM_TERMINALI_FISICI; w++){
+      for (int w=0; w<general.MAX_NUM_TERMINALI_FISICI; w++){
         // 0xFF marks an unused physical slot and is skipped. Any other value is taken as an index
         // into Terminali and Descrizioni.logici, so it must be within both arrays.
         if (_Tag_Ram.VettoreTerminaliFisici[w] != 0xFF){

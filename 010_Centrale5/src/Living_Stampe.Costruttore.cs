@@ -8,6 +8,8 @@ namespace Centrale5
         /// Finestra di stampa di una sezione: RPT_TYPE sceglie il rapporto (Living_Stampe_Load), dettaglio la voce;
         /// i codici degli eventi del registro seguono il firmware del cliente.
         /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
         public Living_Stampe(general.Tag_RAM_Globale ram, globaldef.globaldatatype DatiGlobali, byte RPT_TYPE, int dettaglio, globaldef.globaldatatype.DatiAnagrafici Cliente)
         {
             _Tag_Ram = ram;

@@ -328,7 +328,7 @@ namespace Centrale5
                                 posY = Convert.ToInt16(CalcolaPosizioneYEspansione(quale) + pbEspansione.Height + 5);
                                 // A terminal with an associated physical terminal shows the
                                 // video-sensor image. Otherwise it shows the plain sensor image.
-                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice))
+                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice, -1))
                                     e.Graphics.DrawImage(pbVideoSensore.Image, posX, posY, pbVideoSensore.Width,
                                         pbVideoSensore.Height);
                                 else
@@ -345,7 +345,7 @@ namespace Centrale5
                                 // The odd-terminal row uses the same icon choice as the even row,
                                 // only 37 pixels lower with a 37-pixel lead.
                                 posY = Convert.ToInt16(CalcolaPosizioneYEspansione(quale) + pbEspansione.Height + 37);
-                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice))
+                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice, -1))
                                     e.Graphics.DrawImage(pbVideoSensore.Image, posX, posY, pbVideoSensore.Width,
                                         pbVideoSensore.Height);
                                 else

@@ -73,7 +73,7 @@ namespace Centrale5
                         // at the freed terminal.
                         if (_ram.evento4[i].macro_param == IndiceFisico)
                         {
-                            _ram.evento4[i].macro_type = (Int16)globaldef.filtro_eventi.NULL;
+                            _ram.evento4[i].macro_type = (byte)globaldef.filtro_eventi.NULL;
                             _ram.evento4[i].macro_param = 0;
                         }
                     }

@@ -483,8 +483,8 @@ namespace Centrale5
             {
                 if (p - 41 < _ram.tastiere.Length)
                 {
-                    if (_ram.tastiere[p - 41].TipoTastiera == (int)dllEast.SMSGestione.TastieraType.TipoTastiera_ALIEN_G
-                        || _ram.tastiere[p - 41].TipoTastiera == (int)dllEast.SMSGestione.TastieraType.TipoTastiera_ARIA)
+                    if (_ram.tastiere[p - 41].TipoTastiera == (int)enum_KeyboardType.AlienGrey
+                        || _ram.tastiere[p - 41].TipoTastiera == (int)enum_KeyboardType.Area)
                     {
                         currimpianto.componenti[p].terminali = "00";
                     }
@@ -590,8 +590,8 @@ namespace Centrale5
             {
                 if (p - 41 < _ram.tastiere.Length)
                 {
-                    if (_ram.tastiere[p - 41].TipoTastiera == (int)dllEast.SMSGestione.TastieraType.TipoTastiera_ALIEN_G
-                        || _ram.tastiere[p - 41].TipoTastiera == (int)dllEast.SMSGestione.TastieraType.TipoTastiera_ARIA)
+                    if (_ram.tastiere[p - 41].TipoTastiera == (int)enum_KeyboardType.AlienGrey
+                        || _ram.tastiere[p - 41].TipoTastiera == (int)enum_KeyboardType.Area)
                     {
                         currimpianto.componenti[p].terminali = "00";
                     }

@@ -73,9 +73,9 @@ namespace Centrale5
 
                     if (FISICO != 0xFF)
                     {
-                        // On the two Bentel Scorpio models, physical positions 5 to 9 are never
+                        // On models 0 and 3, physical positions 5 to 9 are never
                         // treated as zones.
-                        if (((_Cliente.Modello == general.MODELLO.BENTEL_SCORPIO10) | (_Cliente.Modello == general.MODELLO.BENTEL_SCORPIO_PROTEUS)) & ((FISICO > 4) & (FISICO < 10)))
+                        if (((_Cliente.Modello == (short)VERS.Modello515) | (_Cliente.Modello == (short)VERS.Modello505)) & ((FISICO > 4) & (FISICO < 10)))
                             return false;
 
                         if ((_ram.Terminali[term].tipo_term == 0 /* NC */) | (_ram.Terminali[term].tipo_term == 2 /* AN */) | (_ram.Terminali[term].tipo_term == 3))

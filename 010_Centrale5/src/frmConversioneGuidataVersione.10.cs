@@ -36,7 +36,7 @@ namespace Centrale5
       // and any field the read does not set keeps its default value.
       general.Inizializza(ref this._RamGlobaleDEST, this._DatiGlobali, this._ClienteDST);
 
-      ret = this.LeggiProgrammazioneDaBuffer_50(false);
+      this.LeggiProgrammazioneDaBuffer_50(false);
 
       //Load SmartLAN
       this.LoadSmartLan();
@@ -156,7 +156,7 @@ namespace Centrale5
 
       // The 6.0 read is followed by InizializzaEventiProgrammabili. That call runs after the read,
       // so what it writes into Descrizioni is what the destination keeps.
-      ret = this.LeggiProgrammazioneDaBuffer_60(false);
+      this.LeggiProgrammazioneDaBuffer_60(false);
       general.InizializzaEventiProgrammabili(ref this._RamGlobaleDEST.Descrizioni, this._DatiGlobali);
 
       //Load SmartLAN
@@ -267,7 +267,7 @@ namespace Centrale5
       this._ClienteDST.Nome = this._ClienteSRC.Nome + " (FW" + this._FirmwareDEST + ")";
       general.Inizializza(ref this._RamGlobaleDEST, this._DatiGlobali, this._ClienteDST);
 
-      ret = this.LeggiProgrammazioneDaBuffer_20();
+      this.LeggiProgrammazioneDaBuffer_20();
 
       //Load SmartLAN
       this.LoadSmartLan();
@@ -314,7 +314,7 @@ namespace Centrale5
 
       // This uses the conversion-specific 3.0 reader, not the normal one. The volume below is set
       // afterwards so that it replaces whatever the read left.
-      ret = this.LeggiProgrammazioneDaBuffer_30_CONV(false);
+      this.LeggiProgrammazioneDaBuffer_30_CONV(false);
 
       //Load SmartLAN
       this.LoadSmartLan();
@@ -395,7 +395,7 @@ namespace Centrale5
       this._ClienteDST.Nome = this._ClienteSRC.Nome + " (FW" + this._FirmwareDEST + ")";
       general.Inizializza(ref this._RamGlobaleDEST, this._DatiGlobali, this._ClienteDST);
 
-      ret = this.LeggiProgrammazioneDaBuffer_40(false);
+      this.LeggiProgrammazioneDaBuffer_40(false);
 
       //Load SmartLAN
       this.LoadSmartLan();
@@ -483,7 +483,7 @@ namespace Centrale5
       this._ClienteDST.Nome = this._ClienteSRC.Nome + " (FW" + this._FirmwareDEST + ")";
       general.Inizializza(ref this._RamGlobaleDEST, this._DatiGlobali, this._ClienteDST);
 
-      ret = this.LeggiProgrammazioneDaBuffer_50(false);
+      this.LeggiProgrammazioneDaBuffer_50(false);
 
       //Load SmartLAN
       this.LoadSmartLan();
@@ -581,7 +581,7 @@ namespace Centrale5
       this._ClienteDST.Nome = this._ClienteSRC.Nome + " (FW" + this._FirmwareDEST + ")";
       general.Inizializza(ref this._RamGlobaleDEST, this._DatiGlobali, this._ClienteDST);
 
-      ret = this.LeggiProgrammazioneDaBuffer_50(false);
+      this.LeggiProgrammazioneDaBuffer_50(false);
 
       //Load SmartLAN
       this.LoadSmartLan();
@@ -673,7 +673,7 @@ namespace Centrale5
       general.Inizializza(ref this._RamGlobaleDEST, this._DatiGlobali, this._ClienteDST);
 
       // The programmable-event setup runs after the 6.0 read, on the destination descriptions.
-      ret = this.LeggiProgrammazioneDaBuffer_60(false);
+      this.LeggiProgrammazioneDaBuffer_60(false);
       general.InizializzaEventiProgrammabili(ref this._RamGlobaleDEST.Descrizioni, this._DatiGlobali);
 
       //Load SmartLAN

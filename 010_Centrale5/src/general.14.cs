@@ -103,7 +103,7 @@ namespace Centrale5
                     // Copies the mode count just assigned, so it must follow MAX_NUM_MODI_INS.
                     // MESS_MACRO below works the same way: 38 - 1 = 37.
                     MESS_MODIINS = MAX_NUM_MODI_INS;
-                    MESS_MACRO = (MAX_NUM_MACRO - 1);
+                    MESS_MACRO = (byte)(MAX_NUM_MACRO - 1);
                     MESS_FREE1 = 8;
                     MESS_BASE = 25;
                     MESS_FREE2 = 5;
@@ -382,7 +382,7 @@ namespace Centrale5
                      MAX_NUM_PROGRAMMABILE = SIZE_DATAMESS;
                      MESS_LIBERI = 0xA5;
                      MESS_MODIINS = MAX_NUM_MODI_INS;
-                     MESS_MACRO = (MAX_NUM_MACRO-1);
+                     MESS_MACRO = (byte)(MAX_NUM_MACRO-1);
                      MESS_FREE1 = 8;
                      MESS_BASE = 25;
                      MESS_FREE2 = 5;
@@ -651,7 +651,7 @@ namespace Centrale5
                         // Derived from MAX_NUM_MODI_INS, so it must stay after that line: 30 - 10
                         // = 20 readers. It also sizes the RICONOSCIMENTO_CODICE_SU_PARTIZIONE
                         // offset further down.
-                        MAX_NUM_PROXI	 = (MAX_NUM_MODI_INS-10);
+                        MAX_NUM_PROXI	 = (byte)(MAX_NUM_MODI_INS-10);
                         MAX_NUM_DATI_PROXI = SIZE_DATAMESS;
                         MAX_NUM_EXPANDER = 20;
                         MAX_NUM_SIRENE = SIZE_DATAMESS;
@@ -667,7 +667,7 @@ namespace Centrale5
                         MAX_NUM_PROGRAMMABILE = 30;
                         MESS_LIBERI = 0xA5;
                         MESS_MODIINS = MAX_NUM_MODI_INS;
-                        MESS_MACRO =(MAX_NUM_MACRO-1);
+                        MESS_MACRO =(byte)(MAX_NUM_MACRO-1);
                         MESS_FREE1 = 8;
                         MESS_BASE = 25;
                         MESS_FREE2 = 5;
@@ -947,7 +947,7 @@ namespace Centrale5
                         MAX_NUM_PROGRAMMABILE = 50;
                         MESS_LIBERI = 0xA5;
                         MESS_MODIINS = MAX_NUM_MODI_INS;
-                        MESS_MACRO = (MAX_NUM_MACRO-1);
+                        MESS_MACRO = (byte)(MAX_NUM_MACRO-1);
                         MESS_FREE1 = 8;
                         MESS_BASE = 25;
                         MESS_FREE2 = 5;

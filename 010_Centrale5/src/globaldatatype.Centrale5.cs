@@ -2,6 +2,12 @@ namespace globaldef
 {
     // Codici di globaldef usati solo da Centrale5; i valori seguono i confronti dei chiamanti.
 
+    public partial class globaldatatype
+    {
+        /// <summary>Collegamento con il pannello (SerialTCPSettings.TipoComm, come lo distinguono Comm.2 e Comm.42).</summary>
+        public enum type_connessione { SERIALE = 0, FTP = 1, WIFI = 2, GPRS = 3, CLOUD = 4 }
+    }
+
     /// <summary>Gruppi di stringhe (id di CercaStringa) dei messaggi generali, di comunicazione e delle telecamere ONVIF.</summary>
     public enum Linguaggi
     {
@@ -80,13 +86,14 @@ namespace globaldef
         expander = 3
     }
 
-    /// <summary>Modelli del pannello (DatiAnagrafici.Modello, come VERS) nei confronti sul componente 0 (FSi, Solo) e 3 (ASi, CSi).</summary>
+    /// <summary>Modelli del pannello (DatiAnagrafici.Modello, come VERS): 0 e 3 nei confronti sul componente 0 (FSi, Solo),
+    /// 1 e 2 su quello 3 (ASi, CSi), come Living_Terminali.6 li distingue.</summary>
     public enum etipologiamodelli
     {
-        ASi = 0,
-        FSi = 1,
-        Solo = 2,
-        CSi = 3
+        FSi = 0,
+        ASi = 1,
+        CSi = 2,
+        Solo = 3
     }
 
     /// <summary>Ricevitore via radio (Ricevitore_viaradio[].TipoRicevitore, Comm.8: 0 e 1).</summary>

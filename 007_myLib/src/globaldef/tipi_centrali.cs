@@ -32,3 +32,25 @@ namespace globaldef
         shock = 4
     }
 }
+
+namespace myLib
+{
+    /// <summary>Dispositivi di TrovaIndiceCorrispondente: 0 la scheda, 1 i dispositivi a due terminali (le tastiere),
+    /// 2 le espansioni a cinque terminali.</summary>
+    public enum Tipi_Dispositivi_Base
+    {
+        DEVICE_SCHEDA = 0,
+        DEVICE_KEYBOARD = 1,
+        DEVICE_EXPANDER = 2
+    }
+
+    /// <summary>Collegamento con il pannello (SerialTCPSettings.TipoComm).</summary>
+    public enum TipiComm : byte
+    {
+        Seriale = 0,
+        Ftp = 1,
+        Wifi = 2,
+        Gprs = 3,
+        Cloud = 4
+    }
+}

@@ -16,7 +16,6 @@ using Infragistics.Win.UltraWinTabControl;
 using CrystalDecisions.Shared;
 using Talmenex.LinearLR;
 using System.CodeDom;
-using TalmenexOnvifCTRL_2010.Onvif;
 using Infragistics.Win.Misc;
 using myLib;
 using Infragistics;

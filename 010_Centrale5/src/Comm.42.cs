@@ -17,7 +17,6 @@ using System.Text.RegularExpressions;
 using System.ServiceModel;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Microsoft.Web.Services3.Design;
 using CrystalDecisions.ReportSource;
 using Infragistics.Win.UltraWinTree;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using System.Security.Cryptography;
 
-using Microsoft.Web.Services3.Messaging;
 using System.Globalization;
 using Infragistics.Win.UltraWinGrid;
 
@@ -12,7 +11,6 @@ using DbManager;
 using myLib;
 using globaldef;
 using onvif;  
-using onvif.services.wsdl;
 using System.ServiceModel;
 using onvif.services;
 namespace Centrale5

@@ -18,7 +18,6 @@ using System.Net.Http;
 using System.Runtime.Serialization.Json;
 using Microsoft.VisualBasic;
 using Infragistics.Win;
-using TalmenexOnvif;
 using Infragistics.Win.UltraWinCalcManager.MultiFormula;
 using Infragistics.Win.UltraWinTabbedMdi;
 using TalmenexOnvifCTRL_2010;

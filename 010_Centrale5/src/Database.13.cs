@@ -23,8 +23,6 @@ using Infragistics.Win.UltraWinStatusBar;
 using onvif.services;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using onvif.services.Helpers;
-using onvif.services.xaddrs;
 
 
 using System.Data.Common;

@@ -5,7 +5,6 @@ using FirebirdSql.Data.FirebirdClient;
 using onvif;
 using System.ServiceModel;
 using Infragistics.Win.UltraWinChart;
-using Microsoft.Web.Services3.Diagnostics;
 using Infragistics.Win;
 using Talmenex.Display;
 

@@ -8,7 +8,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 using TalmenexOnvifCTRL_2010;
-using TalmenexOnvifCTRL_2010.DEVICE;
 
 namespace Centrale5
 {

@@ -8,8 +8,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Addressing;
-using Microsoft.Web.Services3.Messaging;
 using myLib;
 
 namespace Centrale5

@@ -16,23 +16,23 @@ namespace Centrale5
                 case "1.0":
                 case "2.0":
                 case "2.1":
-                    DeterminaLUBound1_1_2(dettaglio, ref LBound, ref UBound);
+                    general.DeterminaLUBound1_1_2(dettaglio, ref LBound, ref UBound);
                     break;
                 case "3.0":
-                    DeterminaLUBound1_3(dettaglio, ref LBound, ref UBound);
+                    general.DeterminaLUBound1_3(dettaglio, ref LBound, ref UBound);
                     break;
                 case "4.0":
                 case "5.0":
-                    DeterminaLUBound1_4(dettaglio, ref LBound, ref UBound);
+                    general.DeterminaLUBound1_4(dettaglio, ref LBound, ref UBound);
                     break;
                 case "5.1":
-                    DeterminaLUBound1_51(dettaglio, ref LBound, ref UBound);
+                    general.DeterminaLUBound1_51(dettaglio, ref LBound, ref UBound);
                     break;
                 case "6.0":
-                    DeterminaLUBound1_6(dettaglio, ref LBound, ref UBound);
+                    general.DeterminaLUBound1_6(dettaglio, ref LBound, ref UBound);
                     break;
                 default:
-                    DeterminaLUBound1_6(dettaglio, ref LBound, ref UBound);
+                    general.DeterminaLUBound1_6(dettaglio, ref LBound, ref UBound);
                     break;
             }
         }

@@ -2,7 +2,6 @@ using globaldef;
 using static globaldef.globaldatatype;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using TalmenexOnvifCTRL;
 using Talmenex;
 using Talmenex.Linear;
 using Talmenex.LinearLR;

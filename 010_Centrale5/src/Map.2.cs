@@ -6,7 +6,7 @@ namespace Centrale5 {
     internal partial class Map {
         /// <summary>
         /// Rewrites the per-model memory map of this Map for the panel model given. Modello is
-        /// compared against MODELLI values cast to Int16. The switch has no default, so any other
+        /// compared against the VERS models cast to Int16. The switch has no default, so any other
         /// value leaves every per-model address as it was before the call. The shared addresses and
         /// sizes after the switch are still reassigned for every model.
         /// </summary>
@@ -15,7 +15,7 @@ namespace Centrale5 {
             switch (Modello) {
                 // Each case must assign the same set of fields. A field left out of one case keeps
                 // the address from whichever model was loaded earlier.
-                case (Int16)MODELLI.C5000:
+                case (Int16)VERS.Modello515:
                     // Ram MAP
                     eep_peppe_data = 0x0;
                     // Addresses are absolute offsets in the panel's memory for this model only.
@@ -121,7 +121,7 @@ namespace Centrale5 {
                     break;
                 // Same field set as C5000. Most eep_ programming blocks sit higher in memory here,
                 // for example eep_prg_zones at 0x1f2c instead of 0x1068.
-                case (Int16)MODELLI.C7000:
+                case (Int16)VERS.Modello1050:
                     // Ram MAP
                     eep_peppe_data = 0x0;
                     eep_options = 0xC;
@@ -215,7 +215,7 @@ namespace Centrale5 {
                     break;
                 // Same field set again with the largest layout. Programming blocks start at 0x3408
                 // and the log sits at 0xDD30.
-                case (Int16)MODELLI.WCS:
+                case (Int16)VERS.Modello10100:
                     // Ram MAP
                     eep_peppe_data = 0x0;
                     eep_options = 0xC;

@@ -7,7 +7,6 @@ using myLib;
 
 using general = myLib.general;
 using Centrale5.Properties;
-using Microsoft.Web.Services3.Messaging;
 using System.Security.Cryptography;
 using System.Timers;
 using System.ServiceModel;

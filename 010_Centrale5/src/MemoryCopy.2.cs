@@ -22,8 +22,6 @@ using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Resources.Appearance;
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
-using Microsoft.Web.Services3.Addressing;
-using Microsoft.Web.Services3.Messaging;
 
 namespace Centrale5
 {

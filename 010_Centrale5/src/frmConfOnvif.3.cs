@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using TalmenexOnvif;
 
 namespace Centrale5
 {

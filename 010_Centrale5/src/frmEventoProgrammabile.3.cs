@@ -7,7 +7,6 @@ using myLib;
 using onvif.services;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using onvif.services.Security.WSPasswordDigest;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Centrale5

@@ -15,7 +15,6 @@ using Talmenex.LinearLR;
 using Microsoft.Win32;
 using DbManager;
 using TALMENEX.Multislider;
-using Microsoft.Web.Services3.Design;
 using System.Security.Permissions;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinChart;

@@ -6,25 +6,26 @@ namespace Centrale5
     public partial class Living_Tastiere
     {
         // Contesti delle immagini, delle stringhe e delle letture della tastiera touch (Living_Tastiere.5 li traduce nei
-        // comandi USBCOM_*): numerati nell'ordine della traduzione, così i pulsanti fino a BTN_FOTOGRAFA6 vengono prima
-        // di ogni altro contesto, come richiede CaricaFile; 27 e 28 sono contesti senza nome (Living_Tastiere.5).
-        private const int BTN_PROTEGGI_SEZIONI_0 = 1;
-        private const int BTN_AREE_ALLARMATE_1 = 2;
-        private const int BTN_FOTOGRAFA1 = 3;
-        private const int BTN_FOTOGRAFA2 = 4;
-        private const int BTN_FOTOGRAFA3 = 5;
-        private const int BTN_FOTOGRAFA4 = 6;
-        private const int BTN_FOTOGRAFA5 = 7;
-        private const int BTN_FOTOGRAFA6 = 8;
-        private const int IMG_SFONDO = 9;
-        private const int BTN_GIF_INSERITE_0 = 10;
-        private const int BTN_GIF_INSERITE_1 = 11;
-        private const int BTN_GIF_INSERITE_2 = 12;
-        private const int BTN_GIF_INSERITE_3 = 13;
-        private const int BTN_GIF_INSERITE_4 = 14;
-        private const int BTN_GIF_INSERITE_5 = 15;
-        private const int BTN_GIF_INSERITE_6 = 16;
-        private const int BTN_GIF_INSERITE_7 = 17;
+        // comandi USBCOM_*): i pulsanti e lo sfondo sono gli slot 0-8 delle immagini (CaricaImmagine(0..8), img_alien_*[n],
+        // i limiti di VerificaDimensioniFile: 0-7 pulsanti, 8 sfondo), le GIF seguono (InviaFile(i + 9, GIF i)); gli altri
+        // contesti sono numerati nell'ordine della traduzione; 27 e 28 sono contesti senza nome (Living_Tastiere.5).
+        private const int BTN_PROTEGGI_SEZIONI_0 = 0;
+        private const int BTN_AREE_ALLARMATE_1 = 1;
+        private const int BTN_FOTOGRAFA1 = 2;
+        private const int BTN_FOTOGRAFA2 = 3;
+        private const int BTN_FOTOGRAFA3 = 4;
+        private const int BTN_FOTOGRAFA4 = 5;
+        private const int BTN_FOTOGRAFA5 = 6;
+        private const int BTN_FOTOGRAFA6 = 7;
+        private const int IMG_SFONDO = 8;
+        private const int BTN_GIF_INSERITE_0 = 9;
+        private const int BTN_GIF_INSERITE_1 = 10;
+        private const int BTN_GIF_INSERITE_2 = 11;
+        private const int BTN_GIF_INSERITE_3 = 12;
+        private const int BTN_GIF_INSERITE_4 = 13;
+        private const int BTN_GIF_INSERITE_5 = 14;
+        private const int BTN_GIF_INSERITE_6 = 15;
+        private const int BTN_GIF_INSERITE_7 = 16;
         private const int IMG_TALMENEX_HOME = 18;
         private const int STR_DESCR_FONT_L = 19;
         private const int STR_DESCR_FONT_M = 20;

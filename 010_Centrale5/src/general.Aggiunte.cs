@@ -20,12 +20,12 @@ namespace Centrale5
         /// <summary>Terminali d'uscita (tipo_term 1 e 2, come Living_Codici li elenca).</summary>
         public enum TIPO_TERMINALE_LOGICO : byte { USCITA_STANDARD = 1, USCITA_OPEN = 2 }
 
-        /// <summary>Esiti di Comm.VerificaArruolamento: 16 arruolamento finito, 0 passo fatto con sensori ancora da
-        /// rilevare, 254 nessun ricevitore, 255 errore di lettura.</summary>
+        /// <summary>Esiti di Comm.VerificaArruolamento come li leggono i dialoghi gemelli (frmArruolaViaradioSic,
+        /// frmArruolaViaradio_Sirena): 0 arruolato, 16 troppi sensori, 254 nessun ricevitore, 255 errore di lettura.</summary>
         public static class StatoArruolamento
         {
-            public const byte Arruolato = 16;
-            public const byte ErroreSensoreMolteplice = 0;
+            public const byte Arruolato = 0;
+            public const byte ErroreSensoreMolteplice = 16;
             public const byte ErroreSensore = 254;
             public const byte ErroreComunicazione = 255;
         }

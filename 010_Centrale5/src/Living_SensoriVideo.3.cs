@@ -17,7 +17,7 @@ namespace Centrale5
             byte b2 = 0;
             int num = 0;
             cmbTerminali.Items.Clear();
-            cmbTerminali.Items.Add(255, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 102, lingua: true));
+            cmbTerminali.Items.Add(255, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 102, true));
             for (int i = 0; i < general.MAX_NUM_TERMINALI_FISICI; i++)
             {
                 // 255 in VettoreTerminaliFisici marks an unused slot; radio terminals are skipped.
@@ -37,16 +37,16 @@ namespace Centrale5
 
         private void CaricaComboCategoriaEvento()
         {
-            cmbCatEventi_E1.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, lingua: true));
-            cmbCatEventi_E2.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, lingua: true));
-            cmbCatEventi_E3.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, lingua: true));
-            cmbCatEventi_E4.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, lingua: true));
-            cmbCatEventi_E5.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, lingua: true));
-            cmbCatEventi_E6.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, lingua: true));
-            cmbCatEventi_E7.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, lingua: true));
-            cmbCatEventi_E8.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, lingua: true));
-            cmbCatEventi_E9.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, lingua: true));
-            cmbCatEventi_E10.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, lingua: true));
+            cmbCatEventi_E1.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, true));
+            cmbCatEventi_E2.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, true));
+            cmbCatEventi_E3.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, true));
+            cmbCatEventi_E4.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, true));
+            cmbCatEventi_E5.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, true));
+            cmbCatEventi_E6.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, true));
+            cmbCatEventi_E7.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, true));
+            cmbCatEventi_E8.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, true));
+            cmbCatEventi_E9.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, true));
+            cmbCatEventi_E10.Items.Add(65535, StringheFunct.CercaStringa(9865, _DatiGlobali.StringheGlobali, 103, true));
             // Substring(0, 3) throws when Firmware is shorter than three characters. Versions not
             // listed fall to the default branch, which fills the same 35 entries as "6.0".
             switch (_Cliente.Firmware.Substring(0, 3))
@@ -57,18 +57,18 @@ namespace Centrale5
                         int num2;
                         while (num3 < 35)
                         {
-                            cmbCatEventi_E1.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E2.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E3.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E4.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E5.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E6.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E7.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E8.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E9.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
+                            cmbCatEventi_E1.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E2.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E3.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E4.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E5.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E6.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E7.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E8.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E9.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
                             // E10 reads table 9830 while E1 to E9 read 9864, so E10 can show
                             // different text for the same category value.
-                            cmbCatEventi_E10.Items.Add(num3, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
+                            cmbCatEventi_E10.Items.Add(num3, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num3, true));
                             num2 = num3 + 1;
                             num3 = num2;
                         }
@@ -87,16 +87,16 @@ namespace Centrale5
                         int num2;
                         while (num3 < 32)
                         {
-                            cmbCatEventi_E1.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, lingua: true));
-                            cmbCatEventi_E2.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, lingua: true));
-                            cmbCatEventi_E3.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, lingua: true));
-                            cmbCatEventi_E4.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, lingua: true));
-                            cmbCatEventi_E5.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, lingua: true));
-                            cmbCatEventi_E6.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, lingua: true));
-                            cmbCatEventi_E7.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, lingua: true));
-                            cmbCatEventi_E8.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, lingua: true));
-                            cmbCatEventi_E9.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, lingua: true));
-                            cmbCatEventi_E10.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, lingua: true));
+                            cmbCatEventi_E1.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, true));
+                            cmbCatEventi_E2.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, true));
+                            cmbCatEventi_E3.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, true));
+                            cmbCatEventi_E4.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, true));
+                            cmbCatEventi_E5.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, true));
+                            cmbCatEventi_E6.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, true));
+                            cmbCatEventi_E7.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, true));
+                            cmbCatEventi_E8.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, true));
+                            cmbCatEventi_E9.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, true));
+                            cmbCatEventi_E10.Items.Add(num3, StringheFunct.CercaStringa(9709, _DatiGlobali.StringheGlobali, 100 + num3, true));
                             num2 = num3 + 1;
                             num3 = num2;
                         }
@@ -109,16 +109,16 @@ namespace Centrale5
                         int num2;
                         while (num4 < 34)
                         {
-                            cmbCatEventi_E1.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, lingua: true));
-                            cmbCatEventi_E2.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, lingua: true));
-                            cmbCatEventi_E3.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, lingua: true));
-                            cmbCatEventi_E4.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, lingua: true));
-                            cmbCatEventi_E5.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, lingua: true));
-                            cmbCatEventi_E6.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, lingua: true));
-                            cmbCatEventi_E7.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, lingua: true));
-                            cmbCatEventi_E8.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, lingua: true));
-                            cmbCatEventi_E9.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, lingua: true));
-                            cmbCatEventi_E10.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, lingua: true));
+                            cmbCatEventi_E1.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, true));
+                            cmbCatEventi_E2.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, true));
+                            cmbCatEventi_E3.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, true));
+                            cmbCatEventi_E4.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, true));
+                            cmbCatEventi_E5.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, true));
+                            cmbCatEventi_E6.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, true));
+                            cmbCatEventi_E7.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, true));
+                            cmbCatEventi_E8.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, true));
+                            cmbCatEventi_E9.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, true));
+                            cmbCatEventi_E10.Items.Add(num4, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num4, true));
                             num2 = num4 + 1;
                             num4 = num2;
                         }
@@ -130,16 +130,16 @@ namespace Centrale5
                         int num2;
                         while (num3 < 35)
                         {
-                            cmbCatEventi_E1.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E2.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E3.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E4.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E5.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E6.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E7.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E8.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E9.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
-                            cmbCatEventi_E10.Items.Add(num3, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num3, lingua: true));
+                            cmbCatEventi_E1.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E2.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E3.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E4.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E5.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E6.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E7.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E8.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E9.Items.Add(num3, StringheFunct.CercaStringa(9864, _DatiGlobali.StringheGlobali, 500 + num3, true));
+                            cmbCatEventi_E10.Items.Add(num3, StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 500 + num3, true));
                             num2 = num3 + 1;
                             num3 = num2;
                         }
@@ -148,16 +148,16 @@ namespace Centrale5
             }
             // Value 100 is appended after the firmware categories in every branch, so it never
             // collides with them, since they stop at 34.
-            cmbCatEventi_E1.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, lingua: true));
-            cmbCatEventi_E2.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, lingua: true));
-            cmbCatEventi_E3.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, lingua: true));
-            cmbCatEventi_E4.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, lingua: true));
-            cmbCatEventi_E5.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, lingua: true));
-            cmbCatEventi_E6.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, lingua: true));
-            cmbCatEventi_E7.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, lingua: true));
-            cmbCatEventi_E8.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, lingua: true));
-            cmbCatEventi_E9.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, lingua: true));
-            cmbCatEventi_E10.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, lingua: true));
+            cmbCatEventi_E1.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true));
+            cmbCatEventi_E2.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true));
+            cmbCatEventi_E3.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true));
+            cmbCatEventi_E4.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true));
+            cmbCatEventi_E5.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true));
+            cmbCatEventi_E6.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true));
+            cmbCatEventi_E7.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true));
+            cmbCatEventi_E8.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true));
+            cmbCatEventi_E9.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true));
+            cmbCatEventi_E10.Items.Add(100, StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true));
             // Selecting category 0 raises cmbCatEventi_ValueChanged if that handler is wired,
             // which fills the matching event combo.
             cmbCatEventi_E1.Value = 0;

@@ -255,11 +255,11 @@ namespace Centrale5
 				// of 127 keeps it inside them. For example, 5 minutes is stored as 0x85.
 				if (Convert.ToByte(cmbUDMDurataSuono.Value) == 1)
 				{
-					_ram.PatternSirene[Indice].att_durata_sirena = general.SetBit(_ram.PatternSirene[Indice].att_durata_sirena, 7, value: true);
+					_ram.PatternSirene[Indice].att_durata_sirena = general.SetBit(_ram.PatternSirene[Indice].att_durata_sirena, 7, true);
 				}
 				else
 				{
-					_ram.PatternSirene[Indice].att_durata_sirena = general.SetBit(_ram.PatternSirene[Indice].att_durata_sirena, 7, value: false);
+					_ram.PatternSirene[Indice].att_durata_sirena = general.SetBit(_ram.PatternSirene[Indice].att_durata_sirena, 7, false);
 				}
 				// The panel stores the level inverted: trackbar 0..16 becomes 16..0, so trackbar
 				// 12 is stored as 4. structToForm and FormToStructProvaPattern use the same
@@ -269,11 +269,11 @@ namespace Centrale5
 				_ram.PatternSirene[Indice].att_durata_flash = Convert.ToByte(nudDurataLampeggiante.Value);
 				if (Convert.ToByte(cmbUDMDurataFlash.Value) == 1)
 				{
-					_ram.PatternSirene[Indice].att_durata_flash = general.SetBit(_ram.PatternSirene[Indice].att_durata_flash, 7, value: true);
+					_ram.PatternSirene[Indice].att_durata_flash = general.SetBit(_ram.PatternSirene[Indice].att_durata_flash, 7, true);
 				}
 				else
 				{
-					_ram.PatternSirene[Indice].att_durata_flash = general.SetBit(_ram.PatternSirene[Indice].att_durata_flash, 7, value: false);
+					_ram.PatternSirene[Indice].att_durata_flash = general.SetBit(_ram.PatternSirene[Indice].att_durata_flash, 7, false);
 				}
 				// Options are rebuilt from zero so that no stale bits survive. Bits 0..5 follow
 				// the checkboxes, bit 6 is always cleared and bit 7 is always set.
@@ -284,8 +284,8 @@ namespace Centrale5
 				_ram.PatternSirene[Indice].Opzioni1 = general.SetBit(_ram.PatternSirene[Indice].Opzioni1, 3, chkAttivaLedPrg.Checked);
 				_ram.PatternSirene[Indice].Opzioni1 = general.SetBit(_ram.PatternSirene[Indice].Opzioni1, 4, chkAttivaOutTamper.Checked);
 				_ram.PatternSirene[Indice].Opzioni1 = general.SetBit(_ram.PatternSirene[Indice].Opzioni1, 5, chkAttivaOutFault.Checked);
-				_ram.PatternSirene[Indice].Opzioni1 = general.SetBit(_ram.PatternSirene[Indice].Opzioni1, 6, value: false);
-				_ram.PatternSirene[Indice].Opzioni1 = general.SetBit(_ram.PatternSirene[Indice].Opzioni1, 7, value: true);
+				_ram.PatternSirene[Indice].Opzioni1 = general.SetBit(_ram.PatternSirene[Indice].Opzioni1, 6, false);
+				_ram.PatternSirene[Indice].Opzioni1 = general.SetBit(_ram.PatternSirene[Indice].Opzioni1, 7, true);
 			}
 		}
 
@@ -306,7 +306,7 @@ namespace Centrale5
 				}
 				// Clearing bit 7 removes the unit flag and leaves only the count for the
 				// NumericUpDown, for example 0x85 becomes 5.
-				nudDurataSuono.Value = general.SetBit(_ram.PatternSirene[Convert.ToByte(Convert.ToByte(cmbPattern.Value) - 1)].att_durata_sirena, 7, value: false);
+				nudDurataSuono.Value = general.SetBit(_ram.PatternSirene[Convert.ToByte(Convert.ToByte(cmbPattern.Value) - 1)].att_durata_sirena, 7, false);
 				tbVolumeSuono.Value = 16 - _ram.PatternSirene[Convert.ToByte(Convert.ToByte(cmbPattern.Value) - 1)].att_livello_sirena;
 				cmbFlash.Value = _ram.PatternSirene[Convert.ToByte(Convert.ToByte(cmbPattern.Value) - 1)].att_sel_lamp_flash;
 				if (general.IsBitSet(_ram.PatternSirene[Convert.ToByte(Convert.ToByte(cmbPattern.Value) - 1)].att_durata_flash, 7))
@@ -317,7 +317,7 @@ namespace Centrale5
 				{
 					cmbUDMDurataFlash.Value = 0;
 				}
-				nudDurataLampeggiante.Value = general.SetBit(_ram.PatternSirene[Convert.ToByte(Convert.ToByte(cmbPattern.Value) - 1)].att_durata_flash, 7, value: false);
+				nudDurataLampeggiante.Value = general.SetBit(_ram.PatternSirene[Convert.ToByte(Convert.ToByte(cmbPattern.Value) - 1)].att_durata_flash, 7, false);
 				chkAttivaSirena.Checked = general.IsBitSet(_ram.PatternSirene[Convert.ToByte(Convert.ToByte(cmbPattern.Value) - 1)].Opzioni1, 0);
 				chkAttivaLamp.Checked = general.IsBitSet(_ram.PatternSirene[Convert.ToByte(Convert.ToByte(cmbPattern.Value) - 1)].Opzioni1, 1);
 				chkAttivaLedStatus.Checked = general.IsBitSet(_ram.PatternSirene[Convert.ToByte(Convert.ToByte(cmbPattern.Value) - 1)].Opzioni1, 2);
@@ -775,22 +775,22 @@ namespace Centrale5
 			buffer_tx[1] = Convert.ToByte(nudDurataSuono.Value);
 			if (Convert.ToByte(cmbUDMDurataSuono.Value) == 0)
 			{
-				buffer_tx[1] = general.SetBit(buffer_tx[1], 7, value: false);
+				buffer_tx[1] = general.SetBit(buffer_tx[1], 7, false);
 			}
 			else
 			{
-				buffer_tx[1] = general.SetBit(buffer_tx[1], 7, value: true);
+				buffer_tx[1] = general.SetBit(buffer_tx[1], 7, true);
 			}
 			buffer_tx[2] = Convert.ToByte(16 - tbVolumeSuono.Value);
 			buffer_tx[3] = Convert.ToByte(cmbFlash.Value);
 			buffer_tx[4] = Convert.ToByte(nudDurataLampeggiante.Value);
 			if (Convert.ToByte(cmbUDMDurataFlash.Value) == 0)
 			{
-				buffer_tx[4] = general.SetBit(buffer_tx[4], 7, value: false);
+				buffer_tx[4] = general.SetBit(buffer_tx[4], 7, false);
 			}
 			else
 			{
-				buffer_tx[4] = general.SetBit(buffer_tx[4], 7, value: true);
+				buffer_tx[4] = general.SetBit(buffer_tx[4], 7, true);
 			}
 			buffer_tx[5] = 0;
 			buffer_tx[5] = general.SetBit(buffer_tx[5], 0, chkAttivaSirena.Checked);
@@ -799,7 +799,7 @@ namespace Centrale5
 			buffer_tx[5] = general.SetBit(buffer_tx[5], 3, chkAttivaLedPrg.Checked);
 			buffer_tx[5] = general.SetBit(buffer_tx[5], 4, chkAttivaOutTamper.Checked);
 			buffer_tx[5] = general.SetBit(buffer_tx[5], 5, chkAttivaOutFault.Checked);
-			buffer_tx[5] = general.SetBit(buffer_tx[5], 7, value: true);
+			buffer_tx[5] = general.SetBit(buffer_tx[5], 7, true);
 		}
 
 		/// <summary>

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinTree;
 using myLib;
+using globaldef;
 using static Centrale5.formMain;
 
 namespace Centrale5

@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinTree;
 using static Centrale5.general;
+using globaldef;
 
 namespace Centrale5
 {

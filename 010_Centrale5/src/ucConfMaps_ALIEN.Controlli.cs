@@ -22,7 +22,6 @@ namespace Centrale5
         private byte _Tastiera;
         internal System.ComponentModel.Container components;
         internal System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        internal System.Windows.Forms.ContextMenuStrip contextMenuStrip1_Opening;
         internal System.Windows.Forms.GroupBox grbInfoMap;
         internal System.Windows.Forms.ImageList imageListMenu;
         private bool isDrag = false;
@@ -59,11 +58,8 @@ namespace Centrale5
         internal System.Windows.Forms.ToolStripButton tsDataOra;
         internal System.Windows.Forms.ToolStripMenuItem tsElimina;
         internal System.Windows.Forms.ToolStripButton tsEliminaMenu;
-        internal System.Windows.Forms.ToolStripButton tsElimina_Click;
         internal System.Windows.Forms.ToolStripButton tsExpand;
-        internal System.Windows.Forms.ToolStripButton tsExpand_Click;
         internal System.Windows.Forms.ToolStripButton tsImage;
-        internal System.Windows.Forms.ToolStripButton tsImage_Click;
         internal System.Windows.Forms.ToolStripButton tsInvia;
         internal System.Windows.Forms.ToolStripButton tsListaGuasti;
         internal System.Windows.Forms.ToolStripButton tsListaLogger;
@@ -82,7 +78,6 @@ namespace Centrale5
         internal System.Windows.Forms.ToolStripMenuItem tsVaiAMappa;
         internal System.Windows.Forms.ToolStripButton tsZona;
         internal System.Windows.Forms.TextBox txtImgMap;
-        internal Infragistics.Win.UltraWinEditors.UltraComboEditor ucConfMaps_Load;
 
     }
 }

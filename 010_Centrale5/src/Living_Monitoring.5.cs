@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using myLib_Comm;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
 using Talmenex.Linear;

@@ -11,10 +11,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 
-using myUtility;
-using myTCP_UDP_Common;
 using Talmenex;
-using Talmenex.Personal;
 
 
 namespace Centrale5

@@ -6,7 +6,6 @@ using System.ServiceModel;
 using System.Drawing.Drawing2D;
 using myLib;
 using FirebirdSql.Data.FirebirdClient;
-using Talmenex.Tools;
 
 
 namespace Centrale5

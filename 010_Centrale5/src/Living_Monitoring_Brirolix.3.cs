@@ -549,9 +549,9 @@ namespace Centrale5
                     byte logic = _ram.VettoreTerminaliFisici[i];
 
                     if (
-                        _ram.Terminali[logic].tipo_term == general.TipoTerminale.RIVELATORE ||
-                        _ram.Terminali[logic].tipo_term == general.TipoTerminale.BIDIREZIONALE ||
-                        _ram.Terminali[logic].tipo_term == general.TipoTerminale.DUALE_LOGICO)	//1 riga
+                        _ram.Terminali[logic].tipo_term == (byte)myLib.TIPOTERM.NORMAL ||
+                        _ram.Terminali[logic].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN ||
+                        _ram.Terminali[logic].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)	//1 riga
                     {
                         // Detectors, bidirectional terminals and dual terminals each get one row
                         // for their primary logical channel.
@@ -559,7 +559,7 @@ namespace Centrale5
                     }
 
                     if (
-                        _ram.Terminali[logic].tipo_term == general.TipoTerminale.DUALE_LOGICO) //2 righe
+                        _ram.Terminali[logic].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE) //2 righe
                     {
                         // A dual terminal also has a second channel stored
                         // MAX_NUM_TERMINALI_LOGICI entries higher. Convert.ToByte throws

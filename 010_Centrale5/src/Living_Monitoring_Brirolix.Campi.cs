@@ -191,6 +191,10 @@ namespace Centrale5
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart2;
         internal Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataZoneWT;
 
+        internal System.Windows.Forms.PictureBox pbTX_SC1, pbTX_SA1, pbTX_CL1, pbTX_AT1;
+        internal System.Windows.Forms.Panel pnlTastiere;
+        internal System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
+
         private void InitializeComponent()
         {
             this.btnAttivazioneUscita = new System.Windows.Forms.Button();
@@ -349,6 +353,13 @@ namespace Centrale5
             this.ultraChart1 = new Infragistics.Win.UltraWinChart.UltraChart();
             this.ultraChart2 = new Infragistics.Win.UltraWinChart.UltraChart();
             this.ultraDataZoneWT = new Infragistics.Win.UltraWinDataSource.UltraDataSource();
+            this.pbTX_SC1 = new System.Windows.Forms.PictureBox();
+            this.pbTX_SA1 = new System.Windows.Forms.PictureBox();
+            this.pbTX_CL1 = new System.Windows.Forms.PictureBox();
+            this.pbTX_AT1 = new System.Windows.Forms.PictureBox();
+            this.pnlTastiere = new System.Windows.Forms.Panel();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.Controls.Add(this.pnlTastiere);
             this.SuspendLayout();
             this.btnAttivazioneUscita.Name = "btnAttivazioneUscita";
             this.btnAttivazioneUscita.Location = new System.Drawing.Point(8, 8);

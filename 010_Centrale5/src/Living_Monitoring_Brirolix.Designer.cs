@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinTabControl;
 using TALMENEX.Multislider;
 using Talmenex.Linear;
-using Talmenex_ResizeControl;
 
 namespace Centrale5
 {

@@ -512,11 +512,11 @@ namespace Centrale5
 		/// </summary>
 		private void StructToFormTermostato()
 		{
-			rbTermo_Spento.Checked = (TermTast.tipo_regolazione == (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_SPENTO);
-			rbTermo_Manuale.Checked = (TermTast.tipo_regolazione == (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_MANUAL);
-			rbTermo_Giornaliero.Checked = (TermTast.tipo_regolazione == (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_GIORNALIERO);
-			rbTermo_Settimanale.Checked = (TermTast.tipo_regolazione == (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_SETTIMANALE);
-			rbTermo_Antigelo.Checked = (TermTast.tipo_regolazione == (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_ANTIGELO);
+			rbTermo_Spento.Checked = (TermTast.tipo_regolazione == (byte)general.Term_Types.TerSpento);
+			rbTermo_Manuale.Checked = (TermTast.tipo_regolazione == (byte)general.Term_Types.TerManuale);
+			rbTermo_Giornaliero.Checked = (TermTast.tipo_regolazione == (byte)general.Term_Types.TerGiorn);
+			rbTermo_Settimanale.Checked = (TermTast.tipo_regolazione == (byte)general.Term_Types.TerSettim);
+			rbTermo_Antigelo.Checked = (TermTast.tipo_regolazione == (byte)general.Term_Types.TerAntigelo);
 			
 			rbTermo_MODE_Inverno.Checked = (TermTast.estate_inverno == 0);
 			rbTermo_MODE_Estate.Checked = (TermTast.estate_inverno != 0);
@@ -570,12 +570,12 @@ namespace Centrale5
 		/// </summary>
 		private void FormToStructTermostato()
 		{
-			if(rbTermo_Spento.Checked)			TermTast.tipo_regolazione = (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_SPENTO;
-			else if(rbTermo_Manuale.Checked)	TermTast.tipo_regolazione = (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_MANUAL;
-			else if(rbTermo_Giornaliero.Checked)TermTast.tipo_regolazione = (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_GIORNALIERO;
-			else if(rbTermo_Settimanale.Checked)TermTast.tipo_regolazione = (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_SETTIMANALE;
-			else if(rbTermo_Antigelo.Checked)	TermTast.tipo_regolazione = (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_ANTIGELO;
-			else								TermTast.tipo_regolazione = (byte)Living_Monitoring.tpTipoRegolazioneTermostato.stTR_SPENTO;
+			if(rbTermo_Spento.Checked)			TermTast.tipo_regolazione = (byte)general.Term_Types.TerSpento;
+			else if(rbTermo_Manuale.Checked)	TermTast.tipo_regolazione = (byte)general.Term_Types.TerManuale;
+			else if(rbTermo_Giornaliero.Checked)TermTast.tipo_regolazione = (byte)general.Term_Types.TerGiorn;
+			else if(rbTermo_Settimanale.Checked)TermTast.tipo_regolazione = (byte)general.Term_Types.TerSettim;
+			else if(rbTermo_Antigelo.Checked)	TermTast.tipo_regolazione = (byte)general.Term_Types.TerAntigelo;
+			else								TermTast.tipo_regolazione = (byte)general.Term_Types.TerSpento;
 
 
 			// Winter is stored as 0 and anything else as 1, which matches how

@@ -6,37 +6,15 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
-using FormsHelp;
-using FormsHelpEvents;
-using FrameWork;
 using Infragistics.Win.Misc;
 using System.Drawing.Imaging;
 using globaldef;
 using FirebirdSql.Data.FirebirdClient;
-using LinearMotori;
-using LinearSensori;
-using LinearTexLCD;
-using LinearRele;
-using LinearOstacolo;
-using LinearMicInTx;
-using LinearRF;
-using LinearIResis;
-using LinearExpander;
-using LinearFlupsd;
-using LinearTelecamere;
-using LinearStampante;
-using LinearTagliaFuoco;
-using LinearCentrale;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Personal;
 using myLib;
 using System.Drawing.Imaging;
-using Ued;
-using onvifpost;
-using Talmenex_VideoClientNetInterface.LicenzaNetwork;
-using MultiSlider;
-using Talmenex_VideoClientNetInterface.Onvif;
 
 
 namespace Centrale5

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using myV5Lib;
 using System.ServiceModel;
 using System.Drawing;
 using System.Net.NetworkInformation;

@@ -9,7 +9,6 @@ using FirebirdSql.Data.Services;
 using System.Net.NetworkInformation;
 using onvif.services;
 using System.Net.Sockets;
-using TALMENEX.XPR_Module;
 using Microsoft.Web.Services3;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Timers;
 using System.Windows.Forms;
 
-using Microsoft.Web.Services3.Design;
 using System.Security;
 using Microsoft.Web.Services3;
 

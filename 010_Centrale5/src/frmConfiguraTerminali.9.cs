@@ -4,7 +4,6 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using TALMENEX.Multislider;
-using Microsoft.Web.Services3.Messaging;
 
 namespace Centrale5
 {

@@ -22,7 +22,6 @@ using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Core.Primitives;
 using System.Runtime.InteropServices;
-using Microsoft.Web.Services3.Addressing;
 using CrystalDecisions.Shared;
 using System.ServiceModel.Discovery;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;

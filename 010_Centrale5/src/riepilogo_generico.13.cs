@@ -12,7 +12,6 @@ using TALMENEX.Multislider;
 
 using System.ServiceModel;
 using onvif.services;
-using TalmenexOnvifCTRL;
 
 namespace Centrale5
 {

@@ -25,7 +25,6 @@ using System.ServiceModel.Description;
 using System.Net.Mail;
 using SpeechLib;
 using onvif.services;
-using Microsoft.Web.Services3.Design;
 using System.ServiceModel.Discovery;
 
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
 using DbManager;
-using Microsoft.Web.Services3.Design;
 using onvif.services;
 using System.Data.SqlClient;
 

@@ -6,7 +6,6 @@ using CRAXDRT =CrystalDecisions.Shared;
 using myLib;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using TalmenexOnvifCTRL;
 
 namespace Centrale5
 {

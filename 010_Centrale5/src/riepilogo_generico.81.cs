@@ -16,7 +16,6 @@ using Infragistics.Shared;
 using System.Linq;
 using CrystalDecisions.CrystalReports.Engine;
 using System.ServiceModel;
-using System.ServiceModel.Addressing;
 using System.ServiceModel.Configuration;
 
 namespace Centrale5

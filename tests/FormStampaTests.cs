@@ -23,13 +23,7 @@ namespace IxraVex.Tests
         [Fact]
         public void StampaLeRigheDiTempPrintDataSuPiuPagine()
         {
-            string root = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(root, "002_IxraVex/db/setup.sh")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            dir = Path.Combine(Path.GetTempPath(), "ixstampa-" + Guid.NewGuid().ToString("N"));
-            var p = Process.Start(new ProcessStartInfo("sh", "\"" + root + "/002_IxraVex/db/setup.sh\" \"" + dir + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
+            dir = DatabaseTests.CartellaDati("INIMDATA.FDB");
 
             // A title row (two columns) and 150 detail rows: more than one page holds.
             using (var conn = new FbConnection("User=SYSDBA;Password=masterkey;Database=localhost:" + dir + "/INIMDATA.FDB"))

@@ -651,15 +651,16 @@ namespace myLib
         }
 
         /// <summary>
-        /// Reads a solution exported with its schema (DataSet.WriteXml) and lists its tables in
-        /// tabelle.
+        /// Reads solutions exported with their schema (DataSet.WriteXml) and lists their customers,
+        /// the rows of its CLIENTI table, in tabelle (as LoadCustomersORD lists a database's).
         /// </summary>
         public static DataSet LoadCustomersFromXml(string fileXml, int modo, ref ArrayList tabelle)
         {
             DataSet ds = new DataSet();
             ds.ReadXml(fileXml, XmlReadMode.ReadSchema);
             if (tabelle == null) tabelle = new ArrayList();
-            foreach (DataTable t in ds.Tables) tabelle.Add(t.TableName);
+            if (ds.Tables.Contains("CLIENTI"))
+                foreach (DataRow dr in ds.Tables["CLIENTI"].Rows) tabelle.Add(dr);
             return ds;
         }
 

@@ -1113,7 +1113,7 @@ namespace DbManager
             //
             FbConnection miaConn = new FbConnection();
             //
-            if (System.IO.File.Exists(PathDireZip + "\\SOL.XML")) 
+            if (System.IO.File.Exists(PathDireZip + "\\SOL.xml")) 
             {
                 if (myLib.general.ApriChiudiConnessione(ref miaConn, "sysdba", "masterkey", NomeData, true) == true)
                 {
@@ -1122,7 +1122,7 @@ namespace DbManager
                     myLib.general.SaveCliente(_ClienteDST, ref SolID, NomeData, ref miaConn);
 
                     ArrayList Listaalltabelle = new ArrayList();
-                    DataSet myXmlDataSt = myLib.general.LoadCustomersFromXml(PathDireZip + "\\SOL.XML", 0, ref Listaalltabelle);
+                    DataSet myXmlDataSt = myLib.general.LoadCustomersFromXml(PathDireZip + "\\SOL.xml", 0, ref Listaalltabelle);
 
                     pb2.Minimum = 0;
                     pb2.Maximum = myXmlDataSt.Tables.Count;

@@ -51,12 +51,12 @@ namespace IxraVex.Tests
 
         /// <summary>The part's link (internal class Comm) as its pages make it: new Comm(ram, dati, ref cliente, 0, true),
         /// then one of its reads or writes of the programming.</summary>
-        private bool Comm(string metodo, general.Tag_RAM_Globale ram)
+        private bool Comm(string metodo, general.Tag_RAM_Globale ram, int quale = 0xffff)
         {
             Type tipo = typeof(general).Assembly.GetType("Centrale6.Comm");
             object comm = Activator.CreateInstance(tipo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
                 new object[] { ram, dati, cliente, (byte)0, true }, null);
-            object[] argomenti = { ram, 0xffff, new ToolStripProgressBar() };
+            object[] argomenti = { ram, quale, new ToolStripProgressBar() };
             return (bool)tipo.GetMethod(metodo).Invoke(comm, argomenti);
         }
 
@@ -114,6 +114,24 @@ namespace IxraVex.Tests
             general.Tag_RAM_Globale letta = NuovaRam();
             Assert.True(Comm("LeggiTelefono", letta));
             Assert.Equal("0123456789", letta.NumeriTel[0].numero);
+        }
+        [Fact]
+        public void MessaggioVocaleScrittoSiRileggeInUnaNuovaConnessione()
+        {
+            // Message 4 in the part's layout: its table entry (start, end from the buffer's start) and its body.
+            general.Tag_RAM_Globale ram = NuovaRam();
+            byte[] buf = ram.MessaggiVocali.buffmsg;
+            BitConverter.GetBytes(2000).CopyTo(buf, 3 * general.SIZE_DATAMESS);
+            BitConverter.GetBytes(2800).CopyTo(buf, 3 * general.SIZE_DATAMESS + 4);
+            for (int i = 2000; i < 2800; i++)
+                buf[i] = (byte)(i * 7);
+            Assert.True(Comm("ScriviMessaggi", ram, 3));
+
+            general.Tag_RAM_Globale letta = NuovaRam();
+            Assert.True(Comm("LeggiMessaggi", letta, 3));
+            Assert.Equal(2800, BitConverter.ToInt32(letta.MessaggiVocali.buffmsg, 3 * general.SIZE_DATAMESS + 4));
+            for (int i = 2000; i < 2800; i++)
+                Assert.Equal(buf[i], letta.MessaggiVocali.buffmsg[i]);
         }
     }
 }

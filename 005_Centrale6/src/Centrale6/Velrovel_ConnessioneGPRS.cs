@@ -145,7 +145,7 @@ namespace Centrale6
 
             // Reads the saved port and falls back to "6000" when no value is stored. The value
             // must lie within the spin box range of 1 to 65535, or setting Value throws.
-            nudPorta.Value = Convert.ToInt16(MyReg.Read("port_gprs_conn", "6000"));
+            nudPorta.Value = Convert.ToInt32(MyReg.Read("port_gprs_conn", "6000"));
         }
 
         public void FormToStruct()

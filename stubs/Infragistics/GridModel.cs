@@ -274,7 +274,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal Action Cambiato;
 		private string caption;
 		private int visiblePosition;
-		public string Caption { get { return caption; } set { caption = value; Cambiato?.Invoke(); } }
+		public string Caption { get { return caption; } set { if (caption == value) return; caption = value; Cambiato?.Invoke(); } }
 		public int VisiblePosition { get { return visiblePosition; } set { visiblePosition = value; Cambiato?.Invoke(); } }
 		public bool Fixed { get; set; }
 	}

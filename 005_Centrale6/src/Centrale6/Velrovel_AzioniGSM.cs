@@ -126,7 +126,7 @@ namespace Centrale6
             udAzioniGSM.Band.Columns.Add("_codice");
             udAzioniGSM.Band.Columns.Add("_testo_sms");
             udAzioniGSM.Band.Columns.Add("_macro");
-            udAzioniGSM.Band.Columns.Add("_deviazione");
+            udAzioniGSM.Band.Columns.Add("_deviazione", typeof(bool));
             udAzioniGSM.Band.Columns.Add("_ab_dev");
 
             ugAzioniGSM.DisplayLayout.Bands[0].Columns["_conta"].Header.Caption         = myLib.StringheFunct.CercaStringa(21011,_DatiGlobali.StringheGlobali,100);

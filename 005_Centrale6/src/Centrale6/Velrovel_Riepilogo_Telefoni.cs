@@ -336,7 +336,7 @@ namespace Centrale6
             udTelefoni.Band.Columns.Add("_DESCRIZIONE");
             udTelefoni.Band.Columns.Add("_NUMERO");
             udTelefoni.Band.Columns.Add("_TIPO");
-            udTelefoni.Band.Columns.Add("_RICEVI_SMS");
+            udTelefoni.Band.Columns.Add("_RICEVI_SMS", typeof(bool));
             udTelefoni.Band.Columns.Add("_CODICE_CLIENTE");
             udTelefoni.Band.Columns.Add("_LISTA_EVENTI");
             // IP and port are read-only in the grid, and they are filled only for rows of type 11.

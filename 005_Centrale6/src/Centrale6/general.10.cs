@@ -157,6 +157,9 @@ namespace Centrale6
 
 			public Tag_RAM_Globale(string Firmware, globaldatatype DatiGlobali)
 			{
+				// i limiti (MAX_NUM_*) e i numeri degli eventi della release, prima di ogni
+				// dimensionamento dell'immagine
+				InizializzaVariabili(Firmware);
 				firmware = Firmware;
 				this.DatiGlobali = DatiGlobali;
 			}

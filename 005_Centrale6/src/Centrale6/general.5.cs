@@ -69,6 +69,8 @@ namespace Centrale6
 
             // Struttura AzioniGsm SMS
             RAMGlobale.AzioniGsm_SMS = new t_sms_smartlink[MAX_SMS_SLINK];
+            for (byte i = 0; i < MAX_SMS_SLINK; i++)
+                RAMGlobale.AzioniGsm_SMS[i].sms = "";
 
             // Struttura AzioniGsm lista comandi
             RAMGlobale.AzioniGsm_ListaComandi = new t_macro_smartlink[MAX_MACRO_SLINK];

@@ -3,13 +3,12 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using general;
+using static Centrale7.general;
 using globaldef;
 using Infragistics;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using myLib;
-using UltraGridTasti;
 using System.Media;
 
 namespace Centrale7

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using myLib;
-using declarations;
-using General;
+using static Centrale7.general;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.Win32;
 using Infragistics.Win.UltraWinToolbars;
@@ -10,7 +9,6 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinChart;
 using FirebirdSql.Data.FirebirdClient;
 using Talmenex.Display;
-using Talmenex_ResizeControl;
 using Infragistics.Win;
 
 

@@ -230,6 +230,31 @@ namespace Talmenex.Linear
 
 
 
+        /// <summary>
+        /// Lower end of the scale as the pages set it; RefreshLinear keeps the scale symmetric (MIN = -MAX).
+        /// </summary>
+        public int pMIN
+        {
+            get { return MIN; }
+            set { MIN = value; }
+        }
+        /// <summary>
+        /// Whether the pages want the reference marker shown; the bar draws none, so the value is only kept.
+        /// </summary>
+        public bool bShow_RIF { get; set; }
+
+        /// <summary>
+        /// Reference value of the sensor's setting (the terminal page's ShowRIF); kept with the
+        /// marker flag, as the bar draws no marker.
+        /// </summary>
+        public double pRIF { get; private set; }
+
+        public void ShowRIF(double riferimento)
+        {
+            pRIF = riferimento;
+            bShow_RIF = true;
+        }
+
         public string pUDM
         {
             get { return UDM; }

@@ -1,0 +1,61 @@
+// The designer part of Living_Logger: the fields its code uses and a plain InitializeComponent laying them out.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinProgressBar;
+
+namespace Centrale7
+{
+    partial class Living_Logger
+    {
+        internal globaldef.globaldatatype.DatiAnagrafici _Cliente;
+        internal globaldef.globaldatatype _DatiGlobali;
+        internal formMain _myMainForm;
+        internal Centrale7.general.Tag_RAM_Globale _ram;
+        internal System.ComponentModel.IContainer components;
+        internal System.Windows.Forms.ToolStripButton tbElimina;
+        internal System.Windows.Forms.ToolStripButton tbLoad;
+        internal System.Windows.Forms.ToolStripButton tbSave;
+        internal System.Windows.Forms.ToolStrip toolStrip1;
+        internal System.Windows.Forms.ToolStripButton toolStripButton1;
+        internal System.Windows.Forms.ToolStripButton toolStripButton3;
+        internal System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
+        internal Infragistics.Win.UltraWinDataSource.UltraDataSource udLogger;
+        internal Infragistics.Win.UltraWinGrid.UltraGrid ultraGrid1;
+
+        private void InitializeComponent()
+        {
+            this.tbElimina = new System.Windows.Forms.ToolStripButton();
+            this.tbLoad = new System.Windows.Forms.ToolStripButton();
+            this.tbSave = new System.Windows.Forms.ToolStripButton();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.udLogger = new Infragistics.Win.UltraWinDataSource.UltraDataSource();
+            this.ultraGrid1 = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.SuspendLayout();
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Location = new System.Drawing.Point(528, 36);
+            this.toolStrip1.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.toolStrip1);
+            this.ultraGrid1.Name = "ultraGrid1";
+            this.ultraGrid1.Location = new System.Drawing.Point(658, 36);
+            this.ultraGrid1.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.ultraGrid1);
+            this.tbElimina.Click += this.tbElimina_Click;
+            this.tbLoad.Click += this.tbLoad_Click;
+            this.tbSave.Click += this.tbSave_Click;
+            this.toolStripButton1.Click += this.toolStripButton1_Click;
+            this.toolStripButton3.Click += this.toolStripButton3_Click;
+            this.ClientSize = new System.Drawing.Size(800, 400);
+            this.Name = "Living_Logger";
+            this.ResumeLayout(false);
+        }
+    }
+}

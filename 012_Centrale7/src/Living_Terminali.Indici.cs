@@ -1,0 +1,89 @@
+namespace Centrale7
+{
+    public partial class Living_Terminali
+    {
+        /// <summary>
+        /// Physical terminal index of terminal Terminale of device Device (0 board, 1 two-terminal
+        /// expansion, 2 five-terminal expansion) with ordinal OrdDevice, in the bands of the
+        /// solution's model; -1 outside them.
+        /// </summary>
+        private short TrovaIndiceCorrispondente(int Device, int OrdDevice, int Terminale)
+        {
+            return myLib.general.TrovaIndiceCorrispondente(System.Convert.ToByte(_cliente.Modello), Device, OrdDevice, Terminale);
+        }
+
+        /// <summary>
+        /// Logical terminal types InserisciTerminaleLogico takes; each goes with the status digit
+        /// type + 2 written into the component's terminal string ('2' balanced ... '5' tamper).
+        /// </summary>
+        /// <summary>
+        /// Kinds of component in the installation drawing (currimpianto.componenti[].device), as
+        /// the terminal page's devices number them: 0 the board, 1 the 10-zone board, 2 an
+        /// expansion, 3 a keypad.
+        /// </summary>
+        private enum componenti
+        {
+            centrale = Centrale,
+            centrale10Z = Centrale10Z,
+            espansione = 2,
+            tastiera = 3
+        }
+
+        /// <summary>
+        /// Status digits of a dragged terminal that the slots without outputs accept: the sensor
+        /// ("Punto-Punto", '2') and the double terminal ("Doppio", '5'), the two types their
+        /// context menu offers; radio devices on firmware up to 4.0 offer no double terminal.
+        /// </summary>
+        private enum TipoTerminale : byte
+        {
+            Campo = 2,
+            SoloAllarme = 5
+        }
+
+        /// <summary>
+        /// Keypad type drawn without terminals: the second touchscreen (ALIEN_G on the keypad
+        /// page's maps tab). The copied drawing code also named a keypad kind this part's keypad
+        /// types do not have.
+        /// </summary>
+        private const byte TASTIERA_SENZA_MORSETTI = 4;
+
+        /// <summary>Radio type of a wireless zone (low nibble of type_amp): 0 is no zone.</summary>
+        private enum TYPE_AMP
+        {
+            NO_ZONA = 0
+        }
+
+        /// <summary>
+        /// The models whose board has no output terminals (model 0 and 3) and those whose keypads'
+        /// first five terminals are inputs only (models 1 and 2): the same rule the drop of a
+        /// terminal applies with the model numbers (Living_Terminali.3).
+        /// </summary>
+        private static class parametri
+        {
+            internal enum MODELLOCENTRALE : ushort
+            {
+                MOD16CI = 0,
+                MOD46CI = 3,
+                MOD44 = 1,
+                MOD28 = 2
+            }
+        }
+
+        private static class g7Tipi
+        {
+            internal static class enum_TipoTerminale
+            {
+                internal const byte T_BILANCIATO = 0;
+                internal const byte T_PERCORSO = 1;
+                internal const byte T_PERCORSO_DOPPIO = 2;
+                internal const byte T_AUTOPROTEZIONE = 3;
+            }
+        }
+    }
+
+    /// <summary>String tables of the monitoring forms' device tooltips (tamper, cloning, disappearance).</summary>
+    internal static class MessaggiRighe
+    {
+        public const int NoEI_TamperMessagges = 9373;
+    }
+}

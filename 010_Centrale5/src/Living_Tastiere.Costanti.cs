@@ -5,11 +5,6 @@ namespace Centrale5
     // Costanti e tipi della tastiera touch per Living_Tastiere.
     public partial class Living_Tastiere
     {
-<<<<<<< HEAD
-        // Altri contesti delle immagini, delle stringhe e delle letture della tastiera touch (Living_Tastiere.5 li traduce
-        // nei comandi USBCOM_*), dopo quelli dei pulsanti (Living_Tastiere.Contesti.cs), nell'ordine della traduzione;
-        // 27 e 28 sono contesti senza nome (Living_Tastiere.5).
-=======
         // Contesti delle immagini, delle stringhe e delle letture della tastiera touch (Living_Tastiere.5 li traduce nei
         // comandi USBCOM_*): i pulsanti e lo sfondo sono gli slot 0-8 delle immagini (CaricaImmagine(0..8), img_alien_*[n],
         // i limiti di VerificaDimensioniFile: 0-7 pulsanti, 8 sfondo), le GIF seguono (InviaFile(i + 9, GIF i)); gli altri
@@ -31,7 +26,6 @@ namespace Centrale5
         private const int BTN_GIF_INSERITE_5 = 14;
         private const int BTN_GIF_INSERITE_6 = 15;
         private const int BTN_GIF_INSERITE_7 = 16;
->>>>>>> c5forms
         private const int IMG_TALMENEX_HOME = 18;
         private const int STR_DESCR_FONT_L = 19;
         private const int STR_DESCR_FONT_M = 20;

@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinProgressBar;
 
 namespace Centrale5
 {
@@ -190,6 +191,10 @@ namespace Centrale5
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart2;
         internal Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataZoneWT;
 
+        internal System.Windows.Forms.PictureBox pbTX_SC1, pbTX_SA1, pbTX_CL1, pbTX_AT1;
+        internal System.Windows.Forms.Panel pnlTastiere;
+        internal System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
+
         private void InitializeComponent()
         {
             this.btnAttivazioneUscita = new System.Windows.Forms.Button();
@@ -348,6 +353,13 @@ namespace Centrale5
             this.ultraChart1 = new Infragistics.Win.UltraWinChart.UltraChart();
             this.ultraChart2 = new Infragistics.Win.UltraWinChart.UltraChart();
             this.ultraDataZoneWT = new Infragistics.Win.UltraWinDataSource.UltraDataSource();
+            this.pbTX_SC1 = new System.Windows.Forms.PictureBox();
+            this.pbTX_SA1 = new System.Windows.Forms.PictureBox();
+            this.pbTX_CL1 = new System.Windows.Forms.PictureBox();
+            this.pbTX_AT1 = new System.Windows.Forms.PictureBox();
+            this.pnlTastiere = new System.Windows.Forms.Panel();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.Controls.Add(this.pnlTastiere);
             this.SuspendLayout();
             this.btnAttivazioneUscita.Name = "btnAttivazioneUscita";
             this.btnAttivazioneUscita.Location = new System.Drawing.Point(8, 8);
@@ -892,19 +904,19 @@ namespace Centrale5
             this.tabPageAree.Name = "tabPageAree";
             this.tabPageAree.Location = new System.Drawing.Point(398, 624);
             this.tabPageAree.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageAree);
+            this.tabPages.Controls.Add(this.tabPageAree);
             this.tabPageInfoPeriferiche.Name = "tabPageInfoPeriferiche";
             this.tabPageInfoPeriferiche.Location = new System.Drawing.Point(528, 624);
             this.tabPageInfoPeriferiche.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageInfoPeriferiche);
+            this.tabPages.Controls.Add(this.tabPageInfoPeriferiche);
             this.tabPageISInfo.Name = "tabPageISInfo";
             this.tabPageISInfo.Location = new System.Drawing.Point(658, 624);
             this.tabPageISInfo.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageISInfo);
+            this.tabPages.Controls.Add(this.tabPageISInfo);
             this.tabPageIsolatore.Name = "tabPageIsolatore";
             this.tabPageIsolatore.Location = new System.Drawing.Point(8, 652);
             this.tabPageIsolatore.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageIsolatore);
+            this.tabPages.Controls.Add(this.tabPageIsolatore);
             this.tabPages.Name = "tabPages";
             this.tabPages.Location = new System.Drawing.Point(138, 652);
             this.tabPages.Size = new System.Drawing.Size(120, 22);
@@ -912,27 +924,27 @@ namespace Centrale5
             this.tabPageSirene.Name = "tabPageSirene";
             this.tabPageSirene.Location = new System.Drawing.Point(268, 652);
             this.tabPageSirene.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageSirene);
+            this.tabPages.Controls.Add(this.tabPageSirene);
             this.tabPageTastiera.Name = "tabPageTastiera";
             this.tabPageTastiera.Location = new System.Drawing.Point(398, 652);
             this.tabPageTastiera.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageTastiera);
+            this.tabPages.Controls.Add(this.tabPageTastiera);
             this.tabPageTimers.Name = "tabPageTimers";
             this.tabPageTimers.Location = new System.Drawing.Point(528, 652);
             this.tabPageTimers.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageTimers);
+            this.tabPages.Controls.Add(this.tabPageTimers);
             this.tabPageTLEInfo.Name = "tabPageTLEInfo";
             this.tabPageTLEInfo.Location = new System.Drawing.Point(658, 652);
             this.tabPageTLEInfo.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageTLEInfo);
+            this.tabPages.Controls.Add(this.tabPageTLEInfo);
             this.tabPageWalkTest.Name = "tabPageWalkTest";
             this.tabPageWalkTest.Location = new System.Drawing.Point(8, 680);
             this.tabPageWalkTest.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageWalkTest);
+            this.tabPages.Controls.Add(this.tabPageWalkTest);
             this.tabPageZone.Name = "tabPageZone";
             this.tabPageZone.Location = new System.Drawing.Point(138, 680);
             this.tabPageZone.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tabPageZone);
+            this.tabPages.Controls.Add(this.tabPageZone);
             this.tb24.Name = "tb24";
             this.tb24.Location = new System.Drawing.Point(268, 680);
             this.tb24.Size = new System.Drawing.Size(120, 22);
@@ -945,11 +957,10 @@ namespace Centrale5
             this.ultraChart2.Location = new System.Drawing.Point(528, 680);
             this.ultraChart2.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ultraChart2);
+            this.Load += this.Living_Monitoring_Brirolix_Load;
             this.ClientSize = new System.Drawing.Size(800, 716);
             this.Name = "Living_Monitoring_Brirolix";
             this.ResumeLayout(false);
         }
     }
 }
-
-

@@ -1,4 +1,5 @@
 using System;
+using myLib;
 
 namespace Centrale5
 {
@@ -106,5 +107,13 @@ namespace Centrale5
             public enum StringheId { MappePerStar = 100, MappePerStarAlien = 101, noteMusicali = 100 }
         }
 
+
+        // Didascalie della pagina dal testo globale: leggi, scrivi e stampa come nelle altre pagine (Living_Partizioni).
+        private void impostaLingua()
+        {
+            toolStripButton1.ToolTipText = StringheFunct.CercaStringa(9092, _DatiGlobali.StringheGlobali, 0, true);
+            toolStripButton2.ToolTipText = StringheFunct.CercaStringa(9093, _DatiGlobali.StringheGlobali, 0, true);
+            toolStripButton3.ToolTipText = StringheFunct.CercaStringa(9100, _DatiGlobali.StringheGlobali, 0, true);
+        }
     }
 }

@@ -22,6 +22,17 @@ namespace Centrale5
             public byte is_nexus_g;
         }
 
+        /// <summary>Thermostat programme of this edition, the record Comm's LeggiPRGTermostato /
+        /// ScriviPRGTermostato overloads for it read and write (same fields as Living_Monitoring's).</summary>
+        public struct termostato
+        {
+            public byte tipo_regolazione;
+            public byte estate_inverno;
+            public byte temp_manuale;
+            public byte[] temp_giornaliera;
+            public byte[,] temp_settimanale;
+        }
+
         public Living_Monitoring_Brirolix2(ref globaldef.globaldatatype DatiGlobali, ref general.Tag_RAM_Globale ram, globaldef.globaldatatype.DatiAnagrafici Cliente)
             : base(ref DatiGlobali, ref ram, Cliente)
         {

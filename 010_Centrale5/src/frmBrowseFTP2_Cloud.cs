@@ -180,7 +180,7 @@ namespace Centrale5
         {
             _RamGlobale = RamGlobale;
             _DatiGlobali = DatiGlobali;
-            _DatiSeriale = DatiGlobali.CommSettings[(byte)globaldef.globaldatatype.iSerial.Cloud];
+            _DatiSeriale = DatiGlobali.CommSettings[4];  // the cloud link's settings (slot 4, as formSmartLink reads them)
             myCloud = new MyCloud_FTP();
 
             InitializeComponent();
@@ -199,7 +199,7 @@ namespace Centrale5
         {
             // With cloud communication disabled, the dialog shows a message and closes straight
             // away without any remote calls.
-            if (_DatiSeriale.TipoComm == globaldef.globaldatatype.CommType.commDisabilitato)
+            if (_DatiSeriale.TipoComm == 0)  // 0: communication disabled
             {
                 MessageBox.Show(StringheFunct.CercaStringa(181, _DatiGlobali.StringheGlobali, 0, true));
                 Close();

@@ -253,7 +253,8 @@ namespace Centrale5
                     uceOUT_IO8.Enabled = true;
 
                     //gestione interblocco
-                    if (_Terminale == (Int32)globaldef.globaldatatype.RAMLocale.TipologiaTerminale.OUT || _Terminale == (Int32)globaldef.globaldatatype.RAMLocale.TipologiaTerminale.IO)
+                    // OUT = 1, IO = 2 in the terminal-type coding (0 zone, 1 output, 2 input/output, 3 double)
+                    if (_Terminale == 1 || _Terminale == 2)
                         chkInterbloccoIO.Enabled = true;
                     else
                         chkInterbloccoIO.Enabled = false;

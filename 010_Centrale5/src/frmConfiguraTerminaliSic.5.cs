@@ -180,16 +180,16 @@ namespace Centrale5
             // Terminal types other than these four write nothing type-specific.
             switch (_TipoTerminale)
             {
-                case general.TIPO_TERMINALE.ZONA:
+                case 0: // zone
                     FormToStructZona();
                     break;
-                case general.TIPO_TERMINALE.USCITA:
+                case 1: // output
                     FormToStructOut();
                     break;
-                case general.TIPO_TERMINALE.USCITA_ZONA:
+                case 2: // input/output
                     FormToStructIO();
                     break;
-                case general.TIPO_TERMINALE.DOUBLE:
+                case 3: // double zone
                     FormToStructDouble();
                     break;
             }

@@ -471,10 +471,11 @@ namespace Centrale5
                         this.Cursor = System.Windows.Forms.Cursors.Arrow;
                         try
                         {
-                            // Messages 461 and 466 only play when MyPers.zenrero is set; in every
+                            // Messages 461 and 466 are withheld for the Lorvivo edition; in every
                             // other case any message with an icon can be played. The check uses
                             // the displayed 1-based number in column 2.
-                            if (MyPers.zenrero || (!((e.Cell.Row.Cells[2].Value).ToString() == "461" | (e.Cell.Row.Cells[2].Value).ToString() == "466")))
+                            // (Centrale7's same grid withholds them for the Lorvivo edition only.)
+                            if (!MyPers.isLorvivo || (!((e.Cell.Row.Cells[2].Value).ToString() == "461" | (e.Cell.Row.Cells[2].Value).ToString() == "466")))
                             {
                                 // The flash buffer is indexed from zero, so the displayed number
                                 // is reduced by one. For example, row "25" plays buffer message

@@ -84,7 +84,7 @@ namespace Centrale5
                 switch (_Cliente.Modello)
                 {
 
-                    case globaldef.enumModello.CLIENTE_N8:
+                    case (int)VERS.Modello505:
                         // N8 firmware 1.0–2.1 layout: row number, name, 5 area flags, primary user
                         // flag, area filter flag, menu type, voice flag, remote flag, patrol flag,
                         // timer, and then 11 enabled-menu flags (bits 0x00–0x0a).
@@ -133,7 +133,7 @@ namespace Centrale5
                         // The break keeps each code to one row. Without it, the next model's row
                         // would also be added.
                         break;
-                    case globaldef.enumModello.CLIENTE_N16:
+                    case (int)VERS.Modello515:
                         // N16 uses the same 5-area layout as N8 for these firmware versions, so
                         // its argument list matches the N8 case one for one.
                         ultraDataSource1.Rows.Add(
@@ -179,7 +179,7 @@ namespace Centrale5
                             myLib.general.IsBitSet16(_ram.Codici[index].menu_abilitati,
                             0x0a));                                                //0x0a);  //24    //8388608
                         break;
-                    case globaldef.enumModello.CLIENTE_N24:
+                    case (int)VERS.Modello1050:
                         // N24 shows 10 area flags (bits 0x00–0x09). Everything after the areas is
                         // in the same order as N8 and N16.
                         ultraDataSource1.Rows.Add(
@@ -230,7 +230,7 @@ namespace Centrale5
                             myLib.general.IsBitSet16(_ram.Codici[index].menu_abilitati,
                             0x0a));
                         break;
-                    case globaldef.enumModello.CLIENTE_N32:
+                    case (int)VERS.Modello10100:
                         // N32 shows 15 area flags (bits 0x00–0x0e). The options, menu type, timer
                         // and 11 menu flags come after them in the usual order.
                         ultraDataSource1.Rows.Add(
@@ -321,7 +321,7 @@ namespace Centrale5
                 // columns to 13.
                 switch (_Cliente.Modello)
                 {
-                    case globaldef.enumModello.CLIENTE_N8:
+                    case (int)VERS.Modello505:
                         // N8 firmware 3.0 layout: 5 areas, then options, menu type and timer, then
                         // 13 menu flags (bits 0x00–0x0c). The data source must define columns in
                         // exactly this order.
@@ -373,7 +373,7 @@ namespace Centrale5
                             myLib.general.IsBitSet16(_ram.Codici[index].menu_abilitati,
                             0x0c));                                                //0x0a);  //26    //33554432
                         break;
-                    case globaldef.enumModello.CLIENTE_N16:
+                    case (int)VERS.Modello515:
                         // N16 keeps the same column count and order as N8 for firmware 3.0.
                         ultraDataSource1.Rows.Add(
                             Convert.ToString(index + 1),
@@ -422,7 +422,7 @@ namespace Centrale5
                             myLib.general.IsBitSet16(_ram.Codici[index].menu_abilitati,
                             0x0c));                                                //0x0a);  //26    //33554432
                         break;
-                    case globaldef.enumModello.CLIENTE_N24:
+                    case (int)VERS.Modello1050:
                         // N24 firmware 3.0 layout: 10 area flags followed by 13 menu flags. That
                         // makes 37 values in each row, counting the row number and name.
                         ultraDataSource1.Rows.Add(
@@ -477,7 +477,7 @@ namespace Centrale5
                             myLib.general.IsBitSet16(_ram.Codici[index].menu_abilitati,
                             0x0c));
                         break;
-                    case globaldef.enumModello.CLIENTE_N32:
+                    case (int)VERS.Modello10100:
                         // N32 firmware 3.0 layout: 15 area flags followed by 13 menu flags. That
                         // makes 42 values in each row, the widest layout in this routine.
                         ultraDataSource1.Rows.Add(

@@ -7,7 +7,7 @@ namespace Centrale5
 			switch (_Cliente.Modello)
 			{
 				//GALAXY 65 
-				case globaldef.TIPO_MODELLO.MOD_G65:
+				case (int)VERS.Modello505:
 					for (int i = 2; i < 6; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
 					for (int i = 8; i < 14; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
 					for (int i = 16; i < 26; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
@@ -43,7 +43,7 @@ namespace Centrale5
 					ultraGrid1.DisplayLayout.Bands[0].Columns["_CODICI"].Width = 20;
 					ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_CODE_ENABLE"].Width = 20;
 					break;
-				case globaldef.TIPO_MODELLO.MOD_G85:
+				case (int)VERS.Modello515:
                     for (int i = 2; i < 6; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
                     for (int i = 8; i < 14; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
                     for (int i = 16; i < 26; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
@@ -80,7 +80,7 @@ namespace Centrale5
                     ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_CODE_ENABLE"].Width = 20;
                     break;
 				//GD
-				case globaldef.TIPO_MODELLO.MOD_GD:
+				case (int)VERS.Modello1050:
 					for (int i = 2; i < 11; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
 					for (int i = 13; i < 19; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
 					for (int i = 21; i < 31; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
@@ -122,7 +122,7 @@ namespace Centrale5
 					ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_CODE_ENABLE"].Width = 20;
 					break;
 				//GD4
-				case globaldef.TIPO_MODELLO.MOD_GD4:
+				case (int)VERS.Modello10100:
 					for (int i = 2; i < 16; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
 					for (int i = 18; i < 24; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }
 					for (int i = 26; i < 36; i++) { ultraGrid1.DisplayLayout.Bands[0].Columns[i].Header.Caption = ""; }

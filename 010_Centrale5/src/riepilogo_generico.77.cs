@@ -57,22 +57,22 @@ namespace Centrale5
 			// Only the six area macros have a label, and any other code returns an empty string.
 			switch(IDMacro)
 			{
-			case (byte) general.inputmacro_code.REG_AREA1_ON: 
+			case (byte) inputmacro_code.REG_AREA1_ON: 
 				sEventi = StringheFunct.CercaStringa(9866, _datiglob.StringheGlobali, 103, true);
 				break;
-			case (byte) general.inputmacro_code.REG_AREA1_OFF: 
+			case (byte) inputmacro_code.REG_AREA1_OFF: 
 				sEventi = StringheFunct.CercaStringa(9866, _datiglob.StringheGlobali, 104, true);
 				break;
-			case (byte) general.inputmacro_code.PART_AREA1_ON: 
+			case (byte) inputmacro_code.PART_AREA1_ON: 
 				sEventi = StringheFunct.CercaStringa(9866, _datiglob.StringheGlobali, 105, true);
 				break;
-			case (byte) general.inputmacro_code.PART_AREA1_OFF: 
+			case (byte) inputmacro_code.PART_AREA1_OFF: 
 				sEventi = StringheFunct.CercaStringa(9866, _datiglob.StringheGlobali, 106, true);
 				break;
-			case (byte) general.inputmacro_code.NIGHT_AREA1_ON: 
+			case (byte) inputmacro_code.NIGHT_AREA1_ON: 
 				sEventi = StringheFunct.CercaStringa(9866, _datiglob.StringheGlobali, 119, true);
 				break;
-			case (byte) general.inputmacro_code.NIGHT_AREA1_OFF: 
+			case (byte) inputmacro_code.NIGHT_AREA1_OFF: 
 				sEventi = StringheFunct.CercaStringa(9866, _datiglob.StringheGlobali, 120, true);
 				break;
 			}
@@ -85,12 +85,12 @@ namespace Centrale5
 			// false.
 			switch(MacroType)
 			{
-				case (byte) general.inputmacro_code.REG_AREA1_ON:
-				case (byte) general.inputmacro_code.REG_AREA1_OFF:
-				case (byte) general.inputmacro_code.PART_AREA1_ON:
-				case (byte) general.inputmacro_code.PART_AREA1_OFF:
-				case (byte) general.inputmacro_code.NIGHT_AREA1_ON:
-				case (byte) general.inputmacro_code.NIGHT_AREA1_OFF:
+				case (byte) inputmacro_code.REG_AREA1_ON:
+				case (byte) inputmacro_code.REG_AREA1_OFF:
+				case (byte) inputmacro_code.PART_AREA1_ON:
+				case (byte) inputmacro_code.PART_AREA1_OFF:
+				case (byte) inputmacro_code.NIGHT_AREA1_ON:
+				case (byte) inputmacro_code.NIGHT_AREA1_OFF:
 
 					// IDs MAX_NUM_ZONE+1 to +3 are compared as they are. Any other ID is
 					// one-based, so it is made zero-based and mapped through getFisico before

@@ -44,7 +44,7 @@ namespace Centrale5
 			switch (_Cliente.Modello)
 			{
 				// Five-area layout: columns _A1 to _A5 come from bits 0 to 4 of aree.
-				case general.CLIENTE_RALNOTIX:
+				case (int)VERS.Modello505:
 					// The number is taken from the loop index, as i + 1, so it cannot be edited to
 					// point a row at another code. The column is read-only.
 					ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
@@ -237,7 +237,7 @@ namespace Centrale5
 					break;
 				// Same five-area layout and row shape as the case above, with columns _A1 to _A5
 				// from bits 0 to 4.
-				case general.CLIENTE_ARGO:
+				case (int)VERS.Modello515:
 					ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
 					ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
 					ultraDataSource1.Band.Columns.Add("_A1");
@@ -403,7 +403,7 @@ namespace Centrale5
 					if (!general.AUTH_GALVARIO) ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_CODE_ENABLE"].Hidden = true;
 					break;
 				// Ten-area layout: columns _A1 to _A10 come from bits 0 to 9 of aree.
-				case general.CLIENTE_RENTALIX:
+				case (int)VERS.Modello1050:
 					ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
 					ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
 					ultraDataSource1.Band.Columns.Add("_A1");
@@ -587,7 +587,7 @@ namespace Centrale5
 					if (!general.AUTH_GALVARIO) ultraGrid1.DisplayLayout.Bands[0].Columns["_USER_CODE_ENABLE"].Hidden = true;
 					break;
 				// Fifteen-area layout: columns _A1 to _A15 come from bits 0 to 14 of aree.
-				case general.CLIENTE_GALVARIO:
+				case (int)VERS.Modello10100:
 					ultraDataSource1.Band.Columns.Add("_NUMERO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
 					ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
 					ultraDataSource1.Band.Columns.Add("_A1");

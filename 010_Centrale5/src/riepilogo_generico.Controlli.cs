@@ -18,6 +18,21 @@ namespace Centrale5
     /// </summary>
     public partial class riepilogo_generico
     {
+        /// <summary>
+        /// Macro types as the panel stores them: the key of the macro type list, whose caption is
+        /// string 101 + key of section 9866 (Centrale7's Living_eventi4 list: keys 0-12 are strings
+        /// 101-113, keys 13 and 14 strings 119 and 120). Only the area macros this page names.
+        /// </summary>
+        internal enum inputmacro_code : byte
+        {
+            REG_AREA1_ON = 2,     // 9866/103
+            REG_AREA1_OFF = 3,    // 9866/104
+            PART_AREA1_ON = 4,    // 9866/105
+            PART_AREA1_OFF = 5,   // 9866/106
+            NIGHT_AREA1_ON = 13,  // 9866/119
+            NIGHT_AREA1_OFF = 14, // 9866/120
+        }
+
         private globaldef.globaldatatype _datiglob;
         private byte _pagina;
         private int _dettaglio;

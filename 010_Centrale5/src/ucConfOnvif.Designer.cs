@@ -1774,7 +1774,7 @@ namespace Centrale5
             this.toolStrip2.Focus();
             this.Cursor = Cursors.WaitCursor;            
             bool flg = true;            
-            Comm hhhComm = new Comm(_RamGlobale, _DatiGlobali, ref _Cliente);
+            Comm hhhComm = new Comm(_RamGlobale, _DatiGlobali, _Cliente);
             try
             {
                 if (lstTelecamere.SelectedItems.Count > 0)
@@ -1800,7 +1800,7 @@ namespace Centrale5
         {
             this.toolStrip2.Focus();
             this.Cursor = Cursors.WaitCursor;            
-            Comm hhhComm = new Comm(_RamGlobale, _DatiGlobali, ref _Cliente);
+            Comm hhhComm = new Comm(_RamGlobale, _DatiGlobali, _Cliente);
             try
             {
                  if (hhhComm.LeggiXmlCamera(ref _RamGlobale, _DatiGlobali, ref toolStripProgressBar1) != true)

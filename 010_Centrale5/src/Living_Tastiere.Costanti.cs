@@ -1,5 +1,4 @@
 using System;
-using myLib;
 
 namespace Centrale5
 {
@@ -108,12 +107,5 @@ namespace Centrale5
         }
 
 
-        // Didascalie della pagina dal testo globale: leggi, scrivi e stampa come nelle altre pagine (Living_Partizioni).
-        private void impostaLingua()
-        {
-            toolStripButton1.ToolTipText = StringheFunct.CercaStringa(9092, _DatiGlobali.StringheGlobali, 0, true);
-            toolStripButton2.ToolTipText = StringheFunct.CercaStringa(9093, _DatiGlobali.StringheGlobali, 0, true);
-            toolStripButton3.ToolTipText = StringheFunct.CercaStringa(9100, _DatiGlobali.StringheGlobali, 0, true);
-        }
     }
 }

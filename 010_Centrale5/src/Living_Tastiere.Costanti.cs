@@ -106,5 +106,6 @@ namespace Centrale5
             public enum StringheId { MappePerStar = 100, MappePerStarAlien = 101, noteMusicali = 100 }
         }
 
+
     }
 }

@@ -43,13 +43,14 @@ uint8_t transfer_message_fm_2_to_3(const uint8_t *vect_in, uint8_t *vect_out, co
 uint8_t transfer_message_fm_3_to_4(const uint8_t *vect_in, uint8_t *vect_out, const uint8_t *nomefile) { return copia_flash_messaggi(vect_in, vect_out); }
 uint8_t transfer_message_fm_4_to_5(const uint8_t *vect_in, uint8_t *vect_out, const uint8_t *nomefile) { return copia_flash_messaggi(vect_in, vect_out); }
 
-/* The equation's text in its 48 EEPROM bytes (padded with zeros); 1 when it does not fit. */
+/* The equation's text in its 48 EEPROM bytes (padded with zeros); 1 when it does not fit (the bytes then hold no
+ * equation). */
 uint8_t equazione_to_eeprom(const char *stringa, uint8_t *vettore)
 {
 	size_t n = stringa ? strlen(stringa) : 0;
+	memset(vettore, 0, LEN_EQUAZIONE);
 	if (n > LEN_EQUAZIONE)
 		return 1;
-	memset(vettore, 0, LEN_EQUAZIONE);
 	if (n)
 		memcpy(vettore, stringa, n);
 	return 0;

@@ -157,6 +157,59 @@ namespace IxraVex.Tests
             Assert.Equal(0, Righe("VELROVEL_CENTRALE", cliente.Seriale));
         }
 
+        /// <summary>
+        /// The panel stand-in as a model 4 panel ("GP") of release 2.00 with installer PIN 1234, what the part checks
+        /// before any read or write (Comm.LeggiRevisioneFirmware), and its table of description areas.
+        /// </summary>
+        private Stubs.SimulatoreCentrale CentraleGP()
+        {
+            Stubs.SimulatoreCentrale c = new Stubs.SimulatoreCentrale(0);
+            c.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", c.Porta.ToString());
+            c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 0, System.Text.Encoding.ASCII.GetBytes("SL-ADV-GP  2.00".PadRight(50)));
+            new general(dati, "");
+            general.InizializzaVariabili(general.Release[1]);
+            c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 69828u + 6u * general.MAX_NUM_CODICI, new byte[] { 1, 2, 3, 4, 0xFF, 0xFF });
+            // the panel's table of where each kind of description is kept (Comm.LeggiIndirizzoDescrizione)
+            for (uint i = 0; i < 14; i++)
+                c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 0, 0, 0xFFFC0800u + 4 * i, BitConverter.GetBytes(0x300000u + i * 0x1000u));
+            return c;
+        }
+
+        [Fact]
+        public void ProgrammazioneInviataERiletta()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                Velrovel_Centrale centrale = PaginaCentrale();
+                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = "1234";
+                Campo<NumericUpDown>(centrale, "nudTempoIngresso").Value = 33;
+                Campo<NumericUpDown>(centrale, "nudRitBatteria").Value = 9;
+                ram.NumeriTel[1].numero = "0612345";
+                // IxraVex's Send tool (FormMain.9.cs): the panel node, then the page's send button
+                frm.SelezionaNoodoImpianto("_invia");
+                ((Velrovel_Centrale)frm.mainPanel.Controls[0]).toolStripButton2_Click(null, null);
+
+                // a new solution of the same model reads it back with the Read tool
+                frm.Dispose();
+                ApriCentrale();
+                centrale = PaginaCentrale();
+                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = "1234";
+                frm.SelezionaNoodoImpianto("_carica");
+                centrale.toolStripButton1_Click(null, null);
+                Assert.Equal(33, Campo<NumericUpDown>(centrale, "nudTempoIngresso").Value);
+                Assert.Equal(9, Campo<NumericUpDown>(centrale, "nudRitBatteria").Value);
+                Assert.Equal("0612345", ram.NumeriTel[1].numero.Trim());
+                Assert.Equal("2.00", ram.firmware);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
         [Fact]
         public void OgniNodoDellAlberoApreLaSuaPagina()
         {

@@ -228,7 +228,7 @@ namespace IxraVex.Tests
             }
             foreach (string p in new[] { "Velrovel_Centrale", "Velrovel_Terminali", "Velrovel_Riepilogo_Zone", "Velrovel_Riepilogo_Uscite",
                 "Velrovel_Scenario", "Velrovel_Codici", "Velrovel_Riepilogo_Telefoni", "Velrovel_Telefono", "Velrovel_Timers",
-                "Velrovel_Riepilogo_Eventi", "Velrovel_AzioniGSM", "Velrovel_Logger" })
+                "Velrovel_Riepilogo_Eventi", "Velrovel_Eventi", "Velrovel_Riepilogo_Messaggi", "Velrovel_AzioniGSM", "Velrovel_Logger" })
                 Assert.Contains(p, pagine);
             frm.SelezionaNoodoImpianto("");
             Application.ThreadException -= errore;

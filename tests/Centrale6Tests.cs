@@ -235,6 +235,45 @@ namespace IxraVex.Tests
             Assert.Empty(errori);
         }
 
+        /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
+        private static void Quando<T>(Action<T> azione) where T : Form
+        {
+            // the timer ticks once more after acting: a modal loop closed by the action wakes up and ends
+            Timer t = new Timer { Interval = 100 };
+            bool fatto = false;
+            t.Tick += (s, e) =>
+            {
+                T d = null;
+                foreach (Form x in Application.OpenForms)
+                    if (x is T && x.Visible && x.TopLevel) d = (T)x;
+                if (fatto) t.Dispose();
+                if (fatto || d == null) return;
+                fatto = true;
+                azione(d);
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void StampaDelleSezioniScelte()
+        {
+            ApriCentrale();
+            ram.Descrizioni.telefono[0].descrizione = "Pronto intervento";
+            string testo = null;
+            Quando<VelroVelSelStampaALL>(d => Campo<Button>(d, "btnOK").PerformClick());
+            Quando<Velrovel_Stampe>(d =>
+            {
+                var viewer = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "CRViewer");
+                foreach (Control c in viewer.Controls)
+                    if (c is TextBox) testo = c.Text;
+                d.Close();
+            });
+            // IxraVex's Print tool (FormMain.6.cs)
+            frm.toolStripButton3_Click(null, null);
+            // every section chosen is printed: the phones' among them
+            Assert.Contains("Pronto intervento", testo);
+        }
+
         [Fact]
         public void SoglieDiUnaZonaInDecimi()
         {

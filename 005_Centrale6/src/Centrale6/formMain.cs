@@ -340,7 +340,13 @@ namespace Centrale6
 		// Stampa
 		public void toolStripButton3_Click(object sender, EventArgs e)
 		{
-			VelroVelSelStampaALL stampa = new VelroVelSelStampaALL(_ram, _DatiGlobali, _Cliente, gModello);
+			// la scelta delle sezioni (una cifra per sezione), poi la stampa di tutte quelle scelte
+			VelroVelSelStampaALL scelta = new VelroVelSelStampaALL(_ram, _DatiGlobali, _Cliente, gModello);
+			scelta.ShowDialog();
+			string sezioni = scelta.Par;
+			scelta.Dispose();
+			if (sezioni == "") return;
+			Velrovel_Stampe stampa = new Velrovel_Stampe(_ram, _DatiGlobali, general.VELROVEL_STAMPA_ALL, 0, _Cliente, sezioni, gModello);
 			stampa.ShowDialog();
 			stampa.Dispose();
 		}

@@ -270,16 +270,14 @@ namespace Centrale6
 		}
 
 		/// <summary>
-		/// Descrizione del messaggio A o B: il bit 6 (A) o 7 (altrimenti) di mess_att_rip_auto è il
-		/// nono bit del numero; 0 è nessun messaggio ("-").
+		/// Descrizione del messaggio A o B dell'evento: il numero del messaggio è il byte salvato (il
+		/// nono bit sta nelle opzioni dell'evento, che qui non arrivano); 0 è nessun messaggio ("-").
 		/// </summary>
 		public static string DecodificaDescrizioneMessaggio(Tag_RAM_Globale _ram, byte Msg, string Quale, byte mess_att_rip_auto)
 		{
 			if (Msg == 0)
 				return "-";
-			bool nono = Quale == "A" ? myLib.general.IsBitSet(mess_att_rip_auto, 6) : myLib.general.IsBitSet(mess_att_rip_auto, 7);
-			uint Mess = myLib.general.SetBit32((uint)Msg, 8, nono);
-			return _ram.Descrizioni.messaggiVocali[Mess - 1].descrizione;
+			return _ram.Descrizioni.messaggiVocali[Msg - 1].descrizione;
 		}
 
 		#endregion

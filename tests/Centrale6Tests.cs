@@ -211,6 +211,42 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void RegistroEventiLettoDallaCentrale()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                // two events in the panel's log, not yet wrapped: an alarm of zone 1 and its restore
+                uint quando = myLib.general.DateTimeToSeconds(1, new DateTime(2026, 1, 10, 12, 0, 0));
+                byte[] eventi = new byte[18];
+                for (int i = 0; i < 2; i++)
+                {
+                    BitConverter.GetBytes(quando + (uint)i * 60).CopyTo(eventi, i * 9);
+                    eventi[i * 9 + 6] = 0;                      // agente: zone 1
+                    eventi[i * 9 + 8] = (byte)(i == 0 ? 0x81 : 0x01); // alarm (event 1), bit 7 = activation
+                }
+                pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 2084864u, new byte[] { 2, 0, 0, 0 });
+                pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 2084868u, eventi);
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                ram.Descrizioni.terminali[0].descrizione = "Ingresso";
+                frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_LOGGER]).Selected = true;
+                Application.DoEvents();
+                Velrovel_Logger registro = (Velrovel_Logger)frm.mainPanel.Controls[0];
+                Campo<ToolStripButton>(registro, "toolStripButton1").PerformClick();
+                Assert.Equal(2, registro.dgLogger.Rows.Count);
+                Assert.Equal(new DateTime(2026, 1, 10, 12, 1, 0).ToString(), registro.dgLogger.Rows[1].Cells["_DATA"].Value);
+                Assert.Equal("Ingresso", registro.dgLogger.Rows[0].Cells["_AGENTE"].Value);
+                // the restore is marked as such (bit 7 clear)
+                Assert.NotEqual(registro.dgLogger.Rows[0].Cells["_EVENTO"].Value, registro.dgLogger.Rows[1].Cells["_EVENTO"].Value);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
         public void OgniNodoDellAlberoApreLaSuaPagina()
         {
             ApriCentrale();

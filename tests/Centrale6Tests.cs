@@ -247,6 +247,35 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void AzioniGsmInviateERilette()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                ram.AzioniGsm_SMS[0].sms = "ALLARME CASA";
+                ram.AzioniGsm_AltriPar.LimiteCredito = 7;
+                frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_AZIONIGSM]).Selected = true;
+                Application.DoEvents();
+                Campo<ToolStripButton>(frm.mainPanel.Controls[0], "toolStripButton2").PerformClick();
+
+                frm.Dispose();
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_AZIONIGSM]).Selected = true;
+                Application.DoEvents();
+                Campo<ToolStripButton>(frm.mainPanel.Controls[0], "toolStripButton1").PerformClick();
+                Assert.Equal("ALLARME CASA", ram.AzioniGsm_SMS[0].sms.Trim());
+                Assert.Equal(7, ram.AzioniGsm_AltriPar.LimiteCredito);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
         public void OgniNodoDellAlberoApreLaSuaPagina()
         {
             ApriCentrale();

@@ -276,6 +276,40 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void TimerInviatoERiletto()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(formMain.CHIAVE_TIMERS + "$0").Selected = true;
+                Application.DoEvents();
+                Form timer = (Form)frm.mainPanel.Controls[0];
+                // Monday: on at 07.30, off at 18.15
+                Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(timer, "lunOn1").Value = "07.30";
+                Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(timer, "lunOff1").Value = "18.15";
+                Campo<ToolStripButton>(timer, "toolStripButton2").PerformClick();
+
+                frm.Dispose();
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(formMain.CHIAVE_TIMERS + "$0").Selected = true;
+                Application.DoEvents();
+                timer = (Form)frm.mainPanel.Controls[0];
+                Campo<ToolStripButton>(timer, "toolStripButton1").PerformClick();
+                Assert.Equal(7, ram.Timers[0].week_days[1].h_on);
+                Assert.Equal(30, ram.Timers[0].week_days[1].min_on);
+                Assert.Equal(18, ram.Timers[0].week_days[1].h_off);
+                Assert.Equal("18.15", Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(timer, "lunOff1").Text);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
         public void OgniNodoDellAlberoApreLaSuaPagina()
         {
             ApriCentrale();

@@ -310,6 +310,42 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void MonitoraggioMostraLeTensioniDellaCentrale()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                // the panel's live values (ram_sw_monitoring, device 0): battery 13.75 V
+                byte[] valori = new byte[13 + 10];
+                BitConverter.GetBytes((ushort)13750).CopyTo(valori, 2);
+                pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 0, 0, 377u, valori);
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                // IxraVex's monitoring menu (FormMain.7.cs): the third tab
+                frm.tabControl1.SelectedTab = frm.tabControl1.Tabs[2];
+                Velrovel_Monitoring monitor = (Velrovel_Monitoring)frm.pnlMonitoring.Controls[0];
+                Campo<CheckBox>(monitor, "chkStartStop").Checked = true;
+                Talmenex.Display.Display1 batteria = Campo<Talmenex.Display.Display1>(monitor, "dspTensioneBatteria");
+                DateTime fine = DateTime.Now.AddSeconds(10);
+                while (batteria.Numero != "13.75" && DateTime.Now < fine)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                string letta = batteria.Numero;
+                Assert.False(frm.ultraTabPageControl2.Enabled);
+                Campo<CheckBox>(monitor, "chkStartStop").Checked = false;
+                Assert.Equal("13.75", letta);
+                // while it ran the other tabs were locked; stopped, they are usable again
+                Assert.True(frm.ultraTabPageControl2.Enabled);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
         public void OgniNodoDellAlberoApreLaSuaPagina()
         {
             ApriCentrale();

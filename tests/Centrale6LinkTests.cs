@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -18,7 +19,7 @@ namespace IxraVex.Tests
     public class Centrale6LinkTests : IDisposable
     {
         private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
-        private readonly globaldatatype dati = new globaldatatype();
+        private globaldatatype dati = new globaldatatype();
         private globaldatatype.DatiAnagrafici cliente;
 
         public Centrale6LinkTests()
@@ -132,6 +133,39 @@ namespace IxraVex.Tests
             Assert.Equal(2800, BitConverter.ToInt32(letta.MessaggiVocali.buffmsg, 3 * general.SIZE_DATAMESS + 4));
             for (int i = 2000; i < 2800; i++)
                 Assert.Equal(buf[i], letta.MessaggiVocali.buffmsg[i]);
+        }
+        [Fact]
+        public void MessaggioVocaleDaTesto()
+        {
+            // The message editor as an event's message button opens it, with the SAPI 5 voice of the settings.
+            string cartella = Path.Combine(Path.GetTempPath(), "c6msg" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(cartella);
+            dati.path_msg = cartella + "\\";
+            dati.selected_voice_sapi = 2;
+            dati.selected_voice_tts = "Italian";
+            general.Tag_RAM_Globale ram = NuovaRam();
+            VelroVel_Messaggi editor = new VelroVel_Messaggi(ref ram, ref dati, 1, 1, 1, null, 0, ref cliente, null);
+            try
+            {
+                editor.Show();
+                Application.DoEvents();
+                // The text-to-speech page: the text, then its record button.
+                editor.tabControl1.SelectedTab = Campo<TabPage>(editor, "tabPage2");
+                Application.DoEvents();
+                Campo<TextBox>(editor, "txtTTS").Text = "Allarme intrusione";
+                Campo<Button>(editor, "btnRecTTS").PerformClick();
+                Application.DoEvents();
+
+                // Message 1 now holds the spoken text: its table entry gives a body, and the editor shows its length.
+                byte[] buf = ram.MessaggiVocali.buffmsg;
+                Assert.True(BitConverter.ToInt32(buf, 4) > BitConverter.ToInt32(buf, 0));
+                Assert.NotEqual(0.0.ToString("##0.00") + " sec.", Campo<Label>(editor, "lblDurataMsgReale").Text);
+            }
+            finally
+            {
+                editor.Dispose();
+                Directory.Delete(cartella, true);
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -165,6 +166,32 @@ namespace IxraVex.Tests
             {
                 editor.Dispose();
                 Directory.Delete(cartella, true);
+            }
+        }
+        [Fact]
+        public void VoceDellaSintesiScelta()
+        {
+            // The voice settings, as the message editor's settings button opens them: SAPI 5 voices listed, the
+            // saved one selected; another one chosen is kept by OK.
+            dati.selected_voice_sapi = 2;
+            dati.selected_voice_tts = "Italian";
+            Centrale5.TTSSettings impostazioni = new Centrale5.TTSSettings(dati, cliente);
+            try
+            {
+                impostazioni.Show();
+                Application.DoEvents();
+                ComboBox voci = Campo<ComboBox>(impostazioni, "cmbEngine");
+                Assert.Contains("German", voci.Items.Cast<object>().Select(v => v.ToString()));
+                Assert.Equal("Italian", voci.Text);
+                voci.SelectedItem = "German";
+                Campo<Button>(impostazioni, "btnOK").PerformClick();
+                Application.DoEvents();
+                Assert.Equal("German", dati.selected_voice_tts);
+                Assert.Equal(2, dati.selected_voice_sapi);
+            }
+            finally
+            {
+                impostazioni.Dispose();
             }
         }
     }

@@ -610,6 +610,206 @@ namespace Centrale5
             progress_bar.Visible = false;
             return true;
         }
+
+        // Scrittura della scheda LAN attraverso il cloud: gli stessi file della scrittura via FTP (ScriviSchedaLAN_FTP),
+        // mandati in un archivio con la loro cartella sulla scheda, come ScriviXmlCamera_CLOUD manda onvif.xml.
+        public bool ScriviSchedaLAN_CLOUD(ref general.Tag_RAM_Globale _ram, globaldef.globaldatatype DatiGlobali, ref ToolStripProgressBar progress_bar, bool Resetta)
+        {
+            Personal.personalSettings MyPers = new Personal.personalSettings();
+
+            // Metto barra di progresso
+            progress_bar.Visible = true;
+            progress_bar.Minimum = 0;
+            progress_bar.Maximum = 11;
+            progress_bar.Value = 0;
+
+            // DNS
+            string sDNSServer = "nameserver " + _ram.SmartLan.DNS + System.Environment.NewLine;
+            #region DNS SCRITTURA
+            System.IO.StreamWriter dns = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "resolv.conf", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+            dns.Write(sDNSServer);
+            dns.Close();
+            dns = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "resolv.conf.def", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+            dns.Write(sDNSServer);
+            dns.Close();
+            #endregion
+
+            // Dati rete LAN
+            string sBootProto;
+            string brd = "";
+            string[] vetip = new string[4];
+            string[] vetmask = new string[4];
+            if (_ram.SmartLan.BootProto.ToLower() == "dhcp") sBootProto = "dhcp";
+            else sBootProto = "none";
+
+            #region CALCOLO BRD
+            vetip = _ram.SmartLan.IP.Split(Convert.ToChar("."));
+            vetmask = _ram.SmartLan.Netmask.Split(Convert.ToChar("."));
+            for (int i = 0; i <= 3; i++) {
+                if (vetmask[i] == "0") {
+                    if (brd == "") brd = "255"; else brd += ".255";
+                } else {
+                    if (brd == "") brd = vetip[i]; else brd = brd + "." + vetip[i];
+                }
+            }
+            #endregion
+
+            string sNetEth0 = "# Uncomment the following line to override the generic hardware address" + System.Environment.NewLine + "# (usually the serial number) for this interface only." + System.Environment.NewLine + "MAC=\"" + _ram.SmartLan.Mac + "\"" + System.Environment.NewLine + System.Environment.NewLine + "# Valid boot protocols are \"dhcp\" and \"none\" (anything other than \"dhcp\" works)." + System.Environment.NewLine + "BOOTPROTO=\"" + sBootProto + "\"" + System.Environment.NewLine + "DHCP_CLIENT=\"/sbin/udhcpc -i eth0\"" + System.Environment.NewLine + System.Environment.NewLine + "# Valid media types are \"auto\", \"10baseT-HD\", \"10baseT-FD\", \"100baseTX-HD\"," + System.Environment.NewLine + "# \"100baseTX-FD\" and \"\" (nothing)." + System.Environment.NewLine + "MEDIA=\"auto\"" + System.Environment.NewLine + System.Environment.NewLine + "# If you are using DHCP the following variables will not be used." + System.Environment.NewLine + "IP=\"" + _ram.SmartLan.IP + "\"" + System.Environment.NewLine + "NETMASK=\"" + _ram.SmartLan.Netmask + "\"" + System.Environment.NewLine + "BROADCAST=\"" + brd + "\"" + System.Environment.NewLine + "GATEWAY=\"" + _ram.SmartLan.Gateway + "\"" + System.Environment.NewLine;
+            #region RETE LAN SCRITTURA
+            dns = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "net.eth0", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+            dns.Write(sNetEth0);
+            dns.Close();
+            #endregion
+
+            // Porta Remotize
+            string sPorta = _ram.SmartLan.Port.ToString() + System.Environment.NewLine;
+            #region PORTA SCRITTURA
+            dns = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "port", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+            dns.Write(sPorta);
+            dns.Close();
+            #endregion
+
+            // Chiave
+            string sChiave = _ram.SmartLan.NomeUtente.Trim() + " " + _ram.SmartLan.Password.Trim() + System.Environment.NewLine;
+            #region CHIAVE SCRITTURA
+            dns = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "key", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+            dns.Write(sChiave);
+            dns.Close();
+            #endregion
+
+            // Porta SSL/TLS Remotize
+            string sSSLPorta = _ram.SmartLan.SSLPort.ToString() + System.Environment.NewLine;
+            #region PORTA SSL/TLS SCRITTURA
+            dns = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "sslport", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+            dns.Write(sSSLPorta);
+            dns.Close();
+            #endregion
+
+            // Timeout
+            bool bNoTimeout = false;
+            if (_ram.SmartLan.Timeout != "-") {
+                bNoTimeout = true;
+                string sTimeout = _ram.SmartLan.Timeout.ToString() + System.Environment.NewLine;
+                #region TIMEOUT SCRITTURA
+                System.IO.StreamWriter stime = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "timeout", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+                stime.Write(sTimeout);
+                stime.Close();
+                #endregion
+            }
+
+            // DNS DINAMICO
+            if (_ram.SmartLan.DynDNSDomainName.Trim() != "") {
+                string sProtocolli = "";
+                switch (_ram.SmartLan.DynDNSType) {
+                    case 0:
+                        sProtocolli = "dyndns_system";
+                        break;
+                    case 1:
+                        sProtocolli = "dyndns_system default@dyndns.org";
+                        break;
+                    case 2:
+                        sProtocolli = "dyndns_system default@freedns.afraid.org";
+                        break;
+                    case 3:
+                        sProtocolli = "dyndns_system default@no-ip.com";
+                        break;
+                    case 4:
+                        sProtocolli = "dyndns_system custom@http_svr_basic_auth";
+                        break;
+                    case 5:
+                        sProtocolli = "system custom@http_srv_basic_auth";
+                        break;
+                    default:
+                        sProtocolli = "dyndns_system dyndns@dyndns.org";
+                        break;
+                }
+
+                string sInadyn = "update_period_sec " + _ram.SmartLan.DynDNSRefresh + System.Environment.NewLine + "period " + _ram.SmartLan.DynDNSRefresh + System.Environment.NewLine + System.Environment.NewLine + "username " + _ram.SmartLan.DynDNSUsername + System.Environment.NewLine + "password " + _ram.SmartLan.DynDNSPassword.Replace(" ", "\\ ") + System.Environment.NewLine + System.Environment.NewLine + sProtocolli + System.Environment.NewLine + "alias " + _ram.SmartLan.DynDNSDomainName + System.Environment.NewLine;
+                if (_ram.SmartLan.DynDNSType == 4) {
+                    sInadyn += "dyndns_server_name www.ddns-provider.example";
+                    sInadyn += System.Environment.NewLine;
+                    sInadyn += "dyndns_server_url /update.php?hostname=" + _ram.SmartLan.DynDNSDomainName + "&myip=0.0.0.0";
+                    sInadyn += System.Environment.NewLine;
+                } else if (_ram.SmartLan.DynDNSType == 5) {
+                    if (_MyPers.isLorvivo) {
+                        sInadyn += "checkip-url dns.cloud-one.example /ip" + System.Environment.NewLine;
+                        sInadyn += "server-name dns.cloud-one.example" + System.Environment.NewLine;
+                        sInadyn += "server-url /nic/update?hostname=" + System.Environment.NewLine;
+                    } else if (_MyPers.isBrirolix) {
+                        sInadyn += "checkip-url dns.cloud-two.example /ip" + System.Environment.NewLine;
+                        sInadyn += "server-name dns.cloud-two.example" + System.Environment.NewLine;
+                        sInadyn += "server-url /nic/update?hostname=" + System.Environment.NewLine;
+                    }
+                    else if (_MyPers.isBrirolix2) {
+                        sInadyn += "checkip-url dns.cloud-two.example /ip" + System.Environment.NewLine;
+                        sInadyn += "server-name dns.cloud-two.example" + System.Environment.NewLine;
+                        sInadyn += "server-url /nic/update?hostname=" + System.Environment.NewLine;
+                    } else {
+                        sInadyn += "checkip-url dns.cloud-main.example /ip" + System.Environment.NewLine;
+                        sInadyn += "server-name dns.cloud-main.example" + System.Environment.NewLine;
+                        sInadyn += "server-url /nic/update?hostname=" + System.Environment.NewLine;
+                    }
+                    sInadyn += System.Environment.NewLine;
+                }
+                dns = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "inadyn.conf", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+                dns.Write(sInadyn);
+                dns.Close();
+            }
+            // FINE DNS DINAMICO
+
+            // NTP CLIENT
+            string sNTPServer = "";
+            if (_ram.SmartLan.ServerNTP != "") {
+                sNTPServer = "sync=" + (_ram.SmartLan.SyncNTP ? "1" : "0") + System.Environment.NewLine;
+                sNTPServer += "time=" + _ram.SmartLan.TimeNTP.Trim() + System.Environment.NewLine;
+                sNTPServer += "server=" + _ram.SmartLan.ServerNTP.Trim();
+            }
+            dns = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "ntpclient.conf", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+            dns.Write(sNTPServer);
+            dns.Close();
+
+            // UPNP
+            string sUPnP = _ram.SmartLan.AbilitazioneUPNP ? "enabled=true" : "enabled=false";
+            dns = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "upnp.conf", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+            dns.Write(sUPnP);
+            dns.Close();
+
+            CreaFileEMAIL(_ram, DatiGlobali.path_data + "email.xml");
+            CreaFileINFO_MAIL(_ram, DatiGlobali.path_data + "msmtprc");
+            CreaFileMODBUS(_ram, DatiGlobali.path_data + "modbus.conf");
+            if (Resetta)
+            {
+                System.IO.StreamWriter dns2 = new System.IO.StreamWriter(new System.IO.FileStream(DatiGlobali.path_data + "reset", System.IO.FileMode.Create, System.IO.FileAccess.Write));
+                dns2.Write("RESET" + System.Environment.NewLine);
+                dns2.Close();
+            }
+
+            string[,] file = {
+                { "net.eth0", "\\etc\\conf.d" }, { "resolv.conf", "\\var\\lib" }, { "resolv.conf.def", "\\etc" },
+                { "port", "\\etc\\remotize" }, { "sslport", "\\etc\\remotize" }, { "timeout", "\\etc\\remotize" },
+                { "key", "\\etc\\remotize" }, { "email.xml", "\\etc\\remotize" }, { "msmtprc", "\\etc" },
+                { "modbus.conf", "\\etc" }, { "inadyn.conf", "\\etc" }, { "ntpclient.conf", "\\etc" },
+                { "upnp.conf", "\\etc" }, { "reset", "\\tmp" } };
+            System.Collections.Generic.List<general.File2Zip> daInviare = new System.Collections.Generic.List<general.File2Zip>();
+            for (int i = 0; i < file.GetLength(0); i++)
+            {
+                // timeout, inadyn.conf and reset are written only when set, as the FTP write sends them
+                if ((file[i, 0] == "timeout" && !bNoTimeout) || (file[i, 0] == "inadyn.conf" && _ram.SmartLan.DynDNSDomainName.Trim() == "") || (file[i, 0] == "reset" && !Resetta))
+                    continue;
+                general.File2Zip f = new general.File2Zip();
+                f.NomeFile = DatiGlobali.path_data + file[i, 0];
+                f.RelPath = file[i, 1];
+                daInviare.Add(f);
+            }
+            progress_bar.Value++;
+
+            general.ComprimiFileSuArchivio(daInviare.ToArray(), _datiglob.path_data + @"\MyArchive", _datiglob.path_data + @"\MyArchive.zip");
+            myLib.MyCloud_FTP FtpConnection = new myLib.MyCloud_FTP();
+            bool ok = FtpConnection.FtpUploadFile(MyPers.centrale5_Url_Api_Cloud, _DatiSeriale.IDCentraleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud],
+                                                 _datiglob.path_data + @"\MyArchive.zip", daInviare.Count) != 1;
+            progress_bar.Visible = false;
+            return ok;
+        }
         #endregion
     }
 }

@@ -40,6 +40,7 @@ namespace Centrale5
                     InizializzaEventi_51();
                     break;
             }
+            CompilaTabelleLogger();
         }
     }
 }

@@ -40,9 +40,9 @@ namespace Centrale5
             // gives C:\App\Progress2\MapsObjects. Every default picture below is read from a
             // subfolder of this root. Each brand folder therefore needs the same subfolder names
             // and file names, or ReadAllBytes throws for that brand only.
-            if (Personal.MyPers.isLorvivo) path_img = Application.StartupPath + @"\Q_TOUCH\MapsObjects";
-            else if (Personal.MyPers.isBrirolix) path_img = Application.StartupPath + @"\Progress\MapsObjects";
-            else if (Personal.MyPers.isBrirolix2) path_img = Application.StartupPath + @"\Progress2\MapsObjects";
+            if (MyPers.isLorvivo) path_img = Application.StartupPath + @"\Q_TOUCH\MapsObjects";
+            else if (MyPers.isBrirolix) path_img = Application.StartupPath + @"\Progress\MapsObjects";
+            else if (MyPers.isBrirolix2) path_img = Application.StartupPath + @"\Progress2\MapsObjects";
 
             else path_img = Application.StartupPath + @"\Alien\MapsObjects";
 

@@ -63,7 +63,8 @@ uint8_t write_rec(uint8_t *punt, int addr_start, int num, uint8_t device, uint8_
 	return write_sl(punt, addr_start, num, device, num_dev, seriale, codifica_in, codifica_out);
 }
 
-/* Wi-Fi link: one connection, opened by open_w at the address and port the program gives. */
+/* Wi-Fi link: one connection, kept here, opened by open_w at the address and port the program gives; 0 when open
+ * (the callers take any other result as a failed open). */
 int open_w(const uint8_t *ip, const uint8_t *pass, int porta)
 {
 	char host[256];
@@ -71,7 +72,7 @@ int open_w(const uint8_t *ip, const uint8_t *pass, int porta)
 	if (fd_w >= 0)
 		close(fd_w);
 	fd_w = connetti(host, porta);
-	return fd_w;
+	return fd_w >= 0 ? 0 : -1;
 }
 
 int close_w(void)

@@ -1,0 +1,82 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Centrale5;
+using globaldef;
+using Xunit;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Centrale5 (panel type 4) through its link libraries: the programming written over the LAN link reads back
+    /// over the Wi-Fi link and over the serial port in later connections, against the panel stand-in.
+    /// </summary>
+    public class Centrale5LinkTests : IDisposable
+    {
+        private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+        private globaldatatype dati = new globaldatatype();
+        private globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
+
+        public Centrale5LinkTests()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            dati.Inizializza_Global_Data(ref dati);
+            new general(0, dati, "");
+            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[3, 0]);
+            // The customer's link settings: the stand-in's address, no user or password on its board, serial port COM1.
+            dati.CommSettings[7].IPAddress = "127.0.0.1:" + centrale.Porta;
+            dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
+            dati.CommSettings[7].UserNameTCP = "";
+            dati.CommSettings[7].PasswordTCP = "";
+        }
+
+        public void Dispose()
+        {
+            centrale.Ferma();
+        }
+
+        /// <summary>RAM image of a new solution, built as FormMain builds it for an opened one.</summary>
+        private general.Tag_RAM_Globale NuovaRam()
+        {
+            general.Tag_RAM_Globale ram = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
+            ram.firmware = cliente.Firmware;
+            new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
+            return ram;
+        }
+
+        /// <summary>The part's link (internal class Comm) as its pages make it, connection opened, then one of
+        /// its reads or writes of the programming and the connection closed.</summary>
+        private bool Comm(byte tipoComm, string metodo, general.Tag_RAM_Globale ram)
+        {
+            dati.CommSettings[7].TipoComm = tipoComm;
+            Type tipo = typeof(general).Assembly.GetType("Centrale5.Comm");
+            object comm = Activator.CreateInstance(tipo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                new object[] { ram, dati, cliente, (byte)0, true }, null);
+            try
+            {
+                return (bool)tipo.GetMethod(metodo).Invoke(comm, new object[] { ram, 0xffff, new ToolStripProgressBar() });
+            }
+            finally
+            {
+                tipo.GetMethod("ChiudiConnessione").Invoke(comm, null);
+            }
+        }
+
+        [Fact]
+        public void AreeScritteViaReteSiRileggonoViaWifiEDallaSeriale()
+        {
+            general.Tag_RAM_Globale ram = NuovaRam();
+            ram.Aree[1].tempo_ingresso = 45;
+            Assert.True(Comm(1, "ScriviPartizioni", ram));
+
+            general.Tag_RAM_Globale wifi = NuovaRam();
+            Assert.True(Comm(2, "LeggiPartizioni", wifi));
+            Assert.Equal(45, (int)wifi.Aree[1].tempo_ingresso);
+
+            general.Tag_RAM_Globale seriale = NuovaRam();
+            Assert.True(Comm(0, "LeggiPartizioni", seriale));
+            Assert.Equal(45, (int)seriale.Aree[1].tempo_ingresso);
+        }
+    }
+}

@@ -32,7 +32,7 @@ namespace Centrale5
         private Button btAnnulla;
 
         [DllImport("Messaggi.DLL", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-        static extern bool play_message(byte[] bufmsg, int length, int NMess, [MarshalAs(UnmanagedType.AnsiBStr), In, Out] String Canale);
+        static extern bool play_message(byte[] bufmsg, int length, int NMess, [MarshalAs(UnmanagedType.LPStr), In, Out] String Canale);
 
         public Living_Messaggi(ref general.Tag_RAM_Globale ram, ref globaldef.globaldatatype DatiGlobali, byte Categoria, byte nDev, short Messaggio, UltraTree tree, byte Dettaglio, ref globaldef.globaldatatype.DatiAnagrafici Cliente, formMain myForm)
         {

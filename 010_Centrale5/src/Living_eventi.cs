@@ -213,7 +213,7 @@ namespace Centrale5
         /// message index.
         /// </summary>
         [DllImport("Messaggi.DLL", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-        static extern bool play_message(byte[] bufmsg, int length, int NMess, [MarshalAs(UnmanagedType.AnsiBStr), In, Out] String Canale);
+        static extern bool play_message(byte[] bufmsg, int length, int NMess, [MarshalAs(UnmanagedType.LPStr), In, Out] String Canale);
 
         [DllImport("Messaggi.DLL", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
         static extern bool stop_message();

@@ -20,13 +20,13 @@ namespace Centrale7
         internal System.ComponentModel.IContainer components;
         internal System.Windows.Forms.ToolStrip toolStrip1;
         internal System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
-        internal UltraGrid ugbImpostazioniUscite;
+        internal Infragistics.Win.Misc.UltraGroupBox ugbImpostazioniUscite;
 
         private void InitializeComponent()
         {
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
-            this.ugbImpostazioniUscite = new UltraGrid();
+            this.ugbImpostazioniUscite = new Infragistics.Win.Misc.UltraGroupBox();
             this.SuspendLayout();
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Location = new System.Drawing.Point(8, 8);
@@ -36,6 +36,25 @@ namespace Centrale7
             this.ugbImpostazioniUscite.Location = new System.Drawing.Point(138, 8);
             this.ugbImpostazioniUscite.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ugbImpostazioniUscite);
+            // The output combos of the sixteen events (activation) and of the first eight (restore),
+            // found by name by StructToForm and FormToStruct.
+            this.ugbImpostazioniUscite.Size = new System.Drawing.Size(560, 16 * 26 + 30);
+            for (int i = 1; i <= 16; i++)
+            {
+                UltraComboEditor att = new UltraComboEditor();
+                att.Name = "uceAttivazioneUscita" + i;
+                att.Location = new System.Drawing.Point(10, 20 + (i - 1) * 26);
+                att.Size = new System.Drawing.Size(260, 22);
+                this.ugbImpostazioniUscite.Controls.Add(att);
+                if (i <= 8)
+                {
+                    UltraComboEditor rip = new UltraComboEditor();
+                    rip.Name = "uceRipristinoUscita" + i;
+                    rip.Location = new System.Drawing.Point(285, 20 + (i - 1) * 26);
+                    rip.Size = new System.Drawing.Size(260, 22);
+                    this.ugbImpostazioniUscite.Controls.Add(rip);
+                }
+            }
             this.ClientSize = new System.Drawing.Size(800, 400);
             this.Name = "Living_FunzioniEventi";
             this.ResumeLayout(false);

@@ -421,8 +421,9 @@ namespace Centrale7
                     if (device > -1 & ord > -1)
                     {
                         // An empty string marks a slot that InizializzaComponenti never filled, so
-                        // physical terminals that map there are ignored.
-                        if (currimpianto.componenti[device].terminali != "")
+                        // physical terminals that map there are ignored; so are the board's
+                        // terminals 5-9 on the five-terminal board of models 0 and 3.
+                        if (currimpianto.componenti[device].terminali != "" && ord < currimpianto.componenti[device].terminali.Length)
                         {
                             // Converts the terminal type into the one-character code stored in
                             // terminali. "1" doubles as the code for volumetric and unknown types,

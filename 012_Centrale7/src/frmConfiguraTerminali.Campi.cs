@@ -240,9 +240,9 @@ namespace Centrale7
         internal UltraCheckEditor uceSensMicro;
         internal UltraCheckEditor uceSensSabotaggio;
         internal UltraCheckEditor uceUsaLedS;
-        internal UltraGrid ugbParametriDisp;
-        internal UltraGrid ugbParametriDispDOUBLE;
-        internal UltraGrid ugbParametriDispIO;
+        internal Infragistics.Win.Misc.UltraGroupBox ugbParametriDisp;
+        internal Infragistics.Win.Misc.UltraGroupBox ugbParametriDispDOUBLE;
+        internal Infragistics.Win.Misc.UltraGroupBox ugbParametriDispIO;
         internal System.Windows.Forms.Label ultraButton4;
         internal System.Windows.Forms.Label ultraButton5;
         internal Infragistics.Win.UltraWinEditors.UltraCheckEditor ultraCheckEditor19;
@@ -467,9 +467,9 @@ namespace Centrale7
             this.uceSensMicro = new UltraCheckEditor();
             this.uceSensSabotaggio = new UltraCheckEditor();
             this.uceUsaLedS = new UltraCheckEditor();
-            this.ugbParametriDisp = new UltraGrid();
-            this.ugbParametriDispDOUBLE = new UltraGrid();
-            this.ugbParametriDispIO = new UltraGrid();
+            this.ugbParametriDisp = new Infragistics.Win.Misc.UltraGroupBox();
+            this.ugbParametriDispDOUBLE = new Infragistics.Win.Misc.UltraGroupBox();
+            this.ugbParametriDispIO = new Infragistics.Win.Misc.UltraGroupBox();
             this.ultraButton4 = new System.Windows.Forms.Label();
             this.ultraButton5 = new System.Windows.Forms.Label();
             this.ultraCheckEditor19 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();

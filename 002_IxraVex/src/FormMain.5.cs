@@ -307,6 +307,7 @@ namespace IxraVex
                         DatiGlobali.InizializzaCliente(ref ArrayClienti[IndCliente], tipo, modello, Centrale7.general.Release[Firmware, 0]);
                         SmartLiving1000_Ram[IndCenStrut] = new Tag_RAM_Globale7(Convert.ToByte(ArrayClienti[IndCliente].Modello), DatiGlobali, Centrale7.general.Release[Firmware, 0]);
                         Centrale7.general MyGenericFunctions2 = new Centrale7.general(Convert.ToByte(ArrayClienti[IndCliente].Modello), DatiGlobali, Centrale7.general.Release[Firmware, 0]);
+                        MyGenericFunctions2.InizializzaRam(ref SmartLiving1000_Ram[IndCenStrut], DatiGlobali, ArrayClienti[IndCliente]);
 
                         Infragistics.Win.UltraWinTabControl.UltraTabPageControl tab = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
                         tab.Tag = IndCliente;

@@ -2,7 +2,6 @@ using globaldef;
 using static globaldef.globaldatatype;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using TalmenexOnvifCTRL;
 using Talmenex;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
@@ -328,7 +327,7 @@ namespace Centrale5
                                 posY = Convert.ToInt16(CalcolaPosizioneYEspansione(quale) + pbEspansione.Height + 5);
                                 // A terminal with an associated physical terminal shows the
                                 // video-sensor image. Otherwise it shows the plain sensor image.
-                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice))
+                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice, -1))
                                     e.Graphics.DrawImage(pbVideoSensore.Image, posX, posY, pbVideoSensore.Width,
                                         pbVideoSensore.Height);
                                 else
@@ -345,7 +344,7 @@ namespace Centrale5
                                 // The odd-terminal row uses the same icon choice as the even row,
                                 // only 37 pixels lower with a 37-pixel lead.
                                 posY = Convert.ToInt16(CalcolaPosizioneYEspansione(quale) + pbEspansione.Height + 37);
-                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice))
+                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice, -1))
                                     e.Graphics.DrawImage(pbVideoSensore.Image, posX, posY, pbVideoSensore.Width,
                                         pbVideoSensore.Height);
                                 else

@@ -28,6 +28,20 @@ namespace Centrale7
         internal Infragistics.Win.UltraWinDataSource.UltraDataSource udLogger;
         internal Infragistics.Win.UltraWinGrid.UltraGrid ultraGrid1;
 
+        private Infragistics.Win.UltraWinProgressBar.UltraProgressBar _pb;
+
+        public Living_Logger(ref general.Tag_RAM_Globale ram, ref globaldef.globaldatatype DatiGlobali, ref globaldef.globaldatatype.DatiAnagrafici cliente, ref Infragistics.Win.UltraWinProgressBar.UltraProgressBar pb, formMain myForm)
+        {
+            InitializeComponent();
+            _ram = ram;
+            _DatiGlobali = DatiGlobali;
+            _Cliente = cliente;
+            _pb = pb;
+            _myMainForm = myForm;
+            ImpostaLingua();
+            StructToForm();
+        }
+
         private void InitializeComponent()
         {
             this.tbElimina = new System.Windows.Forms.ToolStripButton();

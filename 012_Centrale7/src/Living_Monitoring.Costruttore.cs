@@ -26,24 +26,6 @@ namespace Centrale7
         }
     }
 
-    public partial class Living_Monitoring_Lorvivo
-    {
-        public Living_Monitoring_Lorvivo(ref globaldef.globaldatatype DatiGlobali, ref general.Tag_RAM_Globale ram, globaldef.globaldatatype.DatiAnagrafici Cliente)
-        {
-            InitializeComponent();
-            _Cliente = Cliente;
-            _ram = new general.Tag_RAM_Globale(Convert.ToByte(_Cliente.Modello), DatiGlobali, _Cliente.Firmware);
-            _ram.firmware = ram.firmware;
-            _ram.Centrale.CodiceInstallatore = ram.Centrale.CodiceInstallatore;
-            _ram.Modem.SerialPort = ram.Modem.SerialPort;
-            for (int i = 0; i < ram.Descrizioni.fisici.Length; i++) _ram.Descrizioni.fisici[i].descrizione = ram.Descrizioni.fisici[i].descrizione;
-            _DatiGlobali = DatiGlobali;
-            this.Load += new EventHandler(this.Living_Monitoring_Load);
-
-            inizializzaTermostato();
-        }
-    }
-
     /// <summary>Event functions page of formMain (restores of the defaults, outputs and calls of the events).</summary>
     public partial class Living_FunzioniEventi
     {
@@ -63,21 +45,4 @@ namespace Centrale7
         }
     }
 
-    /// <summary>Event log page of formMain: the log read from the panel or kept in the database.</summary>
-    public partial class Living_Logger
-    {
-        private Infragistics.Win.UltraWinProgressBar.UltraProgressBar _pb;
-
-        public Living_Logger(ref general.Tag_RAM_Globale ram, ref globaldef.globaldatatype DatiGlobali, ref globaldef.globaldatatype.DatiAnagrafici cliente, ref Infragistics.Win.UltraWinProgressBar.UltraProgressBar pb, formMain myForm)
-        {
-            InitializeComponent();
-            _ram = ram;
-            _DatiGlobali = DatiGlobali;
-            _Cliente = cliente;
-            _pb = pb;
-            _myMainForm = myForm;
-            ImpostaLingua();
-            StructToForm();
-        }
-    }
 }

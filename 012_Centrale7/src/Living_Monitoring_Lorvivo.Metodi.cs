@@ -12,6 +12,21 @@ namespace Centrale7
     /// </summary>
     public partial class Living_Monitoring_Lorvivo
     {
+        public Living_Monitoring_Lorvivo(ref globaldef.globaldatatype DatiGlobali, ref general.Tag_RAM_Globale ram, globaldef.globaldatatype.DatiAnagrafici Cliente)
+        {
+            InitializeComponent();
+            _Cliente = Cliente;
+            _ram = new general.Tag_RAM_Globale(Convert.ToByte(_Cliente.Modello), DatiGlobali, _Cliente.Firmware);
+            _ram.firmware = ram.firmware;
+            _ram.Centrale.CodiceInstallatore = ram.Centrale.CodiceInstallatore;
+            _ram.Modem.SerialPort = ram.Modem.SerialPort;
+            for (int i = 0; i < ram.Descrizioni.fisici.Length; i++) _ram.Descrizioni.fisici[i].descrizione = ram.Descrizioni.fisici[i].descrizione;
+            _DatiGlobali = DatiGlobali;
+            this.Load += new EventHandler(this.Living_Monitoring_Load);
+
+            inizializzaTermostato();
+        }
+
         private static int MAX_NUM_EXPANDER { get { return general.MAX_NUM_EXPANDER; } }
         private Infragistics.Win.UltraWinGrid.UltraGrid grdZone, grdUscite;
         private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataZone, ultraDataUscite;

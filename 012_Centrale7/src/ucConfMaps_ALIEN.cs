@@ -68,13 +68,13 @@ namespace Centrale7
             // unchanged.
             switch (_RamGlobale.tastiere[_Tastiera].TipoTastiera)
             {
-                case (byte)general.T_TASTIERE_TIPO_ALIEN.TastieraSmall:
+                case (byte)T_TASTIERE_TIPO_ALIEN.TastieraSmall:
                     pbMonitor.Height = YSIZE_S;
                     pbMonitor.Width = XSIZE_S;
                     pbMonitor.Top = treeMaps.Top;
                     pbMonitor.Left = 175;
                     break;
-                case (byte)general.T_TASTIERE_TIPO_ALIEN.TastieraGrande:
+                case (byte)T_TASTIERE_TIPO_ALIEN.TastieraGrande:
                     pbMonitor.Height = YSIZE_G;
                     pbMonitor.Width = XSIZE_G;
                     pbMonitor.Top = treeMaps.Top;

@@ -83,7 +83,7 @@ namespace Centrale6
         static extern ushort record_message(
             byte[] bufmsg,
             int NMess,
-			[In, Out][MarshalAs(UnmanagedType.AnsiBStr)]String Canale
+			[MarshalAs(UnmanagedType.LPStr)]String Canale
 			);
 		[DllImport("mut_api.DLL",SetLastError=true, CallingConvention = CallingConvention.Cdecl)]
         static extern byte play_message(
@@ -117,13 +117,13 @@ namespace Centrale6
 		static extern void esegui_speech(
             byte[] bufmsg,
             Int32 nMess,
-			[In, Out][MarshalAs(UnmanagedType.AnsiBStr)]String Canale
+			[MarshalAs(UnmanagedType.LPStr)]String Canale
 			); 
 		[DllImport("mut_api.DLL",SetLastError=true, CallingConvention = CallingConvention.Cdecl)]
         static extern void put_message_in_buffer(
             byte[] bufmsg,
             int NMessaggio,
-			[In, Out][MarshalAs(UnmanagedType.AnsiBStr)]String Canale
+			[MarshalAs(UnmanagedType.LPStr)]String Canale
 			); 
 		[DllImport("mut_api.DLL",SetLastError=true, CallingConvention = CallingConvention.Cdecl)]
         static extern void clean_selected_messages(
@@ -201,6 +201,9 @@ namespace Centrale6
             _nDev = nDev;
             _Cliente = cliente;
             _myForm = myForm;
+            // il motore di sintesi SAPI 4, che la sua fine di lettura riporta nel messaggio
+            axDirectSS1 = new ACTIVEVOICEPROJECTLib.DirectSS();
+            axDirectSS1.AudioStop += new ACTIVEVOICEPROJECTLib._DirectSSEvents_AudioStopEventHandler(axDirectSS1_AudioStop);
         }
 
         private void VelroVel_Messaggi_Load(object sender, System.EventArgs e)

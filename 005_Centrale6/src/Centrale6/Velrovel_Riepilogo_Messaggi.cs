@@ -64,7 +64,7 @@ namespace Centrale6
 		[DllImport("mut_api.DLL", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 		private static extern Byte message_is_void(byte[] bufmsg, UInt16 nMess);
 		[DllImport("mut_api.DLL", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-		private static extern UInt16 record_message(byte[] bufmsg, int NMess, [In][Out][MarshalAs(UnmanagedType.AnsiBStr)]string Canale);
+		private static extern UInt16 record_message(byte[] bufmsg, int NMess, [MarshalAs(UnmanagedType.LPStr)]string Canale);
 		[DllImport("mut_api.DLL", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 		private static extern Byte play_message(byte[] bufmsg, UInt16 NMess, String Canale);
 		[DllImport("mut_api.DLL", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
@@ -76,9 +76,9 @@ namespace Centrale6
 		[DllImport("mut_api.DLL", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 		private static extern bool InizializzaOggetti(int NMesasggi);
 		[DllImport("mut_api.DLL", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-		private static extern void esegui_speech(byte[] bufmsg, int nMess, [In][Out][MarshalAs(UnmanagedType.AnsiBStr)] String Canale);
+		private static extern void esegui_speech(byte[] bufmsg, int nMess, [MarshalAs(UnmanagedType.LPStr)] String Canale);
 		[DllImport("mut_api.DLL", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-		private static extern void put_message_in_buffer(byte[] bufmsg, int NMessaggio, [In][Out][MarshalAs(UnmanagedType.AnsiBStr)]String Canale);
+		private static extern void put_message_in_buffer(byte[] bufmsg, int NMessaggio, [MarshalAs(UnmanagedType.LPStr)]String Canale);
 		[DllImport("mut_api.DLL", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 		private static extern void clean_selected_messages(byte[] bufmsg, int NMessaggio);
 		public Velrovel_Riepilogo_Messaggi(ref general.Tag_RAM_Globale ram, globaldef.globaldatatype datiglob, byte pagina, ref UltraProgressBar pb, int dettaglio, globaldef.globaldatatype.DatiAnagrafici Cliente, formMain myMainForm, Infragistics.Win.UltraWinTree.UltraTree tree, ref string[] chiavi)
@@ -93,6 +93,9 @@ namespace Centrale6
 			_myMainForm = myMainForm;
 			_tree = tree;
 			_chiavi = chiavi;
+			// il motore di sintesi SAPI 4, che la sua fine di lettura riporta nel messaggio
+			axDirectSS1 = new ACTIVEVOICEPROJECTLib.DirectSS();
+			axDirectSS1.AudioStop += new ACTIVEVOICEPROJECTLib._DirectSSEvents_AudioStopEventHandler(axDirectSS1_AudioStop);
 			CaricaLingua();
 			Inizializza(pagina);
 			// le colonne prima delle righe

@@ -379,6 +379,31 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void FunzioniEventiTolgonoLeTelefonateDiAttivazione()
+        {
+            ApriCentrale();
+            for (int i = 0; i < general.MAX_NUM_EVENTI; i++)
+            {
+                ram.Eventi[i].numtel_on.num = 0x0003;
+                ram.Eventi[i].numtel_off.num = 0x0001;
+            }
+            Quando<Velrovel_FunzioniEventi>(d =>
+            {
+                ((IButtonControl)Campo<Control>(d, "btnEliminaTelefonateAttivazione")).PerformClick();
+                d.Close();
+            });
+            // the bulk event functions of the window's General tab
+            frm.tabControl1.SelectedTab = frm.tabControl1.Tabs[0];
+            Application.DoEvents();
+            frm.toolStripButton4.PerformClick();
+            for (int i = 0; i < general.MAX_NUM_EVENTI; i++)
+            {
+                Assert.Equal(0, ram.Eventi[i].numtel_on.num);
+                Assert.Equal(1, ram.Eventi[i].numtel_off.num);
+            }
+        }
+
+        [Fact]
         public void OgniNodoDellAlberoApreLaSuaPagina()
         {
             ApriCentrale();

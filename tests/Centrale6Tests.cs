@@ -19,8 +19,34 @@ namespace IxraVex.Tests
     /// Jobs of the Centrale6 configurator (panel type 0, models 3-5): formMain created as IxraVex's
     /// FormMain.nuovoCliente creates it, hosted in a tab of the main window's tab control.
     /// </summary>
-    public class Centrale6Tests : IDisposable
+    public class Centrale6Tests : IDisposable, IClassFixture<Centrale6Tests.Dati>
     {
+        /// <summary>A data folder as the program makes it (setup.sh, then UpdateDatabase at start), once for the class.</summary>
+        public class Dati : IDisposable
+        {
+            public readonly string Cartella;
+
+            public Dati()
+            {
+                string radice = Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
+                while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
+                    radice = Path.GetDirectoryName(radice.TrimEnd('/'));
+                Cartella = Path.Combine(Path.GetTempPath(), "c6db" + Guid.NewGuid().ToString("N"));
+                Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + Cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+                globaldatatype dg = new globaldatatype();
+                dg.Inizializza_Global_Data(ref dg);
+                dg.path_data = Cartella + "\\";
+                new UpdateDatabase(dg).VerificaDatabase(229);
+            }
+
+            public void Dispose()
+            {
+                FbConnection.ClearAllPools();
+                Directory.Delete(Cartella, true);
+            }
+        }
+
+        private readonly Dati database;
         private globaldatatype dati = new globaldatatype();
         private globaldatatype.DatiAnagrafici cliente;
         private general.Tag_RAM_Globale ram;
@@ -30,8 +56,9 @@ namespace IxraVex.Tests
         private UltraToolbarsManager barre = new UltraToolbarsManager(new System.ComponentModel.Container());
         private string cartellaDati;
 
-        public Centrale6Tests()
+        public Centrale6Tests(Dati database)
         {
+            this.database = database;
             dati.Inizializza_Global_Data(ref dati);
             UltraTab tab = new UltraTab();
             schede.Tabs.AddRange(new UltraTab[] { tab });
@@ -76,16 +103,10 @@ namespace IxraVex.Tests
             return (Velrovel_Centrale)frm.mainPanel.Controls[0];
         }
 
-        /// <summary>A new data folder as the program makes it: setup.sh, then UpdateDatabase at start.</summary>
         private void CreaDatabase()
         {
-            string radice = Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
-                radice = Path.GetDirectoryName(radice.TrimEnd('/'));
-            cartellaDati = Path.Combine(Path.GetTempPath(), "c6db" + Guid.NewGuid().ToString("N"));
-            Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + cartellaDati) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+            cartellaDati = database.Cartella;
             dati.path_data = cartellaDati + "\\";
-            new UpdateDatabase(dati).VerificaDatabase(229);
         }
 
         private DataRow RigaCliente(long seriale)
@@ -114,11 +135,6 @@ namespace IxraVex.Tests
         public void Dispose()
         {
             host.Dispose();
-            if (cartellaDati != null)
-            {
-                FbConnection.ClearAllPools();
-                Directory.Delete(cartellaDati, true);
-            }
         }
 
         [Fact]
@@ -401,6 +417,43 @@ namespace IxraVex.Tests
                 Assert.Equal(0, ram.Eventi[i].numtel_on.num);
                 Assert.Equal(1, ram.Eventi[i].numtel_off.num);
             }
+        }
+
+        [Fact]
+        public void RegistroSalvatoCaricatoEdEliminatoPerDate()
+        {
+            CreaDatabase();
+            ApriCentrale();
+            new Centrale6.Database(frm, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "INIMDATA.FDB", ram, ref PaginaCentrale().toolStripProgressBar1);
+            frm.AggiornaCliente(cliente);   // as IxraVex does after a save (FormMain.8.cs)
+            // two events of the panel's log, a day apart
+            for (int i = 0; i < 2; i++)
+            {
+                ram.Logger.df_logger_ev[i].event_time = myLib.general.DateTimeToSeconds(1, new DateTime(2026, 1, 10 + i, 12, 0, 0));
+                ram.Logger.df_logger_ev[i].logger_type = 0x81;
+            }
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_LOGGER]).Selected = true;
+            Application.DoEvents();
+            Velrovel_Logger registro = (Velrovel_Logger)frm.mainPanel.Controls[0];
+            Campo<ToolStripButton>(registro, "toolStripButton2").PerformClick();   // save
+
+            Action<DateTime, DateTime> date = (da, a) => Quando<Velrovel_LimitiDate>(d =>
+            {
+                d.ultraDateTimeEditor1.Value = da;
+                d.ultraDateTimeEditor2.Value = a;
+                ((IButtonControl)Campo<Control>(d, "ultraButton1")).PerformClick();
+            });
+            date(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
+            Campo<ToolStripButton>(registro, "toolStripButton3").PerformClick();   // load January
+            Assert.Equal(2, registro.dgLogger.Rows.Count);
+
+            date(new DateTime(2026, 1, 10), new DateTime(2026, 1, 10, 23, 0, 0));
+            Campo<ToolStripButton>(registro, "toolStripButton4").PerformClick();   // delete the 10th
+
+            date(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
+            Campo<ToolStripButton>(registro, "toolStripButton3").PerformClick();   // load January again
+            Assert.Equal(1, registro.dgLogger.Rows.Count);
+            Assert.Equal(new DateTime(2026, 1, 11, 12, 0, 0).ToString(), registro.dgLogger.Rows[0].Cells["_DATA"].Value);
         }
 
         [Fact]

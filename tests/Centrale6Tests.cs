@@ -457,6 +457,37 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void UnTelefonoInviatoERiletto()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                string chiave = frm.chiavi[general.VELROVEL_TELEFONO] + "3";
+                frm.utSezioni.GetNodeByKey(chiave).Selected = true;
+                Application.DoEvents();
+                Form telefono = (Form)frm.mainPanel.Controls[0];
+                Campo<TextBox>(telefono, "txtNumero").Text = "0298765";
+                Campo<ToolStripButton>(telefono, "toolStripButton2").PerformClick();
+
+                frm.Dispose();
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(chiave).Selected = true;
+                Application.DoEvents();
+                telefono = (Form)frm.mainPanel.Controls[0];
+                Campo<ToolStripButton>(telefono, "toolStripButton1").PerformClick();
+                Assert.Equal("0298765", Campo<TextBox>(telefono, "txtNumero").Text.Trim());
+                Assert.Equal("0298765", ram.NumeriTel[3].numero.Trim());
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
         public void OgniNodoDellAlberoApreLaSuaPagina()
         {
             ApriCentrale();

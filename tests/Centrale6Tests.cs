@@ -488,6 +488,24 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void UtenteEPasswordDellApn()
+        {
+            ApriCentrale();
+            Velrovel_Centrale centrale = PaginaCentrale();
+            Campo<TextBox>(centrale, "txtAPN").Text = "web.operatore.it";
+            Quando<Velrovel_AdvAPN>(d =>
+            {
+                Campo<TextBox>(d, "tbutente").Text = "utente";
+                Campo<TextBox>(d, "tbpassword").Text = "segreta";
+                Campo<Button>(d, "button1").PerformClick();
+            });
+            Campo<ToolStripButton>(centrale, "toolStripButton3").PerformClick();
+            Assert.Equal("web.operatore.it", ram.gprs.APN_NAME);
+            Assert.Equal("utente", ram.gprs.USER_APN);
+            Assert.Equal("segreta", ram.gprs.PASS_APN);
+        }
+
+        [Fact]
         public void OgniNodoDellAlberoApreLaSuaPagina()
         {
             ApriCentrale();

@@ -19,8 +19,34 @@ namespace IxraVex.Tests
     /// Jobs of the Centrale6 configurator (panel type 0, models 3-5): formMain created as IxraVex's
     /// FormMain.nuovoCliente creates it, hosted in a tab of the main window's tab control.
     /// </summary>
-    public class Centrale6Tests : IDisposable
+    public class Centrale6Tests : IDisposable, IClassFixture<Centrale6Tests.Dati>
     {
+        /// <summary>A data folder as the program makes it (setup.sh, then UpdateDatabase at start), once for the class.</summary>
+        public class Dati : IDisposable
+        {
+            public readonly string Cartella;
+
+            public Dati()
+            {
+                string radice = Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
+                while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
+                    radice = Path.GetDirectoryName(radice.TrimEnd('/'));
+                Cartella = Path.Combine(Path.GetTempPath(), "c6db" + Guid.NewGuid().ToString("N"));
+                Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + Cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+                globaldatatype dg = new globaldatatype();
+                dg.Inizializza_Global_Data(ref dg);
+                dg.path_data = Cartella + "\\";
+                new UpdateDatabase(dg).VerificaDatabase(229);
+            }
+
+            public void Dispose()
+            {
+                FbConnection.ClearAllPools();
+                Directory.Delete(Cartella, true);
+            }
+        }
+
+        private readonly Dati database;
         private globaldatatype dati = new globaldatatype();
         private globaldatatype.DatiAnagrafici cliente;
         private general.Tag_RAM_Globale ram;
@@ -30,8 +56,9 @@ namespace IxraVex.Tests
         private UltraToolbarsManager barre = new UltraToolbarsManager(new System.ComponentModel.Container());
         private string cartellaDati;
 
-        public Centrale6Tests()
+        public Centrale6Tests(Dati database)
         {
+            this.database = database;
             dati.Inizializza_Global_Data(ref dati);
             UltraTab tab = new UltraTab();
             schede.Tabs.AddRange(new UltraTab[] { tab });
@@ -76,16 +103,10 @@ namespace IxraVex.Tests
             return (Velrovel_Centrale)frm.mainPanel.Controls[0];
         }
 
-        /// <summary>A new data folder as the program makes it: setup.sh, then UpdateDatabase at start.</summary>
         private void CreaDatabase()
         {
-            string radice = Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
-                radice = Path.GetDirectoryName(radice.TrimEnd('/'));
-            cartellaDati = Path.Combine(Path.GetTempPath(), "c6db" + Guid.NewGuid().ToString("N"));
-            Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + cartellaDati) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+            cartellaDati = database.Cartella;
             dati.path_data = cartellaDati + "\\";
-            new UpdateDatabase(dati).VerificaDatabase(229);
         }
 
         private DataRow RigaCliente(long seriale)
@@ -114,11 +135,6 @@ namespace IxraVex.Tests
         public void Dispose()
         {
             host.Dispose();
-            if (cartellaDati != null)
-            {
-                FbConnection.ClearAllPools();
-                Directory.Delete(cartellaDati, true);
-            }
         }
 
         [Fact]
@@ -343,6 +359,150 @@ namespace IxraVex.Tests
             {
                 pannello.Ferma();
             }
+        }
+
+        [Fact]
+        public void MessaggioVocaleDaTesto()
+        {
+            ApriCentrale();
+            string cartella = Path.Combine(Path.GetTempPath(), "c6msg" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(cartella);
+            dati.path_msg = cartella;
+            try
+            {
+                byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+                // the voice message editor as the event page opens it (message 1)
+                VelroVel_Messaggi editor = new VelroVel_Messaggi(ref ram, ref dati, 0, 1, 1, null, 0, ref cliente, frm);
+                editor.Show();
+                Application.DoEvents();
+                // the text-to-speech tab
+                TabPage tts = Campo<TabPage>(editor, "tabPage2");
+                ((TabControl)tts.Parent).SelectedTab = tts;
+                Application.DoEvents();
+                Campo<TextBox>(editor, "txtTTS").Text = "allarme in corso";
+                Campo<Button>(editor, "btnRecTTS").PerformClick();
+                Application.DoEvents();
+                editor.Close();
+                editor.Dispose();
+                // the text, turned into speech, is now message 1 of the buffer sent to the panel
+                Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
+                Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
+            }
+            finally
+            {
+                Directory.Delete(cartella, true);
+            }
+        }
+
+        [Fact]
+        public void FunzioniEventiTolgonoLeTelefonateDiAttivazione()
+        {
+            ApriCentrale();
+            for (int i = 0; i < general.MAX_NUM_EVENTI; i++)
+            {
+                ram.Eventi[i].numtel_on.num = 0x0003;
+                ram.Eventi[i].numtel_off.num = 0x0001;
+            }
+            Quando<Velrovel_FunzioniEventi>(d =>
+            {
+                ((IButtonControl)Campo<Control>(d, "btnEliminaTelefonateAttivazione")).PerformClick();
+                d.Close();
+            });
+            // the bulk event functions of the window's General tab
+            frm.tabControl1.SelectedTab = frm.tabControl1.Tabs[0];
+            Application.DoEvents();
+            frm.toolStripButton4.PerformClick();
+            for (int i = 0; i < general.MAX_NUM_EVENTI; i++)
+            {
+                Assert.Equal(0, ram.Eventi[i].numtel_on.num);
+                Assert.Equal(1, ram.Eventi[i].numtel_off.num);
+            }
+        }
+
+        [Fact]
+        public void RegistroSalvatoCaricatoEdEliminatoPerDate()
+        {
+            CreaDatabase();
+            ApriCentrale();
+            new Centrale6.Database(frm, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "INIMDATA.FDB", ram, ref PaginaCentrale().toolStripProgressBar1);
+            frm.AggiornaCliente(cliente);   // as IxraVex does after a save (FormMain.8.cs)
+            // two events of the panel's log, a day apart
+            for (int i = 0; i < 2; i++)
+            {
+                ram.Logger.df_logger_ev[i].event_time = myLib.general.DateTimeToSeconds(1, new DateTime(2026, 1, 10 + i, 12, 0, 0));
+                ram.Logger.df_logger_ev[i].logger_type = 0x81;
+            }
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_LOGGER]).Selected = true;
+            Application.DoEvents();
+            Velrovel_Logger registro = (Velrovel_Logger)frm.mainPanel.Controls[0];
+            Campo<ToolStripButton>(registro, "toolStripButton2").PerformClick();   // save
+
+            Action<DateTime, DateTime> date = (da, a) => Quando<Velrovel_LimitiDate>(d =>
+            {
+                d.ultraDateTimeEditor1.Value = da;
+                d.ultraDateTimeEditor2.Value = a;
+                ((IButtonControl)Campo<Control>(d, "ultraButton1")).PerformClick();
+            });
+            date(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
+            Campo<ToolStripButton>(registro, "toolStripButton3").PerformClick();   // load January
+            Assert.Equal(2, registro.dgLogger.Rows.Count);
+
+            date(new DateTime(2026, 1, 10), new DateTime(2026, 1, 10, 23, 0, 0));
+            Campo<ToolStripButton>(registro, "toolStripButton4").PerformClick();   // delete the 10th
+
+            date(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
+            Campo<ToolStripButton>(registro, "toolStripButton3").PerformClick();   // load January again
+            Assert.Equal(1, registro.dgLogger.Rows.Count);
+            Assert.Equal(new DateTime(2026, 1, 11, 12, 0, 0).ToString(), registro.dgLogger.Rows[0].Cells["_DATA"].Value);
+        }
+
+        [Fact]
+        public void UnTelefonoInviatoERiletto()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                string chiave = frm.chiavi[general.VELROVEL_TELEFONO] + "3";
+                frm.utSezioni.GetNodeByKey(chiave).Selected = true;
+                Application.DoEvents();
+                Form telefono = (Form)frm.mainPanel.Controls[0];
+                Campo<TextBox>(telefono, "txtNumero").Text = "0298765";
+                Campo<ToolStripButton>(telefono, "toolStripButton2").PerformClick();
+
+                frm.Dispose();
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(chiave).Selected = true;
+                Application.DoEvents();
+                telefono = (Form)frm.mainPanel.Controls[0];
+                Campo<ToolStripButton>(telefono, "toolStripButton1").PerformClick();
+                Assert.Equal("0298765", Campo<TextBox>(telefono, "txtNumero").Text.Trim());
+                Assert.Equal("0298765", ram.NumeriTel[3].numero.Trim());
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
+        public void UtenteEPasswordDellApn()
+        {
+            ApriCentrale();
+            Velrovel_Centrale centrale = PaginaCentrale();
+            Campo<TextBox>(centrale, "txtAPN").Text = "web.operatore.it";
+            Quando<Velrovel_AdvAPN>(d =>
+            {
+                Campo<TextBox>(d, "tbutente").Text = "utente";
+                Campo<TextBox>(d, "tbpassword").Text = "segreta";
+                Campo<Button>(d, "button1").PerformClick();
+            });
+            Campo<ToolStripButton>(centrale, "toolStripButton3").PerformClick();
+            Assert.Equal("web.operatore.it", ram.gprs.APN_NAME);
+            Assert.Equal("utente", ram.gprs.USER_APN);
+            Assert.Equal("segreta", ram.gprs.PASS_APN);
         }
 
         [Fact]

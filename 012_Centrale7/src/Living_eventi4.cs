@@ -29,7 +29,7 @@ namespace Centrale7
         [DllImport("Messaggi.DLL",
         CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         private static extern bool play_message(Byte[] bufmsg, int length, int NMess,
-            [MarshalAs(UnmanagedType.AnsiBStr), Out, In] string Canale);
+            [MarshalAs(UnmanagedType.LPStr), Out, In] string Canale);
         [DllImport("Messaggi.DLL",
         CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         private static extern bool stop_message();

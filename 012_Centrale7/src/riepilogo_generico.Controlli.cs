@@ -36,10 +36,10 @@ namespace Centrale7
         private byte[,] y;
 
         [DllImport("Messaggi.DLL", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-        static extern bool play_message(byte[] bufmsg, int length, int NMess, [MarshalAs(UnmanagedType.AnsiBStr), In, Out] String Canale);
+        static extern bool play_message(byte[] bufmsg, int length, int NMess, [MarshalAs(UnmanagedType.LPStr), In, Out] String Canale);
 
         [DllImport("Messaggi.DLL", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-        static extern void esegui_speech(byte[] bufmsg, int length, int nMess, [MarshalAs(UnmanagedType.AnsiBStr), In, Out] String Canale, [MarshalAs(UnmanagedType.AnsiBStr), In, Out] String TipoCodifica);
+        static extern void esegui_speech(byte[] bufmsg, int length, int nMess, [MarshalAs(UnmanagedType.LPStr), In, Out] String Canale, [MarshalAs(UnmanagedType.LPStr), In, Out] String TipoCodifica);
 
         [DllImport("Messaggi.DLL", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
         static extern void clean_selected_messages(byte[] bufmsg, int length, int NMessaggio);

@@ -5,6 +5,7 @@
 #   BELVORIX.FDB        a whole solutions database (inimdata.sql + solutions.sql + living.sql + centrale1.sql)
 #   DEFAULT*.FDB        the default programming templates (living.sql)
 #   devices.xml         the loop device currents of Centrale3's battery calculation
+#   lastsol.dat         the recent solutions of the start page (empty: the program keeps it once it exists)
 # Usage: setup.sh DATA_DIR
 set -e
 [ -n "$1" ] || { echo "usage: $0 DATA_DIR" >&2; exit 1; }
@@ -30,3 +31,4 @@ for t in DEFAULT DEFAULT_2 DEFAULT_3 DEFAULT_4 DEFAULT_5 DEFAULT_51 DEFAULT_51_1
 	crea $t.FDB living.sql
 done
 [ -e "$DIR/devices.xml" ] || cp "$SQL/devices.xml" "$DIR/devices.xml"
+[ -e "$DIR/lastsol.dat" ] || : > "$DIR/lastsol.dat"

@@ -48,10 +48,11 @@ namespace IxraVex.Tests
         }
 
         /// <summary>Starts the program as Program.Main does (current folder = the program's folder) and waits for its window.</summary>
-        private FormMain Avvia()
+        private FormMain Avvia(string programma = null)
         {
-            if (!Directory.Exists(Path.Combine(cartella, "Data"))) Dati();
-            Directory.SetCurrentDirectory(cartella);
+            programma = programma ?? cartella;
+            if (!Directory.Exists(Path.Combine(programma, "Data"))) Dati();
+            Directory.SetCurrentDirectory(programma);
             Personal.SplashScreen.fl_ChiudiSplash = false;
             main = new FormMain();
             main.Show();
@@ -414,6 +415,79 @@ namespace IxraVex.Tests
             });
             Strumento("inimabout");
             Assert.Contains("3.0.0\n2.0.4\n2.0.3\n2.0.2\n5.1.0", versioni);
+        }
+
+        /// <summary>Acts on the file dialog (Mono's) of the form's field as it shows: that file name, then Save/Open.</summary>
+        private static void FileDialogo(Form f, string campo, string file)
+        {
+            var dialogo = (FileDialog)f.GetType().GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            Centrale2PageTests.Quando<Form>(d =>
+            {
+                Func<string, object> membro = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo);
+                ((ComboBox)membro("fileNameComboBox")).Text = file;
+                ((Button)membro("openSaveButton")).PerformClick();
+            }, d => d.GetType().Name == "DialogForm");
+        }
+
+        /// <summary>The programming rows of a solution of panel type 3 (tables LINE_*), without its number.</summary>
+        private static List<string> Programmazione(string db, long seriale)
+        {
+            var righe = new List<string>();
+            var conn = new FbConnection();
+            Assert.True(myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", db, true));
+            var tabelle = new List<string>();
+            using (var r = new FbCommand("SELECT TRIM(RDB$RELATION_NAME) FROM RDB$RELATION_FIELDS WHERE RDB$FIELD_NAME = 'NUMEROSERIE' AND RDB$RELATION_NAME STARTING WITH 'LINE_'", conn).ExecuteReader())
+                while (r.Read()) tabelle.Add(r.GetString(0));
+            foreach (string t in tabelle)
+            {
+                var ds = new DataSet();
+                var cmd = new FbCommand("SELECT * FROM " + t + " WHERE NUMEROSERIE = @s", conn);
+                cmd.Parameters.AddWithValue("@s", seriale);
+                new FbDataAdapter(cmd).Fill(ds);
+                foreach (DataRow r in ds.Tables[0].Rows)
+                    righe.Add(t + ":" + string.Join("|", ds.Tables[0].Columns.Cast<DataColumn>().Where(c => c.ColumnName != "NUMEROSERIE").Select(c => Convert.ToString(r[c]))));
+            }
+            conn.Close();
+            righe.Sort();
+            return righe;
+        }
+
+        [Fact]
+        public void MenuDatabase_EsportaEImporta_TraDueDatabase()
+        {
+            Avvia();
+            NuovaSoluzione(3, 0);
+            Salva("_salva", "Gialli");
+            long seriale = Convert.ToInt64(Clienti().Single()["NUMEROSERIE"]);
+            List<string> righe = Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", seriale);
+            Assert.NotEmpty(righe);
+
+            Strumento("_export");
+            Form esporta = Application.OpenForms.OfType<DbManager.frmEsportaSoluzioni>().Single();
+            var griglia = Trova<Infragistics.Win.UltraWinGrid.UltraGrid>(esporta, "ugClienti");
+            griglia.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => r.Cells["nome"].Value.ToString() == "Gialli").Cells["sel"].Value = true;
+            FileDialogo(esporta, "saveFileDialog1", Path.Combine(cartella, "soluzioni"));
+            Trova<Button>(esporta, "btnEsporta").PerformClick();
+            string file = Directory.GetFiles(cartella, "soluzioni*.xml").Single();
+            Chiudi();
+
+            // another program folder, its database made by setup.sh + UpdateDatabase
+            string altra = Path.Combine(cartella, "altro");
+            Directory.CreateDirectory(Path.Combine(altra, "xml"));
+            File.Copy(Path.Combine(cartella, "xml", "StructDb.xml"), Path.Combine(altra, "xml", "StructDb.xml"));
+            Directory.Move(DatabaseTests.CartellaDati(), Path.Combine(altra, "Data"));
+            Avvia(altra);
+            Strumento("_import");
+            Form importa = Application.OpenForms.OfType<DbManager.frmImportaSoluzioni>().Single();
+            FileDialogo(importa, "openFileDialog1", file);
+            Trova<Button>(importa, "btnCarica").PerformClick();
+            griglia = Trova<Infragistics.Win.UltraWinGrid.UltraGrid>(importa, "ugClienti");
+            Assert.Equal(1, griglia.Rows.Count);
+            griglia.Rows[0].Cells["sel"].Value = true;
+            Trova<Button>(importa, "btnImporta").PerformClick();
+            DataRow importato = Clienti().Single();
+            Assert.Equal("Gialli", importato["NOME"]);
+            Assert.Equal(righe, Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", Convert.ToInt64(importato["NUMEROSERIE"])));
         }
 
         [Fact]

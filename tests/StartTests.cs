@@ -123,7 +123,9 @@ namespace IxraVex.Tests
             Quando<frmNuovaSoluzione>(d =>
             {
                 ListView lista = Trova<ListView>(d, "lstRight");
-                lista.Items.Cast<ListViewItem>().First(i => i.Name.Split('#')[3] == tipo.ToString() && i.Name.Split('#')[4] == modello.ToString()).Selected = true;
+                ListViewItem voce = lista.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Name.Split('#')[3] == tipo.ToString() && i.Name.Split('#')[4] == modello.ToString());
+                Assert.True(voce != null, tipo + "/" + modello + " not among " + string.Join(" ", lista.Items.Cast<ListViewItem>().Select(i => i.Name)));
+                voce.Selected = true;
                 Trova<Button>(d, "btnOK").PerformClick();
             });
             Strumento("_Nuovo");
@@ -204,18 +206,20 @@ namespace IxraVex.Tests
         public void NuovaSoluzione_OgniTipoNelSuoTab()
         {
             Avvia();
+            // panel type 7 is offered where the registry's servizio2 sets this flag
+            main.DatiGlobali.inetSettings.riarex = true;
             var attesi = new (int tipo, int modello, Type form)[]
             {
                 (0, 0, typeof(Centrale1.Cen1MainForm)), (0, 2, typeof(Centrale1.Cen1MainForm_p)), (0, 3, typeof(Centrale6.formMain)),
                 (1, 0, typeof(Centrale2.SP_Main2)), (2, 0, typeof(Centrale3.FrmMain)), (3, 0, typeof(Centrale4.FrmMain)),
-                (4, 0, typeof(Centrale5.formMain)), (7, 2, typeof(Centrale7.formMain)),
+                (4, 0, typeof(Centrale5.formMain)), (7, 0, typeof(Centrale7.formMain)),
             };
             foreach (var a in attesi)
             {
                 Form f = NuovaSoluzione(a.tipo, a.modello);
                 Assert.IsType(a.form, f);
                 Assert.False(f.TopLevel);
-                Assert.Same(main, f.Parent.FindForm());
+                Assert.True(f.Parent?.FindForm() == main, a.tipo + "/" + a.modello + " not in a tab");
                 int k = Indice(f);
                 Assert.Equal(a.tipo, main.ArrayClienti[k].TipoCentrale);
                 Assert.NotEqual(-1, main.ArrayClienti[k].IndiceInTabControl);

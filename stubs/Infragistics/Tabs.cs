@@ -1,6 +1,7 @@
 // Stand-in for the Infragistics Windows Forms controls: Infragistics.Win.UltraWinTabControl (tabs by key or index,
 // shown, hidden, renamed and selected, each with a page hosting controls), on a Windows Forms TabControl.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Shared;
 
@@ -57,7 +58,10 @@ namespace Infragistics.Win.UltraWinTabControl
 			{
 				if (t.TabPage == null) t.TabPage = new UltraTabPageControl();
 				t.Control = control;
-				List.Add(t);
+				// a page belongs to one tab: the one made when the page was added to the controls gives way, in its place
+				UltraTab gia = this.FirstOrDefault(x => x != t && x.TabPage == t.TabPage);
+				if (gia != null) { List[List.IndexOf(gia)] = t; gia.Control = null; }
+				else List.Add(t);
 				control.MostraTab(t);
 			}
 		}
@@ -133,14 +137,21 @@ namespace Infragistics.Win.UltraWinTabControl
 
 		protected override Control.ControlCollection CreateControlsInstance() { return new Pagine(this); }
 
-		/// <summary>The designer adds every page to the controls; only the tabs decide which pages are shown.</summary>
+		/// <summary>The tabs decide which pages are shown: a page added to the controls that no tab holds yet gets a new
+		/// last tab (the designer then gives it its own tab).</summary>
 		private class Pagine : TabControl.ControlCollection
 		{
 			private readonly UltraTabControlBase owner;
 			public Pagine(UltraTabControlBase owner) : base(owner) { this.owner = owner; }
 			public override void Add(Control value)
 			{
-				if (value is UltraTabPageControl && !owner.aggiungo) return;
+				if (value is UltraTabPageControl && !owner.aggiungo)
+				{
+					UltraTabPageControl pagina = (UltraTabPageControl)value;
+					if (!(pagina is UltraTabSharedControlsPage) && owner.Tabs.FirstOrDefault(x => x.TabPage == pagina) == null)
+						owner.Tabs.AddRange(new[] { new UltraTab { TabPage = pagina } });
+					return;
+				}
 				base.Add(value);
 			}
 		}

@@ -155,10 +155,12 @@ namespace Centrale6
 			// dati globali (stringhe della lingua) con cui l'immagine è stata creata
 			public globaldatatype DatiGlobali;
 
+			// the limits of the image's release (areas, zones, events ...) are set before FormMain fills it
 			public Tag_RAM_Globale(string Firmware, globaldatatype DatiGlobali)
 			{
 				firmware = Firmware;
 				this.DatiGlobali = DatiGlobali;
+				if (Firmware != "") InizializzaVariabili(Firmware);
 			}
 		}
 

@@ -261,10 +261,10 @@ namespace IxraVex.Tests
             Salva("_salvacome", "Verdi");
             Assert.Equal(new[] { "Bianchi", "Verdi" }, Clienti().Select(r => r["NOME"].ToString()).OrderBy(s => s));
 
-            // the open dialog finds one by name and deletes it after the question
+            // the open dialog finds one by name and deletes it after the question (Verdi, open in its tab, can't be)
             Quando<frmApriSoluzione>(d =>
             {
-                Trova<Control>(d, "txtRicerca").Text = "Verdi";
+                Trova<Control>(d, "txtRicerca").Text = "Bianchi";
                 Trova<Button>(d, "btnCercaSoluzione").PerformClick();
                 ListView lista = Trova<ListView>(d, "lstRight");
                 Assert.Equal(1, lista.Items.Count);
@@ -275,7 +275,7 @@ namespace IxraVex.Tests
                 Trova<Button>(d, "btnAnnulla").PerformClick();
             });
             Strumento("_apri");
-            Assert.Equal("Bianchi", Clienti().Single()["NOME"]);
+            Assert.Equal("Verdi", Clienti().Single()["NOME"]);
         }
 
         [Fact]

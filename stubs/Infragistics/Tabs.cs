@@ -138,7 +138,7 @@ namespace Infragistics.Win.UltraWinTabControl
 		protected override Control.ControlCollection CreateControlsInstance() { return new Pagine(this); }
 
 		/// <summary>The tabs decide which pages are shown: a page added to the controls that no tab holds yet gets a new
-		/// last tab (the designer then gives it its own tab).</summary>
+		/// last tab (the designer then gives it its own tab), selected when the control is already shown.</summary>
 		private class Pagine : TabControl.ControlCollection
 		{
 			private readonly UltraTabControlBase owner;
@@ -149,7 +149,12 @@ namespace Infragistics.Win.UltraWinTabControl
 				{
 					UltraTabPageControl pagina = (UltraTabPageControl)value;
 					if (!(pagina is UltraTabSharedControlsPage) && owner.Tabs.FirstOrDefault(x => x.TabPage == pagina) == null)
-						owner.Tabs.AddRange(new[] { new UltraTab { TabPage = pagina } });
+					{
+						UltraTab nuova = new UltraTab { TabPage = pagina };
+						owner.Tabs.AddRange(new[] { nuova });
+						// added to a control already shown, the new tab becomes the active one
+						if (owner.IsHandleCreated) owner.SelectedTab = nuova;
+					}
 					return;
 				}
 				base.Add(value);

@@ -2,20 +2,16 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 
-using ITS.Lib.Rs485SerialPort;
 using globaldef;
-using LogFileName;
 
-using Talmenex.Multislider;
+using TALMENEX.Multislider;
 using System.Security.Cryptography;
 using System.Resources;
 using myLib;
 using System.Windows.Forms.VisualStyles;
-using myLib.guimaster;
 using Infragistics.Win.UltraWinEditors;
 using System.Data.SqlClient;
 
-using TALMENEX.SMTPClient;
 using System.Net.Mail;
 using System.IO.Ports;
 using System.Linq.Expressions;
@@ -716,8 +712,8 @@ namespace Centrale5
             if (ris == 0)
             {
                 _ram.Centrale.TelSquilli = vut[0];
-                _ram.Centrale.TelTentativi = (int)vut[1];
-                _ram.Centrale.TelRipetizione = (int)vut[2];
+                _ram.Centrale.TelTentativi = (byte)vut[1];
+                _ram.Centrale.TelRipetizione = (byte)vut[2];
             }
             else
             {

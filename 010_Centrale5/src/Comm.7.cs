@@ -4,17 +4,13 @@ using System.Text;
 using System.Data;
 using System.Security.Cryptography;
 
-using Microsoft.Web.Services3.Messaging;
 using System.Globalization;
 using Infragistics.Win.UltraWinGrid;
 
 using DbManager;
 using myLib;
 using globaldef;
-using myMessageBoxObj;
-using usbDriverDLL;
 using onvif;  
-using onvif.services.wsdl;
 using System.ServiceModel;
 using onvif.services;
 namespace Centrale5

@@ -20,12 +20,9 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinStatusBar;
 
 
-using Sim;
 using onvif.services;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using onvif.services.Helpers;
-using onvif.services.xaddrs;
 
 
 using System.Data.Common;
@@ -40,11 +37,9 @@ using Infragistics.Win.Layout;
 
 using Microsoft.Win32;
 
-using visualizza;
 
 using TALMENEX;
 using FirebirdSql.Data.Common;
-using Crownwood.Magic.Controls;
 
 using DbManager;
 
@@ -54,15 +49,12 @@ using CrystalDecisions.CrystalReports.Engine;
 
 using CrystalDecisions.ReportSource;
 
-using language;
 
 
 using System.Media;
 using System.Net.NetworkInformation;
 
 
-using TALMENEX.Console;
-using SqlParser;
 using System.Diagnostics.Eventing.Reader;
 using Capability = onvif.services.Capability;
 

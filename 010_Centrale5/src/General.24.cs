@@ -4,9 +4,7 @@ using Infragistics.Win.UltraWinEditors;
 using FirebirdSql.Data.FirebirdClient;
 using onvif;
 using System.ServiceModel;
-using ABSoftware;
 using Infragistics.Win.UltraWinChart;
-using Microsoft.Web.Services3.Diagnostics;
 using Infragistics.Win;
 using Talmenex.Display;
 

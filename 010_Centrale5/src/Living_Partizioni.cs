@@ -3,8 +3,9 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinTree;
 using myLib;
+using globaldef;
 using static Centrale5.formMain;
-using static Centrale5.globaldef;
+using globaldef;
 
 namespace Centrale5
 {

@@ -1,9 +1,7 @@
 using globaldef;
-using globaldef.globaldatatype;
-using globaldef.privatedatatype;
+using static globaldef.globaldatatype;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using TalmenexOnvifCTRL;
 using Talmenex;
 using Talmenex.Linear;
 using Talmenex.LinearLR;
@@ -18,29 +16,8 @@ namespace Centrale5
 {
     public partial class Living_Terminali : Form
     {
-        public general.Tag_RAM_Globale _ram;
 
-        private DatiAnagrafici _cliente;
-        private PictureBox pbDouble;
-        private PictureBox pbIO;
-        private PictureBox pbMorsettoOFFO;
-        private PictureBox pbConnessioniV;
-        private PictureBox pbBadenia;
-        private PictureBox pbSensore;
-        private PictureBox pbEspansione;
-        private PictureBox pbEspansioneD;
-        private PictureBox PBwireless;
-        private PictureBox pbWirelessoff;
-        private PictureBox pbSensfumo;
-        private PictureBox pbcontattomagn;
 
-        private PictureBox pbMC200;
-        private PictureBox pbDT200;
-        private PictureBox pbXDT200;
-        private PictureBox pbXIR200;
-        private PictureBox pbOTT100;
-        private PictureBox pbVideoSensore;
-        private PictureBox pbOTT100_H;
 
         /// <summary>
         /// Draws board number quale together with its radio-link overlay and its five terminals.
@@ -350,7 +327,7 @@ namespace Centrale5
                                 posY = Convert.ToInt16(CalcolaPosizioneYEspansione(quale) + pbEspansione.Height + 5);
                                 // A terminal with an associated physical terminal shows the
                                 // video-sensor image. Otherwise it shows the plain sensor image.
-                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice))
+                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice, -1))
                                     e.Graphics.DrawImage(pbVideoSensore.Image, posX, posY, pbVideoSensore.Width,
                                         pbVideoSensore.Height);
                                 else
@@ -367,7 +344,7 @@ namespace Centrale5
                                 // The odd-terminal row uses the same icon choice as the even row,
                                 // only 37 pixels lower with a 37-pixel lead.
                                 posY = Convert.ToInt16(CalcolaPosizioneYEspansione(quale) + pbEspansione.Height + 37);
-                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice))
+                                if (general.EsisteTerminaleFisicoAssociato(_ram, indice, -1))
                                     e.Graphics.DrawImage(pbVideoSensore.Image, posX, posY, pbVideoSensore.Width,
                                         pbVideoSensore.Height);
                                 else

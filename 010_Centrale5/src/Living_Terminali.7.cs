@@ -1,12 +1,9 @@
 using System;
 
-using General;
-using writeOnLog;
 
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 
-using Onvif.Services;
 using Microsoft.VisualBasic;
 
 using System.Net.NetworkInformation;
@@ -76,7 +73,7 @@ namespace Centrale5
                         // at the freed terminal.
                         if (_ram.evento4[i].macro_param == IndiceFisico)
                         {
-                            _ram.evento4[i].macro_type = (Int16)globaldef.filtro_eventi.NULL;
+                            _ram.evento4[i].macro_type = (byte)globaldef.filtro_eventi.NULL;
                             _ram.evento4[i].macro_param = 0;
                         }
                     }

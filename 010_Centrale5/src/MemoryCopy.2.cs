@@ -1,13 +1,3 @@
-using Backup_file_cfg;
-using CommonCode;
-using CommonCode.Classi;
-using CommonCode.DataBase;
-using CommonCode.Devices;
-using CommonCode.Languages;
-using Centrale5.Gestione_telnet;
-using Gestione_database;
-using talmenex_database;
-using Talmenex_ResizeControl;
 using Talmenex.LinearLR;
 using System;
 using System.Drawing.Design;
@@ -22,21 +12,16 @@ using Infragistics.Win.UltraWinTree;
 using myLib;
 using onvif.services;
 using Personal;
-using Personal.InstallFile;
-using TCP_HEADER;
 using FirebirdSql.Data.FirebirdClient;
 using TalmenexOnvifCTRL_2010;
 using System.Windows.Forms.VisualStyles;
-using Talmenex.Multislider;
+using TALMENEX.Multislider;
 using Infragistics.Win.UltraWinToolTip;
 
-using P2P.impianto1.indirizzi;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Resources.Appearance;
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
-using Microsoft.Web.Services3.Addressing;
-using Microsoft.Web.Services3.Messaging;
 
 namespace Centrale5
 {

@@ -3,7 +3,6 @@ using System.Data.Common;
 using FirebirdSql.Data.FirebirdClient;
 using myLib;
 using System.Windows.Forms;
-using Talmenex.Profili;
 using globaldef;
 using Personal;
 
@@ -42,12 +41,12 @@ namespace Centrale5
             GrpAreeIO.Text = StringheFunct.CercaStringa(9001, _DatiGlobali.StringheGlobali, 101);
             chkRTIO.Text = StringheFunct.CercaStringa(9331, _DatiGlobali.StringheGlobali, 0);
 
-            // Each model reads aree by fixed index: 5 entries for INPUT10 and MAX_LITE, 10 for MAX
-            // and 15 for FORTYK. A shorter array throws. Any other model leaves all 15 area
+            // Each model reads aree by fixed index: 5 entries for models 3 and 0, 10 for model 1
+            // and 15 for model 2. A shorter array throws. Any other model leaves all 15 area
             // captions and their visibility unchanged.
             switch (_cliente.Modello)
             {
-                case (Int16)globaldef.globaldatatype.DatiAnagrafici.Modelli.INPUT10:
+                case (Int16)VERS.Modello505:
                     uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceIO3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -65,7 +64,7 @@ namespace Centrale5
                     uceIO15.Visible = false;
                     break;
                 //********************************************************************************
-                case (Int16)globaldef.globaldatatype.DatiAnagrafici.Modelli.MAX_LITE:
+                case (Int16)VERS.Modello515:
                     uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceIO3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -83,7 +82,7 @@ namespace Centrale5
                     uceIO15.Visible = false;
                     break;
                 //********************************************************************************
-                case (Int16)globaldef.globaldatatype.DatiAnagrafici.Modelli.MAX:
+                case (Int16)VERS.Modello1050:
                     uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceIO3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -101,7 +100,7 @@ namespace Centrale5
                     uceIO15.Visible = false;
                     break;
                 //********************************************************************************
-                case (Int16)globaldef.globaldatatype.DatiAnagrafici.Modelli.FORTYK:
+                case (Int16)VERS.Modello10100:
                     uceIO1.Text = _ram.Descrizioni.aree[0].descrizione;
                     uceIO2.Text = _ram.Descrizioni.aree[1].descrizione;
                     uceIO3.Text = _ram.Descrizioni.aree[2].descrizione;
@@ -254,7 +253,8 @@ namespace Centrale5
                     uceOUT_IO8.Enabled = true;
 
                     //gestione interblocco
-                    if (_Terminale == (Int32)globaldef.globaldatatype.RAMLocale.TipologiaTerminale.OUT || _Terminale == (Int32)globaldef.globaldatatype.RAMLocale.TipologiaTerminale.IO)
+                    // OUT = 1, IO = 2 in the terminal-type coding (0 zone, 1 output, 2 input/output, 3 double)
+                    if (_Terminale == 1 || _Terminale == 2)
                         chkInterbloccoIO.Enabled = true;
                     else
                         chkInterbloccoIO.Enabled = false;

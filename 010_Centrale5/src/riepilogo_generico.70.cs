@@ -17,7 +17,6 @@ namespace Centrale5
         /// Panel memory image that supplies the terminals, zones, descriptions and the
         /// physical-to-logical map read when filling the grid.
         /// </summary>
-        private general.Tag_RAM_Globale _ram;
         #endregion
 
         #region variabili
@@ -34,7 +33,6 @@ namespace Centrale5
         /// Row source for the summary grid. Its column count must match the arrays added for the
         /// current model.
         /// </summary>
-        private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
         #endregion
 
         #region carica la visualizzazione con i dati delle zone
@@ -59,7 +57,7 @@ namespace Centrale5
 
             // The four model blocks are separate ifs with the same loop. An unrecognised model
             // adds no rows and leaves the grid empty after the Clear above.
-            if (_Cliente.Modello == (int)general.ModelliCentrale.AM8)
+            if (_Cliente.Modello == (int)VERS.Modello505)
             {
                 int i = 0;
                 object durata = "-";
@@ -79,9 +77,9 @@ namespace Centrale5
                     // Only undefined, input and "vuoto con n_O" terminals produce a main row.
                     // Other terminal types add nothing here. The doubled row below applies to the
                     // last type only.
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_non_definito ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_ingresso ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 0 ||
+                        _ram.Terminali[i].tipo_term == 2 ||
+                        _ram.Terminali[i].tipo_term == 3)
                     {
                         // Columns default to "-" for each terminal, so a value from the previous
                         // terminal never appears when no branch fills it.
@@ -90,7 +88,7 @@ namespace Centrale5
                         impulsi = "-";
                         // Which columns are filled depends on the shutter/inertial mode decoded
                         // from livelli_1. Plain zones show duration, sensitivity and pulses.
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.No)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 0)
                         {
                             // The low 7 bits of durata hold the value. For example, 0x85 shows 5.
                             durata = (_ram.Zone[i].durata & 0x7f);
@@ -103,7 +101,7 @@ namespace Centrale5
                         }
                         // Passive inertial terminals leave duration as "-" and show only
                         // sensitivity and pulses.
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_PASSIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 1)
                         {
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
                             impulsi = _ram.Zone[i].impulsi;
@@ -113,7 +111,7 @@ namespace Centrale5
                         }
                         // For active inertial terminals, duration is shown as the whole byte, bit
                         // 7 included. For example, 0x85 shows 133, not 5.
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_ATTIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 2)
                         {
                             durata = _ram.Zone[i].durata;
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -163,7 +161,7 @@ namespace Centrale5
                     // A "vuoto con n_O" terminal also gets a second row for its paired zone. That
                     // zone sits at i + MAX_NUM_TERMINALI_LOGICI, in the upper half of Zone and of
                     // Descrizioni.logici.
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 3)
                     {
                         // The paired zone has no balancing, mode, duration, sensitivity or pulse
                         // values, so those seven columns are "-". The physical description gets a
@@ -205,7 +203,7 @@ namespace Centrale5
                 }
             }
             // AM24 uses the same columns as AM8, with 5 area bits.
-            if (_Cliente.Modello == (int)general.ModelliCentrale.AM24)
+            if (_Cliente.Modello == (int)VERS.Modello515)
             {
                 int i = 0;
                 object durata = "-";
@@ -216,14 +214,14 @@ namespace Centrale5
                     if (_ram.VettoreTerminaliFisici[j] == 0xff) continue;
                     i = _ram.VettoreTerminaliFisici[j];
 
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_non_definito ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_ingresso ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 0 ||
+                        _ram.Terminali[i].tipo_term == 2 ||
+                        _ram.Terminali[i].tipo_term == 3)
                     {
                         durata = "-";
                         sensibilita = "-";
                         impulsi = "-";
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.No)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 0)
                         {
                             durata = (_ram.Zone[i].durata & 0x7f);
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -231,13 +229,13 @@ namespace Centrale5
                             loc_impulsi = 0;
                             if ((_ram.Zone[i].durata & 0x80) == 0x80) loc_impulsi = 1;
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_PASSIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 1)
                         {
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
                             impulsi = _ram.Zone[i].impulsi;
                             loc_impulsi = "-";
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_ATTIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 2)
                         {
                             durata = _ram.Zone[i].durata;
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -278,7 +276,7 @@ namespace Centrale5
 
                     }
 
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 3)
                     {
                         ultraDataSource1.Rows.Add(new object[]{_ram.Descrizioni.logici[i+general.MAX_NUM_TERMINALI_LOGICI].descrizione,
                             _ram.Descrizioni.fisici[j].descrizione+"D",
@@ -317,7 +315,7 @@ namespace Centrale5
             }
             // AM48 uses the same steps, but its rows carry 10 area bits, so its grid has five more
             // columns than AM8 and AM24.
-            if (_Cliente.Modello == (int)general.ModelliCentrale.AM48)
+            if (_Cliente.Modello == (int)VERS.Modello1050)
             {
                 int i = 0;
                 object durata = "-";
@@ -328,14 +326,14 @@ namespace Centrale5
                     if (_ram.VettoreTerminaliFisici[j] == 0xff) continue;
                     i = _ram.VettoreTerminaliFisici[j];
 
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_non_definito ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_ingresso ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 0 ||
+                        _ram.Terminali[i].tipo_term == 2 ||
+                        _ram.Terminali[i].tipo_term == 3)
                     {
                         durata = "-";
                         sensibilita = "-";
                         impulsi = "-";
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.No)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 0)
                         {
                             durata = (_ram.Zone[i].durata & 0x7f);
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -343,13 +341,13 @@ namespace Centrale5
                             loc_impulsi = 0;
                             if ((_ram.Zone[i].durata & 0x80) == 0x80) loc_impulsi = 1;
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_PASSIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 1)
                         {
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
                             impulsi = _ram.Zone[i].impulsi;
                             loc_impulsi = "-";
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_ATTIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 2)
                         {
                             durata = _ram.Zone[i].durata;
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -399,7 +397,7 @@ namespace Centrale5
 
                     // Paired-zone row for AM48. It must carry the same 10 area columns as the main
                     // row.
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 3)
                     {
                         ultraDataSource1.Rows.Add(new object[]{_ram.Descrizioni.logici[i+general.MAX_NUM_TERMINALI_LOGICI].descrizione,
                             _ram.Descrizioni.fisici[j].descrizione+"D",
@@ -442,7 +440,7 @@ namespace Centrale5
             }
             // AM168 uses the same steps with 15 area bits, bits 0–14 of Aree. Bit 15 is never
             // shown.
-            if (_Cliente.Modello == (int)general.ModelliCentrale.AM168)
+            if (_Cliente.Modello == (int)VERS.Modello10100)
             {
                 int i = 0;
                 object durata = "-";
@@ -453,14 +451,14 @@ namespace Centrale5
                     if (_ram.VettoreTerminaliFisici[j] == 0xff) continue;
                     i = _ram.VettoreTerminaliFisici[j];
 
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_non_definito ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_ingresso ||
-                        _ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 0 ||
+                        _ram.Terminali[i].tipo_term == 2 ||
+                        _ram.Terminali[i].tipo_term == 3)
                     {
                         durata = "-";
                         sensibilita = "-";
                         impulsi = "-";
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.No)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 0)
                         {
                             durata = (_ram.Zone[i].durata & 0x7f);
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -468,13 +466,13 @@ namespace Centrale5
                             loc_impulsi = 0;
                             if ((_ram.Zone[i].durata & 0x80) == 0x80) loc_impulsi = 1;
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_PASSIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 1)
                         {
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
                             impulsi = _ram.Zone[i].impulsi;
                             loc_impulsi = "-";
                         }
-                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == general.TapparellaInerziale.Inerziale_ATTIVA)
+                        if (TapparellaInerziale(_ram.Terminali[i].livelli_1) == 2)
                         {
                             durata = _ram.Zone[i].durata;
                             sensibilita = (_ram.Zone[i].sensibilita & 0x7f);
@@ -529,7 +527,7 @@ namespace Centrale5
 
                     // Paired-zone row for AM168. It must carry the same 15 area columns as the
                     // main row.
-                    if (_ram.Terminali[i].tipo_term == (byte)general.terminale.terminale_vuoto_con_n_O)
+                    if (_ram.Terminali[i].tipo_term == 3)
                     {
                         ultraDataSource1.Rows.Add(new object[]{_ram.Descrizioni.logici[i+general.MAX_NUM_TERMINALI_LOGICI].descrizione,
                             _ram.Descrizioni.fisici[j].descrizione+"D",

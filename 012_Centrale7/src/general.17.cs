@@ -5,7 +5,6 @@ using FirebirdSql.Data.FirebirdClient;
 using System.IO;
 using System.Xml.Serialization;
 using Personal;
-using solutiondb;
 using Microsoft.Win32;
 using System.Net;
 using System.Data;
@@ -566,7 +565,7 @@ namespace Centrale7
                 {
                     // The fallback "def1" is not a boolean, so a tagged Button with no INI entry
                     // throws FormatException. Only "True" or "False" (any case) parse.
-                    ISGUARDAL = Convert.ToBoolean(myIni.ReadValue(section, control.Tag.ToString(), "def1"));
+                    ISGUARDALSOFTWARE = Convert.ToBoolean(myIni.ReadValue(section, control.Tag.ToString(), "def1"));
                 }
             }
 

@@ -158,6 +158,9 @@ namespace Centrale6
 			// the limits of the image's release (areas, zones, events ...) are set before FormMain fills it
 			public Tag_RAM_Globale(string Firmware, globaldatatype DatiGlobali)
 			{
+				// i limiti (MAX_NUM_*) e i numeri degli eventi della release, prima di ogni
+				// dimensionamento dell'immagine
+				InizializzaVariabili(Firmware);
 				firmware = Firmware;
 				this.DatiGlobali = DatiGlobali;
 				if (Firmware != "") InizializzaVariabili(Firmware);

@@ -1,0 +1,465 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Centrale6;
+using FirebirdSql.Data.FirebirdClient;
+using globaldef;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Jobs of the Centrale6 configurator (panel type 0, models 3-5): formMain created as IxraVex's
+    /// FormMain.nuovoCliente creates it, hosted in a tab of the main window's tab control.
+    /// </summary>
+    public class Centrale6Tests : IDisposable
+    {
+        private globaldatatype dati = new globaldatatype();
+        private globaldatatype.DatiAnagrafici cliente;
+        private general.Tag_RAM_Globale ram;
+        private formMain frm;
+        private readonly Form host = new Form();
+        private UltraTabControl schede = new UltraTabControl();
+        private UltraToolbarsManager barre = new UltraToolbarsManager(new System.ComponentModel.Container());
+        private string cartellaDati;
+
+        public Centrale6Tests()
+        {
+            dati.Inizializza_Global_Data(ref dati);
+            UltraTab tab = new UltraTab();
+            schede.Tabs.AddRange(new UltraTab[] { tab });
+            schede.Dock = DockStyle.Fill;
+            host.Controls.Add(schede);
+        }
+
+        /// <summary>As FormMain.nuovoCliente for type 0, model 3-5: RAM image, formMain in the tab.</summary>
+        private void ApriCentrale(short modello = 4)
+        {
+            new general(dati, "");
+            dati.InizializzaCliente(ref cliente, 0, modello, general.Release[1]);
+            ram = new general.Tag_RAM_Globale(general.Release[1], dati);
+            general.InizializzaRAMGlobale(ref ram, dati, ref dati.StringheGlobali, 0, modello, general.Release[1]);
+            ram.firmware = cliente.Firmware;
+            frm = new formMain(ref cliente, ref dati, ref ram, ref schede, ref barre);
+            frm.TopLevel = false;
+            schede.Tabs[0].TabPage.Controls.Add(frm);
+            host.Show();
+            frm.Show();
+            Application.DoEvents();
+        }
+
+        private static T Campo<T>(object o, string nome)
+        {
+            return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static IEnumerable<UltraTreeNode> Nodi(TreeNodesCollection nodi)
+        {
+            foreach (UltraTreeNode n in nodi)
+            {
+                yield return n;
+                foreach (var f in Nodi(n.Nodes))
+                    yield return f;
+            }
+        }
+
+        private Velrovel_Centrale PaginaCentrale()
+        {
+            frm.SelezionaNoodoImpianto("_carica");
+            return (Velrovel_Centrale)frm.mainPanel.Controls[0];
+        }
+
+        /// <summary>A new data folder as the program makes it: setup.sh, then UpdateDatabase at start.</summary>
+        private void CreaDatabase()
+        {
+            string radice = Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
+            while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
+                radice = Path.GetDirectoryName(radice.TrimEnd('/'));
+            cartellaDati = Path.Combine(Path.GetTempPath(), "c6db" + Guid.NewGuid().ToString("N"));
+            Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + cartellaDati) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+            dati.path_data = cartellaDati + "\\";
+            new UpdateDatabase(dati).VerificaDatabase(229);
+        }
+
+        private DataRow RigaCliente(long seriale)
+        {
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + cartellaDati + "/INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                DataTable t = new DataTable();
+                FbCommand cmd = new FbCommand("SELECT * FROM CLIENTI WHERE NUMEROSERIE = @s", c);
+                cmd.Parameters.AddWithValue("@s", seriale);
+                new FbDataAdapter(cmd).Fill(t);
+                return t.Rows.Count > 0 ? t.Rows[0] : null;
+            }
+        }
+
+        private int Righe(string tabella, long seriale)
+        {
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + cartellaDati + "/INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                c.Open();
+                FbCommand cmd = new FbCommand("SELECT COUNT(*) FROM " + tabella + " WHERE NUMEROSERIE = @s", c);
+                cmd.Parameters.AddWithValue("@s", seriale);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+            if (cartellaDati != null)
+            {
+                FbConnection.ClearAllPools();
+                Directory.Delete(cartellaDati, true);
+            }
+        }
+
+        [Fact]
+        public void SoluzioneNuovaSalvataRiapertaEdEliminata()
+        {
+            CreaDatabase();
+            ApriCentrale();
+            Velrovel_Centrale centrale = PaginaCentrale();
+            Campo<TextBox>(centrale, "txtDescrizione").Text = "Negozio";
+            Campo<NumericUpDown>(centrale, "nudTempoUscita").Value = 45;
+            Campo<NumericUpDown>(centrale, "nudRitBatteria").Value = 7;
+            ram.Descrizioni.telefono[2].descrizione = "Vigilanza";
+
+            // File > Save as IxraVex does it (FormMain.8.cs): the progress bar of the panel page
+            new Centrale6.Database(frm, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "inimdata.fdb", ram, ref centrale.toolStripProgressBar1);
+            Assert.NotEqual(0, cliente.Seriale);
+
+            // Open (FormMain.6.cs): a new image, the window, then the load
+            DataRow riga = RigaCliente(cliente.Seriale);
+            globaldatatype.DatiAnagrafici letto = new globaldatatype.DatiAnagrafici();
+            myLib.general.LoadCliente(ref letto, riga, dati.CommSettings, dati);
+            general.Tag_RAM_Globale ram2 = new general.Tag_RAM_Globale(letto.Firmware, dati);
+            general.InizializzaRAMGlobale(ref ram2, dati, ref dati.StringheGlobali, letto.TipoCentrale, letto.Modello, letto.Firmware);
+            formMain frm2 = new formMain(ref letto, ref dati, ref ram2, ref schede, ref barre);
+            new Centrale6.Database(frm2, dati.StringheGlobali).LoadProgrammazione(ref letto, dati, dati.path_data + "INIMDATA.FDB", ref ram2, riga, ref ((Velrovel_Centrale)frm2.mainPanel.Controls[0]).toolStripProgressBar1);
+            Velrovel_Centrale riletta = (Velrovel_Centrale)frm2.mainPanel.Controls[0];
+            Assert.Equal("Negozio", Campo<TextBox>(riletta, "txtDescrizione").Text);
+            Assert.Equal(45, Campo<NumericUpDown>(riletta, "nudTempoUscita").Value);
+            Assert.Equal(7, ram2.Centrale.Rit_Batteria_Bassa);
+            Assert.Equal("Vigilanza", frm2.utSezioni.GetNodeByKey(frm2.chiavi[general.VELROVEL_TELEFONO] + "2").Text);
+            frm2.Dispose();
+
+            // Delete (FormMain.6.cs, no window)
+            new Centrale6.Database((formMain)null, dati.StringheGlobali).EliminaProgrammazione(cliente.Seriale, dati.path_data + "INIMDATA.FDB");
+            Assert.Null(RigaCliente(cliente.Seriale));
+            Assert.Equal(0, Righe("VELROVEL_CENTRALE", cliente.Seriale));
+        }
+
+        /// <summary>
+        /// The panel stand-in as a model 4 panel ("GP") of release 2.00 with installer PIN 1234, what the part checks
+        /// before any read or write (Comm.LeggiRevisioneFirmware), and its table of description areas.
+        /// </summary>
+        private Stubs.SimulatoreCentrale CentraleGP()
+        {
+            Stubs.SimulatoreCentrale c = new Stubs.SimulatoreCentrale(0);
+            c.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", c.Porta.ToString());
+            c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 0, System.Text.Encoding.ASCII.GetBytes("SL-ADV-GP  2.00".PadRight(50)));
+            new general(dati, "");
+            general.InizializzaVariabili(general.Release[1]);
+            c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 69828u + 6u * general.MAX_NUM_CODICI, new byte[] { 1, 2, 3, 4, 0xFF, 0xFF });
+            // the panel's table of where each kind of description is kept (Comm.LeggiIndirizzoDescrizione)
+            for (uint i = 0; i < 14; i++)
+                c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 0, 0, 0xFFFC0800u + 4 * i, BitConverter.GetBytes(0x300000u + i * 0x1000u));
+            return c;
+        }
+
+        [Fact]
+        public void ProgrammazioneInviataERiletta()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                Velrovel_Centrale centrale = PaginaCentrale();
+                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = "1234";
+                Campo<NumericUpDown>(centrale, "nudTempoIngresso").Value = 33;
+                Campo<NumericUpDown>(centrale, "nudRitBatteria").Value = 9;
+                ram.NumeriTel[1].numero = "0612345";
+                // IxraVex's Send tool (FormMain.9.cs): the panel node, then the page's send button
+                frm.SelezionaNoodoImpianto("_invia");
+                ((Velrovel_Centrale)frm.mainPanel.Controls[0]).toolStripButton2_Click(null, null);
+
+                // a new solution of the same model reads it back with the Read tool
+                frm.Dispose();
+                ApriCentrale();
+                centrale = PaginaCentrale();
+                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = "1234";
+                frm.SelezionaNoodoImpianto("_carica");
+                centrale.toolStripButton1_Click(null, null);
+                Assert.Equal(33, Campo<NumericUpDown>(centrale, "nudTempoIngresso").Value);
+                Assert.Equal(9, Campo<NumericUpDown>(centrale, "nudRitBatteria").Value);
+                Assert.Equal("0612345", ram.NumeriTel[1].numero.Trim());
+                Assert.Equal("2.00", ram.firmware);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
+        public void RegistroEventiLettoDallaCentrale()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                // two events in the panel's log, not yet wrapped: an alarm of zone 1 and its restore
+                uint quando = myLib.general.DateTimeToSeconds(1, new DateTime(2026, 1, 10, 12, 0, 0));
+                byte[] eventi = new byte[18];
+                for (int i = 0; i < 2; i++)
+                {
+                    BitConverter.GetBytes(quando + (uint)i * 60).CopyTo(eventi, i * 9);
+                    eventi[i * 9 + 6] = 0;                      // agente: zone 1
+                    eventi[i * 9 + 8] = (byte)(i == 0 ? 0x81 : 0x01); // alarm (event 1), bit 7 = activation
+                }
+                pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 2084864u, new byte[] { 2, 0, 0, 0 });
+                pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 2084868u, eventi);
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                ram.Descrizioni.terminali[0].descrizione = "Ingresso";
+                frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_LOGGER]).Selected = true;
+                Application.DoEvents();
+                Velrovel_Logger registro = (Velrovel_Logger)frm.mainPanel.Controls[0];
+                Campo<ToolStripButton>(registro, "toolStripButton1").PerformClick();
+                Assert.Equal(2, registro.dgLogger.Rows.Count);
+                Assert.Equal(new DateTime(2026, 1, 10, 12, 1, 0).ToString(), registro.dgLogger.Rows[1].Cells["_DATA"].Value);
+                Assert.Equal("Ingresso", registro.dgLogger.Rows[0].Cells["_AGENTE"].Value);
+                // the restore is marked as such (bit 7 clear)
+                Assert.NotEqual(registro.dgLogger.Rows[0].Cells["_EVENTO"].Value, registro.dgLogger.Rows[1].Cells["_EVENTO"].Value);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
+        public void AzioniGsmInviateERilette()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                ram.AzioniGsm_SMS[0].sms = "ALLARME CASA";
+                ram.AzioniGsm_AltriPar.LimiteCredito = 7;
+                frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_AZIONIGSM]).Selected = true;
+                Application.DoEvents();
+                Campo<ToolStripButton>(frm.mainPanel.Controls[0], "toolStripButton2").PerformClick();
+
+                frm.Dispose();
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_AZIONIGSM]).Selected = true;
+                Application.DoEvents();
+                Campo<ToolStripButton>(frm.mainPanel.Controls[0], "toolStripButton1").PerformClick();
+                Assert.Equal("ALLARME CASA", ram.AzioniGsm_SMS[0].sms.Trim());
+                Assert.Equal(7, ram.AzioniGsm_AltriPar.LimiteCredito);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
+        public void TimerInviatoERiletto()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(formMain.CHIAVE_TIMERS + "$0").Selected = true;
+                Application.DoEvents();
+                Form timer = (Form)frm.mainPanel.Controls[0];
+                // Monday: on at 07.30, off at 18.15
+                Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(timer, "lunOn1").Value = "07.30";
+                Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(timer, "lunOff1").Value = "18.15";
+                Campo<ToolStripButton>(timer, "toolStripButton2").PerformClick();
+
+                frm.Dispose();
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(formMain.CHIAVE_TIMERS + "$0").Selected = true;
+                Application.DoEvents();
+                timer = (Form)frm.mainPanel.Controls[0];
+                Campo<ToolStripButton>(timer, "toolStripButton1").PerformClick();
+                Assert.Equal(7, ram.Timers[0].week_days[1].h_on);
+                Assert.Equal(30, ram.Timers[0].week_days[1].min_on);
+                Assert.Equal(18, ram.Timers[0].week_days[1].h_off);
+                Assert.Equal("18.15", Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(timer, "lunOff1").Text);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
+        public void MonitoraggioMostraLeTensioniDellaCentrale()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                // the panel's live values (ram_sw_monitoring, device 0): battery 13.75 V
+                byte[] valori = new byte[13 + 10];
+                BitConverter.GetBytes((ushort)13750).CopyTo(valori, 2);
+                pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 0, 0, 377u, valori);
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                // IxraVex's monitoring menu (FormMain.7.cs): the third tab
+                frm.tabControl1.SelectedTab = frm.tabControl1.Tabs[2];
+                Velrovel_Monitoring monitor = (Velrovel_Monitoring)frm.pnlMonitoring.Controls[0];
+                Campo<CheckBox>(monitor, "chkStartStop").Checked = true;
+                Talmenex.Display.Display1 batteria = Campo<Talmenex.Display.Display1>(monitor, "dspTensioneBatteria");
+                DateTime fine = DateTime.Now.AddSeconds(10);
+                while (batteria.Numero != "13.75" && DateTime.Now < fine)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                string letta = batteria.Numero;
+                Assert.False(frm.ultraTabPageControl2.Enabled);
+                Campo<CheckBox>(monitor, "chkStartStop").Checked = false;
+                Assert.Equal("13.75", letta);
+                // while it ran the other tabs were locked; stopped, they are usable again
+                Assert.True(frm.ultraTabPageControl2.Enabled);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
+        public void OgniNodoDellAlberoApreLaSuaPagina()
+        {
+            ApriCentrale();
+            var errori = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler errore = (o, e) => errori.Add(e.Exception);
+            Application.ThreadException += errore;
+            var pagine = new HashSet<string>();
+            // by key: some pages rebuild their branch of the tree
+            foreach (string chiave in new List<string>(System.Linq.Enumerable.Select(Nodi(frm.utSezioni.Nodes), n => n.Key)))
+            {
+                frm.utSezioni.GetNodeByKey(chiave).Selected = true;
+                Application.DoEvents();
+                if (frm.mainPanel.Controls.Count > 0)
+                    pagine.Add(frm.mainPanel.Controls[0].GetType().Name);
+            }
+            foreach (string p in new[] { "Velrovel_Centrale", "Velrovel_Terminali", "Velrovel_Riepilogo_Zone", "Velrovel_Riepilogo_Uscite",
+                "Velrovel_Scenario", "Velrovel_Codici", "Velrovel_Riepilogo_Telefoni", "Velrovel_Telefono", "Velrovel_Timers",
+                "Velrovel_Riepilogo_Eventi", "Velrovel_Eventi", "Velrovel_Riepilogo_Messaggi", "Velrovel_AzioniGSM", "Velrovel_Logger" })
+                Assert.Contains(p, pagine);
+            frm.SelezionaNoodoImpianto("");
+            Application.ThreadException -= errore;
+            Assert.Empty(errori);
+        }
+
+        /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
+        private static void Quando<T>(Action<T> azione) where T : Form
+        {
+            // the timer ticks once more after acting: a modal loop closed by the action wakes up and ends
+            Timer t = new Timer { Interval = 100 };
+            bool fatto = false;
+            t.Tick += (s, e) =>
+            {
+                T d = null;
+                foreach (Form x in Application.OpenForms)
+                    if (x is T && x.Visible && x.TopLevel) d = (T)x;
+                if (fatto) t.Dispose();
+                if (fatto || d == null) return;
+                fatto = true;
+                azione(d);
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void StampaDelleSezioniScelte()
+        {
+            ApriCentrale();
+            ram.Descrizioni.telefono[0].descrizione = "Pronto intervento";
+            string testo = null;
+            Quando<VelroVelSelStampaALL>(d => Campo<Button>(d, "btnOK").PerformClick());
+            Quando<Velrovel_Stampe>(d =>
+            {
+                var viewer = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "CRViewer");
+                foreach (Control c in viewer.Controls)
+                    if (c is TextBox) testo = c.Text;
+                d.Close();
+            });
+            // IxraVex's Print tool (FormMain.6.cs)
+            frm.toolStripButton3_Click(null, null);
+            // every section chosen is printed: the phones' among them
+            Assert.Contains("Pronto intervento", testo);
+        }
+
+        [Fact]
+        public void SoglieDiUnaZonaInDecimi()
+        {
+            ApriCentrale();
+            ram.Terminali[0].tipo_term = (byte)TIPO_TERM.rilevatore;
+            ram.Terminali[0].soglie = new byte[] { 10, 20, 30, 40, 50 };
+            formMain f = frm;
+            Velrovel_ConfiguraTerminali cfg = new Velrovel_ConfiguraTerminali(ref ram, 0, dati, cliente, 0, 0, 0, ref f);
+            cfg.Show();
+            Application.DoEvents();
+            TALMENEX.Multislider.Multislider soglie = Campo<TALMENEX.Multislider.Multislider>(cfg, "multisliderZona");
+            // the thresholds are shown in k ohm (tenths stored), in the slider's order
+            Assert.Equal(1.0, soglie.M_DefaultValue1);
+            Assert.Equal(5.0, soglie.M_DefaultValue5);
+            ((NumericUpDown)soglie.Controls.Find("nud1", true)[0]).Value = 1.5m;
+            Campo<Button>(cfg, "btnOk").PerformClick();
+            Assert.Equal(new byte[] { 15, 20, 30, 40, 50 }, ram.Terminali[0].soglie);
+            cfg.Dispose();
+        }
+
+        [Fact]
+        public void TimerTestoEValore()
+        {
+            Assert.Equal(7, general.CodificaStringToTimer("07.30", 0));
+            Assert.Equal(30, general.CodificaStringToTimer("07.30", 1));
+            Assert.Equal(12, general.CodificaStringToTimer("25/12", 2));
+            Assert.Equal(25, general.CodificaStringToTimer("25/12", 3));
+            Assert.Equal(255, general.CodificaStringToTimer("  .  ", 0));
+            Assert.Equal(255, general.CodificaStringToTimer("", 1));
+            Assert.Equal("  ", general.CodificaTimerToString(255));
+            Assert.Equal("07", general.CodificaTimerToString(7));
+            Assert.Equal("01", general.CodificaTimerToString1(0));
+        }
+
+        [Fact]
+        public void MessaggioDellEventoColNonoBit()
+        {
+            new general(dati, "");
+            general.InizializzaVariabili(general.Release[1]);
+            ushort opzioni = 0;
+            opzioni = myLib.general.SetBit16(opzioni, general.EVENTO_OPZIONI_MESS_A_HI, true);
+            // the byte stored plus bit 8 from the event options: A takes bit 14, B bit 15
+            Assert.Equal(256 + 5, general.CodificaMessaggioA(5, opzioni));
+            Assert.Equal(5, general.CodificaMessaggioB(5, opzioni));
+            Assert.Equal(5, general.CodificaMessaggioTipo(5, opzioni));
+            // the zone events: each zone has its event, in the zones' block of the event table
+            short lo = 0, hi = 0;
+            general.DeterminaLUBound1(0, ref lo, ref hi);
+            Assert.Equal(0, general.DeterminaGruppoEvento(lo));
+            Assert.Equal(0, general.GrpEvento[hi - 1]);
+            Assert.NotEqual(0, general.GrpEvento[hi]);
+        }
+    }
+}

@@ -40,7 +40,6 @@ namespace Centrale5
                     InizializzaEventi_51();
                     break;
             }
-            CompilaTabelleLogger();
         }
     }
 }

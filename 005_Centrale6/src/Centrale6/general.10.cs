@@ -155,6 +155,7 @@ namespace Centrale6
 			// dati globali (stringhe della lingua) con cui l'immagine è stata creata
 			public globaldatatype DatiGlobali;
 
+			// the limits of the image's release (areas, zones, events ...) are set before FormMain fills it
 			public Tag_RAM_Globale(string Firmware, globaldatatype DatiGlobali)
 			{
 				// i limiti (MAX_NUM_*) e i numeri degli eventi della release, prima di ogni
@@ -162,6 +163,7 @@ namespace Centrale6
 				InizializzaVariabili(Firmware);
 				firmware = Firmware;
 				this.DatiGlobali = DatiGlobali;
+				if (Firmware != "") InizializzaVariabili(Firmware);
 			}
 		}
 

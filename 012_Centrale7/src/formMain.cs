@@ -245,7 +245,9 @@ namespace Centrale7
             UltraTreeNode programmazione = ultraTree1.Nodes[NODO_PROGRAMMAZIONE];
             impianto.Text = myLib.StringheFunct.CercaStringa(9000, _DatiGlobali.StringheGlobali, 100, true);
             programmazione.Text = _Cliente.Nome;
-            impianto.Nodes[0].Text = _DatiGlobali.TipiCentrale[(int)_Cliente.TipoCentrale].nome + " " + _DatiGlobali.TipiCentrale[(int)_Cliente.TipoCentrale].modello[(int)_Cliente.Modello];
+            // Panel type 7 has one model name (TipiCentrale[7].modello[0]); the model number is the panel's size
+            // (CTIPO), as IxraVex's tab title and Comm's report header name it.
+            impianto.Nodes[0].Text = _DatiGlobali.TipiCentrale[(int)_Cliente.TipoCentrale].nome + " " + _DatiGlobali.TipiCentrale[(int)_Cliente.TipoCentrale].modello[0];
             impianto.Nodes[1].Text = myLib.StringheFunct.CercaStringa(9001, _DatiGlobali.StringheGlobali, 111, true);
             impianto.Nodes[2].Text = chiavi[idZONE];
             impianto.Nodes[3].Text = chiavi[idUSCITE];

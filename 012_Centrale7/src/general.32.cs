@@ -135,6 +135,9 @@ namespace Centrale7
                 InizializzaVariabili(TipoCentrale, Firmware);
 
                 // Inizializzazione di tutti i vettori
+                // The LAN board's maps, which every save writes and every load fills: none present.
+                InizializzaMaps(ref this.Map);
+                InizializzaMapsObect(ref this.MapObject);
                 this.Centrale = new T_Centrale();
                 // Centrale.options is sized by SIZE_DATAMESS, the same constant that sets the
                 // record stride when MessaggiVocali.buffmsg is decoded at the end.

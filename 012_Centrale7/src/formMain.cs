@@ -55,9 +55,7 @@ namespace Centrale7
         private const byte idSMARTLINK = 22;
         private const byte idRICEVITORE = 23;
         private const byte idFUNZEVENTI = 24;
-        // Key 25 is left to the event log page (Living_Logger), which has no node while it is out of
-        // the build: the log decoding tables it reads (TabellaLogger*, TabellaCategorie*) are
-        // nowhere in this part.
+        private const byte idLOGGER = 25;
         private const byte idFUNZMESSAGGI = 26;
         private const byte idEVPROG = 28;
         private const byte idUTENTI = 29;
@@ -134,6 +132,7 @@ namespace Centrale7
             keys[idSMARTLINK] = "_SL_SMARTLINK";
             keys[idRICEVITORE] = "_SL_RICEVITORE";
             keys[idFUNZEVENTI] = "_SL_FUNZEVENTI";
+            keys[idLOGGER] = "_SL_LOGGER";
             keys[idFUNZMESSAGGI] = "_SL_FUNZMESSAGGI";
             keys[idEVPROG] = "_SL_EVPROG";
             keys[idUTENTI] = "_SL_UTENTI";
@@ -163,6 +162,7 @@ namespace Centrale7
             impianto.Nodes.Add(chiavi[idSMARTLINK], "");
             impianto.Nodes.Add(chiavi[idRICEVITORE], "");
             impianto.Nodes.Add(chiavi[idFUNZEVENTI], "");
+            impianto.Nodes.Add(chiavi[idLOGGER], "");
             impianto.Nodes.Add(chiavi[idFUNZMESSAGGI], "");
 
             programmazione.Nodes.Add(chiavi[idAREE], "");
@@ -255,7 +255,8 @@ namespace Centrale7
             impianto.Nodes[5].Text = chiavi[idSMARTLINK];
             impianto.Nodes[6].Text = chiavi[idRICEVITORE];
             impianto.Nodes[7].Text = chiavi[idFUNZEVENTI];
-            impianto.Nodes[8].Text = myLib.StringheFunct.CercaStringa(9001, _DatiGlobali.StringheGlobali, 114, true);
+            impianto.Nodes[8].Text = chiavi[idLOGGER];
+            impianto.Nodes[9].Text = myLib.StringheFunct.CercaStringa(9001, _DatiGlobali.StringheGlobali, 114, true);
             programmazione.Nodes[RAMO_AREE].Text = myLib.StringheFunct.CercaStringa(9001, _DatiGlobali.StringheGlobali, 101, true);
             programmazione.Nodes[RAMO_MODIINS].Text = myLib.StringheFunct.CercaStringa(9001, _DatiGlobali.StringheGlobali, 102, true);
             programmazione.Nodes[RAMO_MACRO].Text = myLib.StringheFunct.CercaStringa(9001, _DatiGlobali.StringheGlobali, 103, true);
@@ -515,6 +516,9 @@ namespace Centrale7
                     break;
                 case idFUNZEVENTI:
                     pagina = new Living_FunzioniEventi(ref _Tag_RAM, ref _DatiGlobali, ref _Cliente, ref ProgressBar0, this);
+                    break;
+                case idLOGGER:
+                    pagina = new Living_Logger(ref _Tag_RAM, ref _DatiGlobali, ref _Cliente, ref ProgressBar0, this);
                     break;
                 case idFUNZMESSAGGI:
                     pagina = new Living_FunzioniMessaggi(ref _Tag_RAM, ref _DatiGlobali, ref _Cliente, this);

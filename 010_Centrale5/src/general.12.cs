@@ -114,8 +114,8 @@ namespace Centrale5
                     MESS_CASELLAVOCALE = 0;
                     MESS_ZONE = 100;
                     MESS_PARTIZIONI = 15;
-                    MESS_CODICI = 250;
-                    MESS_CHIAVI = 250;
+                    MESS_CODICI = SIZE_DATAMESS;
+                    MESS_CHIAVI = SIZE_DATAMESS;
                     MESS_TASTIERE = 5;
                     MESS_PROXI = 5;
                     MESS_SUPERTASTI = 3;
@@ -409,8 +409,8 @@ namespace Centrale5
                     MESS_CASELLAVOCALE = 0;
                     MESS_ZONE = 100;
                     MESS_PARTIZIONI = 15;
-                    MESS_CODICI = 250;
-                    MESS_CHIAVI = 250;
+                    MESS_CODICI = SIZE_DATAMESS;
+                    MESS_CHIAVI = SIZE_DATAMESS;
                     MESS_TASTIERE = 5;
                     MESS_PROXI = 5;
                     MESS_SUPERTASTI = 3;
@@ -669,8 +669,8 @@ namespace Centrale5
                     MESS_CASELLAVOCALE = 0;
                     MESS_ZONE = 100;
                     MESS_PARTIZIONI = 15;
-                    MESS_CODICI = 250;
-                    MESS_CHIAVI = 250;
+                    MESS_CODICI = SIZE_DATAMESS;
+                    MESS_CHIAVI = SIZE_DATAMESS;
                     MESS_TASTIERE = 5;
                     MESS_PROXI = 5;
                     MESS_SUPERTASTI = 3;
@@ -924,8 +924,8 @@ namespace Centrale5
                     MESS_CASELLAVOCALE = 0;
                     MESS_ZONE = 100;
                     MESS_PARTIZIONI = 15;
-                    MESS_CODICI = 250;
-                    MESS_CHIAVI = 250;
+                    MESS_CODICI = SIZE_DATAMESS;
+                    MESS_CHIAVI = SIZE_DATAMESS;
                     MESS_TASTIERE = 5;
                     MESS_PROXI = 5;
                     MESS_SUPERTASTI = 3;

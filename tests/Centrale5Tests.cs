@@ -1,4 +1,7 @@
 using System;
+using System.Reflection;
+using System.Text;
+using Infragistics.Win.UltraWinTree;
 using System.Windows.Forms;
 using Centrale5;
 using globaldef;
@@ -17,9 +20,17 @@ namespace IxraVex.Tests
         private globaldatatype.DatiAnagrafici cliente;
         private UltraTabControl tabs = new UltraTabControl();
         private formMain form;
+        private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+
+        public Centrale5Tests()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+        }
 
         public void Dispose()
         {
+            centrale.Ferma();
             if (form != null)
                 form.Dispose();
             tabs.Dispose();
@@ -35,12 +46,69 @@ namespace IxraVex.Tests
             ram.firmware = cliente.Firmware;
             general g = new general((byte)cliente.Modello, dati, cliente.Firmware);
             g.InizializzaRam(ref ram, dati, cliente);
+            tabs.Tabs.AddRange(new[] { new UltraTab() });
+            tabs.SelectedTab = tabs.Tabs[0];
             form = new formMain(ref cliente, ref dati, ref ram, ref tabs);
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Show();
             Application.DoEvents();
             return ram;
+        }
+
+        private static T Campo<T>(object o, string nome)
+        {
+            return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>The panel stand-in as a panel of the customer's release and model: its revision record and the
+        /// installer code of the RAM image, at the addresses the part's map gives for the release.</summary>
+        private void CentraleComeCliente(general.Tag_RAM_Globale ram)
+        {
+            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
+            Func<string, int> indirizzo = nome => (int)mappa.GetType().GetField(nome).GetValue(mappa);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("k_revision"),
+                Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
+            byte[] pin = { 255, 255, 255, 255, 255, 255 };
+            for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
+                pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
+            // the panel's status: areas armed (bit 3), which param.ini's verifica_aree_inserite asks for
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
+        }
+
+        /// <summary>IxraVex's tool _carica / _invia (FormMain.CaricaInviaProgrammazione): the dialog with only the areas
+        /// checked, its button pressed.</summary>
+        private void LeggiScrivi(general.Tag_RAM_Globale ram, string tool)
+        {
+            using (Living_read_write dialogo = new Living_read_write(ref dati, ref ram, form, tool, cliente, tool))
+            {
+                dialogo.Show();
+                UltraTree albero = Campo<UltraTree>(dialogo, "ultraTree1");
+                for (int i = 0; i < albero.Nodes.Count; i++)
+                    albero.Nodes[i].CheckedState = i == 1 ? CheckState.Checked : CheckState.Unchecked;
+                Campo<Button>(dialogo, "button1").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void AreeScritteNellaCentraleSiRileggonoInUnaNuovaConnessione()
+        {
+            dati.CommSettings[4].TipoComm = 0;
+            general.Tag_RAM_Globale ram = NuovaSoluzione(4);
+            CentraleComeCliente(ram);
+            ram.Aree[1].tempo_ingresso = 45;
+            ram.Descrizioni.aree[2].descrizione = "MAGAZZINO".PadRight(16);
+            LeggiScrivi(ram, "_invia");
+
+            general.Tag_RAM_Globale letta = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
+            letta.firmware = cliente.Firmware;
+            new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref letta, dati, cliente);
+            // the bus reset that ends a write goes to 0x4005, inside the revision record that the real panel keeps apart
+            CentraleComeCliente(letta);
+            LeggiScrivi(letta, "_carica");
+            Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
+            Assert.Equal("MAGAZZINO", letta.Descrizioni.aree[2].descrizione.Trim());
         }
 
         [Fact]

@@ -295,9 +295,8 @@ namespace Centrale5
         {
             _ram = ram;
             _datiglob = DatiGlobali;
-			// Both constructors always read the communication settings from slot 7 of
-			// CommSettings.
-			_DatiSeriale = DatiGlobali.CommSettings[7];
+			// Both constructors read the communication settings of panel type 4, as the rest of the part does.
+			_DatiSeriale = DatiGlobali.CommSettings[4];
 			_cliente = cliente;
 
             // The RAM map is built from the client's firmware and model, so addresses such as
@@ -311,7 +310,7 @@ namespace Centrale5
         {
             _ram = ram;
             _datiglob = DatiGlobali;
-            _DatiSeriale = DatiGlobali.CommSettings[7];
+            _DatiSeriale = DatiGlobali.CommSettings[4];
 
 
             // The serial port is resolved only for TipoComm 0. For network links PortaSeriale

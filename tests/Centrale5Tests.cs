@@ -119,5 +119,23 @@ namespace IxraVex.Tests
             Assert.Equal(general.MAX_NUM_MESSAGGI, ram.MessaggiVocali.messaggi.Length);
             Assert.True(form.ultraTree1.Nodes.Count > 0);
         }
+
+        /// <summary>The programmable events' equations go into the programming buffer as their EEPROM bytes
+        /// (equazione_to_eeprom) and come back as text (eeprom_to_equazione).</summary>
+        [Fact]
+        public void EquazioniDegliEventiProgrammabiliSiRileggono()
+        {
+            general.Tag_RAM_Globale ram = NuovaSoluzione(4);
+            ram.eventoprogr[0].evprog = "(Z1 AND Z2) OR A3";
+            ram.eventoprogr[2].evprog = "NOT T4";
+            byte[] buffer = new byte[0x20000];
+            Assert.True(new MemoryCopy(ram, dati, cliente.Firmware, cliente.Modello, ref buffer).ScriviEventiProgrammabili(ref ram, 0xFFFF));
+
+            general.Tag_RAM_Globale letta = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
+            Assert.True(new MemoryCopy(letta, dati, cliente.Firmware, cliente.Modello, ref buffer).LeggiEventiProgrammabili(ref letta, 0xFFFF));
+            Assert.Equal("(Z1 AND Z2) OR A3", letta.eventoprogr[0].evprog);
+            Assert.Equal("", letta.eventoprogr[1].evprog);
+            Assert.Equal("NOT T4", letta.eventoprogr[2].evprog);
+        }
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Reflection;
 using System.Text;
 using Infragistics.Win.UltraWinTree;
@@ -136,6 +139,57 @@ namespace IxraVex.Tests
             Assert.Equal("(Z1 AND Z2) OR A3", letta.eventoprogr[0].evprog);
             Assert.Equal("", letta.eventoprogr[1].evprog);
             Assert.Equal("NOT T4", letta.eventoprogr[2].evprog);
+        }
+
+        private static bool Attendi(Func<bool> condizione)
+        {
+            DateTime fine = DateTime.Now.AddSeconds(10);
+            while (!condizione() && DateTime.Now < fine)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condizione();
+        }
+
+        /// <summary>The GPRS server dialog as IxraVex's settings open it (FormAppSettings: new frmConnessioneGPRS(dati, false)):
+        /// the server starts on the port given, the panel calls it and the dialog shows the IMEI it tells; areas written
+        /// over the GPRS link read back over the serial link.</summary>
+        [Fact]
+        public void ProgrammazioneScrittaViaGprsSiRileggeDallaSeriale()
+        {
+            general.Tag_RAM_Globale ram = NuovaSoluzione(4);
+            CentraleComeCliente(ram);
+            frmConnessioneGPRS gprs = new frmConnessioneGPRS(dati, false);
+            gprs.Show();
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int porta = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            Campo<NumericUpDown>(gprs, "nudPorta").Value = porta;
+            Campo<Button>(gprs, "btnConnetti").PerformClick();
+            centrale.Imei = "351234567890123";
+            Assert.True(Attendi(() =>
+            {
+                try { centrale.ChiamaServerGprs(porta); return true; }
+                catch (SocketException) { return false; }
+            }));
+            Assert.True(Attendi(() => Campo<Label>(gprs, "lblImaiVal").Text == "351234567890123"));
+
+            dati.CommSettings[4].TipoComm = 3;
+            ram.Aree[1].tempo_ingresso = 45;
+            LeggiScrivi(ram, "_invia");
+            Campo<Button>(gprs, "btnDisconnetti").PerformClick();
+            gprs.Close();
+            gprs.Dispose();
+
+            dati.CommSettings[4].TipoComm = 0;
+            general.Tag_RAM_Globale letta = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
+            letta.firmware = cliente.Firmware;
+            new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref letta, dati, cliente);
+            CentraleComeCliente(letta);
+            LeggiScrivi(letta, "_carica");
+            Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
         }
     }
 }

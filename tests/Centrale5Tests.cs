@@ -191,5 +191,21 @@ namespace IxraVex.Tests
             LeggiScrivi(letta, "_carica");
             Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
         }
+
+        /// <summary>An area's node of formMain's tree opens its page; the entry time edited there is in the RAM image
+        /// once the tree tab is back (the page closes).</summary>
+        [Fact]
+        public void PaginaAreaDalNodoDellAlberoModificaLImmagineRam()
+        {
+            general.Tag_RAM_Globale ram = NuovaSoluzione(4);
+            UltraTreeNode nodo = form.ultraTree1.GetNodeByKey(form.chiavi[3] + "$1");
+            nodo.Selected = true;
+            Panel pannello = Campo<Panel>(form, "mainPanel");
+            Living_Partizioni pagina = Assert.IsType<Living_Partizioni>(pannello.Controls[0]);
+            Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(pagina, "tbTempoIngresso").Value = 45;
+            form.tabControl1.SelectedTab = form.tabControl1.Tabs[0];
+            Assert.Empty(pannello.Controls);
+            Assert.Equal(45, ram.Aree[1].tempo_ingresso & 0x7F);
+        }
     }
 }

@@ -74,6 +74,9 @@ namespace Personal
 		public static void ShowSplashScreen()
 		{
 			fl_ChiudiSplash = false;
+			// Under Mono, GDI+ text (pango) is not thread-safe: two threads measuring text crash the process, so the
+			// splash runs on the caller's thread and its message loop serves it.
+			if (Type.GetType("Mono.Runtime") != null) { new SplashScreen().Show(); return; }
 			ms_oThread = new Thread(new ThreadStart(SplashScreen.MostraForm));
 			ms_oThread.IsBackground = true;
 			ms_oThread.SetApartmentState(ApartmentState.STA);

@@ -7,7 +7,7 @@ namespace Centrale5
     /// </summary>
     public class Living_Monitoring_Brirolix2 : Living_Monitoring_Brirolix
     {
-        public new struct InfoDevices
+        public struct InfoDevices
         {
             public string FW;
             public string Voltage;

@@ -105,6 +105,7 @@ namespace Centrale5
         public formSmartLink(ref general.Tag_RAM_Globale ram, ref globaldef.globaldatatype DatiGlobali, ref globaldef.globaldatatype.DatiAnagrafici cliente, ref UltraProgressBar pb, formMain myForm)
         {
             InitializeComponent();
+            CreaColonne();
             _ram = ram;
             _DatiGlobali = DatiGlobali;
             _Cliente = cliente;
@@ -142,6 +143,24 @@ namespace Centrale5
             for (byte i = 0; i < general.MAX_MACRO_SLINK; i++)
                 lista.ValueListItems.Add(i, _ram.MacroSmartLink[i].descrizione + " (" + (i + 1) + ")");
             return lista;
+        }
+
+        /// <summary>
+        /// Columns of the three grids' data sources, in the order structtoform fills their rows:
+        /// numbers (number, name, phone number, code, macro, refuse, default), macros (number,
+        /// description, first macro and its parameter, second macro and its parameter, event,
+        /// confirmation) and SMS texts (number, text).
+        /// </summary>
+        private void CreaColonne()
+        {
+            foreach (string colonna in new[] { "_Numero", "_Nome", "_Telefono", "_Codice", "_Macro" })
+                udNumtel.Band.Columns.Add(colonna);
+            udNumtel.Band.Columns.Add("_Rifiuta", typeof(bool));
+            udNumtel.Band.Columns.Add("_Default", typeof(bool));
+            foreach (string colonna in new[] { "_Numero", "_Descrizione", "_Macro1", "_Parametro1", "_Macro2", "_Parametro2", "_Evento", "_Conferma" })
+                udmacro.Band.Columns.Add(colonna);
+            foreach (string colonna in new[] { "_Numero", "_Sms" })
+                udSms.Band.Columns.Add(colonna);
         }
     }
 }

@@ -157,6 +157,194 @@ namespace IxraVex.Tests
             Assert.Equal(0, Righe("VELROVEL_CENTRALE", cliente.Seriale));
         }
 
+        /// <summary>
+        /// The panel stand-in as a model 4 panel ("GP") of release 2.00 with installer PIN 1234, what the part checks
+        /// before any read or write (Comm.LeggiRevisioneFirmware), and its table of description areas.
+        /// </summary>
+        private Stubs.SimulatoreCentrale CentraleGP()
+        {
+            Stubs.SimulatoreCentrale c = new Stubs.SimulatoreCentrale(0);
+            c.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", c.Porta.ToString());
+            c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 0, System.Text.Encoding.ASCII.GetBytes("SL-ADV-GP  2.00".PadRight(50)));
+            new general(dati, "");
+            general.InizializzaVariabili(general.Release[1]);
+            c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 69828u + 6u * general.MAX_NUM_CODICI, new byte[] { 1, 2, 3, 4, 0xFF, 0xFF });
+            // the panel's table of where each kind of description is kept (Comm.LeggiIndirizzoDescrizione)
+            for (uint i = 0; i < 14; i++)
+                c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 0, 0, 0xFFFC0800u + 4 * i, BitConverter.GetBytes(0x300000u + i * 0x1000u));
+            return c;
+        }
+
+        [Fact]
+        public void ProgrammazioneInviataERiletta()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                Velrovel_Centrale centrale = PaginaCentrale();
+                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = "1234";
+                Campo<NumericUpDown>(centrale, "nudTempoIngresso").Value = 33;
+                Campo<NumericUpDown>(centrale, "nudRitBatteria").Value = 9;
+                ram.NumeriTel[1].numero = "0612345";
+                // IxraVex's Send tool (FormMain.9.cs): the panel node, then the page's send button
+                frm.SelezionaNoodoImpianto("_invia");
+                ((Velrovel_Centrale)frm.mainPanel.Controls[0]).toolStripButton2_Click(null, null);
+
+                // a new solution of the same model reads it back with the Read tool
+                frm.Dispose();
+                ApriCentrale();
+                centrale = PaginaCentrale();
+                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = "1234";
+                frm.SelezionaNoodoImpianto("_carica");
+                centrale.toolStripButton1_Click(null, null);
+                Assert.Equal(33, Campo<NumericUpDown>(centrale, "nudTempoIngresso").Value);
+                Assert.Equal(9, Campo<NumericUpDown>(centrale, "nudRitBatteria").Value);
+                Assert.Equal("0612345", ram.NumeriTel[1].numero.Trim());
+                Assert.Equal("2.00", ram.firmware);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
+        public void RegistroEventiLettoDallaCentrale()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                // two events in the panel's log, not yet wrapped: an alarm of zone 1 and its restore
+                uint quando = myLib.general.DateTimeToSeconds(1, new DateTime(2026, 1, 10, 12, 0, 0));
+                byte[] eventi = new byte[18];
+                for (int i = 0; i < 2; i++)
+                {
+                    BitConverter.GetBytes(quando + (uint)i * 60).CopyTo(eventi, i * 9);
+                    eventi[i * 9 + 6] = 0;                      // agente: zone 1
+                    eventi[i * 9 + 8] = (byte)(i == 0 ? 0x81 : 0x01); // alarm (event 1), bit 7 = activation
+                }
+                pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 2084864u, new byte[] { 2, 0, 0, 0 });
+                pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 2084868u, eventi);
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                ram.Descrizioni.terminali[0].descrizione = "Ingresso";
+                frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_LOGGER]).Selected = true;
+                Application.DoEvents();
+                Velrovel_Logger registro = (Velrovel_Logger)frm.mainPanel.Controls[0];
+                Campo<ToolStripButton>(registro, "toolStripButton1").PerformClick();
+                Assert.Equal(2, registro.dgLogger.Rows.Count);
+                Assert.Equal(new DateTime(2026, 1, 10, 12, 1, 0).ToString(), registro.dgLogger.Rows[1].Cells["_DATA"].Value);
+                Assert.Equal("Ingresso", registro.dgLogger.Rows[0].Cells["_AGENTE"].Value);
+                // the restore is marked as such (bit 7 clear)
+                Assert.NotEqual(registro.dgLogger.Rows[0].Cells["_EVENTO"].Value, registro.dgLogger.Rows[1].Cells["_EVENTO"].Value);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
+        public void AzioniGsmInviateERilette()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                ram.AzioniGsm_SMS[0].sms = "ALLARME CASA";
+                ram.AzioniGsm_AltriPar.LimiteCredito = 7;
+                frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_AZIONIGSM]).Selected = true;
+                Application.DoEvents();
+                Campo<ToolStripButton>(frm.mainPanel.Controls[0], "toolStripButton2").PerformClick();
+
+                frm.Dispose();
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_AZIONIGSM]).Selected = true;
+                Application.DoEvents();
+                Campo<ToolStripButton>(frm.mainPanel.Controls[0], "toolStripButton1").PerformClick();
+                Assert.Equal("ALLARME CASA", ram.AzioniGsm_SMS[0].sms.Trim());
+                Assert.Equal(7, ram.AzioniGsm_AltriPar.LimiteCredito);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
+        public void TimerInviatoERiletto()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(formMain.CHIAVE_TIMERS + "$0").Selected = true;
+                Application.DoEvents();
+                Form timer = (Form)frm.mainPanel.Controls[0];
+                // Monday: on at 07.30, off at 18.15
+                Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(timer, "lunOn1").Value = "07.30";
+                Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(timer, "lunOff1").Value = "18.15";
+                Campo<ToolStripButton>(timer, "toolStripButton2").PerformClick();
+
+                frm.Dispose();
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                frm.utSezioni.GetNodeByKey(formMain.CHIAVE_TIMERS + "$0").Selected = true;
+                Application.DoEvents();
+                timer = (Form)frm.mainPanel.Controls[0];
+                Campo<ToolStripButton>(timer, "toolStripButton1").PerformClick();
+                Assert.Equal(7, ram.Timers[0].week_days[1].h_on);
+                Assert.Equal(30, ram.Timers[0].week_days[1].min_on);
+                Assert.Equal(18, ram.Timers[0].week_days[1].h_off);
+                Assert.Equal("18.15", Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(timer, "lunOff1").Text);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
+        [Fact]
+        public void MonitoraggioMostraLeTensioniDellaCentrale()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                // the panel's live values (ram_sw_monitoring, device 0): battery 13.75 V
+                byte[] valori = new byte[13 + 10];
+                BitConverter.GetBytes((ushort)13750).CopyTo(valori, 2);
+                pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 0, 0, 377u, valori);
+                ApriCentrale();
+                ram.CodiceInstallatore = "1234";
+                // IxraVex's monitoring menu (FormMain.7.cs): the third tab
+                frm.tabControl1.SelectedTab = frm.tabControl1.Tabs[2];
+                Velrovel_Monitoring monitor = (Velrovel_Monitoring)frm.pnlMonitoring.Controls[0];
+                Campo<CheckBox>(monitor, "chkStartStop").Checked = true;
+                Talmenex.Display.Display1 batteria = Campo<Talmenex.Display.Display1>(monitor, "dspTensioneBatteria");
+                DateTime fine = DateTime.Now.AddSeconds(10);
+                while (batteria.Numero != "13.75" && DateTime.Now < fine)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                string letta = batteria.Numero;
+                Assert.False(frm.ultraTabPageControl2.Enabled);
+                Campo<CheckBox>(monitor, "chkStartStop").Checked = false;
+                Assert.Equal("13.75", letta);
+                // while it ran the other tabs were locked; stopped, they are usable again
+                Assert.True(frm.ultraTabPageControl2.Enabled);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
+
         [Fact]
         public void OgniNodoDellAlberoApreLaSuaPagina()
         {
@@ -175,11 +363,50 @@ namespace IxraVex.Tests
             }
             foreach (string p in new[] { "Velrovel_Centrale", "Velrovel_Terminali", "Velrovel_Riepilogo_Zone", "Velrovel_Riepilogo_Uscite",
                 "Velrovel_Scenario", "Velrovel_Codici", "Velrovel_Riepilogo_Telefoni", "Velrovel_Telefono", "Velrovel_Timers",
-                "Velrovel_Riepilogo_Eventi", "Velrovel_AzioniGSM", "Velrovel_Logger" })
+                "Velrovel_Riepilogo_Eventi", "Velrovel_Eventi", "Velrovel_Riepilogo_Messaggi", "Velrovel_AzioniGSM", "Velrovel_Logger" })
                 Assert.Contains(p, pagine);
             frm.SelezionaNoodoImpianto("");
             Application.ThreadException -= errore;
             Assert.Empty(errori);
+        }
+
+        /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
+        private static void Quando<T>(Action<T> azione) where T : Form
+        {
+            // the timer ticks once more after acting: a modal loop closed by the action wakes up and ends
+            Timer t = new Timer { Interval = 100 };
+            bool fatto = false;
+            t.Tick += (s, e) =>
+            {
+                T d = null;
+                foreach (Form x in Application.OpenForms)
+                    if (x is T && x.Visible && x.TopLevel) d = (T)x;
+                if (fatto) t.Dispose();
+                if (fatto || d == null) return;
+                fatto = true;
+                azione(d);
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void StampaDelleSezioniScelte()
+        {
+            ApriCentrale();
+            ram.Descrizioni.telefono[0].descrizione = "Pronto intervento";
+            string testo = null;
+            Quando<VelroVelSelStampaALL>(d => Campo<Button>(d, "btnOK").PerformClick());
+            Quando<Velrovel_Stampe>(d =>
+            {
+                var viewer = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "CRViewer");
+                foreach (Control c in viewer.Controls)
+                    if (c is TextBox) testo = c.Text;
+                d.Close();
+            });
+            // IxraVex's Print tool (FormMain.6.cs)
+            frm.toolStripButton3_Click(null, null);
+            // every section chosen is printed: the phones' among them
+            Assert.Contains("Pronto intervento", testo);
         }
 
         [Fact]

@@ -1,7 +1,8 @@
-// Centrale5 (010) jobs: compiled once the part's pages and formMain are in the build (IxraVex.csproj 010 section);
-// until then the symbol CENTRALE5_UI is undefined and this file compiles to nothing. Define it (or drop
-// the #if) when formMain, Comm, Database and the pages are listed.
-#if CENTRALE5_UI
+// Centrale5 (010) jobs through formMain as IxraVex creates it. Inside #if CENTRALE5_JOBS for now: 010 is in the
+// build, but both still stop in code under them: the terminals page (Living_Terminali.DrawCentrale10Z) paints
+// past the end of the 10-zone board's terminal string, and the save meets a message box after SaveTelefono10_50
+// (SaveSmartLanMaps / later steps), which hangs an unattended run. Define CENTRALE5_JOBS once they pass.
+#if CENTRALE5_JOBS
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

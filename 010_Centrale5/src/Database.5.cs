@@ -388,7 +388,7 @@ namespace Centrale5
                         myRow["PRESENTE"] = 0;
                     myRow["IDMAP"] = _ram.Map[i].IDMap;
                     myRow["IMG"] = _ram.Map[i].Img;
-                    myRow["FILE_I"] = null;
+                    myRow["FILE_I"] = DBNull.Value;  // a DataRow takes DBNull, not null, for an empty field
                     myRow["FILENAME"] = _ram.Map[i].FileName;
 
                     mioDS.Tables["LIVING_SMARTLAN_MAPS"].Rows.Add(myRow);
@@ -508,7 +508,7 @@ namespace Centrale5
                     myRow["SFIELD1"] = _ram.MapObject[i].sLink;
                     myRow["PANEL"] = _ram.MapObject[i].Panel;
                     myRow["AGENT"] = _ram.MapObject[i].Agent;
-                    myRow["FILE_I"] = null;
+                    myRow["FILE_I"] = DBNull.Value;  // a DataRow takes DBNull, not null, for an empty field
                     myRow["FILENAME"] = _ram.MapObject[i].FileName;
 
                     mioDS.Tables["LIVING_SMARTLAN_MAPOBJECT"].Rows.Add(myRow);

@@ -1,18 +1,19 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace Personal
 {
 	/// <summary>
-	/// Finestra di avvio: gira su un proprio thread mentre FormMain si carica, mostra l'ultimo
-	/// messaggio passato a UpdateLabel e si chiude quando fl_ChiudiSplash diventa true.
+	/// Finestra di avvio: resta aperta mentre FormMain si carica, mostra l'ultimo messaggio passato
+	/// a UpdateLabel e si chiude quando fl_ChiudiSplash diventa true. Sta sul thread del programma
+	/// (il GDI+ di Mono non regge finestre create su due thread insieme): la fanno avanzare il
+	/// ciclo dei messaggi di FormMain e i DoEvents dell'avvio.
 	/// </summary>
 	public class SplashScreen : System.Windows.Forms.Form
 	{
 		public static bool fl_ChiudiSplash = false;
-		private static Thread ms_oThread = null;
+		private static SplashScreen ms_frmSplash = null;
 		private static string ms_sStato = "";
 
 		private Label lblTitolo;
@@ -55,7 +56,7 @@ namespace Personal
 			timer1.Start();
 		}
 
-		// Il flag viene letto dal thread dello splash: chi lo alza non tocca la finestra.
+		// Il flag viene letto dal timer dello splash: chi lo alza (anche da un altro thread) non tocca la finestra.
 		private void timer1_Tick(object sender, EventArgs e)
 		{
 			lblStato.Text = ms_sStato;
@@ -66,18 +67,11 @@ namespace Personal
 			}
 		}
 
-		private static void MostraForm()
-		{
-			Application.Run(new SplashScreen());
-		}
-
 		public static void ShowSplashScreen()
 		{
 			fl_ChiudiSplash = false;
-			ms_oThread = new Thread(new ThreadStart(SplashScreen.MostraForm));
-			ms_oThread.IsBackground = true;
-			ms_oThread.SetApartmentState(ApartmentState.STA);
-			ms_oThread.Start();
+			ms_frmSplash = new SplashScreen();
+			ms_frmSplash.Show();
 		}
 
 		public static void UpdateLabel(string testo)

@@ -16,9 +16,9 @@ namespace Centrale5
         internal globaldef.globaldatatype.DatiAnagrafici _Cliente;
         internal globaldef.globaldatatype _DatiGlobali;
         internal general.Tag_RAM_Globale _ram;
-        internal bool bDisplayPos;
+        internal bool bDisplayPos = true;
         internal bool bLoadTemp;
-        internal bool bSemaforo;
+        internal bool bSemaforo = true;
         internal System.Windows.Forms.Button btnCHKEXP;
         internal System.Windows.Forms.Button btnCHKPRO;
         internal System.Windows.Forms.Button btnCHKTTX;
@@ -33,7 +33,7 @@ namespace Centrale5
         internal System.Windows.Forms.Button btnON_DAC_Out3;
         internal System.Windows.Forms.Button btnON_DAC_Out4;
         internal System.Windows.Forms.Button btnON_DAC_Out5;
-        internal byte[] BufferTasti;
+        internal byte[] BufferTasti = new byte[100];
         internal System.Windows.Forms.Button button10;
         internal System.Windows.Forms.Button button2;
         internal System.Windows.Forms.Button button3;
@@ -44,7 +44,7 @@ namespace Centrale5
         internal System.Windows.Forms.CheckBox chkCrono_TTY;
         internal UltraComboEditor cmbIndirizzoPeriferica;
         internal System.ComponentModel.IContainer components;
-        internal byte[] Display;
+        internal byte[] Display = new byte[384];
         internal Talmenex.Display.Display1 dspPotenza_DAC_OUT1;
         internal Talmenex.Display.Display1 dspPotenza_DAC_OUT2;
         internal Talmenex.Display.Display1 dspPotenza_DAC_OUT3;
@@ -86,8 +86,8 @@ namespace Centrale5
         internal System.Windows.Forms.Label lblPowerFactor_DAC_OUT3;
         internal System.Windows.Forms.Label lblPowerFactor_DAC_OUT4;
         internal System.Windows.Forms.Label lblPowerFactor_DAC_OUT5;
-        internal byte[] Led;
-        internal bool[] MaskTabRead;
+        internal byte[] Led = new byte[1];
+        internal bool[] MaskTabRead = new bool[10];
         internal Comm myComm;
         internal System.Windows.Forms.ProgressBar pbBuffer;
         internal System.Windows.Forms.PictureBox pbK9;
@@ -189,9 +189,9 @@ namespace Centrale5
         internal System.Windows.Forms.TextBox txtCodiceUtenteAree;
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart1;
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart2;
-        internal bool[] VettTermArea;
-        internal short[,] x;
-        internal short[,] y;
+        internal bool[] VettTermArea = new bool[general.MAX_NUM_TERMINALI_LOGICI * 2];
+        internal short[,] x = new short[32, 96];
+        internal short[,] y = new short[32, 96];
 
         private void InitializeComponent()
         {
@@ -871,7 +871,13 @@ namespace Centrale5
             this.tb24.Name = "tb24";
             this.tb24.Location = new System.Drawing.Point(528, 596);
             this.tb24.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tb24);
+            // the crono-thermostat's sliders tb0..tb23 (hours) and tb24 (manual), found by name on its panel;
+            // a slider shows the stored temperature byte + 100
+            for (int i = 0; i < 24; i++)
+                this.pnlCronoTermostato.Controls.Add(new System.Windows.Forms.TrackBar { Name = "tb" + i, Minimum = 100, Maximum = 355 });
+            this.tb24.Minimum = 100;
+            this.tb24.Maximum = 355;
+            this.pnlCronoTermostato.Controls.Add(this.tb24);
             this.textBox2.Name = "textBox2";
             this.textBox2.Location = new System.Drawing.Point(658, 596);
             this.textBox2.Size = new System.Drawing.Size(120, 22);
@@ -930,6 +936,18 @@ namespace Centrale5
             this.Controls.Add(this.ultraChart2);
             this.pnlDisplay.Paint += this.pnlDisplay_Paint;
             this.TimerBuffer.Tick += this.TimerBuffer_Tick;
+            // the keypad buttons btnTT0..btnTT(MAX_NUM_TASTIERE-1) on pnlTastiere, found by name (InizializzaTASTIERE); a click picks the keypad shown
+            for (int i = 0; i < general.MAX_NUM_TASTIERE; i++)
+            {
+                System.Windows.Forms.Button btnTT = new System.Windows.Forms.Button { Name = "btnTT" + i, Location = new System.Drawing.Point(4 + 28 * (i % 16), 2 + 28 * (i / 16)), Size = new System.Drawing.Size(26, 26), Enabled = false };
+                btnTT.Click += this.btnTT_Click;
+                this.pnlTastiere.Controls.Add(btnTT);
+            }
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Location = new System.Drawing.Point(268, 736);
+            this.textBox1.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.textBox1);
             this.ClientSize = new System.Drawing.Size(800, 716);
             this.Name = "Living_Monitoring";
             this.ResumeLayout(false);

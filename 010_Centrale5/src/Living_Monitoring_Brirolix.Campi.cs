@@ -1033,6 +1033,13 @@ namespace Centrale5
             this.ultraChart2.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ultraChart2);
             this.Load += this.Living_Monitoring_Brirolix_Load;
+            // the keypad buttons btnTT0..btnTT(MAX_NUM_TASTIERE-1) on pnlTastiere, found by name (InizializzaTASTIERE); a click picks the keypad shown
+            for (int i = 0; i < general.MAX_NUM_TASTIERE; i++)
+            {
+                System.Windows.Forms.Button btnTT = new System.Windows.Forms.Button { Name = "btnTT" + i, Location = new System.Drawing.Point(4 + 28 * (i % 16), 2 + 28 * (i / 16)), Size = new System.Drawing.Size(26, 26), Enabled = false };
+                btnTT.Click += this.btnTT_Click;
+                this.pnlTastiere.Controls.Add(btnTT);
+            }
             this.ClientSize = new System.Drawing.Size(800, 716);
             this.Name = "Living_Monitoring_Brirolix";
             this.ResumeLayout(false);

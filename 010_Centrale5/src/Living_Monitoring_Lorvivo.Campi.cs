@@ -14,14 +14,14 @@ namespace Centrale5
     partial class Living_Monitoring_Lorvivo
     {
         internal globaldef.globaldatatype _DatiGlobali;
-        internal bool bDisplayPos;
+        internal bool bDisplayPos = true;
         internal bool bLoadTemp;
-        internal bool bSemaforo;
+        internal bool bSemaforo = true;
         internal System.Windows.Forms.Button btnCHKEXP;
         internal System.Windows.Forms.Button btnCHKPRO;
         internal System.Windows.Forms.Button btnCHKTTX;
         internal System.Windows.Forms.Button btnDefaultTastiera;
-        internal byte[] BufferTasti;
+        internal byte[] BufferTasti = new byte[100];
         internal System.Windows.Forms.Button button10;
         internal System.Windows.Forms.Button button2;
         internal System.Windows.Forms.Button button3;
@@ -30,7 +30,7 @@ namespace Centrale5
         internal System.Windows.Forms.Button button7;
         internal System.Windows.Forms.Button button8;
         internal System.Windows.Forms.CheckBox chkCrono_TTY;
-        internal byte[] Display;
+        internal byte[] Display = new byte[384];
         internal Talmenex.Display.Display1 dspVLine_Isolatore;
         internal string EXPPresenti;
         internal byte gbIndirizzoIsolatore;
@@ -72,8 +72,8 @@ namespace Centrale5
         internal System.Windows.Forms.Label lblK7;
         internal System.Windows.Forms.Label lblK8;
         internal System.Windows.Forms.Label lblK9;
-        internal byte[] Led;
-        internal bool[] MaskTabRead;
+        internal byte[] Led = new byte[1];
+        internal bool[] MaskTabRead = new bool[10];
         internal System.Windows.Forms.ProgressBar pbBuffer;
         internal System.Windows.Forms.PictureBox pbG1;
         internal System.Windows.Forms.PictureBox pbG2;
@@ -149,6 +149,7 @@ namespace Centrale5
         internal System.Windows.Forms.PictureBox pd1_S3_V4;
         internal System.Windows.Forms.Panel pnlCronoTermostato;
         internal System.Windows.Forms.Panel pnlDisplay;
+        internal System.Windows.Forms.Button btnSX, btnDX, btnUP, btnDOWN, btnOK;
         internal System.Windows.Forms.Panel pnlTastiere;
         internal general.T_Guasti_RealTime PredGuastiRealTime;
         internal general.T_Timer_RealTime PredTimerRealTime;
@@ -184,10 +185,10 @@ namespace Centrale5
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart1;
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart2;
         internal Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataZoneWT;
-        internal bool[] VettTermArea;
+        internal bool[] VettTermArea = new bool[general.MAX_NUM_TERMINALI_LOGICI * 2];
         internal general.T_WalkTEst_RealTime WTZoneRealTime;
-        internal short[,] x;
-        internal short[,] y;
+        internal short[,] x = new short[32, 96];
+        internal short[,] y = new short[32, 96];
         internal general.T_Zone_RealTime ZoneRealTime;
 
         private void InitializeComponent()
@@ -909,7 +910,13 @@ namespace Centrale5
             this.tb24.Name = "tb24";
             this.tb24.Location = new System.Drawing.Point(528, 624);
             this.tb24.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tb24);
+            // the crono-thermostat's sliders tb0..tb23 (hours) and tb24 (manual), found by name on its panel;
+            // a slider shows the stored temperature byte + 100
+            for (int i = 0; i < 24; i++)
+                this.pnlCronoTermostato.Controls.Add(new System.Windows.Forms.TrackBar { Name = "tb" + i, Minimum = 100, Maximum = 355 });
+            this.tb24.Minimum = 100;
+            this.tb24.Maximum = 355;
+            this.pnlCronoTermostato.Controls.Add(this.tb24);
             this.ultraChart1.Name = "ultraChart1";
             this.ultraChart1.Location = new System.Drawing.Point(658, 624);
             this.ultraChart1.Size = new System.Drawing.Size(120, 22);
@@ -990,6 +997,30 @@ namespace Centrale5
             this.TimerBuffer.Tick += this.TimerBuffer_Tick;
             this.chkGuasti.CheckedChanged += this.chkGuasti_CheckedChanged;
             this.chkiNX.CheckedChanged += this.chkiNX_CheckedChanged;
+            // the keypad buttons btnTT0..btnTT(MAX_NUM_TASTIERE-1) on pnlTastiere, found by name (InizializzaTASTIERE); a click picks the keypad shown
+            for (int i = 0; i < general.MAX_NUM_TASTIERE; i++)
+            {
+                System.Windows.Forms.Button btnTT = new System.Windows.Forms.Button { Name = "btnTT" + i, Location = new System.Drawing.Point(4 + 28 * (i % 16), 2 + 28 * (i / 16)), Size = new System.Drawing.Size(26, 26), Enabled = false };
+                btnTT.Click += this.btnTT_Click;
+                this.pnlTastiere.Controls.Add(btnTT);
+            }
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Location = new System.Drawing.Point(268, 736);
+            this.textBox1.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.textBox1);
+            // the keypad's keys (left, right, up, down, OK) beside its display
+            this.btnSX = new System.Windows.Forms.Button { Name = "btnSX", Location = new System.Drawing.Point(398, 736), Size = new System.Drawing.Size(40, 22) };
+            this.btnDX = new System.Windows.Forms.Button { Name = "btnDX", Location = new System.Drawing.Point(440, 736), Size = new System.Drawing.Size(40, 22) };
+            this.btnUP = new System.Windows.Forms.Button { Name = "btnUP", Location = new System.Drawing.Point(482, 736), Size = new System.Drawing.Size(40, 22) };
+            this.btnDOWN = new System.Windows.Forms.Button { Name = "btnDOWN", Location = new System.Drawing.Point(524, 736), Size = new System.Drawing.Size(40, 22) };
+            this.btnOK = new System.Windows.Forms.Button { Name = "btnOK", Location = new System.Drawing.Point(566, 736), Size = new System.Drawing.Size(40, 22) };
+            this.btnSX.Click += this.btnSX_Click;
+            this.btnDX.Click += this.btnDX_Click;
+            this.btnUP.Click += this.btnUP_Click;
+            this.btnDOWN.Click += this.btnDOWN_Click;
+            this.btnOK.Click += this.btnOK_Click;
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnSX, this.btnDX, this.btnUP, this.btnDOWN, this.btnOK });
             this.ClientSize = new System.Drawing.Size(800, 772);
             this.Name = "Living_Monitoring_Lorvivo";
             this.ResumeLayout(false);

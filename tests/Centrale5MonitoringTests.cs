@@ -1,0 +1,196 @@
+using System;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Centrale5;
+using globaldef;
+using Xunit;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Centrale5 (panel type 4): the monitoring dialogs that IxraVex's tool _monitoring opens (FormMain.7: the edition's
+    /// dialog made with the solution's RAM image and customer, then ShowDialog), against the panel stand-in over the
+    /// serial link: what they read from the panel and the commands they send it.
+    /// </summary>
+    public class Centrale5MonitoringTests : IDisposable
+    {
+        private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+        private globaldatatype dati = new globaldatatype();
+        private globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
+        private general.Tag_RAM_Globale ram;
+        private object mappa;
+
+        public Centrale5MonitoringTests()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+        }
+
+        public void Dispose()
+        {
+            centrale.Ferma();
+        }
+
+        /// <summary>A solution of the release as FormMain holds it (customer, RAM image with its factory values), the serial
+        /// link chosen, and the stand-in a panel of that release and model with the solution's installer code.</summary>
+        private void Soluzione(int release)
+        {
+            dati.Inizializza_Global_Data(ref dati);
+            new general(0, dati, "");
+            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[release, 0]);
+            ram = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
+            ram.firmware = cliente.Firmware;
+            new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
+            dati.CommSettings[4].TipoComm = 0;
+            dati.CommSettings[4].SerialeLocale.NumPorta = "COM1";
+
+            mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
+            Scrivi(0, 0, "k_revision", 0, Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
+            byte[] pin = { 255, 255, 255, 255, 255, 255 };
+            for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
+                pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
+            Scrivi(0xFF, 0, "eep_pin_codici", 6 * general.MAX_NUM_CODICI, pin);
+        }
+
+        private int Indirizzo(string nome)
+        {
+            return (int)mappa.GetType().GetField(nome).GetValue(mappa);
+        }
+
+        /// <summary>Bytes into the stand-in's memory (device, device number) at an address of the part's map.</summary>
+        private void Scrivi(byte dispositivo, byte numero, string nome, int scostamento, params byte[] dati)
+        {
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, dispositivo, numero, (uint)(Indirizzo(nome) + scostamento), dati);
+        }
+
+        /// <summary>The panel's keypads: 0 and 2 configured and enabled, 2 missing from the bus; keypad 0 of type 3.</summary>
+        private void Tastiere()
+        {
+            Scrivi(0xFF, 0, "eep_tast_presenti", 0, 0x05, 0x00);
+            Scrivi(0xFF, 0, "eep_user_tast_enable", 0, 0x05, 0x00);
+            Scrivi(0, 0, "eep_tast_scomparse", 0, 0x04, 0x00);
+            Scrivi(2, 0, "tastiera_tipo", 0, 3 << 3);
+        }
+
+        private static T Campo<T>(object o, string nome)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, nome);
+        }
+
+        private static Button Tasto(Form dialogo, string nome)
+        {
+            return (Button)Campo<Panel>(dialogo, "pnlTastiere").Controls.Find(nome, false)[0];
+        }
+
+        /// <summary>The dialog shown modally as FormMain shows it; the test's steps run once it is up, then it closes.</summary>
+        private static void Mostra(Form dialogo, Action passi)
+        {
+            Exception errore = null;
+            System.Windows.Forms.Timer avvio = new System.Windows.Forms.Timer { Interval = 1 };
+            avvio.Tick += (s, e) =>
+            {
+                avvio.Stop();
+                try { passi(); }
+                catch (Exception ex) { errore = ex; }
+                dialogo.Close();
+            };
+            dialogo.Shown += (s, e) => avvio.Start();
+            dialogo.ShowDialog();
+            avvio.Dispose();
+            dialogo.Dispose();
+            if (errore != null)
+                throw new Exception(errore.Message, errore);
+        }
+
+        private static bool Attendi(Func<bool> condizione)
+        {
+            DateTime fine = DateTime.Now.AddSeconds(10);
+            while (!condizione() && DateTime.Now < fine)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condizione();
+        }
+
+        /// <summary>The keypad buttons show the panel's keypads: the configured, enabled one with its type (read from the keypad) and
+        /// chosen for the display; the one missing from the bus and the slot with none are off.</summary>
+        private void TastiereMostrate(Form dialogo)
+        {
+            Assert.Contains("Release", dialogo.Text);
+            Assert.True(Tasto(dialogo, "btnTT0").Enabled);
+            Assert.Equal("0#3", Tasto(dialogo, "btnTT0").Tag);
+            Assert.Same(Tasto(dialogo, "btnTT0"), Campo<Button>(dialogo, "btnDefaultTastiera"));
+            Assert.False(Tasto(dialogo, "btnTT1").Enabled);
+            Assert.False(Tasto(dialogo, "btnTT2").Enabled);
+        }
+
+        [Fact]
+        public void Lorvivo_SiApreEMostraLeTastiereDellaCentrale()
+        {
+            Soluzione(4);
+            Tastiere();
+            Living_Monitoring_Lorvivo dialogo = new Living_Monitoring_Lorvivo(ref dati, ref ram, cliente);
+            Mostra(dialogo, () => TastiereMostrate(dialogo));
+        }
+
+        /// <summary>A key of the keypad (left arrow, code 0x0B) goes to the chosen keypad's key frame on the panel; once the
+        /// key buffer is empty the dialog reads the keypad's display frame.</summary>
+        [Fact]
+        public void Lorvivo_TastoArrivaAllaTastieraEDisplayRiletto()
+        {
+            Soluzione(4);
+            Tastiere();
+            Scrivi(2, 0, "d_frame_disp_addr", 0, 0x00, 0x12);
+            byte[] schermo = new byte[384];
+            for (int i = 0; i < schermo.Length; i++)
+                schermo[i] = (byte)(i * 7);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 2, 0, 0x1200, schermo);
+            Living_Monitoring_Lorvivo dialogo = new Living_Monitoring_Lorvivo(ref dati, ref ram, cliente);
+            Mostra(dialogo, () =>
+            {
+                Campo<Button>(dialogo, "btnSX").PerformClick();
+                Assert.True(Attendi(() => centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 2, 0, 0x0450, 1)[0] == 0x0B));
+                Assert.True(Attendi(() => !Campo<System.Windows.Forms.Timer>(dialogo, "TimerBuffer").Enabled));
+                Assert.Equal(schermo, Campo<byte[]>(dialogo, "Display"));
+            });
+        }
+
+        [Fact]
+        public void Brirolix_SiApreEMostraLeTastiereDellaCentrale()
+        {
+            Soluzione(4);
+            Tastiere();
+            Living_Monitoring_Brirolix dialogo = new Living_Monitoring_Brirolix(ref dati, ref ram, cliente);
+            Mostra(dialogo, () => TastiereMostrate(dialogo));
+        }
+
+        /// <summary>The second reseller edition's dialog (FormMain: personal.isBrirolix2), for any model and release.</summary>
+        [Fact]
+        public void Brirolix2_SiApreEMostraLeTastiereDellaCentrale()
+        {
+            Soluzione(4);
+            Tastiere();
+            Living_Monitoring_Brirolix2 dialogo = new Living_Monitoring_Brirolix2(ref dati, ref ram, cliente);
+            Mostra(dialogo, () => TastiereMostrate(dialogo));
+        }
+
+        /// <summary>The dialog FormMain opens with no reseller flag set (this build): it opens and shows the keypads.</summary>
+        [Fact]
+        public void Generico_SiApreEMostraLeTastiereDellaCentrale()
+        {
+            Soluzione(4);
+            Tastiere();
+            Living_Monitoring dialogo = new Living_Monitoring(ref dati, ref ram, cliente);
+            Mostra(dialogo, () => TastiereMostrate(dialogo));
+        }
+    }
+}

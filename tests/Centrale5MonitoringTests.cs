@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -33,6 +35,78 @@ namespace IxraVex.Tests
             centrale.Ferma();
         }
 
+        /// <summary>The tool _monitoring of IxraVex's main window (the program started in a folder of its own, a new
+        /// solution of panel type 4 in its tab, no reseller flag set in this build): the dialog it opens reads the panel.</summary>
+        [Fact]
+        public void Generico_DalloStrumentoMonitoraggioDiFormMain()
+        {
+            string cartella = Path.Combine(Path.GetTempPath(), "ixmon_" + Guid.NewGuid().ToString("N"));
+            string cwd = Directory.GetCurrentDirectory();
+            Directory.CreateDirectory(Path.Combine(cartella, "xml"));
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Centrale5MonitoringTests).Assembly.Location), "xml", "StructDb.xml"), Path.Combine(cartella, "xml", "StructDb.xml"));
+            Directory.Move(DatabaseTests.CartellaDati(), Path.Combine(cartella, "Data"));
+            Directory.SetCurrentDirectory(cartella);
+            FormMain main = null;
+            try
+            {
+                Personal.SplashScreen.fl_ChiudiSplash = false;
+                main = new FormMain();
+                main.Show();
+                Assert.True(Attendi(() => Personal.SplashScreen.fl_ChiudiSplash, 60));
+                Centrale2PageTests.Quando<frmNuovaSoluzione>(d =>
+                {
+                    ListView lista = d.Controls.Find("lstRight", true).OfType<ListView>().First();
+                    lista.Items.Cast<ListViewItem>().First(i => i.Name.Split('#')[3] == "4" && i.Name.Split('#')[4] == "1").Selected = true;
+                    d.Controls.Find("btnOK", true).OfType<Button>().First().PerformClick();
+                });
+                Strumento(main, "_Nuovo");
+                Assert.True(Attendi(() => main.Talmenex_Form.Any(x => x is formMain), 60));
+                int indice = Array.FindIndex(main.Talmenex_Form, x => x is formMain);
+                cliente = main.ArrayClienti[indice];
+                dati = main.DatiGlobali;
+                ram = ((general.Tag_RAM_Globale[])typeof(FormMain).GetField("SmartLiving_Ram", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main))[cliente.IndiceInStruttura];
+                Centrale();
+                Tastiere();
+                main.DatiGlobali.CommSettings[4].TipoComm = 0;
+                main.DatiGlobali.CommSettings[4].SerialeLocale.NumPorta = "COM1";
+
+                Exception errore = null;
+                bool visto = false;
+                Centrale2PageTests.Quando<Living_Monitoring>(d =>
+                {
+                    try { TastiereMostrate(d); visto = true; }
+                    catch (Exception ex) { errore = ex; }
+                    d.Close();
+                });
+                Strumento(main, "_monitoring");
+                Attendi(() => visto || errore != null, 30);
+                if (errore != null)
+                    throw new Exception(errore.Message, errore);
+                Assert.True(visto);
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+                if (main != null)
+                {
+                    foreach (Form f in main.Talmenex_Form.Where(x => x != null))
+                        f.Dispose();
+                    main.Dispose();
+                }
+                FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+                try { Directory.Delete(cartella, true); } catch { }
+            }
+        }
+
+        private static void Strumento(Form main, string chiave)
+        {
+            Func<ToolStripItemCollection, System.Collections.Generic.IEnumerable<ToolStripItem>> voci = null;
+            voci = v => v.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? voci(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+            Func<Control, System.Collections.Generic.IEnumerable<Control>> tutti = null;
+            tutti = c => c.Controls.Cast<Control>().ToList().SelectMany(x => new[] { x }.Concat(tutti(x)));
+            tutti(main).OfType<ToolStrip>().ToList().SelectMany(s => voci(s.Items)).First(v => v.Name == chiave).PerformClick();
+        }
+
         /// <summary>A solution of the release as FormMain holds it (customer, RAM image with its factory values), the serial
         /// link chosen, and the stand-in a panel of that release and model with the solution's installer code.</summary>
         private void Soluzione(int release)
@@ -45,7 +119,11 @@ namespace IxraVex.Tests
             new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
             dati.CommSettings[4].TipoComm = 0;
             dati.CommSettings[4].SerialeLocale.NumPorta = "COM1";
+            Centrale();
+        }
 
+        private void Centrale()
+        {
             mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
             Scrivi(0, 0, "k_revision", 0, Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
             byte[] pin = { 255, 255, 255, 255, 255, 255 };
@@ -110,9 +188,9 @@ namespace IxraVex.Tests
                 throw new Exception(errore.Message, errore);
         }
 
-        private static bool Attendi(Func<bool> condizione)
+        private static bool Attendi(Func<bool> condizione, int secondi = 10)
         {
-            DateTime fine = DateTime.Now.AddSeconds(10);
+            DateTime fine = DateTime.Now.AddSeconds(secondi);
             while (!condizione() && DateTime.Now < fine)
             {
                 Application.DoEvents();
@@ -187,7 +265,7 @@ namespace IxraVex.Tests
         [Fact]
         public void Generico_SiApreEMostraLeTastiereDellaCentrale()
         {
-            Soluzione(4);
+            Soluzione(7);
             Tastiere();
             Living_Monitoring dialogo = new Living_Monitoring(ref dati, ref ram, cliente);
             Mostra(dialogo, () => TastiereMostrate(dialogo));

@@ -255,7 +255,7 @@ namespace IxraVex.Tests
         [Fact]
         public void Brirolix2_SiApreEMostraLeTastiereDellaCentrale()
         {
-            Soluzione(4);
+            Soluzione(7);
             Tastiere();
             Living_Monitoring_Brirolix2 dialogo = new Living_Monitoring_Brirolix2(ref dati, ref ram, cliente);
             Mostra(dialogo, () => TastiereMostrate(dialogo));
@@ -269,6 +269,53 @@ namespace IxraVex.Tests
             Tastiere();
             Living_Monitoring dialogo = new Living_Monitoring(ref dati, ref ram, cliente);
             Mostra(dialogo, () => TastiereMostrate(dialogo));
+        }
+
+        /// <summary>A keypad counts only when configured, enabled by the user and not missing from the bus: keypad 0 is
+        /// configured but not enabled, so it stays off and the first keypad that counts (3) is the one shown.</summary>
+        [Fact]
+        public void Lorvivo_TastieraNonAbilitataSpentaEMostrataLaPrimaValida()
+        {
+            Soluzione(4);
+            Scrivi(0xFF, 0, "eep_tast_presenti", 0, 0x09, 0x00);
+            Scrivi(0xFF, 0, "eep_user_tast_enable", 0, 0x08, 0x00);
+            Scrivi(2, 3, "tastiera_tipo", 0, 1 << 3);
+            Living_Monitoring_Lorvivo dialogo = new Living_Monitoring_Lorvivo(ref dati, ref ram, cliente);
+            Mostra(dialogo, () =>
+            {
+                Assert.False(Tasto(dialogo, "btnTT0").Enabled);
+                Assert.True(Tasto(dialogo, "btnTT3").Enabled);
+                Assert.Equal("3#1", Tasto(dialogo, "btnTT3").Tag);
+                Assert.Same(Tasto(dialogo, "btnTT3"), Campo<Button>(dialogo, "btnDefaultTastiera"));
+            });
+        }
+
+        /// <summary>The pages and actions follow the release: a 1.0 panel has no walk test, sirens, isolator or
+        /// peripheral information pages and no area, zone or output actions; a 4.0 panel keeps the walk test.</summary>
+        [Fact]
+        public void Brirolix_PagineEAzioniSecondoLaRelease()
+        {
+            Soluzione(0);
+            Tastiere();
+            Living_Monitoring_Brirolix dialogo = new Living_Monitoring_Brirolix(ref dati, ref ram, cliente);
+            Mostra(dialogo, () =>
+            {
+                TabControl pagine = Campo<TabControl>(dialogo, "tabPages");
+                Assert.DoesNotContain(Campo<TabPage>(dialogo, "tabPageWalkTest"), pagine.TabPages.Cast<TabPage>());
+                Assert.DoesNotContain(Campo<TabPage>(dialogo, "tabPageSirene"), pagine.TabPages.Cast<TabPage>());
+                Assert.Contains(Campo<TabPage>(dialogo, "tabPageTastiera"), pagine.TabPages.Cast<TabPage>());
+                Assert.False(Campo<GroupBox>(dialogo, "GrpAzioniAree").Visible);
+            });
+
+            Soluzione(4);
+            dialogo = new Living_Monitoring_Brirolix(ref dati, ref ram, cliente);
+            Mostra(dialogo, () =>
+            {
+                TabControl pagine = Campo<TabControl>(dialogo, "tabPages");
+                Assert.Contains(Campo<TabPage>(dialogo, "tabPageWalkTest"), pagine.TabPages.Cast<TabPage>());
+                Assert.DoesNotContain(Campo<TabPage>(dialogo, "tabPageSirene"), pagine.TabPages.Cast<TabPage>());
+                Assert.True(Campo<GroupBox>(dialogo, "GrpAzioniAree").Visible);
+            });
         }
     }
 }

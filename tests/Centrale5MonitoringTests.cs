@@ -317,5 +317,37 @@ namespace IxraVex.Tests
                 Assert.True(Campo<GroupBox>(dialogo, "GrpAzioniAree").Visible);
             });
         }
+
+        /// <summary>The peripherals page read again (button12): the keypad's name from the panel's keypad names, its
+        /// presence, and on the information page its firmware and supply voltage from the keypad's information record; a
+        /// click on its picture shows them in the status bar.</summary>
+        [Fact]
+        public void Lorvivo_PerifericheRiletteConNomeFirmwareETensioneDellaTastiera()
+        {
+            Soluzione(4);
+            Tastiere();
+            Scrivi(0, 0, "k_sw_str_tastiere", 0, 0x00, 0x30);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, 0x3000, Encoding.ASCII.GetBytes("INGRESSO".PadRight(16)));
+            // supply 0x0384 (14.14 V for a type 3 keypad), firmware "1.23", type 3
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 2, 0, 8192, new byte[] { 0x84, 0x03, (byte)'1', (byte)'.', (byte)'2', (byte)'3', 3 });
+            Living_Monitoring_Lorvivo dialogo = new Living_Monitoring_Lorvivo(ref dati, ref ram, cliente);
+            Mostra(dialogo, () =>
+            {
+                Campo<TabControl>(dialogo, "tabPages").SelectedTab = Campo<TabPage>(dialogo, "tabPagePeriferiche");
+                Campo<Button>(dialogo, "button12").PerformClick();
+                GroupBox presenza = Campo<GroupBox>(dialogo, "GrpTastierePER");
+                GroupBox info = Campo<GroupBox>(dialogo, "GrpiTastierePER");
+                Assert.Equal("INGRESSO", presenza.Controls["lblTX1"].Text.Trim());
+                Assert.Equal(Cursors.Hand, presenza.Controls["pbTX1"].Cursor);
+                Assert.Equal(Cursors.Default, presenza.Controls["pbTX2"].Cursor);
+                Assert.EndsWith(" 1.23", info.Controls["lbliTX1_2"].Text);
+                Assert.EndsWith(" 14.14 V", info.Controls["lbliTX1_3"].Text);
+
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(presenza.Controls["pbTX1"], new object[] { EventArgs.Empty });
+                Assert.Equal("INGRESSO", Campo<ToolStripStatusLabel>(dialogo, "slblNomeDevice").Text.Trim());
+                Assert.Equal("1.23", Campo<ToolStripStatusLabel>(dialogo, "slblFWDevice").Text);
+                Assert.Equal("14.14V", Campo<ToolStripStatusLabel>(dialogo, "slblVoltageDevice").Text);
+            });
+        }
     }
 }

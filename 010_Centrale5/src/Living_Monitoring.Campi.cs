@@ -62,7 +62,7 @@ namespace Centrale5
         internal Talmenex.Display.Display1 dspValore_DAC_OUT4;
         internal Talmenex.Display.Display1 dspValore_DAC_OUT5;
         internal Talmenex.Display.Display1 dspVLine_Isolatore;
-        internal string EXPPresenti;
+        internal string EXPPresenti = "";
         internal byte gbIndirizzoIsolatore;
         internal System.Windows.Forms.GroupBox GrpAzioniAree;
         internal System.Windows.Forms.GroupBox GrpAzioniUscite;
@@ -146,7 +146,7 @@ namespace Centrale5
         internal System.Windows.Forms.Panel pnlCronoTermostato;
         internal System.Windows.Forms.Panel pnlDisplay;
         internal System.Windows.Forms.Panel pnlTastiere;
-        internal string PROPresenti;
+        internal string PROPresenti = "";
         internal System.Windows.Forms.RadioButton rbTermo_Antigelo;
         internal System.Windows.Forms.RadioButton rbTermo_Giornaliero;
         internal System.Windows.Forms.RadioButton rbTermo_Manuale;
@@ -178,7 +178,7 @@ namespace Centrale5
         internal System.Windows.Forms.TrackBar trackBar3;
         internal System.Windows.Forms.TrackBar trackBar4;
         internal System.Windows.Forms.TrackBar trackBar5;
-        internal string TTXPresenti;
+        internal string TTXPresenti = "";
         internal byte TTY_Type;
         internal ushort TTY_Vocali;
         internal System.Windows.Forms.TextBox txtCodiceUscite_DAC1;

@@ -32,7 +32,7 @@ namespace Centrale5
         internal System.Windows.Forms.CheckBox chkCrono_TTY;
         internal byte[] Display = new byte[384];
         internal Talmenex.Display.Display1 dspVLine_Isolatore;
-        internal string EXPPresenti;
+        internal string EXPPresenti = "";
         internal byte gbIndirizzoIsolatore;
         internal UltraGrid grdZoneWT;
         internal System.Windows.Forms.GroupBox GrpAzioniAree;
@@ -149,13 +149,14 @@ namespace Centrale5
         internal System.Windows.Forms.PictureBox pd1_S3_V4;
         internal System.Windows.Forms.Panel pnlCronoTermostato;
         internal System.Windows.Forms.Panel pnlDisplay;
+        internal System.Windows.Forms.Button button12;
         internal System.Windows.Forms.Button btnSX, btnDX, btnUP, btnDOWN, btnOK;
         internal System.Windows.Forms.Panel pnlTastiere;
         internal general.T_Guasti_RealTime PredGuastiRealTime;
         internal general.T_Timer_RealTime PredTimerRealTime;
         internal general.T_WalkTEst_RealTime PredWTZoneRealTime;
         internal general.T_Zone_RealTime PredZoneRealTime;
-        internal string PROPresenti;
+        internal string PROPresenti = "";
         internal System.Windows.Forms.RadioButton rbTermo_Antigelo;
         internal System.Windows.Forms.RadioButton rbTermo_Giornaliero;
         internal System.Windows.Forms.RadioButton rbTermo_Manuale;
@@ -179,7 +180,7 @@ namespace Centrale5
         internal string[] TimeStamps;
         internal System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
         internal System.Windows.Forms.ToolTip toolTip1;
-        internal string TTXPresenti;
+        internal string TTXPresenti = "";
         internal byte TTY_Type;
         internal ushort TTY_Vocali;
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart1;
@@ -434,15 +435,15 @@ namespace Centrale5
             this.GrpExpanderPER.Name = "GrpExpanderPER";
             this.GrpExpanderPER.Location = new System.Drawing.Point(658, 64);
             this.GrpExpanderPER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpExpanderPER);
+            this.tabPagePeriferiche.Controls.Add(this.GrpExpanderPER);
             this.GrpiExpanderPER.Name = "GrpiExpanderPER";
             this.GrpiExpanderPER.Location = new System.Drawing.Point(8, 92);
             this.GrpiExpanderPER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpiExpanderPER);
+            this.tabPageInfoPeriferiche.Controls.Add(this.GrpiExpanderPER);
             this.GrpiProxyPER.Name = "GrpiProxyPER";
             this.GrpiProxyPER.Location = new System.Drawing.Point(138, 92);
             this.GrpiProxyPER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpiProxyPER);
+            this.tabPageInfoPeriferiche.Controls.Add(this.GrpiProxyPER);
             this.GrpiSirenePER.Name = "GrpiSirenePER";
             this.GrpiSirenePER.Location = new System.Drawing.Point(268, 92);
             this.GrpiSirenePER.Size = new System.Drawing.Size(120, 22);
@@ -450,11 +451,11 @@ namespace Centrale5
             this.GrpiTastierePER.Name = "GrpiTastierePER";
             this.GrpiTastierePER.Location = new System.Drawing.Point(398, 92);
             this.GrpiTastierePER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpiTastierePER);
+            this.tabPageInfoPeriferiche.Controls.Add(this.GrpiTastierePER);
             this.GrpProxyPER.Name = "GrpProxyPER";
             this.GrpProxyPER.Location = new System.Drawing.Point(528, 92);
             this.GrpProxyPER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpProxyPER);
+            this.tabPagePeriferiche.Controls.Add(this.GrpProxyPER);
             this.GrpSirene.Name = "GrpSirene";
             this.GrpSirene.Location = new System.Drawing.Point(658, 92);
             this.GrpSirene.Size = new System.Drawing.Size(120, 22);
@@ -462,7 +463,7 @@ namespace Centrale5
             this.GrpTastierePER.Name = "GrpTastierePER";
             this.GrpTastierePER.Location = new System.Drawing.Point(8, 120);
             this.GrpTastierePER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpTastierePER);
+            this.tabPagePeriferiche.Controls.Add(this.GrpTastierePER);
             this.lbl_Batt.Name = "lbl_Batt";
             this.lbl_Batt.Location = new System.Drawing.Point(138, 120);
             this.lbl_Batt.Size = new System.Drawing.Size(120, 22);
@@ -1021,6 +1022,30 @@ namespace Centrale5
             this.btnDOWN.Click += this.btnDOWN_Click;
             this.btnOK.Click += this.btnOK_Click;
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnSX, this.btnDX, this.btnUP, this.btnDOWN, this.btnOK });
+            // the peripherals pages: per keypad, reader and expander a picture and its name (pbTX1, lblTX1 ...) in the
+            // presence group and a picture with three labels (pbiTX1, lbliTX1_1.._3 ...) in the information group, found by
+            // name; a device's picture shows its information (pbTX1_Click); button12 reads the peripherals again
+            foreach (System.Tuple<GroupBox, GroupBox, string, int> g in new[] {
+                System.Tuple.Create(this.GrpTastierePER, this.GrpiTastierePER, "TX", (int)general.MAX_NUM_TASTIERE),
+                System.Tuple.Create(this.GrpProxyPER, this.GrpiProxyPER, "PR", (int)general.MAX_NUM_PROXI),
+                System.Tuple.Create(this.GrpExpanderPER, this.GrpiExpanderPER, "EX", (int)general.MAX_NUM_EXPANDER) })
+                for (int i = 1; i <= g.Item4; i++)
+                {
+                    PictureBox pb = new PictureBox { Name = "pb" + g.Item3 + i, Location = new System.Drawing.Point(4, 4 + 24 * i), Size = new System.Drawing.Size(20, 20) };
+                    pb.Click += this.pbTX1_Click;
+                    g.Item1.Controls.Add(pb);
+                    g.Item1.Controls.Add(new Label { Name = "lbl" + g.Item3 + i, Location = new System.Drawing.Point(140, 4 + 24 * i), Size = new System.Drawing.Size(120, 20) });
+                    g.Item2.Controls.Add(new PictureBox { Name = "pbi" + g.Item3 + i, Location = new System.Drawing.Point(4, 4 + 24 * i), Size = new System.Drawing.Size(20, 20) });
+                    for (int j = 1; j <= 3; j++)
+                        g.Item2.Controls.Add(new Label { Name = "lbli" + g.Item3 + i + "_" + j, Location = new System.Drawing.Point(26 + 122 * (j - 1), 4 + 24 * i), Size = new System.Drawing.Size(120, 20) });
+                }
+            this.button12 = new System.Windows.Forms.Button { Name = "button12", Location = new System.Drawing.Point(4, 4), Size = new System.Drawing.Size(120, 22) };
+            this.button12.Click += this.button12_Click;
+            this.tabPagePeriferiche.Controls.Add(this.button12);
+            // the status images the pages pick by index (blank placeholders)
+            foreach (System.Tuple<ImageList, int> l in new[] { System.Tuple.Create(this.imageList3, 6), System.Tuple.Create(this.imageList4, 3), System.Tuple.Create(this.imageList6, 29), System.Tuple.Create(this.imageList8, 6) })
+                for (int i = l.Item1.Images.Count; i < l.Item2; i++)
+                    l.Item1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.ClientSize = new System.Drawing.Size(800, 772);
             this.Name = "Living_Monitoring_Lorvivo";
             this.ResumeLayout(false);

@@ -349,5 +349,34 @@ namespace IxraVex.Tests
                 Assert.Equal("14.14V", Campo<ToolStripStatusLabel>(dialogo, "slblVoltageDevice").Text);
             });
         }
+
+        /// <summary>A keypad's button picks the keypad the keys go to: keypad 3 chosen, its key frame gets the up arrow
+        /// (0x0C) and keypad 0's stays untouched.</summary>
+        [Fact]
+        public void Lorvivo_TastieraScelta_RiceveITasti()
+        {
+            Soluzione(4);
+            Scrivi(0xFF, 0, "eep_tast_presenti", 0, 0x09, 0x00);
+            Scrivi(0xFF, 0, "eep_user_tast_enable", 0, 0x09, 0x00);
+            Living_Monitoring_Lorvivo dialogo = new Living_Monitoring_Lorvivo(ref dati, ref ram, cliente);
+            Mostra(dialogo, () =>
+            {
+                Tasto(dialogo, "btnTT3").PerformClick();
+                Campo<Button>(dialogo, "btnUP").PerformClick();
+                Assert.True(Attendi(() => centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 2, 3, 0x0450, 1)[0] == 0x0C));
+                Assert.True(Attendi(() => !Campo<System.Windows.Forms.Timer>(dialogo, "TimerBuffer").Enabled));
+                Assert.Equal(0, centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 2, 0, 0x0450, 1)[0]);
+            });
+        }
+
+        /// <summary>The SIM edition's dialog (FormMain: personal.isSIM), the generic one under its own name.</summary>
+        [Fact]
+        public void Sim_SiApreEMostraLeTastiereDellaCentrale()
+        {
+            Soluzione(4);
+            Tastiere();
+            Living_Monitoring_SIM dialogo = new Living_Monitoring_SIM(ref dati, ref ram, cliente);
+            Mostra(dialogo, () => TastiereMostrate(dialogo));
+        }
     }
 }

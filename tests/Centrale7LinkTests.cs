@@ -1,42 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
 using Centrale7;
 using globaldef;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinTree;
 using Xunit;
 
 namespace IxraVex.Tests
 {
     /// <summary>
-    /// Centrale7 (panel type 7) through its transfer library: the programmable events' equations go into the
-    /// programming buffer as their EEPROM bytes (equazione_to_eeprom) and come back as text (eeprom_to_equazione).
+    /// Centrale7 (panel type 7) through its link: the programming sent from the part's tab (IxraVex's _invia / _carica
+    /// dialog, Living_read_write) reads back into a fresh solution over the serial port and over the LAN, against
+    /// the panel stand-in; the programmable events' equations through the transfer library's conversions.
     /// </summary>
-    public class Centrale7LinkTests
+    public class Centrale7LinkTests : IDisposable
     {
-        /// <summary>RAM image of a new solution, built as FormMain.nuovoCliente builds it.</summary>
-        private static general.Tag_RAM_Globale NuovaRam(globaldatatype dati, byte modello, string fw)
+        private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+        private globaldatatype dati = new globaldatatype();
+        private globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
+        private UltraTabControl tabs = new UltraTabControl();
+        private formMain form;
+
+        public Centrale7LinkTests()
         {
-            general.Tag_RAM_Globale ram = new general.Tag_RAM_Globale(modello, dati, fw);
-            new general(modello, dati, fw);
+            centrale.TipoCentraleLink = Stubs.SimulatoreCentrale.CENTRALE7;
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            dati.Inizializza_Global_Data(ref dati);
+            new general(0, dati, "");
+            dati.InizializzaCliente(ref cliente, 7, (byte)CTIPO.CTIPO_IPZERO1280, general.Release[4, 0]);
+            // The customer's link settings (slot 7, which Comm reads): serial port COM1, or the stand-in's address
+            // with no user or password on its board.
+            dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
+            dati.CommSettings[7].IPAddress = "127.0.0.1:" + centrale.Porta;
+            dati.CommSettings[7].UserNameTCP = "";
+            dati.CommSettings[7].PasswordTCP = "";
+        }
+
+        public void Dispose()
+        {
+            centrale.Ferma();
+            if (form != null)
+                form.Dispose();
+            tabs.Dispose();
+        }
+
+        /// <summary>RAM image of a new solution, built as FormMain.nuovoCliente builds it.</summary>
+        private general.Tag_RAM_Globale NuovaRam()
+        {
+            general.Tag_RAM_Globale ram = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
+            new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
+            ram.firmware = cliente.Firmware;
             return ram;
+        }
+
+        /// <summary>The part's tab as FormMain opens it for a new solution.</summary>
+        private general.Tag_RAM_Globale NuovaSoluzione()
+        {
+            general.Tag_RAM_Globale ram = NuovaRam();
+            tabs.Tabs.AddRange(new[] { new UltraTab() });
+            tabs.SelectedTab = tabs.Tabs[0];
+            form = new formMain(ref cliente, ref dati, ref ram, ref tabs);
+            form.TopLevel = false;
+            form.FormBorderStyle = FormBorderStyle.None;
+            form.Show();
+            Application.DoEvents();
+            return ram;
+        }
+
+        private static T Campo<T>(object o, string nome)
+        {
+            return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>The panel stand-in as a panel of the customer's release and model: its revision record, the
+        /// installer code of the RAM image and a state that allows programming, at the addresses of the part's map.</summary>
+        private void CentraleComeCliente(general.Tag_RAM_Globale ram)
+        {
+            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale7.Map"), cliente.Firmware, cliente.Modello);
+            Func<string, int> indirizzo = nome => (int)mappa.GetType().GetField(nome).GetValue(mappa);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)indirizzo("k_revision"),
+                Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
+            byte[] pin = { 255, 255, 255, 255, 255, 255 };
+            for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
+                pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
+            // areas armed (bit 3): the panel may be programmed
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
+        }
+
+        /// <summary>IxraVex's tool _carica / _invia (FormMain.CaricaInviaProgrammazione): the dialog with only the areas
+        /// checked, its button pressed.</summary>
+        private void LeggiScrivi(general.Tag_RAM_Globale ram, string tool)
+        {
+            using (Living_read_write dialogo = new Living_read_write(ref dati, ref ram, form, tool, cliente, tool))
+            {
+                dialogo.Show();
+                UltraTree albero = Campo<UltraTree>(dialogo, "ultraTree1");
+                for (int i = 0; i < albero.Nodes.Count; i++)
+                    albero.Nodes[i].CheckedState = i == 1 ? CheckState.Checked : CheckState.Unchecked;
+                Campo<Button>(dialogo, "button1").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void AreeInviateDallaSerialeSiRileggonoInUnaNuovaSoluzione()
+        {
+            dati.CommSettings[7].TipoComm = 0;
+            general.Tag_RAM_Globale ram = NuovaSoluzione();
+            CentraleComeCliente(ram);
+            ram.Aree[1].tempo_ingresso = 45;
+            ram.Descrizioni.aree[2].descrizione = "MAGAZZINO".PadRight(16);
+            LeggiScrivi(ram, "_invia");
+
+            general.Tag_RAM_Globale letta = NuovaRam();
+            CentraleComeCliente(letta);
+            LeggiScrivi(letta, "_carica");
+            Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
+            Assert.Equal("MAGAZZINO", letta.Descrizioni.aree[2].descrizione.Trim());
+        }
+
+        /// <summary>The message boxes the program shows from now on, each closed as it shows (their text: Mono's
+        /// MessageBoxForm). Stop the returned timer when done.</summary>
+        internal static Timer Messaggi(List<string> testi)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    testi.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    f.Close();
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void AreeInviateViaReteSiRileggonoViaRete()
+        {
+            dati.CommSettings[7].TipoComm = 1;
+            general.Tag_RAM_Globale ram = NuovaSoluzione();
+            CentraleComeCliente(ram);
+            ram.Aree[3].tempo_uscita = 60;
+            LeggiScrivi(ram, "_invia");
+
+            general.Tag_RAM_Globale letta = NuovaRam();
+            CentraleComeCliente(letta);
+            LeggiScrivi(letta, "_carica");
+            Assert.Equal(60, (int)letta.Aree[3].tempo_uscita);
+        }
+
+        /// <summary>A panel whose installer code differs from the solution's: the link's own message (string 9342)
+        /// and nothing read.</summary>
+        [Fact]
+        public void CodiceInstallatoreErratoNonLeggeLaCentrale()
+        {
+            dati.CommSettings[7].TipoComm = 0;
+            general.Tag_RAM_Globale ram = NuovaSoluzione();
+            ram.Aree[1].tempo_ingresso = 45;
+            CentraleComeCliente(ram);
+            LeggiScrivi(ram, "_invia");
+
+            general.Tag_RAM_Globale letta = NuovaRam();
+            CentraleComeCliente(letta);
+            letta.Centrale.CodiceInstallatore = "999999";
+            List<string> messaggi = new List<string>();
+            Timer t = Messaggi(messaggi);
+            LeggiScrivi(letta, "_carica");
+            t.Stop();
+            Assert.Equal(new[] { "9342" }, messaggi);
+            Assert.Equal(0, (int)letta.Aree[1].tempo_ingresso);
+        }
+
+        /// <summary>No panel on the serial port: the link's own message (string 9327, no answer) at once, nothing
+        /// sent.</summary>
+        [Fact]
+        public void CentraleCheNonRispondeDaIlMessaggioDelCollegamento()
+        {
+            dati.CommSettings[7].TipoComm = 0;
+            general.Tag_RAM_Globale ram = NuovaSoluzione();
+            centrale.Ferma();
+            List<string> messaggi = new List<string>();
+            Timer t = Messaggi(messaggi);
+            DateTime inizio = DateTime.Now;
+            LeggiScrivi(ram, "_invia");
+            t.Stop();
+            Assert.Equal(new[] { "9327" }, messaggi);
+            Assert.True(DateTime.Now - inizio < TimeSpan.FromSeconds(10));
         }
 
         [Fact]
         public void EquazioniDegliEventiProgrammabiliSiRileggono()
         {
-            globaldatatype dati = new globaldatatype();
-            dati.Inizializza_Global_Data(ref dati);
-            new general(0, dati, "");
-            globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
-            dati.InizializzaCliente(ref cliente, 7, (byte)CTIPO.CTIPO_IPZERO1280, general.Release[4, 0]);
-            string fw = cliente.Firmware;
-            byte modello = (byte)cliente.Modello;
-
-            general.Tag_RAM_Globale ram = NuovaRam(dati, modello, fw);
+            general.Tag_RAM_Globale ram = NuovaRam();
             ram.eventoprogr[0].evprog = "(Z1 AND Z2) OR A3";
             ram.eventoprogr[2].evprog = "NOT T4";
             byte[] buffer = new byte[0x40000];
-            Assert.True(new MemoryCopy(ram, dati, fw, modello, ref buffer).ScriviEventiProgrammabili(ref ram, 0xFFFF));
+            Assert.True(new MemoryCopy(ram, dati, cliente.Firmware, (byte)cliente.Modello, ref buffer).ScriviEventiProgrammabili(ref ram, 0xFFFF));
 
-            general.Tag_RAM_Globale letta = NuovaRam(dati, modello, fw);
-            Assert.True(new MemoryCopy(letta, dati, fw, modello, ref buffer).LeggiEventiProgrammabili(ref letta, 0xFFFF));
+            general.Tag_RAM_Globale letta = NuovaRam();
+            Assert.True(new MemoryCopy(letta, dati, cliente.Firmware, (byte)cliente.Modello, ref buffer).LeggiEventiProgrammabili(ref letta, 0xFFFF));
             Assert.Equal("(Z1 AND Z2) OR A3", letta.eventoprogr[0].evprog);
             Assert.Equal("", letta.eventoprogr[1].evprog);
             Assert.Equal("NOT T4", letta.eventoprogr[2].evprog);

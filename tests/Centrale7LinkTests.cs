@@ -77,20 +77,30 @@ namespace IxraVex.Tests
             return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
-        /// <summary>The panel stand-in as a panel of the customer's release and model: its revision record, the
-        /// installer code of the RAM image and a state that allows programming, at the addresses of the part's map.</summary>
-        private void CentraleComeCliente(general.Tag_RAM_Globale ram)
+        /// <summary>Address of a panel variable in the part's map for the customer's release and model.</summary>
+        internal static int Indirizzo(globaldatatype.DatiAnagrafici cliente, string nome)
         {
             object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale7.Map"), cliente.Firmware, cliente.Modello);
-            Func<string, int> indirizzo = nome => (int)mappa.GetType().GetField(nome).GetValue(mappa);
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)indirizzo("k_revision"),
+            return (int)mappa.GetType().GetField(nome).GetValue(mappa);
+        }
+
+        /// <summary>The panel stand-in as a panel of the customer's release and model: its revision record, the
+        /// installer code of the RAM image and a state that allows programming, at the addresses of the part's map.</summary>
+        internal static void CentraleComeCliente(Stubs.SimulatoreCentrale centrale, globaldatatype.DatiAnagrafici cliente, general.Tag_RAM_Globale ram)
+        {
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)Indirizzo(cliente, "k_revision"),
                 Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
             byte[] pin = { 255, 255, 255, 255, 255, 255 };
             for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
                 pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0xFF, 0, (uint)(Indirizzo(cliente, "eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
             // areas armed (bit 3): the panel may be programmed
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)Indirizzo(cliente, "stato_centrale"), new byte[] { 0, 0x08 });
+        }
+
+        private void CentraleComeCliente(general.Tag_RAM_Globale ram)
+        {
+            CentraleComeCliente(centrale, cliente, ram);
         }
 
         /// <summary>IxraVex's tool _carica / _invia (FormMain.CaricaInviaProgrammazione): the dialog with only the areas

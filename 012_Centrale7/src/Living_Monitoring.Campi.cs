@@ -16,9 +16,9 @@ namespace Centrale7
         internal globaldef.globaldatatype.DatiAnagrafici _Cliente;
         internal globaldef.globaldatatype _DatiGlobali;
         internal general.Tag_RAM_Globale _ram;
-        internal bool bDisplayPos;
+        internal bool bDisplayPos = true;
         internal bool bLoadTemp;
-        internal bool bSemaforo;
+        internal bool bSemaforo = true;
         internal System.Windows.Forms.Button btnCHKEXP;
         internal System.Windows.Forms.Button btnCHKPRO;
         internal System.Windows.Forms.Button btnCHKTTX;
@@ -33,7 +33,7 @@ namespace Centrale7
         internal System.Windows.Forms.Button btnON_DAC_Out3;
         internal System.Windows.Forms.Button btnON_DAC_Out4;
         internal System.Windows.Forms.Button btnON_DAC_Out5;
-        internal byte[] BufferTasti;
+        internal byte[] BufferTasti = new byte[100];
         internal System.Windows.Forms.Button button10;
         internal System.Windows.Forms.Button button2;
         internal System.Windows.Forms.Button button3;
@@ -44,7 +44,7 @@ namespace Centrale7
         internal System.Windows.Forms.CheckBox chkCrono_TTY;
         internal UltraComboEditor cmbIndirizzoPeriferica;
         internal System.ComponentModel.IContainer components;
-        internal byte[] Display;
+        internal byte[] Display = new byte[384];
         internal Talmenex.Display.Display1 dspPotenza_DAC_OUT1;
         internal Talmenex.Display.Display1 dspPotenza_DAC_OUT2;
         internal Talmenex.Display.Display1 dspPotenza_DAC_OUT3;
@@ -86,8 +86,8 @@ namespace Centrale7
         internal System.Windows.Forms.Label lblPowerFactor_DAC_OUT3;
         internal System.Windows.Forms.Label lblPowerFactor_DAC_OUT4;
         internal System.Windows.Forms.Label lblPowerFactor_DAC_OUT5;
-        internal byte[] Led;
-        internal bool[] MaskTabRead;
+        internal byte[] Led = new byte[1];
+        internal bool[] MaskTabRead = new bool[10];
         internal Comm myComm;
         internal System.Windows.Forms.ProgressBar pbBuffer;
         internal System.Windows.Forms.PictureBox pbK9;
@@ -157,7 +157,7 @@ namespace Centrale7
         internal System.Windows.Forms.RadioButton rbTermo_Spento;
         internal general.T_StatoDAC StatoDAC;
         internal general.T_StatoIsolatore StatoIsolatore;
-        internal general.T_StatoSirena[] StatoSirene;
+        internal general.T_StatoSirena[] StatoSirene = new general.T_StatoSirena[10];
         internal System.Windows.Forms.TabPage tabPageDAC;
         internal System.Windows.Forms.TabPage tabPageInfoPeriferiche;
         internal System.Windows.Forms.TabPage tabPageIsolatore;
@@ -189,16 +189,15 @@ namespace Centrale7
         internal System.Windows.Forms.TextBox txtCodiceUtenteAree;
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart1;
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart2;
-        internal bool[] VettTermArea;
-        internal short[,] x;
-        internal short[,] y;
+        internal bool[] VettTermArea = new bool[general.MAX_NUM_TERMINALI_LOGICI * 2];
+        internal short[,] x = new short[32, 96];
+        internal short[,] y = new short[32, 96];
 
         private void InitializeComponent()
         {
             this.btnCHKEXP = new System.Windows.Forms.Button();
             this.btnCHKPRO = new System.Windows.Forms.Button();
             this.btnCHKTTX = new System.Windows.Forms.Button();
-            this.btnDefaultTastiera = new System.Windows.Forms.Button();
             this.btnOFF_DAC_Out1 = new System.Windows.Forms.Button();
             this.btnOFF_DAC_Out2 = new System.Windows.Forms.Button();
             this.btnOFF_DAC_Out3 = new System.Windows.Forms.Button();
@@ -360,10 +359,6 @@ namespace Centrale7
             this.btnCHKTTX.Location = new System.Drawing.Point(268, 8);
             this.btnCHKTTX.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.btnCHKTTX);
-            this.btnDefaultTastiera.Name = "btnDefaultTastiera";
-            this.btnDefaultTastiera.Location = new System.Drawing.Point(398, 8);
-            this.btnDefaultTastiera.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.btnDefaultTastiera);
             this.btnOFF_DAC_Out1.Name = "btnOFF_DAC_Out1";
             this.btnOFF_DAC_Out1.Location = new System.Drawing.Point(528, 8);
             this.btnOFF_DAC_Out1.Size = new System.Drawing.Size(120, 22);
@@ -871,7 +866,7 @@ namespace Centrale7
             this.tb24.Name = "tb24";
             this.tb24.Location = new System.Drawing.Point(528, 596);
             this.tb24.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tb24);
+            this.pnlCronoTermostato.Controls.Add(this.tb24);
             this.textBox2.Name = "textBox2";
             this.textBox2.Location = new System.Drawing.Point(658, 596);
             this.textBox2.Size = new System.Drawing.Size(120, 22);
@@ -928,6 +923,39 @@ namespace Centrale7
             this.ultraChart2.Location = new System.Drawing.Point(8, 680);
             this.ultraChart2.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ultraChart2);
+            // one button a keypad (btnTT0..) and the thermostat's sliders, 24 hours and the manual one (tb0..tb24)
+            for (int i = 0; i < general.MAX_NUM_TASTIERE; i++)
+            {
+                System.Windows.Forms.Button btn = new System.Windows.Forms.Button();
+                btn.Name = "btnTT" + i.ToString();
+                btn.Location = new System.Drawing.Point(2 + 26 * i, 0);
+                btn.Size = new System.Drawing.Size(24, 22);
+                btn.Click += this.btnTT_Click;
+                this.pnlTastiere.Controls.Add(btn);
+            }
+            for (int i = 0; i < 24; i++)
+            {
+                System.Windows.Forms.TrackBar tb = new System.Windows.Forms.TrackBar();
+                tb.Name = "tb" + i.ToString();
+                tb.Maximum = 255;
+                tb.Scroll += this.tb_Scroll;
+                this.pnlCronoTermostato.Controls.Add(tb);
+            }
+            this.tb24.Maximum = 255;
+            // the DAC page: each output's on/off buttons and dimmer slider (Tag = the output, 0..4)
+            System.Windows.Forms.Button[] dacOn = { this.btnON_DAC_Out1, this.btnON_DAC_Out2, this.btnON_DAC_Out3, this.btnON_DAC_Out4, this.btnON_DAC_Out5 };
+            System.Windows.Forms.Button[] dacOff = { this.btnOFF_DAC_Out1, this.btnOFF_DAC_Out2, this.btnOFF_DAC_Out3, this.btnOFF_DAC_Out4, this.btnOFF_DAC_Out5 };
+            System.Windows.Forms.TrackBar[] dacDimmer = { this.trackBar1, this.trackBar2, this.trackBar3, this.trackBar4, this.trackBar5 };
+            for (int i = 0; i < 5; i++)
+            {
+                dacOn[i].Tag = i;
+                dacOn[i].Click += this.btnON_DAC_Out_Click;
+                dacOff[i].Tag = i;
+                dacOff[i].Click += this.btnOFF_DAC_Out_Click;
+                dacDimmer[i].Tag = i;
+                dacDimmer[i].Maximum = 100;
+                dacDimmer[i].ValueChanged += this.trackBar_ValueChanged;
+            }
             this.pnlDisplay.Paint += this.pnlDisplay_Paint;
             this.TimerBuffer.Tick += this.TimerBuffer_Tick;
             this.ClientSize = new System.Drawing.Size(800, 716);

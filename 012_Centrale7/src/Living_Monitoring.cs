@@ -83,6 +83,7 @@ namespace Centrale7
 
 			CreaTabellaZone();
             CreaTabellaUscite();
+            CaricaCombo("DAC", ref cmbIndirizzoPeriferica, 0);
 
 			#endregion
 		

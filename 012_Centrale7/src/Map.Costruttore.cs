@@ -13,8 +13,7 @@ namespace Centrale7
 
         /// <summary>
         /// Fills the address table of the firmware (its first three characters) for the panel
-        /// model. This part holds the tables of 3.0, 4.0 and 5.0; any other firmware leaves every
-        /// address at zero.
+        /// model (3.0, 4.0, 5.0, 5.1, 6.0); any other firmware leaves every address at zero.
         /// </summary>
         public Map(string Firmware, Int16 Modello)
         {
@@ -28,6 +27,12 @@ namespace Centrale7
                     break;
                 case "5.0":
                     this.InizializzaRam_5_00(Modello);
+                    break;
+                case "5.1":
+                    this.InizializzaRam_5_10(Modello);
+                    break;
+                case "6.0":
+                    this.InizializzaRam_6_00(Modello);
                     break;
             }
         }

@@ -104,15 +104,16 @@ namespace IxraVex.Tests
         }
 
         /// <summary>IxraVex's tool _carica / _invia (FormMain.CaricaInviaProgrammazione): the dialog with only the areas
-        /// checked, its button pressed.</summary>
-        private void LeggiScrivi(general.Tag_RAM_Globale ram, string tool)
+        /// checked (or every section but the GSM module's, whose write waits 20 s for the module's reset), its button
+        /// pressed.</summary>
+        private void LeggiScrivi(general.Tag_RAM_Globale ram, string tool, bool tutto = false)
         {
             using (Living_read_write dialogo = new Living_read_write(ref dati, ref ram, form, tool, cliente, tool))
             {
                 dialogo.Show();
                 UltraTree albero = Campo<UltraTree>(dialogo, "ultraTree1");
                 for (int i = 0; i < albero.Nodes.Count; i++)
-                    albero.Nodes[i].CheckedState = i == 1 ? CheckState.Checked : CheckState.Unchecked;
+                    albero.Nodes[i].CheckedState = i == 1 || (tutto && i != 17) ? CheckState.Checked : CheckState.Unchecked;
                 Campo<Button>(dialogo, "button1").PerformClick();
             }
         }
@@ -151,19 +152,39 @@ namespace IxraVex.Tests
             return t;
         }
 
+        /// <summary>The whole programming sent over the LAN (every section of the dialog) reads back over the LAN:
+        /// panel options, areas, arming modes, codes, keys, phone numbers, zones, keypads.</summary>
         [Fact]
-        public void AreeInviateViaReteSiRileggonoViaRete()
+        public void ProgrammazioneInviataViaReteSiRileggeViaRete()
         {
             dati.CommSettings[7].TipoComm = 1;
             general.Tag_RAM_Globale ram = NuovaSoluzione();
             CentraleComeCliente(ram);
+            ram.Centrale.ritardo_rete_OFF = 9;
             ram.Aree[3].tempo_uscita = 60;
-            LeggiScrivi(ram, "_invia");
+            ram.ModoIns[1].modo[0] = 0x12;
+            ram.Codici[2].aree = 5;
+            ram.Codici[2].timer = 3;
+            ram.Chiavi[1].aree = 3;
+            ram.NumeriTel[0].numero = "0123456789";
+            ram.Zone[5].tipo_zona = 2;
+            ram.Zone[5].Aree = 4;
+            ram.tastiere[1].aree = 6;
+            LeggiScrivi(ram, "_invia", true);
 
             general.Tag_RAM_Globale letta = NuovaRam();
             CentraleComeCliente(letta);
-            LeggiScrivi(letta, "_carica");
+            LeggiScrivi(letta, "_carica", true);
+            Assert.Equal(9, (int)letta.Centrale.ritardo_rete_OFF);
             Assert.Equal(60, (int)letta.Aree[3].tempo_uscita);
+            Assert.Equal(0x12, letta.ModoIns[1].modo[0]);
+            Assert.Equal(5, letta.Codici[2].aree);
+            Assert.Equal(3, letta.Codici[2].timer);
+            Assert.Equal(3, letta.Chiavi[1].aree);
+            Assert.Equal("0123456789", letta.NumeriTel[0].numero.Trim());
+            Assert.Equal(2, letta.Zone[5].tipo_zona);
+            Assert.Equal(4, letta.Zone[5].Aree);
+            Assert.Equal(6, letta.tastiere[1].aree);
         }
 
         /// <summary>A panel whose installer code differs from the solution's: the link's own message (string 9342)

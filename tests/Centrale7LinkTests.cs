@@ -94,8 +94,10 @@ namespace IxraVex.Tests
             for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
                 pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
             centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0xFF, 0, (uint)(Indirizzo(cliente, "eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
-            // areas armed (bit 3): the panel may be programmed
+            // areas armed (bit 3): the panel may be programmed; the user lets the installer in (user options bit 4)
+            // and allows remote assistance (bit 2)
             centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)Indirizzo(cliente, "stato_centrale"), new byte[] { 0, 0x08 });
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)Indirizzo(cliente, "user_options"), new byte[] { 0x14 });
         }
 
         private void CentraleComeCliente(general.Tag_RAM_Globale ram)
@@ -224,6 +226,29 @@ namespace IxraVex.Tests
             t.Stop();
             Assert.Equal(new[] { "9327" }, messaggi);
             Assert.True(DateTime.Now - inizio < TimeSpan.FromSeconds(10));
+        }
+
+        /// <summary>A release 5.1 solution (address table of 5.1, codes in the layout with the user type, kept in the
+        /// panel's external memory beside the events): sent over the serial port, every section, it reads back.</summary>
+        [Fact]
+        public void ProgrammazioneDiUnaCentrale51SiRilegge()
+        {
+            dati.InizializzaCliente(ref cliente, 7, (byte)CTIPO.CTIPO_IPZERO1280, general.Release[6, 0]);
+            new general((byte)cliente.Modello, dati, cliente.Firmware);
+            dati.CommSettings[7].TipoComm = 0;
+            general.Tag_RAM_Globale ram = NuovaSoluzione();
+            CentraleComeCliente(ram);
+            ram.Aree[3].tempo_uscita = 60;
+            ram.Codici[2].aree = 5;
+            ram.Zone[5].tipo_zona = 2;
+            LeggiScrivi(ram, "_invia", true);
+
+            general.Tag_RAM_Globale letta = NuovaRam();
+            CentraleComeCliente(letta);
+            LeggiScrivi(letta, "_carica", true);
+            Assert.Equal(60, (int)letta.Aree[3].tempo_uscita);
+            Assert.Equal(5, letta.Codici[2].aree);
+            Assert.Equal(2, letta.Zone[5].tipo_zona);
         }
 
         [Fact]

@@ -5,11 +5,12 @@ namespace Centrale7
     partial class Map
     {
         /// <summary>
-        /// Addresses of the events and of the user codes in the panel's external memory, read and
-        /// written by Comm on firmware 4.0; no table of this part sets them.
+        /// Addresses of the events (4.0, 5.x) and of the user codes (5.1, 6.0) in the panel's external
+        /// memory; no table of this part holds them: as in maps_510/maps_600, each has a block of its
+        /// own (at 0 both, the events written over the codes of a 5.1 panel).
         /// </summary>
         public int exf_eventi;
-        public int exf_prg_codici;
+        public int exf_prg_codici = 0x100000;
 
         /// <summary>
         /// Fills the address table of the firmware (its first three characters) for the panel

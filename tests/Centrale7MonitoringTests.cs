@@ -132,5 +132,23 @@ namespace IxraVex.Tests
             mb.Stop();
             Assert.Equal(new[] { "9342" }, messaggi);
         }
+
+        /// <summary>Over the LAN the panel's user must allow remote assistance (user options bit 2): a panel that
+        /// does not gives the dialog's message (string 9475) and the dialog closes before it shows.</summary>
+        [Fact]
+        public void TeleassistenzaNonConsentitaChiudeIlMonitoraggioViaRete()
+        {
+            dati.CommSettings[7].TipoComm = 1;
+            dati.CommSettings[7].IPAddress = "127.0.0.1:" + centrale.Porta;
+            dati.CommSettings[7].UserNameTCP = "";
+            dati.CommSettings[7].PasswordTCP = "";
+            Soluzione(4);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)Centrale7LinkTests.Indirizzo(cliente, "user_options"), new byte[] { 0x10 });
+            List<string> messaggi = new List<string>();
+            Timer mb = Centrale7LinkTests.Messaggi(messaggi);
+            Assert.False(Monitoraggio(m => { }));
+            mb.Stop();
+            Assert.Equal(new[] { "9475" }, messaggi);
+        }
     }
 }

@@ -1,14 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
+using Infragistics.Win.UltraWinGrid;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
 namespace IxraVex.Tests
 {
-    public class DbManagerTests
+    public class DbManagerTests : IDisposable
     {
+        private readonly string cartella = Path.Combine(Path.GetTempPath(), "ixdbm_" + Guid.NewGuid().ToString("N"));
+        private readonly string cwd = Directory.GetCurrentDirectory();
+        private FormMain main;
+
+        public void Dispose()
+        {
+            Chiudi();
+            Directory.SetCurrentDirectory(cwd);
+            FbConnection.ClearAllPools();
+            try { Directory.Delete(cartella, true); } catch { }
+        }
+
+        /// <summary>A program folder (xml/StructDb.xml, Data from setup.sh + UpdateDatabase) started as Program.Main starts it.</summary>
+        private void Avvia(string programma)
+        {
+            Directory.CreateDirectory(Path.Combine(programma, "xml"));
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(DbManagerTests).Assembly.Location), "xml", "StructDb.xml"), Path.Combine(programma, "xml", "StructDb.xml"));
+            Directory.Move(DatabaseTests.CartellaDati(), Path.Combine(programma, "Data"));
+            Directory.SetCurrentDirectory(programma);
+            Personal.SplashScreen.fl_ChiudiSplash = false;
+            main = new FormMain();
+            main.Show();
+            Attendi(() => Personal.SplashScreen.fl_ChiudiSplash);
+        }
+
+        /// <summary>Closes the main window, confirming the question its open tabs bring.</summary>
+        private void Chiudi()
+        {
+            if (main == null || main.IsDisposed) return;
+            Rispondi("OK");
+            main.Close();
+            Application.DoEvents();
+            main.Dispose();
+        }
+
+        /// <summary>Answers the next message box (within 30 s) with the button of that text; returns what it said.</summary>
+        private static Func<string> Rispondi(string testo)
+        {
+            string detto = null;
+            Timer t = new Timer { Interval = 100 };
+            DateTime fine = DateTime.Now.AddSeconds(30);
+            t.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(Centrale2PageTests.Messaggio);
+                if (DateTime.Now > fine) t.Dispose();
+                if (m == null || DateTime.Now > fine) return;
+                t.Dispose();
+                detto = string.Join("|", Tutti(m).Select(c => c.Text));
+                Tutti(m).OfType<Button>().First(x => x.Text.Replace("&", "") == testo).PerformClick();
+            };
+            t.Start();
+            return () => detto;
+        }
+
+        private static void Attendi(Func<bool> fatto)
+        {
+            DateTime fine = DateTime.Now.AddSeconds(60);
+            while (!fatto() && DateTime.Now < fine)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(fatto(), "timed out");
+        }
+
+        private static IEnumerable<Control> Tutti(Control c) => c.Controls.Cast<Control>().ToList().SelectMany(x => new[] { x }.Concat(Tutti(x)));
+
+        private static T Trova<T>(Control f, string nome) where T : Control => Tutti(f).OfType<T>().First(c => c.Name == nome);
+
+        private static IEnumerable<ToolStripItem> Voci(ToolStripItemCollection v) =>
+            v.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Voci(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+
+        /// <summary>Clicks the menu or toolbar tool of that key.</summary>
+        private void Strumento(string chiave) =>
+            Tutti(main).OfType<ToolStrip>().ToList().SelectMany(s => Voci(s.Items)).ToList().First(v => v.Name == chiave).PerformClick();
+
+        /// <summary>Clicks the Database menu's tool of that key and returns the form it opened.</summary>
+        private T Menu<T>(string chiave) where T : Form
+        {
+            Strumento(chiave);
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        /// <summary>A new solution of panel type 2 (as the start page's new solution dialog makes it), saved under that name.</summary>
+        private long NuovaSoluzione(string nome)
+        {
+            Centrale2PageTests.Quando<frmNuovaSoluzione>(d =>
+            {
+                Trova<ListView>(d, "lstRight").Items.Cast<ListViewItem>().First(i => i.Name.Split('#')[3] == "3" && i.Name.Split('#')[4] == "0").Selected = true;
+                Trova<Button>(d, "btnOK").PerformClick();
+            });
+            Strumento("_Nuovo");
+            Attendi(() => main.Talmenex_Form.Any(x => x != null));
+            Centrale2PageTests.Quando<FormCliente>(d =>
+            {
+                Trova<Control>(d, "edNome").Text = nome;
+                Trova<Button>(d, "ubOk").PerformClick();
+            });
+            Strumento("_salva");
+            return Convert.ToInt64(Clienti().Single(r => (string)r["NOME"] == nome)["NUMEROSERIE"]);
+        }
+
+        private DataRow[] Clienti()
+        {
+            DataSet ds = null;
+            myLib.general.LoadCustomersToDataset(main.DatiGlobali.path_data + "INIMDATA.FDB", 0, ref ds);
+            return ds.Tables["CLIENTI"].Rows.Cast<DataRow>().ToArray();
+        }
+
+        /// <summary>Acts on the file dialog (Mono's) of the form's field as it shows: that file name, then Save/Open.</summary>
+        private static void FileDialogo(Form f, string campo, string file)
+        {
+            var dialogo = (FileDialog)f.GetType().GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            // the folder the dialog opens in must exist (Mono's checks it on Save/Open): Mono's last folder may be
+            // gone (another test's), its default (the desktop) may be missing
+            dialogo.InitialDirectory = Path.GetDirectoryName(file);
+            Centrale2PageTests.Quando<Form>(d =>
+            {
+                Func<string, object> membro = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo);
+                ((ComboBox)membro("fileNameComboBox")).Text = file;
+                ((Button)membro("openSaveButton")).PerformClick();
+            }, d => d.GetType().Name == "DialogForm");
+        }
+
+        /// <summary>The programming rows of a solution of panel type 2 (tables LINE_*), without its number.</summary>
+        private static List<string> Programmazione(string db, long seriale)
+        {
+            var righe = new List<string>();
+            var conn = new FbConnection();
+            Assert.True(myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", db, true));
+            var tabelle = new List<string>();
+            using (var r = new FbCommand("SELECT TRIM(RDB$RELATION_NAME) FROM RDB$RELATION_FIELDS WHERE RDB$FIELD_NAME = 'NUMEROSERIE' AND RDB$RELATION_NAME STARTING WITH 'LINE_'", conn).ExecuteReader())
+                while (r.Read()) tabelle.Add(r.GetString(0));
+            foreach (string t in tabelle)
+            {
+                var ds = new DataSet();
+                var cmd = new FbCommand("SELECT * FROM " + t + " WHERE NUMEROSERIE = @s", conn);
+                cmd.Parameters.AddWithValue("@s", seriale);
+                new FbDataAdapter(cmd).Fill(ds);
+                foreach (DataRow r in ds.Tables[0].Rows)
+                    righe.Add(t + ":" + string.Join("|", ds.Tables[0].Columns.Cast<DataColumn>().Where(c => c.ColumnName != "NUMEROSERIE").Select(c => Convert.ToString(r[c]))));
+            }
+            conn.Close();
+            righe.Sort();
+            return righe;
+        }
+
+        /// <summary>Exports that solution from the Database menu to a file in the test's folder; returns the file.</summary>
+        private string Esporta(string nome)
+        {
+            var esporta = Menu<DbManager.frmEsportaSoluzioni>("_export");
+            Trova<UltraGrid>(esporta, "ugClienti").Rows.Cast<UltraGridRow>().Single(r => r.Cells["nome"].Value.ToString() == nome).Cells["sel"].Value = true;
+            FileDialogo(esporta, "saveFileDialog1", Path.Combine(cartella, "soluzioni"));
+            Trova<Button>(esporta, "btnEsporta").PerformClick();
+            return Directory.GetFiles(cartella, "soluzioni*.xml").Single();
+        }
+
+        /// <summary>Imports the file's one solution from the Database menu.</summary>
+        private void Importa(string file)
+        {
+            var importa = Menu<DbManager.frmImportaSoluzioni>("_import");
+            FileDialogo(importa, "openFileDialog1", file);
+            Trova<Button>(importa, "btnCarica").PerformClick();
+            var griglia = Trova<UltraGrid>(importa, "ugClienti");
+            Assert.Equal(1, griglia.Rows.Count);
+            griglia.Rows[0].Cells["sel"].Value = true;
+            Trova<Button>(importa, "btnImporta").PerformClick();
+        }
+
+        [Fact]
+        public void MenuDatabase_EsportaEImporta_TraDueDatabase()
+        {
+            Avvia(cartella);
+            long seriale = NuovaSoluzione("Gialli");
+            List<string> righe = Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", seriale);
+            Assert.NotEmpty(righe);
+            string file = Esporta("Gialli");
+            Chiudi();
+
+            // another program folder, its database made by setup.sh + UpdateDatabase
+            Avvia(Path.Combine(cartella, "altro"));
+            Importa(file);
+            DataRow importato = Clienti().Single();
+            Assert.Equal("Gialli", importato["NOME"]);
+            Assert.Equal(righe, Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", Convert.ToInt64(importato["NUMEROSERIE"])));
+        }
+
         [Fact]
         public void BackupComprimeLaCartellaDatiConAvanzamento()
         {

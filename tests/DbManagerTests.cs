@@ -43,16 +43,20 @@ namespace IxraVex.Tests
         private void Chiudi()
         {
             if (main == null || main.IsDisposed) return;
-            Rispondi("OK");
-            main.Close();
-            Application.DoEvents();
+            // the question comes only with open tabs: an answer not taken is withdrawn
+            using (Rispondi("OK"))
+            {
+                main.Close();
+                Application.DoEvents();
+            }
             main.Dispose();
         }
 
-        /// <summary>Answers the next message box (within 30 s) with the button of that text; returns what it said.</summary>
-        private static Func<string> Rispondi(string testo)
+        private string messaggio;
+
+        /// <summary>Answers the next message box (within 30 s) with the button of that text; keeps what it said.</summary>
+        private Timer Rispondi(string testo)
         {
-            string detto = null;
             Timer t = new Timer { Interval = 100 };
             DateTime fine = DateTime.Now.AddSeconds(30);
             t.Tick += (s, e) =>
@@ -61,11 +65,11 @@ namespace IxraVex.Tests
                 if (DateTime.Now > fine) t.Dispose();
                 if (m == null || DateTime.Now > fine) return;
                 t.Dispose();
-                detto = string.Join("|", Tutti(m).Select(c => c.Text));
+                messaggio = (string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
                 Tutti(m).OfType<Button>().First(x => x.Text.Replace("&", "") == testo).PerformClick();
             };
             t.Start();
-            return () => detto;
+            return t;
         }
 
         private static void Attendi(Func<bool> fatto)
@@ -199,6 +203,22 @@ namespace IxraVex.Tests
             DataRow importato = Clienti().Single();
             Assert.Equal("Gialli", importato["NOME"]);
             Assert.Equal(righe, Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", Convert.ToInt64(importato["NUMEROSERIE"])));
+        }
+
+        [Fact]
+        public void MenuDatabase_ImportaUnFileSenzaUnaTabella_LaNomina()
+        {
+            Avvia(cartella);
+            NuovaSoluzione("Verdi");
+            string file = Esporta("Verdi");
+            var ds = new DataSet();
+            ds.ReadXml(file, XmlReadMode.ReadSchema);
+            ds.Tables.Remove("LINE_ALIM");
+            ds.WriteXml(file, XmlWriteMode.WriteSchema);
+
+            Rispondi("OK");
+            Importa(file);
+            Assert.Equal("LINE_ALIM\n", messaggio);
         }
 
         [Fact]

@@ -840,6 +840,18 @@ namespace DbManager
             imp_codice = "";
             if (myLib.general.ApriChiudiConnessione(ref miaConn, "sysdba", "masterkey", this._DatiGlobali.path_data + "inimdata.fdb", true) == true)
             {
+                // The write below takes a solution's rows from the file's tables only: a table of the structure
+                // that it would write and that the file lacks brings no rows, and is named here
+                string mancanti = "";
+                for (j = 0; j < mystruct.count; j++)
+                {
+                    string sTab = mystruct.tabelle[j].nometab.ToUpper();
+                    if ((CercaIdxNomeCampo(sTab, "NUMEROSERIE") > -1 || CercaIdxNomeCampo(sTab, "SERIALE") > -1) && !XmlDs.Tables.Contains(sTab)
+                        && sTab != "CLIENTI" && sTab != "DATABASE_VER" && sTab != "GRUPPO" && sTab != "UTENTE" && sTab != "VARIE")
+                        mancanti += mystruct.tabelle[j].nometab + "\n";
+                }
+                if (mancanti != "") MessageBox.Show(mancanti);
+
                 for (int i1 = 0; i1 < this.ugClienti.Rows.Count; i1++)
                 {
                     // VERIFICA SE GLI ELEMENTI SONO STATI SELEZIONATI

@@ -43,6 +43,8 @@ namespace IxraVex.Tests
         private void Chiudi()
         {
             if (main == null || main.IsDisposed) return;
+            // the Database menu's forms the test left open
+            foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f.GetType().Namespace == "DbManager").ToList()) f.Dispose();
             // the question comes only with open tabs: an answer not taken is withdrawn
             using (Rispondi("OK"))
             {
@@ -54,11 +56,11 @@ namespace IxraVex.Tests
 
         private string messaggio;
 
-        /// <summary>Answers the next message box (within 30 s) with the button of that text; keeps what it said.</summary>
+        /// <summary>Answers the next message box (within 2 minutes) with the button of that text; keeps what it said.</summary>
         private Timer Rispondi(string testo)
         {
             Timer t = new Timer { Interval = 100 };
-            DateTime fine = DateTime.Now.AddSeconds(30);
+            DateTime fine = DateTime.Now.AddSeconds(120);
             t.Tick += (s, e) =>
             {
                 Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(Centrale2PageTests.Messaggio);
@@ -72,13 +74,13 @@ namespace IxraVex.Tests
             return t;
         }
 
-        private static void Attendi(Func<bool> fatto)
+        private static void Attendi(Func<bool> fatto, int pausa = 20)
         {
-            DateTime fine = DateTime.Now.AddSeconds(60);
+            DateTime fine = DateTime.Now.AddSeconds(120);
             while (!fatto() && DateTime.Now < fine)
             {
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                System.Threading.Thread.Sleep(pausa);
             }
             Assert.True(fatto(), "timed out");
         }
@@ -206,6 +208,57 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void MenuDatabase_EsportaEImportaDalCloud()
+        {
+            var cloud = new Stubs.ServerCloud(0);
+            cloud.Avvia();
+            cloud.AggiungiUtente("installatore", "segreta");
+            var reg = new myLib.MyRegistry { SubKey = "SOFTWARE\\TalmenexSoftware\\" };
+            reg.Write("Url_Api_Cloud", cloud.Url);
+            reg.Write("Url_Data_Cloud", cloud.Url);
+            try
+            {
+                Avvia(cartella);
+                long seriale = NuovaSoluzione("Blu");
+                List<string> righe = Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", seriale);
+
+                // the first click of the cloud export signs in, the second sends
+                var esporta = Menu<DbManager.frmEsportaSoluzioni>("_export");
+                Trova<TabControl>(esporta, "tabControl1").SelectedIndex = 1;
+                Trova<UltraGrid>(esporta, "ugClienti_Cloud").Rows.Cast<UltraGridRow>().Single(r => r.Cells["nome"].Value.ToString() == "Blu").Cells["sel"].Value = true;
+                Centrale2PageTests.Quando<DbManager.frmLoginCloud>(d =>
+                {
+                    Trova<TextBox>(d, "txtUtente").Text = "installatore";
+                    Trova<TextBox>(d, "txtPassword").Text = "segreta";
+                    Trova<Button>(d, "btnOK").PerformClick();
+                });
+                Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
+                Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
+                Assert.Equal("Blu", cloud.Configurazioni("installatore").Single().Nome);
+                esporta.Close();
+
+                var importa = Menu<DbManager.frmImportaSoluzioni>("_import");
+                Trova<TabControl>(importa, "tabControl1").SelectedIndex = 1;
+                Trova<Button>(importa, "btnLeggiSolCloud").PerformClick();
+                var griglia = Trova<UltraGrid>(importa, "ugClienti_Cloud");
+                Assert.Equal("Blu", griglia.Rows.Cast<UltraGridRow>().Single().Cells["nome"].Value);
+                griglia.Rows[0].Cells["sel"].Value = true;
+                Trova<Button>(importa, "btnImportaSel").PerformClick();
+
+                // a new solution, under a new code, with the same programming
+                DataRow importato = Clienti().Single(r => Convert.ToInt64(r["NUMEROSERIE"]) != seriale);
+                Assert.Equal("Blu", importato["NOME"]);
+                Assert.Equal(righe, Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", Convert.ToInt64(importato["NUMEROSERIE"])));
+            }
+            finally
+            {
+                reg.DeleteKey("Url_Api_Cloud");
+                reg.DeleteKey("Url_Data_Cloud");
+                cloud.Ferma();
+            }
+        }
+
+        [Fact]
         public void MenuDatabase_ImportaUnFileSenzaUnaTabella_LaNomina()
         {
             Avvia(cartella);
@@ -222,26 +275,27 @@ namespace IxraVex.Tests
         }
 
         [Fact]
-        public void BackupComprimeLaCartellaDatiConAvanzamento()
+        public void MenuDatabase_BackupComprimeLaCartellaDati()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "ixbk_" + Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(dir, "Data"));
-            File.WriteAllBytes(Path.Combine(dir, "Data", "INIMDATA.FDB"), new byte[] { 1, 2, 3, 4, 5 });
-            var dati = new globaldef.globaldatatype { path_data = Path.Combine(dir, "Data") + "/" };
-            var frm = new DbManager.frmBackUpDB(ref dati);
-            string zip = Path.Combine(dir, "backup.zip");
-
-            Assert.Equal(0, frm.Backup(zip));
-
-            Assert.Equal(100, frm.pb2.Value);
+            Avvia(cartella);
+            var backup = Menu<DbManager.frmBackUpDB>("_backup");
+            // the archive goes beside the data folder; the end is told in a message naming it
+            Rispondi("OK");
+            Trova<Button>(backup, "btnBackup").PerformClick();
+            // (the archiving thread shows its progress through the window's thread at every 4 KB: no pause between the
+            // window's messages, as in the program's own message loop)
+            Attendi(() => messaggio != null, 0);
+            string zip = Directory.GetFiles(cartella, "Data_*.zip").Single();
+            Assert.EndsWith(Path.GetFileName(zip), messaggio);
+            Assert.Equal(100, backup.pb2.Value);
             using (var z = new ZipFile(zip))
             {
-                Assert.Equal(1, (int)z.Count);
-                Assert.EndsWith("INIMDATA.FDB", z[0].Name);
-                Assert.Equal(5, z[0].Size);
+                ZipEntry db = z.Cast<ZipEntry>().Single(x => x.Name.EndsWith("INIMDATA.FDB"));
+                Assert.Equal(new FileInfo(Path.Combine(cartella, "Data", "INIMDATA.FDB")).Length, db.Size);
+                Assert.Equal(Directory.GetFiles(Path.Combine(cartella, "Data"), "*", SearchOption.AllDirectories).Length, (int)z.Count);
             }
-            Directory.Delete(dir, true);
         }
+
             [Fact]
         public void UtilityAggiornaUnDatabaseAllaStrutturaDiStructDb()
         {

@@ -1,35 +1,301 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
+using Infragistics.Win.UltraWinGrid;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
 namespace IxraVex.Tests
 {
-    public class DbManagerTests
+    public class DbManagerTests : IDisposable
     {
-        [Fact]
-        public void BackupComprimeLaCartellaDatiConAvanzamento()
+        private readonly string cartella = Path.Combine(Path.GetTempPath(), "ixdbm_" + Guid.NewGuid().ToString("N"));
+        private readonly string cwd = Directory.GetCurrentDirectory();
+        private FormMain main;
+
+        public void Dispose()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "ixbk_" + Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(dir, "Data"));
-            File.WriteAllBytes(Path.Combine(dir, "Data", "INIMDATA.FDB"), new byte[] { 1, 2, 3, 4, 5 });
-            var dati = new globaldef.globaldatatype { path_data = Path.Combine(dir, "Data") + "/" };
-            var frm = new DbManager.frmBackUpDB(ref dati);
-            string zip = Path.Combine(dir, "backup.zip");
+            Chiudi();
+            Directory.SetCurrentDirectory(cwd);
+            FbConnection.ClearAllPools();
+            try { Directory.Delete(cartella, true); } catch { }
+        }
 
-            Assert.Equal(0, frm.Backup(zip));
+        /// <summary>A program folder (xml/StructDb.xml, Data from setup.sh + UpdateDatabase) started as Program.Main starts it.</summary>
+        private void Avvia(string programma)
+        {
+            Directory.CreateDirectory(Path.Combine(programma, "xml"));
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(DbManagerTests).Assembly.Location), "xml", "StructDb.xml"), Path.Combine(programma, "xml", "StructDb.xml"));
+            Directory.Move(DatabaseTests.CartellaDati(), Path.Combine(programma, "Data"));
+            Directory.SetCurrentDirectory(programma);
+            Personal.SplashScreen.fl_ChiudiSplash = false;
+            main = new FormMain();
+            main.Show();
+            Attendi(() => Personal.SplashScreen.fl_ChiudiSplash);
+        }
 
-            Assert.Equal(100, frm.pb2.Value);
+        /// <summary>Closes the main window, confirming the question its open tabs bring.</summary>
+        private void Chiudi()
+        {
+            if (main == null || main.IsDisposed) return;
+            // the Database menu's forms the test left open
+            foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f.GetType().Namespace == "DbManager").ToList()) f.Dispose();
+            // the question comes only with open tabs: an answer not taken is withdrawn
+            using (Rispondi("OK"))
+            {
+                main.Close();
+                Application.DoEvents();
+            }
+            main.Dispose();
+        }
+
+        private string messaggio;
+
+        /// <summary>Answers the next message box (within 2 minutes) with the button of that text; keeps what it said.</summary>
+        private Timer Rispondi(string testo)
+        {
+            Timer t = new Timer { Interval = 100 };
+            DateTime fine = DateTime.Now.AddSeconds(120);
+            t.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(Centrale2PageTests.Messaggio);
+                if (DateTime.Now > fine) t.Dispose();
+                if (m == null || DateTime.Now > fine) return;
+                t.Dispose();
+                messaggio = (string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+                Tutti(m).OfType<Button>().First(x => x.Text.Replace("&", "") == testo).PerformClick();
+            };
+            t.Start();
+            return t;
+        }
+
+        private static void Attendi(Func<bool> fatto, int pausa = 20)
+        {
+            DateTime fine = DateTime.Now.AddSeconds(120);
+            while (!fatto() && DateTime.Now < fine)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(pausa);
+            }
+            Assert.True(fatto(), "timed out");
+        }
+
+        private static IEnumerable<Control> Tutti(Control c) => c.Controls.Cast<Control>().ToList().SelectMany(x => new[] { x }.Concat(Tutti(x)));
+
+        private static T Trova<T>(Control f, string nome) where T : Control => Tutti(f).OfType<T>().First(c => c.Name == nome);
+
+        private static IEnumerable<ToolStripItem> Voci(ToolStripItemCollection v) =>
+            v.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Voci(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+
+        /// <summary>Clicks the menu or toolbar tool of that key.</summary>
+        private void Strumento(string chiave) =>
+            Tutti(main).OfType<ToolStrip>().ToList().SelectMany(s => Voci(s.Items)).ToList().First(v => v.Name == chiave).PerformClick();
+
+        /// <summary>Clicks the Database menu's tool of that key and returns the form it opened.</summary>
+        private T Menu<T>(string chiave) where T : Form
+        {
+            Strumento(chiave);
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        /// <summary>A new solution of panel type 2 (as the start page's new solution dialog makes it), saved under that name.</summary>
+        private long NuovaSoluzione(string nome)
+        {
+            Centrale2PageTests.Quando<frmNuovaSoluzione>(d =>
+            {
+                Trova<ListView>(d, "lstRight").Items.Cast<ListViewItem>().First(i => i.Name.Split('#')[3] == "3" && i.Name.Split('#')[4] == "0").Selected = true;
+                Trova<Button>(d, "btnOK").PerformClick();
+            });
+            Strumento("_Nuovo");
+            Attendi(() => main.Talmenex_Form.Any(x => x != null));
+            Centrale2PageTests.Quando<FormCliente>(d =>
+            {
+                Trova<Control>(d, "edNome").Text = nome;
+                Trova<Button>(d, "ubOk").PerformClick();
+            });
+            Strumento("_salva");
+            return Convert.ToInt64(Clienti().Single(r => (string)r["NOME"] == nome)["NUMEROSERIE"]);
+        }
+
+        private DataRow[] Clienti()
+        {
+            DataSet ds = null;
+            myLib.general.LoadCustomersToDataset(main.DatiGlobali.path_data + "INIMDATA.FDB", 0, ref ds);
+            return ds.Tables["CLIENTI"].Rows.Cast<DataRow>().ToArray();
+        }
+
+        /// <summary>Acts on the file dialog (Mono's) of the form's field as it shows: that file name, then Save/Open.</summary>
+        private static void FileDialogo(Form f, string campo, string file)
+        {
+            var dialogo = (FileDialog)f.GetType().GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            // the folder the dialog opens in must exist (Mono's checks it on Save/Open): Mono's last folder may be
+            // gone (another test's), its default (the desktop) may be missing
+            dialogo.InitialDirectory = Path.GetDirectoryName(file);
+            Centrale2PageTests.Quando<Form>(d =>
+            {
+                Func<string, object> membro = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo);
+                ((ComboBox)membro("fileNameComboBox")).Text = file;
+                ((Button)membro("openSaveButton")).PerformClick();
+            }, d => d.GetType().Name == "DialogForm");
+        }
+
+        /// <summary>The programming rows of a solution of panel type 2 (tables LINE_*), without its number.</summary>
+        private static List<string> Programmazione(string db, long seriale)
+        {
+            var righe = new List<string>();
+            var conn = new FbConnection();
+            Assert.True(myLib.general.ApriChiudiConnessione(ref conn, "SYSDBA", "masterkey", db, true));
+            var tabelle = new List<string>();
+            using (var r = new FbCommand("SELECT TRIM(RDB$RELATION_NAME) FROM RDB$RELATION_FIELDS WHERE RDB$FIELD_NAME = 'NUMEROSERIE' AND RDB$RELATION_NAME STARTING WITH 'LINE_'", conn).ExecuteReader())
+                while (r.Read()) tabelle.Add(r.GetString(0));
+            foreach (string t in tabelle)
+            {
+                var ds = new DataSet();
+                var cmd = new FbCommand("SELECT * FROM " + t + " WHERE NUMEROSERIE = @s", conn);
+                cmd.Parameters.AddWithValue("@s", seriale);
+                new FbDataAdapter(cmd).Fill(ds);
+                foreach (DataRow r in ds.Tables[0].Rows)
+                    righe.Add(t + ":" + string.Join("|", ds.Tables[0].Columns.Cast<DataColumn>().Where(c => c.ColumnName != "NUMEROSERIE").Select(c => Convert.ToString(r[c]))));
+            }
+            conn.Close();
+            righe.Sort();
+            return righe;
+        }
+
+        /// <summary>Exports that solution from the Database menu to a file in the test's folder; returns the file.</summary>
+        private string Esporta(string nome)
+        {
+            var esporta = Menu<DbManager.frmEsportaSoluzioni>("_export");
+            Trova<UltraGrid>(esporta, "ugClienti").Rows.Cast<UltraGridRow>().Single(r => r.Cells["nome"].Value.ToString() == nome).Cells["sel"].Value = true;
+            FileDialogo(esporta, "saveFileDialog1", Path.Combine(cartella, "soluzioni"));
+            Trova<Button>(esporta, "btnEsporta").PerformClick();
+            return Directory.GetFiles(cartella, "soluzioni*.xml").Single();
+        }
+
+        /// <summary>Imports the file's one solution from the Database menu.</summary>
+        private void Importa(string file)
+        {
+            var importa = Menu<DbManager.frmImportaSoluzioni>("_import");
+            FileDialogo(importa, "openFileDialog1", file);
+            Trova<Button>(importa, "btnCarica").PerformClick();
+            var griglia = Trova<UltraGrid>(importa, "ugClienti");
+            Assert.Equal(1, griglia.Rows.Count);
+            griglia.Rows[0].Cells["sel"].Value = true;
+            Trova<Button>(importa, "btnImporta").PerformClick();
+        }
+
+        [Fact]
+        public void MenuDatabase_EsportaEImporta_TraDueDatabase()
+        {
+            Avvia(cartella);
+            long seriale = NuovaSoluzione("Gialli");
+            List<string> righe = Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", seriale);
+            Assert.NotEmpty(righe);
+            string file = Esporta("Gialli");
+            Chiudi();
+
+            // another program folder, its database made by setup.sh + UpdateDatabase
+            Avvia(Path.Combine(cartella, "altro"));
+            Importa(file);
+            DataRow importato = Clienti().Single();
+            Assert.Equal("Gialli", importato["NOME"]);
+            Assert.Equal(righe, Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", Convert.ToInt64(importato["NUMEROSERIE"])));
+        }
+
+        [Fact]
+        public void MenuDatabase_EsportaEImportaDalCloud()
+        {
+            var cloud = new Stubs.ServerCloud(0);
+            cloud.Avvia();
+            cloud.AggiungiUtente("installatore", "segreta");
+            var reg = new myLib.MyRegistry { SubKey = "SOFTWARE\\TalmenexSoftware\\" };
+            reg.Write("Url_Api_Cloud", cloud.Url);
+            reg.Write("Url_Data_Cloud", cloud.Url);
+            try
+            {
+                Avvia(cartella);
+                long seriale = NuovaSoluzione("Blu");
+                List<string> righe = Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", seriale);
+
+                // the first click of the cloud export signs in, the second sends
+                var esporta = Menu<DbManager.frmEsportaSoluzioni>("_export");
+                Trova<TabControl>(esporta, "tabControl1").SelectedIndex = 1;
+                Trova<UltraGrid>(esporta, "ugClienti_Cloud").Rows.Cast<UltraGridRow>().Single(r => r.Cells["nome"].Value.ToString() == "Blu").Cells["sel"].Value = true;
+                Centrale2PageTests.Quando<DbManager.frmLoginCloud>(d =>
+                {
+                    Trova<TextBox>(d, "txtUtente").Text = "installatore";
+                    Trova<TextBox>(d, "txtPassword").Text = "segreta";
+                    Trova<Button>(d, "btnOK").PerformClick();
+                });
+                Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
+                Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
+                Assert.Equal("Blu", cloud.Configurazioni("installatore").Single().Nome);
+                esporta.Close();
+
+                var importa = Menu<DbManager.frmImportaSoluzioni>("_import");
+                Trova<TabControl>(importa, "tabControl1").SelectedIndex = 1;
+                Trova<Button>(importa, "btnLeggiSolCloud").PerformClick();
+                var griglia = Trova<UltraGrid>(importa, "ugClienti_Cloud");
+                Assert.Equal("Blu", griglia.Rows.Cast<UltraGridRow>().Single().Cells["nome"].Value);
+                griglia.Rows[0].Cells["sel"].Value = true;
+                Trova<Button>(importa, "btnImportaSel").PerformClick();
+
+                // a new solution, under a new code, with the same programming
+                DataRow importato = Clienti().Single(r => Convert.ToInt64(r["NUMEROSERIE"]) != seriale);
+                Assert.Equal("Blu", importato["NOME"]);
+                Assert.Equal(righe, Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", Convert.ToInt64(importato["NUMEROSERIE"])));
+            }
+            finally
+            {
+                reg.DeleteKey("Url_Api_Cloud");
+                reg.DeleteKey("Url_Data_Cloud");
+                cloud.Ferma();
+            }
+        }
+
+        [Fact]
+        public void MenuDatabase_ImportaUnFileSenzaUnaTabella_LaNomina()
+        {
+            Avvia(cartella);
+            NuovaSoluzione("Verdi");
+            string file = Esporta("Verdi");
+            var ds = new DataSet();
+            ds.ReadXml(file, XmlReadMode.ReadSchema);
+            ds.Tables.Remove("LINE_ALIM");
+            ds.WriteXml(file, XmlWriteMode.WriteSchema);
+
+            Rispondi("OK");
+            Importa(file);
+            Assert.Equal("LINE_ALIM\n", messaggio);
+        }
+
+        [Fact]
+        public void MenuDatabase_BackupComprimeLaCartellaDati()
+        {
+            Avvia(cartella);
+            var backup = Menu<DbManager.frmBackUpDB>("_backup");
+            // the archive goes beside the data folder; the end is told in a message naming it
+            Rispondi("OK");
+            Trova<Button>(backup, "btnBackup").PerformClick();
+            // (the archiving thread shows its progress through the window's thread at every 4 KB: no pause between the
+            // window's messages, as in the program's own message loop)
+            Attendi(() => messaggio != null, 0);
+            string zip = Directory.GetFiles(cartella, "Data_*.zip").Single();
+            Assert.EndsWith(Path.GetFileName(zip), messaggio);
+            Assert.Equal(100, backup.pb2.Value);
             using (var z = new ZipFile(zip))
             {
-                Assert.Equal(1, (int)z.Count);
-                Assert.EndsWith("INIMDATA.FDB", z[0].Name);
-                Assert.Equal(5, z[0].Size);
+                ZipEntry db = z.Cast<ZipEntry>().Single(x => x.Name.EndsWith("INIMDATA.FDB"));
+                Assert.Equal(new FileInfo(Path.Combine(cartella, "Data", "INIMDATA.FDB")).Length, db.Size);
+                Assert.Equal(Directory.GetFiles(Path.Combine(cartella, "Data"), "*", SearchOption.AllDirectories).Length, (int)z.Count);
             }
-            Directory.Delete(dir, true);
         }
+
             [Fact]
         public void UtilityAggiornaUnDatabaseAllaStrutturaDiStructDb()
         {

@@ -28,6 +28,7 @@ namespace IxraVex.Tests
         public StartTests()
         {
             Directory.CreateDirectory(Path.Combine(cartella, "xml"));
+            Directory.CreateDirectory(Path.Combine(cartella, "Language"));
             File.Copy(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location), "xml", "StructDb.xml"), Path.Combine(cartella, "xml", "StructDb.xml"));
         }
 
@@ -301,7 +302,7 @@ namespace IxraVex.Tests
             finally { sim.Ferma(); }
         }
 
-        [Fact(Skip = "the settings dialog opened from the menu ends disposed under Mono before its window is made (ObjectDisposedException in ShowDialog): not yet mended")]
+        [Fact]
         public void Impostazioni_SalvateERilette_AlProssimoAvvio()
         {
             SalvaRegistro();
@@ -311,6 +312,8 @@ namespace IxraVex.Tests
                 Trova<Control>(d, "edRigaInt1").Text = "Impianti Rossi";
                 Trova<Control>(d, "tbUrl").Text = "file:///start.xml";
                 Trova<CheckBox>(d, "cbabilitacontrollo").Checked = false;
+                // no language file in the program's Language folder: saving says the language changes at the next start
+                Rispondi("OK");
                 Trova<Button>(d, "ultraButton3").PerformClick();
             });
             Strumento("ButtonTool1");

@@ -433,14 +433,12 @@ namespace IxraVex
 			// 
 			// imageList3
 			// 
-			this.imageList3.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-			this.imageList3.ImageSize = new System.Drawing.Size(16, 16);
+			this.imageList3.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList3.ImageStream")));
 			this.imageList3.TransparentColor = System.Drawing.Color.Transparent;
 			// 
 			// imgCommon
 			// 
-			this.imgCommon.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-			this.imgCommon.ImageSize = new System.Drawing.Size(16, 16);
+			this.imgCommon.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgCommon.ImageStream")));
 			this.imgCommon.TransparentColor = System.Drawing.Color.Transparent;
 			// 
 			// CommonImages

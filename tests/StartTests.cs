@@ -323,7 +323,7 @@ namespace IxraVex.Tests
             Assert.Equal("file:///start.xml", main.DatiGlobali.inetSettings.url);
         }
 
-        [Fact(Skip = "hangs: the connection test dialog opened from the settings does not close yet")]
+        [Fact]
         public void TestConnessione_DalleImpostazioni_CentraleRisponde()
         {
             var sim = new Stubs.SimulatoreCentrale(0);
@@ -335,6 +335,8 @@ namespace IxraVex.Tests
                 Color esito = Color.Empty;
                 Quando<FormAppSettings>(d =>
                 {
+                    // the communication page, as the user brings it up: its buttons are hidden on the other pages
+                    Trova<Infragistics.Win.UltraWinTabControl.UltraTabControl>(d, "ultraTabControl1").Tabs["tab2"].Selected = true;
                     Trova<RadioButton>(d, "rbSmartLanS").Checked = true;
                     Trova<Control>(d, "tbIndirizzo").Text = "127.0.0.1:" + sim.Porta;
                     Quando<FormCheckConnection>(c =>

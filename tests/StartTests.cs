@@ -279,19 +279,28 @@ namespace IxraVex.Tests
             Assert.Equal("Verdi", Clienti().Single()["NOME"]);
         }
 
-        [Fact(Skip = "hangs in the full build: the read after the send does not return yet")]
+        [Fact]
         public void InviaELeggi_Centrale1_ConLaCentraleDiProva()
         {
+            SalvaRegistro();
             var sim = new Stubs.SimulatoreCentrale(0);
             sim.Avvia();
             try
             {
                 Avvia();
-                main.DatiGlobali.CommSettings[0].TipoComm = 1;
-                main.DatiGlobali.CommSettings[0].IPAddress = "127.0.0.1:" + sim.Porta;
-                main.DatiGlobali.CommSettings[0].MaxTent = 1;
-                main.DatiGlobali.CommSettings[0].TimeOut = 5;
                 var f = (Centrale1.Cen1MainForm_p)NuovaSoluzione(0, 2);
+                // the solution's link through the settings: TCP to the panel stand-in, one try, one second
+                Quando<FormAppSettings>(d =>
+                {
+                    Trova<Infragistics.Win.UltraWinTabControl.UltraTabControl>(d, "ultraTabControl1").Tabs["tab2"].Selected = true;
+                    Trova<RadioButton>(d, "rbSmartLanS").Checked = true;
+                    Trova<Control>(d, "tbIndirizzo").Text = "127.0.0.1:" + sim.Porta;
+                    Trova<Control>(d, "edTent").Text = "1";
+                    Trova<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(d, "edTimeOut").Value = 1;
+                    Rispondi("OK");
+                    Trova<Button>(d, "ultraButton3").PerformClick();
+                });
+                Strumento("ButtonTool1");
                 var griglia = Trova<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "ugEventi");
                 griglia.Rows[5].Cells["outon2"].Value = true;
                 Strumento("_invia");

@@ -2226,7 +2226,8 @@ namespace IxraVex
         {
             if (cbTipoCentrale.SelectedIndex == 0)
             {
-                if (edMaxByte.Text != "")
+                // Mono's MaskedTextBox shows its prompt characters in Text while a new Mask is set.
+                if (edMaxByte.Text.Trim(edMaxByte.PromptChar) != "")
                 {
                     // Throws if the mask leaves non-numeric text. Values of 64 or more are cut to
                     // the USB limit of 64.

@@ -364,7 +364,7 @@ namespace IxraVex.Tests
             finally { sim.Ferma(); }
         }
 
-        [Fact(Skip = "not yet run against the full build")]
+        [Fact]
         public void Utenti_LoginELogoff_ConControlloUtente()
         {
             SalvaRegistro();
@@ -381,6 +381,7 @@ namespace IxraVex.Tests
             Quando<FormAppSettings>(d =>
             {
                 Trova<CheckBox>(d, "cbabilitacontrollo").Checked = true;
+                Rispondi("OK");
                 Trova<Button>(d, "ultraButton3").PerformClick();
             });
             Strumento("ButtonTool1");

@@ -91,8 +91,12 @@ namespace IxraVex.Tests
             v.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Voci(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
 
         /// <summary>Clicks the menu or toolbar tool of that key.</summary>
-        private void Strumento(string chiave) =>
-            Tutti(main).OfType<ToolStrip>().ToList().SelectMany(s => Voci(s.Items)).ToList().First(v => v.Name == chiave).PerformClick();
+        private void Strumento(string chiave) => Strumento(main, chiave);
+
+        private static void Strumento(Form f, string chiave) =>
+            Tutti(f).OfType<ToolStrip>().ToList().SelectMany(s => Voci(s.Items)).ToList().First(v => v.Name == chiave).PerformClick();
+
+        private static void Ok(Form f) => Tutti(f).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
 
         private static void Clic(Control c) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
@@ -404,6 +408,41 @@ namespace IxraVex.Tests
             Quando<frmLogin>(l => Trova<Button>(l, "btnAnnulla").PerformClick());
             logoff.PerformClick();
             Attendi(() => main.IsDisposed || !main.Visible);
+        }
+
+        [Fact]
+        public void EditorLingue_NuovaLinguaDalleImpostazioni_Salvata()
+        {
+            // a language of the installation to start from (none ships): text 12 and its menu entry 5
+            File.WriteAllText(Path.Combine(cartella, "Language", "ITALIANO.str"), "Apri;Apre un file;Ap;12;;;;0;\r\nFile;;;12;5;;;0;\r\n", System.Text.Encoding.Unicode);
+            Avvia();
+            Quando<FormAppSettings>(d =>
+            {
+                Trova<Infragistics.Win.UltraWinTabControl.UltraTabControl>(d, "ultraTabControl1").Tabs["tab3"].Selected = true;
+                Quando<FormChooseCombo>(c =>
+                {
+                    c.comboBox1.SelectedItem = "ITALIANO";
+                    Ok(c);
+                });
+                Quando<Translator.MainForm>(t =>
+                {
+                    var dest = Trova<Infragistics.Win.UltraWinGrid.UltraGrid>(t, "ugDest");
+                    dest.Rows[0].Cells["stringa"].Value = "Open";
+                    Quando<Translator.FormSalva>(n =>
+                    {
+                        n.textBox1.Text = "ENGLISH";
+                        Ok(n);
+                    });
+                    Strumento(t, "_salva");
+                    Strumento(t, "_esci");
+                });
+                Trova<Button>(d, "ubNewLanguage").PerformClick();
+                Trova<Button>(d, "ultraButton4").PerformClick();
+            });
+            Strumento("ButtonTool1");
+            var lingua = new globaldatatype.StringheGlobaliType();
+            myLib.StringheFunct.LoadStringheInd(Path.Combine(cartella, "Language", "ENGLISH.str"), 0, 99999, ref lingua);
+            Assert.Equal("Open", myLib.StringheFunct.CercaStringa(12, lingua, 0, true));
         }
 
         [Fact]

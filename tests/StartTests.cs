@@ -28,6 +28,7 @@ namespace IxraVex.Tests
         public StartTests()
         {
             Directory.CreateDirectory(Path.Combine(cartella, "xml"));
+            Directory.CreateDirectory(Path.Combine(cartella, "Language"));
             File.Copy(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location), "xml", "StructDb.xml"), Path.Combine(cartella, "xml", "StructDb.xml"));
         }
 
@@ -90,8 +91,12 @@ namespace IxraVex.Tests
             v.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Voci(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
 
         /// <summary>Clicks the menu or toolbar tool of that key.</summary>
-        private void Strumento(string chiave) =>
-            Tutti(main).OfType<ToolStrip>().ToList().SelectMany(s => Voci(s.Items)).ToList().First(v => v.Name == chiave).PerformClick();
+        private void Strumento(string chiave) => Strumento(main, chiave);
+
+        private static void Strumento(Form f, string chiave) =>
+            Tutti(f).OfType<ToolStrip>().ToList().SelectMany(s => Voci(s.Items)).ToList().First(v => v.Name == chiave).PerformClick();
+
+        private static void Ok(Form f) => Tutti(f).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
 
         private static void Clic(Control c) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
@@ -278,19 +283,28 @@ namespace IxraVex.Tests
             Assert.Equal("Verdi", Clienti().Single()["NOME"]);
         }
 
-        [Fact(Skip = "hangs in the full build: the read after the send does not return yet")]
+        [Fact]
         public void InviaELeggi_Centrale1_ConLaCentraleDiProva()
         {
+            SalvaRegistro();
             var sim = new Stubs.SimulatoreCentrale(0);
             sim.Avvia();
             try
             {
                 Avvia();
-                main.DatiGlobali.CommSettings[0].TipoComm = 1;
-                main.DatiGlobali.CommSettings[0].IPAddress = "127.0.0.1:" + sim.Porta;
-                main.DatiGlobali.CommSettings[0].MaxTent = 1;
-                main.DatiGlobali.CommSettings[0].TimeOut = 5;
                 var f = (Centrale1.Cen1MainForm_p)NuovaSoluzione(0, 2);
+                // the solution's link through the settings: TCP to the panel stand-in, one try, one second
+                Quando<FormAppSettings>(d =>
+                {
+                    Trova<Infragistics.Win.UltraWinTabControl.UltraTabControl>(d, "ultraTabControl1").Tabs["tab2"].Selected = true;
+                    Trova<RadioButton>(d, "rbSmartLanS").Checked = true;
+                    Trova<Control>(d, "tbIndirizzo").Text = "127.0.0.1:" + sim.Porta;
+                    Trova<Control>(d, "edTent").Text = "1";
+                    Trova<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(d, "edTimeOut").Value = 1;
+                    Rispondi("OK");
+                    Trova<Button>(d, "ultraButton3").PerformClick();
+                });
+                Strumento("ButtonTool1");
                 var griglia = Trova<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "ugEventi");
                 griglia.Rows[5].Cells["outon2"].Value = true;
                 Strumento("_invia");
@@ -301,7 +315,7 @@ namespace IxraVex.Tests
             finally { sim.Ferma(); }
         }
 
-        [Fact(Skip = "the settings dialog opened from the menu ends disposed under Mono before its window is made (ObjectDisposedException in ShowDialog): not yet mended")]
+        [Fact]
         public void Impostazioni_SalvateERilette_AlProssimoAvvio()
         {
             SalvaRegistro();
@@ -311,6 +325,8 @@ namespace IxraVex.Tests
                 Trova<Control>(d, "edRigaInt1").Text = "Impianti Rossi";
                 Trova<Control>(d, "tbUrl").Text = "file:///start.xml";
                 Trova<CheckBox>(d, "cbabilitacontrollo").Checked = false;
+                // no language file in the program's Language folder: saving says the language changes at the next start
+                Rispondi("OK");
                 Trova<Button>(d, "ultraButton3").PerformClick();
             });
             Strumento("ButtonTool1");
@@ -320,7 +336,7 @@ namespace IxraVex.Tests
             Assert.Equal("file:///start.xml", main.DatiGlobali.inetSettings.url);
         }
 
-        [Fact(Skip = "hangs: the connection test dialog opened from the settings does not close yet")]
+        [Fact]
         public void TestConnessione_DalleImpostazioni_CentraleRisponde()
         {
             var sim = new Stubs.SimulatoreCentrale(0);
@@ -332,6 +348,8 @@ namespace IxraVex.Tests
                 Color esito = Color.Empty;
                 Quando<FormAppSettings>(d =>
                 {
+                    // the communication page, as the user brings it up: its buttons are hidden on the other pages
+                    Trova<Infragistics.Win.UltraWinTabControl.UltraTabControl>(d, "ultraTabControl1").Tabs["tab2"].Selected = true;
                     Trova<RadioButton>(d, "rbSmartLanS").Checked = true;
                     Trova<Control>(d, "tbIndirizzo").Text = "127.0.0.1:" + sim.Porta;
                     Quando<FormCheckConnection>(c =>
@@ -350,7 +368,7 @@ namespace IxraVex.Tests
             finally { sim.Ferma(); }
         }
 
-        [Fact(Skip = "not yet run against the full build")]
+        [Fact]
         public void Utenti_LoginELogoff_ConControlloUtente()
         {
             SalvaRegistro();
@@ -367,6 +385,7 @@ namespace IxraVex.Tests
             Quando<FormAppSettings>(d =>
             {
                 Trova<CheckBox>(d, "cbabilitacontrollo").Checked = true;
+                Rispondi("OK");
                 Trova<Button>(d, "ultraButton3").PerformClick();
             });
             Strumento("ButtonTool1");
@@ -389,6 +408,41 @@ namespace IxraVex.Tests
             Quando<frmLogin>(l => Trova<Button>(l, "btnAnnulla").PerformClick());
             logoff.PerformClick();
             Attendi(() => main.IsDisposed || !main.Visible);
+        }
+
+        [Fact]
+        public void EditorLingue_NuovaLinguaDalleImpostazioni_Salvata()
+        {
+            // a language of the installation to start from (none ships): text 12 and its menu entry 5
+            File.WriteAllText(Path.Combine(cartella, "Language", "ITALIANO.str"), "Apri;Apre un file;Ap;12;;;;0;\r\nFile;;;12;5;;;0;\r\n", System.Text.Encoding.Unicode);
+            Avvia();
+            Quando<FormAppSettings>(d =>
+            {
+                Trova<Infragistics.Win.UltraWinTabControl.UltraTabControl>(d, "ultraTabControl1").Tabs["tab3"].Selected = true;
+                Quando<FormChooseCombo>(c =>
+                {
+                    c.comboBox1.SelectedItem = "ITALIANO";
+                    Ok(c);
+                });
+                Quando<Translator.MainForm>(t =>
+                {
+                    var dest = Trova<Infragistics.Win.UltraWinGrid.UltraGrid>(t, "ugDest");
+                    dest.Rows[0].Cells["stringa"].Value = "Open";
+                    Quando<Translator.FormSalva>(n =>
+                    {
+                        n.textBox1.Text = "ENGLISH";
+                        Ok(n);
+                    });
+                    Strumento(t, "_salva");
+                    Strumento(t, "_esci");
+                });
+                Trova<Button>(d, "ubNewLanguage").PerformClick();
+                Trova<Button>(d, "ultraButton4").PerformClick();
+            });
+            Strumento("ButtonTool1");
+            var lingua = new globaldatatype.StringheGlobaliType();
+            myLib.StringheFunct.LoadStringheInd(Path.Combine(cartella, "Language", "ENGLISH.str"), 0, 99999, ref lingua);
+            Assert.Equal("Open", myLib.StringheFunct.CercaStringa(12, lingua, 0, true));
         }
 
         [Fact]

@@ -103,11 +103,11 @@ namespace Centrale5
             _ActiveTab = ActiveTab;
             gVettPin = new string[general.MAX_NUM_CODICI];
 
-            // A new solution (no database record yet, Seriale 0) starts from the factory values:
-            // IxraVex fills the RAM image of an opened solution with them before loading it
-            // (FormMain.6: InizializzaRam, then LoadProgrammazione), but hands a new one over bare.
+            // A new solution (no database record yet, Seriale 0) starts from the factory values, the
+            // firmware's DEFAULT*.FDB template over the initialisers (as the export, the import and the
+            // conversion build a whole RAM image); IxraVex hands a new one over bare.
             if (_Cliente.Seriale <= 0)
-                new general(Convert.ToByte(_Cliente.Modello), _DatiGlobali, _Cliente.Firmware).InizializzaRam(ref _Tag_RAM, _DatiGlobali, _Cliente);
+                general.Inizializza(ref _Tag_RAM, _DatiGlobali, _Cliente);
 
             // Every node key is made from chiavi, so they are set before the tree is built.
             initChiavi(ref chiavi);

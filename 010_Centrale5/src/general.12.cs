@@ -53,7 +53,7 @@ namespace Centrale5
                     MAX_NUM_ICONE = 50;
                     MAX_NUM_PARTIZIONI = 5;
                     MAX_NUM_DATI_PARTIZIONI = 7;
-                    MAX_NUM_TIMERS = 250;
+                    MAX_NUM_TIMERS = SIZE_DATAMESS;
                     MAX_NUM_DATI_TIMERS = 148;
                     MAX_NUM_DATI_TERMINALI = 12;
                     MAX_NUM_DATI_ZONE = 9;
@@ -70,19 +70,19 @@ namespace Centrale5
                     MAX_NUM_CODICI = 30;
                     MAX_NUM_DATI_CODICI = 53;
                     MAX_TASTI_FUNZIONE = 12;
-                    MAX_TASTI_GENERICI = 250;
+                    MAX_TASTI_GENERICI = SIZE_DATAMESS;
                     MAX_NUM_SOGLIE = 5;
                     MAX_NUM_TERMINALI = 20;
                     MAX_NUM_USCITE_FISSE = 3;
-                    MAX_NUM_TERMINALI_LOGICI = 250;
+                    MAX_NUM_TERMINALI_LOGICI = SIZE_DATAMESS;
                     MAX_NUM_ZONE_REALI = 5;
                     MAX_NUM_TERMINALI_FISICI = 40;
                     MAX_NUM_USCITE = 48;
-                    // Zone and doubling counts are both 250 on this type. Each of the three zone
-                    // blocks in the event layout takes 500 numbers: zone alarm, exclusion and the
-                    // one based on TEMPOREALE_ZONA.
-                    MAX_NUM_ZONE = 250;
-                    MAX_NUM_ZONE_DOUBLING = 250;
+                    // Zone and doubling counts are both SIZE_DATAMESS on this type. Each of the three
+                    // zone blocks in the event layout takes both: zone alarm, exclusion and the one
+                    // based on TEMPOREALE_ZONA.
+                    MAX_NUM_ZONE = SIZE_DATAMESS;
+                    MAX_NUM_ZONE_DOUBLING = SIZE_DATAMESS;
                     MAX_NUM_INTESTAZIONI_MESSAGGI = 12;
                     // This is an upper bound on event entries for this type. The layout below is
                     // computed on its own and is not checked against this figure here.
@@ -92,17 +92,17 @@ namespace Centrale5
                     MAX_NUM_TASTIERE = 5;
                     MAX_NUM_F_TASTIERE = 12;
                     MAX_NUM_DATI_TASTIERE = 39;
-                    MAX_NUM_PROXI = 250;
-                    MAX_NUM_DATI_PROXI = 250;
+                    MAX_NUM_PROXI = SIZE_DATAMESS;
+                    MAX_NUM_DATI_PROXI = SIZE_DATAMESS;
                     MAX_NUM_EXPANDER = 4;
-                    MAX_NUM_SIRENE = 250;
+                    MAX_NUM_SIRENE = SIZE_DATAMESS;
                     MAX_NUM_SENSORIVIDEO = 0;
                     MAX_NUM_INT_EVENTI = 64;
                     MAX_NUM_LOGGER = 500;
                     MAX_NUM_DATI_LOGGER = 9;
                     MAX_NUM_DATI_PATTERN = 7;
                     MAX_NUM_DATI_TERMOSTATO = 195;
-                    MAX_NUM_PROGRAMMABILE = 250;
+                    MAX_NUM_PROGRAMMABILE = SIZE_DATAMESS;
                     // *****************************************
                     // SERVIZIO MEZZA DIMENSIONE
                     MESS_LIBERI = 165;
@@ -136,8 +136,7 @@ namespace Centrale5
                     MAX_NUM_SENSORI_RICEVITORE = 50;
                     //----------------------------------
                     ALLARME_ZONA = 0;
-                    // Zone alarms take zones plus doubled zones. On this type that is 0 + 250 +
-                    // 250 = 500, so terminal sabotage starts at 500.
+                    // Zone alarms take zones plus doubled zones.
                     SABOTAGGIO_TERMINALE = ALLARME_ZONA + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING;
                     // The terminal-sabotage block is sized by MAX_NUM_ZONE alone, without
                     // doubling. On this type it covers 500..749, so partition alarms start at 750.
@@ -173,14 +172,13 @@ namespace Centrale5
                     RICONOSCIMENTO_CODICE_SU_TASTIERA = RICONOSCIMENTO_CHIAVE_VALIDA + MAX_NUM_CHIAVI;
                     // One event per keypad, MAX_NUM_TASTIERE wide.
                     RICONOSCIMENTO_CHIAVE_SU_LETTORE = RICONOSCIMENTO_CODICE_SU_TASTIERA + MAX_NUM_TASTIERE;
-                    // One event per reader, sized by MAX_NUM_PROXI. On this type that is 250, the
-                    // largest block after the zone blocks.
+                    // One event per reader, sized by MAX_NUM_PROXI.
                     RICONOSCIMENTO_CODICE_SU_PARTIZIONE = RICONOSCIMENTO_CHIAVE_SU_LETTORE + MAX_NUM_PROXI;
                     RICONOSCIMENTO_CHIAVE_SU_PARTIZIONE = RICONOSCIMENTO_CODICE_SU_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     // Failed-call events take one number per telephone entry, MAX_NUM_TELEFONO =
                     // 15.
                     TELEFONATA_FALLITA = RICONOSCIMENTO_CHIAVE_SU_PARTIZIONE + MAX_NUM_PARTIZIONI;
-                    // The timer block is MAX_NUM_TIMERS wide, here 250.
+                    // The timer block is MAX_NUM_TIMERS wide.
                     TIMER = TELEFONATA_FALLITA + MAX_NUM_TELEFONO;
                     // One keypad-thermostat event per keypad.
                     TERMOSTATO_TASTIERA = TIMER + MAX_NUM_TIMERS;
@@ -313,9 +311,8 @@ namespace Centrale5
                     EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO = 0x000f;
                     EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE = 0x0000;
                     EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE = 0x0001;
-                    // EVENTO_OPT_LOGGABLE_ON is 250 while the other options run 11..14. These are
-                    // option codes, not a contiguous range.
-                    EVENTO_OPT_LOGGABLE_ON = 250;
+                    // The option codes run 10..14.
+                    EVENTO_OPT_LOGGABLE_ON = SIZE_DATAMESS;
                     EVENTO_OPT_LOGGABLE_OFF = 11;
                     EVENTO_OPT_EVENTO_PERIODICO = 12;
                     EVENTO_OPT_SILENZIOSO = 13;
@@ -328,11 +325,8 @@ namespace Centrale5
                     CMD_FINE_PRG_IND_PROXI = SP2CENT_SEND_SERIAL_PORT + SKYTUNNEL_IND_PROXI_FINE_PROG;
                     break;
 
-                // Type 0 has 20 zones plus 20 doubled zones. Its layout works out as: terminal
-                // sabotage 40, partition alarm 60, exclusion 75, TEMPOREALE_ZONA 115, not-ready
-                // 155, user code 220, valid key 250, keypad code 300, reader key 305, partition
-                // code 555, failed call 565, timer 580, thermostat 830, scenario 835, programmable
-                // 865, super key 1115, box-open sabotage 1118, and output malfunction 1149.
+                // Type 0 has 20 zones plus 20 doubled zones. Its layout starts: terminal sabotage
+                // 40, partition alarm 60, exclusion 75, TEMPOREALE_ZONA 115, not-ready 155.
                 case 0:
                     MAX_NUM_MESSAGGI = 500;
                     SIZE_DATA_FLASH = 0x420000;
@@ -349,7 +343,7 @@ namespace Centrale5
                     MAX_NUM_ICONE = 50;
                     MAX_NUM_PARTIZIONI = 5;
                     MAX_NUM_DATI_PARTIZIONI = 7;
-                    MAX_NUM_TIMERS = 250;
+                    MAX_NUM_TIMERS = SIZE_DATAMESS;
                     MAX_NUM_DATI_TIMERS = 148;
                     MAX_NUM_DATI_TERMINALI = 12;
                     MAX_NUM_DATI_ZONE = 9;
@@ -366,7 +360,7 @@ namespace Centrale5
                     MAX_NUM_CODICI = 30;
                     MAX_NUM_DATI_CODICI = 54;
                     MAX_TASTI_FUNZIONE = 12;
-                    MAX_TASTI_GENERICI = 250;
+                    MAX_TASTI_GENERICI = SIZE_DATAMESS;
                     MAX_NUM_SOGLIE = 5;
                     // Unlike type 3, physical terminals (70) outnumber logical ones (20) here. The
                     // zone blocks in the layout use MAX_NUM_ZONE, not either terminal count.
@@ -387,17 +381,17 @@ namespace Centrale5
                     MAX_NUM_TASTIERE = 5;
                     MAX_NUM_F_TASTIERE = 12;
                     MAX_NUM_DATI_TASTIERE = 39;
-                    MAX_NUM_PROXI = 250;
-                    MAX_NUM_DATI_PROXI = 250;
-                    MAX_NUM_EXPANDER = 250;
-                    MAX_NUM_SIRENE = 250;
+                    MAX_NUM_PROXI = SIZE_DATAMESS;
+                    MAX_NUM_DATI_PROXI = SIZE_DATAMESS;
+                    MAX_NUM_EXPANDER = SIZE_DATAMESS;
+                    MAX_NUM_SIRENE = SIZE_DATAMESS;
                     MAX_NUM_SENSORIVIDEO = 0;
                     MAX_NUM_INT_EVENTI = 64;
                     MAX_NUM_LOGGER = 500;
                     MAX_NUM_DATI_LOGGER = 9;
                     MAX_NUM_DATI_PATTERN = 7;
                     MAX_NUM_DATI_TERMOSTATO = 195;
-                    MAX_NUM_PROGRAMMABILE = 250;
+                    MAX_NUM_PROGRAMMABILE = SIZE_DATAMESS;
                     // *****************************************
                     // SERVIZIO MEZZA DIMENSIONE
                     MESS_LIBERI = 165;
@@ -456,8 +450,7 @@ namespace Centrale5
                     RICONOSCIMENTO_CHIAVE_VALIDA = RICONOSCIMENTO_CODICE_UTENTE + MAX_NUM_CODICI;
                     RICONOSCIMENTO_CODICE_SU_TASTIERA = RICONOSCIMENTO_CHIAVE_VALIDA + MAX_NUM_CHIAVI;
                     RICONOSCIMENTO_CHIAVE_SU_LETTORE = RICONOSCIMENTO_CODICE_SU_TASTIERA + MAX_NUM_TASTIERE;
-                    // The reader block is 250 wide on this type even though there are only 20
-                    // zones, which pushes every later base past 500.
+                    // The reader block is MAX_NUM_PROXI wide.
                     RICONOSCIMENTO_CODICE_SU_PARTIZIONE = RICONOSCIMENTO_CHIAVE_SU_LETTORE + MAX_NUM_PROXI;
                     RICONOSCIMENTO_CHIAVE_SU_PARTIZIONE = RICONOSCIMENTO_CODICE_SU_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     TELEFONATA_FALLITA = RICONOSCIMENTO_CHIAVE_SU_PARTIZIONE + MAX_NUM_PARTIZIONI;
@@ -574,7 +567,7 @@ namespace Centrale5
                     EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO = 0x000f;
                     EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE = 0x0000;
                     EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE = 0x0001;
-                    EVENTO_OPT_LOGGABLE_ON = 250;
+                    EVENTO_OPT_LOGGABLE_ON = SIZE_DATAMESS;
                     EVENTO_OPT_LOGGABLE_OFF = 11;
                     EVENTO_OPT_EVENTO_PERIODICO = 12;
                     EVENTO_OPT_SILENZIOSO = 13;
@@ -583,9 +576,7 @@ namespace Centrale5
                     CMD_FINE_PRG_IND_PROXI = SP2CENT_SEND_SERIAL_PORT + SKYTUNNEL_IND_PROXI_FINE_PROG;
                     break;
 
-                // Type 1 is the only case with 250 partitions, so every partition-sized block is
-                // 250 wide. For example, perimeter alarm = 150 + 250 = 400 and partition sabotage
-                // = 650.
+                // Type 1 has SIZE_DATAMESS partitions, so every partition-sized block is that wide.
                 case 1:
                     MAX_NUM_MESSAGGI = 500;
                     SIZE_DATA_FLASH = 0x420000;
@@ -599,7 +590,7 @@ namespace Centrale5
                     MAX_NUM_COLONNE = 20;
                     MAX_NUM_DATI_ICONA = 42;
                     MAX_NUM_ICONE = 50;
-                    MAX_NUM_PARTIZIONI = 250;
+                    MAX_NUM_PARTIZIONI = SIZE_DATAMESS;
                     MAX_NUM_DATI_PARTIZIONI = 7;
                     // The timer count here is taken from SIZE_DATAMESS, not from a literal. It
                     // must already hold its value before this line, and every base from
@@ -614,8 +605,7 @@ namespace Centrale5
                     MAX_NUM_EXCEPTIONS = 15;
                     MAX_NUM_DAYSOFWEEK = 7;
                     MAX_NUM_MODI_INS = 30;
-                    // The per-arming-mode data size differs by type: 5, 8 and 250 across the
-                    // cases.
+                    // The per-arming-mode data size differs by type.
                     MAX_NUM_DATI_MODI_INS = 8;
                     MAX_NUM_MACRO = 37;
                     // Keys 100 and codes 50 size the two recognition blocks: valid key starts 50
@@ -625,7 +615,7 @@ namespace Centrale5
                     MAX_NUM_CODICI = 50;
                     MAX_NUM_DATI_CODICI = 58;
                     MAX_TASTI_FUNZIONE = 12;
-                    MAX_TASTI_GENERICI = 250;
+                    MAX_TASTI_GENERICI = SIZE_DATAMESS;
                     MAX_NUM_SOGLIE = 5;
                     MAX_NUM_TERMINALI = 100;
                     MAX_NUM_USCITE_FISSE = 3;
@@ -641,22 +631,21 @@ namespace Centrale5
                     MAX_NUM_EVENTI = 840;
                     MAX_NUM_EVENTI_LIBERI = 32;
                     MAX_NUM_DATI_EVENTI = 19;
-                    // 250 keypads widens the keypad-code, thermostat and keypad-related blocks
-                    // accordingly.
-                    MAX_NUM_TASTIERE = 250;
+                    // The keypad count sizes the keypad-code, thermostat and keypad-related blocks.
+                    MAX_NUM_TASTIERE = SIZE_DATAMESS;
                     MAX_NUM_F_TASTIERE = 12;
                     MAX_NUM_DATI_TASTIERE = 39;
                     MAX_NUM_PROXI = 20;
-                    MAX_NUM_DATI_PROXI = 250;
+                    MAX_NUM_DATI_PROXI = SIZE_DATAMESS;
                     MAX_NUM_EXPANDER = 20;
-                    MAX_NUM_SIRENE = 250;
+                    MAX_NUM_SIRENE = SIZE_DATAMESS;
                     MAX_NUM_SENSORIVIDEO = 0;
                     MAX_NUM_INT_EVENTI = 64;
                     MAX_NUM_LOGGER = 500;
                     MAX_NUM_DATI_LOGGER = 9;
                     MAX_NUM_DATI_PATTERN = 7;
                     MAX_NUM_DATI_TERMOSTATO = 195;
-                    // Programmable items drop to 30 here, against 250 on types 0 and 3.
+                    // Programmable items are 30 here, against SIZE_DATAMESS on types 0 and 3.
                     MAX_NUM_PROGRAMMABILE = 30;
                     // *****************************************
                     // SERVIZIO MEZZA DIMENSIONE
@@ -697,8 +686,7 @@ namespace Centrale5
                     ALLARME_PARTIZIONE_INS_TOTALE = SABOTAGGIO_TERMINALE + MAX_NUM_ZONE;
                     ALLARME_PARTIZIONE_INS_PERIMETRALE = ALLARME_PARTIZIONE_INS_TOTALE + MAX_NUM_PARTIZIONI;
                     SABOTAGGIO_PARTIZIONE = ALLARME_PARTIZIONE_INS_PERIMETRALE + MAX_NUM_PARTIZIONI;
-                    // Exclusion starts at 650 + 250 = 900, and TEMPOREALE_ZONA at 900 + 100 =
-                    // 1000.
+                    // Exclusion follows partition sabotage, and TEMPOREALE_ZONA the zone blocks.
                     ESCLUSIONE_ZONA = SABOTAGGIO_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     TEMPOREALE_ZONA = ESCLUSIONE_ZONA + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING;
                     PARTIZIONE_NON_PRONTA_INS = TEMPOREALE_ZONA + MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING;
@@ -832,7 +820,7 @@ namespace Centrale5
                     EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO = 0x000f;
                     EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE = 0x0000;
                     EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE = 0x0001;
-                    EVENTO_OPT_LOGGABLE_ON = 250;
+                    EVENTO_OPT_LOGGABLE_ON = SIZE_DATAMESS;
                     EVENTO_OPT_LOGGABLE_OFF = 11;
                     EVENTO_OPT_EVENTO_PERIODICO = 12;
                     EVENTO_OPT_SILENZIOSO = 13;
@@ -862,8 +850,7 @@ namespace Centrale5
                     MAX_NUM_ICONE = 50;
                     MAX_NUM_PARTIZIONI = 15;
                     MAX_NUM_DATI_PARTIZIONI = 7;
-                    // Only 20 timers on this type, against 250 on types 0 and 3, so the timer
-                    // block is 1280..1299.
+                    // 20 timers on this type, against SIZE_DATAMESS on types 0 and 3.
                     MAX_NUM_TIMERS = 20;
                     MAX_NUM_DATI_TIMERS = 148;
                     MAX_NUM_DATI_TERMINALI = 12;
@@ -874,15 +861,15 @@ namespace Centrale5
                     MAX_NUM_EXCEPTIONS = 15;
                     MAX_NUM_DAYSOFWEEK = 7;
                     MAX_NUM_MODI_INS = 30;
-                    // Data per arming mode is 250 here, much larger than on the other types.
-                    MAX_NUM_DATI_MODI_INS = 250;
+                    // Data per arming mode is SIZE_DATAMESS here.
+                    MAX_NUM_DATI_MODI_INS = SIZE_DATAMESS;
                     MAX_NUM_MACRO = 37;
                     MAX_NUM_CHIAVI = 150;
                     MAX_NUM_DATI_CHIAVI = 12;
                     MAX_NUM_CODICI = 100;
                     MAX_NUM_DATI_CODICI = 64;
                     MAX_TASTI_FUNZIONE = 12;
-                    MAX_TASTI_GENERICI = 250;
+                    MAX_TASTI_GENERICI = SIZE_DATAMESS;
                     MAX_NUM_SOGLIE = 5;
                     MAX_NUM_TERMINALI = 200;
                     MAX_NUM_USCITE_FISSE = 3;
@@ -902,9 +889,9 @@ namespace Centrale5
                     MAX_NUM_F_TASTIERE = 12;
                     MAX_NUM_DATI_TASTIERE = 39;
                     MAX_NUM_PROXI = 30;
-                    MAX_NUM_DATI_PROXI = 250;
+                    MAX_NUM_DATI_PROXI = SIZE_DATAMESS;
                     MAX_NUM_EXPANDER = 40;
-                    MAX_NUM_SIRENE = 250;
+                    MAX_NUM_SIRENE = SIZE_DATAMESS;
                     MAX_NUM_SENSORIVIDEO = 0;
                     MAX_NUM_INT_EVENTI = 64;
                     // The logger holds 1000 entries here, against 500 elsewhere.
@@ -1084,7 +1071,7 @@ namespace Centrale5
                     EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO = 0x000f;
                     EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE = 0x0000;
                     EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE = 0x0001;
-                    EVENTO_OPT_LOGGABLE_ON = 250;
+                    EVENTO_OPT_LOGGABLE_ON = SIZE_DATAMESS;
                     EVENTO_OPT_LOGGABLE_OFF = 11;
                     EVENTO_OPT_EVENTO_PERIODICO = 12;
                     EVENTO_OPT_SILENZIOSO = 13;

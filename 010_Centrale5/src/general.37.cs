@@ -118,6 +118,9 @@ namespace Centrale5
                 // below comes from this panel type and firmware.
                 general.InizializzaVariabili(TipoCentrale, Firmware);
 
+                // The LAN board's maps, which every save writes and every load fills: none present.
+                general.InizializzaMaps(ref this.Map);
+                general.InizializzaMapsObect(ref this.MapObject);
                 this.Centrale = new general.T_Centrale();
                 Centrale.options            = new general.T_eep_option[SIZE_DATAMESS];
                 Centrale.Opzioni            = 0;

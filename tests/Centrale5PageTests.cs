@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Centrale5;
+using FirebirdSql.Data.FirebirdClient;
+using globaldef;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Centrale5's pages opened from formMain's tree as a user opens them, in a new solution whose RAM image and
+    /// formMain are made as IxraVex's FormMain makes them, against a data folder of setup.sh (templates included);
+    /// what a page edits is saved with the solution and read back when it is opened again.
+    /// </summary>
+    public class Centrale5PageTests : IDisposable
+    {
+        private globaldatatype dati = new globaldatatype();
+        private globaldatatype.DatiAnagrafici cliente;
+        private UltraTabControl tabs = new UltraTabControl();
+        private readonly Form host = new Form();
+        private formMain form;
+        private general.Tag_RAM_Globale ram;
+        /// <summary>The message boxes shown (closed as soon as they show) and the exceptions of the message loop.</summary>
+        private readonly List<string> messaggi = new List<string>();
+        private readonly List<Exception> errori = new List<Exception>();
+        private readonly System.Windows.Forms.Timer chiudi = new System.Windows.Forms.Timer { Interval = 100 };
+
+        public Centrale5PageTests()
+        {
+            dati.Inizializza_Global_Data(ref dati);
+            dati.path_data = DatabaseTests.CartellaDati() + "/";
+            chiudi.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(Centrale2PageTests.Messaggio).ToArray())
+                {
+                    messaggi.Add((string)m.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(m) ?? m.Text);
+                    m.Close();
+                }
+            };
+            chiudi.Start();
+            Application.ThreadException += Errore;
+        }
+
+        private void Errore(object s, ThreadExceptionEventArgs e) => errori.Add(e.Exception);
+
+        public void Dispose()
+        {
+            Application.ThreadException -= Errore;
+            chiudi.Dispose();
+            if (form != null)
+                form.Dispose();
+            host.Dispose();
+            FbConnection.ClearAllPools();
+        }
+
+        /// <summary>A new solution of the release and model, as FormMain.nuovoCliente makes it (the RAM image and
+        /// general bare, then formMain in the host's tab).</summary>
+        private void NuovaSoluzione(int release, byte modello)
+        {
+            new general(0, dati, "");
+            dati.InizializzaCliente(ref cliente, 4, modello, general.Release[release, 0]);
+            cliente.Nome = "Prova";
+            ram = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
+            new general((byte)cliente.Modello, dati, cliente.Firmware);
+            ram.firmware = cliente.Firmware;
+            tabs.Tabs.AddRange(new[] { new UltraTab() });
+            host.Controls.Add(tabs);
+            form = new formMain(ref cliente, ref dati, ref ram, ref tabs);
+            form.TopLevel = false;
+            form.FormBorderStyle = FormBorderStyle.None;
+            tabs.Tabs[0].TabPage.Controls.Add(form);
+            host.Show();
+            form.Show();
+            Application.DoEvents();
+        }
+
+        private static T Campo<T>(object o, string nome) =>
+            (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        /// <summary>The node of the key selected in the tree (the page opens), the page shown.</summary>
+        private T Apri<T>(string chiave) where T : Form
+        {
+            form.ultraTree1.GetNodeByKey(chiave).Selected = true;
+            Application.DoEvents();
+            Panel pannello = Campo<Panel>(form, "mainPanel");
+            return Assert.IsType<T>(pannello.Controls[0]);
+        }
+
+        /// <summary>Back on the tree tab (the page closes and leaves its edits in the RAM image), the solution saved
+        /// as FormMain's "save" does, then opened again as FormMain's "open" does.</summary>
+        private general.Tag_RAM_Globale SalvaERiapri()
+        {
+            form.tabControl1.Tabs[0].Selected = true;
+            Application.DoEvents();
+            new Database(form, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "inimdata.fdb", ram);
+            Assert.NotEqual(0, cliente.Seriale);
+            DataTable t = new DataTable();
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + dati.path_data + "INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                FbCommand cmd = new FbCommand("SELECT * FROM CLIENTI WHERE NUMEROSERIE = @s", c);
+                cmd.Parameters.AddWithValue("@s", cliente.Seriale);
+                new FbDataAdapter(cmd).Fill(t);
+            }
+            globaldatatype.DatiAnagrafici letto = new globaldatatype.DatiAnagrafici();
+            myLib.general.LoadCliente(ref letto, t.Rows[0], dati.CommSettings, dati);
+            general.Tag_RAM_Globale letta = new general.Tag_RAM_Globale((byte)letto.Modello, dati, letto.Firmware);
+            letta.firmware = letto.Firmware;
+            new general((byte)letto.Modello, dati, letto.Firmware).InizializzaRam(ref letta, dati, letto);
+            using (formMain f2 = new formMain(ref letto, ref dati, ref letta, ref tabs))
+                new Database(f2, dati.StringheGlobali).LoadProgrammazione(ref letto, dati, dati.path_data + "INIMDATA.FDB", ref letta, t.Rows[0]);
+            return letta;
+        }
+
+        /// <summary>
+        /// Restore of the factory values: a new solution takes its panel record from the firmware's template
+        /// (DEFAULT_4.FDB, the model's product code), is saved without a message (the LAN board's maps included)
+        /// and keeps the value when opened again.
+        /// </summary>
+        [Fact]
+        public void SoluzioneNuova_ValoriDiFabbricaDalModello_SalvataSenzaMessaggi()
+        {
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + dati.path_data + "DEFAULT_4.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                c.Open();
+                FbCommand cmd = new FbCommand("UPDATE LIVING_CENTRALE SET VOLUMETELEFONO = @v WHERE NUMEROSERIE = @s", c);
+                cmd.Parameters.AddWithValue("@v", 17);
+                cmd.Parameters.AddWithValue("@s", 2);
+                Assert.Equal(1, cmd.ExecuteNonQuery());
+            }
+            NuovaSoluzione(4, 1);
+            Assert.Equal(17, ram.Centrale.VolumeTelefono);
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Empty(messaggi);
+            Assert.Equal(17, letta.Centrale.VolumeTelefono);
+        }
+
+        /// <summary>
+        /// The installation: the terminals page of a model 1 panel (the 10-zone board) opens from the tree and draws
+        /// its board, expansions and keypads (after the wireless notice); the panel page's mains delay is saved and
+        /// read back.
+        /// </summary>
+        [Fact]
+        public void PagineImpianto_TerminaliModello1EPannello_SalvatiERiletti()
+        {
+            NuovaSoluzione(7, 1);
+            Living_Terminali terminali = Apri<Living_Terminali>(form.chiavi[2]);
+            Campo<Panel>(terminali, "pnlDrawing").Refresh();
+            Application.DoEvents();
+            Assert.Empty(errori);
+            Assert.Single(messaggi);
+
+            Living_Centrale centrale = Apri<Living_Centrale>(form.chiavi[1]);
+            Campo<NumericUpDown>(centrale, "nudRitRete").Value = 9;
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal(9, ram.Centrale.ritardo_rete_OFF);
+            Assert.Equal(9, letta.Centrale.ritardo_rete_OFF);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
+        /// The users and the phone: a code's description and a phone number edited on their pages (nodes of the
+        /// code and of the number) are saved and read back.
+        /// </summary>
+        [Fact]
+        public void PagineCodiceETelefono_SalvateERilette()
+        {
+            NuovaSoluzione(4, 1);
+            Living_Codici codice = Apri<Living_Codici>(form.chiavi[5] + "$1");
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(codice, "tbDescr").Text = "PORTINAIO";
+            Living_Telefono telefono = Apri<Living_Telefono>(form.chiavi[8] + "$2");
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(telefono, "tbNumero").Text = "0612345678";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("PORTINAIO", letta.Descrizioni.codici[1].descrizione.Trim());
+            Assert.Equal("0612345678", letta.NumeriTel[2].numero.Trim());
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+    }
+}

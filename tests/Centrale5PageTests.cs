@@ -96,7 +96,7 @@ namespace IxraVex.Tests
 
         /// <summary>Back on the tree tab (the page closes and leaves its edits in the RAM image), the solution saved
         /// as FormMain's "save" does, then opened again as FormMain's "open" does.</summary>
-        private general.Tag_RAM_Globale SalvaERiapri()
+        private general.Tag_RAM_Globale SalvaERiapri(bool nelTab = false)
         {
             form.tabControl1.Tabs[0].Selected = true;
             Application.DoEvents();
@@ -114,8 +114,23 @@ namespace IxraVex.Tests
             general.Tag_RAM_Globale letta = new general.Tag_RAM_Globale((byte)letto.Modello, dati, letto.Firmware);
             letta.firmware = letto.Firmware;
             new general((byte)letto.Modello, dati, letto.Firmware).InizializzaRam(ref letta, dati, letto);
-            using (formMain f2 = new formMain(ref letto, ref dati, ref letta, ref tabs))
-                new Database(f2, dati.StringheGlobali).LoadProgrammazione(ref letto, dati, dati.path_data + "INIMDATA.FDB", ref letta, t.Rows[0]);
+            formMain f2 = new formMain(ref letto, ref dati, ref letta, ref tabs);
+            new Database(f2, dati.StringheGlobali).LoadProgrammazione(ref letto, dati, dati.path_data + "INIMDATA.FDB", ref letta, t.Rows[0]);
+            if (!nelTab)
+            {
+                f2.Dispose();
+                return letta;
+            }
+            // the opened solution in the tab, in place of the new one
+            form.Dispose();
+            form = f2;
+            ram = letta;
+            cliente = letto;
+            form.TopLevel = false;
+            form.FormBorderStyle = FormBorderStyle.None;
+            tabs.Tabs[0].TabPage.Controls.Add(form);
+            form.Show();
+            Application.DoEvents();
             return letta;
         }
 
@@ -166,20 +181,43 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
-        /// The users and the phone: a code's description and a phone number edited on their pages (nodes of the
-        /// code and of the number) are saved and read back.
+        /// The programming branch: a code's description, a phone number and a timer's description edited on their
+        /// pages (nodes of the code, the number and the timer) are saved and read back.
         /// </summary>
         [Fact]
-        public void PagineCodiceETelefono_SalvateERilette()
+        public void PagineCodiceTelefonoTimer_SalvateERilette()
         {
             NuovaSoluzione(4, 1);
             Living_Codici codice = Apri<Living_Codici>(form.chiavi[5] + "$1");
             Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(codice, "tbDescr").Text = "PORTINAIO";
             Living_Telefono telefono = Apri<Living_Telefono>(form.chiavi[8] + "$2");
             Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(telefono, "tbNumero").Text = "0612345678";
+            Living_Timers timer = Apri<Living_Timers>(form.chiavi[7] + "$3");
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(timer, "tbDescr").Text = "NOTTE";
             general.Tag_RAM_Globale letta = SalvaERiapri();
             Assert.Equal("PORTINAIO", letta.Descrizioni.codici[1].descrizione.Trim());
             Assert.Equal("0612345678", letta.NumeriTel[2].numero.Trim());
+            Assert.Equal("NOTTE", letta.Descrizioni.timers[3].descrizione.Trim());
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
+        /// The bus devices: a solution with an expansion present (as after a read from the panel), saved and opened
+        /// again in the tab, has its node in the expansions' group; the description edited on its page is saved and
+        /// read back.
+        /// </summary>
+        [Fact]
+        public void PaginaEspansione_SoluzioneRiaperta_SalvataERiletta()
+        {
+            NuovaSoluzione(4, 1);
+            ram.expander.presenti = 2;
+            SalvaERiapri(true);
+            Living_espansioni espansione = Apri<Living_espansioni>(form.chiavi[form.idEXPANDER] + "$1");
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(espansione, "tbDescr").Text = "GARAGE";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("GARAGE", letta.Descrizioni.expander[1].descrizione.Trim());
+            Assert.Equal(2UL, letta.expander.presenti);
             Assert.Empty(messaggi);
             Assert.Empty(errori);
         }

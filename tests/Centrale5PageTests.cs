@@ -102,20 +102,33 @@ namespace IxraVex.Tests
             Application.DoEvents();
             new Database(form, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "inimdata.fdb", ram);
             Assert.NotEqual(0, cliente.Seriale);
+            return Riapri(cliente.Seriale, nelTab);
+        }
+
+        /// <summary>The CLIENTI row of a stored solution, as frmApriSoluzione lists it.</summary>
+        private DataRow Cliente(long seriale)
+        {
             DataTable t = new DataTable();
             using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + dati.path_data + "INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
             {
                 FbCommand cmd = new FbCommand("SELECT * FROM CLIENTI WHERE NUMEROSERIE = @s", c);
-                cmd.Parameters.AddWithValue("@s", cliente.Seriale);
+                cmd.Parameters.AddWithValue("@s", seriale);
                 new FbDataAdapter(cmd).Fill(t);
             }
+            return t.Rows[0];
+        }
+
+        /// <summary>A stored solution opened as FormMain's "open" does (FormMain.6: its RAM image, formMain, the load).</summary>
+        private general.Tag_RAM_Globale Riapri(long seriale, bool nelTab = false)
+        {
+            DataRow riga = Cliente(seriale);
             globaldatatype.DatiAnagrafici letto = new globaldatatype.DatiAnagrafici();
-            myLib.general.LoadCliente(ref letto, t.Rows[0], dati.CommSettings, dati);
+            myLib.general.LoadCliente(ref letto, riga, dati.CommSettings, dati);
             general.Tag_RAM_Globale letta = new general.Tag_RAM_Globale((byte)letto.Modello, dati, letto.Firmware);
             letta.firmware = letto.Firmware;
             new general((byte)letto.Modello, dati, letto.Firmware).InizializzaRam(ref letta, dati, letto);
             formMain f2 = new formMain(ref letto, ref dati, ref letta, ref tabs);
-            new Database(f2, dati.StringheGlobali).LoadProgrammazione(ref letto, dati, dati.path_data + "INIMDATA.FDB", ref letta, t.Rows[0]);
+            new Database(f2, dati.StringheGlobali).LoadProgrammazione(ref letto, dati, dati.path_data + "INIMDATA.FDB", ref letta, riga);
             if (!nelTab)
             {
                 f2.Dispose();
@@ -155,6 +168,46 @@ namespace IxraVex.Tests
             general.Tag_RAM_Globale letta = SalvaERiapri();
             Assert.Empty(messaggi);
             Assert.Equal(17, letta.Centrale.VolumeTelefono);
+        }
+
+        /// <summary>
+        /// The guided conversion to another firmware as the open-solution dialog starts it (frmApriSoluzione): a
+        /// firmware 4.0 solution converted to 5.0 on the wizard's pages (load, conversion, the destination's RAM image
+        /// built on the 5.0 template, save) is stored without a message as a new solution of 5.0 for the same
+        /// customer, which opens. (The programming's layout between versions is the link library's, whose stand-in
+        /// copies it: values at addresses that move between versions are not compared.)
+        /// </summary>
+        [Fact]
+        public void ConversioneGuidata_Da40A50_NuovaSoluzioneSalvata()
+        {
+            NuovaSoluzione(4, 1);
+            SalvaERiapri();
+            long origine = cliente.Seriale;
+            using (frmConversioneGuidataVersione conv = new frmConversioneGuidataVersione(dati, Cliente(origine)))
+            {
+                conv.Show();
+                Application.DoEvents();
+                Campo<RadioButton>(conv, "rbVDest5").Checked = true;
+                Campo<Button>(conv, "btnNext").PerformClick();
+                Application.DoEvents();
+                Assert.True(Campo<Button>(conv, "btnNext").Enabled);
+                Campo<Button>(conv, "btnNext").PerformClick();
+                Assert.True(Campo<Button>(conv, "btnFine").Visible);
+                conv.Close();
+            }
+            long convertita;
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + dati.path_data + "INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                c.Open();
+                FbCommand cmd = new FbCommand("SELECT MAX(NUMEROSERIE) FROM CLIENTI WHERE NUMEROSERIE <> @s", c);
+                cmd.Parameters.AddWithValue("@s", origine);
+                convertita = Convert.ToInt64(cmd.ExecuteScalar());
+            }
+            Assert.StartsWith("5.0", Convert.ToString(Cliente(convertita)["FIRMWARE"]));
+            Assert.Equal("Prova (FW5.0x)", Convert.ToString(Cliente(convertita)["NOME"]));
+            Assert.NotNull(Riapri(convertita));
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
         }
 
         /// <summary>

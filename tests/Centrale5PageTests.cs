@@ -256,6 +256,25 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The programmable events: the equation written on the page (node of the programmable events) is saved
+        /// and read back; the events of counter 1 and timer 1, shown in the page's combos, are kept.
+        /// </summary>
+        [Fact]
+        public void PaginaEventiProgrammabili_EquazioneSalvataERiletta()
+        {
+            NuovaSoluzione(4, 1);
+            frmEventoProgrammabile pagina = Apri<frmEventoProgrammabile>(form.chiavi[28]);
+            Campo<TextBox>(pagina, "txtEquazione").Text = "Z0001 AND A0002 ";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("Z0001 AND A0002", letta.eventoprogr[0].evprog.Trim());
+            // the counters' and timers' events shown on the page (none: 0x3FFF) come back from it as they were
+            Assert.Equal(0x3FFF, ram.contatori[0].evento_reset[0].evento_fronte);
+            Assert.Equal(0x3FFF, letta.temporizzatori[0].evento_di_start[0].evento_fronte);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
         /// The bus devices: a solution with an expansion present (as after a read from the panel), saved and opened
         /// again in the tab, has its node in the expansions' group; the description edited on its page is saved and
         /// read back.

@@ -115,13 +115,14 @@ namespace Centrale5
             // Reset clears any tables from a previous call before the sixteen are rebuilt.
             dataSet1.Reset();
             // Sixteen separate tables hold identical rows. Each tagged combo in the timer and
-            // counter groups binds to "tabella" + its Tag, so every combo gets its own currency
+            // counter groups binds to the table "tabella" + its Tag, so every combo gets its own currency
             // position and selecting in one does not move the others. The Tag values must stay in
             // 0-15.
             for (byte cont = 0; cont < 16; cont++)
             {
                 dataSet1.Tables.Add("tabella" + cont);
-                dataSet1.Tables["tabella" + cont].Columns.Add("valore");
+                // The event number as the RAM image holds it (UInt16), so that SelectedValue finds it.
+                dataSet1.Tables["tabella" + cont].Columns.Add("valore", typeof(ushort));
                 dataSet1.Tables["tabella" + cont].Columns.Add("visual");
                 // Each of the 16 tables starts with a 0x3FFF row, the all-ones value of the 14-bit
                 // event field, shown with the 9728 label; events are appended after it, so row 0
@@ -214,11 +215,9 @@ namespace Centrale5
                 if (grpTimers.Controls[cont] is ComboBox)
                     if (((ComboBox) grpTimers.Controls[cont]).Tag != null)
                     {
-                        ((ComboBox) grpTimers.Controls[cont]).DataSource = dataSet1;
-                        ((ComboBox) grpTimers.Controls[cont]).DisplayMember =
-                            "tabella" + ((ComboBox) grpTimers.Controls[cont]).Tag + ".visual";
-                        ((ComboBox) grpTimers.Controls[cont]).ValueMember =
-                            "tabella" + ((ComboBox) grpTimers.Controls[cont]).Tag + ".valore";
+                        ((ComboBox) grpTimers.Controls[cont]).DataSource = dataSet1.Tables["tabella" + ((ComboBox) grpTimers.Controls[cont]).Tag];
+                        ((ComboBox) grpTimers.Controls[cont]).DisplayMember = "visual";
+                        ((ComboBox) grpTimers.Controls[cont]).ValueMember = "valore";
                     }
 
             //..............................……
@@ -226,11 +225,9 @@ namespace Centrale5
                 if (grpContatori.Controls[cont] is ComboBox)
                     if (((ComboBox) grpContatori.Controls[cont]).Tag != null)
                     {
-                        ((ComboBox) grpContatori.Controls[cont]).DataSource = dataSet1;
-                        ((ComboBox) grpContatori.Controls[cont]).DisplayMember =
-                            "tabella" + ((ComboBox) grpContatori.Controls[cont]).Tag + ".visual";
-                        ((ComboBox) grpContatori.Controls[cont]).ValueMember =
-                            "tabella" + ((ComboBox) grpContatori.Controls[cont]).Tag + ".valore";
+                        ((ComboBox) grpContatori.Controls[cont]).DataSource = dataSet1.Tables["tabella" + ((ComboBox) grpContatori.Controls[cont]).Tag];
+                        ((ComboBox) grpContatori.Controls[cont]).DisplayMember = "visual";
+                        ((ComboBox) grpContatori.Controls[cont]).ValueMember = "valore";
                     }
 
             //..............................……

@@ -218,7 +218,7 @@ namespace IxraVex.Tests
         [Fact]
         public void PagineImpianto_TerminaliModello1EPannello_SalvatiERiletti()
         {
-            NuovaSoluzione(7, 1);
+            NuovaSoluzione(4, 1);
             Living_Terminali terminali = Apri<Living_Terminali>(form.chiavi[2]);
             Campo<Panel>(terminali, "pnlDrawing").Refresh();
             Application.DoEvents();

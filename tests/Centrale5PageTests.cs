@@ -256,6 +256,25 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The summary grids: the areas' summary (the areas' branch node) edited in its grid's cells, an area's
+        /// description and entry time, saved and read back.
+        /// </summary>
+        [Fact]
+        public void RiepilogoAree_CelleSalvateERilette()
+        {
+            NuovaSoluzione(4, 1);
+            riepilogo_generico pagina = Apri<riepilogo_generico>(form.chiavi[3]);
+            Infragistics.Win.UltraWinGrid.UltraGrid griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ultraGrid1");
+            griglia.Rows[2].Cells[0].Value = "MAGAZZINO";
+            griglia.Rows[2].Cells[3].Value = 30;
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("MAGAZZINO", letta.Descrizioni.aree[2].descrizione.Trim());
+            Assert.Equal(30, letta.Aree[2].tempo_ingresso & 0x7F);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
         /// The programmable events: the equation written on the page (node of the programmable events) is saved
         /// and read back; the events of counter 1 and timer 1, shown in the page's combos, are kept.
         /// </summary>

@@ -212,8 +212,8 @@ namespace IxraVex.Tests
 
         /// <summary>
         /// The installation: the terminals page of a model 1 panel (the 10-zone board) opens from the tree and draws
-        /// its board, expansions and keypads (after the wireless notice); the panel page's mains delay is saved and
-        /// read back.
+        /// its board, expansions and keypads (after the wireless notice); the panel page's mains delay and the keypad
+        /// parameters' local message time are saved and read back.
         /// </summary>
         [Fact]
         public void PagineImpianto_TerminaliModello1EPannello_SalvatiERiletti()
@@ -227,9 +227,12 @@ namespace IxraVex.Tests
 
             Living_Centrale centrale = Apri<Living_Centrale>(form.chiavi[1]);
             Campo<NumericUpDown>(centrale, "nudRitRete").Value = 9;
+            frmParametriTastiere parametri = Apri<frmParametriTastiere>(form.chiavi[25]);
+            Campo<NumericUpDown>(parametri, "nudTMessLoc").Value = 7;
             general.Tag_RAM_Globale letta = SalvaERiapri();
             Assert.Equal(9, ram.Centrale.ritardo_rete_OFF);
             Assert.Equal(9, letta.Centrale.ritardo_rete_OFF);
+            Assert.Equal(7, letta.Centrale.t_mess_locale);
             Assert.Empty(errori);
         }
 

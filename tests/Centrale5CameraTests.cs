@@ -96,5 +96,58 @@ namespace IxraVex.Tests
             Assert.Equal(new[] { "1###Ingresso", "2###_Token 2" }, ram.TelecamereOnvif[0].ListaPreset);
             Assert.Contains("prof2", ram.TelecamereOnvif[0].sProfiliLetti);
         }
+
+        /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
+        /// made into speech (SAPI 5 path) and put into the panel's message buffer with its length; cleared, it is
+        /// empty again.</summary>
+        [Fact]
+        public void MessaggioVocaleDaTestoNelBufferEPoiCancellato()
+        {
+            NuovaSoluzione(4);
+            string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "c5msg" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(cartella);
+            dati.path_msg = cartella;
+            dati.selected_voice_sapi = 2;
+            try
+            {
+                byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+                form.ultraTree1.GetNodeByKey(form.chiavi[12] + "$0").Selected = true;
+                Application.DoEvents();
+                Form pagina = (Form)Campo<Panel>(form, "mainPanel").Controls[0];
+                Infragistics.Win.UltraWinGrid.UltraGrid griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ultraGrid1");
+                griglia.Rows[0].Cells[1].Value = true;
+                griglia.Rows[0].Cells["_Tipo Codifica"].Value = 1;
+                griglia.Rows[0].Cells[8].Value = "allarme in corso";
+                Campo<ToolStripButton>(pagina, "toolStripButton4").PerformClick();
+                Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
+                Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+                Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
+                Assert.NotEqual("", Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
+
+                // clear the ticked message, confirming the question
+                griglia.Rows[0].Cells[1].Value = true;
+                Timer conferma = new Timer { Interval = 100 };
+                conferma.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                            foreach (Control b in f.Controls)
+                                if (b is Button && b.Text.Replace("&", "") == "OK")
+                                {
+                                    conferma.Stop();
+                                    ((Button)b).PerformClick();
+                                    return;
+                                }
+                };
+                conferma.Start();
+                Campo<ToolStripButton>(pagina, "toolStripButton6").PerformClick();
+                conferma.Dispose();
+                Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+            }
+            finally
+            {
+                System.IO.Directory.Delete(cartella, true);
+            }
+        }
     }
 }

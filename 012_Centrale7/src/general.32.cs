@@ -138,6 +138,8 @@ namespace Centrale7
                 // The LAN board's maps, which every save writes and every load fills: none present.
                 InizializzaMaps(ref this.Map);
                 InizializzaMapsObect(ref this.MapObject);
+                // The video sensors' programming, which their pages and the panel's reads and writes index: none set.
+                InizializzaSensoriVideo(ref this.SensoriVideo);
                 this.Centrale = new T_Centrale();
                 // Centrale.options is sized by SIZE_DATAMESS, the same constant that sets the
                 // record stride when MessaggiVocali.buffmsg is decoded at the end.

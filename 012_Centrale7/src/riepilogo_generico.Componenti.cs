@@ -102,6 +102,19 @@ namespace Centrale7
     {
 
 
+        /// <summary>
+        /// The voice message pages (25-40): the note and the text-to-speech text of each row go back
+        /// into the message its number (column 2, from 1) names.
+        /// </summary>
+        private void formToStructMessaggi()
+        {
+            foreach (UltraGridRow MyRow in ultraGrid1.Rows)
+            {
+                _ram.MessaggiVocali.messaggi[Convert.ToInt32(MyRow.Cells[2].Value) - 1].Note = Convert.ToString(MyRow.Cells[7].Value);
+                _ram.MessaggiVocali.messaggi[Convert.ToInt32(MyRow.Cells[2].Value) - 1].TTS = Convert.ToString(MyRow.Cells[8].Value);
+            }
+        }
+
         private void CreaRiepilogoMessaggi(byte tipo)
         {
             ultraDataSource1.Band.Key = "RIGHE";

@@ -117,6 +117,7 @@ namespace Centrale7
                 case 9: formToStructTelefono(); break;
                 case 12: formToStructZone(); break;
                 case 13: formToStructUscite(); break;
+                case >= 25 and <= 40: formToStructMessaggi(); break;
             }
         }
 
@@ -237,6 +238,8 @@ namespace Centrale7
             this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            // the icon of a message that holds audio (blank: the designer's image list is not in the tree)
+            this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList2 = new System.Windows.Forms.ImageList(this.components);
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuselezione = new System.Windows.Forms.ContextMenuStrip(this.components);

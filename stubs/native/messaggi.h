@@ -4,8 +4,8 @@
  * entry i = start (4 bytes, little-endian), end (4), and two more bytes, the message body at [start, end) of the
  * buffer; a message whose entry gives no body (start = end, or out of the buffer as in erased flash) is void. The
  * stand-in keeps bodies as 8 kHz sound coded as the parts' comments name (1 = IMA ADPCM, 2 = u-law) and notes the
- * coding in entry byte 8. Putting a message drops its old body (the bodies after it move down) and adds the new one
- * after the last. The PC has no sound device here: a recording is silence as long as it lasted, written as
+ * coding in entry byte 8 (0 for a void message). Putting a message drops its old body (the bodies after it move
+ * down) and adds the new one after the last. The PC has no sound device here: a recording is silence as long as it lasted, written as
  * rec.wav in the message folder; playing a message writes it there as play.wav. */
 #ifndef MESSAGGI_H
 #define MESSAGGI_H
@@ -78,7 +78,7 @@ static uint32_t fine_usata(const uint8_t *buf, int len)
 	return fine;
 }
 
-/* Drops the body of message n; the bodies after it move down. The message is void afterwards. */
+/* Drops the body of message n; the bodies after it move down. The message is void afterwards, its coding 0. */
 static void togli_messaggio(uint8_t *buf, int len, int n)
 {
 	uint32_t a, b, x, y, fine;
@@ -97,6 +97,8 @@ static void togli_messaggio(uint8_t *buf, int len, int n)
 	}
 	metti32(buf + n * LEN_VOCE, 0);
 	metti32(buf + n * LEN_VOCE + 4, 0);
+	buf[n * LEN_VOCE + 8] = 0;
+	buf[n * LEN_VOCE + 9] = 0;
 }
 
 /* Replaces message n's body; 0 when done, -1 when it does not fit. */

@@ -1,0 +1,112 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Centrale7;
+using globaldef;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using Xunit;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Centrale7 (panel type 7): the video sensor pages and the voice messages made from text, reached from
+    /// formMain's tree as IxraVex opens the part (its ONVIF camera tab is hidden by the LAN board page).
+    /// </summary>
+    public class Centrale7CameraTests : IDisposable
+    {
+        private globaldatatype dati = new globaldatatype();
+        private globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
+        private general.Tag_RAM_Globale ram;
+        private readonly Form host = new Form();
+        private UltraTabControl schede = new UltraTabControl();
+        private formMain frm;
+
+        public void Dispose()
+        {
+            host.Dispose();
+        }
+
+        /// <summary>A new solution in IxraVex's tab, as FormMain.nuovoCliente creates it for panel type 7; the RAM
+        /// image holds the video sensors given present (as a read from the panel leaves them).</summary>
+        private void NuovaSoluzione(int release, ushort sensoriVideo)
+        {
+            dati.Inizializza_Global_Data(ref dati);
+            schede.Tabs.AddRange(new UltraTab[] { new UltraTab() });
+            host.Controls.Add(schede);
+            new general(0, dati, "");
+            dati.InizializzaCliente(ref cliente, 7, (byte)CTIPO.CTIPO_IPZERO1280, general.Release[release, 0]);
+            byte modello = (byte)cliente.Modello;
+            ram = new general.Tag_RAM_Globale(modello, dati, cliente.Firmware);
+            new general(modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
+            ram.firmware = cliente.Firmware;
+            ram.DevPresenti.SensoriVideo = sensoriVideo;
+            frm = new formMain(ref cliente, ref dati, ref ram, ref schede);
+            frm.TopLevel = false;
+            frm.FormBorderStyle = FormBorderStyle.None;
+            schede.Tabs[0].TabPage.Controls.Add(frm);
+            host.Show();
+            frm.Show();
+            Application.DoEvents();
+        }
+
+        private static T Campo<T>(object o, string nome)
+        {
+            return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private Form Apri(string chiave)
+        {
+            frm.ultraTree1.GetNodeByKey(chiave).Selected = true;
+            Application.DoEvents();
+            Panel pannello = Campo<Panel>(frm, "mainPanel");
+            return pannello.Controls.Count > 0 ? (Form)pannello.Controls[0] : null;
+        }
+
+        /// <summary>The second video sensor's node opens its page; its description and brightness edited there
+        /// are in the RAM image when the tree tab is back.</summary>
+        [Fact]
+        public void SensoreVideoDalNodoDellAlberoModificaLImmagineRam()
+        {
+            NuovaSoluzione(7, 0x0002);
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Apri(frm.chiavi[frm.idSENSORIVIDEO] + "$1"));
+            Campo<TextBox>(pagina, "txtDescrizione").Text = "CORTILE";
+            Campo<NumericUpDown>(pagina, "nudLuminosita").Value = 7;
+            frm.tabControl1.Tabs[0].Selected = true;
+            Application.DoEvents();
+            Assert.Equal("CORTILE", ram.Descrizioni.sensorivideo[1].descrizione.Trim());
+            Assert.Equal(7, ram.SensoriVideo[1].video_gen.brightness);
+        }
+
+        /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
+        /// made into speech (SAPI 5 path) and put into the panel's message buffer with its length.</summary>
+        [Fact]
+        public void MessaggioVocaleDaTestoNelBuffer()
+        {
+            NuovaSoluzione(4, 0);
+            string cartella = Path.Combine(Path.GetTempPath(), "c7msg" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(cartella);
+            dati.path_msg = cartella;
+            dati.selected_voice_sapi = 2;
+            try
+            {
+                byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+                Form pagina = Apri(frm.chiavi[12] + "$0");
+                UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+                griglia.Rows[0].Cells[1].Value = true;
+                griglia.Rows[0].Cells["_Tipo Codifica"].Value = 1;
+                griglia.Rows[0].Cells[8].Value = "allarme in corso";
+                Campo<ToolStripButton>(pagina, "toolStripButton4").PerformClick();
+                Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
+                Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+                Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
+                Assert.NotEqual("", Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
+            }
+            finally
+            {
+                Directory.Delete(cartella, true);
+            }
+        }
+    }
+}

@@ -21,6 +21,10 @@ namespace IxraVex.Tests
         private formMain form;
         private general.Tag_RAM_Globale ram;
         private readonly Stubs.TelecameraOnvif telecamera = new Stubs.TelecameraOnvif("127.0.0.1", 8099);
+        /// <summary>Message boxes shown (each answered OK), so that an error message fails a test instead of
+        /// waiting.</summary>
+        private int messaggi;
+        private readonly Timer risposte = new Timer { Interval = 100 };
 
         public Centrale5CameraTests()
         {
@@ -29,18 +33,32 @@ namespace IxraVex.Tests
             telecamera.PTZ = true;
             telecamera.Preset["prof1"] = new System.Collections.Generic.List<PTZPreset> { new PTZPreset { token = "1", name = "Ingresso" }, new PTZPreset { token = "2", name = "" } };
             telecamera.Avvia();
+            risposte.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                        foreach (Control b in f.Controls)
+                            if (b is Button && b.Text.Replace("&", "") == "OK")
+                            {
+                                messaggi++;
+                                ((Button)b).PerformClick();
+                                return;
+                            }
+            };
+            risposte.Start();
         }
 
         public void Dispose()
         {
             telecamera.Ferma();
+            risposte.Dispose();
             if (form != null)
                 form.Dispose();
             tabs.Dispose();
         }
 
         /// <summary>A new solution, as FormMain.nuovoCliente builds its RAM image and its formMain.</summary>
-        private void NuovaSoluzione(int release)
+        private void NuovaSoluzione(int release, ushort sensoriVideo = 0)
         {
             dati.Inizializza_Global_Data(ref dati);
             new general(0, dati, "");
@@ -48,6 +66,7 @@ namespace IxraVex.Tests
             ram = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
             ram.firmware = cliente.Firmware;
             new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
+            ram.DevPresenti.SensoriVideo = sensoriVideo;
             tabs.Tabs.AddRange(new[] { new UltraTab() });
             tabs.SelectedTab = tabs.Tabs[0];
             form = new formMain(ref cliente, ref dati, ref ram, ref tabs);
@@ -63,10 +82,8 @@ namespace IxraVex.Tests
         }
 
         /// <summary>The LAN board page's camera tab (the control its Load puts there; the page's own Load stops
-        /// earlier, at its time zone list): a new camera at the stand-in's address; its profiles and its PTZ presets
-        /// read from the camera go into the camera's record of the RAM image.</summary>
-        [Fact]
-        public void TelecameraOnvifProfiliEPresetLettiDallaTelecamera()
+        /// earlier, at its time zone list), with a new camera at the stand-in's address.</summary>
+        private ucConfOnvif NuovaTelecamera()
         {
             NuovaSoluzione(4);
             Infragistics.Win.UltraWinProgressBar.UltraProgressBar pb = form.ProgressBar0;
@@ -75,6 +92,8 @@ namespace IxraVex.Tests
             Form finestra = new Form();
             onvif.Dock = DockStyle.Fill;
             finestra.Controls.Add(onvif);
+            finestra.Disposed += (s, e) => pagina.Dispose();
+            form.Disposed += (s, e) => finestra.Dispose();
             finestra.Show();
             Application.DoEvents();
             Campo<ToolStripButton>(onvif, "tsNewCamera").PerformClick();
@@ -82,19 +101,115 @@ namespace IxraVex.Tests
             Campo<NumericUpDown>(onvif, "nudPorta").Value = telecamera.Porta;
             Campo<TextBox>(onvif, "txtNomeUtente").Text = "admin";
             Campo<TextBox>(onvif, "txtNomePassword").Text = "segreta";
+            return onvif;
+        }
+
+        /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
+        private static void Quando<T>(Action<T> azione) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x is T && x.Visible && x.TopLevel)
+                    {
+                        t.Dispose();
+                        azione((T)x);
+                        return;
+                    }
+            };
+            t.Start();
+        }
+
+        /// <summary>The camera's profiles and PTZ presets read from the camera go into the camera's record of the
+        /// RAM image.</summary>
+        [Fact]
+        public void TelecameraOnvifProfiliEPresetLettiDallaTelecamera()
+        {
+            ucConfOnvif onvif = NuovaTelecamera();
             Campo<Button>(onvif, "btnLeggiProfili").PerformClick();
             Campo<Button>(onvif, "btnLeggiPreset").PerformClick();
             Assert.Equal(2, Campo<ListBox>(onvif, "lbPreset").Items.Count);
             onvif.FormToStructAll();
-            finestra.Dispose();
-            pagina.Dispose();
 
+            Assert.Equal(0, messaggi);
             Assert.Single(ram.TelecamereOnvif);
             Assert.Equal("127.0.0.1", ram.TelecamereOnvif[0].ip);
             Assert.Equal("prof1", ram.TelecamereOnvif[0].profile_token);
             Assert.Equal("1", ram.TelecamereOnvif[0].ptz);
             Assert.Equal(new[] { "1###Ingresso", "2###_Token 2" }, ram.TelecamereOnvif[0].ListaPreset);
             Assert.Contains("prof2", ram.TelecamereOnvif[0].sProfiliLetti);
+        }
+
+        /// <summary>A profile and a preset the camera does not list, added by hand in their dialogs, are offered on
+        /// the camera tab and kept in the camera's record.</summary>
+        [Fact]
+        public void TelecameraOnvifProfiloEPresetAggiuntiAMano()
+        {
+            ucConfOnvif onvif = NuovaTelecamera();
+            Quando<frmProfiliOnvif>(d =>
+            {
+                Campo<TextBox>(d, "txtToken").Text = "prof9";
+                Campo<TextBox>(d, "txtNome").Text = "Notturno";
+                Campo<Button>(d, "btOk").PerformClick();
+            });
+            Campo<Button>(onvif, "btnAddProfili").PerformClick();
+            Campo<CheckBox>(onvif, "chkPTZ").Checked = true;
+            Quando<frmPresetOnvif>(d =>
+            {
+                Campo<TextBox>(d, "txtToken").Text = "7";
+                Campo<TextBox>(d, "txtNome").Text = "Cancello";
+                Campo<Button>(d, "btAggiungi").PerformClick();
+                Campo<Button>(d, "btOk").PerformClick();
+            });
+            Campo<Button>(onvif, "btnAddPreset").PerformClick();
+            Assert.Equal("Notturno", Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(onvif, "cmbProfili").Items[0].DisplayText);
+            Assert.Equal("Cancello", Campo<ListBox>(onvif, "lbPreset").Items[0]);
+            onvif.FormToStructAll();
+
+            Assert.Contains("prof9", ram.TelecamereOnvif[0].sProfiliLetti);
+            Assert.Equal(new[] { "7###Cancello" }, ram.TelecamereOnvif[0].ListaPreset);
+        }
+
+        /// <summary>The stream address read from the camera for the profile chosen; the camera's test window (the
+        /// snapshot clicked) shows that stream.</summary>
+        [Fact]
+        public void TelecameraOnvifFinestraDiProvaSulloStreamLetto()
+        {
+            ucConfOnvif onvif = NuovaTelecamera();
+            Campo<Button>(onvif, "btnLeggiProfili").PerformClick();
+            Campo<Button>(onvif, "btnLeggiStreamUri").PerformClick();
+            Assert.Equal("rtsp://127.0.0.1:554/stream/prof1", Campo<TextBox>(onvif, "txtStreamURI").Text);
+            string mostrato = null;
+            Quando<frmTestCamera>(d =>
+            {
+                foreach (Control c in d.Controls)
+                    if (c is TalmenexOnvifCTRL_2010.Camera_Ctrl_1)
+                        mostrato = ((TalmenexOnvifCTRL_2010.Camera_Ctrl_1)c).StreamingURI;
+                d.Close();
+            });
+            PictureBox snapshot = Campo<PictureBox>(onvif, "pbSnapshot");
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(snapshot, new object[] { EventArgs.Empty });
+            Assert.Equal("rtsp://127.0.0.1:554/stream/prof1", mostrato);
+            Assert.Equal(0, messaggi);
+        }
+
+        /// <summary>The second video sensor's node (a sensor the panel has) opens its page; its description and
+        /// brightness edited there are in the RAM image when the tree tab is back.</summary>
+        [Fact]
+        public void SensoreVideoDalNodoDellAlberoModificaLImmagineRam()
+        {
+            NuovaSoluzione(7, 0x0002);
+            form.ultraTree1.GetNodeByKey(form.chiavi[form.idSENSORIVIDEO] + "$1").Selected = true;
+            Application.DoEvents();
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Campo<Panel>(form, "mainPanel").Controls[0]);
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(pagina, "txtDescrizione").Text = "CORTILE";
+            Campo<TrackBar>(pagina, "tbLuminosita").Value = 7;
+            form.tabControl1.SelectedTab = form.tabControl1.Tabs[0];
+            Application.DoEvents();
+            Assert.Equal("CORTILE", ram.Descrizioni.sensorivideo[1].descrizione.Trim());
+            Assert.Equal(7, ram.SensoriVideo[1].video_gen.brightness);
+            Assert.Equal(0, messaggi);
         }
 
         /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
@@ -126,22 +241,8 @@ namespace IxraVex.Tests
 
                 // clear the ticked message, confirming the question
                 griglia.Rows[0].Cells[1].Value = true;
-                Timer conferma = new Timer { Interval = 100 };
-                conferma.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                            foreach (Control b in f.Controls)
-                                if (b is Button && b.Text.Replace("&", "") == "OK")
-                                {
-                                    conferma.Stop();
-                                    ((Button)b).PerformClick();
-                                    return;
-                                }
-                };
-                conferma.Start();
                 Campo<ToolStripButton>(pagina, "toolStripButton6").PerformClick();
-                conferma.Dispose();
+                Assert.Equal(1, messaggi);
                 Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
             }
             finally

@@ -999,6 +999,8 @@ namespace Centrale5
                     SensoriVideoArruolati[ii].is_arruolato = false;
                     SensoriVideoArruolati[ii].indirizzo = 0;
                 }
+                // The video sensors' programming, which their pages and the panel's reads and writes index: none set.
+                general.InizializzaSensoriVideo(ref this.SensoriVideo);
                 // Radiointerfaces holds one bit per proximity slot, rounded up plus one byte. It
                 // is cleared further down, after the descriptions are sized.
                 this.Radiointerfaces = new byte[MAX_NUM_PROXI / 8 + 1];

@@ -194,6 +194,33 @@ namespace IxraVex.Tests
             Assert.Equal(0, messaggi);
         }
 
+        /// <summary>The camera and presets an e-mail event's alarm shows (the dialog the LAN board page's event grid
+        /// opens): the presets offered are those kept for the camera chosen, and the choice goes into the event.</summary>
+        [Fact]
+        public void TelecameraEPresetDiUnEventoEMail()
+        {
+            ucConfOnvif onvif = NuovaTelecamera();
+            Campo<TextBox>(onvif, "txtDescrizione").Text = "INGRESSO";
+            Campo<Button>(onvif, "btnLeggiProfili").PerformClick();
+            Campo<Button>(onvif, "btnLeggiPreset").PerformClick();
+            onvif.FormToStructAll();
+            using (frmConfOnvif dialogo = new frmConfOnvif(ref ram, 0, "0", 0, cliente, dati))
+            {
+                dialogo.Show();
+                Application.DoEvents();
+                Infragistics.Win.UltraWinEditors.UltraComboEditor telecamere = Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(dialogo, "cmbTelecamera");
+                Assert.Equal("INGRESSO", telecamere.Items[1].DisplayText);
+                telecamere.SelectedIndex = 1;
+                Infragistics.Win.UltraWinEditors.UltraComboEditor preset = Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(dialogo, "cmbPreset1");
+                Assert.Equal(3, preset.Items.Count);
+                preset.Value = "1";
+                Campo<Button>(dialogo, "btnAdd").PerformClick();
+            }
+            Assert.Equal("0", ram.SmartLan.EMailA[0].IDWebCam);
+            Assert.Equal("1", ram.SmartLan.EMailA[0].Preset1);
+            Assert.Equal(0, messaggi);
+        }
+
         /// <summary>The second video sensor's node (a sensor the panel has) opens its page; its description and
         /// brightness edited there are in the RAM image when the tree tab is back.</summary>
         [Fact]

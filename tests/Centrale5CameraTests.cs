@@ -25,6 +25,7 @@ namespace IxraVex.Tests
         /// waiting.</summary>
         private int messaggi;
         private readonly Timer risposte = new Timer { Interval = 100 };
+        private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
 
         public Centrale5CameraTests()
         {
@@ -52,6 +53,7 @@ namespace IxraVex.Tests
         {
             telecamera.Ferma();
             risposte.Dispose();
+            if (centrale.Porta != 0) centrale.Ferma();
             if (form != null)
                 form.Dispose();
             tabs.Dispose();
@@ -239,13 +241,32 @@ namespace IxraVex.Tests
             Assert.Equal(0, messaggi);
         }
 
-        /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
-        /// made into speech (SAPI 5 path) and put into the panel's message buffer with its length; cleared, it is
-        /// empty again.</summary>
-        [Fact]
-        public void MessaggioVocaleDaTestoNelBufferEPoiCancellato()
+        /// <summary>The panel stand-in as a panel of the customer's release and model (as Centrale5Tests): its
+        /// revision record, the installer code of the RAM image, its status (areas armed).</summary>
+        private void CentraleComeCliente()
         {
+            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
+            Func<string, int> indirizzo = nome => (int)mappa.GetType().GetField(nome).GetValue(mappa);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("k_revision"),
+                System.Text.Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
+            byte[] pin = { 255, 255, 255, 255, 255, 255 };
+            for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
+                pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
+        }
+
+        /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
+        /// made into speech (SAPI 5 path) and put into the panel's message buffer with its length; written to the
+        /// panel, cleared here (empty again) and read back from the panel, it is the same message.</summary>
+        [Fact]
+        public void MessaggioVocaleDaTestoScrittoCancellatoERilettoDallaCentrale()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            dati.CommSettings[4].TipoComm = 0;
             NuovaSoluzione(4);
+            CentraleComeCliente();
             string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "c5msg" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(cartella);
             dati.path_msg = cartella;
@@ -264,13 +285,32 @@ namespace IxraVex.Tests
                 Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
                 Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
                 Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
-                Assert.NotEqual("", Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
+                string durata = Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value);
+                Assert.NotEqual("", durata);
+                byte[] fatto = (byte[])ram.MessaggiVocali.buffmsg.Clone();
 
-                // clear the ticked message, confirming the question
+                // the ticked message written to the panel (the page's write button)
+                griglia.Rows[0].Cells[1].Value = true;
+                griglia.ActiveRow = griglia.Rows[0];
+                Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+                Assert.Equal(0, messaggi);
+
+                // cleared here, confirming the question
                 griglia.Rows[0].Cells[1].Value = true;
                 Campo<ToolStripButton>(pagina, "toolStripButton6").PerformClick();
                 Assert.Equal(1, messaggi);
                 Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+
+                // read back from the panel (the page's read button); the bus reset that ends a write goes to 0x4005,
+                // inside the revision record that the real panel keeps apart (as in Centrale5Tests)
+                CentraleComeCliente();
+                griglia.Rows[0].Cells[1].Value = true;
+                griglia.ActiveRow = griglia.Rows[0];
+                Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+                Assert.Equal(1, messaggi);
+                Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+                Assert.Equal(fatto, ram.MessaggiVocali.buffmsg);
+                Assert.Equal(durata, Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
             }
             finally
             {

@@ -14,14 +14,14 @@ namespace Centrale5
     partial class Living_Monitoring_Lorvivo
     {
         internal globaldef.globaldatatype _DatiGlobali;
-        internal bool bDisplayPos;
+        internal bool bDisplayPos = true;
         internal bool bLoadTemp;
-        internal bool bSemaforo;
+        internal bool bSemaforo = true;
         internal System.Windows.Forms.Button btnCHKEXP;
         internal System.Windows.Forms.Button btnCHKPRO;
         internal System.Windows.Forms.Button btnCHKTTX;
         internal System.Windows.Forms.Button btnDefaultTastiera;
-        internal byte[] BufferTasti;
+        internal byte[] BufferTasti = new byte[100];
         internal System.Windows.Forms.Button button10;
         internal System.Windows.Forms.Button button2;
         internal System.Windows.Forms.Button button3;
@@ -30,9 +30,9 @@ namespace Centrale5
         internal System.Windows.Forms.Button button7;
         internal System.Windows.Forms.Button button8;
         internal System.Windows.Forms.CheckBox chkCrono_TTY;
-        internal byte[] Display;
+        internal byte[] Display = new byte[384];
         internal Talmenex.Display.Display1 dspVLine_Isolatore;
-        internal string EXPPresenti;
+        internal string EXPPresenti = "";
         internal byte gbIndirizzoIsolatore;
         internal UltraGrid grdZoneWT;
         internal System.Windows.Forms.GroupBox GrpAzioniAree;
@@ -72,8 +72,8 @@ namespace Centrale5
         internal System.Windows.Forms.Label lblK7;
         internal System.Windows.Forms.Label lblK8;
         internal System.Windows.Forms.Label lblK9;
-        internal byte[] Led;
-        internal bool[] MaskTabRead;
+        internal byte[] Led = new byte[1];
+        internal bool[] MaskTabRead = new bool[10];
         internal System.Windows.Forms.ProgressBar pbBuffer;
         internal System.Windows.Forms.PictureBox pbG1;
         internal System.Windows.Forms.PictureBox pbG2;
@@ -149,12 +149,14 @@ namespace Centrale5
         internal System.Windows.Forms.PictureBox pd1_S3_V4;
         internal System.Windows.Forms.Panel pnlCronoTermostato;
         internal System.Windows.Forms.Panel pnlDisplay;
+        internal System.Windows.Forms.Button button12;
+        internal System.Windows.Forms.Button btnSX, btnDX, btnUP, btnDOWN, btnOK;
         internal System.Windows.Forms.Panel pnlTastiere;
         internal general.T_Guasti_RealTime PredGuastiRealTime;
         internal general.T_Timer_RealTime PredTimerRealTime;
         internal general.T_WalkTEst_RealTime PredWTZoneRealTime;
         internal general.T_Zone_RealTime PredZoneRealTime;
-        internal string PROPresenti;
+        internal string PROPresenti = "";
         internal System.Windows.Forms.RadioButton rbTermo_Antigelo;
         internal System.Windows.Forms.RadioButton rbTermo_Giornaliero;
         internal System.Windows.Forms.RadioButton rbTermo_Manuale;
@@ -178,16 +180,16 @@ namespace Centrale5
         internal string[] TimeStamps;
         internal System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
         internal System.Windows.Forms.ToolTip toolTip1;
-        internal string TTXPresenti;
+        internal string TTXPresenti = "";
         internal byte TTY_Type;
         internal ushort TTY_Vocali;
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart1;
         internal Infragistics.Win.UltraWinChart.UltraChart ultraChart2;
         internal Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataZoneWT;
-        internal bool[] VettTermArea;
+        internal bool[] VettTermArea = new bool[general.MAX_NUM_TERMINALI_LOGICI * 2];
         internal general.T_WalkTEst_RealTime WTZoneRealTime;
-        internal short[,] x;
-        internal short[,] y;
+        internal short[,] x = new short[32, 96];
+        internal short[,] y = new short[32, 96];
         internal general.T_Zone_RealTime ZoneRealTime;
 
         private void InitializeComponent()
@@ -433,15 +435,15 @@ namespace Centrale5
             this.GrpExpanderPER.Name = "GrpExpanderPER";
             this.GrpExpanderPER.Location = new System.Drawing.Point(658, 64);
             this.GrpExpanderPER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpExpanderPER);
+            this.tabPagePeriferiche.Controls.Add(this.GrpExpanderPER);
             this.GrpiExpanderPER.Name = "GrpiExpanderPER";
             this.GrpiExpanderPER.Location = new System.Drawing.Point(8, 92);
             this.GrpiExpanderPER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpiExpanderPER);
+            this.tabPageInfoPeriferiche.Controls.Add(this.GrpiExpanderPER);
             this.GrpiProxyPER.Name = "GrpiProxyPER";
             this.GrpiProxyPER.Location = new System.Drawing.Point(138, 92);
             this.GrpiProxyPER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpiProxyPER);
+            this.tabPageInfoPeriferiche.Controls.Add(this.GrpiProxyPER);
             this.GrpiSirenePER.Name = "GrpiSirenePER";
             this.GrpiSirenePER.Location = new System.Drawing.Point(268, 92);
             this.GrpiSirenePER.Size = new System.Drawing.Size(120, 22);
@@ -449,11 +451,11 @@ namespace Centrale5
             this.GrpiTastierePER.Name = "GrpiTastierePER";
             this.GrpiTastierePER.Location = new System.Drawing.Point(398, 92);
             this.GrpiTastierePER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpiTastierePER);
+            this.tabPageInfoPeriferiche.Controls.Add(this.GrpiTastierePER);
             this.GrpProxyPER.Name = "GrpProxyPER";
             this.GrpProxyPER.Location = new System.Drawing.Point(528, 92);
             this.GrpProxyPER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpProxyPER);
+            this.tabPagePeriferiche.Controls.Add(this.GrpProxyPER);
             this.GrpSirene.Name = "GrpSirene";
             this.GrpSirene.Location = new System.Drawing.Point(658, 92);
             this.GrpSirene.Size = new System.Drawing.Size(120, 22);
@@ -461,7 +463,7 @@ namespace Centrale5
             this.GrpTastierePER.Name = "GrpTastierePER";
             this.GrpTastierePER.Location = new System.Drawing.Point(8, 120);
             this.GrpTastierePER.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.GrpTastierePER);
+            this.tabPagePeriferiche.Controls.Add(this.GrpTastierePER);
             this.lbl_Batt.Name = "lbl_Batt";
             this.lbl_Batt.Location = new System.Drawing.Point(138, 120);
             this.lbl_Batt.Size = new System.Drawing.Size(120, 22);
@@ -909,7 +911,13 @@ namespace Centrale5
             this.tb24.Name = "tb24";
             this.tb24.Location = new System.Drawing.Point(528, 624);
             this.tb24.Size = new System.Drawing.Size(120, 22);
-            this.Controls.Add(this.tb24);
+            // the crono-thermostat's sliders tb0..tb23 (hours) and tb24 (manual), found by name on its panel;
+            // a slider shows the stored temperature byte + 100
+            for (int i = 0; i < 24; i++)
+                this.pnlCronoTermostato.Controls.Add(new System.Windows.Forms.TrackBar { Name = "tb" + i, Minimum = 100, Maximum = 355 });
+            this.tb24.Minimum = 100;
+            this.tb24.Maximum = 355;
+            this.pnlCronoTermostato.Controls.Add(this.tb24);
             this.ultraChart1.Name = "ultraChart1";
             this.ultraChart1.Location = new System.Drawing.Point(658, 624);
             this.ultraChart1.Size = new System.Drawing.Size(120, 22);
@@ -990,6 +998,54 @@ namespace Centrale5
             this.TimerBuffer.Tick += this.TimerBuffer_Tick;
             this.chkGuasti.CheckedChanged += this.chkGuasti_CheckedChanged;
             this.chkiNX.CheckedChanged += this.chkiNX_CheckedChanged;
+            // the keypad buttons btnTT0..btnTT(MAX_NUM_TASTIERE-1) on pnlTastiere, found by name (InizializzaTASTIERE); a click picks the keypad shown
+            for (int i = 0; i < general.MAX_NUM_TASTIERE; i++)
+            {
+                System.Windows.Forms.Button btnTT = new System.Windows.Forms.Button { Name = "btnTT" + i, Location = new System.Drawing.Point(4 + 28 * (i % 16), 2 + 28 * (i / 16)), Size = new System.Drawing.Size(26, 26), Enabled = false };
+                btnTT.Click += this.btnTT_Click;
+                this.pnlTastiere.Controls.Add(btnTT);
+            }
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Location = new System.Drawing.Point(268, 736);
+            this.textBox1.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.textBox1);
+            // the keypad's keys (left, right, up, down, OK) beside its display
+            this.btnSX = new System.Windows.Forms.Button { Name = "btnSX", Location = new System.Drawing.Point(398, 736), Size = new System.Drawing.Size(40, 22) };
+            this.btnDX = new System.Windows.Forms.Button { Name = "btnDX", Location = new System.Drawing.Point(440, 736), Size = new System.Drawing.Size(40, 22) };
+            this.btnUP = new System.Windows.Forms.Button { Name = "btnUP", Location = new System.Drawing.Point(482, 736), Size = new System.Drawing.Size(40, 22) };
+            this.btnDOWN = new System.Windows.Forms.Button { Name = "btnDOWN", Location = new System.Drawing.Point(524, 736), Size = new System.Drawing.Size(40, 22) };
+            this.btnOK = new System.Windows.Forms.Button { Name = "btnOK", Location = new System.Drawing.Point(566, 736), Size = new System.Drawing.Size(40, 22) };
+            this.btnSX.Click += this.btnSX_Click;
+            this.btnDX.Click += this.btnDX_Click;
+            this.btnUP.Click += this.btnUP_Click;
+            this.btnDOWN.Click += this.btnDOWN_Click;
+            this.btnOK.Click += this.btnOK_Click;
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnSX, this.btnDX, this.btnUP, this.btnDOWN, this.btnOK });
+            // the peripherals pages: per keypad, reader and expander a picture and its name (pbTX1, lblTX1 ...) in the
+            // presence group and a picture with three labels (pbiTX1, lbliTX1_1.._3 ...) in the information group, found by
+            // name; a device's picture shows its information (pbTX1_Click); button12 reads the peripherals again
+            foreach (System.Tuple<GroupBox, GroupBox, string, int> g in new[] {
+                System.Tuple.Create(this.GrpTastierePER, this.GrpiTastierePER, "TX", (int)general.MAX_NUM_TASTIERE),
+                System.Tuple.Create(this.GrpProxyPER, this.GrpiProxyPER, "PR", (int)general.MAX_NUM_PROXI),
+                System.Tuple.Create(this.GrpExpanderPER, this.GrpiExpanderPER, "EX", (int)general.MAX_NUM_EXPANDER) })
+                for (int i = 1; i <= g.Item4; i++)
+                {
+                    PictureBox pb = new PictureBox { Name = "pb" + g.Item3 + i, Location = new System.Drawing.Point(4, 4 + 24 * i), Size = new System.Drawing.Size(20, 20) };
+                    pb.Click += this.pbTX1_Click;
+                    g.Item1.Controls.Add(pb);
+                    g.Item1.Controls.Add(new Label { Name = "lbl" + g.Item3 + i, Location = new System.Drawing.Point(140, 4 + 24 * i), Size = new System.Drawing.Size(120, 20) });
+                    g.Item2.Controls.Add(new PictureBox { Name = "pbi" + g.Item3 + i, Location = new System.Drawing.Point(4, 4 + 24 * i), Size = new System.Drawing.Size(20, 20) });
+                    for (int j = 1; j <= 3; j++)
+                        g.Item2.Controls.Add(new Label { Name = "lbli" + g.Item3 + i + "_" + j, Location = new System.Drawing.Point(26 + 122 * (j - 1), 4 + 24 * i), Size = new System.Drawing.Size(120, 20) });
+                }
+            this.button12 = new System.Windows.Forms.Button { Name = "button12", Location = new System.Drawing.Point(4, 4), Size = new System.Drawing.Size(120, 22) };
+            this.button12.Click += this.button12_Click;
+            this.tabPagePeriferiche.Controls.Add(this.button12);
+            // the status images the pages pick by index (blank placeholders)
+            foreach (System.Tuple<ImageList, int> l in new[] { System.Tuple.Create(this.imageList3, 6), System.Tuple.Create(this.imageList4, 3), System.Tuple.Create(this.imageList6, 29), System.Tuple.Create(this.imageList8, 6) })
+                for (int i = l.Item1.Images.Count; i < l.Item2; i++)
+                    l.Item1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.ClientSize = new System.Drawing.Size(800, 772);
             this.Name = "Living_Monitoring_Lorvivo";
             this.ResumeLayout(false);

@@ -5,16 +5,16 @@ namespace Centrale7
     partial class Map
     {
         /// <summary>
-        /// Addresses of the events and of the user codes in the panel's external memory, read and
-        /// written by Comm on firmware 4.0; no table of this part sets them.
+        /// Addresses of the events (4.0, 5.x) and of the user codes (5.1, 6.0) in the panel's external
+        /// memory; no table of this part holds them: as in maps_510/maps_600, each has a block of its
+        /// own (at 0 both, the events written over the codes of a 5.1 panel).
         /// </summary>
         public int exf_eventi;
-        public int exf_prg_codici;
+        public int exf_prg_codici = 0x100000;
 
         /// <summary>
         /// Fills the address table of the firmware (its first three characters) for the panel
-        /// model. This part holds the tables of 3.0, 4.0 and 5.0; any other firmware leaves every
-        /// address at zero.
+        /// model (3.0, 4.0, 5.0, 5.1, 6.0); any other firmware leaves every address at zero.
         /// </summary>
         public Map(string Firmware, Int16 Modello)
         {
@@ -28,6 +28,12 @@ namespace Centrale7
                     break;
                 case "5.0":
                     this.InizializzaRam_5_00(Modello);
+                    break;
+                case "5.1":
+                    this.InizializzaRam_5_10(Modello);
+                    break;
+                case "6.0":
+                    this.InizializzaRam_6_00(Modello);
                     break;
             }
         }

@@ -22,9 +22,33 @@ namespace IxraVex.Tests
         private readonly Form host = new Form();
         private UltraTabControl schede = new UltraTabControl();
         private formMain frm;
+        private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+        /// <summary>Message boxes shown (each answered OK), so that an error message fails a test instead of
+        /// waiting.</summary>
+        private int messaggi;
+        private readonly Timer risposte = new Timer { Interval = 100 };
+
+        public Centrale7CameraTests()
+        {
+            risposte.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                        foreach (Control b in f.Controls)
+                            if (b is Button && b.Text.Replace("&", "") == "OK")
+                            {
+                                messaggi++;
+                                ((Button)b).PerformClick();
+                                return;
+                            }
+            };
+            risposte.Start();
+        }
 
         public void Dispose()
         {
+            risposte.Dispose();
+            if (centrale.Porta != 0) centrale.Ferma();
             host.Dispose();
         }
 
@@ -77,14 +101,22 @@ namespace IxraVex.Tests
             Application.DoEvents();
             Assert.Equal("CORTILE", ram.Descrizioni.sensorivideo[1].descrizione.Trim());
             Assert.Equal(7, ram.SensoriVideo[1].video_gen.brightness);
+            Assert.Equal(0, messaggi);
         }
 
         /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
-        /// made into speech (SAPI 5 path) and put into the panel's message buffer with its length.</summary>
+        /// made into speech (SAPI 5 path) and put into the panel's message buffer with its length; written to the
+        /// panel over the serial link, cleared here (empty again) and read back from the panel, it is the same.</summary>
         [Fact]
-        public void MessaggioVocaleDaTestoNelBuffer()
+        public void MessaggioVocaleDaTestoScrittoCancellatoERilettoDallaCentrale()
         {
+            centrale.TipoCentraleLink = Stubs.SimulatoreCentrale.CENTRALE7;
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
             NuovaSoluzione(4, 0);
+            dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
+            dati.CommSettings[7].TipoComm = 0;
+            Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
             string cartella = Path.Combine(Path.GetTempPath(), "c7msg" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(cartella);
             dati.path_msg = cartella;
@@ -101,7 +133,32 @@ namespace IxraVex.Tests
                 Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
                 Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
                 Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
-                Assert.NotEqual("", Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
+                string durata = Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value);
+                Assert.NotEqual("", durata);
+                byte[] fatto = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+
+                // the ticked message written to the panel (the page's write button)
+                griglia.Rows[0].Cells[1].Value = true;
+                griglia.ActiveRow = griglia.Rows[0];
+                Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+                Assert.Equal(0, messaggi);
+
+                // cleared here, confirming the question
+                griglia.Rows[0].Cells[1].Value = true;
+                Campo<ToolStripButton>(pagina, "toolStripButton6").PerformClick();
+                Assert.Equal(1, messaggi);
+                Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+
+                // read back from the panel (the page's read button); the bus reset that ends a write goes into the
+                // revision record that the real panel keeps apart (as in Centrale7LinkTests)
+                Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
+                griglia.Rows[0].Cells[1].Value = true;
+                griglia.ActiveRow = griglia.Rows[0];
+                Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+                Assert.Equal(1, messaggi);
+                Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+                Assert.Equal(fatto, ram.MessaggiVocali.buffmsg);
+                Assert.Equal(durata, Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
             }
             finally
             {

@@ -105,7 +105,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
-        /// made into speech (SAPI 5 path) and put into the panel's message buffer with its length; written to the
+        /// made into speech (SAPI 5 path) and put into the panel's message buffer with its length, and plays; written to the
         /// panel over the serial link, cleared here (empty again) and read back from the panel, it is the same.</summary>
         [Fact]
         public void MessaggioVocaleDaTestoScrittoCancellatoERilettoDallaCentrale()
@@ -136,6 +136,11 @@ namespace IxraVex.Tests
                 string durata = Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value);
                 Assert.NotEqual("", durata);
                 byte[] fatto = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+
+                // listened to (its icon double-clicked): played into the message folder
+                pagina.GetType().GetMethod("ultraGrid1_DoubleClickCell", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(pagina, new object[] { griglia, new Infragistics.Win.UltraWinGrid.DoubleClickCellEventArgs(griglia.Rows[0].Cells[9]) });
+                Assert.True(File.Exists(Path.Combine(cartella, "play.wav")));
 
                 // the ticked message written to the panel (the page's write button)
                 griglia.Rows[0].Cells[1].Value = true;

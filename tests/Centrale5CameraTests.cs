@@ -257,7 +257,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
-        /// made into speech (SAPI 5 path) and put into the panel's message buffer with its length, and plays; written to the
+        /// made into speech (the default SAPI 4 path) and put into the panel's message buffer with its length, and plays; written to the
         /// panel, cleared here (empty again) and read back from the panel, it is the same message.</summary>
         [Fact]
         public void MessaggioVocaleDaTestoScrittoCancellatoERilettoDallaCentrale()
@@ -270,7 +270,7 @@ namespace IxraVex.Tests
             string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "c5msg" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(cartella);
             dati.path_msg = cartella;
-            dati.selected_voice_sapi = 2;
+            dati.selected_voice_sapi = 1;   // the program's default: SAPI 4 (the speech control)
             try
             {
                 byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();

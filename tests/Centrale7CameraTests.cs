@@ -105,7 +105,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
-        /// made into speech (SAPI 5 path) and put into the panel's message buffer with its length, and plays; written to the
+        /// made into speech (the default SAPI 4 path) and put into the panel's message buffer with its length, and plays; written to the
         /// panel over the serial link, cleared here (empty again) and read back from the panel, it is the same.</summary>
         [Fact]
         public void MessaggioVocaleDaTestoScrittoCancellatoERilettoDallaCentrale()
@@ -120,7 +120,7 @@ namespace IxraVex.Tests
             string cartella = Path.Combine(Path.GetTempPath(), "c7msg" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(cartella);
             dati.path_msg = cartella;
-            dati.selected_voice_sapi = 2;
+            dati.selected_voice_sapi = 1;   // the program's default: SAPI 4 (the speech control)
             try
             {
                 byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();

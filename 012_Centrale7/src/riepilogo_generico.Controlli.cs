@@ -240,6 +240,8 @@ namespace Centrale7
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             // the icon of a message that holds audio (blank: the designer's image list is not in the tree)
             this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
+            // the SAPI 4 speech control tells when its audio file is written: the message is made from it then
+            this.axDirectSS1.AudioStop += new ACTIVEVOICEPROJECTLib._DirectSSEvents_AudioStopEventHandler(this.axDirectSS1_AudioStop);
             this.imageList2 = new System.Windows.Forms.ImageList(this.components);
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuselezione = new System.Windows.Forms.ContextMenuStrip(this.components);

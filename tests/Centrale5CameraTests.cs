@@ -254,6 +254,45 @@ namespace IxraVex.Tests
                 pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
             centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
             centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
+            // the user lets the installer in (user options bit 4), which releases after 4.0 ask
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("user_options"), new byte[] { 0x10 });
+        }
+
+        /// <summary>The video sensor page's addressing (frmIndirizzaSensoriVideo): the panel is told to address the
+        /// sensor, reports it present, and the dialog ends its addressing as done.</summary>
+        [Fact]
+        public void SensoreVideoIndirizzatoDallaCentrale()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            dati.CommSettings[4].TipoComm = 0;
+            NuovaSoluzione(7, 0x0002);
+            CentraleComeCliente();
+            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
+            uint presenti = (uint)(int)mappa.GetType().GetField("eep_video_presenti").GetValue(mappa);
+            // the sensor the panel finds on its bus once told to address it
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, presenti, new byte[] { 0x02, 0 });
+            form.ultraTree1.GetNodeByKey(form.chiavi[form.idSENSORIVIDEO] + "$1").Selected = true;
+            Application.DoEvents();
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Campo<Panel>(form, "mainPanel").Controls[0]);
+            bool? annullato = null;
+            Quando<frmIndirizzaSensoriVideo>(d =>
+            {
+                // a sensor never reported present is given up after 10 s (the dialog's cancel), not waited for
+                Timer annulla = new Timer { Interval = 10000 };
+                annulla.Tick += (s, e) => { annulla.Dispose(); Campo<Button>(d, "btnAnnulla").PerformClick(); };
+                annulla.Start();
+                Campo<Button>(d, "btnArruola").PerformClick();
+                annulla.Dispose();
+                annullato = Campo<bool>(d, "annulla");
+                Campo<Button>(d, "btnEsci").PerformClick();
+            });
+            Campo<Button>(pagina, "btnIndirizzamento").PerformClick();
+            // ended by the panel's report, not given up (the done and the given-up texts are both missing here)
+            Assert.False(annullato);
+            // the addressing command named sensor 2 (index 1)
+            Assert.Equal(1, centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, 0x200A, 1)[0]);
+            Assert.Equal(0, messaggi);
         }
 
         /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is

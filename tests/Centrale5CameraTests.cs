@@ -1,0 +1,365 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Centrale5;
+using globaldef;
+using Infragistics.Win.UltraWinTabControl;
+using onvif.services;
+using Xunit;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Centrale5 (panel type 4): the camera set-up of the LAN board page (ONVIF cameras, answered by the camera
+    /// stand-in) and the voice messages made from text, reached from formMain's tree as IxraVex opens the part.
+    /// </summary>
+    public class Centrale5CameraTests : IDisposable
+    {
+        private globaldatatype dati = new globaldatatype();
+        private globaldatatype.DatiAnagrafici cliente;
+        private UltraTabControl tabs = new UltraTabControl();
+        private formMain form;
+        private general.Tag_RAM_Globale ram;
+        private readonly Stubs.TelecameraOnvif telecamera = new Stubs.TelecameraOnvif("127.0.0.1", 8099);
+        /// <summary>Message boxes shown (each answered OK), so that an error message fails a test instead of
+        /// waiting.</summary>
+        private int messaggi;
+        private readonly Timer risposte = new Timer { Interval = 100 };
+        private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+
+        public Centrale5CameraTests()
+        {
+            telecamera.Profili.Add(new Profile { token = "prof1", name = "Principale", videoEncoderConfiguration = new VideoEncoderConfiguration { encoding = VideoEncoding.H264, resolution = new VideoResolution { width = 1280, height = 720 } } });
+            telecamera.Profili.Add(new Profile { token = "prof2", name = "Secondario" });
+            telecamera.PTZ = true;
+            telecamera.Preset["prof1"] = new System.Collections.Generic.List<PTZPreset> { new PTZPreset { token = "1", name = "Ingresso" }, new PTZPreset { token = "2", name = "" } };
+            telecamera.Avvia();
+            risposte.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                        foreach (Control b in f.Controls)
+                            if (b is Button && b.Text.Replace("&", "") == "OK")
+                            {
+                                messaggi++;
+                                ((Button)b).PerformClick();
+                                return;
+                            }
+            };
+            risposte.Start();
+        }
+
+        public void Dispose()
+        {
+            telecamera.Ferma();
+            risposte.Dispose();
+            if (centrale.Porta != 0) centrale.Ferma();
+            if (form != null)
+                form.Dispose();
+            tabs.Dispose();
+        }
+
+        /// <summary>A new solution, as FormMain.nuovoCliente builds its RAM image and its formMain.</summary>
+        private void NuovaSoluzione(int release, ushort sensoriVideo = 0)
+        {
+            dati.Inizializza_Global_Data(ref dati);
+            new general(0, dati, "");
+            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[release, 0]);
+            ram = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
+            ram.firmware = cliente.Firmware;
+            new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
+            ram.DevPresenti.SensoriVideo = sensoriVideo;
+            tabs.Tabs.AddRange(new[] { new UltraTab() });
+            tabs.SelectedTab = tabs.Tabs[0];
+            form = new formMain(ref cliente, ref dati, ref ram, ref tabs);
+            form.TopLevel = false;
+            form.FormBorderStyle = FormBorderStyle.None;
+            form.Show();
+            Application.DoEvents();
+        }
+
+        private static T Campo<T>(object o, string nome)
+        {
+            return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>The LAN board page's camera tab (the control its Load puts there; the page's own Load stops
+        /// earlier, at its time zone list), with a new camera at the stand-in's address.</summary>
+        private ucConfOnvif NuovaTelecamera()
+        {
+            NuovaSoluzione(4);
+            Infragistics.Win.UltraWinProgressBar.UltraProgressBar pb = form.ProgressBar0;
+            Living_SmartLAN pagina = new Living_SmartLAN(ref ram, ref dati, ref cliente, ref pb, form);
+            ucConfOnvif onvif = new ucConfOnvif(ref ram, dati, cliente, pagina);
+            Form finestra = new Form();
+            onvif.Dock = DockStyle.Fill;
+            finestra.Controls.Add(onvif);
+            finestra.Disposed += (s, e) => pagina.Dispose();
+            form.Disposed += (s, e) => finestra.Dispose();
+            finestra.Show();
+            Application.DoEvents();
+            Campo<ToolStripButton>(onvif, "tsNewCamera").PerformClick();
+            Campo<TextBox>(onvif, "txtIP").Text = "127.0.0.1";
+            Campo<NumericUpDown>(onvif, "nudPorta").Value = telecamera.Porta;
+            Campo<TextBox>(onvif, "txtNomeUtente").Text = "admin";
+            Campo<TextBox>(onvif, "txtNomePassword").Text = "segreta";
+            return onvif;
+        }
+
+        /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
+        private static void Quando<T>(Action<T> azione) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x is T && x.Visible && x.TopLevel)
+                    {
+                        t.Dispose();
+                        azione((T)x);
+                        return;
+                    }
+            };
+            t.Start();
+        }
+
+        /// <summary>The camera's profiles and PTZ presets read from the camera go into the camera's record of the
+        /// RAM image.</summary>
+        [Fact]
+        public void TelecameraOnvifProfiliEPresetLettiDallaTelecamera()
+        {
+            ucConfOnvif onvif = NuovaTelecamera();
+            Campo<Button>(onvif, "btnLeggiProfili").PerformClick();
+            Campo<Button>(onvif, "btnLeggiPreset").PerformClick();
+            Assert.Equal(2, Campo<ListBox>(onvif, "lbPreset").Items.Count);
+            onvif.FormToStructAll();
+
+            Assert.Equal(0, messaggi);
+            Assert.Single(ram.TelecamereOnvif);
+            Assert.Equal("127.0.0.1", ram.TelecamereOnvif[0].ip);
+            Assert.Equal("prof1", ram.TelecamereOnvif[0].profile_token);
+            Assert.Equal("1", ram.TelecamereOnvif[0].ptz);
+            Assert.Equal(new[] { "1###Ingresso", "2###_Token 2" }, ram.TelecamereOnvif[0].ListaPreset);
+            Assert.Contains("prof2", ram.TelecamereOnvif[0].sProfiliLetti);
+        }
+
+        /// <summary>A profile and a preset the camera does not list, added by hand in their dialogs, are offered on
+        /// the camera tab and kept in the camera's record.</summary>
+        [Fact]
+        public void TelecameraOnvifProfiloEPresetAggiuntiAMano()
+        {
+            ucConfOnvif onvif = NuovaTelecamera();
+            Quando<frmProfiliOnvif>(d =>
+            {
+                Campo<TextBox>(d, "txtToken").Text = "prof9";
+                Campo<TextBox>(d, "txtNome").Text = "Notturno";
+                Campo<Button>(d, "btOk").PerformClick();
+            });
+            Campo<Button>(onvif, "btnAddProfili").PerformClick();
+            Campo<CheckBox>(onvif, "chkPTZ").Checked = true;
+            Quando<frmPresetOnvif>(d =>
+            {
+                Campo<TextBox>(d, "txtToken").Text = "7";
+                Campo<TextBox>(d, "txtNome").Text = "Cancello";
+                Campo<Button>(d, "btAggiungi").PerformClick();
+                Campo<Button>(d, "btOk").PerformClick();
+            });
+            Campo<Button>(onvif, "btnAddPreset").PerformClick();
+            Assert.Equal("Notturno", Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(onvif, "cmbProfili").Items[0].DisplayText);
+            Assert.Equal("Cancello", Campo<ListBox>(onvif, "lbPreset").Items[0]);
+            onvif.FormToStructAll();
+
+            Assert.Contains("prof9", ram.TelecamereOnvif[0].sProfiliLetti);
+            Assert.Equal(new[] { "7###Cancello" }, ram.TelecamereOnvif[0].ListaPreset);
+        }
+
+        /// <summary>The stream address read from the camera for the profile chosen; the camera's test window (the
+        /// snapshot clicked) shows that stream.</summary>
+        [Fact]
+        public void TelecameraOnvifFinestraDiProvaSulloStreamLetto()
+        {
+            ucConfOnvif onvif = NuovaTelecamera();
+            Campo<Button>(onvif, "btnLeggiProfili").PerformClick();
+            Campo<Button>(onvif, "btnLeggiStreamUri").PerformClick();
+            Assert.Equal("rtsp://127.0.0.1:554/stream/prof1", Campo<TextBox>(onvif, "txtStreamURI").Text);
+            string mostrato = null;
+            Quando<frmTestCamera>(d =>
+            {
+                foreach (Control c in d.Controls)
+                    if (c is TalmenexOnvifCTRL_2010.Camera_Ctrl_1)
+                        mostrato = ((TalmenexOnvifCTRL_2010.Camera_Ctrl_1)c).StreamingURI;
+                d.Close();
+            });
+            PictureBox snapshot = Campo<PictureBox>(onvif, "pbSnapshot");
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(snapshot, new object[] { EventArgs.Empty });
+            Assert.Equal("rtsp://127.0.0.1:554/stream/prof1", mostrato);
+            Assert.Equal(0, messaggi);
+        }
+
+        /// <summary>The camera and presets an e-mail event's alarm shows (the dialog the LAN board page's event grid
+        /// opens): the presets offered are those kept for the camera chosen, and the choice goes into the event.</summary>
+        [Fact]
+        public void TelecameraEPresetDiUnEventoEMail()
+        {
+            ucConfOnvif onvif = NuovaTelecamera();
+            Campo<TextBox>(onvif, "txtDescrizione").Text = "INGRESSO";
+            Campo<Button>(onvif, "btnLeggiProfili").PerformClick();
+            Campo<Button>(onvif, "btnLeggiPreset").PerformClick();
+            onvif.FormToStructAll();
+            using (frmConfOnvif dialogo = new frmConfOnvif(ref ram, 0, "0", 0, cliente, dati))
+            {
+                dialogo.Show();
+                Application.DoEvents();
+                Infragistics.Win.UltraWinEditors.UltraComboEditor telecamere = Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(dialogo, "cmbTelecamera");
+                Assert.Equal("INGRESSO", telecamere.Items[1].DisplayText);
+                telecamere.SelectedIndex = 1;
+                Infragistics.Win.UltraWinEditors.UltraComboEditor preset = Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(dialogo, "cmbPreset1");
+                Assert.Equal(3, preset.Items.Count);
+                preset.Value = "1";
+                Campo<Button>(dialogo, "btnAdd").PerformClick();
+            }
+            Assert.Equal("0", ram.SmartLan.EMailA[0].IDWebCam);
+            Assert.Equal("1", ram.SmartLan.EMailA[0].Preset1);
+            Assert.Equal(0, messaggi);
+        }
+
+        /// <summary>The second video sensor's node (a sensor the panel has) opens its page; its description and
+        /// brightness edited there are in the RAM image when the tree tab is back.</summary>
+        [Fact]
+        public void SensoreVideoDalNodoDellAlberoModificaLImmagineRam()
+        {
+            NuovaSoluzione(7, 0x0002);
+            form.ultraTree1.GetNodeByKey(form.chiavi[form.idSENSORIVIDEO] + "$1").Selected = true;
+            Application.DoEvents();
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Campo<Panel>(form, "mainPanel").Controls[0]);
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(pagina, "txtDescrizione").Text = "CORTILE";
+            Campo<TrackBar>(pagina, "tbLuminosita").Value = 7;
+            form.tabControl1.SelectedTab = form.tabControl1.Tabs[0];
+            Application.DoEvents();
+            Assert.Equal("CORTILE", ram.Descrizioni.sensorivideo[1].descrizione.Trim());
+            Assert.Equal(7, ram.SensoriVideo[1].video_gen.brightness);
+            Assert.Equal(0, messaggi);
+        }
+
+        /// <summary>The panel stand-in as a panel of the customer's release and model (as Centrale5Tests): its
+        /// revision record, the installer code of the RAM image, its status (areas armed).</summary>
+        private void CentraleComeCliente()
+        {
+            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
+            Func<string, int> indirizzo = nome => (int)mappa.GetType().GetField(nome).GetValue(mappa);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("k_revision"),
+                System.Text.Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
+            byte[] pin = { 255, 255, 255, 255, 255, 255 };
+            for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
+                pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
+            // the user lets the installer in (user options bit 4), which releases after 4.0 ask
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("user_options"), new byte[] { 0x10 });
+        }
+
+        /// <summary>The video sensor page's addressing (frmIndirizzaSensoriVideo): the panel is told to address the
+        /// sensor, reports it present, and the dialog ends its addressing as done.</summary>
+        [Fact]
+        public void SensoreVideoIndirizzatoDallaCentrale()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            dati.CommSettings[4].TipoComm = 0;
+            NuovaSoluzione(7, 0x0002);
+            CentraleComeCliente();
+            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
+            uint presenti = (uint)(int)mappa.GetType().GetField("eep_video_presenti").GetValue(mappa);
+            // the sensor the panel finds on its bus once told to address it
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, presenti, new byte[] { 0x02, 0 });
+            form.ultraTree1.GetNodeByKey(form.chiavi[form.idSENSORIVIDEO] + "$1").Selected = true;
+            Application.DoEvents();
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Campo<Panel>(form, "mainPanel").Controls[0]);
+            bool? annullato = null;
+            Quando<frmIndirizzaSensoriVideo>(d =>
+            {
+                // a sensor never reported present is given up after 10 s (the dialog's cancel), not waited for
+                Timer annulla = new Timer { Interval = 10000 };
+                annulla.Tick += (s, e) => { annulla.Dispose(); Campo<Button>(d, "btnAnnulla").PerformClick(); };
+                annulla.Start();
+                Campo<Button>(d, "btnArruola").PerformClick();
+                annulla.Dispose();
+                annullato = Campo<bool>(d, "annulla");
+                Campo<Button>(d, "btnEsci").PerformClick();
+            });
+            Campo<Button>(pagina, "btnIndirizzamento").PerformClick();
+            // ended by the panel's report, not given up (the done and the given-up texts are both missing here)
+            Assert.False(annullato);
+            // the addressing command named sensor 2 (index 1)
+            Assert.Equal(1, centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, 0x200A, 1)[0]);
+            Assert.Equal(0, messaggi);
+        }
+
+        /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
+        /// made into speech (the default SAPI 4 path) and put into the panel's message buffer with its length, and plays; written to the
+        /// panel, cleared here (empty again) and read back from the panel, it is the same message.</summary>
+        [Fact]
+        public void MessaggioVocaleDaTestoScrittoCancellatoERilettoDallaCentrale()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            dati.CommSettings[4].TipoComm = 0;
+            NuovaSoluzione(4);
+            CentraleComeCliente();
+            string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "c5msg" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(cartella);
+            dati.path_msg = cartella;
+            dati.selected_voice_sapi = 1;   // the program's default: SAPI 4 (the speech control)
+            try
+            {
+                byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+                form.ultraTree1.GetNodeByKey(form.chiavi[12] + "$0").Selected = true;
+                Application.DoEvents();
+                Form pagina = (Form)Campo<Panel>(form, "mainPanel").Controls[0];
+                Infragistics.Win.UltraWinGrid.UltraGrid griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ultraGrid1");
+                griglia.Rows[0].Cells[1].Value = true;
+                griglia.Rows[0].Cells["_Tipo Codifica"].Value = 1;
+                griglia.Rows[0].Cells[8].Value = "allarme in corso";
+                Campo<ToolStripButton>(pagina, "toolStripButton4").PerformClick();
+                Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
+                Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+                Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
+                string durata = Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value);
+                Assert.NotEqual("", durata);
+                byte[] fatto = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+
+                // listened to (its icon double-clicked): played into the message folder
+                pagina.GetType().GetMethod("ultraGrid1_DoubleClickCell", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(pagina, new object[] { griglia, new Infragistics.Win.UltraWinGrid.DoubleClickCellEventArgs(griglia.Rows[0].Cells[9]) });
+                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(cartella, "play.wav")));
+
+                // the ticked message written to the panel (the page's write button)
+                griglia.Rows[0].Cells[1].Value = true;
+                griglia.ActiveRow = griglia.Rows[0];
+                Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+                Assert.Equal(0, messaggi);
+
+                // cleared here, confirming the question
+                griglia.Rows[0].Cells[1].Value = true;
+                Campo<ToolStripButton>(pagina, "toolStripButton6").PerformClick();
+                Assert.Equal(1, messaggi);
+                Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+
+                // read back from the panel (the page's read button); the bus reset that ends a write goes to 0x4005,
+                // inside the revision record that the real panel keeps apart (as in Centrale5Tests)
+                CentraleComeCliente();
+                griglia.Rows[0].Cells[1].Value = true;
+                griglia.ActiveRow = griglia.Rows[0];
+                Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+                Assert.Equal(1, messaggi);
+                Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+                Assert.Equal(fatto, ram.MessaggiVocali.buffmsg);
+                Assert.Equal(durata, Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(cartella, true);
+            }
+        }
+    }
+}

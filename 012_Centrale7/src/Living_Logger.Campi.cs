@@ -38,6 +38,28 @@ namespace Centrale7
             _Cliente = cliente;
             _pb = pb;
             _myMainForm = myForm;
+            _Tag_Ram = ram;
+            // The event codes of the log follow the firmware (6.0 reads its log with the 5.1 codes).
+            switch (cliente.Firmware.Substring(0, 3))
+            {
+                case "1.0":
+                case "2.0":
+                case "2.1":
+                    InizializzaEventi_10_20();
+                    break;
+                case "3.0":
+                    InizializzaEventi_30();
+                    break;
+                case "4.0":
+                    InizializzaEventi_40();
+                    break;
+                case "5.0":
+                    InizializzaEventi_50();
+                    break;
+                default:
+                    InizializzaEventi_51();
+                    break;
+            }
             ImpostaLingua();
             StructToForm();
         }
@@ -54,6 +76,16 @@ namespace Centrale7
             this.udLogger = new Infragistics.Win.UltraWinDataSource.UltraDataSource();
             this.ultraGrid1 = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.SuspendLayout();
+            // Columns in the order StructToForm adds the values: number, time, event, areas, agent, location, category.
+            this.udLogger.Band.Columns.Add("num", typeof(int));
+            this.udLogger.Band.Columns.Add("Data", typeof(DateTime));
+            this.udLogger.Band.Columns.Add("Evento");
+            this.udLogger.Band.Columns.Add("Aree");
+            this.udLogger.Band.Columns.Add("Agente");
+            this.udLogger.Band.Columns.Add("Locazione");
+            this.udLogger.Band.Columns.Add("Categoria");
+            this.ultraGrid1.DataSource = this.udLogger;
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton1, this.toolStripButton3, this.tbSave, this.tbLoad, this.tbElimina, this.toolStripProgressBar1 });
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Location = new System.Drawing.Point(528, 36);
             this.toolStrip1.Size = new System.Drawing.Size(120, 22);

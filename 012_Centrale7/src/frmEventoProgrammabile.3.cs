@@ -191,14 +191,15 @@ namespace Centrale7
             {
                 if (grpTimers.Controls[hhh] is ComboBox)
                 {
-                    // The combo's Tag picks its table, tabella0 to tabella15, so each Tag must be
+                    // The combo's Tag picks its table, tabella0 to tabella15 (bound as the table itself: Mono finds
+                    // no value member under a "table.column" path), so each Tag must be
                     // an integer from 0 to 15. A Tag outside that range would name a table that
                     // does not exist, and the binding would find no data.
                     if (((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).Tag != null)
                     {
-                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).DataSource = dataSet1;
-                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).DisplayMember = "tabella" + ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).Tag.ToString() + ".visual";
-                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).ValueMember = "tabella" + ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).Tag.ToString() + ".valore";
+                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).DataSource = dataSet1.Tables["tabella" + ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).Tag.ToString()];
+                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).DisplayMember = "visual";
+                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).ValueMember = "valore";
                     }
                 }
             }
@@ -208,9 +209,9 @@ namespace Centrale7
                 {
                     if (((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).Tag != null)
                     {
-                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).DataSource = dataSet1;
-                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).DisplayMember = "tabella" + ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).Tag.ToString() + ".visual";
-                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).ValueMember = "tabella" + ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).Tag.ToString() + ".valore";
+                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).DataSource = dataSet1.Tables["tabella" + ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).Tag.ToString()];
+                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).DisplayMember = "visual";
+                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).ValueMember = "valore";
                     }
                 }
             }

@@ -2246,6 +2246,7 @@ namespace Centrale7
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmEventoProgrammabile";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmEventoProgrammabile_FormClosing);
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             ((System.ComponentModel.ISupportInitialize)(this.ugbOperatori)).EndInit();

@@ -11,6 +11,16 @@ namespace Centrale7
     public partial class frmEventoProgrammabile : Form
     {
         /// <summary>
+        /// Closing the page copies the equation, its description and note, the counters' pulses and
+        /// the shown timer's editors into _ram (as Centrale5's twin page does).
+        /// </summary>
+        private void frmEventoProgrammabile_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            formtostruct();
+            formtostructteporizzatore(Convert.ToByte(this.textBox3.Text));
+        }
+
+        /// <summary>
         /// Maps an event number back to a "category(item)" text by walking every event group in
         /// index order. Each group owns a block of numbers starting at the lower bound from
         /// DeterminaLUBound, and item y inside it is lower bound + y. Returns "" when no group

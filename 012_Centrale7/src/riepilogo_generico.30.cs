@@ -28,9 +28,9 @@ namespace Centrale7
             this.ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
             this.ultraDataSource1.Band.Columns.Add("_NUMERO");
             this.ultraDataSource1.Band.Columns.Add("_TIPO");
-            this.ultraDataSource1.Band.Columns.Add("_ASCO_AMB");
+            this.ultraDataSource1.Band.Columns.Add("_ASCO_AMB", typeof(bool));
             this.ultraDataSource1.Band.Columns.Add("_TEMPOVIVAVOCE");
-            this.ultraDataSource1.Band.Columns.Add("_VIVAVOCE");
+            this.ultraDataSource1.Band.Columns.Add("_VIVAVOCE", typeof(bool));
             this.ultraDataSource1.Band.Columns.Add("_CODICE_CLIENTE");
             this.ultraDataSource1.Band.Columns.Add("_LISTA_EVENTI");
             // IP and port cells are read-only in the grid because their values are taken from the
@@ -213,9 +213,9 @@ namespace Centrale7
             this.ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
             this.ultraDataSource1.Band.Columns.Add("_NUMERO");
             this.ultraDataSource1.Band.Columns.Add("_TIPO");
-            this.ultraDataSource1.Band.Columns.Add("_ASCO_AMB");
+            this.ultraDataSource1.Band.Columns.Add("_ASCO_AMB", typeof(bool));
             this.ultraDataSource1.Band.Columns.Add("_TEMPOVIVAVOCE");
-            this.ultraDataSource1.Band.Columns.Add("_VIVAVOCE");
+            this.ultraDataSource1.Band.Columns.Add("_VIVAVOCE", typeof(bool));
             this.ultraDataSource1.Band.Columns.Add("_CODICE_CLIENTE");
             this.ultraDataSource1.Band.Columns.Add("_LISTA_EVENTI");
             this.ultraDataSource1.Band.Columns.Add("_IP").ReadOnly = Infragistics.Win.DefaultableBoolean.True;

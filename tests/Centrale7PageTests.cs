@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Centrale7;
+using FirebirdSql.Data.FirebirdClient;
+using globaldef;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using Xunit;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// The pages of Centrale7's formMain (panel type 7), each opened from the navigation tree of a new solution in
+    /// IxraVex's tab, edited, closed by going back to the tree tab, saved in the database and opened again.
+    /// </summary>
+    public class Centrale7PageTests : IDisposable
+    {
+        private readonly globaldatatype dati = new globaldatatype();
+        private readonly string cartella = Path.Combine(Path.GetTempPath(), "c7pg" + Guid.NewGuid().ToString("N"));
+        private readonly Form host = new Form();
+        private UltraTabControl schede = new UltraTabControl();
+        private globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
+        private general.Tag_RAM_Globale ram;
+        private readonly formMain frm;
+        /// <summary>Texts of the message boxes the pages showed (each closed as it shows).</summary>
+        private readonly List<string> messaggi = new List<string>();
+        private readonly Timer chiudiMessaggi = new Timer { Interval = 100 };
+
+        public Centrale7PageTests()
+        {
+            dati.Inizializza_Global_Data(ref dati);
+            string radice = Path.GetDirectoryName(typeof(Centrale7PageTests).Assembly.Location);
+            while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
+                radice = Path.GetDirectoryName(radice.TrimEnd('/'));
+            Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+            dati.path_data = cartella + "\\";
+            new UpdateDatabase(dati).VerificaDatabase(229);
+            chiudiMessaggi.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    FieldInfo testo = x.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    messaggi.Add(testo != null ? Convert.ToString(testo.GetValue(x)) : x.Text);
+                    x.Close();
+                }
+            };
+            chiudiMessaggi.Start();
+
+            // As FormMain.nuovoCliente creates a panel type 7 solution in its tab.
+            schede.Tabs.AddRange(new UltraTab[] { new UltraTab() });
+            host.Controls.Add(schede);
+            new general(0, dati, "");
+            dati.InizializzaCliente(ref cliente, 7, (byte)CTIPO.CTIPO_IPZERO1280, general.Release[4, 0]);
+            byte modello = (byte)cliente.Modello;
+            ram = new general.Tag_RAM_Globale(modello, dati, cliente.Firmware);
+            new general(modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
+            ram.firmware = cliente.Firmware;
+            frm = new formMain(ref cliente, ref dati, ref ram, ref schede);
+            frm.TopLevel = false;
+            frm.FormBorderStyle = FormBorderStyle.None;
+            schede.Tabs[0].TabPage.Controls.Add(frm);
+            host.Show();
+            frm.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            chiudiMessaggi.Dispose();
+            host.Dispose();
+            FbConnection.ClearAllPools();
+            Directory.Delete(cartella, true);
+        }
+
+        /// <summary>Selects the node with this key in the tree, as a click does, and returns the page it opened.</summary>
+        private T Apri<T>(string chiave) where T : Form
+        {
+            frm.ultraTree1.GetNodeByKey(chiave).Selected = true;
+            Application.DoEvents();
+            Panel pannello = (Panel)typeof(formMain).GetField("mainPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            return Assert.IsType<T>(pannello.Controls.Cast<Control>().Single());
+        }
+
+        private static F Campo<F>(object o, string nome)
+        {
+            return (F)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Back on the tree tab (the page closes into the RAM image), File > Save, then the solution opened again.</summary>
+        private general.Tag_RAM_Globale SalvaERiapri()
+        {
+            frm.tabControl1.Tabs[0].Selected = true;
+            Application.DoEvents();
+            new Database(frm, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "inimdata.fdb", ram);
+            DataTable t = new DataTable();
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + cartella + "/INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                FbCommand cmd = new FbCommand("SELECT * FROM CLIENTI WHERE NUMEROSERIE = @s", c);
+                cmd.Parameters.AddWithValue("@s", cliente.Seriale);
+                new FbDataAdapter(cmd).Fill(t);
+            }
+            globaldatatype.DatiAnagrafici letto = new globaldatatype.DatiAnagrafici();
+            myLib.general.LoadCliente(ref letto, t.Rows[0], dati.CommSettings, dati);
+            general.Tag_RAM_Globale ram2 = new general.Tag_RAM_Globale((byte)letto.Modello, dati, letto.Firmware);
+            new general((byte)letto.Modello, dati, letto.Firmware).InizializzaRam(ref ram2, dati, letto);
+            globaldatatype dati2 = dati;
+            using (formMain frm2 = new formMain(ref letto, ref dati2, ref ram2, ref schede))
+                new Database(frm2, dati.StringheGlobali).LoadProgrammazione(ref letto, dati, dati.path_data + "INIMDATA.FDB", ref ram2, t.Rows[0]);
+            return ram2;
+        }
+
+        /// <summary>
+        /// The summary grids of the programming branch (areas, user codes, phone book): each edited in its page,
+        /// the next page opened from the tree closes it into the RAM image, and the saved solution reads them back.
+        /// </summary>
+        [Fact]
+        public void RiepiloghiDaAlberoSalvatiERiletti()
+        {
+            UltraGrid aree = Campo<UltraGrid>(Apri<riepilogo_generico>(frm.chiavi[3]), "ultraGrid1");
+            aree.Rows[0].Cells[0].Value = "INGRESSO";
+            aree.Rows[0].Cells[3].Value = 25;
+            UltraGrid codici = Campo<UltraGrid>(Apri<riepilogo_generico>(frm.chiavi[5]), "ultraGrid1");
+            codici.Rows[1].Cells[1].Value = "MARIO";
+            UltraGrid telefoni = Campo<UltraGrid>(Apri<riepilogo_generico>(frm.chiavi[8]), "ultraGrid1");
+            telefoni.Rows[2].Cells[0].Value = "VIGILANZA";
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("INGRESSO", letta.Descrizioni.aree[0].descrizione.Trim());
+            Assert.Equal(25, letta.Aree[0].tempo_ingresso);
+            Assert.Equal("MARIO", letta.Descrizioni.codici[1].descrizione.Trim());
+            Assert.Equal("VIGILANZA", letta.Descrizioni.telefono[2].descrizione.Trim());
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
+        /// The programmable event page (from its tree node): the equation and a counter's pulses edited there go
+        /// into the RAM image when the page closes, and are kept through save and open.
+        /// </summary>
+        [Fact]
+        public void EventoProgrammabileDaAlberoSalvatoERiletto()
+        {
+            frmEventoProgrammabile pagina = Apri<frmEventoProgrammabile>("_SL_EVPROG");
+            Campo<TextBox>(pagina, "txtEquazione").Text = "Z1&Z2";
+            Campo<UltraGrid>(pagina, "ugcontat").Rows[0].Cells[2].Value = 7;
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("Z1&Z2", letta.eventoprogr[0].evprog.Trim());
+            Assert.Equal(7, letta.contatori[0].num_impulsi);
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
+        /// The event log page (from its tree node) lists the log in the RAM image with the event codes of the
+        /// solution's firmware: an arming request (code 8 on 4.0) names the user code that made it.
+        /// </summary>
+        [Fact]
+        public void RegistroEventiNominaIlCodiceDellaRichiesta()
+        {
+            ram.Descrizioni.codici[0].descrizione = "MARIO";
+            ram.logger[0].logger_type.data = 0x80 | 8;
+            ram.logger[0].agente = 0;
+            ram.logger[0].locazione = 0;
+            Living_Logger pagina = Apri<Living_Logger>("_SL_LOGGER");
+            UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+            Assert.Equal(1, griglia.Rows.Count);
+            Assert.Equal("MARIO", Convert.ToString(griglia.Rows[0].Cells[4].Value).Trim());
+            Assert.Empty(messaggi);
+        }
+    }
+}

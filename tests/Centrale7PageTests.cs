@@ -19,28 +19,48 @@ namespace IxraVex.Tests
     /// The pages of Centrale7's formMain (panel type 7), each opened from the navigation tree of a new solution in
     /// IxraVex's tab, edited, closed by going back to the tree tab, saved in the database and opened again.
     /// </summary>
-    public class Centrale7PageTests : IDisposable
+    public class Centrale7PageTests : IDisposable, IClassFixture<Centrale7PageTests.Archivio>
     {
-        private readonly globaldatatype dati = new globaldatatype();
-        private readonly string cartella = Path.Combine(Path.GetTempPath(), "c7pg" + Guid.NewGuid().ToString("N"));
+        /// <summary>The data folder of the class (setup.sh + UpdateDatabase, once): each test saves its own solution there.</summary>
+        public class Archivio : IDisposable
+        {
+            public readonly string cartella = Path.Combine(Path.GetTempPath(), "c7pg" + Guid.NewGuid().ToString("N"));
+
+            public Archivio()
+            {
+                string radice = Path.GetDirectoryName(typeof(Centrale7PageTests).Assembly.Location);
+                while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
+                    radice = Path.GetDirectoryName(radice.TrimEnd('/'));
+                Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+                globaldatatype dati = new globaldatatype();
+                dati.Inizializza_Global_Data(ref dati);
+                dati.path_data = cartella + "\\";
+                new UpdateDatabase(dati).VerificaDatabase(229);
+            }
+
+            public void Dispose()
+            {
+                FbConnection.ClearAllPools();
+                Directory.Delete(cartella, true);
+            }
+        }
+
+        private globaldatatype dati = new globaldatatype();
+        private readonly string cartella;
         private readonly Form host = new Form();
         private UltraTabControl schede = new UltraTabControl();
         private globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
         private general.Tag_RAM_Globale ram;
-        private readonly formMain frm;
+        private formMain frm;
         /// <summary>Texts of the message boxes the pages showed (each closed as it shows).</summary>
         private readonly List<string> messaggi = new List<string>();
         private readonly Timer chiudiMessaggi = new Timer { Interval = 100 };
 
-        public Centrale7PageTests()
+        public Centrale7PageTests(Archivio archivio)
         {
+            cartella = archivio.cartella;
             dati.Inizializza_Global_Data(ref dati);
-            string radice = Path.GetDirectoryName(typeof(Centrale7PageTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
-                radice = Path.GetDirectoryName(radice.TrimEnd('/'));
-            Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
             dati.path_data = cartella + "\\";
-            new UpdateDatabase(dati).VerificaDatabase(229);
             chiudiMessaggi.Tick += (s, e) =>
             {
                 foreach (Form x in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
@@ -51,16 +71,27 @@ namespace IxraVex.Tests
                 }
             };
             chiudiMessaggi.Start();
+        }
 
-            // As FormMain.nuovoCliente creates a panel type 7 solution in its tab.
+        public void Dispose()
+        {
+            chiudiMessaggi.Dispose();
+            host.Dispose();
+        }
+
+        /// <summary>A new solution of the firmware release given (general.Release row), in IxraVex's tab.</summary>
+        private void NuovaSoluzione(int release)
+        {
+            // As FormMain.nuovoCliente creates a panel type 7 solution in its tab; siren 1 on the bus.
             schede.Tabs.AddRange(new UltraTab[] { new UltraTab() });
             host.Controls.Add(schede);
             new general(0, dati, "");
-            dati.InizializzaCliente(ref cliente, 7, (byte)CTIPO.CTIPO_IPZERO1280, general.Release[4, 0]);
+            dati.InizializzaCliente(ref cliente, 7, (byte)CTIPO.CTIPO_IPZERO1280, general.Release[release, 0]);
             byte modello = (byte)cliente.Modello;
             ram = new general.Tag_RAM_Globale(modello, dati, cliente.Firmware);
             new general(modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
             ram.firmware = cliente.Firmware;
+            ram.DevPresenti.Sirene = 1;
             frm = new formMain(ref cliente, ref dati, ref ram, ref schede);
             frm.TopLevel = false;
             frm.FormBorderStyle = FormBorderStyle.None;
@@ -68,14 +99,6 @@ namespace IxraVex.Tests
             host.Show();
             frm.Show();
             Application.DoEvents();
-        }
-
-        public void Dispose()
-        {
-            chiudiMessaggi.Dispose();
-            host.Dispose();
-            FbConnection.ClearAllPools();
-            Directory.Delete(cartella, true);
         }
 
         /// <summary>Selects the node with this key in the tree, as a click does, and returns the page it opened.</summary>
@@ -122,6 +145,7 @@ namespace IxraVex.Tests
         [Fact]
         public void RiepiloghiDaAlberoSalvatiERiletti()
         {
+            NuovaSoluzione(4);
             UltraGrid aree = Campo<UltraGrid>(Apri<riepilogo_generico>(frm.chiavi[3]), "ultraGrid1");
             aree.Rows[0].Cells[0].Value = "INGRESSO";
             aree.Rows[0].Cells[3].Value = 25;
@@ -145,6 +169,7 @@ namespace IxraVex.Tests
         [Fact]
         public void EventoProgrammabileDaAlberoSalvatoERiletto()
         {
+            NuovaSoluzione(4);
             frmEventoProgrammabile pagina = Apri<frmEventoProgrammabile>("_SL_EVPROG");
             Campo<TextBox>(pagina, "txtEquazione").Text = "Z1&Z2";
             Campo<UltraGrid>(pagina, "ugcontat").Rows[0].Cells[2].Value = 7;
@@ -162,6 +187,7 @@ namespace IxraVex.Tests
         [Fact]
         public void RegistroEventiNominaIlCodiceDellaRichiesta()
         {
+            NuovaSoluzione(4);
             ram.Descrizioni.codici[0].descrizione = "MARIO";
             ram.logger[0].logger_type.data = 0x80 | 8;
             ram.logger[0].agente = 0;
@@ -170,6 +196,73 @@ namespace IxraVex.Tests
             UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
             Assert.Equal(1, griglia.Rows.Count);
             Assert.Equal("MARIO", Convert.ToString(griglia.Rows[0].Cells[4].Value).Trim());
+            Assert.Empty(messaggi);
+        }
+    
+        /// <summary>
+        /// The siren page (from its device's node): the name edited there is in the RAM image when the page closes,
+        /// and kept through save and open.
+        /// </summary>
+        [Fact]
+        public void SirenaDaAlberoSalvataERiletta()
+        {
+            NuovaSoluzione(4);
+            Living_Sirene sirena = Apri<Living_Sirene>(frm.chiavi[19] + "$0");
+            Campo<Control>(sirena, "tbDescr").Text = "GIARDINO";
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("GIARDINO", letta.Descrizioni.sirene[0].descrizione.Trim());
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
+        /// The GSM communicator page (from its node): a phone book name and an SMS text edited in its grids are in
+        /// the RAM image when the page closes, and kept through save and open.
+        /// </summary>
+        [Fact]
+        public void ComunicatoreGsmDaAlberoSalvatoERiletto()
+        {
+            NuovaSoluzione(4);
+            formSmartLink pagina = Apri<formSmartLink>("_SL_SMARTLINK");
+            Campo<UltraGrid>(pagina, "ugNumtel").Rows[0].Cells[1].Value = "CASA";
+            Campo<UltraGrid>(pagina, "ugSms").Rows[1].Cells[1].Value = "ALLARME IN CORSO";
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("CASA", letta.NumTelSmartlink[0].nome.Trim());
+            Assert.Equal("ALLARME IN CORSO", letta.smsSmartLink[1].sms.Trim());
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
+        /// The event functions page (from its node): an activation output chosen there goes into the RAM image on
+        /// closing; its restore button reads the dialer's event defaults of the firmware (DEFAULT_4.FDB, the
+        /// rows of the panel size) into the events; both are kept through save and open.
+        /// </summary>
+        [Fact]
+        public void FunzioniEventiEDefaultDaArchivio()
+        {
+            NuovaSoluzione(4);
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + cartella + "/DEFAULT_4.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                c.Open();
+                FbCommand del = new FbCommand("DELETE FROM LIVING_EVENTO_4 WHERE NUMEROSERIE = 4 AND NUMEROEVENTO = 0", c);
+                del.ExecuteNonQuery();
+                FbCommand ins = new FbCommand("INSERT INTO LIVING_EVENTO_4 (NUMEROSERIE, NUMEROEVENTO, PROGRESSIVO, NUMTELON, NUMTELOFF, EV_DATA, EVENT_CODE_ATT, EVENT_CODE_RIP) VALUES (4, 0, 0, @on, 0, 0, @att, @rip)", c);
+                ins.Parameters.AddWithValue("@on", 3);
+                ins.Parameters.AddWithValue("@att", 0x31);
+                ins.Parameters.AddWithValue("@rip", 0x32);
+                ins.ExecuteNonQuery();
+            }
+            Living_FunzioniEventi pagina = Apri<Living_FunzioniEventi>("_SL_FUNZEVENTI");
+            Infragistics.Win.UltraWinEditors.UltraComboEditor uscita = (Infragistics.Win.UltraWinEditors.UltraComboEditor)Campo<Control>(pagina, "ugbImpostazioniUscite").Controls.Find("uceAttivazioneUscita1", false)[0];
+            uscita.Value = general.MAX_NUM_ZONE + 1;
+            Campo<Button>(pagina, "btnRigenera").PerformClick();
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal(general.MAX_NUM_ZONE + 1, letta.OutAddrOn[0]);
+            Assert.Equal(0x31, letta.evento4[0].event_code_att);
+            Assert.Equal(0x32, letta.evento4[0].event_code_rip);
+            Assert.Equal(3, letta.evento4[0].numtel_on.num);
             Assert.Empty(messaggi);
         }
     }

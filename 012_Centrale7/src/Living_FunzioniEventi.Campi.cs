@@ -21,13 +21,21 @@ namespace Centrale7
         internal System.Windows.Forms.ToolStrip toolStrip1;
         internal System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
         internal Infragistics.Win.Misc.UltraGroupBox ugbImpostazioniUscite;
+        /// <summary>Restores the digital dialer's event defaults from the firmware's DEFAULT_*.FDB.</summary>
+        internal System.Windows.Forms.Button btnRigenera;
 
         private void InitializeComponent()
         {
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.ugbImpostazioniUscite = new Infragistics.Win.Misc.UltraGroupBox();
+            this.btnRigenera = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            this.btnRigenera.Name = "btnRigenera";
+            this.btnRigenera.Location = new System.Drawing.Point(268, 8);
+            this.btnRigenera.Size = new System.Drawing.Size(120, 22);
+            this.btnRigenera.Click += this.btnRigenera_Click;
+            this.Controls.Add(this.btnRigenera);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Location = new System.Drawing.Point(8, 8);
             this.toolStrip1.Size = new System.Drawing.Size(120, 22);
@@ -57,6 +65,7 @@ namespace Centrale7
             }
             this.ClientSize = new System.Drawing.Size(800, 400);
             this.Name = "Living_FunzioniEventi";
+            this.FormClosing += this.Living_FunzioniEventi_FormClosing;
             this.ResumeLayout(false);
         }
     }

@@ -442,13 +442,14 @@ namespace Centrale7
 				if (gbLedRosso.Controls[k] is ComboBox) 
 				{
 					// Only combos with a Tag are bound, and the Tag text must be a number from 0
-					// to 14 to name an existing table.
+					// to 14 to name an existing table (bound as the table itself: Mono finds no value
+					// member under a "table.column" path).
 					if (((ComboBox)(gbLedRosso.Controls[k])).Tag != null)
 					{
-                            ((ComboBox)(gbLedRosso.Controls[k])).DataSource = this.dseventi;
+                            ((ComboBox)(gbLedRosso.Controls[k])).DataSource = this.dseventi.Tables["tabella" + ((ComboBox)(gbLedRosso.Controls[k])).Tag.ToString()];
 
-                            ((ComboBox)(gbLedRosso.Controls[k])).DisplayMember = "tabella" + ((ComboBox)(gbLedRosso.Controls[k])).Tag.ToString() + ".visual";
-                            ((ComboBox)(gbLedRosso.Controls[k])).ValueMember = "tabella" + ((ComboBox)(gbLedRosso.Controls[k])).Tag.ToString() + ".valore";
+                            ((ComboBox)(gbLedRosso.Controls[k])).DisplayMember = "visual";
+                            ((ComboBox)(gbLedRosso.Controls[k])).ValueMember = "valore";
                     }
                 }
 			}
@@ -458,10 +459,10 @@ namespace Centrale7
 				{
 					if (((ComboBox)(gbLedVerde.Controls[k])).Tag != null)
 					{
-                         ((ComboBox)(gbLedVerde.Controls[k])).DataSource = dseventi;
+                         ((ComboBox)(gbLedVerde.Controls[k])).DataSource = dseventi.Tables["tabella" + ((ComboBox)(gbLedVerde.Controls[k])).Tag.ToString()];
 
-                        ((ComboBox)(gbLedVerde.Controls[k])).DisplayMember = "tabella" + ((ComboBox)(gbLedVerde.Controls[k])).Tag.ToString() + ".visual";
-                        ((ComboBox)(gbLedVerde.Controls[k])).ValueMember = "tabella" + ((ComboBox)(gbLedVerde.Controls[k])).Tag.ToString() + ".valore";
+                        ((ComboBox)(gbLedVerde.Controls[k])).DisplayMember = "visual";
+                        ((ComboBox)(gbLedVerde.Controls[k])).ValueMember = "valore";
                     }
                 }
 			}
@@ -471,10 +472,10 @@ namespace Centrale7
 				{
 					if (((ComboBox)(cbCausaspe.Controls[k])).Tag != null)
 					{
-                        ((ComboBox)(cbCausaspe.Controls[k])).DataSource = dseventi;
+                        ((ComboBox)(cbCausaspe.Controls[k])).DataSource = dseventi.Tables["tabella" + ((ComboBox)(cbCausaspe.Controls[k])).Tag.ToString()];
 
-                        ((ComboBox)(cbCausaspe.Controls[k])).DisplayMember = "tabella" + ((ComboBox)(cbCausaspe.Controls[k])).Tag.ToString() + ".visual";
-                        ((ComboBox)(cbCausaspe.Controls[k])).ValueMember = "tabella" + ((ComboBox)(cbCausaspe.Controls[k])).Tag.ToString() + ".valore";
+                        ((ComboBox)(cbCausaspe.Controls[k])).DisplayMember = "visual";
+                        ((ComboBox)(cbCausaspe.Controls[k])).ValueMember = "valore";
                     }
                 }
 			}

@@ -248,6 +248,19 @@ namespace Centrale7
 			// 
 			// ugmacro
 			// 
+			// The columns of the three grids, in the order structtoform adds the values and formtostruct reads them.
+			this.udmacro.Band.Columns.AddRange(new object[] {
+			new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Num"), new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Descrizione"),
+			new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Macro1"), new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Parametro1"),
+			new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Macro2"), new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Parametro2"),
+			new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Evento"), new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Conferma")});
+			this.udNumtel.Band.Columns.AddRange(new object[] {
+			new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Num"), new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Nome"),
+			new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Numero"), new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Codice"),
+			new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Macro"), new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Rifiuta") { DataType = typeof(bool) },
+			new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Deviati") { DataType = typeof(bool) }});
+			this.udSms.Band.Columns.AddRange(new object[] {
+			new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Num"), new Infragistics.Win.UltraWinDataSource.UltraDataColumn("_Sms")});
 			this.ugmacro.DataSource = this.udmacro;
 			appearance1.BackColor = System.Drawing.SystemColors.Window;
 			appearance1.BorderColor = System.Drawing.SystemColors.InactiveCaption;

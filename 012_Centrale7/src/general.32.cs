@@ -783,21 +783,27 @@ namespace Centrale7
                     NumTelSmartlink[indi] = new t_numtel_smartlink();
                     NumTelSmartlink[indi].numero = new byte[20];
                     NumTelSmartlink[indi].opzioni = new t_numtel_smartlink_opz();
+                    NumTelSmartlink[indi].nome = "";
                 }
 
                 // 30 SmartLink macros, each with two 4-byte parameter buffers (parametro and
-                // paramtro2).
+                // paramtro2) and an empty name (the GSM page reads every name back as text).
                 MacroSmartLink = new t_macro_smartlink[30];
                 for (byte indi = 0; indi < 30; indi++)
                 {
                     MacroSmartLink[indi] = new t_macro_smartlink();
                     MacroSmartLink[indi].parametro = new byte[4];
                     MacroSmartLink[indi].paramtro2 = new byte[4];
+                    MacroSmartLink[indi].descrizione = "";
                 }
 
+                // 50 SmartLink texts, empty (the GSM page reads every text back as text, as the names above).
                 smsSmartLink = new t_sms_smartlink[50];
                 for (byte indi = 0; indi < 50; indi++)
+                {
                     smsSmartLink[indi] = new t_sms_smartlink();
+                    smsSmartLink[indi].sms = "";
+                }
 
                 messaggiSmartLink = new t_messaggi_smartlink[100];
                 for (byte indi = 0; indi < 100; indi++)

@@ -233,6 +233,16 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
         }
 
+        /// <summary>The wireless receiver page of a new solution (no receivers: no tabs) opens from its node.</summary>
+        [Fact]
+        public void RicevitoreSenzaInterfacceSiApre()
+        {
+            NuovaSoluzione(4);
+            frmRicevitoreWireless pagina = Apri<frmRicevitoreWireless>("_SL_RICEVITORE");
+            Assert.Equal(0, Campo<TabControl>(pagina, "tabControl1").TabCount);
+            Assert.Empty(messaggi);
+        }
+
         /// <summary>
         /// The event functions page (from its node): an activation output chosen there goes into the RAM image on
         /// closing; its restore button reads the dialer's event defaults of the firmware (DEFAULT_4.FDB, the

@@ -1105,7 +1105,8 @@ namespace Centrale7
             // 
             this.tabControl1.Location = new System.Drawing.Point(0, 28);
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
+            // No SelectedIndex here: the tabs (one per receiver) come from StructToForm, and Mono keeps an index
+            // set on a control with no tabs, failing when the page gets the focus.
             this.tabControl1.Size = new System.Drawing.Size(734, 550);
             this.tabControl1.TabIndex = 51;
             // 

@@ -233,6 +233,25 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
         }
 
+        /// <summary>
+        /// An event's page (firmware 4.0 layout, from the event's node in its group): the dialer's activation code
+        /// and the log option edited there go into the RAM image when the page closes, and are kept through save
+        /// and open.
+        /// </summary>
+        [Fact]
+        public void EventoDaAlberoSalvatoERiletto()
+        {
+            NuovaSoluzione(4);
+            Living_eventi4 pagina = Apri<Living_eventi4>(frm.chiavi[9] + "$0$0");
+            Campo<Control>(pagina, "ultraTextEditor2").Text = "2A";
+            Campo<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(pagina, "cklogon").Checked = true;
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal(0x2A, letta.evento4[0].event_code_att);
+            Assert.True(myLib.general.IsBitSet16(letta.evento4[0].ev_opt.opzioni, 0));
+            Assert.Empty(messaggi);
+        }
+
         /// <summary>The wireless receiver page of a new solution (no receivers: no tabs) opens from its node.</summary>
         [Fact]
         public void RicevitoreSenzaInterfacceSiApre()

@@ -821,6 +821,14 @@ namespace Centrale7
             this.tabAltreUscite.Location = new System.Drawing.Point(8, 736);
             this.tabAltreUscite.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.tabAltreUscite);
+            // The extra outputs of the event, found by name by StructToForm and formTostruct: sixteen on activation
+            // (chk_A_U1..16), eight on restore (chk_R_U1..8).
+            for (int i = 1; i <= 16; i++)
+            {
+                this.tabAltreUscite.Controls.Add(new System.Windows.Forms.CheckBox { Name = "chk_A_U" + i, Location = new System.Drawing.Point(10, 10 + (i - 1) * 24), Size = new System.Drawing.Size(260, 22) });
+                if (i <= 8)
+                    this.tabAltreUscite.Controls.Add(new System.Windows.Forms.CheckBox { Name = "chk_R_U" + i, Location = new System.Drawing.Point(285, 10 + (i - 1) * 24), Size = new System.Drawing.Size(260, 22) });
+            }
             this.tabNexus.Name = "tabNexus";
             this.tabNexus.Location = new System.Drawing.Point(138, 736);
             this.tabNexus.Size = new System.Drawing.Size(120, 22);
@@ -882,6 +890,7 @@ namespace Centrale7
             this.cmbMacroFunzioni.ValueChanged += this.cmbMacroFunzioni_ValueChanged;
             this.ClientSize = new System.Drawing.Size(800, 800);
             this.Name = "Living_eventi4";
+            this.FormClosing += this.frmTest_FormClosing;
             this.ResumeLayout(false);
         }
     }

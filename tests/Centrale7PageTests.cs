@@ -252,6 +252,25 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
         }
 
+        /// <summary>
+        /// A timer's page (firmware 4.0 layout, from the timer's node): its name and Monday's start edited there go
+        /// into the RAM image when the page closes, and are kept through save and open.
+        /// </summary>
+        [Fact]
+        public void TimerDaAlberoSalvatoERiletto()
+        {
+            NuovaSoluzione(4);
+            Living_Timers pagina = Apri<Living_Timers>(frm.chiavi[7] + "$0");
+            Campo<Control>(pagina, "tbDescr").Text = "NOTTE";
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(pagina, "lunOn").Value = "22:30";
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("NOTTE", letta.Descrizioni.timers[0].descrizione.Trim());
+            Assert.Equal(22, letta.Timers[0].week_days[1].h_on);
+            Assert.Equal(30, letta.Timers[0].week_days[1].min_on);
+            Assert.Empty(messaggi);
+        }
+
         /// <summary>The wireless receiver page of a new solution (no receivers: no tabs) opens from its node.</summary>
         [Fact]
         public void RicevitoreSenzaInterfacceSiApre()

@@ -2733,6 +2733,8 @@ namespace Centrale7
             this.ClientSize = new System.Drawing.Size(663, 750);
             this.Controls.Add(this.pnlMain);
             this.Name = "Living_Timers";
+            this.Load += new System.EventHandler(this.Living_Timers_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Living_Timers_FormClosing);
             this.Text = " ";
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.tbDescr)).EndInit();

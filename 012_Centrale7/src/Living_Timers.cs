@@ -6,6 +6,17 @@ namespace Centrale7
 
     public partial class Living_Timers : System.Windows.Forms.Form
     {
+        /// <summary>The page shows the first selected timer when it opens, and keeps its edits in _ram when it closes (as Centrale5's twin).</summary>
+        private void Living_Timers_Load(object sender, System.EventArgs e)
+        {
+            StructToForm();
+        }
+
+        private void Living_Timers_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+            FormToStruct(_TIMER[0]);
+        }
+
         /// <summary>
         /// Copies the screen fields into the memory image for the given timer index. Each hour,
         /// minute, day and month is stored as a separate byte, and 0xff marks an empty field. This

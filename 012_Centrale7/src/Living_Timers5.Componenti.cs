@@ -3083,6 +3083,8 @@ namespace Centrale7
             this.ClientSize = new System.Drawing.Size(663, 921);
             this.Controls.Add(this.pnlMain);
             this.Name = "Living_Timers5";
+            this.Load += new System.EventHandler(this.Living_Timers5_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Living_Timers5_FormClosing);
             this.Text = " ";
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gbGiovedi)).EndInit();

@@ -13,6 +13,17 @@ namespace Centrale7
 {
     public partial class Living_Timers5 : System.Windows.Forms.Form
     {
+        /// <summary>The page shows the first selected timer when it opens, and keeps its edits in _ram when it closes (as Centrale5's twin).</summary>
+        private void Living_Timers5_Load(object sender, System.EventArgs e)
+        {
+            StructToForm();
+        }
+
+        private void Living_Timers5_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+            FormToStruct(_TIMER[0]);
+        }
+
  #region Metodi
 
         /// <summary>

@@ -218,5 +218,120 @@ namespace IxraVex.Tests
             Assert.Equal("MARIO", Convert.ToString(griglia.Rows[0].Cells[4].Value).Trim());
             Assert.Empty(messaggi);
         }
+
+        /// <summary>
+        /// The siren page (from its device's node): the name edited there is in the RAM image when the page closes,
+        /// and kept through save and open.
+        /// </summary>
+        [Fact]
+        public void SirenaDaAlberoSalvataERiletta()
+        {
+            NuovaSoluzione(4);
+            Living_Sirene sirena = Apri<Living_Sirene>(frm.chiavi[19] + "$0");
+            Campo<Control>(sirena, "tbDescr").Text = "GIARDINO";
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("GIARDINO", letta.Descrizioni.sirene[0].descrizione.Trim());
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
+        /// The GSM communicator page (from its node): a phone book name and an SMS text edited in its grids are in
+        /// the RAM image when the page closes, and kept through save and open.
+        /// </summary>
+        [Fact]
+        public void ComunicatoreGsmDaAlberoSalvatoERiletto()
+        {
+            NuovaSoluzione(4);
+            formSmartLink pagina = Apri<formSmartLink>("_SL_SMARTLINK");
+            Campo<UltraGrid>(pagina, "ugNumtel").Rows[0].Cells[1].Value = "CASA";
+            Campo<UltraGrid>(pagina, "ugSms").Rows[1].Cells[1].Value = "ALLARME IN CORSO";
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("CASA", letta.NumTelSmartlink[0].nome.Trim());
+            Assert.Equal("ALLARME IN CORSO", letta.smsSmartLink[1].sms.Trim());
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
+        /// An event's page (firmware 4.0 layout, from the event's node in its group): the dialer's activation code
+        /// and the log option edited there go into the RAM image when the page closes, and are kept through save
+        /// and open.
+        /// </summary>
+        [Fact]
+        public void EventoDaAlberoSalvatoERiletto()
+        {
+            NuovaSoluzione(4);
+            Living_eventi4 pagina = Apri<Living_eventi4>(frm.chiavi[9] + "$0$0");
+            Campo<Control>(pagina, "ultraTextEditor2").Text = "2A";
+            Campo<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(pagina, "cklogon").Checked = true;
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal(0x2A, letta.evento4[0].event_code_att);
+            Assert.True(myLib.general.IsBitSet16(letta.evento4[0].ev_opt.opzioni, 0));
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
+        /// A timer's page (firmware 4.0 layout, from the timer's node): its name and Monday's start edited there go
+        /// into the RAM image when the page closes, and are kept through save and open.
+        /// </summary>
+        [Fact]
+        public void TimerDaAlberoSalvatoERiletto()
+        {
+            NuovaSoluzione(4);
+            Living_Timers pagina = Apri<Living_Timers>(frm.chiavi[7] + "$0");
+            Campo<Control>(pagina, "tbDescr").Text = "NOTTE";
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(pagina, "lunOn").Value = "22:30";
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("NOTTE", letta.Descrizioni.timers[0].descrizione.Trim());
+            Assert.Equal(22, letta.Timers[0].week_days[1].h_on);
+            Assert.Equal(30, letta.Timers[0].week_days[1].min_on);
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>The wireless receiver page of a new solution (no receivers: no tabs) opens from its node.</summary>
+        [Fact]
+        public void RicevitoreSenzaInterfacceSiApre()
+        {
+            NuovaSoluzione(4);
+            frmRicevitoreWireless pagina = Apri<frmRicevitoreWireless>("_SL_RICEVITORE");
+            Assert.Equal(0, Campo<TabControl>(pagina, "tabControl1").TabCount);
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
+        /// The event functions page (from its node): an activation output chosen there goes into the RAM image on
+        /// closing; its restore button reads the dialer's event defaults of the firmware (DEFAULT_4.FDB, the
+        /// rows of the panel model, numbered as a new solution's defaults are read) into the events; both are kept through save and open.
+        /// </summary>
+        [Fact]
+        public void FunzioniEventiEDefaultDaArchivio()
+        {
+            NuovaSoluzione(4);
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + cartella + "/DEFAULT_4.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                c.Open();
+                FbCommand del = new FbCommand("DELETE FROM LIVING_EVENTO_4 WHERE NUMEROSERIE = 3 AND NUMEROEVENTO = 0", c);
+                del.ExecuteNonQuery();
+                FbCommand ins = new FbCommand("INSERT INTO LIVING_EVENTO_4 (NUMEROSERIE, NUMEROEVENTO, PROGRESSIVO, NUMTELON, NUMTELOFF, EV_DATA, EVENT_CODE_ATT, EVENT_CODE_RIP) VALUES (3, 0, 0, @on, 0, 0, @att, @rip)", c);
+                ins.Parameters.AddWithValue("@on", 3);
+                ins.Parameters.AddWithValue("@att", 0x31);
+                ins.Parameters.AddWithValue("@rip", 0x32);
+                ins.ExecuteNonQuery();
+            }
+            Living_FunzioniEventi pagina = Apri<Living_FunzioniEventi>("_SL_FUNZEVENTI");
+            Infragistics.Win.UltraWinEditors.UltraComboEditor uscita = (Infragistics.Win.UltraWinEditors.UltraComboEditor)Campo<Control>(pagina, "ugbImpostazioniUscite").Controls.Find("uceAttivazioneUscita1", false)[0];
+            uscita.Value = general.MAX_NUM_ZONE + 1;
+            Campo<Button>(pagina, "btnRigenera").PerformClick();
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal(general.MAX_NUM_ZONE + 1, letta.OutAddrOn[0]);
+            Assert.Equal(0x31, letta.evento4[0].event_code_att);
+            Assert.Equal(0x32, letta.evento4[0].event_code_rip);
+            Assert.Equal(3, letta.evento4[0].numtel_on.num);
+            Assert.Empty(messaggi);
+        }
     }
 }

@@ -632,12 +632,13 @@ namespace Centrale7
             }
 
             // 0xFF marks "no known model". The numbers 1 to 4 are the panel-type keys passed to
-            // the loaders.
+            // the loaders: model n has rows n + 1 in the default archives, as Load_default.LoadProgrammazione
+            // reads them for a new solution.
             byte tipoCentrale = 0xFF;
-            if (_Cliente.Modello == (byte)CTIPO.CTIPO_SP48) tipoCentrale = 1;
-            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO320) tipoCentrale = 2;
-            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO640) tipoCentrale = 3;
-            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO1280) tipoCentrale = 4;
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO320) tipoCentrale = 1;
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO640) tipoCentrale = 2;
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO1280) tipoCentrale = 3;
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_SP48) tipoCentrale = 4;
             // This return comes before any connection is made, so an unknown model leaves the
             // table unchanged.
             if (tipoCentrale == 0xFF) return;
@@ -720,10 +721,10 @@ namespace Centrale7
             }
 
             byte tipoCentrale = 0xFF;
-            if (_Cliente.Modello == (byte)CTIPO.CTIPO_SP48) tipoCentrale = 1;
-            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO320) tipoCentrale = 2;
-            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO640) tipoCentrale = 3;
-            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO1280) tipoCentrale = 4;
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO320) tipoCentrale = 1;
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO640) tipoCentrale = 2;
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO1280) tipoCentrale = 3;
+            if (_Cliente.Modello == (byte)CTIPO.CTIPO_SP48) tipoCentrale = 4;
             if (tipoCentrale == 0xFF) return;
 
             FbConnection myconn2 = new FirebirdSql.Data.FirebirdClient.FbConnection();

@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using globaldef;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// FormMain's print and monitoring tools on a panel type 0 solution, then the rules the start rests on:
+    /// the rights per panel type, the recent-solutions list, the database version at start.
+    /// </summary>
+    public class ShellRulesTests : IDisposable
+    {
+        private readonly string cartella = Path.Combine(Path.GetTempPath(), "ixrules_" + Guid.NewGuid().ToString("N"));
+        private readonly string cwd = Directory.GetCurrentDirectory();
+        private FormMain main;
+
+        public ShellRulesTests()
+        {
+            Directory.CreateDirectory(cartella);
+            Directory.Move(DatabaseTests.CartellaDati(), Path.Combine(cartella, "Data"));
+        }
+
+        public void Dispose()
+        {
+            Chiudi();
+            Directory.SetCurrentDirectory(cwd);
+            FbConnection.ClearAllPools();
+            try { Directory.Delete(cartella, true); } catch { }
+        }
+
+        /// <summary>Starts the program as Program.Main does (current folder = the program's folder).</summary>
+        private void Avvia()
+        {
+            Directory.SetCurrentDirectory(cartella);
+            Personal.SplashScreen.fl_ChiudiSplash = false;
+            main = new FormMain();
+            main.Show();
+            Attendi(() => Personal.SplashScreen.fl_ChiudiSplash || main.IsDisposed);
+        }
+
+        private void Chiudi()
+        {
+            if (main == null || main.IsDisposed) { main = null; return; }
+            Rispondi("OK");
+            main.Close();
+            Application.DoEvents();
+            main.Dispose();
+            main = null;
+        }
+
+        private static void Attendi(Func<bool> fatto, int secondi = 60)
+        {
+            DateTime fine = DateTime.Now.AddSeconds(secondi);
+            while (!fatto() && DateTime.Now < fine)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(fatto(), "timed out");
+        }
+
+        private static IEnumerable<Control> Tutti(Control c) => c.Controls.Cast<Control>().ToList().SelectMany(x => new[] { x }.Concat(Tutti(x)));
+
+        private static T Trova<T>(Control f, string nome) where T : Control => Tutti(f).OfType<T>().First(c => c.Name == nome);
+
+        private static IEnumerable<ToolStripItem> Voci(ToolStripItemCollection v) =>
+            v.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Voci(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+
+        /// <summary>The menu or toolbar tool of that key (its first item).</summary>
+        private ToolStripItem Strumento(string chiave) =>
+            Tutti(main).OfType<ToolStrip>().ToList().SelectMany(s => Voci(s.Items)).ToList().First(v => v.Name == chiave);
+
+        private static void Clic(Control c) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+
+        private static void Quando<T>(Action<T> azione) where T : Form => Centrale2PageTests.Quando(azione);
+
+        /// <summary>Answers the next message box (within 30 s) with the button of that text.</summary>
+        private static void Rispondi(string testo)
+        {
+            Timer t = new Timer { Interval = 100 };
+            DateTime fine = DateTime.Now.AddSeconds(30);
+            t.Tick += (s, e) =>
+            {
+                if (DateTime.Now > fine) { t.Dispose(); return; }
+                Button b = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm")
+                    .SelectMany(Tutti).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == testo);
+                if (b == null) return;
+                t.Dispose();
+                b.PerformClick();
+            };
+            t.Start();
+        }
+
+        /// <summary>A new solution of that type and model from the new solution dialog, in its tab.</summary>
+        private Form NuovaSoluzione(int tipo, int modello)
+        {
+            int prima = main.Talmenex_Form.Count(x => x != null);
+            Quando<frmNuovaSoluzione>(d =>
+            {
+                Trova<ListView>(d, "lstRight").Items.Cast<ListViewItem>()
+                    .First(i => i.Name.Split('#')[3] == tipo.ToString() && i.Name.Split('#')[4] == modello.ToString()).Selected = true;
+                Trova<Button>(d, "btnOK").PerformClick();
+            });
+            Strumento("_Nuovo").PerformClick();
+            Attendi(() => main.Talmenex_Form.Count(x => x != null) > prima);
+            return main.Talmenex_Form.Last(x => x != null);
+        }
+
+        /// <summary>Saves the active solution as a new customer of that name (the customer data dialog).</summary>
+        private void Salva(string nome)
+        {
+            Quando<FormCliente>(d =>
+            {
+                Trova<Control>(d, "edNome").Text = nome;
+                Trova<Button>(d, "ubOk").PerformClick();
+            });
+            Strumento("_salva").PerformClick();
+        }
+
+        private string[] Recenti() =>
+            new[] { "label2", "label3", "label6", "label7", "label8" }.Select(n => Trova<LinkLabel>(main, n)).Where(l => l.Visible).Select(l => l.Text).ToArray();
+
+        [Fact]
+        public void Stampa_Centrale1_LeModificheDellaPaginaInAnteprima()
+        {
+            Avvia();
+            Form f = NuovaSoluzione(0, 2);
+            // an edit not yet carried into the panel's image: the print tool carries it
+            var griglia = Trova<UltraGrid>(f, "ugEventi");
+            griglia.Rows[0].Cells["outoff1"].Value = true;
+            griglia.Rows[0].Cells["outoff3"].Value = true;
+            string anteprima = null;
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form aperta in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (aperta.Modal && aperta.AcceptButton != null) ((Button)aperta.AcceptButton).PerformClick();
+                    else if (aperta.Controls.Count > 0 && aperta.Controls[0] is CrystalDecisions.Windows.Forms.CrystalReportViewer)
+                    {
+                        anteprima = aperta.Controls[0].Controls.OfType<TextBox>().First().Text;
+                        aperta.Close();
+                    }
+                }
+            };
+            t.Start();
+            Strumento("_stampa").PerformClick();
+            t.Dispose();
+            Assert.NotNull(anteprima);
+            Assert.Contains("1,3", anteprima.Split(new[] { "\r\n" }, StringSplitOptions.None).First(r => r.StartsWith("1 ")));
+        }
+
+        [Fact]
+        public void Monitoraggio_Centrale1_StatoDellaCentrale()
+        {
+            var sim = new Stubs.SimulatoreCentrale(0);
+            sim.Avvia();
+            try
+            {
+                Avvia();
+                NuovaSoluzione(0, 0);
+                main.DatiGlobali.CommSettings[0].TipoComm = 1;
+                main.DatiGlobali.CommSettings[0].IPAddress = "127.0.0.1:" + sim.Porta;
+                main.DatiGlobali.CommSettings[0].MaxTent = 1;
+                main.DatiGlobali.CommSettings[0].TimeOut = 5;
+                sim.Scrivi(Centrale1.Comm.FAMIGLIA, 255, Centrale1.general.IND_STATO, new byte[] { 1, 0, 0, 0, 0, 0x02, 4, 0 });
+                // the dialog reads the panel as it shows: its list once filled, then closed
+                string[] stato = null;
+                Timer t = new Timer { Interval = 200 };
+                DateTime fine = DateTime.Now.AddSeconds(30);
+                t.Tick += (s, e) =>
+                {
+                    Centrale1.Monitoring m = Application.OpenForms.OfType<Centrale1.Monitoring>().FirstOrDefault();
+                    ListView lv = m == null ? null : Tutti(m).OfType<ListView>().First();
+                    if (lv != null && lv.Items.Count > 0) stato = lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                    if (m != null && (stato != null || DateTime.Now > fine)) { t.Dispose(); m.Close(); }
+                };
+                t.Start();
+                Strumento("_monitoring").PerformClick();
+                Assert.NotNull(stato);
+                Assert.Equal("3125", stato[0]);
+                Assert.Equal("ON", stato[6]);
+            }
+            finally { sim.Ferma(); }
+        }
+    }
+}

@@ -126,7 +126,7 @@ namespace IxraVex.Tests
         }
 
         private string[] Recenti() =>
-            new[] { "label2", "label3", "label6", "label7", "label8" }.Select(n => Trova<LinkLabel>(main, n)).Where(l => l.Visible).Select(l => l.Text).ToArray();
+            new[] { "label2", "label3", "label6", "label7", "label8" }.Select(n => Trova<LinkLabel>(main, n).Text).Where(t => t != "").ToArray();
 
         [Fact]
         public void Stampa_Centrale1_LeModificheDellaPaginaInAnteprima()
@@ -190,6 +190,91 @@ namespace IxraVex.Tests
                 Assert.Equal("ON", stato[6]);
             }
             finally { sim.Ferma(); }
+        }
+
+        [Fact]
+        public void Autorizzazioni_RecentiEUtentiSecondoIDirittiDelGruppo()
+        {
+            Avvia();
+            NuovaSoluzione(2, 0);
+            Salva("Bianchi");
+            NuovaSoluzione(3, 0);
+            Salva("Rossi");
+            // a group whose only right is panel type 3's (position 5, as the new solution dialog offers it)
+            Strumento("_gruppi").PerformClick();
+            frmGroup_settings g = Application.OpenForms.OfType<frmGroup_settings>().Single();
+            Trova<Control>(g, "txtNome").Text = "Linea";
+            Trova<CheckedListBox>(g, "chkAutorizzazioni").SetItemChecked(5, true);
+            Trova<Button>(g, "btnSalva").PerformClick();
+            g.Close();
+            Strumento("_utenti_").PerformClick();
+            frmUser_settings u = Application.OpenForms.OfType<frmUser_settings>().Single();
+            Trova<Control>(u, "txtUtente").Text = "mario";
+            Trova<Control>(u, "txtPassword").Text = "segreta";
+            Trova<CheckBox>(u, "chkAbilitato").Checked = true;
+            ComboBox gruppo = Trova<ComboBox>(u, "cmbGruppo");
+            gruppo.SelectedIndex = gruppo.FindStringExact("Linea");
+            Trova<Button>(u, "btnSalva").PerformClick();
+            u.Close();
+
+            // log-off, mario logs in: the recent list keeps the solutions of his panel type, the users menu is off
+            Quando<frmLogin>(l =>
+            {
+                Trova<Control>(l, "txtUtente").Text = "mario";
+                Trova<Control>(l, "txtPassword").Text = "segreta";
+                Trova<Button>(l, "btnOK").PerformClick();
+            });
+            Clic(Trova<Button>(main, "btnLogoff"));
+            Assert.True(main.DatiGlobali.islogged);
+            Assert.Equal(new[] { "Rossi" }, Recenti());
+            Assert.False(Strumento("user").Enabled);
+        }
+
+        [Fact]
+        public void Recenti_LeCinqueUltimeSalvate_SenzaDoppioni()
+        {
+            Avvia();
+            NuovaSoluzione(3, 0);
+            string[] nomi = { "A", "B", "C", "D", "E", "F" };
+            Salva(nomi[0]);
+            foreach (string nome in nomi.Skip(1))
+            {
+                Quando<FormCliente>(d =>
+                {
+                    Trova<Control>(d, "edNome").Text = nome;
+                    Trova<Button>(d, "ubOk").PerformClick();
+                });
+                Strumento("_salvacome").PerformClick();
+            }
+            // the file keeps the last five codes saved, the newest first
+            string file = Path.Combine(cartella, "Data", "lastsol.dat");
+            string[] codici = File.ReadAllLines(file);
+            Assert.Equal(new[] { "000005", "000004", "000003", "000002", "000001" }, codici);
+            Chiudi();
+
+            // a code twice and one of no solution: the start page shows each solution once, in the file's order
+            File.WriteAllLines(file, new[] { "000004", "000002", "000004", "999999", "000001" });
+            Avvia();
+            Assert.Equal(new[] { "E", "C", "B" }, Recenti());
+        }
+
+        [Fact]
+        public void Avvio_DatabaseDiVersioneSuccessivaLasciatoComE()
+        {
+            string db = Path.Combine(cartella, "Data", "INIMDATA.FDB");
+            using (var conn = new FbConnection("User=SYSDBA;Password=masterkey;Database=localhost:" + db))
+            {
+                conn.Open();
+                new FbCommand("UPDATE DATABASE_VER SET VERSIONE = 230", conn).ExecuteNonQuery();
+            }
+            FbConnection.ClearAllPools();
+            Avvia();
+            Assert.True(main.Visible);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "MessageBoxForm");
+            var c = new FbConnection();
+            Assert.True(myLib.general.ApriChiudiConnessione(ref c, "SYSDBA", "masterkey", main.DatiGlobali.path_data + "INIMDATA.FDB", true));
+            Assert.Equal(230, new UpdateDatabase(main.DatiGlobali).DatabaseVersion(c));
+            c.Close();
         }
     }
 }

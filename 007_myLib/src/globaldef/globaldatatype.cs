@@ -267,14 +267,18 @@ namespace globaldef
             public const short SMARTLIVING1000 = TALMENEX_SMARTLIVING_1000;
         }
 
-        /// <summary>Positions of the panel families in the authorisation string (AUT_*_VIS).</summary>
+        /// <summary>
+        /// Positions in the authorisation string that FormMain.IsUtenteAbilitato checks per panel type
+        /// (its only user): SMALL_LOOP for type 0, SMART_LOOP 1, SMART_LINE 2, SMART_LIVING 3, TALMENEX_GSM
+        /// 4 and 7; each the right that frmNuovaSoluzione and frmApriSoluzione give that type (AUT_*_VIS).
+        /// </summary>
         public enum CAMPI_AUTORIZZAZIONI : byte
         {
-            TALMENEX_GSM = AUT_SMARTLINK_VIS,
-            SMART_LIVING = AUT_SMARTLIVING_VIS,
+            TALMENEX_GSM = AUT_SMARTLIVING_VIS,
+            SMART_LIVING = AUT_SMARTLINE_VIS,
             SMART_LOOP = AUT_SMARTLOOP_VIS,
-            SMALL_LOOP = AUT_SMARTLIGHT_VIS,
-            SMART_LINE = AUT_SMARTLINE_VIS
+            SMALL_LOOP = AUT_SMARTLINK_VIS,
+            SMART_LINE = AUT_SMARTLIGHT_VIS
         }
 
         public struct t_gruppo

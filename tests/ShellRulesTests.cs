@@ -276,5 +276,21 @@ namespace IxraVex.Tests
             Assert.Equal(230, new UpdateDatabase(main.DatiGlobali).DatabaseVersion(c));
             c.Close();
         }
+
+        [Fact]
+        public void Strumenti_AbilitatiSecondoIlTipoDiCentrale()
+        {
+            Avvia();
+            string[] chiavi = { "_stampa", "_carica", "_controllo centrale", "_loadlayout" };
+            Func<bool[]> abilitati = () => chiavi.Select(k => Strumento(k).Enabled).ToArray();
+            // panel type 0 model 0: everything; type 3: no panel control, no layouts; type 4: no print,
+            // no panel control without the monitoring right, no layouts
+            NuovaSoluzione(0, 0);
+            Assert.Equal(new[] { true, true, true, true }, abilitati());
+            NuovaSoluzione(3, 0);
+            Assert.Equal(new[] { true, true, false, false }, abilitati());
+            NuovaSoluzione(4, 0);
+            Assert.Equal(new[] { false, true, false, false }, abilitati());
+        }
     }
 }

@@ -1272,6 +1272,9 @@ namespace Centrale6
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.timerREC = new System.Windows.Forms.Timer(this.components);
             this.timerPLAY = new System.Windows.Forms.Timer(this.components);
+            // the SAPI 4 speech control, which tells when its audio file is written: the message is made from it then
+            this.axDirectSS1 = new ACTIVEVOICEPROJECTLib.DirectSS();
+            this.axDirectSS1.AudioStop += new ACTIVEVOICEPROJECTLib._DirectSSEvents_AudioStopEventHandler(this.axDirectSS1_AudioStop);
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();

@@ -1131,6 +1131,9 @@ namespace Centrale6
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            // the SAPI 4 speech control, which tells when its audio file is written: the message is made from it then
+            this.axDirectSS1 = new ACTIVEVOICEPROJECTLib.DirectSS();
+            this.axDirectSS1.AudioStop += new ACTIVEVOICEPROJECTLib._DirectSSEvents_AudioStopEventHandler(this.axDirectSS1_AudioStop);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Velrovel_Riepilogo_Messaggi));
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();

@@ -315,5 +315,27 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
             Assert.Empty(errori);
         }
+
+        /// <summary>
+        /// The siren page (a siren present, the solution opened again in the tab): its description and the event of
+        /// its first red LED, chosen in the LED's combo, are saved and read back.
+        /// </summary>
+        [Fact]
+        public void PaginaSirena_DescrizioneELed_SalvatiERiletti()
+        {
+            NuovaSoluzione(4, 1);
+            ram.DevPresenti.Sirene = 2;
+            SalvaERiapri(true);
+            Living_Sirene sirena = Apri<Living_Sirene>(form.chiavi[form.idSIRENE] + "$1");
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(sirena, "tbDescr").Text = "CORTILE";
+            ComboBox led = Campo<ComboBox>(sirena, Campo<CheckBox>(sirena, "chkViaRadio").Checked ? "cbRosso1VR" : "cbRosso1");
+            led.SelectedIndex = 2;
+            ushort evento = (ushort)led.SelectedValue;
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("CORTILE", letta.Descrizioni.sirene[1].descrizione.Trim());
+            Assert.Equal(evento, letta.sirenaled[1].led_rosso[0].evento_polarita & 0x7FFF);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
     }
 }

@@ -18,12 +18,12 @@ namespace Centrale5
             // This builds fifteen tables that hold the same event list. Each ComboBox binds to its
             // own table, so it gets its own binding position and its selection stays independent.
             // Combos that shared one table would move together. A combo's Tag must be a number
-            // from 0 to 14, because the DisplayMember and ValueMember below are built as "tabella"
-            // + Tag.
+            // from 0 to 14, because the table it binds to below is "tabella" + Tag.
             for (byte cnt = 0; cnt < 15; cnt++)
                 {
                 dseventi.Tables.Add("tabella" + cnt);
-                dseventi.Tables["tabella" + cnt].Columns.Add("valore");
+                // The event number as the RAM image holds it (UInt16), so that SelectedValue finds it.
+                dseventi.Tables["tabella" + cnt].Columns.Add("valore", typeof(ushort));
                 dseventi.Tables["tabella" + cnt].Columns.Add("visual");
                 // Every table starts with one entry whose value is 32767 and whose text comes from
                 // string table 9728. This entry always sits at the top of every list, ahead of the
@@ -66,9 +66,9 @@ namespace Centrale5
                     {
                         if (((ComboBox)gbLedRosso.Controls[cnt]).Tag != null)
                         {
-                            ((ComboBox)gbLedRosso.Controls[cnt]).DataSource = dseventi;
-                            ((ComboBox)gbLedRosso.Controls[cnt]).DisplayMember = "tabella" + ((ComboBox)gbLedRosso.Controls[cnt]).Tag.ToString() + ".visual";
-                            ((ComboBox)gbLedRosso.Controls[cnt]).ValueMember = "tabella" + ((ComboBox)gbLedRosso.Controls[cnt]).Tag.ToString() + ".valore"; 
+                            ((ComboBox)gbLedRosso.Controls[cnt]).DataSource = dseventi.Tables["tabella" + ((ComboBox)gbLedRosso.Controls[cnt]).Tag.ToString()];
+                            ((ComboBox)gbLedRosso.Controls[cnt]).DisplayMember = "visual";
+                            ((ComboBox)gbLedRosso.Controls[cnt]).ValueMember = "valore"; 
                         }
                     }
                 }
@@ -78,9 +78,9 @@ namespace Centrale5
                     {
                         if (((ComboBox)gbLedRossoVR.Controls[cnt]).Tag != null)
                         {
-                            ((ComboBox)gbLedRossoVR.Controls[cnt]).DataSource = dseventi;
-                        ((ComboBox)gbLedRossoVR.Controls[cnt]).DisplayMember = "tabella" + ((ComboBox)gbLedRossoVR.Controls[cnt]).Tag.ToString() + ".visual";
-                        ((ComboBox)gbLedRossoVR.Controls[cnt]).ValueMember = "tabella" + ((ComboBox)gbLedRossoVR.Controls[cnt]).Tag.ToString() + ".valore";
+                            ((ComboBox)gbLedRossoVR.Controls[cnt]).DataSource = dseventi.Tables["tabella" + ((ComboBox)gbLedRossoVR.Controls[cnt]).Tag.ToString()];
+                        ((ComboBox)gbLedRossoVR.Controls[cnt]).DisplayMember = "visual";
+                        ((ComboBox)gbLedRossoVR.Controls[cnt]).ValueMember = "valore";
                     }
                 }
             }
@@ -90,9 +90,9 @@ namespace Centrale5
                     {
                         if (((ComboBox)gbLedVerde.Controls[cnt]).Tag != null)
                         {
-                            ((ComboBox)gbLedVerde.Controls[cnt]).DataSource = dseventi;
-                        ((ComboBox)gbLedVerde.Controls[cnt]).DisplayMember = "tabella" + ((ComboBox)gbLedVerde.Controls[cnt]).Tag.ToString() + ".visual";
-                        ((ComboBox)gbLedVerde.Controls[cnt]).ValueMember = "tabella" + ((ComboBox)gbLedVerde.Controls[cnt]).Tag.ToString() + ".valore";
+                            ((ComboBox)gbLedVerde.Controls[cnt]).DataSource = dseventi.Tables["tabella" + ((ComboBox)gbLedVerde.Controls[cnt]).Tag.ToString()];
+                        ((ComboBox)gbLedVerde.Controls[cnt]).DisplayMember = "visual";
+                        ((ComboBox)gbLedVerde.Controls[cnt]).ValueMember = "valore";
                     }
                 }
             }
@@ -102,9 +102,9 @@ namespace Centrale5
                     {
                         if (((ComboBox)gbLedVerdeVR.Controls[cnt]).Tag != null)
                         {
-                            ((ComboBox)gbLedVerdeVR.Controls[cnt]).DataSource = dseventi;
-                        ((ComboBox)gbLedVerdeVR.Controls[cnt]).DisplayMember = "tabella" + ((ComboBox)gbLedVerdeVR.Controls[cnt]).Tag.ToString() + ".visual";
-                        ((ComboBox)gbLedVerdeVR.Controls[cnt]).ValueMember = "tabella" + ((ComboBox)gbLedVerdeVR.Controls[cnt]).Tag.ToString() + ".valore";
+                            ((ComboBox)gbLedVerdeVR.Controls[cnt]).DataSource = dseventi.Tables["tabella" + ((ComboBox)gbLedVerdeVR.Controls[cnt]).Tag.ToString()];
+                        ((ComboBox)gbLedVerdeVR.Controls[cnt]).DisplayMember = "visual";
+                        ((ComboBox)gbLedVerdeVR.Controls[cnt]).ValueMember = "valore";
                     }
                 }
             }
@@ -114,9 +114,9 @@ namespace Centrale5
                     {
                         if (((ComboBox)cbCausaspe.Controls[cnt]).Tag != null)
                         {
-                            ((ComboBox)cbCausaspe.Controls[cnt]).DataSource = dseventi;
-                        ((ComboBox)cbCausaspe.Controls[cnt]).DisplayMember = "tabella" + ((ComboBox)cbCausaspe.Controls[cnt]).Tag.ToString() + ".visual";
-                        ((ComboBox)cbCausaspe.Controls[cnt]).ValueMember = "tabella" + ((ComboBox)cbCausaspe.Controls[cnt]).Tag.ToString() + ".valore";
+                            ((ComboBox)cbCausaspe.Controls[cnt]).DataSource = dseventi.Tables["tabella" + ((ComboBox)cbCausaspe.Controls[cnt]).Tag.ToString()];
+                        ((ComboBox)cbCausaspe.Controls[cnt]).DisplayMember = "visual";
+                        ((ComboBox)cbCausaspe.Controls[cnt]).ValueMember = "valore";
                     }
                 }
             }
@@ -126,9 +126,9 @@ namespace Centrale5
                     {
                         if (((ComboBox)cbCausaspeVR.Controls[cnt]).Tag != null)
                         {
-                            ((ComboBox)cbCausaspeVR.Controls[cnt]).DataSource = dseventi;
-                        ((ComboBox)cbCausaspeVR.Controls[cnt]).DisplayMember = "tabella" + ((ComboBox)cbCausaspeVR.Controls[cnt]).Tag.ToString() + ".visual";
-                        ((ComboBox)cbCausaspeVR.Controls[cnt]).ValueMember = "tabella" + ((ComboBox)cbCausaspeVR.Controls[cnt]).Tag.ToString() + ".valore";
+                            ((ComboBox)cbCausaspeVR.Controls[cnt]).DataSource = dseventi.Tables["tabella" + ((ComboBox)cbCausaspeVR.Controls[cnt]).Tag.ToString()];
+                        ((ComboBox)cbCausaspeVR.Controls[cnt]).DisplayMember = "visual";
+                        ((ComboBox)cbCausaspeVR.Controls[cnt]).ValueMember = "valore";
                     }
                 }
             }

@@ -337,5 +337,23 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
             Assert.Empty(errori);
         }
+
+        /// <summary>
+        /// The LAN board page (its node under the installation): the time zones listed, the time server chosen on
+        /// the page saved and read back.
+        /// </summary>
+        [Fact]
+        public void PaginaSchedaLan_ServerOrario_SalvatoERiletto()
+        {
+            NuovaSoluzione(4, 1);
+            Living_SmartLAN lan = Apri<Living_SmartLAN>(form.chiavi[21]);
+            Assert.NotEqual(0, Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lan, "cmbTimeZone").Items.Count);
+            Campo<CheckBox>(lan, "chkServerNTP").Checked = true;
+            Campo<TextBox>(lan, "txtNtpServer").Text = "ntp.prova.local";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("ntp.prova.local", letta.SmartLan.ServerNTP.Trim());
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
     }
 }

@@ -164,6 +164,8 @@ namespace Centrale5
             StructToFormEMAIL(0);   //Carica 1a Pagina
             StructToFormAddressBook();
             StructToFormDynDNS();
+            // The time zone list is filled before StructToFormNTP selects its first entry.
+            CaricaCombo("TIME_ZONE", ref cmbTimeZone, 0);
             StructToFormNTP();
             
             CaricaCombo("TIPOEVENTI", ref cmbTipoEventi, 0);

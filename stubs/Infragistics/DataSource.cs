@@ -87,13 +87,14 @@ namespace Infragistics.Win.UltraWinDataSource
 
 		public object this[string key] { get { return GetCellValue(key); } set { SetCellValue(key, value); } }
 
-		/// <summary>Value of the column given by index, key or column; the column's default when never set.</summary>
+		/// <summary>Value of the column given by index, key or column; the column's default when never set (DBNull
+		/// when the column has none: an empty cell).</summary>
 		public object GetCellValue(object column)
 		{
 			UltraDataColumn c = Colonna(column);
 			object v;
 			if (valori.TryGetValue(c.Key, out v)) return v;
-			return c.DefaultValue;
+			return c.DefaultValue ?? DBNull.Value;
 		}
 		public void SetCellValue(object column, object value)
 		{

@@ -355,5 +355,28 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
             Assert.Empty(errori);
         }
+
+        /// <summary>
+        /// The keypad page of firmware 5.0 (a keypad present, the solution opened again in the tab): its type, skin,
+        /// description and first function key's macro, chosen in their combos, are saved and read back.
+        /// </summary>
+        [Fact]
+        public void PaginaTastiera50_TipoSkinEMacro_SalvatiERiletti()
+        {
+            NuovaSoluzione(5, 1);
+            ram.DevPresenti.Tastiere = 2;
+            SalvaERiapri(true);
+            Living_Tastiere tastiera = Apri<Living_Tastiere>(form.chiavi[form.idTASTIERE] + "$1");
+            Assert.Equal(0, Convert.ToInt32(Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(tastiera, "ucTipoTastiera").Value));
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(tastiera, "tbDescr").Text = "INGRESSO";
+            Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(tastiera, "cmbSkin").Value = 2;
+            Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(tastiera, "ucmacro1").SelectedIndex = 3;
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("INGRESSO", letta.Descrizioni.tastiere[1].descrizione.Trim());
+            Assert.Equal(2, letta.tastiere[1].skin);
+            Assert.Equal(3, letta.tastiere[1].tasti_funzione[0].tipo);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
     }
 }

@@ -2223,6 +2223,10 @@ namespace Centrale5
             this.ucTipoTastiera.Name = "ucTipoTastiera";
             this.ucTipoTastiera.Size = new System.Drawing.Size(212, 21);
             this.ucTipoTastiera.TabIndex = 66;
+            this.ucTipoTastiera.Items.Add(0, "_Tastiera");
+            this.ucTipoTastiera.Items.Add(1, "_Touch");
+            this.ucTipoTastiera.Items.Add(2, "_Via radio");
+            this.ucTipoTastiera.Items.Add(5, "_Web service");
             this.ucTipoTastiera.ValueChanged += new System.EventHandler(this.ucTipoTastiera_ValueChanged);
             // 
             // tabAlien

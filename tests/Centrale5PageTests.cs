@@ -378,5 +378,24 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
             Assert.Empty(errori);
         }
+
+        /// <summary>
+        /// The GSM module's page and the PIN page of a new solution (no SMS text nor PIN set yet): an SMS text and
+        /// a code's PIN written in their grids' empty cells are saved and read back.
+        /// </summary>
+        [Fact]
+        public void PagineGsmEPin_CelleVuote_SalvateERilette()
+        {
+            NuovaSoluzione(4, 1);
+            formSmartLink gsm = Apri<formSmartLink>(form.chiavi[22]);
+            Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(gsm, "ugSms").Rows[1].Cells[1].Value = "ALLARME CASA";
+            frmPinKey pin = Apri<frmPinKey>(form.chiavi[24]);
+            Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pin, "ugpin").Rows[2].Cells[2].Value = "123456";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("ALLARME CASA", letta.smsSmartLink[1].sms.Trim());
+            Assert.Equal("123456", letta.Codici[2].pin);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
     }
 }

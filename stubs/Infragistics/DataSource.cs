@@ -110,10 +110,12 @@ namespace Infragistics.Win.UltraWinDataSource
 			return Source.Band.Columns[Convert.ToInt32(column)];
 		}
 
-		/// <summary>A value of another type is stored as the column's data type where it converts.</summary>
+		/// <summary>A value of another type is stored as the column's data type where it converts; null is an empty
+		/// cell (DBNull).</summary>
 		private static object Converti(UltraDataColumn c, object value)
 		{
-			if (value == null || value is DBNull || c.DataType == null || c.DataType.IsInstanceOfType(value) || c.DataType == typeof(object)) return value;
+			if (value == null) return DBNull.Value;
+			if (value is DBNull || c.DataType == null || c.DataType.IsInstanceOfType(value) || c.DataType == typeof(object)) return value;
 			try { return Convert.ChangeType(value, c.DataType); }
 			catch (Exception) { return value; }
 		}

@@ -397,5 +397,20 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
             Assert.Empty(errori);
         }
+
+        /// <summary>
+        /// The timer page of firmware 5.0 (a timer's node): its description is saved and read back.
+        /// </summary>
+        [Fact]
+        public void PaginaTimer50_SalvataERiletta()
+        {
+            NuovaSoluzione(5, 1);
+            Living_Timers5 timer = Apri<Living_Timers5>(form.chiavi[7] + "$3");
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(timer, "tbDescr").Text = "NOTTE";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("NOTTE", letta.Descrizioni.timers[3].descrizione.Trim());
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
     }
 }

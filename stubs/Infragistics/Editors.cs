@@ -234,7 +234,9 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 	public enum EditAsType { Default, Time, TimeOfDay, Date, DateTime, DateWithoutTime, String, FormattedTextEditInput, ASCII, Binary, FixedWidthString, IPAddress, Numeric }
 	public enum MaskMode { Raw, Always, IncludeBoth }
 
-	/// <summary>Masked text editor; Value is the text typed, empty while only the mask's literals are there.</summary>
+	/// <summary>Masked text editor; Value is the text typed, empty while only the mask's literals are there; edited
+	/// as a time or date (EditAs), a text complete for its mask ("hh.mm": hour and minute, "dd/mm": day and month)
+	/// is that DateTime.</summary>
 	public class UltraMaskedEdit : UltraControlBase
 	{
 		private readonly TextBox box = new TextBox();
@@ -248,7 +250,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 			get
 			{
 				foreach (char c in box.Text)
-					if (char.IsLetterOrDigit(c)) return box.Text;
+					if (char.IsLetterOrDigit(c)) return Data() ?? (object)box.Text;
 				return "";
 			}
 			set { box.Text = value == null ? "" : value.ToString(); }
@@ -256,6 +258,19 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 		public override string Text { get { return box.Text; } set { box.Text = value; } }
 		public EditAsType EditAs { get; set; }
 		public string InputMask { get; set; }
+
+		/// <summary>The text read as the time or date of the mask; null when it is not edited as one or is incomplete.</summary>
+		private object Data()
+		{
+			if (InputMask == null || EditAs < EditAsType.Time || EditAs > EditAsType.DateWithoutTime) return null;
+			string f = InputMask;
+			int spazio = f.IndexOf(' ');
+			if (EditAs == EditAsType.Time || EditAs == EditAsType.TimeOfDay) f = f.Replace("hh", "HH");
+			else f = spazio < 0 ? f.Replace("mm", "MM") : f.Substring(0, spazio).Replace("mm", "MM") + f.Substring(spazio).Replace("hh", "HH");
+			DateTime d;
+			if (DateTime.TryParseExact(box.Text, f, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d)) return d;
+			return null;
+		}
 		public object MaxValue { get; set; }
 		public object MinValue { get; set; }
 		public char PromptChar { get; set; }

@@ -315,5 +315,102 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
             Assert.Empty(errori);
         }
+
+        /// <summary>
+        /// The siren page (a siren present, the solution opened again in the tab): its description and the event of
+        /// its first red LED, chosen in the LED's combo, are saved and read back.
+        /// </summary>
+        [Fact]
+        public void PaginaSirena_DescrizioneELed_SalvatiERiletti()
+        {
+            NuovaSoluzione(4, 1);
+            ram.DevPresenti.Sirene = 2;
+            SalvaERiapri(true);
+            Living_Sirene sirena = Apri<Living_Sirene>(form.chiavi[form.idSIRENE] + "$1");
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(sirena, "tbDescr").Text = "CORTILE";
+            ComboBox led = Campo<ComboBox>(sirena, Campo<CheckBox>(sirena, "chkViaRadio").Checked ? "cbRosso1VR" : "cbRosso1");
+            led.SelectedIndex = 2;
+            ushort evento = (ushort)led.SelectedValue;
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("CORTILE", letta.Descrizioni.sirene[1].descrizione.Trim());
+            Assert.Equal(evento, letta.sirenaled[1].led_rosso[0].evento_polarita & 0x7FFF);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
+        /// The LAN board page (its node under the installation): the time zones listed, the time server chosen on
+        /// the page saved and read back.
+        /// </summary>
+        [Fact]
+        public void PaginaSchedaLan_ServerOrario_SalvatoERiletto()
+        {
+            NuovaSoluzione(4, 1);
+            Living_SmartLAN lan = Apri<Living_SmartLAN>(form.chiavi[21]);
+            Assert.NotEqual(0, Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lan, "cmbTimeZone").Items.Count);
+            Campo<CheckBox>(lan, "chkServerNTP").Checked = true;
+            Campo<TextBox>(lan, "txtNtpServer").Text = "ntp.prova.local";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("ntp.prova.local", letta.SmartLan.ServerNTP.Trim());
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
+        /// The keypad page of firmware 5.0 (a keypad present, the solution opened again in the tab): its type, skin,
+        /// description and first function key's macro, chosen in their combos, are saved and read back.
+        /// </summary>
+        [Fact]
+        public void PaginaTastiera50_TipoSkinEMacro_SalvatiERiletti()
+        {
+            NuovaSoluzione(5, 1);
+            ram.DevPresenti.Tastiere = 2;
+            SalvaERiapri(true);
+            Living_Tastiere tastiera = Apri<Living_Tastiere>(form.chiavi[form.idTASTIERE] + "$1");
+            Assert.Equal(0, Convert.ToInt32(Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(tastiera, "ucTipoTastiera").Value));
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(tastiera, "tbDescr").Text = "INGRESSO";
+            Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(tastiera, "cmbSkin").Value = 2;
+            Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(tastiera, "ucmacro1").SelectedIndex = 3;
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("INGRESSO", letta.Descrizioni.tastiere[1].descrizione.Trim());
+            Assert.Equal(2, letta.tastiere[1].skin);
+            Assert.Equal(3, letta.tastiere[1].tasti_funzione[0].tipo);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
+        /// The GSM module's page and the PIN page of a new solution (no SMS text nor PIN set yet): an SMS text and
+        /// a code's PIN written in their grids' empty cells are saved and read back.
+        /// </summary>
+        [Fact]
+        public void PagineGsmEPin_CelleVuote_SalvateERilette()
+        {
+            NuovaSoluzione(4, 1);
+            formSmartLink gsm = Apri<formSmartLink>(form.chiavi[22]);
+            Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(gsm, "ugSms").Rows[1].Cells[1].Value = "ALLARME CASA";
+            frmPinKey pin = Apri<frmPinKey>(form.chiavi[24]);
+            Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pin, "ugpin").Rows[2].Cells[2].Value = "123456";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("ALLARME CASA", letta.smsSmartLink[1].sms.Trim());
+            Assert.Equal("123456", letta.Codici[2].pin);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
+        /// The timer page of firmware 5.0 (a timer's node): its description is saved and read back.
+        /// </summary>
+        [Fact]
+        public void PaginaTimer50_SalvataERiletta()
+        {
+            NuovaSoluzione(5, 1);
+            Living_Timers5 timer = Apri<Living_Timers5>(form.chiavi[7] + "$3");
+            Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(timer, "tbDescr").Text = "NOTTE";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("NOTTE", letta.Descrizioni.timers[3].descrizione.Trim());
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
     }
 }

@@ -87,13 +87,14 @@ namespace Infragistics.Win.UltraWinDataSource
 
 		public object this[string key] { get { return GetCellValue(key); } set { SetCellValue(key, value); } }
 
-		/// <summary>Value of the column given by index, key or column; the column's default when never set.</summary>
+		/// <summary>Value of the column given by index, key or column; the column's default when never set (DBNull
+		/// when the column has none: an empty cell).</summary>
 		public object GetCellValue(object column)
 		{
 			UltraDataColumn c = Colonna(column);
 			object v;
 			if (valori.TryGetValue(c.Key, out v)) return v;
-			return c.DefaultValue;
+			return c.DefaultValue ?? DBNull.Value;
 		}
 		public void SetCellValue(object column, object value)
 		{
@@ -109,10 +110,12 @@ namespace Infragistics.Win.UltraWinDataSource
 			return Source.Band.Columns[Convert.ToInt32(column)];
 		}
 
-		/// <summary>A value of another type is stored as the column's data type where it converts.</summary>
+		/// <summary>A value of another type is stored as the column's data type where it converts; null is an empty
+		/// cell (DBNull).</summary>
 		private static object Converti(UltraDataColumn c, object value)
 		{
-			if (value == null || value is DBNull || c.DataType == null || c.DataType.IsInstanceOfType(value) || c.DataType == typeof(object)) return value;
+			if (value == null) return DBNull.Value;
+			if (value is DBNull || c.DataType == null || c.DataType.IsInstanceOfType(value) || c.DataType == typeof(object)) return value;
 			try { return Convert.ChangeType(value, c.DataType); }
 			catch (Exception) { return value; }
 		}

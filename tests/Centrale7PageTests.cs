@@ -333,5 +333,22 @@ namespace IxraVex.Tests
             Assert.Equal(3, letta.evento4[0].numtel_on.num);
             Assert.Empty(messaggi);
         }
+
+        /// <summary>
+        /// The LAN board page (its node under the installation; a new solution's cells are empty): the time zones
+        /// listed, a name written in the address book's grid saved and read back.
+        /// </summary>
+        [Fact]
+        public void SchedaLanDaAlberoRubricaSalvataERiletta()
+        {
+            NuovaSoluzione(4);
+            Living_SmartLAN lan = Apri<Living_SmartLAN>("_SL_SMARTLAN");
+            Assert.NotEqual(0, Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lan, "cmbTimeZone").Items.Count);
+            Campo<UltraGrid>(lan, "ugAddress").Rows[0].Cells[1].Value = "MARIO";
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("MARIO", letta.SmartLan.AddressBook[0].Nome.Trim());
+            Assert.Empty(messaggi);
+        }
     }
 }

@@ -82,7 +82,7 @@ namespace IxraVex.Tests
         /// <summary>A new solution of the firmware release given (general.Release row), in IxraVex's tab.</summary>
         private void NuovaSoluzione(int release)
         {
-            // As FormMain.nuovoCliente creates a panel type 7 solution in its tab; siren 1 on the bus.
+            // As FormMain.nuovoCliente creates a panel type 7 solution in its tab; keypad 1 and siren 1 on the bus.
             schede.Tabs.AddRange(new UltraTab[] { new UltraTab() });
             host.Controls.Add(schede);
             new general(0, dati, "");
@@ -92,6 +92,7 @@ namespace IxraVex.Tests
             new general(modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
             ram.firmware = cliente.Firmware;
             ram.DevPresenti.Sirene = 1;
+            ram.DevPresenti.Tastiere = 1;
             frm = new formMain(ref cliente, ref dati, ref ram, ref schede);
             frm.TopLevel = false;
             frm.FormBorderStyle = FormBorderStyle.None;
@@ -348,6 +349,25 @@ namespace IxraVex.Tests
 
             general.Tag_RAM_Globale letta = SalvaERiapri();
             Assert.Equal("MARIO", letta.SmartLan.AddressBook[0].Nome.Trim());
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
+        /// The keypad page of firmware 5.0 (a keypad present, from its node): its type shown, its description and
+        /// first function key's macro, chosen in their combos, are saved and read back.
+        /// </summary>
+        [Fact]
+        public void Tastiera50DaAlberoDescrizioneEMacroSalvatiERiletti()
+        {
+            NuovaSoluzione(5);
+            Living_Tastiere tastiera = Apri<Living_Tastiere>(frm.chiavi[frm.idTASTIERE] + "$0");
+            Assert.Equal(0, Convert.ToInt32(Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(tastiera, "ucTipoTastiera").Value));
+            Campo<Control>(tastiera, "tbDescr").Text = "INGRESSO";
+            Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(tastiera, "ucmacro1").SelectedIndex = 3;
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("INGRESSO", letta.Descrizioni.tastiere[0].descrizione.Trim());
+            Assert.Equal(3, letta.tastiere[0].tasti_funzione[0].tipo);
             Assert.Empty(messaggi);
         }
     }

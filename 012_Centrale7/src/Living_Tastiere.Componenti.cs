@@ -2271,6 +2271,8 @@ namespace Centrale7
             this.ucTipoTastiera.Name = "ucTipoTastiera";
             this.ucTipoTastiera.Size = new System.Drawing.Size(212, 21);
             this.ucTipoTastiera.TabIndex = 66;
+            this.ucTipoTastiera.Items.Add(0, "_Tastiera");
+            this.ucTipoTastiera.Items.Add(1, "_Touch");
             this.ucTipoTastiera.ValueChanged += new System.EventHandler(this.ucTipoTastiera_ValueChanged);
             // 
             // tabAlien

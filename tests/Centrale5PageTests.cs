@@ -278,6 +278,45 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The timers' summary (the timers' branch node) of a new solution, whose times are not set: a timer's
+        /// description and Sunday's start edited in the grid, saved and read back.
+        /// </summary>
+        [Fact]
+        public void RiepilogoTimer_CelleSalvateERilette()
+        {
+            NuovaSoluzione(4, 1);
+            riepilogo_generico pagina = Apri<riepilogo_generico>(form.chiavi[7]);
+            Infragistics.Win.UltraWinGrid.UltraGrid griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ultraGrid1");
+            griglia.Rows[3].Cells[0].Value = "NOTTE";
+            griglia.Rows[3].Cells[1].Value = "07:30";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("NOTTE", letta.Descrizioni.timers[3].descrizione.Trim());
+            Assert.Equal(7, letta.Timers[3].week_days[0].h_on);
+            Assert.Equal(30, letta.Timers[3].week_days[0].min_on);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
+        /// The phone numbers' summary (the phone branch node): a number and its ambient listening option edited in
+        /// the grid, saved and read back.
+        /// </summary>
+        [Fact]
+        public void RiepilogoTelefono_CelleSalvateERilette()
+        {
+            NuovaSoluzione(4, 1);
+            riepilogo_generico pagina = Apri<riepilogo_generico>(form.chiavi[8]);
+            Infragistics.Win.UltraWinGrid.UltraGrid griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ultraGrid1");
+            griglia.Rows[2].Cells[1].Value = "0612345678";
+            griglia.Rows[2].Cells[3].Value = true;
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("0612345678", letta.NumeriTel[2].numero.Trim());
+            Assert.Equal(1, letta.NumeriTel[2].data.opzioni.ascolto);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
         /// The programmable events: the equation written on the page (node of the programmable events) is saved
         /// and read back; the events of counter 1 and timer 1, shown in the page's combos, are kept.
         /// </summary>

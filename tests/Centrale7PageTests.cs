@@ -291,6 +291,25 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
         }
 
+        /// <summary>
+        /// The timers' summary (the timers' branch node) of a new solution, whose times are not set: a timer's
+        /// description and Monday's start edited in the grid, saved and read back.
+        /// </summary>
+        [Fact]
+        public void RiepilogoTimerDaAlberoSalvatoERiletto()
+        {
+            NuovaSoluzione(4);
+            UltraGrid timer = Campo<UltraGrid>(Apri<riepilogo_generico>(frm.chiavi[7]), "ultraGrid1");
+            timer.Rows[1].Cells[0].Value = "GIORNO";
+            timer.Rows[1].Cells[3].Value = "08:15";
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("GIORNO", letta.Descrizioni.timers[1].descrizione.Trim());
+            Assert.Equal(8, letta.Timers[1].week_days[1].h_on);
+            Assert.Equal(15, letta.Timers[1].week_days[1].min_on);
+            Assert.Empty(messaggi);
+        }
+
         /// <summary>The wireless receiver page of a new solution (no receivers: no tabs) opens from its node.</summary>
         [Fact]
         public void RicevitoreSenzaInterfacceSiApre()

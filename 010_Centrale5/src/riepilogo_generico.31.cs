@@ -220,9 +220,9 @@ namespace Centrale5
             ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
             ultraDataSource1.Band.Columns.Add("_NUMERO");
             ultraDataSource1.Band.Columns.Add("_TIPO");
-            ultraDataSource1.Band.Columns.Add("_ASCO_AMB");
+            ultraDataSource1.Band.Columns.Add("_ASCO_AMB", typeof(bool));
             ultraDataSource1.Band.Columns.Add("_TEMPOVIVAVOCE");
-            ultraDataSource1.Band.Columns.Add("_VIVAVOCE");
+            ultraDataSource1.Band.Columns.Add("_VIVAVOCE", typeof(bool));
             ultraDataSource1.Band.Columns.Add("_CODICE_CLIENTE");
             ultraDataSource1.Band.Columns.Add("_LISTA_EVENTI");
             // The IP and port columns are defined so that the row layout matches the other

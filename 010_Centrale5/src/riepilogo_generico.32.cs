@@ -30,9 +30,9 @@ namespace Centrale5
             this.ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
             this.ultraDataSource1.Band.Columns.Add("_NUMERO");
             this.ultraDataSource1.Band.Columns.Add("_TIPO");
-            this.ultraDataSource1.Band.Columns.Add("_ASCO_AMB");
+            this.ultraDataSource1.Band.Columns.Add("_ASCO_AMB", typeof(bool));
             this.ultraDataSource1.Band.Columns.Add("_TEMPOVIVAVOCE");
-            this.ultraDataSource1.Band.Columns.Add("_VIVAVOCE");
+            this.ultraDataSource1.Band.Columns.Add("_VIVAVOCE", typeof(bool));
             this.ultraDataSource1.Band.Columns.Add("_CODICE_CLIENTE");
             this.ultraDataSource1.Band.Columns.Add("_LISTA_EVENTI");
             // IP and port are derived from the stored number, not entered in their own cells. They

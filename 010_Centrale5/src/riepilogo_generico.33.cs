@@ -30,10 +30,10 @@ namespace Centrale5
             // here without changing both arrays shifts every value after it.
             ultraDataSource1.Band.Columns.Add("_NUMERO");
             ultraDataSource1.Band.Columns.Add("_TIPO");
-            ultraDataSource1.Band.Columns.Add("_ASCO_AMB");
-            ultraDataSource1.Band.Columns.Add("_BACKUP");
+            ultraDataSource1.Band.Columns.Add("_ASCO_AMB", typeof(bool));
+            ultraDataSource1.Band.Columns.Add("_BACKUP", typeof(bool));
             ultraDataSource1.Band.Columns.Add("_TEMPOVIVAVOCE");
-            ultraDataSource1.Band.Columns.Add("_VIVAVOCE");
+            ultraDataSource1.Band.Columns.Add("_VIVAVOCE", typeof(bool));
             ultraDataSource1.Band.Columns.Add("_CODICE_CLIENTE");
             ultraDataSource1.Band.Columns.Add("_LISTA_EVENTI");
             // IP and port can only be viewed in the grid, because their values are derived from

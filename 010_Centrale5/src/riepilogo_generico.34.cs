@@ -29,10 +29,10 @@ namespace Centrale5
             ultraDataSource1.Band.Columns.Add("_DESCRIZIONE");
             ultraDataSource1.Band.Columns.Add("_NUMERO");
             ultraDataSource1.Band.Columns.Add("_TIPO");
-            ultraDataSource1.Band.Columns.Add("_ASCO_AMB");
-            ultraDataSource1.Band.Columns.Add("_BACKUP");
+            ultraDataSource1.Band.Columns.Add("_ASCO_AMB", typeof(bool));
+            ultraDataSource1.Band.Columns.Add("_BACKUP", typeof(bool));
             ultraDataSource1.Band.Columns.Add("_TEMPOVIVAVOCE");
-            ultraDataSource1.Band.Columns.Add("_VIVAVOCE");
+            ultraDataSource1.Band.Columns.Add("_VIVAVOCE", typeof(bool));
             ultraDataSource1.Band.Columns.Add("_CODICE_CLIENTE");
             ultraDataSource1.Band.Columns.Add("_LISTA_EVENTI");
             // IP and port are display-only in the grid, since they are derived from the number

@@ -196,46 +196,47 @@ namespace Centrale5
             {
                 // The values must appear in the cell order formToStructTimers reads. Weekday
                 // values are written as "HH:mm" with zero padding. Example: h_on 7 and min_on 5
-                // give "07:05". Exception values are written as "dd/MM/00 HH.mm.00", with a fixed
-                // year of 00 and dots as the time separator. Example: day 3, month 12, 8:30 gives
-                // "03/12/00 08.30.00". formToStructTimers reads these strings back with
-                // Convert.ToDateTime, which parses them using the current culture.
+                // give "07:05". Exception values are written as "dd/MM/00 HH:mm:00", with a fixed
+                // year of 00. Example: day 3, month 12, 8:30 gives "03/12/00 08:30:00".
+                // formToStructTimers reads these strings back with Convert.ToDateTime, which
+                // parses them using the current culture. A value not set (255) is written as "01"
+                // (CodificaTimerValue), so that every cell reads back as a time.
                 ultraDataSource1.Rows.Add(new Object[] {
                                 _ram.Descrizioni.timers[i].descrizione,
-                                _ram.Timers[i].week_days[0].h_on.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[0].min_on.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[0].h_off.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[0].min_off.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[1].h_on.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[1].min_on.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[1].h_off.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[1].min_off.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[2].h_on.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[2].min_on.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[2].h_off.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[2].min_off.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[3].h_on.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[3].min_on.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[3].h_off.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[3].min_off.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[4].h_on.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[4].min_on.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[4].h_off.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[4].min_off.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[5].h_on.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[5].min_on.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[5].h_off.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[5].min_off.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[6].h_on.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[6].min_on.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].week_days[6].h_off.ToString().PadLeft(2, '0') + ":" + _ram.Timers[i].week_days[6].min_off.ToString().PadLeft(2, '0'),
-                                _ram.Timers[i].exceptions[0].giorno_start.ToString().PadLeft(2, '0') + "/" + _ram.Timers[i].exceptions[0].mese_start.ToString().PadLeft(2, '0') + "/00 " +
-                                _ram.Timers[i].exceptions[0].giorno.h_on.ToString().PadLeft(2, '0') + "." + _ram.Timers[i].exceptions[0].giorno.min_on.ToString().PadLeft(2, '0') + ".00",
-                                _ram.Timers[i].exceptions[0].giorno_stop.ToString().PadLeft(2, '0') + "/" + _ram.Timers[i].exceptions[0].mese_stop.ToString().PadLeft(2, '0') + "/00 " +
-                                _ram.Timers[i].exceptions[0].giorno.h_off.ToString().PadLeft(2, '0') + "." + _ram.Timers[i].exceptions[0].giorno.min_off.ToString().PadLeft(2, '0') + ".00",
-                                _ram.Timers[i].exceptions[1].giorno_start.ToString().PadLeft(2, '0') + "/" + _ram.Timers[i].exceptions[1].mese_start.ToString().PadLeft(2, '0') + "/00 " +
-                                _ram.Timers[i].exceptions[1].giorno.h_on.ToString().PadLeft(2, '0') + "." + _ram.Timers[i].exceptions[1].giorno.min_on.ToString().PadLeft(2, '0') + ".00",
-                                _ram.Timers[i].exceptions[1].giorno_stop.ToString().PadLeft(2, '0') + "/" + _ram.Timers[i].exceptions[1].mese_stop.ToString().PadLeft(2, '0') + "/00 " +
-                                _ram.Timers[i].exceptions[1].giorno.h_off.ToString().PadLeft(2, '0') + "." + _ram.Timers[i].exceptions[1].giorno.min_off.ToString().PadLeft(2, '0') + ".00",
-                                _ram.Timers[i].exceptions[2].giorno_start.ToString().PadLeft(2, '0') + "/" + _ram.Timers[i].exceptions[2].mese_start.ToString().PadLeft(2, '0') + "/00 " +
-                                _ram.Timers[i].exceptions[2].giorno.h_on.ToString().PadLeft(2, '0') + "." + _ram.Timers[i].exceptions[2].giorno.min_on.ToString().PadLeft(2, '0') + ".00",
-                                _ram.Timers[i].exceptions[2].giorno_stop.ToString().PadLeft(2, '0') + "/" + _ram.Timers[i].exceptions[2].mese_stop.ToString().PadLeft(2, '0') + "/00 " +
-                                _ram.Timers[i].exceptions[2].giorno.h_off.ToString().PadLeft(2, '0') + "." + _ram.Timers[i].exceptions[2].giorno.min_off.ToString().PadLeft(2, '0') + ".00",
-                                _ram.Timers[i].exceptions[3].giorno_start.ToString().PadLeft(2, '0') + "/" + _ram.Timers[i].exceptions[3].mese_start.ToString().PadLeft(2, '0') + "/00 " +
-                                _ram.Timers[i].exceptions[3].giorno.h_on.ToString().PadLeft(2, '0') + "." + _ram.Timers[i].exceptions[3].giorno.min_on.ToString().PadLeft(2, '0') + ".00",
-                                _ram.Timers[i].exceptions[3].giorno_stop.ToString().PadLeft(2, '0') + "/" + _ram.Timers[i].exceptions[3].mese_stop.ToString().PadLeft(2, '0') + "/00 " +
-                                _ram.Timers[i].exceptions[3].giorno.h_off.ToString().PadLeft(2, '0') + "." + _ram.Timers[i].exceptions[3].giorno.min_off.ToString().PadLeft(2, '0') + ".00",
-                                _ram.Timers[i].exceptions[4].giorno_start.ToString().PadLeft(2, '0') + "/" + _ram.Timers[i].exceptions[4].mese_start.ToString().PadLeft(2, '0') + "/00 " +
-                                _ram.Timers[i].exceptions[4].giorno.h_on.ToString().PadLeft(2, '0') + "." + _ram.Timers[i].exceptions[4].giorno.min_on.ToString().PadLeft(2, '0') + ".00",
-                                _ram.Timers[i].exceptions[4].giorno_stop.ToString().PadLeft(2, '0') + "/" + _ram.Timers[i].exceptions[4].mese_stop.ToString().PadLeft(2, '0') + "/00 " +
-                                _ram.Timers[i].exceptions[4].giorno.h_off.ToString().PadLeft(2, '0') + "." + _ram.Timers[i].exceptions[4].giorno.min_off.ToString().PadLeft(2, '0') + ".00"
+                                CodificaTimerValue(_ram.Timers[i].week_days[0].h_on) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[0].min_on),
+                                CodificaTimerValue(_ram.Timers[i].week_days[0].h_off) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[0].min_off),
+                                CodificaTimerValue(_ram.Timers[i].week_days[1].h_on) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[1].min_on),
+                                CodificaTimerValue(_ram.Timers[i].week_days[1].h_off) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[1].min_off),
+                                CodificaTimerValue(_ram.Timers[i].week_days[2].h_on) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[2].min_on),
+                                CodificaTimerValue(_ram.Timers[i].week_days[2].h_off) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[2].min_off),
+                                CodificaTimerValue(_ram.Timers[i].week_days[3].h_on) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[3].min_on),
+                                CodificaTimerValue(_ram.Timers[i].week_days[3].h_off) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[3].min_off),
+                                CodificaTimerValue(_ram.Timers[i].week_days[4].h_on) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[4].min_on),
+                                CodificaTimerValue(_ram.Timers[i].week_days[4].h_off) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[4].min_off),
+                                CodificaTimerValue(_ram.Timers[i].week_days[5].h_on) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[5].min_on),
+                                CodificaTimerValue(_ram.Timers[i].week_days[5].h_off) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[5].min_off),
+                                CodificaTimerValue(_ram.Timers[i].week_days[6].h_on) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[6].min_on),
+                                CodificaTimerValue(_ram.Timers[i].week_days[6].h_off) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[6].min_off),
+                                CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno_start) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[0].mese_start) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno.h_on) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno.min_on) + ":00",
+                                CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno_stop) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[0].mese_stop) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno.h_off) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno.min_off) + ":00",
+                                CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno_start) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[1].mese_start) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno.h_on) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno.min_on) + ":00",
+                                CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno_stop) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[1].mese_stop) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno.h_off) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno.min_off) + ":00",
+                                CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno_start) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[2].mese_start) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno.h_on) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno.min_on) + ":00",
+                                CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno_stop) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[2].mese_stop) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno.h_off) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno.min_off) + ":00",
+                                CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno_start) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[3].mese_start) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno.h_on) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno.min_on) + ":00",
+                                CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno_stop) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[3].mese_stop) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno.h_off) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno.min_off) + ":00",
+                                CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno_start) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[4].mese_start) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno.h_on) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno.min_on) + ":00",
+                                CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno_stop) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[4].mese_stop) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno.h_off) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno.min_off) + ":00"
                 });
             }
             // Runs only after all rows have been added, so the main window sees the full set of

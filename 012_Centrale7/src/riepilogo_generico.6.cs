@@ -46,7 +46,7 @@ namespace Centrale7
             this.ultraGrid1.DisplayLayout.Bands[0].Columns["_SAB_ORA_ON"].Width = 37;
             this.ultraGrid1.DisplayLayout.Bands[0].Columns["_SAB_ORA_OFF"].Width = 37;
 
-            // The ten exception columns hold the longer "dd/MM/00 HH.mm.00" text and get 40. ATT
+            // The ten exception columns hold the longer "dd/MM/00 HH:mm:00" text and get 40. ATT
             // and DIS for each exception sit side by side, matching the start/stop cell pairs read
             // back.
             this.ultraGrid1.DisplayLayout.Bands[0].Columns["_EXC_1_ATT"].Width = 40;
@@ -205,46 +205,47 @@ namespace Centrale7
             for (byte num = 0; num < general.MAX_NUM_TIMERS; num++)
             {
                 // Weekday times become "HH:mm". For example h_on 7 and min_on 5 give "07:05".
-                // Exception values become "dd/MM/00 HH.mm.00". For example day 3, month 12, hour
-                // 8, minute 30 give "03/12/00 08.30.00". These strings must parse back with
-                // Convert.ToDateTime under the current culture, so the day/month order and the '.'
-                // time separator have to match it.
+                // Exception values become "dd/MM/00 HH:mm:00". For example day 3, month 12, hour
+                // 8, minute 30 give "03/12/00 08:30:00". These strings must parse back with
+                // Convert.ToDateTime under the current culture, so the day/month order has to
+                // match it. A value not set (255) is written as "01" (CodificaTimerValue), so that
+                // every cell reads back as a time.
                 ultraDataSource1.Rows.Add(new object[] {
                   _ram.Descrizioni.timers[num].descrizione,
-                  _ram.Timers[num].week_days[0].h_on.ToString().PadLeft(2,'0') +                                ":" +   _ram.Timers[num].week_days[0].min_on.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[0].h_off.ToString().PadLeft(2,'0') +                               ":" +   _ram.Timers[num].week_days[0].min_off.ToString().PadLeft(2, '0'),
-                  _ram.Timers[num].week_days[1].h_on.ToString().PadLeft(2,'0') +                                ":" +   _ram.Timers[num].week_days[1].min_on.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[1].h_off.ToString().PadLeft(2,'0') +                               ":" +   _ram.Timers[num].week_days[1].min_off.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[2].h_on.ToString().PadLeft(2,'0') +                                ":" +   _ram.Timers[num].week_days[2].min_on.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[2].h_off.ToString().PadLeft(2,'0') +                               ":" +   _ram.Timers[num].week_days[2].min_off.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[3].h_on.ToString().PadLeft(2,'0') +                                ":" +   _ram.Timers[num].week_days[3].min_on.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[3].h_off.ToString().PadLeft(2,'0') +                               ":" +   _ram.Timers[num].week_days[3].min_off.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[4].h_on.ToString().PadLeft(2,'0') +                                ":" +   _ram.Timers[num].week_days[4].min_on.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[4].h_off.ToString().PadLeft(2,'0') +                               ":" +   _ram.Timers[num].week_days[4].min_off.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[5].h_on.ToString().PadLeft(2,'0') +                                ":" +   _ram.Timers[num].week_days[5].min_on.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[5].h_off.ToString().PadLeft(2,'0') +                               ":" +   _ram.Timers[num].week_days[5].min_off.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[6].h_on.ToString().PadLeft(2,'0') +                                ":" +   _ram.Timers[num].week_days[6].min_on.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].week_days[6].h_off.ToString().PadLeft(2,'0') +                               ":" +   _ram.Timers[num].week_days[6].min_off.ToString().PadLeft(2,'0'),
-                  _ram.Timers[num].exceptions[0].giorno_start.ToString().PadLeft(2, '0') +"/"+ _ram.Timers[num].exceptions[0].mese_start.ToString().PadLeft(2, '0') + "/00 " + 
-                        _ram.Timers[num].exceptions[0].giorno.h_on.ToString().PadLeft(2, '0') +                 "." +   _ram.Timers[num].exceptions[0].giorno.min_on.ToString().PadLeft(2,'0')             + ".00", 
-                  _ram.Timers[num].exceptions[0].giorno_stop.ToString().PadLeft(2, '0') + "/" +  _ram.Timers[num].exceptions[0].mese_stop.ToString().PadLeft(2, '0')  + "/00 " + 
-                        _ram.Timers[num].exceptions[0].giorno.h_off.ToString().PadLeft(2, '0') +                "." +   _ram.Timers[num].exceptions[0].giorno.min_off.ToString().PadLeft(2,'0')            + ".00", 
-                  _ram.Timers[num].exceptions[1].giorno_start.ToString().PadLeft(2, '0') +"/"+ _ram.Timers[num].exceptions[1].mese_start.ToString().PadLeft(2, '0') + "/00 " + 
-                        _ram.Timers[num].exceptions[1].giorno.h_on.ToString().PadLeft(2, '0') +                 "." +   _ram.Timers[num].exceptions[1].giorno.min_on.ToString().PadLeft(2,'0')             + ".00", 
-                  _ram.Timers[num].exceptions[1].giorno_stop.ToString().PadLeft(2, '0') + "/" +  _ram.Timers[num].exceptions[1].mese_stop.ToString().PadLeft(2, '0')  + "/00 " + 
-                        _ram.Timers[num].exceptions[1].giorno.h_off.ToString().PadLeft(2, '0') +                "." +   _ram.Timers[num].exceptions[1].giorno.min_off.ToString().PadLeft(2,'0')            + ".00", 
-                  _ram.Timers[num].exceptions[2].giorno_start.ToString().PadLeft(2, '0') +"/"+ _ram.Timers[num].exceptions[2].mese_start.ToString().PadLeft(2, '0') + "/00 " + 
-                        _ram.Timers[num].exceptions[2].giorno.h_on.ToString().PadLeft(2, '0') +                 "." +   _ram.Timers[num].exceptions[2].giorno.min_on.ToString().PadLeft(2,'0')             + ".00", 
-                  _ram.Timers[num].exceptions[2].giorno_stop.ToString().PadLeft(2, '0') + "/" +  _ram.Timers[num].exceptions[2].mese_stop.ToString().PadLeft(2, '0')  + "/00 " + 
-                        _ram.Timers[num].exceptions[2].giorno.h_off.ToString().PadLeft(2, '0') +                "." +   _ram.Timers[num].exceptions[2].giorno.min_off.ToString().PadLeft(2,'0')            + ".00", 
-                  _ram.Timers[num].exceptions[3].giorno_start.ToString().PadLeft(2, '0') +"/"+ _ram.Timers[num].exceptions[3].mese_start.ToString().PadLeft(2, '0') + "/00 " + 
-                        _ram.Timers[num].exceptions[3].giorno.h_on.ToString().PadLeft(2, '0') +                 "." +   _ram.Timers[num].exceptions[3].giorno.min_on.ToString().PadLeft(2,'0')             + ".00", 
-                  _ram.Timers[num].exceptions[3].giorno_stop.ToString().PadLeft(2, '0') + "/" +  _ram.Timers[num].exceptions[3].mese_stop.ToString().PadLeft(2, '0')  + "/00 " + 
-                        _ram.Timers[num].exceptions[3].giorno.h_off.ToString().PadLeft(2, '0') +                "." +   _ram.Timers[num].exceptions[3].giorno.min_off.ToString().PadLeft(2,'0')            + ".00", 
-                  _ram.Timers[num].exceptions[4].giorno_start.ToString().PadLeft(2, '0') +"/"+ _ram.Timers[num].exceptions[4].mese_start.ToString().PadLeft(2, '0') + "/00 " + 
-                        _ram.Timers[num].exceptions[4].giorno.h_on.ToString().PadLeft(2, '0') +                 "." +   _ram.Timers[num].exceptions[4].giorno.min_on.ToString().PadLeft(2,'0')             + ".00", 
-                  _ram.Timers[num].exceptions[4].giorno_stop.ToString().PadLeft(2, '0') + "/" +  _ram.Timers[num].exceptions[4].mese_stop.ToString().PadLeft(2, '0')  + "/00 " + 
-                        _ram.Timers[num].exceptions[4].giorno.h_off.ToString().PadLeft(2, '0') +                "." +   _ram.Timers[num].exceptions[4].giorno.min_off.ToString().PadLeft(2,'0')            + ".00"
+                  CodificaTimerValue(_ram.Timers[num].week_days[0].h_on) +                                ":" +   CodificaTimerValue(_ram.Timers[num].week_days[0].min_on),
+                  CodificaTimerValue(_ram.Timers[num].week_days[0].h_off) +                               ":" +   CodificaTimerValue(_ram.Timers[num].week_days[0].min_off),
+                  CodificaTimerValue(_ram.Timers[num].week_days[1].h_on) +                                ":" +   CodificaTimerValue(_ram.Timers[num].week_days[1].min_on),
+                  CodificaTimerValue(_ram.Timers[num].week_days[1].h_off) +                               ":" +   CodificaTimerValue(_ram.Timers[num].week_days[1].min_off),
+                  CodificaTimerValue(_ram.Timers[num].week_days[2].h_on) +                                ":" +   CodificaTimerValue(_ram.Timers[num].week_days[2].min_on),
+                  CodificaTimerValue(_ram.Timers[num].week_days[2].h_off) +                               ":" +   CodificaTimerValue(_ram.Timers[num].week_days[2].min_off),
+                  CodificaTimerValue(_ram.Timers[num].week_days[3].h_on) +                                ":" +   CodificaTimerValue(_ram.Timers[num].week_days[3].min_on),
+                  CodificaTimerValue(_ram.Timers[num].week_days[3].h_off) +                               ":" +   CodificaTimerValue(_ram.Timers[num].week_days[3].min_off),
+                  CodificaTimerValue(_ram.Timers[num].week_days[4].h_on) +                                ":" +   CodificaTimerValue(_ram.Timers[num].week_days[4].min_on),
+                  CodificaTimerValue(_ram.Timers[num].week_days[4].h_off) +                               ":" +   CodificaTimerValue(_ram.Timers[num].week_days[4].min_off),
+                  CodificaTimerValue(_ram.Timers[num].week_days[5].h_on) +                                ":" +   CodificaTimerValue(_ram.Timers[num].week_days[5].min_on),
+                  CodificaTimerValue(_ram.Timers[num].week_days[5].h_off) +                               ":" +   CodificaTimerValue(_ram.Timers[num].week_days[5].min_off),
+                  CodificaTimerValue(_ram.Timers[num].week_days[6].h_on) +                                ":" +   CodificaTimerValue(_ram.Timers[num].week_days[6].min_on),
+                  CodificaTimerValue(_ram.Timers[num].week_days[6].h_off) +                               ":" +   CodificaTimerValue(_ram.Timers[num].week_days[6].min_off),
+                  CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno_start) +"/"+ CodificaTimerValue(_ram.Timers[num].exceptions[0].mese_start) + "/00 " + 
+                        CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno.h_on) +                 ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno.min_on)             + ":00", 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno_stop) + "/" +  CodificaTimerValue(_ram.Timers[num].exceptions[0].mese_stop)  + "/00 " + 
+                        CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno.h_off) +                ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno.min_off)            + ":00", 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno_start) +"/"+ CodificaTimerValue(_ram.Timers[num].exceptions[1].mese_start) + "/00 " + 
+                        CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno.h_on) +                 ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno.min_on)             + ":00", 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno_stop) + "/" +  CodificaTimerValue(_ram.Timers[num].exceptions[1].mese_stop)  + "/00 " + 
+                        CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno.h_off) +                ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno.min_off)            + ":00", 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno_start) +"/"+ CodificaTimerValue(_ram.Timers[num].exceptions[2].mese_start) + "/00 " + 
+                        CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno.h_on) +                 ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno.min_on)             + ":00", 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno_stop) + "/" +  CodificaTimerValue(_ram.Timers[num].exceptions[2].mese_stop)  + "/00 " + 
+                        CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno.h_off) +                ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno.min_off)            + ":00", 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno_start) +"/"+ CodificaTimerValue(_ram.Timers[num].exceptions[3].mese_start) + "/00 " + 
+                        CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno.h_on) +                 ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno.min_on)             + ":00", 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno_stop) + "/" +  CodificaTimerValue(_ram.Timers[num].exceptions[3].mese_stop)  + "/00 " + 
+                        CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno.h_off) +                ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno.min_off)            + ":00", 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno_start) +"/"+ CodificaTimerValue(_ram.Timers[num].exceptions[4].mese_start) + "/00 " + 
+                        CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno.h_on) +                 ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno.min_on)             + ":00", 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno_stop) + "/" +  CodificaTimerValue(_ram.Timers[num].exceptions[4].mese_stop)  + "/00 " + 
+                        CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno.h_off) +                ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno.min_off)            + ":00"
                 });
             }
             // This runs only after all MAX_NUM_TIMERS rows are in the grid and passes that same

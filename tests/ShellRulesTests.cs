@@ -8,6 +8,7 @@ using FirebirdSql.Data.FirebirdClient;
 using globaldef;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
+using static IxraVex.Tests.StartTests;
 
 namespace IxraVex.Tests
 {
@@ -55,49 +56,9 @@ namespace IxraVex.Tests
             main = null;
         }
 
-        private static void Attendi(Func<bool> fatto, int secondi = 60)
-        {
-            DateTime fine = DateTime.Now.AddSeconds(secondi);
-            while (!fatto() && DateTime.Now < fine)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(fatto(), "timed out");
-        }
-
-        private static IEnumerable<Control> Tutti(Control c) => c.Controls.Cast<Control>().ToList().SelectMany(x => new[] { x }.Concat(Tutti(x)));
-
-        private static T Trova<T>(Control f, string nome) where T : Control => Tutti(f).OfType<T>().First(c => c.Name == nome);
-
-        private static IEnumerable<ToolStripItem> Voci(ToolStripItemCollection v) =>
-            v.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Voci(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
-
         /// <summary>The menu or toolbar tool of that key (its first item).</summary>
         private ToolStripItem Strumento(string chiave) =>
             Tutti(main).OfType<ToolStrip>().ToList().SelectMany(s => Voci(s.Items)).ToList().First(v => v.Name == chiave);
-
-        private static void Clic(Control c) =>
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
-
-        private static void Quando<T>(Action<T> azione) where T : Form => Centrale2PageTests.Quando(azione);
-
-        /// <summary>Answers the next message box (within 30 s) with the button of that text.</summary>
-        private static void Rispondi(string testo)
-        {
-            Timer t = new Timer { Interval = 100 };
-            DateTime fine = DateTime.Now.AddSeconds(30);
-            t.Tick += (s, e) =>
-            {
-                if (DateTime.Now > fine) { t.Dispose(); return; }
-                Button b = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm")
-                    .SelectMany(Tutti).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == testo);
-                if (b == null) return;
-                t.Dispose();
-                b.PerformClick();
-            };
-            t.Start();
-        }
 
         /// <summary>A new solution of that type and model from the new solution dialog, in its tab.</summary>
         private Form NuovaSoluzione(int tipo, int modello)

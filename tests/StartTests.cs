@@ -72,7 +72,7 @@ namespace IxraVex.Tests
             main = null;
         }
 
-        private static void Attendi(Func<bool> fatto, int secondi = 60)
+        internal static void Attendi(Func<bool> fatto, int secondi = 60)
         {
             DateTime fine = DateTime.Now.AddSeconds(secondi);
             while (!fatto() && DateTime.Now < fine)
@@ -83,11 +83,11 @@ namespace IxraVex.Tests
             Assert.True(fatto(), "timed out");
         }
 
-        private static IEnumerable<Control> Tutti(Control c) => c.Controls.Cast<Control>().ToList().SelectMany(x => new[] { x }.Concat(Tutti(x)));
+        internal static IEnumerable<Control> Tutti(Control c) => c.Controls.Cast<Control>().ToList().SelectMany(x => new[] { x }.Concat(Tutti(x)));
 
-        private static T Trova<T>(Control f, string nome) where T : Control => Tutti(f).OfType<T>().First(c => c.Name == nome);
+        internal static T Trova<T>(Control f, string nome) where T : Control => Tutti(f).OfType<T>().First(c => c.Name == nome);
 
-        private static IEnumerable<ToolStripItem> Voci(ToolStripItemCollection v) =>
+        internal static IEnumerable<ToolStripItem> Voci(ToolStripItemCollection v) =>
             v.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Voci(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
 
         /// <summary>Clicks the menu or toolbar tool of that key.</summary>
@@ -98,14 +98,14 @@ namespace IxraVex.Tests
 
         private static void Ok(Form f) => Tutti(f).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
 
-        private static void Clic(Control c) =>
+        internal static void Clic(Control c) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 
         /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
-        private static void Quando<T>(Action<T> azione) where T : Form => Centrale2PageTests.Quando(azione);
+        internal static void Quando<T>(Action<T> azione) where T : Form => Centrale2PageTests.Quando(azione);
 
         /// <summary>Answers the next message box (within 30 s) with the button of that text.</summary>
-        private static void Rispondi(string testo)
+        internal static void Rispondi(string testo)
         {
             Timer t = new Timer { Interval = 100 };
             DateTime fine = DateTime.Now.AddSeconds(30);

@@ -78,7 +78,7 @@ namespace IxraVex.Tests
             Application.DoEvents();
         }
 
-        private static T Campo<T>(object o, string nome)
+        internal static T Campo<T>(object o, string nome)
         {
             return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
@@ -107,7 +107,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
-        private static void Quando<T>(Action<T> azione) where T : Form
+        internal static void Quando<T>(Action<T> azione) where T : Form
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
@@ -238,6 +238,69 @@ namespace IxraVex.Tests
             Application.DoEvents();
             Assert.Equal("CORTILE", ram.Descrizioni.sensorivideo[1].descrizione.Trim());
             Assert.Equal(7, ram.SensoriVideo[1].video_gen.brightness);
+            Assert.Equal(0, messaggi);
+        }
+
+        /// <summary>An image as a video sensor takes it: a JPEG of several pages.</summary>
+        internal static byte[] ImmagineDiProva()
+        {
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(160, 120))
+            using (System.IO.MemoryStream m = new System.IO.MemoryStream())
+            {
+                for (int x = 0; x < b.Width; x++)
+                    for (int y = 0; y < b.Height; y++)
+                        b.SetPixel(x, y, System.Drawing.Color.FromArgb(x * 37 % 256, y * 53 % 256, (x * y) % 256));
+                b.Save(m, System.Drawing.Imaging.ImageFormat.Jpeg);
+                Assert.True(m.Length > 3 * 1024);
+                return m.ToArray();
+            }
+        }
+
+        /// <summary>Opens the test window of the video sensor page with its test button and gives back the image
+        /// the window shows on opening.</summary>
+        internal static System.Drawing.Bitmap ImmagineDellaFinestraDiProva<T>(Form pagina) where T : Form
+        {
+            System.Drawing.Bitmap mostrata = null;
+            Quando<T>(d =>
+            {
+                System.Drawing.Image i = Campo<PictureBox>(d, "pbVideo").Image;
+                if (i != null) mostrata = new System.Drawing.Bitmap(i);
+                d.Close();
+            });
+            Campo<Button>(pagina, "btnProva").PerformClick();
+            Assert.NotNull(mostrata);
+            return mostrata;
+        }
+
+        internal static void StessaImmagine(byte[] jpeg, System.Drawing.Bitmap mostrata)
+        {
+            using (System.Drawing.Bitmap attesa = new System.Drawing.Bitmap(new System.IO.MemoryStream(jpeg)))
+            {
+                Assert.Equal(attesa.Size, mostrata.Size);
+                for (int x = 0; x < attesa.Width; x++)
+                    for (int y = 0; y < attesa.Height; y++)
+                        Assert.Equal(attesa.GetPixel(x, y), mostrata.GetPixel(x, y));
+            }
+        }
+
+        /// <summary>The test window of the second video sensor's page: the shooting options chosen there go to
+        /// the sensor's settings, and the image the sensor takes, sent by the panel page by page after its JPEG
+        /// header, is the one the window shows.</summary>
+        [Fact]
+        public void SensoreVideoImmagineDiProvaDallaCentrale()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            dati.CommSettings[4].TipoComm = 0;
+            NuovaSoluzione(7, 0x0002);
+            byte[] jpeg = ImmagineDiProva();
+            centrale.ImmagineVideo(Stubs.SimulatoreCentrale.CENTRALE5, 1, jpeg);
+            form.ultraTree1.GetNodeByKey(form.chiavi[form.idSENSORIVIDEO] + "$1").Selected = true;
+            Application.DoEvents();
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Campo<Panel>(form, "mainPanel").Controls[0]);
+            StessaImmagine(jpeg, ImmagineDellaFinestraDiProva<frmTestSensoreVideo>(pagina));
+            // the window's resolution and quality (their second items), colour, in the sensor's settings
+            Assert.Equal(new byte[] { 1, 1, 0, 1 }, centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 8, 1, 0x0120, 4));
             Assert.Equal(0, messaggi);
         }
 

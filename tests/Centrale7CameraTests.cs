@@ -104,6 +104,27 @@ namespace IxraVex.Tests
             Assert.Equal(0, messaggi);
         }
 
+        /// <summary>The test window of the first video sensor's page, over the LAN link: the image the sensor takes,
+        /// sent by the panel page by page after its JPEG header, is the one the window shows; the shooting options
+        /// chosen there are in the sensor's settings.</summary>
+        [Fact]
+        public void SensoreVideoImmagineDiProvaDallaCentrale()
+        {
+            centrale.TipoCentraleLink = Stubs.SimulatoreCentrale.CENTRALE7;
+            centrale.Avvia();
+            NuovaSoluzione(7, 0x0001);
+            dati.CommSettings[7].TipoComm = 1;
+            dati.CommSettings[7].IPAddress = "127.0.0.1:" + centrale.Porta;
+            dati.CommSettings[7].UserNameTCP = "";
+            dati.CommSettings[7].PasswordTCP = "";
+            byte[] jpeg = Centrale5CameraTests.ImmagineDiProva();
+            centrale.ImmagineVideo(Stubs.SimulatoreCentrale.CENTRALE7, 0, jpeg);
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Apri(frm.chiavi[frm.idSENSORIVIDEO] + "$0"));
+            Centrale5CameraTests.StessaImmagine(jpeg, Centrale5CameraTests.ImmagineDellaFinestraDiProva<frmTestSensoreVideo>(pagina));
+            Assert.Equal(new byte[] { 1, 1, 0, 1 }, centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE7, 8, 0, 0x0120, 4));
+            Assert.Equal(0, messaggi);
+        }
+
         /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
         /// made into speech (the default SAPI 4 path) and put into the panel's message buffer with its length, and plays; written to the
         /// panel over the serial link, cleared here (empty again) and read back from the panel, it is the same.</summary>

@@ -43,8 +43,7 @@ namespace Centrale5
        
         private byte[] CaricaImmagine()
         {
-            // The whole 65600-byte buffer is returned when n > 0, not trimmed to n, so
-            // byteArrayToImage also receives the unused trailing bytes.
+            // read_image_sensore_video replaces data with a buffer of the image's size.
             byte[] data = new byte[65600];
             byte[] parametri = new byte[16];
             // The combo Value is the item data value 0..2 set in CaricaCombo, so Convert.ToByte
@@ -56,7 +55,13 @@ namespace Centrale5
             parametri[8] = 0xFF;
             parametri[9] = 0xFF;
             parametri[15] = 0x01;
-            int n = myComm.read_image_sensore_video(ref data, 9, _IDSensoreVideo, parametri);
+            // The options go to the sensor's settings; the image starts with the JPEG header the sensor
+            // sends apart (LeggiBuffer 'H'), which read_image_sensore_video puts before the pages.
+            int totali = 0, resto = 0;
+            bool segue = false;
+            myComm.write_settaggi_video(parametri, 9, _IDSensoreVideo);
+            byte[] intestazione = myComm.LeggiBuffer('H', ref totali, ref resto, ref segue, 9, _IDSensoreVideo);
+            int n = intestazione == null ? 0 : myComm.read_image_sensore_video(ref data, 9, _IDSensoreVideo, intestazione);
             // A count of zero or less returns null, and callers then keep the image already shown.
             if (n>0) return data;
             else return null;

@@ -3,7 +3,8 @@
 // memory device (EEPROM, flash, RAM...) and a device number beside the address; each panel type keeps its own
 // memories, so a programming written in one connection reads back the same in a later one. The frames are those
 // of Channel (same header and sum), with the commands below. The GPRS link: the panel calls the program's GPRS
-// server (ChiamaServerGprs), tells its IMEI and then answers the server's frames on that connection.
+// server (ChiamaServerGprs), tells its IMEI and then answers the server's frames on that connection. A video sensor
+// on the bus serves the image it holds page by page (LeggiVideo).
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -75,6 +76,54 @@ namespace Stubs
             t.Start(c);
         }
 
+        /// <summary>Sensore video sul bus (dispositivo 9, numero del dispositivo = sensore), come lo leggono Comm di
+        /// Centrale5 (read_image_sensore_video, LeggiBuffer) e il collegamento LAN nativo: la lettura dell'indirizzo 1
+        /// chiede un'immagine, quella del 2 dà l'intestazione JPEG (8 byte di testa, il primo 64, poi i primi 686 byte
+        /// dell'immagine), ogni lettura del 3 o del 4 la pagina seguente (8 byte di testa: 16, la lunghezza del flusso
+        /// in 3-4; poi fino a 1024 byte). Il flusso: i 2 byte d'inizio dell'immagine, poi quanto segue l'intestazione.
+        /// Le impostazioni della ripresa (dispositivo 8, 0x0120) restano nella memoria.</summary>
+        public const byte DISPOSITIVO_VIDEO = 9;
+        public const int INTESTAZIONE_VIDEO = 686;
+        private readonly Dictionary<int, byte[]> immaginiVideo = new Dictionary<int, byte[]>();
+        private readonly Dictionary<int, int> inviatoVideo = new Dictionary<int, int>();
+
+        /// <summary>L'immagine (JPEG) che il sensore video riprende.</summary>
+        public void ImmagineVideo(byte tipoCentrale, byte sensore, byte[] immagine)
+        {
+            lock (blocco)
+                immaginiVideo[(tipoCentrale << 8) | sensore] = immagine;
+        }
+
+        private byte[] LeggiVideo(byte tipo, byte sensore, uint indirizzo, int len)
+        {
+            byte[] immagine, r = new byte[len];
+            int chiave = (tipo << 8) | sensore, inviato;
+            if (indirizzo < 1 || indirizzo > 4 || !immaginiVideo.TryGetValue(chiave, out immagine))
+                return null;
+            int testa = Math.Min(INTESTAZIONE_VIDEO, immagine.Length);
+            if (indirizzo == 1)
+                inviatoVideo[chiave] = 0;
+            else if (indirizzo == 2)
+            {
+                r[0] = 64;
+                Array.Copy(immagine, 0, r, 8, Math.Min(testa, len - 8));
+            }
+            else
+            {
+                byte[] flusso = new byte[2 + immagine.Length - testa];
+                Array.Copy(immagine, flusso, 2);
+                Array.Copy(immagine, testa, flusso, 2, immagine.Length - testa);
+                inviatoVideo.TryGetValue(chiave, out inviato);
+                int n = Math.Max(0, Math.Min(Math.Min(len - 8, 1024), flusso.Length - inviato));
+                r[0] = 16;
+                r[3] = (byte)(flusso.Length >> 8);
+                r[4] = (byte)flusso.Length;
+                Array.Copy(flusso, inviato, r, 8, n);
+                inviatoVideo[chiave] = inviato + n;
+            }
+            return r;
+        }
+
         /// <summary>Memorie dei tipi 5, 6 e 7: chiavi oltre quelle delle famiglie di Channel (famiglia << 8 | pannello).</summary>
         private Dictionary<uint, byte[]> MemoriaLink(byte tipoCentrale, byte dispositivo, byte numDispositivo)
         {
@@ -94,7 +143,8 @@ namespace Stubs
             switch (comando)
             {
                 case CMD_LEGGI_LINK:
-                    risposta = LeggiLink(tipo, dati[0], pannello, indirizzo, (dati[1] << 8) | dati[2]);
+                    risposta = (dati[0] == DISPOSITIVO_VIDEO ? LeggiVideo(tipo, pannello, indirizzo, (dati[1] << 8) | dati[2]) : null)
+                        ?? LeggiLink(tipo, dati[0], pannello, indirizzo, (dati[1] << 8) | dati[2]);
                     return (byte)Channel_codes.COMM_OK;
                 case CMD_SCRIVI_LINK:
                     byte[] valori = new byte[dati.Length - 1];

@@ -321,6 +321,34 @@ namespace IxraVex.Tests
             centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("user_options"), new byte[] { 0x10 });
         }
 
+        /// <summary>The second video sensor's page written to the panel (its write button) and read back (its read
+        /// button) over a RAM image changed meanwhile: description and brightness come back from the panel.</summary>
+        [Fact]
+        public void SensoreVideoScrittoERilettoDallaCentrale()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            dati.CommSettings[4].TipoComm = 0;
+            NuovaSoluzione(7, 0x0002);
+            CentraleComeCliente();
+            form.ultraTree1.GetNodeByKey(form.chiavi[form.idSENSORIVIDEO] + "$1").Selected = true;
+            Application.DoEvents();
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Campo<Panel>(form, "mainPanel").Controls[0]);
+            Infragistics.Win.UltraWinEditors.UltraTextEditor descrizione = Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(pagina, "txtDescrizione");
+            TrackBar luminosita = Campo<TrackBar>(pagina, "tbLuminosita");
+            descrizione.Text = "CORTILE";
+            luminosita.Value = 7;
+            Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+            ram.Descrizioni.sensorivideo[1].descrizione = "ALTRO";
+            ram.SensoriVideo[1].video_gen.brightness = 3;
+            // the bus reset that ends a write goes into the revision record (as in Centrale5Tests)
+            CentraleComeCliente();
+            Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+            Assert.Equal("CORTILE", descrizione.Text.Trim());
+            Assert.Equal(7, luminosita.Value);
+            Assert.Equal(0, messaggi);
+        }
+
         /// <summary>The video sensor page's addressing (frmIndirizzaSensoriVideo): the panel is told to address the
         /// sensor, reports it present, and the dialog ends its addressing as done.</summary>
         [Fact]

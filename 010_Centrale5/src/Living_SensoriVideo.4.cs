@@ -140,7 +140,7 @@ namespace Centrale5
       }
 
       // Sensor data is read only after the description read succeeds.
-      if (myDevice.LeggiDescrizioniSirene(ref _ram, _NSensore, ref toolStripProgressBar1))
+      if (myDevice.LeggiDescrizioniSensoriVideo(ref _ram, _NSensore, ref toolStripProgressBar1))
       {
         myDevice.LeggiSensoriVideo(ref _ram, _NSensore, ref toolStripProgressBar1);
       }

@@ -125,6 +125,34 @@ namespace IxraVex.Tests
             Assert.Equal(0, messaggi);
         }
 
+        /// <summary>The first video sensor's page written to the panel (its write button) and read back (its read
+        /// button) over a RAM image changed meanwhile: the brightness comes back from the panel, and the first
+        /// siren's description, edited here and not sent, stays as it is.</summary>
+        [Fact]
+        public void SensoreVideoScrittoERilettoDallaCentrale()
+        {
+            centrale.TipoCentraleLink = Stubs.SimulatoreCentrale.CENTRALE7;
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            NuovaSoluzione(7, 0x0001);
+            dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
+            dati.CommSettings[7].TipoComm = 0;
+            Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Apri(frm.chiavi[frm.idSENSORIVIDEO] + "$0"));
+            NumericUpDown luminosita = Campo<NumericUpDown>(pagina, "nudLuminosita");
+            luminosita.Value = 7;
+            Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+            ram.SensoriVideo[0].video_gen.brightness = 3;
+            ram.Descrizioni.sirene[0].descrizione = "SIRENA ESTERNA";
+            // the bus reset that ends a write goes into the revision record (as in Centrale7LinkTests)
+            Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
+            Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+            Assert.Equal(7, luminosita.Value);
+            Assert.Equal(7, ram.SensoriVideo[0].video_gen.brightness);
+            Assert.Equal("SIRENA ESTERNA", ram.Descrizioni.sirene[0].descrizione);
+            Assert.Equal(0, messaggi);
+        }
+
         /// <summary>The first page of voice messages, from formMain's tree: a message given a coding and a text is
         /// made into speech (the default SAPI 4 path) and put into the panel's message buffer with its length, and plays; written to the
         /// panel over the serial link, cleared here (empty again) and read back from the panel, it is the same.</summary>

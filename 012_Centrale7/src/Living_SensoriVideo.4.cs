@@ -174,7 +174,7 @@ namespace Centrale7
             // The sensor settings are read only if the description read succeeds. StructToForm
             // runs either way, so after a partial failure the form shows whatever _ram already
             // held.
-            if (_myComm.LeggiDescrizioniSirene(ref _ram, _NSensore, ref toolStripProgressBar1))
+            if (_myComm.LeggiDescrizioniSensoriVideo(ref _ram, _NSensore, ref toolStripProgressBar1))
             {
                 _myComm.LeggiSensoriVideo(ref _ram, _NSensore, ref toolStripProgressBar1);
             } 

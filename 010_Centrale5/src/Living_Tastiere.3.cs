@@ -227,7 +227,8 @@ namespace Centrale5
         {
             // Substring(0, 3) throws ArgumentOutOfRangeException if the firmware string is shorter
             // than three characters. The type, model and skin are shown only for firmware strings
-            // starting "5.0", "5.1" or "6.0".
+            // starting "5.0", "5.1" or "6.0"; older ones have only the plain keypad (type 0), whose
+            // macro lists its choice fills.
             if (_Cliente.Firmware.Substring(0, 3) == "5.0" || _Cliente.Firmware.Substring(0, 3) == "5.1" || _Cliente.Firmware.Substring(0, 3) == "6.0")
             {
                 switch (_ram.tastiere[_TASTIERE[0]].TipoTastiera)
@@ -245,6 +246,7 @@ namespace Centrale5
                     case 5: ucTipoTastiera.Value = 5; break;
                 }
             }
+            else ucTipoTastiera.Value = 0;
 
             // The flags byte maps bits 0-7 to these eight checkboxes in order. For example, flags
             // = 0x81 checks chkNoTemperatura and chkEscludiSabotaggio.

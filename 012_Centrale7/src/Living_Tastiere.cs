@@ -15,8 +15,8 @@ namespace Centrale7
         {
             // Only the first three characters of the firmware string are compared, so Substring
             // throws if Firmware is shorter than three characters. The keypad model is shown only
-            // for firmware 5.0, 5.1 and 6.0. For other versions ucTipoTastiera and cmbModello keep
-            // whatever they held before.
+            // for firmware 5.0, 5.1 and 6.0. Older versions have only the plain keypad (type 0),
+            // whose macro lists its choice fills.
             if (_Cliente.Firmware.Substring(0, 3) == "5.0" ||
                 _Cliente.Firmware.Substring(0, 3) == "5.1" ||
                 _Cliente.Firmware.Substring(0, 3) == "6.0")
@@ -41,6 +41,8 @@ namespace Centrale7
                         break;
 
                 }
+            else
+                ucTipoTastiera.Value = 0;
 
             // Bits 0 to 3 of flags map one-to-one onto these four checkboxes. formToStruct writes
             // them back with the same bit numbers.

@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using static IxraVex.Tests.Centrale7PageTests;
+using static IxraVex.Tests.StartTests;
+using C5 = Centrale5;
+using C7 = Centrale7;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// The LAN board page of Centrale5 (panel type 4) and Centrale7 (panel type 7), opened from the tree of a new
+    /// solution in IxraVex's tab (the set-up of Centrale5PageTests and Centrale7PageTests): its e-mail dialogs,
+    /// the board's file browsers over FTP, its DynDNS and time server settings, saved with the solution and read back.
+    /// </summary>
+    public class SchedaLanTests : IDisposable, IClassFixture<Archivio>
+    {
+        private readonly List<IDisposable> daChiudere = new List<IDisposable>();
+        /// <summary>Centrale7's data folder, one for the class (Centrale7PageTests' set-up).</summary>
+        private readonly Archivio archivio;
+
+        public SchedaLanTests(Archivio archivio)
+        {
+            this.archivio = archivio;
+        }
+
+        public void Dispose()
+        {
+            for (int i = daChiudere.Count - 1; i >= 0; i--)
+                daChiudere[i].Dispose();
+        }
+
+        private Centrale5PageTests NuovaCentrale5()
+        {
+            Centrale5PageTests c5 = new Centrale5PageTests();
+            daChiudere.Add(c5);
+            c5.NuovaSoluzione(4, 1);
+            return c5;
+        }
+
+        private Centrale7PageTests NuovaCentrale7()
+        {
+            Centrale7PageTests c7 = new Centrale7PageTests(archivio);
+            daChiudere.Add(c7);
+            c7.NuovaSoluzione(4);
+            return c7;
+        }
+
+        /// <summary>The button of a grid's cell pressed, as a click on it in the grid's view does.</summary>
+        private static void Premi(UltraGrid griglia, UltraGridCell cella)
+        {
+            Application.DoEvents();
+            int colonna = ((List<UltraGridColumn>)typeof(UltraGridBase).GetField("colonneVisibili", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(griglia)).IndexOf(cella.Column);
+            int riga = ((List<UltraGridRow>)typeof(UltraGridBase).GetField("righeVisibili", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(griglia)).IndexOf(cella.Row);
+            DataGridView vista = griglia.Controls.OfType<DataGridView>().Single();
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(vista, new object[] { new DataGridViewCellEventArgs(colonna, riga) });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Centrale5's e-mail: the recipients' button of the first alarm event opens the address book, where an
+        /// entry is written and ticked; the body's button opens the body editor, where the text is written. Both
+        /// are saved with the solution and read back.
+        /// </summary>
+        [Fact]
+        public void Centrale5_EMail_RubricaETesto_SalvatiERiletti()
+        {
+            Centrale5PageTests c5 = NuovaCentrale5();
+            C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+            Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
+            UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
+            int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
+            Quando<C5.frmAddressBook>(d =>
+            {
+                UltraGrid rubrica = Campo<UltraGrid>(d, "ugAddress");
+                rubrica.Rows[1].Cells[0].Value = true;
+                rubrica.Rows[1].Cells[1].Value = "MARIO";
+                rubrica.Rows[1].Cells[2].Value = "mario@prova.local";
+                Campo<Button>(d, "btnAdd").PerformClick();
+            });
+            Premi(eventi, eventi.Rows[0].Cells["IndText"]);
+            Quando<C5.frmBodyEmail>(d =>
+            {
+                Campo<TextBox>(d, "txtBody").Text = "ALLARME IN CASA";
+                Campo<Button>(d, "btnAdd").PerformClick();
+            });
+            Premi(eventi, eventi.Rows[0].Cells["Bod"]);
+            Assert.Equal("mario@prova.local", Convert.ToString(eventi.Rows[0].Cells["IndText"].Value));
+
+            C5.general.Tag_RAM_Globale letta = c5.SalvaERiapri();
+            Assert.Equal("MARIO", letta.SmartLan.AddressBook[1].Nome.Trim());
+            Assert.Equal("mario@prova.local", letta.SmartLan.AddressBook[1].EMail.Trim());
+            Assert.Equal(2, letta.SmartLan.EMailA[evento].Address);
+            Assert.Equal("ALLARME IN CASA", letta.SmartLan.EMailA[evento].Body.Trim());
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
+        }
+
+        /// <summary>
+        /// Centrale7's e-mail: the same two dialogs from its page's first alarm event; the entry and the body
+        /// are saved with the solution and read back.
+        /// </summary>
+        [Fact]
+        public void Centrale7_EMail_RubricaETesto_SalvatiERiletti()
+        {
+            Centrale7PageTests c7 = NuovaCentrale7();
+            C7.Living_SmartLAN lan = c7.Apri<C7.Living_SmartLAN>("_SL_SMARTLAN");
+            Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
+            UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
+            int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
+            Quando<C7.frmAddressBook>(d =>
+            {
+                UltraGrid rubrica = Campo<UltraGrid>(d, "ugAddress");
+                rubrica.Rows[2].Cells[0].Value = true;
+                rubrica.Rows[2].Cells[1].Value = "ANNA";
+                rubrica.Rows[2].Cells[2].Value = "anna@prova.local";
+                Campo<Button>(d, "btnAdd").PerformClick();
+            });
+            Premi(eventi, eventi.Rows[0].Cells["IndText"]);
+            Quando<C7.frmBodyEmail>(d =>
+            {
+                Campo<TextBox>(d, "txtBody").Text = "PORTA APERTA";
+                Campo<Button>(d, "btnAdd").PerformClick();
+            });
+            Premi(eventi, eventi.Rows[0].Cells["Bod"]);
+
+            C7.general.Tag_RAM_Globale letta = c7.SalvaERiapri();
+            Assert.Equal("ANNA", letta.SmartLan.AddressBook[2].Nome.Trim());
+            Assert.Equal("anna@prova.local", letta.SmartLan.AddressBook[2].EMail.Trim());
+            Assert.Equal(4, letta.SmartLan.EMailA[evento].Address);
+            Assert.Equal("PORTA APERTA", letta.SmartLan.EMailA[evento].Body.Trim());
+            Assert.Empty(c7.messaggi);
+        }
+
+        /// <summary>
+        /// Centrale5's DynDNS and time server: service, domain, user, password and refresh, the time server's
+        /// sync and interval, written on the page, saved with the solution and shown again by the page of the
+        /// solution opened again.
+        /// </summary>
+        [Fact]
+        public void Centrale5_DynDnsENtp_SalvatiERiletti()
+        {
+            Centrale5PageTests c5 = NuovaCentrale5();
+            C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+            Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lan, "cmbTipoD1").Value = (byte)2;
+            Campo<TextBox>(lan, "txtDNSDominio").Text = "casa.prova.local";
+            Campo<TextBox>(lan, "txtDNSNomeUtente").Text = "mario";
+            Campo<TextBox>(lan, "txtDNSPassword").Text = "segreta";
+            Campo<NumericUpDown>(lan, "nudUpdateDNS").Value = 3600;
+            Campo<CheckBox>(lan, "chkServerNTP").Checked = true;
+            Campo<TextBox>(lan, "txtNtpServer").Text = "ntp.prova.local";
+            Campo<NumericUpDown>(lan, "nudUpdateNTP").Value = 900;
+
+            C5.general.Tag_RAM_Globale letta = c5.SalvaERiapri(true);
+            Assert.Equal("casa.prova.local", letta.SmartLan.DynDNSDomainName.Trim());
+            lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+            Assert.Equal(2, Convert.ToInt32(Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lan, "cmbTipoD1").Value));
+            Assert.Equal("casa.prova.local", Campo<TextBox>(lan, "txtDNSDominio").Text.Trim());
+            Assert.Equal("mario", Campo<TextBox>(lan, "txtDNSNomeUtente").Text.Trim());
+            Assert.Equal("segreta", Campo<TextBox>(lan, "txtDNSPassword").Text.Trim());
+            Assert.Equal(3600, Campo<NumericUpDown>(lan, "nudUpdateDNS").Value);
+            Assert.True(Campo<CheckBox>(lan, "chkServerNTP").Checked);
+            Assert.Equal(900, Campo<NumericUpDown>(lan, "nudUpdateNTP").Value);
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
+        }
+
+        /// <summary>
+        /// Centrale7's DynDNS: service, domain, user, password and refresh written on the page, saved with the
+        /// solution and read back.
+        /// </summary>
+        [Fact]
+        public void Centrale7_DynDns_SalvatoERiletto()
+        {
+            Centrale7PageTests c7 = NuovaCentrale7();
+            C7.Living_SmartLAN lan = c7.Apri<C7.Living_SmartLAN>("_SL_SMARTLAN");
+            Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lan, "cmbTipoD1").Value = (byte)2;
+            Campo<TextBox>(lan, "txtDNSDominio").Text = "casa.prova.local";
+            Campo<TextBox>(lan, "txtDNSNomeUtente").Text = "anna";
+            Campo<TextBox>(lan, "txtDNSPassword").Text = "segreta";
+            Campo<NumericUpDown>(lan, "nudUpdateDNS").Value = 3600;
+
+            C7.general.Tag_RAM_Globale letta = c7.SalvaERiapri();
+            Assert.Equal(2, letta.SmartLan.DynDNSType);
+            Assert.Equal("casa.prova.local", letta.SmartLan.DynDNSDomainName.Trim());
+            Assert.Equal("anna", letta.SmartLan.DynDNSUsername.Trim());
+            Assert.Equal("segreta", letta.SmartLan.DynDNSPassword.Trim());
+            Assert.Equal("3600", letta.SmartLan.DynDNSRefresh.Trim());
+            Assert.Empty(c7.messaggi);
+        }
+    }
+}

@@ -22,8 +22,8 @@ namespace IxraVex.Tests
     /// </summary>
     public class Centrale5PageTests : IDisposable
     {
-        private globaldatatype dati = new globaldatatype();
-        private globaldatatype.DatiAnagrafici cliente;
+        internal globaldatatype dati = new globaldatatype();
+        internal globaldatatype.DatiAnagrafici cliente;
         private UltraTabControl tabs = new UltraTabControl();
         private readonly Form host = new Form();
         internal formMain form;

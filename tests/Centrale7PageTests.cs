@@ -45,7 +45,7 @@ namespace IxraVex.Tests
             }
         }
 
-        private globaldatatype dati = new globaldatatype();
+        internal globaldatatype dati = new globaldatatype();
         private readonly string cartella;
         private readonly Form host = new Form();
         private UltraTabControl schede = new UltraTabControl();

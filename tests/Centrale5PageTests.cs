@@ -61,9 +61,12 @@ namespace IxraVex.Tests
             FbConnection.ClearAllPools();
         }
 
+        private void NuovaSoluzione(int release, byte modello) => form = NuovaSoluzione(dati, ref cliente, out ram, tabs, host, release, modello);
+
         /// <summary>A new solution of the release and model, as FormMain.nuovoCliente makes it (the RAM image and
         /// general bare, then formMain in the host's tab).</summary>
-        private void NuovaSoluzione(int release, byte modello)
+        internal static formMain NuovaSoluzione(globaldatatype dati, ref globaldatatype.DatiAnagrafici cliente, out general.Tag_RAM_Globale ram,
+            UltraTabControl tabs, Form host, int release, byte modello)
         {
             new general(0, dati, "");
             dati.InizializzaCliente(ref cliente, 4, modello, general.Release[release, 0]);
@@ -73,20 +76,23 @@ namespace IxraVex.Tests
             ram.firmware = cliente.Firmware;
             tabs.Tabs.AddRange(new[] { new UltraTab() });
             host.Controls.Add(tabs);
-            form = new formMain(ref cliente, ref dati, ref ram, ref tabs);
+            formMain form = new formMain(ref cliente, ref dati, ref ram, ref tabs);
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             tabs.Tabs[0].TabPage.Controls.Add(form);
             host.Show();
             form.Show();
             Application.DoEvents();
+            return form;
         }
 
-        private static T Campo<T>(object o, string nome) =>
+        internal static T Campo<T>(object o, string nome) =>
             (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         /// <summary>The node of the key selected in the tree (the page opens), the page shown.</summary>
-        private T Apri<T>(string chiave) where T : Form
+        private T Apri<T>(string chiave) where T : Form => Apri<T>(form, chiave);
+
+        internal static T Apri<T>(formMain form, string chiave) where T : Form
         {
             form.ultraTree1.GetNodeByKey(chiave).Selected = true;
             Application.DoEvents();
@@ -106,7 +112,9 @@ namespace IxraVex.Tests
         }
 
         /// <summary>The CLIENTI row of a stored solution, as frmApriSoluzione lists it.</summary>
-        private DataRow Cliente(long seriale)
+        private DataRow Cliente(long seriale) => Cliente(dati, seriale);
+
+        internal static DataRow Cliente(globaldatatype dati, long seriale)
         {
             DataTable t = new DataTable();
             using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + dati.path_data + "INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Centrale5;
+using globaldef;
+using Infragistics.Win.UltraWinTabControl;
+using Xunit;
+using static IxraVex.Tests.Centrale5CameraTests;
+using static IxraVex.Tests.Centrale5PageTests;
+using static IxraVex.Tests.StartTests;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Centrale5's wireless receiver page with the dialogs it opens (read and write over radio, keys cloned from one
+    /// receiver onto another) against the panel stand-in; the GSM module's macro and read/write dialogs; the keys'
+    /// summary; stored solutions of Centrale5 and Centrale7 deleted from IxraVex's open-solution dialog; the guided
+    /// conversion to the Prime model. Each from formMain as IxraVex's FormMain makes it.
+    /// </summary>
+    public class RadioEArchivioTests : IDisposable
+    {
+        private globaldatatype dati = new globaldatatype();
+        private globaldatatype.DatiAnagrafici cliente;
+        private readonly UltraTabControl tabs = new UltraTabControl();
+        private readonly Form host = new Form();
+        private formMain form;
+        private general.Tag_RAM_Globale ram;
+        private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+
+        public RadioEArchivioTests()
+        {
+            dati.Inizializza_Global_Data(ref dati);
+            dati.path_data = DatabaseTests.CartellaDati() + "/";
+        }
+
+        public void Dispose()
+        {
+            if (centrale.Porta != 0) centrale.Ferma();
+            if (form != null) form.Dispose();
+            host.Dispose();
+            FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+        }
+
+        /// <summary>Writes at a variable of the part's map in a memory (device, number) of the panel stand-in.</summary>
+        private void Scrivi(byte dispositivo, byte numero, string nome, params byte[] valori)
+        {
+            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
+            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, dispositivo, numero, (uint)(int)mappa.GetType().GetField(nome).GetValue(mappa), valori);
+        }
+
+        private byte[] Leggi(byte dispositivo, byte numero, string nome, int n)
+        {
+            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
+            return centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, dispositivo, numero, (uint)(int)mappa.GetType().GetField(nome).GetValue(mappa), n);
+        }
+
+        /// <summary>
+        /// The wireless receiver page (its node under the installation) against a panel with receivers 1 and 2:
+        /// read over radio (the dialog's receiver 1 checked) brings receiver 1's keys and channel into the page; its
+        /// keys cloned onto receiver 2 reach receiver 2; the channel changed on the page and written over radio
+        /// reaches receiver 1.
+        /// </summary>
+        [Fact]
+        public void Ricevitore_LettoClonatoEScrittoViaRadio()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            dati.CommSettings[4].TipoComm = 0;
+            dati.CommSettings[4].SerialeLocale.NumPorta = "COM1";
+            form = NuovaSoluzione(dati, ref cliente, out ram, tabs, host, 4, 1);
+            CentraleComeCliente(centrale, cliente, ram);
+            Scrivi(0, 0, "lettori_via_radio", 0x03);
+            Scrivi(1, 0, "prg_chiavi_ricevitore_BS100", 0x11, 0x22, 0x33, 0x01);
+            Scrivi(1, 0, "prg_extra_ricevitore_BS100", 0, 0, 0, 0, 0, 2, 0);
+            List<string> messaggi = new List<string>();
+            Timer chiudi = Centrale7LinkTests.Messaggi(messaggi);
+
+            frmRicevitoreWireless pagina = Apri<frmRicevitoreWireless>(form, form.chiavi[23]);
+            Quando<frmScriviLeggiViaradio>(d =>
+            {
+                Campo<TreeView>(d, "clRicevitori").Nodes[0].Checked = true;
+                Campo<Button>(d, "button1").PerformClick();
+            });
+            Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+            Assert.Equal(0x22, ram.Ricevitore_viaradio[0].prg_chiavi_ricevitore[0].SN2);
+            Infragistics.Win.UltraWinEditors.UltraComboEditor canale = Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(pagina, "cmbRadioChannel");
+            Assert.Equal(2, Convert.ToInt32(canale.Value));
+            Assert.Empty(messaggi);
+
+            // the keys of the receiver shown (receiver 1) cloned onto receiver 2, chosen in the dialog's list
+            Quando<frmClonaradioChiavi>(d =>
+            {
+                Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(d, "cmbListaRicevitori").Value = 1;
+                Campo<Button>(d, "btnDuplica").PerformClick();
+                Campo<Button>(d, "btnEsci").PerformClick();
+            });
+            Campo<ToolStripButton>(pagina, "toolStripButton4").PerformClick();
+            Assert.Equal(new byte[] { 0x11, 0x22, 0x33, 0x01 }, Leggi(1, 1, "prg_chiavi_ricevitore_BS100", 4));
+            Assert.Single(messaggi);
+
+            // the channel chosen on the page written to receiver 1, after the dialog's question
+            chiudi.Dispose();
+            canale.Value = 1;
+            Quando<frmScriviLeggiViaradio>(d =>
+            {
+                Campo<TreeView>(d, "clRicevitori").Nodes[0].Checked = true;
+                Rispondi("Yes");
+                Campo<Button>(d, "button1").PerformClick();
+            });
+            Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+            Assert.Equal(1, Leggi(1, 0, "prg_extra_ricevitore_BS100", 7)[5]);
+        }
+    }
+}

@@ -1179,9 +1179,47 @@ namespace Centrale5
             this.nudImpulsiZona.ValueChanged += this.nudImpulsiZona_ValueChanged;
             this.nudImpulsiIO.ValueChanged += this.nudImpulsiIO_ValueChanged;
             this.nudImpulsiD1.ValueChanged += this.nudImpulsiD1_ValueChanged;
+            // The groups hold their check editors, each with its bit as Tag (the code walks a group's controls by
+            // position and Tag): areas 0..14; zone, I/O and double options 0..11, the named one option 11; output
+            // options as frmConfiguraUscite tags them, the icon's option (VettoreAltreOpzioniUscite) with no Tag.
+            Raggruppa(this.GrpAreeZona, this.ultraCheckEditor4, this.ultraCheckEditor5, this.ultraCheckEditor6, this.ultraCheckEditor7, this.ultraCheckEditor8, this.ultraCheckEditor9, this.ultraCheckEditor10, this.ultraCheckEditor11, this.ultraCheckEditor12, this.ultraCheckEditor13, this.ultraCheckEditor35, this.ultraCheckEditor34, this.ultraCheckEditor33, this.ultraCheckEditor32, this.ultraCheckEditor29);
+            Raggruppa(this.GrpAreeIO, this.uceIO1, this.uceIO2, this.uceIO3, this.uceIO4, this.uceIO5, this.uceIO6, this.uceIO7, this.uceIO8, this.uceIO9, this.uceIO10, this.uceIO11, this.uceIO12, this.uceIO13, this.uceIO14, this.uceIO15);
+            Raggruppa(this.GrpAreeD1, this.uceD1_1, this.uceD1_2, this.uceD1_3, this.uceD1_4, this.uceD1_5, this.uceD1_6, this.uceD1_7, this.uceD1_8, this.uceD1_9, this.uceD1_10, this.uceD1_11, this.uceD1_12, this.uceD1_13, this.uceD1_14, this.uceD1_15);
+            Raggruppa(this.GrpAreeD2, this.uceD2_1, this.uceD2_2, this.uceD2_3, this.uceD2_4, this.uceD2_5, this.uceD2_6, this.uceD2_7, this.uceD2_8, this.uceD2_9, this.uceD2_10, this.uceD2_11, this.uceD2_12, this.uceD2_13, this.uceD2_14, this.uceD2_15);
+            Raggruppa(this.GrpOpzioniZona, Opzioni(this.uceOPT_I11));
+            Raggruppa(this.GrpOpzioniIO, Opzioni(this.uceOPT_IO11));
+            Raggruppa(this.GrpOpzioniD1, Opzioni(this.uceOPTD1_11));
+            Raggruppa(this.GrpOpzioniD2, Opzioni(this.uceOPTD2_11));
+            Raggruppa(this.GrpOpzioniOut, this.ultraCheckEditor1, this.ultraCheckEditor2, this.ultraCheckEditor3, this.ultraCheckEditor16, this.ultraCheckEditor17, this.ultraCheckEditor18, this.ultraCheckEditor14, this.ultraCheckEditor15, this.ultraCheckEditor19);
+            Raggruppa(this.GrpOpzioniOutIO, this.uceOUT_IO1, this.uceOUT_IO2, this.uceOUT_IO3, this.uceOUT_IO4, this.uceOUT_IO5, this.uceOUT_IO6, this.uceOUT_IO7, this.uceOUT_IO8, this.uceOUT_IO9);
+            this.ultraCheckEditor19.Tag = "";
+            this.uceOUT_IO9.Tag = "";
             this.Controls.Add(pannello);
             pannello.BringToFront();
             this.ResumeLayout(false);
+        }
+
+        /// <summary>The check editors into the group, in rows of three, each tagged with its position.</summary>
+        private static void Raggruppa(Infragistics.Win.Misc.UltraGroupBox gruppo, params Infragistics.Win.UltraWinEditors.UltraCheckEditor[] caselle)
+        {
+            for (int i = 0; i < caselle.Length; i++)
+            {
+                caselle[i].Tag = i.ToString();
+                caselle[i].Location = new System.Drawing.Point(8 + i % 3 * 130, 18 + i / 3 * 22);
+                caselle[i].Size = new System.Drawing.Size(125, 20);
+                gruppo.Controls.Add(caselle[i]);
+            }
+            gruppo.Size = new System.Drawing.Size(400, 24 + (caselle.Length + 2) / 3 * 22);
+        }
+
+        /// <summary>Options 0..10 (editors the code reaches only through the group) and the named option 11.</summary>
+        private static Infragistics.Win.UltraWinEditors.UltraCheckEditor[] Opzioni(Infragistics.Win.UltraWinEditors.UltraCheckEditor undicesima)
+        {
+            Infragistics.Win.UltraWinEditors.UltraCheckEditor[] caselle = new Infragistics.Win.UltraWinEditors.UltraCheckEditor[12];
+            for (int i = 0; i < 11; i++)
+                caselle[i] = new Infragistics.Win.UltraWinEditors.UltraCheckEditor { Name = "uceOpzione" + i };
+            caselle[11] = undicesima;
+            return caselle;
         }
     }
 }

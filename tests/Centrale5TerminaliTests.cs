@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Centrale5;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using static IxraVex.Tests.Centrale5PageTests;
+using static IxraVex.Tests.StartTests;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Centrale5's terminals page (a new solution's formMain in its tab, as Centrale5PageTests makes it) and the
+    /// dialogs it opens: a zone's and an output's configuration from the board's drawing and from the zones'
+    /// summary, saved with the solution and read back.
+    /// </summary>
+    public class Centrale5TerminaliTests : IDisposable
+    {
+        private readonly Centrale5PageTests c = new Centrale5PageTests();
+
+        public void Dispose() => c.Dispose();
+
+        /// <summary>A click (or double click) of that button at that point of the page's drawing, as the panel raises it.</summary>
+        private static void Mouse(Living_Terminali pagina, MouseButtons tasto, int x, int y, bool doppio = false)
+        {
+            Panel disegno = Campo<Panel>(pagina, "pnlDrawing");
+            typeof(Control).GetMethod(doppio ? "OnDoubleClick" : "OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(disegno, new object[] { new MouseEventArgs(tasto, doppio ? 2 : 1, x, y, 0) });
+            Application.DoEvents();
+        }
+
+        /// <summary>A double click on a cell of the summary's grid (its view, as the user's mouse reaches it).</summary>
+        private static void DoppioClic(UltraGrid griglia, int riga, int colonna)
+        {
+            DataGridView vista = Tutti(griglia).OfType<DataGridView>().First();
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(vista, new object[] { new DataGridViewCellEventArgs(colonna, riga) });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// A zone of the 10-zone board (model 1, terminal 6): set as a sensor from the drawing's context menu, then
+        /// double-clicked; in its configuration dialog the description, zone type and an area are changed and
+        /// confirmed, saved with the solution and read back.
+        /// </summary>
+        [Fact]
+        public void ZonaDalDisegno_ConfiguraTerminali_SalvataERiletta()
+        {
+            c.NuovaSoluzione(4, 1);
+            Living_Terminali pagina = c.Apri<Living_Terminali>(c.form.chiavi[2]);
+            Mouse(pagina, MouseButtons.Right, 195, 95);
+            ContextMenuStrip menu = Campo<ContextMenuStrip>(pagina, "contextMenuStrip1");
+            menu.Items.Cast<ToolStripItem>().First(v => v.Text == myLib.StringheFunct.CercaStringa(9199, c.dati.StringheGlobali, 0, true)).PerformClick();
+            menu.Close();
+            short logico = c.ram.VettoreTerminaliFisici[5];
+            Assert.Equal(0, c.ram.Terminali[logico].tipo_term);
+            bool area4 = myLib.general.IsBitSet16(c.ram.Zone[logico].Aree, 3);
+            bool aperto = false;
+            Quando<frmConfiguraTerminali>(d =>
+            {
+                aperto = true;
+                Trova<TextBox>(d, "txtDescrizioneZona").Text = "CUCINA";
+                Trova<UltraComboEditor>(d, "cmbTipoZona").SelectedIndex = 3;
+                Trova<UltraCheckEditor>(d, "ultraCheckEditor7").Checked = !area4;
+                Trova<Button>(d, "btnOk").PerformClick();
+            });
+            Mouse(pagina, MouseButtons.Left, 195, 95, true);
+            Assert.True(aperto);
+            general.Tag_RAM_Globale letta = c.SalvaERiapri();
+            Assert.Equal("CUCINA", letta.Descrizioni.logici[logico].descrizione.Trim());
+            Assert.Equal(3, letta.Zone[logico].tipo_zona);
+            Assert.Equal(!area4, myLib.general.IsBitSet16(letta.Zone[logico].Aree, 3));
+            Assert.Empty(c.errori);
+        }
+
+        /// <summary>
+        /// The board's output A (terminal 11 of the drawing) double-clicked: its dialog's description and monostable
+        /// time are confirmed, saved and read back.
+        /// </summary>
+        [Fact]
+        public void UscitaDalDisegno_ConfiguraUscite_SalvataERiletta()
+        {
+            c.NuovaSoluzione(4, 1);
+            Living_Terminali pagina = c.Apri<Living_Terminali>(c.form.chiavi[2]);
+            bool aperto = false;
+            Quando<frmConfiguraUscite>(d =>
+            {
+                aperto = true;
+                Trova<TextBox>(d, "txtDescrizioneOut").Text = "SIRENA";
+                Trova<NumericUpDown>(d, "nudMonostabileOut").Value = 30;
+                Trova<Button>(d, "btnOk").PerformClick();
+            });
+            Mouse(pagina, MouseButtons.Left, 29, 100, true);
+            Assert.True(aperto);
+            general.Tag_RAM_Globale letta = c.SalvaERiapri();
+            Assert.Equal("SIRENA", letta.Descrizioni.uscitefisse[0].descrizione.Trim());
+            Assert.Equal(30, letta.Uscite[0].tempo_mono & 0x7F);
+            Assert.Empty(c.errori);
+        }
+
+        /// <summary>
+        /// The zones' summary (the zones' node): a zone's row double-clicked opens its configuration dialog; the
+        /// description confirmed there is shown back in the grid, saved and read back.
+        /// </summary>
+        [Fact]
+        public void RiepilogoZone_DoppioClic_ConfiguraTerminali_SalvataERiletta()
+        {
+            c.NuovaSoluzione(4, 1);
+            riepilogo_generico pagina = c.Apri<riepilogo_generico>(c.form.chiavi[14]);
+            UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+            int riga = griglia.Rows.Cast<UltraGridRow>().First(r => Convert.ToInt32(r.Cells["_ID"].Value) == 2).Index;
+            bool aperto = false;
+            Quando<frmConfiguraTerminali>(d =>
+            {
+                aperto = true;
+                Trova<TextBox>(d, "txtDescrizioneZona").Text = "INGRESSO";
+                Trova<Button>(d, "btnOk").PerformClick();
+            });
+            DoppioClic(griglia, riga, 1);
+            Assert.True(aperto);
+            Assert.Contains(griglia.Rows[riga].Cells.Cast<UltraGridCell>(), x => Convert.ToString(x.Value).Trim() == "INGRESSO");
+            general.Tag_RAM_Globale letta = c.SalvaERiapri();
+            Assert.Equal("INGRESSO", letta.Descrizioni.logici[2].descrizione.Trim());
+            Assert.Empty(c.errori);
+        }
+    }
+}

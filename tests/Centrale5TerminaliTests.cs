@@ -76,6 +76,30 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The zone dialog's balancing button (a zone of the 10-zone board, double-clicked on the drawing): the
+        /// wiring diagram of the balancing chosen in the dialog opens beside it.
+        /// </summary>
+        [Fact]
+        public void ZonaDalDisegno_Bilanciamento_MostraLoSchema()
+        {
+            c.NuovaSoluzione(4, 1);
+            Living_Terminali pagina = c.Apri<Living_Terminali>(c.form.chiavi[2]);
+            System.Drawing.Image schema = null;
+            Quando<frmConfiguraTerminali>(d =>
+            {
+                Trova<UltraComboEditor>(d, "cmbBilanciamentoZona").SelectedIndex = 2;
+                Trova<Infragistics.Win.Misc.UltraButton>(d, "ultraButton1").PerformClick();
+                frmBilanciamento bilanciamento = Application.OpenForms.OfType<frmBilanciamento>().Single();
+                schema = Trova<PictureBox>(bilanciamento, "pictureBox1").Image;
+                bilanciamento.Close();
+                Trova<Button>(d, "btnChiudi").PerformClick();
+            });
+            Mouse(pagina, MouseButtons.Left, 195, 95, true);
+            Assert.NotNull(schema);
+            Assert.Empty(c.errori);
+        }
+
+        /// <summary>
         /// The board's output A (terminal 11 of the drawing) double-clicked: its dialog's description and monostable
         /// time are confirmed, saved and read back.
         /// </summary>

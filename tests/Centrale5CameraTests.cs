@@ -78,7 +78,7 @@ namespace IxraVex.Tests
             Application.DoEvents();
         }
 
-        internal static T Campo<T>(object o, string nome)
+        private static T Campo<T>(object o, string nome)
         {
             return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
@@ -107,7 +107,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
-        internal static void Quando<T>(Action<T> azione) where T : Form
+        private static void Quando<T>(Action<T> azione) where T : Form
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>

@@ -45,15 +45,15 @@ namespace IxraVex.Tests
             }
         }
 
-        private globaldatatype dati = new globaldatatype();
+        internal globaldatatype dati = new globaldatatype();
         private readonly string cartella;
         private readonly Form host = new Form();
         private UltraTabControl schede = new UltraTabControl();
-        private globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
-        private general.Tag_RAM_Globale ram;
-        private formMain frm;
+        internal globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
+        internal general.Tag_RAM_Globale ram;
+        internal formMain frm;
         /// <summary>Texts of the message boxes the pages showed (each closed as it shows).</summary>
-        private readonly List<string> messaggi = new List<string>();
+        internal readonly List<string> messaggi = new List<string>();
         private readonly Timer chiudiMessaggi = new Timer { Interval = 100 };
 
         public Centrale7PageTests(Archivio archivio)
@@ -80,7 +80,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>A new solution of the firmware release given (general.Release row), in IxraVex's tab.</summary>
-        private void NuovaSoluzione(int release)
+        internal void NuovaSoluzione(int release)
         {
             // As FormMain.nuovoCliente creates a panel type 7 solution in its tab; keypad 1 and siren 1 on the bus.
             schede.Tabs.AddRange(new UltraTab[] { new UltraTab() });
@@ -103,7 +103,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>Selects the node with this key in the tree, as a click does, and returns the page it opened.</summary>
-        private T Apri<T>(string chiave) where T : Form
+        internal T Apri<T>(string chiave) where T : Form
         {
             frm.ultraTree1.GetNodeByKey(chiave).Selected = true;
             Application.DoEvents();
@@ -111,13 +111,13 @@ namespace IxraVex.Tests
             return Assert.IsType<T>(pannello.Controls.Cast<Control>().Single());
         }
 
-        private static F Campo<F>(object o, string nome)
+        internal static F Campo<F>(object o, string nome)
         {
             return (F)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         /// <summary>Back on the tree tab (the page closes into the RAM image), File > Save, then the solution opened again.</summary>
-        private general.Tag_RAM_Globale SalvaERiapri()
+        internal general.Tag_RAM_Globale SalvaERiapri()
         {
             frm.tabControl1.Tabs[0].Selected = true;
             Application.DoEvents();

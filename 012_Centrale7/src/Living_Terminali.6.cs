@@ -204,6 +204,12 @@ namespace Centrale7
             StructToForm();
         }
 
+        /// <summary>The drawing's model of boards and terminals is built from the RAM image as the page opens.</summary>
+        void Living_Terminali_Load(Object sender, System.EventArgs e)
+        {
+            StructToForm();
+        }
+
         /// <summary>
         /// True if any component with this ordinal is wireless. The result is false when there is
         /// no match.

@@ -1520,6 +1520,7 @@ namespace Centrale7
         	this.Text = "Living_Terminali";
         	this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
         	this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Living_Terminali_FormClosing);
+        	this.Load += new System.EventHandler(this.Living_Terminali_Load);
         	this.contextMenuStrip1.ResumeLayout(false);
         	this.toolStrip1.ResumeLayout(false);
         	this.toolStrip1.PerformLayout();

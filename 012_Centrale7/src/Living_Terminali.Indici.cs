@@ -3,8 +3,8 @@ namespace Centrale7
     public partial class Living_Terminali
     {
         /// <summary>
-        /// Physical terminal index of terminal Terminale of device Device (0 board, 1 two-terminal
-        /// expansion, 2 five-terminal expansion) with ordinal OrdDevice, in the bands of the
+        /// Physical terminal index of terminal Terminale of device Device (0 or 3 board, 1 two-terminal
+        /// device, 2 five-terminal expansion) with ordinal OrdDevice, in the bands of the
         /// solution's model; -1 outside them.
         /// </summary>
         private short TrovaIndiceCorrispondente(int Device, int OrdDevice, int Terminale)
@@ -18,15 +18,15 @@ namespace Centrale7
         /// </summary>
         /// <summary>
         /// Kinds of component in the installation drawing (currimpianto.componenti[].device), as
-        /// the terminal page's devices number them: 0 the board, 1 the 10-zone board, 2 an
-        /// expansion, 3 a keypad.
+        /// the terminal page's devices number them (ElaboraSelezione): 0 the board, 1 a keypad, 2 an
+        /// expansion, 3 the 10-zone board.
         /// </summary>
         private enum componenti
         {
             centrale = Centrale,
-            centrale10Z = Centrale10Z,
+            tastiera = 1,
             espansione = 2,
-            tastiera = 3
+            centrale10Z = 3
         }
 
         /// <summary>

@@ -523,5 +523,30 @@ namespace Centrale7
                     break;
             }
         }
+
+        /// <summary>
+        /// The lists are filled before StructToForm selects values in them; _SetDefault is set once every
+        /// control holds the terminal's values.
+        /// </summary>
+        private void frmConfiguraTerminali_Load(object sender, System.EventArgs e)
+        {
+            this.btnOk.Text = StringheFunct.CercaStringa(9304, this._DatiGlobali.StringheGlobali, 0, true);
+            this.btnChiudi.Text = StringheFunct.CercaStringa(9305, this._DatiGlobali.StringheGlobali, 0, true);
+            this.Inizializza();
+            this.StructToForm();
+            this._SetDefault = true;
+        }
+
+        /// <summary>Only OK copies the dialog into the RAM image; Chiudi closes without saving.</summary>
+        private void btnOk_Click(object sender, System.EventArgs e)
+        {
+            this.FormToStruct();
+            base.Close();
+        }
+
+        private void btnChiudi_Click(object sender, System.EventArgs e)
+        {
+            base.Close();
+        }
     }
 }

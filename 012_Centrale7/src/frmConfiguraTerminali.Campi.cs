@@ -23,9 +23,11 @@ namespace Centrale7
         internal int _OrdDevice;
         internal Centrale7.general.Tag_RAM_Globale _ram;
         internal int _Terminale;
-        internal object /*?*/ _TipoTerminale;
+        internal byte _TipoTerminale;
         internal bool _viaradio;
         internal System.Windows.Forms.Button btnAnalisiRF;
+        internal System.Windows.Forms.Button btnChiudi;
+        internal System.Windows.Forms.Button btnOk;
         internal System.Windows.Forms.CheckBox chkInterblocco;
         internal System.Windows.Forms.CheckBox chkInterbloccoIO;
         internal System.Windows.Forms.CheckBox chkRTDouble;
@@ -254,6 +256,8 @@ namespace Centrale7
         private void InitializeComponent()
         {
             this.btnAnalisiRF = new System.Windows.Forms.Button();
+            this.btnChiudi = new System.Windows.Forms.Button();
+            this.btnOk = new System.Windows.Forms.Button();
             this.chkInterblocco = new System.Windows.Forms.CheckBox();
             this.chkInterbloccoIO = new System.Windows.Forms.CheckBox();
             this.chkRTDouble = new System.Windows.Forms.CheckBox();
@@ -1370,7 +1374,18 @@ namespace Centrale7
             this.ultraGroupBox4.Location = new System.Drawing.Point(8, 1044);
             this.ultraGroupBox4.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.ultraGroupBox4);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Location = new System.Drawing.Point(138, 1044);
+            this.btnOk.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.btnOk);
+            this.btnChiudi.Name = "btnChiudi";
+            this.btnChiudi.Location = new System.Drawing.Point(268, 1044);
+            this.btnChiudi.Size = new System.Drawing.Size(120, 22);
+            this.Controls.Add(this.btnChiudi);
             this.btnAnalisiRF.Click += this.btnAnalisiRF_Click;
+            this.btnOk.Click += this.btnOk_Click;
+            this.btnChiudi.Click += this.btnChiudi_Click;
+            this.Load += this.frmConfiguraTerminali_Load;
             this.chkRTOut.CheckedChanged += this.chkRTOut_CheckedChanged;
             this.cmbIconaIO.ValueChanged += this.cmbIconaIO_ValueChanged;
             this.cmbIconaOUT.ValueChanged += this.cmbIconaOUT_ValueChanged;

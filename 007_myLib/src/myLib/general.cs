@@ -395,14 +395,14 @@ namespace myLib
         }
 
         /// <summary>
-        /// Index of terminal terminale of the device (0 board, 1 two-terminal expansion, 2
-        /// five-terminal expansion) with ordinal ordinale; -1 when the model or device is unknown.
+        /// Index of terminal terminale of the device (0 board, 3 the 10-terminal board, 1 two-terminal
+        /// expansion, 2 five-terminal expansion) with ordinal ordinale; -1 when the model or device is unknown.
         /// </summary>
         public static short TrovaIndiceCorrispondente(byte modello, int device, int ordinale, int terminale)
         {
             int max5, base2, max2;
             if (!BandeModello(modello, out max5, out base2, out max2)) return -1;
-            if (device == 0) return (short)terminale;
+            if (device == 0 || device == 3) return (short)terminale;
             if (device == 2 && ordinale < max5) return (short)(10 + ordinale * 5 + terminale);
             if (device == 1 && ordinale < max2) return (short)(base2 + ordinale * 2 + terminale);
             return -1;

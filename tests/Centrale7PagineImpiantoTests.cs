@@ -30,12 +30,13 @@ namespace IxraVex.Tests
             typeof(Control).GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(tasto, 1, x, y, 0) });
 
         /// <summary>
-        /// The terminals page (its node under the installation): the board's first terminal made a zone from its
-        /// menu (right click, point to point), its dialog opened by a double click; the zone's name and type
-        /// chosen there and confirmed are saved and read back.
+        /// The terminals page (its node under the installation), on the 10-zone board: its first terminal made a
+        /// zone from its menu (right click, point to point), its dialog opened by a double click, the zone's name
+        /// and type chosen there; the board's first output's dialog (double click), its name and pulse time. Both
+        /// confirmed are saved and read back.
         /// </summary>
         [Fact]
-        public void ZonaDalDialogoDeiTerminaliSalvataERiletta()
+        public void ZonaEUscitaDaiDialoghiDeiTerminaliSalvateERilette()
         {
             c7.NuovaSoluzione(4);
             Living_Terminali pagina = c7.Apri<Living_Terminali>(c7.frm.chiavi[2]);
@@ -49,12 +50,21 @@ namespace IxraVex.Tests
                 Campo<Button>(d, "btnOk").PerformClick();
             });
             Mouse(disegno, "OnDoubleClick", MouseButtons.Left, 94, 100);
+            Quando<frmConfiguraUscite>(d =>
+            {
+                Campo<TextBox>(d, "txtDescrizioneOut").Text = "SIRENA";
+                Campo<NumericUpDown>(d, "nudMonostabileOut").Value = 5;
+                Campo<Button>(d, "btnOk").PerformClick();
+            });
+            Mouse(disegno, "OnDoubleClick", MouseButtons.Left, 29, 100);
 
             general.Tag_RAM_Globale letta = c7.SalvaERiapri();
             int logico = letta.VettoreTerminaliFisici[myLib.general.TrovaIndiceCorrispondente((byte)c7.cliente.Modello, 3, 0, 0)];
             Assert.NotEqual(0xFF, logico);
             Assert.Equal("INGRESSO", letta.Descrizioni.logici[logico].descrizione.Trim());
             Assert.Equal(2, letta.Zone[logico].tipo_zona);
+            Assert.Equal("SIRENA", letta.Descrizioni.uscitefisse[0].descrizione.Trim());
+            Assert.Equal(5, letta.Uscite[0].tempo_mono & 0x7F);
             Assert.Equal(new[] { "9481" }, c7.messaggi);
         }
     }

@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Centrale7;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using static IxraVex.Tests.Centrale7PageTests;
 using static IxraVex.Tests.StartTests;
@@ -67,5 +68,46 @@ namespace IxraVex.Tests
             Assert.Equal(5, letta.Uscite[0].tempo_mono & 0x7F);
             Assert.Equal(new[] { "9481" }, c7.messaggi);
         }
+        /// <summary>
+        /// The event log page (its node) of a saved solution with two entries ten days apart, saved with the page's
+        /// button: its delete button with a range of dates in the date dialog (FormLimitiDate) removes the first
+        /// from the grid and the database; the log in memory emptied, its load button with a range holding both days
+        /// reads back only the second.
+        /// </summary>
+        [Fact]
+        public void RegistroEventiEliminatoERicaricatoTraDueDate()
+        {
+            c7.NuovaSoluzione(4);
+            DateTime primo = new DateTime(2026, 3, 10, 8, 0, 0), secondo = new DateTime(2026, 3, 20, 8, 0, 0);
+            for (int i = 0; i < 2; i++)
+            {
+                c7.ram.logger[i].logger_type.data = 0x80 | 8;
+                c7.ram.logger[i].event_time = myLib.general.DateTimeToSeconds(1, i == 0 ? primo : secondo);
+            }
+            new Database(c7.frm, c7.dati.StringheGlobali).SaveProgrammazione(c7.cliente, ref c7.cliente.Seriale, c7.dati.path_data + "inimdata.fdb", c7.ram);
+            c7.frm.AggiornaCliente(c7.cliente);
+            Living_Logger pagina = c7.Apri<Living_Logger>("_SL_LOGGER");
+            UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+            Assert.Equal(2, griglia.Rows.Count);
+            Campo<ToolStripButton>(pagina, "tbSave").PerformClick();
+
+            Date(primo.Date.AddDays(-1), primo.Date);
+            Campo<ToolStripButton>(pagina, "tbElimina").PerformClick();
+            Assert.Equal(1, griglia.Rows.Count);
+            c7.ram.logger[1].logger_type.data = 0xFF;
+            Date(primo.Date, secondo.Date);
+            Campo<ToolStripButton>(pagina, "tbLoad").PerformClick();
+            Assert.Equal(1, griglia.Rows.Count);
+            Assert.Equal(secondo, Convert.ToDateTime(griglia.Rows[0].Cells[1].Value));
+            Assert.Empty(c7.messaggi);
+        }
+
+        /// <summary>The next date dialog: from and to chosen, confirmed.</summary>
+        private static void Date(DateTime da, DateTime a) => Quando<Centrale7.FormLimitiDate>(d =>
+        {
+            d.ultraDateTimeEditor1.Value = da;
+            d.ultraDateTimeEditor2.Value = a;
+            Campo<Infragistics.Win.Misc.UltraButton>(d, "ultraButton1").PerformClick();
+        });
     }
 }

@@ -49,7 +49,7 @@ namespace IxraVex.Tests
         private readonly string cartella;
         private readonly Form host = new Form();
         private UltraTabControl schede = new UltraTabControl();
-        private globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
+        internal globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
         internal general.Tag_RAM_Globale ram;
         internal formMain frm;
         /// <summary>Texts of the message boxes the pages showed (each closed as it shows).</summary>

@@ -1,0 +1,113 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Centrale7;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using static IxraVex.Tests.Centrale7PageTests;
+using static IxraVex.Tests.StartTests;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// The installation pages of Centrale7's formMain (panel type 7) and their dialogs, in a new solution of IxraVex's
+    /// tab made as Centrale7PageTests makes it: what a dialog of a page edits is saved and read back (the terminals
+    /// page first tells, once, of the wireless devices: message 9481).
+    /// </summary>
+    public class Centrale7PagineImpiantoTests : IDisposable, IClassFixture<Archivio>
+    {
+        private readonly Centrale7PageTests c7;
+
+        public Centrale7PagineImpiantoTests(Archivio archivio)
+        {
+            c7 = new Centrale7PageTests(archivio);
+        }
+
+        public void Dispose() => c7.Dispose();
+
+        /// <summary>A mouse click (evento "OnClick" or "OnDoubleClick") at x, y of the control, as the mouse raises it.</summary>
+        private static void Mouse(Control c, string evento, MouseButtons tasto, int x, int y) =>
+            typeof(Control).GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(tasto, 1, x, y, 0) });
+
+        /// <summary>
+        /// The terminals page (its node under the installation), on the 10-zone board: its first terminal made a
+        /// zone from its menu (right click, point to point), its dialog opened by a double click, the zone's name
+        /// and type chosen there; the board's first output's dialog (double click), its name and pulse time. Both
+        /// confirmed are saved and read back.
+        /// </summary>
+        [Fact]
+        public void ZonaEUscitaDaiDialoghiDeiTerminaliSalvateERilette()
+        {
+            c7.NuovaSoluzione(4);
+            Living_Terminali pagina = c7.Apri<Living_Terminali>(c7.frm.chiavi[2]);
+            Panel disegno = Campo<Panel>(pagina, "pnlDrawing");
+            Mouse(disegno, "OnClick", MouseButtons.Right, 94, 100);
+            Campo<ContextMenuStrip>(pagina, "contextMenuStrip1").Items[0].PerformClick();
+            Quando<frmConfiguraTerminali>(d =>
+            {
+                Campo<TextBox>(d, "txtDescrizioneZona").Text = "INGRESSO";
+                Campo<UltraComboEditor>(d, "cmbTipoZona").SelectedIndex = 2;
+                Campo<Button>(d, "btnOk").PerformClick();
+            });
+            Mouse(disegno, "OnDoubleClick", MouseButtons.Left, 94, 100);
+            Quando<frmConfiguraUscite>(d =>
+            {
+                Campo<TextBox>(d, "txtDescrizioneOut").Text = "SIRENA";
+                Campo<NumericUpDown>(d, "nudMonostabileOut").Value = 5;
+                Campo<Button>(d, "btnOk").PerformClick();
+            });
+            Mouse(disegno, "OnDoubleClick", MouseButtons.Left, 29, 100);
+
+            general.Tag_RAM_Globale letta = c7.SalvaERiapri();
+            int logico = letta.VettoreTerminaliFisici[myLib.general.TrovaIndiceCorrispondente((byte)c7.cliente.Modello, 3, 0, 0)];
+            Assert.NotEqual(0xFF, logico);
+            Assert.Equal("INGRESSO", letta.Descrizioni.logici[logico].descrizione.Trim());
+            Assert.Equal(2, letta.Zone[logico].tipo_zona);
+            Assert.Equal("SIRENA", letta.Descrizioni.uscitefisse[0].descrizione.Trim());
+            Assert.Equal(5, letta.Uscite[0].tempo_mono & 0x7F);
+            Assert.Equal(new[] { "9481" }, c7.messaggi);
+        }
+        /// <summary>
+        /// The event log page (its node) of a saved solution with two entries ten days apart, saved with the page's
+        /// button: its delete button with a range of dates in the date dialog (FormLimitiDate) removes the first
+        /// from the grid and the database; the log in memory emptied, its load button with a range holding both days
+        /// reads back only the second.
+        /// </summary>
+        [Fact]
+        public void RegistroEventiEliminatoERicaricatoTraDueDate()
+        {
+            c7.NuovaSoluzione(4);
+            DateTime primo = new DateTime(2026, 3, 10, 8, 0, 0), secondo = new DateTime(2026, 3, 20, 8, 0, 0);
+            for (int i = 0; i < 2; i++)
+            {
+                c7.ram.logger[i].logger_type.data = 0x80 | 8;
+                c7.ram.logger[i].event_time = myLib.general.DateTimeToSeconds(1, i == 0 ? primo : secondo);
+            }
+            new Database(c7.frm, c7.dati.StringheGlobali).SaveProgrammazione(c7.cliente, ref c7.cliente.Seriale, c7.dati.path_data + "inimdata.fdb", c7.ram);
+            c7.frm.AggiornaCliente(c7.cliente);
+            Living_Logger pagina = c7.Apri<Living_Logger>("_SL_LOGGER");
+            UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+            Assert.Equal(2, griglia.Rows.Count);
+            Campo<ToolStripButton>(pagina, "tbSave").PerformClick();
+
+            Date(primo.Date.AddDays(-1), primo.Date);
+            Campo<ToolStripButton>(pagina, "tbElimina").PerformClick();
+            Assert.Equal(1, griglia.Rows.Count);
+            c7.ram.logger[1].logger_type.data = 0xFF;
+            Date(primo.Date, secondo.Date);
+            Campo<ToolStripButton>(pagina, "tbLoad").PerformClick();
+            Assert.Equal(1, griglia.Rows.Count);
+            Assert.Equal(secondo, Convert.ToDateTime(griglia.Rows[0].Cells[1].Value));
+            Assert.Empty(c7.messaggi);
+        }
+
+        /// <summary>The next date dialog: from and to chosen, confirmed.</summary>
+        private static void Date(DateTime da, DateTime a) => Quando<Centrale7.FormLimitiDate>(d =>
+        {
+            d.ultraDateTimeEditor1.Value = da;
+            d.ultraDateTimeEditor2.Value = a;
+            Campo<Infragistics.Win.Misc.UltraButton>(d, "ultraButton1").PerformClick();
+        });
+    }
+}

@@ -22,15 +22,15 @@ namespace IxraVex.Tests
     /// </summary>
     public class Centrale5PageTests : IDisposable
     {
-        private globaldatatype dati = new globaldatatype();
-        private globaldatatype.DatiAnagrafici cliente;
+        internal globaldatatype dati = new globaldatatype();
+        internal globaldatatype.DatiAnagrafici cliente;
         private UltraTabControl tabs = new UltraTabControl();
         private readonly Form host = new Form();
-        private formMain form;
-        private general.Tag_RAM_Globale ram;
+        internal formMain form;
+        internal general.Tag_RAM_Globale ram;
         /// <summary>The message boxes shown (closed as soon as they show) and the exceptions of the message loop.</summary>
-        private readonly List<string> messaggi = new List<string>();
-        private readonly List<Exception> errori = new List<Exception>();
+        internal readonly List<string> messaggi = new List<string>();
+        internal readonly List<Exception> errori = new List<Exception>();
         private readonly System.Windows.Forms.Timer chiudi = new System.Windows.Forms.Timer { Interval = 100 };
 
         public Centrale5PageTests()
@@ -63,7 +63,7 @@ namespace IxraVex.Tests
 
         /// <summary>A new solution of the release and model, as FormMain.nuovoCliente makes it (the RAM image and
         /// general bare, then formMain in the host's tab).</summary>
-        private void NuovaSoluzione(int release, byte modello)
+        internal void NuovaSoluzione(int release, byte modello)
         {
             new general(0, dati, "");
             dati.InizializzaCliente(ref cliente, 4, modello, general.Release[release, 0]);
@@ -82,11 +82,11 @@ namespace IxraVex.Tests
             Application.DoEvents();
         }
 
-        private static T Campo<T>(object o, string nome) =>
+        internal static T Campo<T>(object o, string nome) =>
             (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         /// <summary>The node of the key selected in the tree (the page opens), the page shown.</summary>
-        private T Apri<T>(string chiave) where T : Form
+        internal T Apri<T>(string chiave) where T : Form
         {
             form.ultraTree1.GetNodeByKey(chiave).Selected = true;
             Application.DoEvents();
@@ -96,7 +96,7 @@ namespace IxraVex.Tests
 
         /// <summary>Back on the tree tab (the page closes and leaves its edits in the RAM image), the solution saved
         /// as FormMain's "save" does, then opened again as FormMain's "open" does.</summary>
-        private general.Tag_RAM_Globale SalvaERiapri(bool nelTab = false)
+        internal general.Tag_RAM_Globale SalvaERiapri(bool nelTab = false)
         {
             form.tabControl1.Tabs[0].Selected = true;
             Application.DoEvents();

@@ -359,7 +359,7 @@ namespace Centrale5
                 general.DeterminaLUBound1(_Cliente.Firmware, dettaglio, ref lb, ref ub);
                 string gruppo = DescrizioneGruppoEventi(dettaglio);
                 UltraTreeNode nodo = ramo.Nodes.Add(chiavi[idCATEVENTI] + "$" + dettaglio, gruppo);
-                for (int ev = lb; ev <= ub && ev < num; ev++)
+                for (int ev = lb; ev < ub && ev < num; ev++)
                     nodo.Nodes.Add(chiavi[idEVENTI] + "$" + dettaglio + "$" + (ev - lb), gruppo + " (" + (ev - lb + 1) + ")");
             }
         }
@@ -584,8 +584,12 @@ namespace Centrale5
                     pagina = Riepilogo(8, n);
                     break;
                 case idEVENTI:
-                    // Key "_SL_EVENTI$group$event": the page takes the event inside its group.
-                    if (parti.Length > 2)
+                    // Key "_SL_EVENTI$group$event": the page takes the event inside its group. The
+                    // event page holds the events of firmware up to 3.0 (eventi); later firmware's
+                    // events (evento4) are edited in their group's summary.
+                    if (parti.Length > 2 && "1.0 2.0 2.1 3.0".IndexOf(_Cliente.Firmware.Substring(0, 3)) < 0)
+                        pagina = Riepilogo(8, n);
+                    else if (parti.Length > 2)
                         pagina = new Living_eventi(ref _Tag_RAM, ref _DatiGlobali, new int[] { Convert.ToInt32(parti[2]) }, ultraTree1, 1, ProgressBar0, ref _Cliente, new int[] { n }, this);
                     break;
                 case idMESSAGGI:

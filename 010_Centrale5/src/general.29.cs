@@ -632,11 +632,12 @@ namespace Centrale5
                     // forced to "100" whatever the value of s was. This overwrites the loop index
                     // stored just above.
                     IDGruppoEvento = "100";
-                    // The run from IDX_SABOTAGGIO_CENTRALE_ANTIAPERTURA to IDX_CREDITO_SCARSO is
-                    // handled as single events, not one event per item. It relies on these indexes
-                    // being consecutive and laid out in the same order as the firmware numbers
-                    // that follow the super-key block.
-                    for (int c = general.IDX_SABOTAGGIO_CENTRALE_ANTIAPERTURA; c <= general.IDX_CREDITO_SCARSO; c++)
+                    // The run from IDX_SABOTAGGIO_CENTRALE_ANTIAPERTURA to the firmware's last
+                    // category (IDX_CREDITO_SCARSO on 5.0, IDX_MALFUNZIONAMENTO_USCITA before it)
+                    // is handled as single events, not one event per item. It relies on these
+                    // indexes being consecutive and laid out in the same order as the firmware
+                    // numbers that follow the super-key block.
+                    for (int c = general.IDX_SABOTAGGIO_CENTRALE_ANTIAPERTURA; c < general.MAX_NUM_INT_EVENTI; c++)
                     {
                         // Only firmware 1.0 to 5.0 have an entry in this chain. For 5.1, 6.0 or an
                         // unknown version nothing matches here, and the loop goes on to the empty

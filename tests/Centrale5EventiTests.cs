@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Centrale5;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using static IxraVex.Tests.Centrale5PageTests;
+
+namespace IxraVex.Tests
+{
+    /// <summary>
+    /// Centrale5 (panel type 4): the events page, the voice message functions, the siren summary and the summary
+    /// grids' copy/paste, opened from formMain's tree of a new solution as Centrale5PageTests opens them.
+    /// </summary>
+    public class Centrale5EventiTests : IDisposable
+    {
+        private readonly Centrale5PageTests c5 = new Centrale5PageTests();
+
+        public void Dispose() => c5.Dispose();
+
+        /// <summary>
+        /// An event's page of firmware 3.0 (the third event of the user code group, from the tree): its event code
+        /// and periodic option are saved and read back at the event's place in the panel's event table; its group
+        /// lists as many events as the table holds.
+        /// </summary>
+        [Fact]
+        public void PaginaEvento30_CodiceEPeriodico_SalvatiERiletti()
+        {
+            c5.NuovaSoluzione(3, 1);
+            short lb = 0, ub = 0;
+            general.DeterminaLUBound(c5.cliente.Firmware, general.IDX_RICONOSCIMENTO_CODICE_UTENTE, ref lb, ref ub);
+            string chiave = c5.form.chiavi[9] + "$" + general.IDX_RICONOSCIMENTO_CODICE_UTENTE + "$2";
+            Assert.Equal(ub - lb, c5.form.ultraTree1.GetNodeByKey(chiave).Parent.Nodes.Count);
+            Living_eventi pagina = c5.Apri<Living_eventi>(chiave);
+            Campo<UltraTextEditor>(pagina, "ultraTextEditor2").Text = "3A";
+            Campo<UltraCheckEditor>(pagina, "ckEvPer").Checked = true;
+            general.Tag_RAM_Globale letta = c5.SalvaERiapri();
+            Assert.Equal(0x3A, letta.eventi[lb + 2].event_code_att);
+            Assert.True(myLib.general.IsBitSet16(letta.eventi[lb + 2].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO));
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
+        }
+
+        /// <summary>
+        /// An event of firmware 4.0 (the third of the user code group, from the tree) opens its group's summary,
+        /// which holds 4.0's events: the event's first phone number ticked in its row is saved and read back.
+        /// </summary>
+        [Fact]
+        public void Evento40_RiepilogoDelGruppo_SalvatoERiletto()
+        {
+            c5.NuovaSoluzione(4, 1);
+            short lb = 0, ub = 0;
+            general.DeterminaLUBound(c5.cliente.Firmware, general.IDX_RICONOSCIMENTO_CODICE_UTENTE, ref lb, ref ub);
+            riepilogo_generico pagina = c5.Apri<riepilogo_generico>(c5.form.chiavi[9] + "$" + general.IDX_RICONOSCIMENTO_CODICE_UTENTE + "$2");
+            UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+            griglia.Rows.Cast<UltraGridRow>().First(r => Convert.ToInt32(r.Cells["_Progressivo"].Value) == 2).Cells[1].Value = true;
+            general.Tag_RAM_Globale letta = c5.SalvaERiapri();
+            Assert.True(myLib.general.IsBitSet16(letta.evento4[lb + 2].numtel_on.num, 0));
+            Assert.False(myLib.general.IsBitSet16(letta.evento4[lb + 1].numtel_on.num, 0));
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
+        }
+
+        /// <summary>
+        /// The programmable events page of firmware 4.0: the category of the panel's single events (100) lists them
+        /// (from the anti-opening tamper to the output fault, the last of 4.0's categories) and shows the first.
+        /// </summary>
+        [Fact]
+        public void PaginaEventiProgrammabili40_CategoriaEventiSingoli()
+        {
+            c5.NuovaSoluzione(4, 1);
+            frmEventoProgrammabile pagina = c5.Apri<frmEventoProgrammabile>(c5.form.chiavi[28]);
+            Campo<UltraComboEditor>(pagina, "uceCatEventi").Value = 100;
+            UltraComboEditor eventi = Campo<UltraComboEditor>(pagina, "ucEventi1");
+            Assert.Equal(general.IDX_MALFUNZIONAMENTO_USCITA - general.IDX_SABOTAGGIO_CENTRALE_ANTIAPERTURA + 1, eventi.Items.Count);
+            Assert.Equal(0, eventi.SelectedIndex);
+            Assert.Empty(c5.errori);
+        }
+    }
+}

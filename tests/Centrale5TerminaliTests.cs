@@ -149,5 +149,62 @@ namespace IxraVex.Tests
             Assert.Equal("INGRESSO", letta.Descrizioni.logici[2].descrizione.Trim());
             Assert.Empty(c.errori);
         }
+
+        /// <summary>
+        /// The RF field analysis of a wireless zone (terminal 1 of a wireless expansion, receiver 0 on the bus):
+        /// from its zone dialog's button the analysis reads from the receiver, through the panel stand-in, its map of
+        /// enrolled devices and the levels it last measured, and charts the zone's signal and the field's noise.
+        /// </summary>
+        [Fact]
+        public void ZonaViaRadio_AnalisiCampo_LeggeIlRicevitore()
+        {
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.Avvia();
+            try
+            {
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+                // What receiver 0 holds: its name (an AR receiver), its map of devices after the answer's 0xCC,
+                // device 0 on the expansion's terminal 1, and the last levels: device 0's signal, the noise.
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, 65200, System.Text.Encoding.ASCII.GetBytes("RICEVITOREAR"));
+                byte[] mappa = Enumerable.Repeat((byte)0xFF, 151).ToArray();
+                for (int k = 0; k < 5; k++)
+                    mappa[k * 30] = 0xCC;
+                mappa[1] = 1;
+                mappa[3] = 0;
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, 0x9000, mappa);
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, 0x500, new byte[] { 120, 0, 0, 0, 35, 0, 0, 0, 0, 0, 0 });
+                c.NuovaSoluzione(4, 1);
+                c.dati.CommSettings[7].IPAddress = "127.0.0.1:" + centrale.Porta;
+                c.dati.CommSettings[7].TipoComm = 1;
+                c.dati.CommSettings[7].UserNameTCP = "";
+                c.dati.CommSettings[7].PasswordTCP = "";
+                c.ram.expander.presenti = 1;
+                c.ram.exp_wireless.abilitati = 1;
+                c.SalvaERiapri(true);
+                c.ram.Radiointerfaces[0] = 1;
+                Living_Terminali pagina = c.Apri<Living_Terminali>(c.form.chiavi[2]);
+                object[] segnale = null, rumore = null;
+                Quando<frmConfiguraTerminali>(d =>
+                {
+                    Quando<frmAnalisiCampo>(a =>
+                    {
+                        segnale = Campo<object[]>(a, "Riga2");
+                        rumore = Campo<object[]>(a, "Riga1");
+                        Attendi(() => Convert.ToInt32(segnale[49]) != 0, 10);
+                        a.Close();
+                    });
+                    Trova<Button>(d, "btnAnalisiRF").PerformClick();
+                    Trova<Button>(d, "btnChiudi").PerformClick();
+                });
+                Mouse(pagina, MouseButtons.Left, 405, 60, true);
+                Assert.Equal(120, Convert.ToInt32(segnale[49]));
+                Assert.Equal(35, Convert.ToInt32(rumore[49]));
+                Assert.Empty(c.errori);
+            }
+            finally
+            {
+                centrale.Ferma();
+            }
+        }
     }
 }

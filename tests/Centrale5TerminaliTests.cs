@@ -206,5 +206,70 @@ namespace IxraVex.Tests
                 centrale.Ferma();
             }
         }
+
+        /// <summary>
+        /// The wireless enrolment of a zone's sensor (terminal 1 of a wireless expansion) from its zone dialog: the
+        /// panel stand-in (the customer's panel, receiver 0 on its bus) is told to enrol the sensor, its receiver
+        /// reports it learnt (what the sensor's own transmission makes it report), the dialog writes the expander's
+        /// radio data and ends as done; the sensor's type is saved with the solution and read back.
+        /// </summary>
+        [Fact]
+        public void ZonaViaRadio_Arruolamento_SensoreSalvato()
+        {
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.Avvia();
+            try
+            {
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+                c.NuovaSoluzione(4, 1);
+                c.dati.CommSettings[7].IPAddress = "127.0.0.1:" + centrale.Porta;
+                c.dati.CommSettings[7].TipoComm = 1;
+                c.dati.CommSettings[7].UserNameTCP = "";
+                c.dati.CommSettings[7].PasswordTCP = "";
+                c.ram.expander.presenti = 1;
+                c.ram.exp_wireless.abilitati = 1;
+                c.SalvaERiapri(true);
+                // the panel stand-in as the customer's panel (as Centrale5CameraTests), receiver 0 on its bus
+                object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), c.cliente.Firmware, c.cliente.Modello);
+                Func<string, uint> indirizzo = nome => (uint)(int)mappa.GetType().GetField(nome).GetValue(mappa);
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("k_revision"),
+                    System.Text.Encoding.ASCII.GetBytes(c.cliente.Firmware.Substring(0, 3) + "0 01050 N"));
+                byte[] pin = { 255, 255, 255, 255, 255, 255 };
+                for (int i = 0; i < c.ram.Centrale.CodiceInstallatore.Length; i++)
+                    pin[i] = (byte)(c.ram.Centrale.CodiceInstallatore[i] - '0');
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("user_options"), new byte[] { 0x10 });
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("lettori_via_radio"), new byte[] { 1 });
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, indirizzo("verificasensarruolati"), new byte[] { 255, 0 });
+                Living_Terminali pagina = c.Apri<Living_Terminali>(c.form.chiavi[2]);
+                string stato = null;
+                Quando<frmConfiguraTerminali>(d =>
+                {
+                    Trova<UltraComboEditor>(d, "ultraComboEditor6").Value = 1;
+                    Quando<frmArruolaViaradio>(a =>
+                    {
+                        Trova<Button>(a, "btnArruola").PerformClick();
+                        stato = Trova<Infragistics.Win.Misc.UltraLabel>(a, "ultraLabel1").Text;
+                        a.Close();
+                    });
+                    Trova<Infragistics.Win.Misc.UltraButton>(d, "ultraButton4").PerformClick();
+                    Trova<Button>(d, "btnOk").PerformClick();
+                });
+                Mouse(pagina, MouseButtons.Left, 405, 60, true);
+                Assert.Equal(myLib.StringheFunct.CercaStringa(9448, c.dati.StringheGlobali), stato);
+                // the receiver was told to learn a sensor of that kind for the physical terminal 11
+                byte[] comando = centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, indirizzo("arruolasensori"), 5);
+                Assert.Equal(new byte[] { myLib.general.ConvertiTipoHW(1), 11, 0, 0, 42 }, comando);
+                short logico = c.ram.VettoreTerminaliFisici[11];
+                general.Tag_RAM_Globale letta = c.SalvaERiapri();
+                Assert.Equal(myLib.general.ConvertiTipoFW(1), general.RestituisciNibble(0, letta.wls_pgm_data[logico].type_amp));
+                Assert.Empty(c.errori);
+            }
+            finally
+            {
+                centrale.Ferma();
+            }
+        }
     }
 }

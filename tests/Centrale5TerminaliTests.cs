@@ -42,8 +42,8 @@ namespace IxraVex.Tests
 
         /// <summary>
         /// A zone of the 10-zone board (model 1, terminal 6): set as a sensor from the drawing's context menu, then
-        /// double-clicked; in its configuration dialog the description, zone type and an area are changed and
-        /// confirmed, saved with the solution and read back.
+        /// double-clicked; in its configuration dialog the description, zone type, an area and an option of the
+        /// second option byte are changed and confirmed, saved with the solution and read back.
         /// </summary>
         [Fact]
         public void ZonaDalDisegno_ConfiguraTerminali_SalvataERiletta()
@@ -57,6 +57,8 @@ namespace IxraVex.Tests
             short logico = c.ram.VettoreTerminaliFisici[5];
             Assert.Equal(0, c.ram.Terminali[logico].tipo_term);
             bool area4 = myLib.general.IsBitSet16(c.ram.Zone[logico].Aree, 3);
+            // option 7 of the dialog: bit 2 of the zone's second option byte (options 5 and up)
+            bool opzione7 = myLib.general.IsBitSet(c.ram.Zone[logico].opzioni1, 2);
             bool aperto = false;
             Quando<frmConfiguraTerminali>(d =>
             {
@@ -64,6 +66,7 @@ namespace IxraVex.Tests
                 Trova<TextBox>(d, "txtDescrizioneZona").Text = "CUCINA";
                 Trova<UltraComboEditor>(d, "cmbTipoZona").SelectedIndex = 3;
                 Trova<UltraCheckEditor>(d, "ultraCheckEditor7").Checked = !area4;
+                Trova<UltraCheckEditor>(Trova<Infragistics.Win.Misc.UltraGroupBox>(d, "GrpOpzioniZona"), "uceOpzione7").Checked = !opzione7;
                 Trova<Button>(d, "btnOk").PerformClick();
             });
             Mouse(pagina, MouseButtons.Left, 195, 95, true);
@@ -72,6 +75,7 @@ namespace IxraVex.Tests
             Assert.Equal("CUCINA", letta.Descrizioni.logici[logico].descrizione.Trim());
             Assert.Equal(3, letta.Zone[logico].tipo_zona);
             Assert.Equal(!area4, myLib.general.IsBitSet16(letta.Zone[logico].Aree, 3));
+            Assert.Equal(!opzione7, myLib.general.IsBitSet(letta.Zone[logico].opzioni1, 2));
             Assert.Empty(c.errori);
         }
 

@@ -14,7 +14,8 @@ namespace IxraVex.Tests
     /// <summary>
     /// Centrale5's terminals page (a new solution's formMain in its tab, as Centrale5PageTests makes it) and the
     /// dialogs it opens: a zone's and an output's configuration from the board's drawing and from the zones'
-    /// summary, saved with the solution and read back.
+    /// summary, saved with the solution and read back; the zone dialog's tools (balancing diagram, and against the
+    /// panel stand-in the RF field analysis and the wireless enrolment of a wireless expansion's zone).
     /// </summary>
     public class Centrale5TerminaliTests : IDisposable
     {

@@ -14,7 +14,8 @@ namespace IxraVex.Tests
     /// <summary>
     /// Centrale5's terminals page (a new solution's formMain in its tab, as Centrale5PageTests makes it) and the
     /// dialogs it opens: a zone's and an output's configuration from the board's drawing and from the zones'
-    /// summary, saved with the solution and read back.
+    /// summary, saved with the solution and read back; the zone dialog's tools (balancing diagram, and against the
+    /// panel stand-in the RF field analysis and the wireless enrolment of a wireless expansion's zone).
     /// </summary>
     public class Centrale5TerminaliTests : IDisposable
     {
@@ -42,8 +43,8 @@ namespace IxraVex.Tests
 
         /// <summary>
         /// A zone of the 10-zone board (model 1, terminal 6): set as a sensor from the drawing's context menu, then
-        /// double-clicked; in its configuration dialog the description, zone type and an area are changed and
-        /// confirmed, saved with the solution and read back.
+        /// double-clicked; in its configuration dialog the description, zone type, an area and an option of the
+        /// second option byte are changed and confirmed, saved with the solution and read back.
         /// </summary>
         [Fact]
         public void ZonaDalDisegno_ConfiguraTerminali_SalvataERiletta()
@@ -57,6 +58,8 @@ namespace IxraVex.Tests
             short logico = c.ram.VettoreTerminaliFisici[5];
             Assert.Equal(0, c.ram.Terminali[logico].tipo_term);
             bool area4 = myLib.general.IsBitSet16(c.ram.Zone[logico].Aree, 3);
+            // option 7 of the dialog: bit 2 of the zone's second option byte (options 5 and up)
+            bool opzione7 = myLib.general.IsBitSet(c.ram.Zone[logico].opzioni1, 2);
             bool aperto = false;
             Quando<frmConfiguraTerminali>(d =>
             {
@@ -64,6 +67,7 @@ namespace IxraVex.Tests
                 Trova<TextBox>(d, "txtDescrizioneZona").Text = "CUCINA";
                 Trova<UltraComboEditor>(d, "cmbTipoZona").SelectedIndex = 3;
                 Trova<UltraCheckEditor>(d, "ultraCheckEditor7").Checked = !area4;
+                Trova<UltraCheckEditor>(Trova<Infragistics.Win.Misc.UltraGroupBox>(d, "GrpOpzioniZona"), "uceOpzione7").Checked = !opzione7;
                 Trova<Button>(d, "btnOk").PerformClick();
             });
             Mouse(pagina, MouseButtons.Left, 195, 95, true);
@@ -72,6 +76,7 @@ namespace IxraVex.Tests
             Assert.Equal("CUCINA", letta.Descrizioni.logici[logico].descrizione.Trim());
             Assert.Equal(3, letta.Zone[logico].tipo_zona);
             Assert.Equal(!area4, myLib.general.IsBitSet16(letta.Zone[logico].Aree, 3));
+            Assert.Equal(!opzione7, myLib.general.IsBitSet(letta.Zone[logico].opzioni1, 2));
             Assert.Empty(c.errori);
         }
 
@@ -148,6 +153,128 @@ namespace IxraVex.Tests
             general.Tag_RAM_Globale letta = c.SalvaERiapri();
             Assert.Equal("INGRESSO", letta.Descrizioni.logici[2].descrizione.Trim());
             Assert.Empty(c.errori);
+        }
+
+        /// <summary>
+        /// The RF field analysis of a wireless zone (terminal 1 of a wireless expansion, receiver 0 on the bus):
+        /// from its zone dialog's button the analysis reads from the receiver, through the panel stand-in, its map of
+        /// enrolled devices and the levels it last measured, and charts the zone's signal and the field's noise.
+        /// </summary>
+        [Fact]
+        public void ZonaViaRadio_AnalisiCampo_LeggeIlRicevitore()
+        {
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.Avvia();
+            try
+            {
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+                // What receiver 0 holds: its name (an AR receiver), its map of devices after the answer's 0xCC,
+                // device 0 on the expansion's terminal 1, and the last levels: device 0's signal, the noise.
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, 65200, System.Text.Encoding.ASCII.GetBytes("RICEVITOREAR"));
+                byte[] mappa = Enumerable.Repeat((byte)0xFF, 151).ToArray();
+                for (int k = 0; k < 5; k++)
+                    mappa[k * 30] = 0xCC;
+                mappa[1] = 1;
+                mappa[3] = 0;
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, 0x9000, mappa);
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, 0x500, new byte[] { 120, 0, 0, 0, 35, 0, 0, 0, 0, 0, 0 });
+                c.NuovaSoluzione(4, 1);
+                c.dati.CommSettings[7].IPAddress = "127.0.0.1:" + centrale.Porta;
+                c.dati.CommSettings[7].TipoComm = 1;
+                c.dati.CommSettings[7].UserNameTCP = "";
+                c.dati.CommSettings[7].PasswordTCP = "";
+                c.ram.expander.presenti = 1;
+                c.ram.exp_wireless.abilitati = 1;
+                c.SalvaERiapri(true);
+                c.ram.Radiointerfaces[0] = 1;
+                Living_Terminali pagina = c.Apri<Living_Terminali>(c.form.chiavi[2]);
+                object[] segnale = null, rumore = null;
+                Quando<frmConfiguraTerminali>(d =>
+                {
+                    Quando<frmAnalisiCampo>(a =>
+                    {
+                        segnale = Campo<object[]>(a, "Riga2");
+                        rumore = Campo<object[]>(a, "Riga1");
+                        Attendi(() => Convert.ToInt32(segnale[49]) != 0, 10);
+                        a.Close();
+                    });
+                    Trova<Button>(d, "btnAnalisiRF").PerformClick();
+                    Trova<Button>(d, "btnChiudi").PerformClick();
+                });
+                Mouse(pagina, MouseButtons.Left, 405, 60, true);
+                Assert.Equal(120, Convert.ToInt32(segnale[49]));
+                Assert.Equal(35, Convert.ToInt32(rumore[49]));
+                Assert.Empty(c.errori);
+            }
+            finally
+            {
+                centrale.Ferma();
+            }
+        }
+
+        /// <summary>
+        /// The wireless enrolment of a zone's sensor (terminal 1 of a wireless expansion) from its zone dialog: the
+        /// panel stand-in (the customer's panel, receiver 0 on its bus) is told to enrol the sensor, its receiver
+        /// reports it learnt (what the sensor's own transmission makes it report), the dialog writes the expander's
+        /// radio data and ends as done; the sensor's type is saved with the solution and read back.
+        /// </summary>
+        [Fact]
+        public void ZonaViaRadio_Arruolamento_SensoreSalvato()
+        {
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.Avvia();
+            try
+            {
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+                c.NuovaSoluzione(4, 1);
+                c.dati.CommSettings[7].IPAddress = "127.0.0.1:" + centrale.Porta;
+                c.dati.CommSettings[7].TipoComm = 1;
+                c.dati.CommSettings[7].UserNameTCP = "";
+                c.dati.CommSettings[7].PasswordTCP = "";
+                c.ram.expander.presenti = 1;
+                c.ram.exp_wireless.abilitati = 1;
+                c.SalvaERiapri(true);
+                // the panel stand-in as the customer's panel (as Centrale5CameraTests), receiver 0 on its bus
+                object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), c.cliente.Firmware, c.cliente.Modello);
+                Func<string, uint> indirizzo = nome => (uint)(int)mappa.GetType().GetField(nome).GetValue(mappa);
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("k_revision"),
+                    System.Text.Encoding.ASCII.GetBytes(c.cliente.Firmware.Substring(0, 3) + "0 01050 N"));
+                byte[] pin = { 255, 255, 255, 255, 255, 255 };
+                for (int i = 0; i < c.ram.Centrale.CodiceInstallatore.Length; i++)
+                    pin[i] = (byte)(c.ram.Centrale.CodiceInstallatore[i] - '0');
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("user_options"), new byte[] { 0x10 });
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("lettori_via_radio"), new byte[] { 1 });
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, indirizzo("verificasensarruolati"), new byte[] { 255, 0 });
+                Living_Terminali pagina = c.Apri<Living_Terminali>(c.form.chiavi[2]);
+                string stato = null;
+                Quando<frmConfiguraTerminali>(d =>
+                {
+                    Trova<UltraComboEditor>(d, "ultraComboEditor6").Value = 1;
+                    Quando<frmArruolaViaradio>(a =>
+                    {
+                        Trova<Button>(a, "btnArruola").PerformClick();
+                        stato = Trova<Infragistics.Win.Misc.UltraLabel>(a, "ultraLabel1").Text;
+                        a.Close();
+                    });
+                    Trova<Infragistics.Win.Misc.UltraButton>(d, "ultraButton4").PerformClick();
+                    Trova<Button>(d, "btnOk").PerformClick();
+                });
+                Mouse(pagina, MouseButtons.Left, 405, 60, true);
+                Assert.Equal(myLib.StringheFunct.CercaStringa(9448, c.dati.StringheGlobali), stato);
+                // the receiver was told to learn a sensor of that kind for the physical terminal 11
+                byte[] comando = centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, indirizzo("arruolasensori"), 5);
+                Assert.Equal(new byte[] { myLib.general.ConvertiTipoHW(1), 11, 0, 0, 42 }, comando);
+                short logico = c.ram.VettoreTerminaliFisici[11];
+                general.Tag_RAM_Globale letta = c.SalvaERiapri();
+                Assert.Equal(myLib.general.ConvertiTipoFW(1), general.RestituisciNibble(0, letta.wls_pgm_data[logico].type_amp));
+                Assert.Empty(c.errori);
+            }
+            finally
+            {
+                centrale.Ferma();
+            }
         }
     }
 }

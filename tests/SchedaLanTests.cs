@@ -138,6 +138,56 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// Centrale5's memory card browser over FTP: the attachment's button of the first alarm event, with the
+        /// LAN board reached over TCP/IP at the address of the program's settings (the board's FTP server a
+        /// stand-in on 127.0.0.1), checks the card and opens the browser on its attachments' folder, which lists
+        /// the file the card holds; the file chosen is the event's attachment, saved and read back.
+        /// </summary>
+        [Fact]
+        public void Centrale5_BrowserFtp_ElencoDellaSchedaEAllegatoScelto()
+        {
+            string scheda = Path.Combine(Path.GetTempPath(), "lanftp_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(scheda + "/mnt/card/attach");
+            File.WriteAllText(scheda + "/mnt/card/attach/ingresso.jpg", "foto");
+            Stubs.ServerFtp ftp = new Stubs.ServerFtp(scheda, 0);
+            ftp.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", ftp.Porta.ToString());
+            Centrale5PageTests c5 = NuovaCentrale5();
+            c5.dati.CommSettings[4].TipoComm = 1;
+            c5.dati.CommSettings[4].IPAddress = "127.0.0.1";
+            c5.dati.CommSettings[4].PasswordTCP = "prova";
+            try
+            {
+                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
+                UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
+                int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
+                List<string> elenco = null;
+                Quando<C5.frmBrowseFTP1>(d =>
+                {
+                    UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
+                    elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                    file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "ingresso.jpg").Selected = true;
+                    Campo<Button>(d, "btnAdd").PerformClick();
+                });
+                Premi(eventi, eventi.Rows[0].Cells["Att"]);
+                Assert.Empty(c5.messaggi);
+                Assert.Equal(new[] { "ingresso.jpg" }, elenco);
+
+                C5.general.Tag_RAM_Globale letta = c5.SalvaERiapri();
+                Assert.Equal("ingresso.jpg", letta.SmartLan.EMailA[evento].Attachment.Trim());
+                Assert.Empty(c5.messaggi);
+                Assert.Empty(c5.errori);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", null);
+                ftp.Ferma();
+                Directory.Delete(scheda, true);
+            }
+        }
+
+        /// <summary>
         /// Centrale5's DynDNS and time server: service, domain, user, password and refresh, the time server's
         /// sync and interval, written on the page, saved with the solution and shown again by the page of the
         /// solution opened again.

@@ -35,6 +35,12 @@ namespace Stubs
             t.Start();
         }
 
+        /// <summary>La porta su cui ascolta (quella data, o quella scelta dal sistema per la porta 0).</summary>
+        public int Porta
+        {
+            get { return ((IPEndPoint)server.LocalEndpoint).Port; }
+        }
+
         public void Ferma()
         {
             server.Stop();
@@ -126,7 +132,7 @@ namespace Stubs
                                 StringBuilder elenco = new StringBuilder();
                                 foreach (string f in Directory.GetFileSystemEntries(dir))
                                     elenco.Append(cmd == "NLST" ? Path.GetFileName(f)
-                                        : "-rw-r--r-- 1 root root " + (File.Exists(f) ? new FileInfo(f).Length : 0) + " Jan 1 00:00 " + Path.GetFileName(f)).Append("\r\n");
+                                        : (Directory.Exists(f) ? "d" : "-") + "rw-r--r-- 1 root root " + (File.Exists(f) ? new FileInfo(f).Length : 0) + " Jan 1 00:00 " + Path.GetFileName(f)).Append("\r\n");
                                 byte[] b = Encoding.UTF8.GetBytes(elenco.ToString());
                                 dati.Write(b, 0, b.Length);
                             });

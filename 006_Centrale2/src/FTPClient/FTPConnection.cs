@@ -24,12 +24,14 @@ namespace FTPClient
 		/// <summary>
 		/// Connects to host on port 21 and logs in. Transfers always use passive mode, the only mode the
 		/// program asks for. remoteHost may be a panel link's "host:port" (as Channel takes it): the port
-		/// there is the panel's, the board's FTP server stays on 21.
+		/// there is the panel's, the board's FTP server stays on 21 (or on the port of the environment variable
+		/// IXRAVEX_PORTA_FTP, where a stand-in of the board's server listens, as IXRAVEX_PORTA_CENTRALE for the links).
 		/// </summary>
 		public void Open(string remoteHost, string user, string password, FTPMode mode)
 		{
 			int i = remoteHost.LastIndexOf(':');
-			controllo = new TcpClient(i > 0 ? remoteHost.Substring(0, i) : remoteHost, 21);
+			string porta = Environment.GetEnvironmentVariable("IXRAVEX_PORTA_FTP");
+			controllo = new TcpClient(i > 0 ? remoteHost.Substring(0, i) : remoteHost, string.IsNullOrEmpty(porta) ? 21 : int.Parse(porta));
 			flusso = controllo.GetStream();
 			lettore = new StreamReader(flusso, Encoding.UTF8);
 			Risposta(220);

@@ -188,6 +188,66 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// Centrale5's card browser through the cloud, from the page's maps tab: an object of a map (a link
+        /// with its image) opens its properties, whose image button (the card reached through the cloud in the
+        /// program's settings) opens the browser on the card's maps folder, listing the file the card holds; a
+        /// folder made there with the new folder dialog is on the card.
+        /// </summary>
+        [Fact]
+        public void Centrale5_BrowserCloud_ElencoENuovaCartellaSullaScheda()
+        {
+            string centrale = "lan" + Guid.NewGuid().ToString("N");
+            string scheda = Path.Combine(Path.GetTempPath(), "IxraVexCloud", centrale);
+            Directory.CreateDirectory(scheda + "/mnt/card/maps");
+            File.WriteAllText(scheda + "/mnt/card/maps/piano1.png", "mappa");
+            Centrale5PageTests c5 = NuovaCentrale5();
+            c5.dati.CommSettings[4].TipoComm = 4;
+            c5.dati.CommSettings[4].IDCentraleCloud = centrale;
+            c5.dati.CommSettings[4].UserNameCloud = "installatore";
+            c5.dati.TokenCloud["installatore"] = "token";
+            c5.ram.Map[0].Presente = true;
+            c5.ram.Map[0].IDMap = 1;
+            c5.ram.Map[0].FileName = "piano1.png";
+            c5.ram.MapObject[0].Presente = true;
+            c5.ram.MapObject[0].IDMap = 1;
+            c5.ram.MapObject[0].Type = "0";
+            try
+            {
+                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabMappeGrafiche");
+                Application.DoEvents();
+                ListView oggetti = Trova<ListView>(lan, "lstOggetti");
+                oggetti.Items[0].Selected = true;
+                List<string> elenco = null;
+                Quando<C5.frmPropertyObject>(p =>
+                {
+                    Quando<C5.frmBrowseFTP2_Cloud>(b =>
+                    {
+                        elenco = Campo<UltraGrid>(b, "ugBrowse").Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                        Quando<C5.FrmNewFolder>(n =>
+                        {
+                            n.txtFolderName.Text = "piano2";
+                            Campo<Button>(n, "btnOk").PerformClick();
+                        });
+                        Campo<ToolStripButton>(b, "tsbNewFolder").PerformClick();
+                        b.Close();
+                    });
+                    Campo<Button>(p, "btnLoadImage").PerformClick();
+                    p.Close();
+                });
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oggetti, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { "piano1.png" }, elenco);
+                Assert.True(Directory.Exists(scheda + "/mnt/card/maps/piano2"));
+                Assert.Empty(c5.messaggi);
+                Assert.Empty(c5.errori);
+            }
+            finally
+            {
+                Directory.Delete(scheda, true);
+            }
+        }
+
+        /// <summary>
         /// Centrale5's DynDNS and time server: service, domain, user, password and refresh, the time server's
         /// sync and interval, written on the page, saved with the solution and shown again by the page of the
         /// solution opened again.

@@ -188,6 +188,50 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// Centrale5's attachments' browser through the cloud: the attachment's button of the first alarm event,
+        /// the card reached through the cloud in the program's settings, opens the browser on the card's
+        /// attachments' folder, which lists the file the card holds; the file chosen is the event's attachment.
+        /// </summary>
+        [Fact]
+        public void Centrale5_BrowserAllegatiCloud_ElencoEAllegatoScelto()
+        {
+            string centrale = "lan" + Guid.NewGuid().ToString("N");
+            string scheda = Path.Combine(Path.GetTempPath(), "IxraVexCloud", centrale);
+            Directory.CreateDirectory(scheda + "/mnt/card/maps");
+            Directory.CreateDirectory(scheda + "/mnt/card/attach");
+            File.WriteAllText(scheda + "/mnt/card/attach/ingresso.jpg", "foto");
+            Centrale5PageTests c5 = NuovaCentrale5();
+            c5.dati.CommSettings[4].TipoComm = 4;
+            c5.dati.CommSettings[4].IDCentraleCloud = centrale;
+            c5.dati.CommSettings[4].UserNameCloud = "installatore";
+            c5.dati.TokenCloud["installatore"] = "token";
+            try
+            {
+                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
+                UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
+                int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
+                List<string> elenco = null;
+                Quando<C5.frmBrowseFTP1_Cloud>(d =>
+                {
+                    UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
+                    elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                    file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "ingresso.jpg").Selected = true;
+                    Campo<Button>(d, "btnAdd").PerformClick();
+                });
+                Premi(eventi, eventi.Rows[0].Cells["Att"]);
+                Assert.Empty(c5.messaggi);
+                Assert.Equal(new[] { "ingresso.jpg" }, elenco);
+                Assert.Equal("ingresso.jpg", c5.ram.SmartLan.EMailA[evento].Attachment.Trim());
+                Assert.Empty(c5.errori);
+            }
+            finally
+            {
+                Directory.Delete(scheda, true);
+            }
+        }
+
+        /// <summary>
         /// Centrale5's card browser through the cloud, from the page's maps tab: an object of a map (a link
         /// with its image) opens its properties, whose image button (the card reached through the cloud in the
         /// program's settings) opens the browser on the card's maps folder, listing the file the card holds; a

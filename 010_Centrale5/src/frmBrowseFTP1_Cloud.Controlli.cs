@@ -44,6 +44,17 @@ namespace Centrale5
             this.txtAddress.Name = "txtAddress";
             pannello.Controls.Add(this.txtAddress);
             this.ugBrowse.Name = "ugBrowse";
+            // The listing's columns, as the twin frmBrowseFTP2_Cloud's designer has them, and the folder
+            // and file icons BrowseDir puts in FileDir (blank).
+            this.udBrowse.Band.Columns.Add("TipoRiga", typeof(byte));
+            this.udBrowse.Band.Columns.Add("FileDir", typeof(System.Drawing.Bitmap));
+            this.udBrowse.Band.Columns.Add("Nome");
+            this.udBrowse.Band.Columns.Add("Dimensione");
+            this.udBrowse.Band.Columns.Add("Tipo");
+            this.udBrowse.Band.Columns.Add("Data");
+            this.ugBrowse.DataSource = this.udBrowse;
+            this.imageList1.Images.Add("Folder.bmp", new System.Drawing.Bitmap(16, 16));
+            this.imageList1.Images.Add("File.bmp", new System.Drawing.Bitmap(16, 16));
             pannello.Controls.Add(this.ugBrowse);
             this.btnAddAll.Name = "btnAddAll";
             pannello.Controls.Add(this.btnAddAll);

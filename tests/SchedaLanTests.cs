@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using static IxraVex.Tests.Centrale7PageTests;
+using static IxraVex.Tests.DbManagerTests;
 using static IxraVex.Tests.StartTests;
 using C5 = Centrale5;
 using C7 = Centrale7;
@@ -141,14 +142,17 @@ namespace IxraVex.Tests
         /// Centrale5's memory card browser over FTP: the attachment's button of the first alarm event, with the
         /// LAN board reached over TCP/IP at the address of the program's settings (the board's FTP server a
         /// stand-in on 127.0.0.1), checks the card and opens the browser on its attachments' folder, which lists
-        /// the file the card holds; the file chosen is the event's attachment, saved and read back.
+        /// the file the card holds; a file of this computer is sent there and listed; the file chosen is the
+        /// event's attachment, saved and read back.
         /// </summary>
         [Fact]
-        public void Centrale5_BrowserFtp_ElencoDellaSchedaEAllegatoScelto()
+        public void Centrale5_BrowserFtp_ElencoInvioEAllegatoScelto()
         {
             string scheda = Path.Combine(Path.GetTempPath(), "lanftp_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(scheda + "/mnt/card/attach");
             File.WriteAllText(scheda + "/mnt/card/attach/ingresso.jpg", "foto");
+            string locale = Path.Combine(scheda, "garage.jpg");
+            File.WriteAllText(locale, "auto");
             Stubs.ServerFtp ftp = new Stubs.ServerFtp(scheda, 0);
             ftp.Avvia();
             Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", ftp.Porta.ToString());
@@ -163,19 +167,26 @@ namespace IxraVex.Tests
                 UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
                 int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
                 List<string> elenco = null;
+                List<string> dopo = null;
                 Quando<C5.frmBrowseFTP1>(d =>
                 {
                     UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
                     elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
-                    file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "ingresso.jpg").Selected = true;
+                    // a file of this computer sent to the card's folder (the local browse button's file dialog)
+                    FileDialogo(d, "openFileDialog1", locale);
+                    Campo<Button>(d, "btnLocalBrowse").PerformClick();
+                    dopo = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).OrderBy(n => n).ToList();
+                    file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "garage.jpg").Selected = true;
                     Campo<Button>(d, "btnAdd").PerformClick();
                 });
                 Premi(eventi, eventi.Rows[0].Cells["Att"]);
                 Assert.Empty(c5.messaggi);
                 Assert.Equal(new[] { "ingresso.jpg" }, elenco);
+                Assert.Equal(new[] { "garage.jpg", "ingresso.jpg" }, dopo);
+                Assert.Equal("auto", File.ReadAllText(scheda + "/mnt/card/attach/garage.jpg"));
 
                 C5.general.Tag_RAM_Globale letta = c5.SalvaERiapri();
-                Assert.Equal("ingresso.jpg", letta.SmartLan.EMailA[evento].Attachment.Trim());
+                Assert.Equal("garage.jpg", letta.SmartLan.EMailA[evento].Attachment.Trim());
                 Assert.Empty(c5.messaggi);
                 Assert.Empty(c5.errori);
             }

@@ -541,7 +541,7 @@ namespace Centrale5
                 {
                     sPath = openFileDialog1.FileName;
                     //Dal filename estraggo solo il nome file.
-                    string[] parts = sPath.Split('\\');
+                    string[] parts = sPath.Split('\\', '/');
                     // Uploads always go into the attach folder, whatever folder is shown. Binary
                     // mode keeps the bytes unchanged.
                     nFileName = sPathDirAttach1 + parts[parts.Length - 1].ToString();

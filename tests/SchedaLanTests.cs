@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using static IxraVex.Tests.Centrale7PageTests;
+using static IxraVex.Tests.DbManagerTests;
 using static IxraVex.Tests.StartTests;
 using C5 = Centrale5;
 using C7 = Centrale7;
@@ -135,6 +136,170 @@ namespace IxraVex.Tests
             Assert.Equal(4, letta.SmartLan.EMailA[evento].Address);
             Assert.Equal("PORTA APERTA", letta.SmartLan.EMailA[evento].Body.Trim());
             Assert.Empty(c7.messaggi);
+        }
+
+        /// <summary>
+        /// Centrale5's memory card browser over FTP: the attachment's button of the first alarm event, with the
+        /// LAN board reached over TCP/IP at the address of the program's settings (the board's FTP server a
+        /// stand-in on 127.0.0.1), checks the card and opens the browser on its attachments' folder, which lists
+        /// the file the card holds; a file of this computer is sent there and listed; the file chosen is the
+        /// event's attachment, saved and read back.
+        /// </summary>
+        [Fact]
+        public void Centrale5_BrowserFtp_ElencoInvioEAllegatoScelto()
+        {
+            string scheda = Path.Combine(Path.GetTempPath(), "lanftp_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(scheda + "/mnt/card/attach");
+            File.WriteAllText(scheda + "/mnt/card/attach/ingresso.jpg", "foto");
+            string locale = Path.Combine(scheda, "garage.jpg");
+            File.WriteAllText(locale, "auto");
+            Stubs.ServerFtp ftp = new Stubs.ServerFtp(scheda, 0);
+            ftp.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", ftp.Porta.ToString());
+            Centrale5PageTests c5 = NuovaCentrale5();
+            c5.dati.CommSettings[4].TipoComm = 1;
+            c5.dati.CommSettings[4].IPAddress = "127.0.0.1";
+            c5.dati.CommSettings[4].PasswordTCP = "prova";
+            try
+            {
+                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
+                UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
+                int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
+                List<string> elenco = null;
+                List<string> dopo = null;
+                Quando<C5.frmBrowseFTP1>(d =>
+                {
+                    UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
+                    elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                    // a file of this computer sent to the card's folder (the local browse button's file dialog)
+                    FileDialogo(d, "openFileDialog1", locale);
+                    Campo<Button>(d, "btnLocalBrowse").PerformClick();
+                    dopo = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).OrderBy(n => n).ToList();
+                    file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "garage.jpg").Selected = true;
+                    Campo<Button>(d, "btnAdd").PerformClick();
+                });
+                Premi(eventi, eventi.Rows[0].Cells["Att"]);
+                Assert.Empty(c5.messaggi);
+                Assert.Equal(new[] { "ingresso.jpg" }, elenco);
+                Assert.Equal(new[] { "garage.jpg", "ingresso.jpg" }, dopo);
+                Assert.Equal("auto", File.ReadAllText(scheda + "/mnt/card/attach/garage.jpg"));
+
+                C5.general.Tag_RAM_Globale letta = c5.SalvaERiapri();
+                Assert.Equal("garage.jpg", letta.SmartLan.EMailA[evento].Attachment.Trim());
+                Assert.Empty(c5.messaggi);
+                Assert.Empty(c5.errori);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", null);
+                ftp.Ferma();
+                Directory.Delete(scheda, true);
+            }
+        }
+
+        /// <summary>
+        /// Centrale5's attachments' browser through the cloud: the attachment's button of the first alarm event,
+        /// the card reached through the cloud in the program's settings, opens the browser on the card's
+        /// attachments' folder, which lists the file the card holds; the file chosen is the event's attachment.
+        /// </summary>
+        [Fact]
+        public void Centrale5_BrowserAllegatiCloud_ElencoEAllegatoScelto()
+        {
+            string centrale = "lan" + Guid.NewGuid().ToString("N");
+            string scheda = Path.Combine(Path.GetTempPath(), "IxraVexCloud", centrale);
+            Directory.CreateDirectory(scheda + "/mnt/card/maps");
+            Directory.CreateDirectory(scheda + "/mnt/card/attach");
+            File.WriteAllText(scheda + "/mnt/card/attach/ingresso.jpg", "foto");
+            Centrale5PageTests c5 = NuovaCentrale5();
+            c5.dati.CommSettings[4].TipoComm = 4;
+            c5.dati.CommSettings[4].IDCentraleCloud = centrale;
+            c5.dati.CommSettings[4].UserNameCloud = "installatore";
+            c5.dati.TokenCloud["installatore"] = "token";
+            try
+            {
+                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
+                UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
+                int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
+                List<string> elenco = null;
+                Quando<C5.frmBrowseFTP1_Cloud>(d =>
+                {
+                    UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
+                    elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                    file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "ingresso.jpg").Selected = true;
+                    Campo<Button>(d, "btnAdd").PerformClick();
+                });
+                Premi(eventi, eventi.Rows[0].Cells["Att"]);
+                Assert.Empty(c5.messaggi);
+                Assert.Equal(new[] { "ingresso.jpg" }, elenco);
+                Assert.Equal("ingresso.jpg", c5.ram.SmartLan.EMailA[evento].Attachment.Trim());
+                Assert.Empty(c5.errori);
+            }
+            finally
+            {
+                Directory.Delete(scheda, true);
+            }
+        }
+
+        /// <summary>
+        /// Centrale5's card browser through the cloud, from the page's maps tab: an object of a map (a link
+        /// with its image) opens its properties, whose image button (the card reached through the cloud in the
+        /// program's settings) opens the browser on the card's maps folder, listing the file the card holds; a
+        /// folder made there with the new folder dialog is on the card.
+        /// </summary>
+        [Fact]
+        public void Centrale5_BrowserCloud_ElencoENuovaCartellaSullaScheda()
+        {
+            string centrale = "lan" + Guid.NewGuid().ToString("N");
+            string scheda = Path.Combine(Path.GetTempPath(), "IxraVexCloud", centrale);
+            Directory.CreateDirectory(scheda + "/mnt/card/maps");
+            File.WriteAllText(scheda + "/mnt/card/maps/piano1.png", "mappa");
+            Centrale5PageTests c5 = NuovaCentrale5();
+            c5.dati.CommSettings[4].TipoComm = 4;
+            c5.dati.CommSettings[4].IDCentraleCloud = centrale;
+            c5.dati.CommSettings[4].UserNameCloud = "installatore";
+            c5.dati.TokenCloud["installatore"] = "token";
+            c5.ram.Map[0].Presente = true;
+            c5.ram.Map[0].IDMap = 1;
+            c5.ram.Map[0].FileName = "piano1.png";
+            c5.ram.MapObject[0].Presente = true;
+            c5.ram.MapObject[0].IDMap = 1;
+            c5.ram.MapObject[0].Type = "0";
+            try
+            {
+                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabMappeGrafiche");
+                Application.DoEvents();
+                ListView oggetti = Trova<ListView>(lan, "lstOggetti");
+                oggetti.Items[0].Selected = true;
+                List<string> elenco = null;
+                Quando<C5.frmPropertyObject>(p =>
+                {
+                    Quando<C5.frmBrowseFTP2_Cloud>(b =>
+                    {
+                        elenco = Campo<UltraGrid>(b, "ugBrowse").Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                        Quando<C5.FrmNewFolder>(n =>
+                        {
+                            n.txtFolderName.Text = "piano2";
+                            Campo<Button>(n, "btnOk").PerformClick();
+                        });
+                        Campo<ToolStripButton>(b, "tsbNewFolder").PerformClick();
+                        b.Close();
+                    });
+                    Campo<Button>(p, "btnLoadImage").PerformClick();
+                    p.Close();
+                });
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oggetti, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { "piano1.png" }, elenco);
+                Assert.True(Directory.Exists(scheda + "/mnt/card/maps/piano2"));
+                Assert.Empty(c5.messaggi);
+                Assert.Empty(c5.errori);
+            }
+            finally
+            {
+                Directory.Delete(scheda, true);
+            }
         }
 
         /// <summary>

@@ -77,5 +77,89 @@ namespace IxraVex.Tests
             Assert.Equal(0, eventi.SelectedIndex);
             Assert.Empty(c5.errori);
         }
+
+        /// <summary>The grid's right click on a row (the row made active first), as the user opens its menu.</summary>
+        private static void ClicDestro(UltraGrid griglia, int riga)
+        {
+            griglia.ActiveRow = griglia.Rows[riga];
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(griglia, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+        }
+
+        /// <summary>
+        /// The summary grids' copy and paste (the events' summary of firmware 4.0, a user code group from the tree): a
+        /// row's edited event copied from the grid's menu and pasted on another row is saved and read back at the
+        /// second event's place.
+        /// </summary>
+        [Fact]
+        public void RiepilogoEventi40_CopiaIncollaRiga_SalvataERiletta()
+        {
+            c5.NuovaSoluzione(4, 1);
+            short lb = 0, ub = 0;
+            general.DeterminaLUBound(c5.cliente.Firmware, general.IDX_RICONOSCIMENTO_CODICE_UTENTE, ref lb, ref ub);
+            riepilogo_generico pagina = c5.Apri<riepilogo_generico>(c5.form.chiavi[30] + "$" + general.IDX_RICONOSCIMENTO_CODICE_UTENTE);
+            UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+            ContextMenuStrip menu = Campo<ContextMenuStrip>(pagina, "contextMenuStrip2");
+            griglia.Rows[1].Cells[1].Value = true;
+            ClicDestro(griglia, 1);
+            menu.Items[0].PerformClick();
+            menu.Close();
+            ClicDestro(griglia, 3);
+            menu.Items[1].PerformClick();
+            menu.Close();
+            Assert.True(Convert.ToBoolean(griglia.Rows[3].Cells[1].Value));
+            general.Tag_RAM_Globale letta = c5.SalvaERiapri();
+            Assert.True(myLib.general.IsBitSet16(letta.evento4[lb + 3].numtel_on.num, 0));
+            Assert.False(myLib.general.IsBitSet16(letta.evento4[lb + 2].numtel_on.num, 0));
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
+        }
+
+        /// <summary>
+        /// The event time window of firmware 6.0 (the events' summary of a group, its tool button): the number of
+        /// events and the window chosen in the dialog are saved and read back for the group.
+        /// </summary>
+        [Fact]
+        public void FinestraTemporaleEventi60_SalvataERiletta()
+        {
+            c5.NuovaSoluzione(7, 1);
+            Assert.StartsWith("6.0", c5.cliente.Firmware);
+            riepilogo_generico pagina = c5.Apri<riepilogo_generico>(c5.form.chiavi[30] + "$" + general.IDX_RICONOSCIMENTO_CODICE_UTENTE);
+            Centrale2PageTests.Quando<frmFinestraTemporaleEventi>(d =>
+            {
+                Campo<NumericUpDown>(d, "nudNumeroEventi").Value = 3;
+                Campo<UltraComboEditor>(d, "cmbFinestra").Value = 2;
+                Campo<Button>(d, "btOk").PerformClick();
+            });
+            Campo<ToolStripButton>(pagina, "toolStripButton12").PerformClick();
+            general.Tag_RAM_Globale letta = c5.SalvaERiapri();
+            Assert.Equal(3, letta.event_lim[general.IDX_RICONOSCIMENTO_CODICE_UTENTE].count);
+            Assert.Equal(2, letta.event_lim[general.IDX_RICONOSCIMENTO_CODICE_UTENTE].window);
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
+        }
+
+        /// <summary>
+        /// The siren summary (its node under the installation): a pattern's sound, duration in minutes and siren
+        /// option, edited before moving to another pattern, are saved and read back.
+        /// </summary>
+        [Fact]
+        public void RiepilogoSirene_Pattern_SalvatoERiletto()
+        {
+            c5.NuovaSoluzione(4, 1);
+            Riepilogo_Sirene pagina = c5.Apri<Riepilogo_Sirene>(c5.form.chiavi[27]);
+            Campo<UltraComboEditor>(pagina, "cmbPattern").Value = 2;
+            Campo<UltraComboEditor>(pagina, "cmbSuono").Value = 3;
+            Campo<CheckBox>(pagina, "chkAttivaSirena").Checked = true;
+            Campo<NumericUpDown>(pagina, "nudDurataSuono").Value = 5;
+            Campo<UltraComboEditor>(pagina, "cmbUDMDurataSuono").Value = 1;
+            Campo<UltraComboEditor>(pagina, "cmbPattern").Value = 3;
+            general.Tag_RAM_Globale letta = c5.SalvaERiapri();
+            Assert.Equal(3, letta.PatternSirene[1].att_sel_suono_sirena);
+            Assert.Equal(0x85, letta.PatternSirene[1].att_durata_sirena);
+            Assert.True(general.IsBitSet(letta.PatternSirene[1].Opzioni1, 0));
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
+        }
     }
 }

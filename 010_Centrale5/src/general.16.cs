@@ -403,6 +403,8 @@ namespace Centrale5
             InizializzaEventi(ref ram.eventi, ref ram.Descrizioni, datiglob, Cliente);
             InizializzaMessaggi(ref ram, datiglob, Cliente.Firmware);
             InizializzaUsciteFisse(ref ram.Uscite, ref ram.Descrizioni, datiglob);
+            // the dimmer scenes a stored 6.0 solution loads over (LoadUsciteDimming keeps these labels where none is stored)
+            InizializzaUsciteDimmerEventi(ref ram.uscite_dimmer_eventi, datiglob);
         }
         /// <summary>
         /// Returns the first index whose entry equals term. 0xFF means not found, so

@@ -143,7 +143,11 @@ namespace Centrale5
         }
         private void DoCopyEventi(string Sorg, string Dest)
         {
-            CopiaEventi(Convert.ToInt32(Sorg), Convert.ToInt32(Dest));
+            // The keys are grid rows; a row's event sits at its group's first evento4 index plus
+            // the row's _Progressivo, as formToStructEventi40 writes it.
+            short lb = 0, ub = 0;
+            DeterminaLUBound1(_dettaglio, ref lb, ref ub);
+            CopiaEventi(lb + Convert.ToInt32(ultraGrid1.Rows[Convert.ToInt32(Sorg)].Cells["_Progressivo"].Value), lb + Convert.ToInt32(ultraGrid1.Rows[Convert.ToInt32(Dest)].Cells["_Progressivo"].Value));
         }
         private void toolStripMenuItemEventi2_Click(object sender, EventArgs e)
         {
@@ -160,9 +164,9 @@ namespace Centrale5
         /// </summary>
         private void toolStripMenuItemEventi1_Click(object sender, EventArgs e)
         {
-            formToStructEventi(ultraGrid1.ActiveRow.Index);
-            // Event rows use the grid row index as the key, which must match the evento4 index
-            // used by CopiaEventi.
+            formToStructEventi(_dettaglio);
+            // Event rows use the grid row index as the key; DoCopyEventi finds the row's evento4
+            // index.
             sKeyCopy = Convert.ToString(ultraGrid1.ActiveRow.Index);
             sKeyPaste = "";
         }

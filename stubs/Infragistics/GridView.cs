@@ -104,6 +104,7 @@ namespace Infragistics.Win.UltraWinGrid
 					aggiornoVista = true;
 					try { Vista.CurrentCell = Vista.Rows[r].Cells[Vista.CurrentCell != null ? Vista.CurrentCell.ColumnIndex : 0]; }
 					catch (InvalidOperationException) { }
+					catch (ArgumentOutOfRangeException) { }
 					finally { aggiornoVista = false; }
 				}
 				OnAfterRowActivate();

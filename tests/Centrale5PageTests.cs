@@ -129,14 +129,7 @@ namespace IxraVex.Tests
         /// <summary>A stored solution opened as FormMain's "open" does (FormMain.6: its RAM image, formMain, the load).</summary>
         private general.Tag_RAM_Globale Riapri(long seriale, bool nelTab = false)
         {
-            DataRow riga = Cliente(seriale);
-            globaldatatype.DatiAnagrafici letto = new globaldatatype.DatiAnagrafici();
-            myLib.general.LoadCliente(ref letto, riga, dati.CommSettings, dati);
-            general.Tag_RAM_Globale letta = new general.Tag_RAM_Globale((byte)letto.Modello, dati, letto.Firmware);
-            letta.firmware = letto.Firmware;
-            new general((byte)letto.Modello, dati, letto.Firmware).InizializzaRam(ref letta, dati, letto);
-            formMain f2 = new formMain(ref letto, ref dati, ref letta, ref tabs);
-            new Database(f2, dati.StringheGlobali).LoadProgrammazione(ref letto, dati, dati.path_data + "INIMDATA.FDB", ref letta, riga);
+            formMain f2 = Riapri(dati, tabs, seriale, out globaldatatype.DatiAnagrafici letto, out general.Tag_RAM_Globale letta);
             if (!nelTab)
             {
                 f2.Dispose();
@@ -153,6 +146,19 @@ namespace IxraVex.Tests
             form.Show();
             Application.DoEvents();
             return letta;
+        }
+
+        internal static formMain Riapri(globaldatatype dati, UltraTabControl tabs, long seriale, out globaldatatype.DatiAnagrafici letto, out general.Tag_RAM_Globale letta)
+        {
+            DataRow riga = Cliente(dati, seriale);
+            letto = new globaldatatype.DatiAnagrafici();
+            myLib.general.LoadCliente(ref letto, riga, dati.CommSettings, dati);
+            letta = new general.Tag_RAM_Globale((byte)letto.Modello, dati, letto.Firmware);
+            letta.firmware = letto.Firmware;
+            new general((byte)letto.Modello, dati, letto.Firmware).InizializzaRam(ref letta, dati, letto);
+            formMain f2 = new formMain(ref letto, ref dati, ref letta, ref tabs);
+            new Database(f2, dati.StringheGlobali).LoadProgrammazione(ref letto, dati, dati.path_data + "INIMDATA.FDB", ref letta, riga);
+            return f2;
         }
 
         /// <summary>

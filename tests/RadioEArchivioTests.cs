@@ -27,6 +27,8 @@ namespace IxraVex.Tests
         private formMain form;
         private general.Tag_RAM_Globale ram;
         private readonly Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+        /// <summary>Closes and records the message boxes (Centrale7LinkTests.Messaggi) while it runs.</summary>
+        private Timer chiudi;
 
         public RadioEArchivioTests()
         {
@@ -36,6 +38,7 @@ namespace IxraVex.Tests
 
         public void Dispose()
         {
+            chiudi?.Dispose();
             if (centrale.Porta != 0) centrale.Ferma();
             if (form != null) form.Dispose();
             host.Dispose();
@@ -74,7 +77,7 @@ namespace IxraVex.Tests
             Scrivi(1, 0, "prg_chiavi_ricevitore_BS100", 0x11, 0x22, 0x33, 0x01);
             Scrivi(1, 0, "prg_extra_ricevitore_BS100", 0, 0, 0, 0, 0, 2, 0);
             List<string> messaggi = new List<string>();
-            Timer chiudi = Centrale7LinkTests.Messaggi(messaggi);
+            chiudi = Centrale7LinkTests.Messaggi(messaggi);
 
             frmRicevitoreWireless pagina = Apri<frmRicevitoreWireless>(form, form.chiavi[23]);
             Quando<frmScriviLeggiViaradio>(d =>
@@ -110,6 +113,80 @@ namespace IxraVex.Tests
             });
             Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
             Assert.Equal(1, Leggi(1, 0, "prg_extra_ricevitore_BS100", 7)[5]);
+        }
+        /// <summary>
+        /// The keys' summary (the keys' node under the users): a key's description and its first area edited in the
+        /// grid's cells, saved and read back.
+        /// </summary>
+        [Fact]
+        public void RiepilogoChiavi_CelleSalvateERilette()
+        {
+            form = NuovaSoluzione(dati, ref cliente, out ram, tabs, host, 4, 1);
+            riepilogo_generico pagina = Apri<riepilogo_generico>(form, form.chiavi[6]);
+            Infragistics.Win.UltraWinGrid.UltraGrid griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ultraGrid1");
+            griglia.Rows[4].Cells[2].Value = "FURGONE";
+            griglia.Rows[4].Cells[3].Value = true;
+            form.tabControl1.Tabs[0].Selected = true;
+            Application.DoEvents();
+            new Database(form, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "INIMDATA.FDB", ram);
+            Riapri(dati, tabs, cliente.Seriale, out _, out general.Tag_RAM_Globale letta).Dispose();
+            Assert.Equal("FURGONE", letta.Descrizioni.chiavi[4].descrizione.Trim());
+            Assert.Equal(1, letta.Chiavi[4].aree & 1);
+        }
+
+        /// <summary>
+        /// The GSM module's page: a macro edited in its dialog (a double click on the macro's row);
+        /// the SMS commands written to the module (the read/write dialog's first section) and read back over the
+        /// panel stand-in bring the macro back.
+        /// </summary>
+        [Fact]
+        public void ModuloGsm_MacroScrittaERilettaDalModulo()
+        {
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            dati.CommSettings[4].TipoComm = 0;
+            dati.CommSettings[4].SerialeLocale.NumPorta = "COM1";
+            form = NuovaSoluzione(dati, ref cliente, out ram, tabs, host, 4, 1);
+            CentraleComeCliente(centrale, cliente, ram);
+            List<string> messaggi = new List<string>();
+            chiudi = Centrale7LinkTests.Messaggi(messaggi);
+            formSmartLink pagina = Apri<formSmartLink>(form, form.chiavi[22]);
+            Infragistics.Win.UltraWinGrid.UltraGrid macro = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ugmacro");
+            Quando<frmMacroSlink>(d =>
+            {
+                Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(d, "tbNome").Text = "CANCELLO";
+                Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(d, "ucTipo1").Value = (int)frmMacroSlink.attivazione;
+                Campo<Button>(d, "btOk").PerformClick();
+            });
+            // a double click on the first macro's row (Mono's grid view under the stand-in fails moving to another row)
+            DataGridView vista = Tutti(macro).OfType<DataGridView>().First();
+            vista.CurrentCell = vista[1, 0];
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(vista, new object[] { new DataGridViewCellEventArgs(1, 0) });
+            Assert.Equal("CANCELLO", ram.MacroSmartLink[0].descrizione.Trim());
+            Assert.Equal(frmMacroSlink.attivazione, ram.MacroSmartLink[0].tipo_macro);
+
+            Quando<frmLeggiScriviNexus>(d =>
+            {
+                Campo<Infragistics.Win.UltraWinTree.UltraTree>(d, "ultraTree1").Nodes[0].CheckedState = CheckState.Checked;
+                Campo<Button>(d, "button1").PerformClick();
+            });
+            Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+            Assert.Empty(messaggi);
+            // the write ends with a bus reset, whose command bytes the stand-in keeps where a panel keeps its revision
+            // record: the panel as it starts again
+            CentraleComeCliente(centrale, cliente, ram);
+            ram.MacroSmartLink[0].descrizione = "";
+            ram.MacroSmartLink[0].tipo_macro = 0;
+            Quando<frmLeggiScriviNexus>(d =>
+            {
+                Campo<Infragistics.Win.UltraWinTree.UltraTree>(d, "ultraTree1").Nodes[0].CheckedState = CheckState.Checked;
+                Campo<Button>(d, "button1").PerformClick();
+            });
+            Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+            Assert.Equal("CANCELLO", ram.MacroSmartLink[0].descrizione.Trim());
+            Assert.Equal(frmMacroSlink.attivazione, ram.MacroSmartLink[0].tipo_macro);
+            Assert.Empty(messaggi);
         }
     }
 }

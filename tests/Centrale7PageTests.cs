@@ -48,7 +48,7 @@ namespace IxraVex.Tests
         internal globaldatatype dati = new globaldatatype();
         private readonly string cartella;
         private readonly Form host = new Form();
-        private UltraTabControl schede = new UltraTabControl();
+        internal UltraTabControl schede = new UltraTabControl();
         internal globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
         internal general.Tag_RAM_Globale ram;
         internal formMain frm;

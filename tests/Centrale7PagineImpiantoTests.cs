@@ -5,6 +5,7 @@ using Centrale7;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
+using static IxraVex.Tests.Centrale7LinkTests;
 using static IxraVex.Tests.Centrale7PageTests;
 using static IxraVex.Tests.StartTests;
 
@@ -100,6 +101,52 @@ namespace IxraVex.Tests
             Assert.Equal(1, griglia.Rows.Count);
             Assert.Equal(secondo, Convert.ToDateTime(griglia.Rows[0].Cells[1].Value));
             Assert.Empty(c7.messaggi);
+        }
+
+        /// <summary>
+        /// The panel page (its node), against the panel stand-in on the serial port: the clock and the periodic
+        /// event written to the panel with the page's own buttons (date and time; periodic event); the page's read
+        /// button, with other values typed meanwhile, shows again what the panel holds.
+        /// </summary>
+        [Fact]
+        public void OrologioEdEventoPeriodicoScrittiNellaCentraleERiletti()
+        {
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0) { TipoCentraleLink = Stubs.SimulatoreCentrale.CENTRALE7 };
+            centrale.Avvia();
+            try
+            {
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+                c7.dati.CommSettings[7].TipoComm = 0;
+                c7.dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
+                c7.NuovaSoluzione(4);
+                // the solution's tab selected, as in FormMain: the link writes the panel's firmware in its title
+                c7.schede.SelectedTab = c7.schede.Tabs[0];
+                CentraleComeCliente(centrale, c7.cliente, c7.ram);
+                Living_Centrale pagina = c7.Apri<Living_Centrale>(c7.frm.chiavi[1]);
+                DateTime ora = new DateTime(2026, 5, 4, 10, 30, 0), evento = new DateTime(2026, 6, 1, 12, 0, 0);
+                Campo<UltraDateTimeEditor>(pagina, "dataora").DateTime = ora;
+                Campo<UltraDateTimeEditor>(pagina, "evento").DateTime = evento;
+                Campo<NumericUpDown>(pagina, "nudTEvPer").Value = 24;
+                Campo<Button>(pagina, "btnScriviOra").PerformClick();
+                // the bus reset that follows each write (two bytes at 0x4005) lands, in the stand-in's one memory,
+                // inside the revision record at 0x4000, which a panel keeps: the record is written again
+                CentraleComeCliente(centrale, c7.cliente, c7.ram);
+                Campo<Button>(pagina, "btnScriviEvento").PerformClick();
+                CentraleComeCliente(centrale, c7.cliente, c7.ram);
+
+                Campo<UltraDateTimeEditor>(pagina, "dataora").DateTime = ora.AddDays(1);
+                Campo<UltraDateTimeEditor>(pagina, "evento").DateTime = evento.AddDays(1);
+                Campo<NumericUpDown>(pagina, "nudTEvPer").Value = 1;
+                Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+                Assert.Equal(ora, Campo<UltraDateTimeEditor>(pagina, "dataora").DateTime);
+                Assert.Equal(evento, Campo<UltraDateTimeEditor>(pagina, "evento").DateTime);
+                Assert.Equal(24, Campo<NumericUpDown>(pagina, "nudTEvPer").Value);
+                Assert.Empty(c7.messaggi);
+            }
+            finally
+            {
+                centrale.Ferma();
+            }
         }
 
         /// <summary>The next date dialog: from and to chosen, confirmed.</summary>

@@ -199,6 +199,54 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// Centrale7's memory card browser over FTP: the attachment's button of the first alarm event, the LAN
+        /// board reached over TCP/IP at the address of the program's settings for panel type 7 (the board's FTP
+        /// server a stand-in on 127.0.0.1), opens the browser on the card's attachments' folder, which lists the
+        /// file the card holds; the file chosen is the event's attachment, saved and read back.
+        /// </summary>
+        [Fact]
+        public void Centrale7_BrowserFtp_ElencoEAllegatoScelto()
+        {
+            string scheda = Path.Combine(Path.GetTempPath(), "lanftp_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(scheda + "/mnt/card/attach");
+            File.WriteAllText(scheda + "/mnt/card/attach/ingresso.jpg", "foto");
+            Stubs.ServerFtp ftp = new Stubs.ServerFtp(scheda, 0);
+            ftp.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", ftp.Porta.ToString());
+            Centrale7PageTests c7 = NuovaCentrale7();
+            c7.dati.CommSettings[7].TipoComm = 1;
+            c7.dati.CommSettings[7].IPAddress = "127.0.0.1";
+            c7.dati.CommSettings[7].PasswordTCP = "prova";
+            try
+            {
+                C7.Living_SmartLAN lan = c7.Apri<C7.Living_SmartLAN>("_SL_SMARTLAN");
+                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
+                UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
+                int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
+                List<string> elenco = null;
+                Quando<C7.frmBrowseFTP1>(d =>
+                {
+                    UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
+                    elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                    file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "ingresso.jpg").Selected = true;
+                    Campo<Button>(d, "btnAdd").PerformClick();
+                });
+                Premi(eventi, eventi.Rows[0].Cells["Att"]);
+                Assert.Empty(c7.messaggi);
+                Assert.Equal(new[] { "ingresso.jpg" }, elenco);
+
+                C7.general.Tag_RAM_Globale letta = c7.SalvaERiapri();
+                Assert.Equal("ingresso.jpg", letta.SmartLan.EMailA[evento].Attachment.Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", null);
+                ftp.Ferma();
+                Directory.Delete(scheda, true);
+            }
+        }
+
+        /// <summary>
         /// Centrale5's attachments' browser through the cloud: the attachment's button of the first alarm event,
         /// the card reached through the cloud in the program's settings, opens the browser on the card's
         /// attachments' folder, which lists the file the card holds; the file chosen is the event's attachment.

@@ -57,8 +57,8 @@ namespace Centrale7
             _AttRip = AttRip;
             _DatiGlobali = DatiGlobali;
             _Cliente = Cliente;
-            // The FTP address and password come from communication slot 4.
-            _DatiSeriale = DatiGlobali.CommSettings[4];
+            // The FTP address and password come from the panel's TCP/IP link settings (as the page's card check).
+            _DatiSeriale = DatiGlobali.CommSettings[(int)MyEnumIFace.INTERFACE_TCP];
             InitializeComponent();
             ImpostaLingua();
         }

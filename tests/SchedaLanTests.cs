@@ -351,6 +351,69 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// Centrale5's card browser over FTP from the page's maps tab: an object of a map (a link with its image)
+        /// opens its properties, whose image button (the card reached over TCP/IP) checks the card at the board's
+        /// address of the page (its LAN settings in the RAM image; the board's FTP server a stand-in on 127.0.0.1)
+        /// and opens the browser on the card's maps folder, which lists the file the card holds; the file chosen is
+        /// the object's image.
+        /// </summary>
+        [Fact]
+        public void Centrale5_BrowserFtpMappe_ElencoEImmagineScelta()
+        {
+            string scheda = Path.Combine(Path.GetTempPath(), "lanftp_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(scheda + "/mnt/card/maps");
+            File.WriteAllText(scheda + "/mnt/card/maps/piano1.png", "mappa");
+            Stubs.ServerFtp ftp = new Stubs.ServerFtp(scheda, 0);
+            ftp.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", ftp.Porta.ToString());
+            Centrale5PageTests c5 = NuovaCentrale5();
+            c5.dati.CommSettings[4].TipoComm = 1;
+            c5.ram.SmartLan.IP = "127.0.0.1";
+            c5.ram.SmartLan.NomeUtente = "root";
+            c5.ram.SmartLan.Password = "prova";
+            c5.ram.Map[0].Presente = true;
+            c5.ram.Map[0].IDMap = 1;
+            c5.ram.Map[0].FileName = "piano1.png";
+            c5.ram.MapObject[0].Presente = true;
+            c5.ram.MapObject[0].IDMap = 1;
+            c5.ram.MapObject[0].Type = "0";
+            try
+            {
+                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabMappeGrafiche");
+                Application.DoEvents();
+                ListView oggetti = Trova<ListView>(lan, "lstOggetti");
+                oggetti.Items[0].Selected = true;
+                List<string> elenco = null;
+                string immagine = null;
+                Quando<C5.frmPropertyObject>(p =>
+                {
+                    Quando<C5.frmBrowseFTP2>(b =>
+                    {
+                        ListView file = Campo<ListView>(b, "lstFile");
+                        elenco = file.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+                        file.Items[0].Selected = true;
+                        Campo<Button>(b, "btOk").PerformClick();
+                    });
+                    Campo<Button>(p, "btnLoadImage").PerformClick();
+                    immagine = Campo<TextBox>(p, "txtImg").Text;
+                    p.Close();
+                });
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oggetti, new object[] { EventArgs.Empty });
+                Assert.Empty(c5.messaggi);
+                Assert.Equal(new[] { "piano1.png" }, elenco);
+                Assert.Equal("piano1.png", immagine);
+                Assert.Empty(c5.errori);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", null);
+                ftp.Ferma();
+                Directory.Delete(scheda, true);
+            }
+        }
+
+        /// <summary>
         /// Centrale5's DynDNS and time server: service, domain, user, password and refresh, the time server's
         /// sync and interval, written on the page, saved with the solution and shown again by the page of the
         /// solution opened again.

@@ -243,7 +243,9 @@ namespace IxraVex.Tests
 
         /// <summary>The panel stand-in as a panel of the customer's release and model (as Centrale5Tests): its
         /// revision record, the installer code of the RAM image, its status (areas armed).</summary>
-        private void CentraleComeCliente()
+        private void CentraleComeCliente() => CentraleComeCliente(centrale, cliente, ram);
+
+        internal static void CentraleComeCliente(Stubs.SimulatoreCentrale centrale, globaldatatype.DatiAnagrafici cliente, general.Tag_RAM_Globale ram)
         {
             object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
             Func<string, int> indirizzo = nome => (int)mappa.GetType().GetField(nome).GetValue(mappa);

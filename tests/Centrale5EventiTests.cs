@@ -161,5 +161,76 @@ namespace IxraVex.Tests
             Assert.Empty(c5.messaggi);
             Assert.Empty(c5.errori);
         }
+
+        /// <summary>
+        /// The timers' summary of firmware 5.0 and its exceptions, whose months are stored zero-based (as the timer
+        /// pages and the print keep them): a stored exception shows its own month, one written in the grid as it
+        /// shows them ("dd/MM/00 HH:mm:00", whatever the machine's culture) is saved and read back.
+        /// </summary>
+        [Fact]
+        public void RiepilogoTimer50_Eccezioni_SalvateERilette()
+        {
+            c5.NuovaSoluzione(5, 1);
+            c5.ram.Timers[3].exceptions[0].giorno_start = 25;
+            c5.ram.Timers[3].exceptions[0].mese_start = 11;
+            riepilogo_generico pagina = c5.Apri<riepilogo_generico>(c5.form.chiavi[7]);
+            UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+            Assert.StartsWith("25/12/00", Convert.ToString(griglia.Rows[3].Cells[15].Value));
+            griglia.Rows[3].Cells[17].Value = "13/05/00 08:30:00";
+            general.Tag_RAM_Globale letta = c5.SalvaERiapri();
+            Assert.Equal(11, letta.Timers[3].exceptions[0].mese_start);
+            Assert.Equal(13, letta.Timers[3].exceptions[1].giorno_start);
+            Assert.Equal(4, letta.Timers[3].exceptions[1].mese_start);
+            Assert.Equal(8, letta.Timers[3].exceptions[1].giorno.h_on);
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
+        }
+
+        /// <summary>
+        /// The voice message functions (their node under the installation), against the panel stand-in: every message
+        /// written to the panel's voice board, the copy here erased, every message read back from the board is the
+        /// same message with its coding.
+        /// </summary>
+        [Fact]
+        public void FunzioniMessaggi_TuttiScrittiERilettiDallaCentrale()
+        {
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.Avvia();
+            try
+            {
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+                c5.dati.CommSettings[4].TipoComm = 0;
+                c5.NuovaSoluzione(4, 1);
+                Centrale5CameraTests.CentraleComeCliente(centrale, c5.cliente, c5.ram);
+                // message 5: an entry of the table (start, end, coding) and its body near the end of the flash
+                byte[] buffer = c5.ram.MessaggiVocali.buffmsg;
+                int inizio = (int)general.SIZE_DATA_FLASH - 1000;
+                BitConverter.GetBytes(inizio).CopyTo(buffer, 50);
+                BitConverter.GetBytes(inizio + 64).CopyTo(buffer, 54);
+                buffer[58] = 1;
+                buffer[59] = 0;
+                for (int i = 0; i < 64; i++)
+                    buffer[inizio + i] = (byte)(i + 1);
+                byte[] scritto = buffer.Skip(50).Take(10).Concat(buffer.Skip(inizio).Take(64)).ToArray();
+                Living_FunzioniMessaggi pagina = c5.Apri<Living_FunzioniMessaggi>(c5.form.chiavi[26]);
+                Campo<Button>(pagina, "btnScrivi").PerformClick();
+                for (int i = 50; i < 60; i++)
+                    buffer[i] = 0xFF;
+                for (int i = 0; i < 64; i++)
+                    buffer[inizio + i] = 0xFF;
+                // read back (the bus reset that ends the write lands in the stand-in's revision record, which the
+                // real panel keeps apart, as in Centrale5CameraTests)
+                Centrale5CameraTests.CentraleComeCliente(centrale, c5.cliente, c5.ram);
+                Campo<Button>(pagina, "btnLeggi").PerformClick();
+                Assert.Equal(scritto, buffer.Skip(50).Take(10).Concat(buffer.Skip(inizio).Take(64)).ToArray());
+                Assert.Equal(1, c5.ram.MessaggiVocali.messaggi[5].TipoCodifica);
+                Assert.Empty(c5.messaggi);
+                Assert.Empty(c5.errori);
+            }
+            finally
+            {
+                centrale.Ferma();
+            }
+        }
     }
 }

@@ -76,6 +76,18 @@ namespace Centrale5
             if (MyVal == 0xFF) return "01"; else return MyVal.ToString("00");
         }
 
+        /// <summary>An exception's month, stored zero-based, as the grid shows it (1-based; not set: "01").</summary>
+        private string CodificaMese(byte MyVal)
+        {
+            if (MyVal == 0xFF) return "01"; else return (MyVal + 1).ToString("00");
+        }
+
+        /// <summary>An exception's cell as StructToFormTimers writes it ("dd/MM/yy HH:mm:ss"), whatever the machine's culture.</summary>
+        private static DateTime DataEccezione(object cella)
+        {
+            return cella is DateTime ? (DateTime)cella : DateTime.ParseExact(Convert.ToString(cella), "dd/MM/yy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         /// <summary>
         /// Copies every grid row back into _ram. Row i is written to timer i, so the rows must be
         /// in the same order StructToFormTimers added them.
@@ -134,52 +146,52 @@ namespace Centrale5
                 // cells 23 and 24. The start cell supplies giorno_start, mese_start and the on
                 // time. The stop cell supplies giorno_stop, mese_stop and the off time. The year
                 // is dropped.
-                _ram.Timers[i].exceptions[0].giorno_start = (byte)myLib.general.ConvertiToDateTime(ultraDataSource1.Rows[i].GetCellValue(15)).Day;
-                _ram.Timers[i].exceptions[0].mese_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(15)).Month;
-                _ram.Timers[i].exceptions[0].giorno.h_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(15)).Hour;
-                _ram.Timers[i].exceptions[0].giorno.min_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(15)).Minute;
+                _ram.Timers[i].exceptions[0].giorno_start = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(15)).Day;
+                _ram.Timers[i].exceptions[0].mese_start = (byte)(DataEccezione(ultraDataSource1.Rows[i].GetCellValue(15)).Month - 1);
+                _ram.Timers[i].exceptions[0].giorno.h_on = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(15)).Hour;
+                _ram.Timers[i].exceptions[0].giorno.min_on = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(15)).Minute;
                 // The off time is taken from the stop cell, so both the stop date and the off time
                 // share one grid value.
-                _ram.Timers[i].exceptions[0].giorno_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(16)).Day;
-                _ram.Timers[i].exceptions[0].mese_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(16)).Month;
-                _ram.Timers[i].exceptions[0].giorno.h_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(16)).Hour;
-                _ram.Timers[i].exceptions[0].giorno.min_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(16)).Minute;
+                _ram.Timers[i].exceptions[0].giorno_stop = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(16)).Day;
+                _ram.Timers[i].exceptions[0].mese_stop = (byte)(DataEccezione(ultraDataSource1.Rows[i].GetCellValue(16)).Month - 1);
+                _ram.Timers[i].exceptions[0].giorno.h_off = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(16)).Hour;
+                _ram.Timers[i].exceptions[0].giorno.min_off = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(16)).Minute;
 
-                _ram.Timers[i].exceptions[1].giorno_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(17)).Day;
-                _ram.Timers[i].exceptions[1].mese_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(17)).Month;
-                _ram.Timers[i].exceptions[1].giorno.h_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(17)).Hour;
-                _ram.Timers[i].exceptions[1].giorno.min_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(17)).Minute;
-                _ram.Timers[i].exceptions[1].giorno_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(18)).Day;
-                _ram.Timers[i].exceptions[1].mese_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(18)).Month;
-                _ram.Timers[i].exceptions[1].giorno.h_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(18)).Hour;
-                _ram.Timers[i].exceptions[1].giorno.min_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(18)).Minute;
+                _ram.Timers[i].exceptions[1].giorno_start = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(17)).Day;
+                _ram.Timers[i].exceptions[1].mese_start = (byte)(DataEccezione(ultraDataSource1.Rows[i].GetCellValue(17)).Month - 1);
+                _ram.Timers[i].exceptions[1].giorno.h_on = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(17)).Hour;
+                _ram.Timers[i].exceptions[1].giorno.min_on = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(17)).Minute;
+                _ram.Timers[i].exceptions[1].giorno_stop = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(18)).Day;
+                _ram.Timers[i].exceptions[1].mese_stop = (byte)(DataEccezione(ultraDataSource1.Rows[i].GetCellValue(18)).Month - 1);
+                _ram.Timers[i].exceptions[1].giorno.h_off = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(18)).Hour;
+                _ram.Timers[i].exceptions[1].giorno.min_off = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(18)).Minute;
 
-                _ram.Timers[i].exceptions[2].giorno_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(19)).Day;
-                _ram.Timers[i].exceptions[2].mese_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(19)).Month;
-                _ram.Timers[i].exceptions[2].giorno.h_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(19)).Hour;
-                _ram.Timers[i].exceptions[2].giorno.min_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(19)).Minute;
-                _ram.Timers[i].exceptions[2].giorno_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(20)).Day;
-                _ram.Timers[i].exceptions[2].mese_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(20)).Month;
-                _ram.Timers[i].exceptions[2].giorno.h_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(20)).Hour;
-                _ram.Timers[i].exceptions[2].giorno.min_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(20)).Minute;
+                _ram.Timers[i].exceptions[2].giorno_start = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(19)).Day;
+                _ram.Timers[i].exceptions[2].mese_start = (byte)(DataEccezione(ultraDataSource1.Rows[i].GetCellValue(19)).Month - 1);
+                _ram.Timers[i].exceptions[2].giorno.h_on = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(19)).Hour;
+                _ram.Timers[i].exceptions[2].giorno.min_on = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(19)).Minute;
+                _ram.Timers[i].exceptions[2].giorno_stop = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(20)).Day;
+                _ram.Timers[i].exceptions[2].mese_stop = (byte)(DataEccezione(ultraDataSource1.Rows[i].GetCellValue(20)).Month - 1);
+                _ram.Timers[i].exceptions[2].giorno.h_off = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(20)).Hour;
+                _ram.Timers[i].exceptions[2].giorno.min_off = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(20)).Minute;
 
-                _ram.Timers[i].exceptions[3].giorno_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(21)).Day;
-                _ram.Timers[i].exceptions[3].mese_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(21)).Month;
-                _ram.Timers[i].exceptions[3].giorno.h_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(21)).Hour;
-                _ram.Timers[i].exceptions[3].giorno.min_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(21)).Minute;
-                _ram.Timers[i].exceptions[3].giorno_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(22)).Day;
-                _ram.Timers[i].exceptions[3].mese_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(22)).Month;
-                _ram.Timers[i].exceptions[3].giorno.h_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(22)).Hour;
-                _ram.Timers[i].exceptions[3].giorno.min_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(22)).Minute;
+                _ram.Timers[i].exceptions[3].giorno_start = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(21)).Day;
+                _ram.Timers[i].exceptions[3].mese_start = (byte)(DataEccezione(ultraDataSource1.Rows[i].GetCellValue(21)).Month - 1);
+                _ram.Timers[i].exceptions[3].giorno.h_on = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(21)).Hour;
+                _ram.Timers[i].exceptions[3].giorno.min_on = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(21)).Minute;
+                _ram.Timers[i].exceptions[3].giorno_stop = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(22)).Day;
+                _ram.Timers[i].exceptions[3].mese_stop = (byte)(DataEccezione(ultraDataSource1.Rows[i].GetCellValue(22)).Month - 1);
+                _ram.Timers[i].exceptions[3].giorno.h_off = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(22)).Hour;
+                _ram.Timers[i].exceptions[3].giorno.min_off = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(22)).Minute;
 
-                _ram.Timers[i].exceptions[4].giorno_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(23)).Day;
-                _ram.Timers[i].exceptions[4].mese_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(23)).Month;
-                _ram.Timers[i].exceptions[4].giorno.h_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(23)).Hour;
-                _ram.Timers[i].exceptions[4].giorno.min_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(23)).Minute;
-                _ram.Timers[i].exceptions[4].giorno_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(24)).Day;
-                _ram.Timers[i].exceptions[4].mese_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(24)).Month;
-                _ram.Timers[i].exceptions[4].giorno.h_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(24)).Hour;
-                _ram.Timers[i].exceptions[4].giorno.min_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[i].GetCellValue(24)).Minute;
+                _ram.Timers[i].exceptions[4].giorno_start = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(23)).Day;
+                _ram.Timers[i].exceptions[4].mese_start = (byte)(DataEccezione(ultraDataSource1.Rows[i].GetCellValue(23)).Month - 1);
+                _ram.Timers[i].exceptions[4].giorno.h_on = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(23)).Hour;
+                _ram.Timers[i].exceptions[4].giorno.min_on = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(23)).Minute;
+                _ram.Timers[i].exceptions[4].giorno_stop = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(24)).Day;
+                _ram.Timers[i].exceptions[4].mese_stop = (byte)(DataEccezione(ultraDataSource1.Rows[i].GetCellValue(24)).Month - 1);
+                _ram.Timers[i].exceptions[4].giorno.h_off = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(24)).Hour;
+                _ram.Timers[i].exceptions[4].giorno.min_off = (byte)DataEccezione(ultraDataSource1.Rows[i].GetCellValue(24)).Minute;
             }
         }
 
@@ -197,10 +209,11 @@ namespace Centrale5
                 // The values must appear in the cell order formToStructTimers reads. Weekday
                 // values are written as "HH:mm" with zero padding. Example: h_on 7 and min_on 5
                 // give "07:05". Exception values are written as "dd/MM/00 HH:mm:00", with a fixed
-                // year of 00. Example: day 3, month 12, 8:30 gives "03/12/00 08:30:00".
-                // formToStructTimers reads these strings back with Convert.ToDateTime, which
-                // parses them using the current culture. A value not set (255) is written as "01"
-                // (CodificaTimerValue), so that every cell reads back as a time.
+                // year of 00 and the month shown 1-based (stored zero-based, as on the timer
+                // pages). Example: day 3, December (11), 8:30 gives "03/12/00 08:30:00".
+                // formToStructTimers reads these strings back in that format (DataEccezione). A
+                // value not set (255) is written as "01" (CodificaTimerValue), so that every cell
+                // reads back as a time.
                 ultraDataSource1.Rows.Add(new Object[] {
                                 _ram.Descrizioni.timers[i].descrizione,
                                 CodificaTimerValue(_ram.Timers[i].week_days[0].h_on) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[0].min_on),
@@ -217,25 +230,25 @@ namespace Centrale5
                                 CodificaTimerValue(_ram.Timers[i].week_days[5].h_off) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[5].min_off),
                                 CodificaTimerValue(_ram.Timers[i].week_days[6].h_on) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[6].min_on),
                                 CodificaTimerValue(_ram.Timers[i].week_days[6].h_off) + ":" + CodificaTimerValue(_ram.Timers[i].week_days[6].min_off),
-                                CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno_start) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[0].mese_start) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno_start) + "/" + CodificaMese(_ram.Timers[i].exceptions[0].mese_start) + "/00 " +
                                 CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno.h_on) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno.min_on) + ":00",
-                                CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno_stop) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[0].mese_stop) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno_stop) + "/" + CodificaMese(_ram.Timers[i].exceptions[0].mese_stop) + "/00 " +
                                 CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno.h_off) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[0].giorno.min_off) + ":00",
-                                CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno_start) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[1].mese_start) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno_start) + "/" + CodificaMese(_ram.Timers[i].exceptions[1].mese_start) + "/00 " +
                                 CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno.h_on) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno.min_on) + ":00",
-                                CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno_stop) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[1].mese_stop) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno_stop) + "/" + CodificaMese(_ram.Timers[i].exceptions[1].mese_stop) + "/00 " +
                                 CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno.h_off) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[1].giorno.min_off) + ":00",
-                                CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno_start) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[2].mese_start) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno_start) + "/" + CodificaMese(_ram.Timers[i].exceptions[2].mese_start) + "/00 " +
                                 CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno.h_on) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno.min_on) + ":00",
-                                CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno_stop) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[2].mese_stop) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno_stop) + "/" + CodificaMese(_ram.Timers[i].exceptions[2].mese_stop) + "/00 " +
                                 CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno.h_off) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[2].giorno.min_off) + ":00",
-                                CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno_start) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[3].mese_start) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno_start) + "/" + CodificaMese(_ram.Timers[i].exceptions[3].mese_start) + "/00 " +
                                 CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno.h_on) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno.min_on) + ":00",
-                                CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno_stop) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[3].mese_stop) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno_stop) + "/" + CodificaMese(_ram.Timers[i].exceptions[3].mese_stop) + "/00 " +
                                 CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno.h_off) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[3].giorno.min_off) + ":00",
-                                CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno_start) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[4].mese_start) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno_start) + "/" + CodificaMese(_ram.Timers[i].exceptions[4].mese_start) + "/00 " +
                                 CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno.h_on) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno.min_on) + ":00",
-                                CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno_stop) + "/" + CodificaTimerValue(_ram.Timers[i].exceptions[4].mese_stop) + "/00 " +
+                                CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno_stop) + "/" + CodificaMese(_ram.Timers[i].exceptions[4].mese_stop) + "/00 " +
                                 CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno.h_off) + ":" + CodificaTimerValue(_ram.Timers[i].exceptions[4].giorno.min_off) + ":00"
                 });
             }

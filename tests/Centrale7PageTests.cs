@@ -79,8 +79,11 @@ namespace IxraVex.Tests
             host.Dispose();
         }
 
+        private void NuovaSoluzione(int release) => frm = NuovaSoluzione(dati, ref cliente, out ram, schede, host, release);
+
         /// <summary>A new solution of the firmware release given (general.Release row), in IxraVex's tab.</summary>
-        private void NuovaSoluzione(int release)
+        internal static formMain NuovaSoluzione(globaldatatype dati, ref globaldatatype.DatiAnagrafici cliente, out general.Tag_RAM_Globale ram,
+            UltraTabControl schede, Form host, int release)
         {
             // As FormMain.nuovoCliente creates a panel type 7 solution in its tab; keypad 1 and siren 1 on the bus.
             schede.Tabs.AddRange(new UltraTab[] { new UltraTab() });
@@ -93,13 +96,14 @@ namespace IxraVex.Tests
             ram.firmware = cliente.Firmware;
             ram.DevPresenti.Sirene = 1;
             ram.DevPresenti.Tastiere = 1;
-            frm = new formMain(ref cliente, ref dati, ref ram, ref schede);
+            formMain frm = new formMain(ref cliente, ref dati, ref ram, ref schede);
             frm.TopLevel = false;
             frm.FormBorderStyle = FormBorderStyle.None;
             schede.Tabs[0].TabPage.Controls.Add(frm);
             host.Show();
             frm.Show();
             Application.DoEvents();
+            return frm;
         }
 
         /// <summary>Selects the node with this key in the tree, as a click does, and returns the page it opened.</summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Centrale5;
+using FirebirdSql.Data.FirebirdClient;
 using globaldef;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
@@ -187,6 +188,71 @@ namespace IxraVex.Tests
             Assert.Equal("CANCELLO", ram.MacroSmartLink[0].descrizione.Trim());
             Assert.Equal(frmMacroSlink.attivazione, ram.MacroSmartLink[0].tipo_macro);
             Assert.Empty(messaggi);
+        }
+        /// <summary>Rows of the stored solution in the LIVING_* tables (every table with the solution's serial).</summary>
+        private int RigheLiving(long seriale)
+        {
+            int righe = 0;
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + dati.path_data + "INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                c.Open();
+                List<string[]> tabelle = new List<string[]>();
+                using (FbDataReader r = new FbCommand("SELECT TRIM(RDB$RELATION_NAME), TRIM(RDB$FIELD_NAME) FROM RDB$RELATION_FIELDS WHERE RDB$RELATION_NAME STARTING WITH 'LIVING_' AND RDB$FIELD_NAME IN ('NUMEROSERIE', 'NUMEROSERIALE')", c).ExecuteReader())
+                    while (r.Read())
+                        tabelle.Add(new[] { r.GetString(0), r.GetString(1) });
+                foreach (string[] t in tabelle)
+                {
+                    FbCommand cmd = new FbCommand("SELECT COUNT(*) FROM " + t[0] + " WHERE " + t[1] + " = @s", c);
+                    cmd.Parameters.AddWithValue("@s", seriale);
+                    righe += Convert.ToInt32(cmd.ExecuteScalar());
+                }
+            }
+            return righe;
+        }
+
+        /// <summary>
+        /// A stored solution of Centrale5 and one of Centrale7, neither open, deleted from IxraVex's open-solution dialog
+        /// (selected in its list, its delete button, the question answered yes): their customer records and every row
+        /// of theirs in the LIVING_* tables are gone, and the list no longer shows them.
+        /// </summary>
+        [Fact]
+        public void SoluzioniCentrale5E7_EliminateDalDialogoApri()
+        {
+            form = NuovaSoluzione(dati, ref cliente, out ram, tabs, host, 4, 1);
+            new Database(form, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "INIMDATA.FDB", ram);
+            globaldatatype.DatiAnagrafici cliente7 = new globaldatatype.DatiAnagrafici();
+            using (Centrale7.formMain form7 = Centrale7PageTests.NuovaSoluzione(dati, ref cliente7, out Centrale7.general.Tag_RAM_Globale ram7, new UltraTabControl(), host, 4))
+                new Centrale7.Database(form7, dati.StringheGlobali).SaveProgrammazione(cliente7, ref cliente7.Seriale, dati.path_data + "INIMDATA.FDB", ram7);
+            long[] seriali = { cliente.Seriale, cliente7.Seriale };
+            Assert.All(seriali, s => Assert.NotEqual(0, RigheLiving(s)));
+            form.Dispose();
+            form = null;
+
+            // as FormMain's "open" shows the dialog, with its array of open solutions (none of these), with the rights
+            // FormMain gives without user control and panel type 7 on (its setting "servizio2", read by FormMain)
+            dati.Gruppo.Autorizzazioni = "11111101111111111111";
+            dati.inetSettings.riarex = true;
+            int elencate = 0;
+            Quando<frmApriSoluzione>(d =>
+            {
+                ListView lista = Campo<ListView>(d, "lstRight");
+                Campo<Button>(d, "btnCercaSoluzione").PerformClick();
+                foreach (long s in seriali)
+                {
+                    lista.Items.Cast<ListViewItem>().Single(i => Convert.ToString(i.Tag) == s.ToString()).Selected = true;
+                    Rispondi("Yes");
+                    Campo<Button>(d, "btnElimina").PerformClick();
+                }
+                elencate = lista.Items.Cast<ListViewItem>().Count(i => seriali.Contains(Convert.ToInt64(i.Tag)));
+                Campo<Button>(d, "btnAnnulla").PerformClick();
+            });
+            using (frmApriSoluzione apri = new frmApriSoluzione(ref dati, new globaldatatype.DatiAnagrafici[5]))
+                apri.ShowDialog();
+            Assert.Equal(0, elencate);
+            Assert.All(seriali, s => Assert.Equal(0, RigheLiving(s)));
+            System.Data.DataSet clienti = new System.Data.DataSet();
+            myLib.general.LoadCustomersToDataset(dati.path_data + "INIMDATA.FDB", 0, ref clienti);
+            Assert.Empty(clienti.Tables[0].Select("NUMEROSERIE IN (" + seriali[0] + "," + seriali[1] + ")"));
         }
     }
 }

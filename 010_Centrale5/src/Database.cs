@@ -128,6 +128,10 @@ namespace Centrale5
                 Eliminazione(Seriale, "LIVING_VOLUME_OPT_NEXUS", miaConn);
 
                 Eliminazione(Seriale, "LIVING_EVENT_LIM", miaConn);
+                // the service keys and PINs saved with the programming (Savekey, SavePin)
+                general.Tag_RAM_Globale nessuna = null;
+                EliminaKey(Seriale, miaConn, ref nessuna);
+                EliminaPin(Seriale, miaConn, ref nessuna);
 
                 // The connection is closed only when it was opened; if opening fails, the method
                 // returns without deleting anything and without any message.

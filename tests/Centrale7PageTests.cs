@@ -259,7 +259,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
-        /// An event's page (firmware 4.0 layout, from the event's node in its group): the dialer's activation code
+        /// An event's page (firmware 4.0 layout, from the event's node in its group, which lists just its own events): the dialer's activation code
         /// and the log option edited there go into the RAM image when the page closes, and are kept through save
         /// and open.
         /// </summary>
@@ -267,6 +267,9 @@ namespace IxraVex.Tests
         public void EventoDaAlberoSalvatoERiletto()
         {
             NuovaSoluzione(4);
+            short lb = 0, ub = 0;
+            general.DeterminaLUBound(cliente.Firmware, 0, ref lb, ref ub);
+            Assert.Equal(ub - lb, frm.ultraTree1.GetNodeByKey(frm.chiavi[30] + "$0").Nodes.Count);
             Living_eventi4 pagina = Apri<Living_eventi4>(frm.chiavi[9] + "$0$0");
             Campo<Control>(pagina, "ultraTextEditor2").Text = "2A";
             Campo<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(pagina, "cklogon").Checked = true;

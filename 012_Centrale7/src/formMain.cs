@@ -348,7 +348,7 @@ namespace Centrale7
                 general.DeterminaLUBound(_Cliente.Firmware, dettaglio, ref lb, ref ub);
                 string gruppo = DescrizioneGruppoEventi(dettaglio);
                 UltraTreeNode nodo = ramo.Nodes.Add(chiavi[idCATEVENTI] + "$" + dettaglio, gruppo);
-                for (int ev = lb; ev <= ub && ev < num; ev++)
+                for (int ev = lb; ev < ub && ev < num; ev++)
                     nodo.Nodes.Add(chiavi[idEVENTI] + "$" + dettaglio + "$" + (ev - lb), gruppo + " (" + (ev - lb + 1) + ")");
             }
         }

@@ -278,7 +278,7 @@ namespace Centrale7
 
                     _ram.tastiere[iTast].MapObjectAlien[iObj].Presente = myLib.general.ConvertiToInt32(MyDataRow["PRESENTE"]) == 1;
                     _ram.tastiere[iTast].MapObjectAlien[iObj].IDMap = myLib.general.ConvertiToInt32(MyDataRow["IDMAP"]);
-                    _ram.tastiere[iTast].MapObjectAlien[iObj].Type = myLib.general.ConvertiToString(MyDataRow["TYPE"]);
+                    _ram.tastiere[iTast].MapObjectAlien[iObj].Type = myLib.general.ConvertiToString(MyDataRow["TYPES"]);
                     _ram.tastiere[iTast].MapObjectAlien[iObj].type_string = myLib.general.ConvertiToString(MyDataRow["TYPE_STRING"]);
 
                     // The color and geometry fields are read as unsigned values. A negative stored
@@ -368,7 +368,7 @@ namespace Centrale7
                                 mioDataRow["PRESENTE"] = 0;
 
                             mioDataRow["IDMAP"] = _ram.tastiere[itast].MapObjectAlien[iObj].IDMap;
-                            mioDataRow["TYPE"] = _ram.tastiere[itast].MapObjectAlien[iObj].Type;
+                            mioDataRow["TYPES"] = _ram.tastiere[itast].MapObjectAlien[iObj].Type;
                             mioDataRow["TYPE_STRING"] = _ram.tastiere[itast].MapObjectAlien[iObj].type_string;
 
                             mioDataRow["COLOR_TYPE_STRING"] = _ram.tastiere[itast].MapObjectAlien[iObj].color_type_string;

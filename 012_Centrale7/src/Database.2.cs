@@ -159,6 +159,9 @@ namespace Centrale7
                 }
 
                 LoadTastiere(myLib.general.ConvertiToInt32(dr["NUMEROSERIE"]), mConnessione, ref RamGlobale); 
+                LoadAlienMaps(myLib.general.ConvertiToInt32(dr["NUMEROSERIE"]), mConnessione, ref RamGlobale);
+                LoadAlienMapObject(myLib.general.ConvertiToInt32(dr["NUMEROSERIE"]), mConnessione, ref RamGlobale);
+                LoadAlienMapObjectStati(myLib.general.ConvertiToInt32(dr["NUMEROSERIE"]), mConnessione, ref RamGlobale);
                 _mainform.ProgressBar0.Value += 1;
                 _mainform.ProgressBar0.Refresh();
 

@@ -360,6 +360,9 @@ namespace Centrale7
                 #region tastiere
                 //tastiere
                 SaveTastiere(prg, newPRG, MiaConn, RamGlobale);
+                SaveAlienMaps(prg, newPRG, MiaConn, RamGlobale);
+                SaveAlienMapObject(prg, newPRG, MiaConn, RamGlobale);
+                SaveAlienMapObjectStati(prg, newPRG, MiaConn, RamGlobale);
                 #endregion tastiere
 
                 #region tasti

@@ -32,7 +32,7 @@ namespace Centrale7
         internal System.Windows.Forms.PictureBox pbMonitor;
         internal System.Windows.Forms.PictureBox pcbImageSD;
         internal System.Windows.Forms.PictureBox pcbNoImage;
-        internal Talmenex_ResizeControl.ResizeControl resizeControl1;
+        internal Talmenex_ResizeControl.ResizeControl resizeControl1 = new Talmenex_ResizeControl.ResizeControl { Visible = false };
         internal System.Windows.Forms.SplitContainer splitContainer1;
         private System.Drawing.Point startPoint;
         private System.Drawing.Rectangle theRectangle;

@@ -1,7 +1,8 @@
 /* Stand-in for the functions the program imports from Windows' user32.dll (mapped for Mono by
- * IxraVex.config): LockWindowUpdate, GetKeyboardLayoutName, LoadKeyboardLayout. No window system
- * calls are made: the stand-in keeps the state these calls describe (the one locked window, the
- * current keyboard layout identifier). Return types follow the program's declarations. */
+ * IxraVex.config): LockWindowUpdate, GetKeyboardLayoutName, LoadKeyboardLayout, GetIconInfo,
+ * CreateIconIndirect. No window system calls are made: the stand-in keeps the state these calls
+ * describe (the one locked window, the current keyboard layout identifier). Return types follow
+ * the program's declarations. */
 #include <stdint.h>
 #include <string.h>
 
@@ -50,4 +51,35 @@ int64_t LoadKeyboardLayout(const char *pwszKLID, uint32_t Flags)
 	memcpy(layout_corrente, pwszKLID, KL_NAMELENGTH);
 	/* The language identifier is the low word; the handle repeats it in the high word. */
 	return ((hkl & 0xFFFF) << 16) | (hkl & 0xFFFF);
+}
+
+/* The program's ICONINFO (its layout: a 4-byte bool, the hot spot, the mask and colour bitmaps). */
+typedef struct
+{
+	int32_t fIcon;
+	int32_t xHotspot;
+	int32_t yHotspot;
+	intptr_t hbmMask;
+	intptr_t hbmColor;
+} ICONINFO;
+
+/* Describes an icon: its image is the colour bitmap, without a mask; an icon's hot spot is 0,0. */
+int GetIconInfo(intptr_t hIcon, ICONINFO *piconinfo)
+{
+	if (hIcon == 0 || piconinfo == 0)
+		return 0;
+	piconinfo->fIcon = 1;
+	piconinfo->xHotspot = 0;
+	piconinfo->yHotspot = 0;
+	piconinfo->hbmMask = 0;
+	piconinfo->hbmColor = hIcon;
+	return 1;
+}
+
+/* No window system makes a cursor here: NULL, as when Windows cannot make one (a control given
+ * it keeps its default cursor). */
+intptr_t CreateIconIndirect(ICONINFO *piconinfo)
+{
+	(void)piconinfo;
+	return 0;
 }

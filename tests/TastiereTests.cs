@@ -71,7 +71,8 @@ namespace IxraVex.Tests
         /// <summary>
         /// In the touch keypad's maps editor (its page's maps tab, as the page shows it for the touch type): a new map
         /// with its background image, a zone placed on it with a click, its label set in the object's properties, then
-        /// the send, which writes the map files before it calls the keypad. Returns the map file (maps.bin).
+        /// the send, which writes the map files and the converted background before it calls the keypad. Returns the
+        /// map file (maps.bin).
         /// </summary>
         private static string ZonaSuNuovaMappa(Form tastiera)
         {
@@ -102,7 +103,10 @@ namespace IxraVex.Tests
             }, d => d.GetType().Name == "frmPropertyObject_ALIEN");
             Campo<ToolStripMenuItem>(mappe, "tsProperty").PerformClick();
             Campo<ToolStripButton>(mappe, "tsInvia").PerformClick();
-            return Path.Combine(Campo<string>(mappe, "Path_Save_Info"), "maps.bin");
+            string cartellaTastiera = Campo<string>(mappe, "Path_Save_Info");
+            // the background, resized and converted for the keypad's screen
+            Assert.True(File.Exists(Path.Combine(cartellaTastiera, "sfondo.bin")));
+            return Path.Combine(cartellaTastiera, "maps.bin");
         }
 
         /// <summary>

@@ -261,41 +261,41 @@ namespace Centrale7
                             switch (NOM)
                             {
                                 case "GIF":
-                                    New_Res.Save(this.Path_Save_Info + "\\" + _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName, System.Drawing.Imaging.ImageFormat.Gif);
+                                    New_Res.Save(System.IO.Path.Combine(this.Path_Save_Info, _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName), System.Drawing.Imaging.ImageFormat.Gif);
                                     break;
 
                                 case "BMP":
-                                    New_Res.Save(this.Path_Save_Info + "\\" + _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                                    New_Res.Save(System.IO.Path.Combine(this.Path_Save_Info, _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName), System.Drawing.Imaging.ImageFormat.Bmp);
                                     break;
 
                                 case "EMF":
-                                    New_Res.Save(this.Path_Save_Info + "\\" + _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName, System.Drawing.Imaging.ImageFormat.Emf);
+                                    New_Res.Save(System.IO.Path.Combine(this.Path_Save_Info, _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName), System.Drawing.Imaging.ImageFormat.Emf);
                                     break;
 
                                 case "ICO":
-                                    New_Res.Save(this.Path_Save_Info + "\\" + _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName, System.Drawing.Imaging.ImageFormat.Icon);
+                                    New_Res.Save(System.IO.Path.Combine(this.Path_Save_Info, _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName), System.Drawing.Imaging.ImageFormat.Icon);
                                     break;
 
                                 case "JPG":
                                 case "JPEG":
-                                    New_Res.Save(this.Path_Save_Info + "\\" + _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                    New_Res.Save(System.IO.Path.Combine(this.Path_Save_Info, _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName), System.Drawing.Imaging.ImageFormat.Jpeg);
                                     break;
 
                                 case "PNG":
-                                    New_Res.Save(this.Path_Save_Info + "\\" + _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName, System.Drawing.Imaging.ImageFormat.Png);
+                                    New_Res.Save(System.IO.Path.Combine(this.Path_Save_Info, _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName), System.Drawing.Imaging.ImageFormat.Png);
                                     break;
 
                                 case "TIF":
                                 case "TIFF":
-                                    New_Res.Save(this.Path_Save_Info + "\\" + _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName, System.Drawing.Imaging.ImageFormat.Tiff);
+                                    New_Res.Save(System.IO.Path.Combine(this.Path_Save_Info, _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName), System.Drawing.Imaging.ImageFormat.Tiff);
                                     break;
 
                                 case "WMF":
-                                    New_Res.Save(this.Path_Save_Info + "\\" + _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName, System.Drawing.Imaging.ImageFormat.Wmf);
+                                    New_Res.Save(System.IO.Path.Combine(this.Path_Save_Info, _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName), System.Drawing.Imaging.ImageFormat.Wmf);
                                     break;
 
                                 default:
-                                    New_Res.Save(this.Path_Save_Info + "\\" + _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                                    New_Res.Save(System.IO.Path.Combine(this.Path_Save_Info, _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName), System.Drawing.Imaging.ImageFormat.Bmp);
                                     break;
                             }
 

@@ -255,7 +255,8 @@ namespace Centrale7
             Bitmap scalata;
             try
             {
-                using (Image origine = Image.FromFile(Path))
+                using (FileStream file = File.OpenRead(Path))
+                using (Image origine = Image.FromStream(file))
                     scalata = new Bitmap(origine, new Size(larghezza, altezza));
             }
             catch (Exception)

@@ -584,7 +584,9 @@ namespace Centrale7
                 {
                     byte grij = 0;
                     IDGruppoEvento = "100";
-                    for (int categoria2 = IDX_SABOTAGGIO_CENTRALE_ANTIAPERTURA; categoria2 <= IDX_CREDITO_SCARSO; categoria2++)
+                    // The single events run to the firmware's last category (IDX_CREDITO_SCARSO on
+                    // 5.0, IDX_MALFUNZIONAMENTO_USCITA before it: 4.0 does not set IDX_CREDITO_SCARSO).
+                    for (int categoria2 = IDX_SABOTAGGIO_CENTRALE_ANTIAPERTURA; categoria2 < MAX_NUM_INT_EVENTI; categoria2++)
                     {
                         // Only firmware up to 5.0 is listed here. For other prefixes grij still
                         // advances but nothing can match, so this branch returns nothing.

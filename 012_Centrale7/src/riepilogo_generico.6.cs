@@ -72,6 +72,18 @@ namespace Centrale7
             if (MyVal == 0xff) return "01";            
             else return MyVal.ToString("00");
         }
+
+        /// <summary>An exception's month, stored zero-based, as the grid shows it (1-based; not set: "01").</summary>
+        private string CodificaMese(byte MyVal)
+        {
+            if (MyVal == 0xff) return "01"; else return (MyVal + 1).ToString("00");
+        }
+
+        /// <summary>An exception's cell as StructToFormTimers writes it ("dd/MM/yy HH:mm:ss"), whatever the machine's culture.</summary>
+        private static DateTime DataEccezione(object cella)
+        {
+            return cella is DateTime ? (DateTime)cella : DateTime.ParseExact(Convert.ToString(cella), "dd/MM/yy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+        }
         
 
         /// <summary>
@@ -134,60 +146,60 @@ namespace Centrale7
 
                 // An exception start cell fills giorno_start, mese_start and the shared giorno
                 // on-time. The year written as "/00" when the row was built is never read back.
-                _ram.Timers[num].exceptions[0].giorno_start = (byte)myLib.general.ConvertiToDateTime(ultraDataSource1.Rows[num].GetCellValue(15)).Day;
-                _ram.Timers[num].exceptions[0].mese_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(15)).Month;
-                _ram.Timers[num].exceptions[0].giorno.h_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(15)).Hour;
-                _ram.Timers[num].exceptions[0].giorno.min_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(15)).Minute;
+                _ram.Timers[num].exceptions[0].giorno_start = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(15)).Day;
+                _ram.Timers[num].exceptions[0].mese_start = (byte)(DataEccezione(ultraDataSource1.Rows[num].GetCellValue(15)).Month - 1);
+                _ram.Timers[num].exceptions[0].giorno.h_on = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(15)).Hour;
+                _ram.Timers[num].exceptions[0].giorno.min_on = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(15)).Minute;
 
                 // The stop cell fills giorno_stop, mese_stop and the off-time of the same giorno
                 // used by the start cell. Each exception therefore has one on/off pair shared by
                 // its whole date range.
-                _ram.Timers[num].exceptions[0].giorno_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(16)).Day;
-                _ram.Timers[num].exceptions[0].mese_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(16)).Month; 
-                _ram.Timers[num].exceptions[0].giorno.h_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(16)).Hour;
-                _ram.Timers[num].exceptions[0].giorno.min_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(16)).Minute;
+                _ram.Timers[num].exceptions[0].giorno_stop = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(16)).Day;
+                _ram.Timers[num].exceptions[0].mese_stop = (byte)(DataEccezione(ultraDataSource1.Rows[num].GetCellValue(16)).Month - 1); 
+                _ram.Timers[num].exceptions[0].giorno.h_off = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(16)).Hour;
+                _ram.Timers[num].exceptions[0].giorno.min_off = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(16)).Minute;
 
 
-                _ram.Timers[num].exceptions[1].giorno_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(17)).Day;
-                _ram.Timers[num].exceptions[1].mese_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(17)).Month;
-                _ram.Timers[num].exceptions[1].giorno.h_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(17)).Hour;
-                _ram.Timers[num].exceptions[1].giorno.min_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(17)).Minute;
+                _ram.Timers[num].exceptions[1].giorno_start = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(17)).Day;
+                _ram.Timers[num].exceptions[1].mese_start = (byte)(DataEccezione(ultraDataSource1.Rows[num].GetCellValue(17)).Month - 1);
+                _ram.Timers[num].exceptions[1].giorno.h_on = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(17)).Hour;
+                _ram.Timers[num].exceptions[1].giorno.min_on = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(17)).Minute;
 
-                _ram.Timers[num].exceptions[1].giorno_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(18)).Day;
-                _ram.Timers[num].exceptions[1].mese_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(18)).Month;
-                _ram.Timers[num].exceptions[1].giorno.h_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(18)).Hour;
-                _ram.Timers[num].exceptions[1].giorno.min_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(18)).Minute;
+                _ram.Timers[num].exceptions[1].giorno_stop = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(18)).Day;
+                _ram.Timers[num].exceptions[1].mese_stop = (byte)(DataEccezione(ultraDataSource1.Rows[num].GetCellValue(18)).Month - 1);
+                _ram.Timers[num].exceptions[1].giorno.h_off = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(18)).Hour;
+                _ram.Timers[num].exceptions[1].giorno.min_off = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(18)).Minute;
 
 
-                _ram.Timers[num].exceptions[2].giorno_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(19)).Day;
-                _ram.Timers[num].exceptions[2].mese_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(19)).Month;
-                _ram.Timers[num].exceptions[2].giorno.h_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(19)).Hour;
-                _ram.Timers[num].exceptions[2].giorno.min_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(19)).Minute;
+                _ram.Timers[num].exceptions[2].giorno_start = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(19)).Day;
+                _ram.Timers[num].exceptions[2].mese_start = (byte)(DataEccezione(ultraDataSource1.Rows[num].GetCellValue(19)).Month - 1);
+                _ram.Timers[num].exceptions[2].giorno.h_on = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(19)).Hour;
+                _ram.Timers[num].exceptions[2].giorno.min_on = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(19)).Minute;
 
-                _ram.Timers[num].exceptions[2].giorno_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(20)).Day;
-                _ram.Timers[num].exceptions[2].mese_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(20)).Month;
-                _ram.Timers[num].exceptions[2].giorno.h_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(20)).Hour;
-                _ram.Timers[num].exceptions[2].giorno.min_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(20)).Minute;
+                _ram.Timers[num].exceptions[2].giorno_stop = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(20)).Day;
+                _ram.Timers[num].exceptions[2].mese_stop = (byte)(DataEccezione(ultraDataSource1.Rows[num].GetCellValue(20)).Month - 1);
+                _ram.Timers[num].exceptions[2].giorno.h_off = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(20)).Hour;
+                _ram.Timers[num].exceptions[2].giorno.min_off = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(20)).Minute;
 
-                _ram.Timers[num].exceptions[3].giorno_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(21)).Day;
-                _ram.Timers[num].exceptions[3].mese_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(21)).Month;
-                _ram.Timers[num].exceptions[3].giorno.h_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(21)).Hour;
-                _ram.Timers[num].exceptions[3].giorno.min_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(21)).Minute;
+                _ram.Timers[num].exceptions[3].giorno_start = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(21)).Day;
+                _ram.Timers[num].exceptions[3].mese_start = (byte)(DataEccezione(ultraDataSource1.Rows[num].GetCellValue(21)).Month - 1);
+                _ram.Timers[num].exceptions[3].giorno.h_on = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(21)).Hour;
+                _ram.Timers[num].exceptions[3].giorno.min_on = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(21)).Minute;
 
-                _ram.Timers[num].exceptions[3].giorno_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(22)).Day;
-                _ram.Timers[num].exceptions[3].mese_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(22)).Month;
-                _ram.Timers[num].exceptions[3].giorno.h_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(22)).Hour;
-                _ram.Timers[num].exceptions[3].giorno.min_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(22)).Minute;
+                _ram.Timers[num].exceptions[3].giorno_stop = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(22)).Day;
+                _ram.Timers[num].exceptions[3].mese_stop = (byte)(DataEccezione(ultraDataSource1.Rows[num].GetCellValue(22)).Month - 1);
+                _ram.Timers[num].exceptions[3].giorno.h_off = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(22)).Hour;
+                _ram.Timers[num].exceptions[3].giorno.min_off = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(22)).Minute;
 
-                _ram.Timers[num].exceptions[4].giorno_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(23)).Day;
-                _ram.Timers[num].exceptions[4].mese_start = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(23)).Month;
-                _ram.Timers[num].exceptions[4].giorno.h_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(23)).Hour;
-                _ram.Timers[num].exceptions[4].giorno.min_on = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(23)).Minute;
+                _ram.Timers[num].exceptions[4].giorno_start = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(23)).Day;
+                _ram.Timers[num].exceptions[4].mese_start = (byte)(DataEccezione(ultraDataSource1.Rows[num].GetCellValue(23)).Month - 1);
+                _ram.Timers[num].exceptions[4].giorno.h_on = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(23)).Hour;
+                _ram.Timers[num].exceptions[4].giorno.min_on = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(23)).Minute;
 
-                _ram.Timers[num].exceptions[4].giorno_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(24)).Day;
-                _ram.Timers[num].exceptions[4].mese_stop = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(24)).Month;
-                _ram.Timers[num].exceptions[4].giorno.h_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(24)).Hour;
-                _ram.Timers[num].exceptions[4].giorno.min_off = (byte)Convert.ToDateTime(ultraDataSource1.Rows[num].GetCellValue(24)).Minute;
+                _ram.Timers[num].exceptions[4].giorno_stop = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(24)).Day;
+                _ram.Timers[num].exceptions[4].mese_stop = (byte)(DataEccezione(ultraDataSource1.Rows[num].GetCellValue(24)).Month - 1);
+                _ram.Timers[num].exceptions[4].giorno.h_off = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(24)).Hour;
+                _ram.Timers[num].exceptions[4].giorno.min_off = (byte)DataEccezione(ultraDataSource1.Rows[num].GetCellValue(24)).Minute;
             }
         }
 
@@ -205,11 +217,11 @@ namespace Centrale7
             for (byte num = 0; num < general.MAX_NUM_TIMERS; num++)
             {
                 // Weekday times become "HH:mm". For example h_on 7 and min_on 5 give "07:05".
-                // Exception values become "dd/MM/00 HH:mm:00". For example day 3, month 12, hour
-                // 8, minute 30 give "03/12/00 08:30:00". These strings must parse back with
-                // Convert.ToDateTime under the current culture, so the day/month order has to
-                // match it. A value not set (255) is written as "01" (CodificaTimerValue), so that
-                // every cell reads back as a time.
+                // Exception values become "dd/MM/00 HH:mm:00". For example day 3, December (11:
+                // months are stored zero-based, as on the timer pages, and shown 1-based), hour 8,
+                // minute 30 give "03/12/00 08:30:00". formToStructTimers reads these
+                // strings back in that format (DataEccezione). A value not set (255) is written as
+                // "01" (CodificaTimerValue), so that every cell reads back as a time.
                 ultraDataSource1.Rows.Add(new object[] {
                   _ram.Descrizioni.timers[num].descrizione,
                   CodificaTimerValue(_ram.Timers[num].week_days[0].h_on) +                                ":" +   CodificaTimerValue(_ram.Timers[num].week_days[0].min_on),
@@ -226,25 +238,25 @@ namespace Centrale7
                   CodificaTimerValue(_ram.Timers[num].week_days[5].h_off) +                               ":" +   CodificaTimerValue(_ram.Timers[num].week_days[5].min_off),
                   CodificaTimerValue(_ram.Timers[num].week_days[6].h_on) +                                ":" +   CodificaTimerValue(_ram.Timers[num].week_days[6].min_on),
                   CodificaTimerValue(_ram.Timers[num].week_days[6].h_off) +                               ":" +   CodificaTimerValue(_ram.Timers[num].week_days[6].min_off),
-                  CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno_start) +"/"+ CodificaTimerValue(_ram.Timers[num].exceptions[0].mese_start) + "/00 " + 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno_start) +"/"+ CodificaMese(_ram.Timers[num].exceptions[0].mese_start) + "/00 " + 
                         CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno.h_on) +                 ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno.min_on)             + ":00", 
-                  CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno_stop) + "/" +  CodificaTimerValue(_ram.Timers[num].exceptions[0].mese_stop)  + "/00 " + 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno_stop) + "/" +  CodificaMese(_ram.Timers[num].exceptions[0].mese_stop)  + "/00 " + 
                         CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno.h_off) +                ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[0].giorno.min_off)            + ":00", 
-                  CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno_start) +"/"+ CodificaTimerValue(_ram.Timers[num].exceptions[1].mese_start) + "/00 " + 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno_start) +"/"+ CodificaMese(_ram.Timers[num].exceptions[1].mese_start) + "/00 " + 
                         CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno.h_on) +                 ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno.min_on)             + ":00", 
-                  CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno_stop) + "/" +  CodificaTimerValue(_ram.Timers[num].exceptions[1].mese_stop)  + "/00 " + 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno_stop) + "/" +  CodificaMese(_ram.Timers[num].exceptions[1].mese_stop)  + "/00 " + 
                         CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno.h_off) +                ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[1].giorno.min_off)            + ":00", 
-                  CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno_start) +"/"+ CodificaTimerValue(_ram.Timers[num].exceptions[2].mese_start) + "/00 " + 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno_start) +"/"+ CodificaMese(_ram.Timers[num].exceptions[2].mese_start) + "/00 " + 
                         CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno.h_on) +                 ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno.min_on)             + ":00", 
-                  CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno_stop) + "/" +  CodificaTimerValue(_ram.Timers[num].exceptions[2].mese_stop)  + "/00 " + 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno_stop) + "/" +  CodificaMese(_ram.Timers[num].exceptions[2].mese_stop)  + "/00 " + 
                         CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno.h_off) +                ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[2].giorno.min_off)            + ":00", 
-                  CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno_start) +"/"+ CodificaTimerValue(_ram.Timers[num].exceptions[3].mese_start) + "/00 " + 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno_start) +"/"+ CodificaMese(_ram.Timers[num].exceptions[3].mese_start) + "/00 " + 
                         CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno.h_on) +                 ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno.min_on)             + ":00", 
-                  CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno_stop) + "/" +  CodificaTimerValue(_ram.Timers[num].exceptions[3].mese_stop)  + "/00 " + 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno_stop) + "/" +  CodificaMese(_ram.Timers[num].exceptions[3].mese_stop)  + "/00 " + 
                         CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno.h_off) +                ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[3].giorno.min_off)            + ":00", 
-                  CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno_start) +"/"+ CodificaTimerValue(_ram.Timers[num].exceptions[4].mese_start) + "/00 " + 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno_start) +"/"+ CodificaMese(_ram.Timers[num].exceptions[4].mese_start) + "/00 " + 
                         CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno.h_on) +                 ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno.min_on)             + ":00", 
-                  CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno_stop) + "/" +  CodificaTimerValue(_ram.Timers[num].exceptions[4].mese_stop)  + "/00 " + 
+                  CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno_stop) + "/" +  CodificaMese(_ram.Timers[num].exceptions[4].mese_stop)  + "/00 " + 
                         CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno.h_off) +                ":" +   CodificaTimerValue(_ram.Timers[num].exceptions[4].giorno.min_off)            + ":00"
                 });
             }

@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using Centrale7;
+using System.Windows.Forms;
 using Infragistics.Win.UltraWinDataSource;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using static IxraVex.Tests.Centrale7PageTests;
@@ -48,7 +50,8 @@ namespace IxraVex.Tests
 
         /// <summary>
         /// The programmable events page of firmware 4.0 (its node): its events list holds the panel's single events
-        /// (category 100, from the anti-opening tamper to the output fault, the last of 4.0's categories).
+        /// (category 100, from the anti-opening tamper to the output fault, the last of 4.0's categories); chosen as
+        /// category, its events are listed for the equation.
         /// </summary>
         [Fact]
         public void EventiProgrammabili40_EventiSingoliElencati()
@@ -59,6 +62,12 @@ namespace IxraVex.Tests
             UltraDataSource eventi = Campo<UltraDataSource>(pagina, "ueeventi");
             Assert.Equal(general.IDX_MALFUNZIONAMENTO_USCITA - general.IDX_SABOTAGGIO_CENTRALE_ANTIAPERTURA + 1,
                 eventi.Rows.Cast<UltraDataRow>().Count(r => Convert.ToString(r.GetCellValue(0)).StartsWith("100-")));
+            // the category chosen lists its events; the one chosen goes into the equation
+            Campo<UltraComboEditor>(pagina, "uceCatEventi").Value = 100;
+            UltraComboEditor eventiCategoria = Campo<UltraComboEditor>(pagina, "ucEventi1");
+            Assert.Equal(general.IDX_MALFUNZIONAMENTO_USCITA - general.IDX_SABOTAGGIO_CENTRALE_ANTIAPERTURA + 1, eventiCategoria.Items.Count);
+            Campo<Button>(pagina, "btnevento").PerformClick();
+            Assert.Equal("E" + Convert.ToString(eventiCategoria.Value).PadLeft(4, '0') + " ", Campo<TextBox>(pagina, "txtEquazione").Text);
             Assert.Empty(c7.messaggi);
         }
     }

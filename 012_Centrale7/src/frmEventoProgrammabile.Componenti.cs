@@ -944,6 +944,7 @@ namespace Centrale7
             this.uceCatEventi.Size = new System.Drawing.Size(246, 19);
             this.uceCatEventi.TabIndex = 0;
             this.uceCatEventi.ValueMember = "_id";
+            this.uceCatEventi.ValueChanged += new System.EventHandler(this.uceCatEventi_ValueChanged);
             // 
             // btnevento
             // 

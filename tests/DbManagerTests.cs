@@ -130,7 +130,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>Acts on the file dialog (Mono's) of the form's field as it shows: that file name, then Save/Open.</summary>
-        private static void FileDialogo(Form f, string campo, string file)
+        internal static void FileDialogo(Form f, string campo, string file)
         {
             var dialogo = (FileDialog)f.GetType().GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
             // the folder the dialog opens in must exist (Mono's checks it on Save/Open): Mono's last folder may be

@@ -254,5 +254,47 @@ namespace IxraVex.Tests
             myLib.general.LoadCustomersToDataset(dati.path_data + "INIMDATA.FDB", 0, ref clienti);
             Assert.Empty(clienti.Tables[0].Select("NUMEROSERIE IN (" + seriali[0] + "," + seriali[1] + ")"));
         }
+        /// <summary>
+        /// The guided conversion to the Prime model as the open-solution dialog starts it (its export button on a
+        /// stored Centrale5 solution): the wizard loads the solution, converts it to the 6.0 programming and saves it
+        /// in the file chosen in its save dialog, the solution's area description in the file's programming.
+        /// </summary>
+        [Fact]
+        public void ConversioneGuidataPrime_SoluzioneSalvataNelFile()
+        {
+            form = NuovaSoluzione(dati, ref cliente, out ram, tabs, host, 4, 1);
+            ram.Descrizioni.aree[1].descrizione = "MAGAZZINO".PadRight(16);
+            new Database(form, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "INIMDATA.FDB", ram);
+            form.Dispose();
+            form = null;
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "prime" + Guid.NewGuid().ToString("N"), "soluzione.prg");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+            List<string> messaggi = new List<string>();
+            chiudi = Centrale7LinkTests.Messaggi(messaggi);
+
+            dati.Gruppo.Autorizzazioni = "11111101111111111111";
+            Quando<frmApriSoluzione>(d =>
+            {
+                Campo<Button>(d, "btnCercaSoluzione").PerformClick();
+                Campo<ListView>(d, "lstRight").Items.Cast<ListViewItem>().Single(i => Convert.ToString(i.Tag) == cliente.Seriale.ToString()).Selected = true;
+                Quando<frmConversioneGuidata2Prime>(c =>
+                {
+                    DbManagerTests.FileDialogo(c, "saveFileDialog1", file);
+                    Campo<Button>(c, "btnNext").PerformClick();
+                    Campo<Button>(c, "btnNext").PerformClick();
+                    Campo<Button>(c, "btnFine").PerformClick();
+                });
+                Campo<Button>(d, "btnExportPrime").PerformClick();
+                Campo<Button>(d, "btnAnnulla").PerformClick();
+            });
+            using (frmApriSoluzione apri = new frmApriSoluzione(ref dati, new globaldatatype.DatiAnagrafici[5]))
+                apri.ShowDialog();
+            byte[] salvato = System.IO.File.ReadAllBytes(file);
+            Assert.Equal(0x02, salvato[6]);
+            string programmazione = System.Text.Encoding.ASCII.GetString(salvato, 32, 0x20000);
+            Assert.Contains("MAGAZZINO", programmazione);
+            Assert.Empty(messaggi);
+            System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(file), true);
+        }
     }
 }

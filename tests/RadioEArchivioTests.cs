@@ -115,6 +115,7 @@ namespace IxraVex.Tests
             Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
             Assert.Equal(1, Leggi(1, 0, "prg_extra_ricevitore_BS100", 7)[5]);
         }
+
         /// <summary>
         /// The keys' summary (the keys' node under the users): a key's description and its first area edited in the
         /// grid's cells, saved and read back.
@@ -189,6 +190,7 @@ namespace IxraVex.Tests
             Assert.Equal(frmMacroSlink.attivazione, ram.MacroSmartLink[0].tipo_macro);
             Assert.Empty(messaggi);
         }
+
         /// <summary>Rows of the stored solution in the LIVING_* tables (every table with the solution's serial).</summary>
         private int RigheLiving(long seriale)
         {
@@ -254,6 +256,7 @@ namespace IxraVex.Tests
             myLib.general.LoadCustomersToDataset(dati.path_data + "INIMDATA.FDB", 0, ref clienti);
             Assert.Empty(clienti.Tables[0].Select("NUMEROSERIE IN (" + seriali[0] + "," + seriali[1] + ")"));
         }
+
         /// <summary>
         /// The guided conversion to the Prime model as the open-solution dialog starts it (its export button on a
         /// stored Centrale5 solution): the wizard loads the solution, converts it to the 6.0 programming and saves it

@@ -381,7 +381,7 @@ namespace Centrale5
             ram.Centrale.t_mess_locale = 3;
         }
         /// <summary>
-        /// Sets up only the core sections and loads no template. Maps, video sensors, dimmers,
+        /// Sets up only the core sections and loads no template. Maps, video sensors,
         /// timers and the other later sections are not touched here.
         /// </summary>
         public void InizializzaRam(ref Tag_RAM_Globale ram, globaldef.globaldatatype datiglob, globaldef.globaldatatype.DatiAnagrafici Cliente)

@@ -234,9 +234,9 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
-        /// The voice board of a 3.00 board under firmware 4.0, formatted from the voice message functions keeping its
-        /// messages: a message read from the board comes back to it converted (the native stand-in copies) and into
-        /// the copy here with its coding, and the board's version becomes 4.00.
+        /// A 4.00 voice board under firmware 5.0, formatted from the voice message functions keeping its messages: a
+        /// message read from the board comes back to it converted (the native stand-in copies) and into the copy here
+        /// with its coding, and the board's version becomes 5.00; formatted again (now 5.00), it keeps the message.
         /// </summary>
         [Fact]
         public void FunzioniMessaggi_FormattaSchedaVecchia_MessaggiConvertitiEVersioneAggiornata()
@@ -247,19 +247,21 @@ namespace IxraVex.Tests
             {
                 Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
                 c5.dati.CommSettings[4].TipoComm = 0;
-                c5.NuovaSoluzione(4, 1);
+                c5.NuovaSoluzione(5, 1);
                 Centrale5CameraTests.CentraleComeCliente(centrale, c5.cliente, c5.ram);
-                // on the board (device 254): message 5's entry (start, end, coding) and body, and the version 3.00
+                // on the board (device 254): message 5's entry (start, end, coding) and body, and the version 4.00
                 int inizio = (int)general.SIZE_DATA_FLASH - 1000;
                 byte[] messaggio = BitConverter.GetBytes(inizio).Concat(BitConverter.GetBytes(inizio + 64)).Concat(new byte[] { 1, 0 }).ToArray();
                 byte[] corpo = Enumerable.Range(1, 64).Select(i => (byte)i).ToArray();
                 centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, 50, messaggio);
                 centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, (uint)inizio, corpo);
-                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, 0x41FFF0, System.Text.Encoding.ASCII.GetBytes("3.00"));
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, 0x41FFF0, System.Text.Encoding.ASCII.GetBytes("4.00"));
                 Living_FunzioniMessaggi pagina = c5.Apri<Living_FunzioniMessaggi>(c5.form.chiavi[26]);
                 Campo<Button>(pagina, "btnFormatta").PerformClick();
+                Assert.StartsWith("5.00", System.Text.Encoding.ASCII.GetString(centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, 0x41FFF0, 16)));
+                Centrale5CameraTests.CentraleComeCliente(centrale, c5.cliente, c5.ram);
+                Campo<Button>(pagina, "btnFormatta").PerformClick();
                 Assert.Equal(messaggio.Concat(corpo), centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, 50, 10).Concat(centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, (uint)inizio, 64)));
-                Assert.StartsWith("4.00", System.Text.Encoding.ASCII.GetString(centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, 0x41FFF0, 16)));
                 Assert.Equal(corpo, c5.ram.MessaggiVocali.buffmsg.Skip(inizio).Take(64));
                 Assert.Equal(1, c5.ram.MessaggiVocali.messaggi[5].TipoCodifica);
                 Assert.Empty(c5.messaggi);

@@ -665,7 +665,7 @@ namespace Centrale5
 
         /// <summary>
         /// Reads the board block by block into BuffMsgSRC. Block count: 400 for version 1, 500 for
-        /// versions 2 to 4. It returns false on a stop request, a failed block or any exception.
+        /// versions 2 to 5. It returns false on a stop request, a failed block or any exception.
         /// </summary>
         private bool CaricaMessaggiVocaliDaScheda(ref byte[] BuffMsgSRC, Comm myComm, byte FW_S)
         {
@@ -681,6 +681,7 @@ namespace Centrale5
                     case 2:
                     case 3:
                     case 4:
+                    case 5:
                         max = 500;
                         break;
                 }
@@ -1272,7 +1273,7 @@ namespace Centrale5
 
                 // Only the first character of the board version is used. An empty string throws
                 // here, and that exception is not caught in this handler. A first character other
-                // than 1 to 4 leaves Inizio at 0, which TransferMessage does not match and
+                // than 1 to 5 leaves Inizio at 0, which TransferMessage does not match and
                 // CaricaMessaggiVocaliDaScheda reads as zero blocks.
                 switch (VersioneInCentrale.Substring(0, 1))
                 {
@@ -1287,6 +1288,9 @@ namespace Centrale5
                         break;
                     case "4":
                         Inizio = 4;
+                        break;
+                    case "5":
+                        Inizio = 5;
                         break;
                 }
 

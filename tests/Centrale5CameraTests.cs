@@ -6,6 +6,7 @@ using globaldef;
 using Infragistics.Win.UltraWinTabControl;
 using onvif.services;
 using Xunit;
+using static IxraVex.Tests.StartTests;
 
 namespace IxraVex.Tests
 {
@@ -104,23 +105,6 @@ namespace IxraVex.Tests
             Campo<TextBox>(onvif, "txtNomeUtente").Text = "admin";
             Campo<TextBox>(onvif, "txtNomePassword").Text = "segreta";
             return onvif;
-        }
-
-        /// <summary>Acts once on the next modal form of type T as soon as it shows.</summary>
-        private static void Quando<T>(Action<T> azione) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form x in Application.OpenForms)
-                    if (x is T && x.Visible && x.TopLevel)
-                    {
-                        t.Dispose();
-                        azione((T)x);
-                        return;
-                    }
-            };
-            t.Start();
         }
 
         /// <summary>The camera's profiles and PTZ presets read from the camera go into the camera's record of the

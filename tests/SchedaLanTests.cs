@@ -64,6 +64,36 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The LAN board's memory card (its attachments' and maps' folders) holding one file, removed after the test:
+        /// with no cloud panel, served by the FTP stand-in on a free port of 127.0.0.1, which the program's FTP client
+        /// calls (IXRAVEX_PORTA_FTP); else where the cloud stand-in keeps that panel's card.
+        /// </summary>
+        private string Scheda(string file, string testo, string centraleCloud = null)
+        {
+            string scheda = centraleCloud == null ? Path.Combine(Path.GetTempPath(), "lanftp_" + Guid.NewGuid().ToString("N"))
+                : Path.Combine(Path.GetTempPath(), "IxraVexCloud", centraleCloud);
+            Directory.CreateDirectory(scheda + "/mnt/card/maps");
+            Directory.CreateDirectory(scheda + "/mnt/card/attach");
+            File.WriteAllText(scheda + "/mnt/card/" + file, testo);
+            daChiudere.Add(new AllaFine(() => Directory.Delete(scheda, true)));
+            if (centraleCloud == null)
+            {
+                Stubs.ServerFtp ftp = new Stubs.ServerFtp(scheda, 0);
+                ftp.Avvia();
+                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", ftp.Porta.ToString());
+                daChiudere.Add(new AllaFine(() => { Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", null); ftp.Ferma(); }));
+            }
+            return scheda;
+        }
+
+        private sealed class AllaFine : IDisposable
+        {
+            private readonly Action azione;
+            public AllaFine(Action azione) { this.azione = azione; }
+            public void Dispose() => azione();
+        }
+
+        /// <summary>
         /// Centrale5's e-mail: the recipients' button of the first alarm event opens the address book, where an
         /// entry is written and ticked; the body's button opens the body editor, where the text is written. Both
         /// are saved with the solution and read back.
@@ -148,54 +178,40 @@ namespace IxraVex.Tests
         [Fact]
         public void Centrale5_BrowserFtp_ElencoInvioEAllegatoScelto()
         {
-            string scheda = Path.Combine(Path.GetTempPath(), "lanftp_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(scheda + "/mnt/card/attach");
-            File.WriteAllText(scheda + "/mnt/card/attach/ingresso.jpg", "foto");
+            string scheda = Scheda("attach/ingresso.jpg", "foto");
             string locale = Path.Combine(scheda, "garage.jpg");
             File.WriteAllText(locale, "auto");
-            Stubs.ServerFtp ftp = new Stubs.ServerFtp(scheda, 0);
-            ftp.Avvia();
-            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", ftp.Porta.ToString());
             Centrale5PageTests c5 = NuovaCentrale5();
             c5.dati.CommSettings[4].TipoComm = 1;
             c5.dati.CommSettings[4].IPAddress = "127.0.0.1";
             c5.dati.CommSettings[4].PasswordTCP = "prova";
-            try
+            C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+            Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
+            UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
+            int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
+            List<string> elenco = null;
+            List<string> dopo = null;
+            Quando<C5.frmBrowseFTP1>(d =>
             {
-                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
-                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
-                UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
-                int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
-                List<string> elenco = null;
-                List<string> dopo = null;
-                Quando<C5.frmBrowseFTP1>(d =>
-                {
-                    UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
-                    elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
-                    // a file of this computer sent to the card's folder (the local browse button's file dialog)
-                    FileDialogo(d, "openFileDialog1", locale);
-                    Campo<Button>(d, "btnLocalBrowse").PerformClick();
-                    dopo = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).OrderBy(n => n).ToList();
-                    file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "garage.jpg").Selected = true;
-                    Campo<Button>(d, "btnAdd").PerformClick();
-                });
-                Premi(eventi, eventi.Rows[0].Cells["Att"]);
-                Assert.Empty(c5.messaggi);
-                Assert.Equal(new[] { "ingresso.jpg" }, elenco);
-                Assert.Equal(new[] { "garage.jpg", "ingresso.jpg" }, dopo);
-                Assert.Equal("auto", File.ReadAllText(scheda + "/mnt/card/attach/garage.jpg"));
+                UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
+                elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                // a file of this computer sent to the card's folder (the local browse button's file dialog)
+                FileDialogo(d, "openFileDialog1", locale);
+                Campo<Button>(d, "btnLocalBrowse").PerformClick();
+                dopo = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).OrderBy(n => n).ToList();
+                file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "garage.jpg").Selected = true;
+                Campo<Button>(d, "btnAdd").PerformClick();
+            });
+            Premi(eventi, eventi.Rows[0].Cells["Att"]);
+            Assert.Empty(c5.messaggi);
+            Assert.Equal(new[] { "ingresso.jpg" }, elenco);
+            Assert.Equal(new[] { "garage.jpg", "ingresso.jpg" }, dopo);
+            Assert.Equal("auto", File.ReadAllText(scheda + "/mnt/card/attach/garage.jpg"));
 
-                C5.general.Tag_RAM_Globale letta = c5.SalvaERiapri();
-                Assert.Equal("garage.jpg", letta.SmartLan.EMailA[evento].Attachment.Trim());
-                Assert.Empty(c5.messaggi);
-                Assert.Empty(c5.errori);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", null);
-                ftp.Ferma();
-                Directory.Delete(scheda, true);
-            }
+            C5.general.Tag_RAM_Globale letta = c5.SalvaERiapri();
+            Assert.Equal("garage.jpg", letta.SmartLan.EMailA[evento].Attachment.Trim());
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
         }
 
         /// <summary>
@@ -207,43 +223,29 @@ namespace IxraVex.Tests
         [Fact]
         public void Centrale7_BrowserFtp_ElencoEAllegatoScelto()
         {
-            string scheda = Path.Combine(Path.GetTempPath(), "lanftp_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(scheda + "/mnt/card/attach");
-            File.WriteAllText(scheda + "/mnt/card/attach/ingresso.jpg", "foto");
-            Stubs.ServerFtp ftp = new Stubs.ServerFtp(scheda, 0);
-            ftp.Avvia();
-            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", ftp.Porta.ToString());
+            Scheda("attach/ingresso.jpg", "foto");
             Centrale7PageTests c7 = NuovaCentrale7();
             c7.dati.CommSettings[7].TipoComm = 1;
             c7.dati.CommSettings[7].IPAddress = "127.0.0.1";
             c7.dati.CommSettings[7].PasswordTCP = "prova";
-            try
+            C7.Living_SmartLAN lan = c7.Apri<C7.Living_SmartLAN>("_SL_SMARTLAN");
+            Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
+            UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
+            int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
+            List<string> elenco = null;
+            Quando<C7.frmBrowseFTP1>(d =>
             {
-                C7.Living_SmartLAN lan = c7.Apri<C7.Living_SmartLAN>("_SL_SMARTLAN");
-                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
-                UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
-                int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
-                List<string> elenco = null;
-                Quando<C7.frmBrowseFTP1>(d =>
-                {
-                    UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
-                    elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
-                    file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "ingresso.jpg").Selected = true;
-                    Campo<Button>(d, "btnAdd").PerformClick();
-                });
-                Premi(eventi, eventi.Rows[0].Cells["Att"]);
-                Assert.Empty(c7.messaggi);
-                Assert.Equal(new[] { "ingresso.jpg" }, elenco);
+                UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
+                elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "ingresso.jpg").Selected = true;
+                Campo<Button>(d, "btnAdd").PerformClick();
+            });
+            Premi(eventi, eventi.Rows[0].Cells["Att"]);
+            Assert.Empty(c7.messaggi);
+            Assert.Equal(new[] { "ingresso.jpg" }, elenco);
 
-                C7.general.Tag_RAM_Globale letta = c7.SalvaERiapri();
-                Assert.Equal("ingresso.jpg", letta.SmartLan.EMailA[evento].Attachment.Trim());
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", null);
-                ftp.Ferma();
-                Directory.Delete(scheda, true);
-            }
+            C7.general.Tag_RAM_Globale letta = c7.SalvaERiapri();
+            Assert.Equal("ingresso.jpg", letta.SmartLan.EMailA[evento].Attachment.Trim());
         }
 
         /// <summary>
@@ -255,39 +257,29 @@ namespace IxraVex.Tests
         public void Centrale5_BrowserAllegatiCloud_ElencoEAllegatoScelto()
         {
             string centrale = "lan" + Guid.NewGuid().ToString("N");
-            string scheda = Path.Combine(Path.GetTempPath(), "IxraVexCloud", centrale);
-            Directory.CreateDirectory(scheda + "/mnt/card/maps");
-            Directory.CreateDirectory(scheda + "/mnt/card/attach");
-            File.WriteAllText(scheda + "/mnt/card/attach/ingresso.jpg", "foto");
+            Scheda("attach/ingresso.jpg", "foto", centrale);
             Centrale5PageTests c5 = NuovaCentrale5();
             c5.dati.CommSettings[4].TipoComm = 4;
             c5.dati.CommSettings[4].IDCentraleCloud = centrale;
             c5.dati.CommSettings[4].UserNameCloud = "installatore";
             c5.dati.TokenCloud["installatore"] = "token";
-            try
+            C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+            Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
+            UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
+            int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
+            List<string> elenco = null;
+            Quando<C5.frmBrowseFTP1_Cloud>(d =>
             {
-                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
-                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabEMail");
-                UltraGrid eventi = Campo<UltraGrid>(lan, "UGEventiA");
-                int evento = Convert.ToInt32(eventi.Rows[0].Cells["Ide"].Value) - 1;
-                List<string> elenco = null;
-                Quando<C5.frmBrowseFTP1_Cloud>(d =>
-                {
-                    UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
-                    elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
-                    file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "ingresso.jpg").Selected = true;
-                    Campo<Button>(d, "btnAdd").PerformClick();
-                });
-                Premi(eventi, eventi.Rows[0].Cells["Att"]);
-                Assert.Empty(c5.messaggi);
-                Assert.Equal(new[] { "ingresso.jpg" }, elenco);
-                Assert.Equal("ingresso.jpg", c5.ram.SmartLan.EMailA[evento].Attachment.Trim());
-                Assert.Empty(c5.errori);
-            }
-            finally
-            {
-                Directory.Delete(scheda, true);
-            }
+                UltraGrid file = Campo<UltraGrid>(d, "ugBrowse");
+                elenco = file.Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                file.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "ingresso.jpg").Selected = true;
+                Campo<Button>(d, "btnAdd").PerformClick();
+            });
+            Premi(eventi, eventi.Rows[0].Cells["Att"]);
+            Assert.Empty(c5.messaggi);
+            Assert.Equal(new[] { "ingresso.jpg" }, elenco);
+            Assert.Equal("ingresso.jpg", c5.ram.SmartLan.EMailA[evento].Attachment.Trim());
+            Assert.Empty(c5.errori);
         }
 
         /// <summary>
@@ -300,9 +292,7 @@ namespace IxraVex.Tests
         public void Centrale5_BrowserCloud_ElencoENuovaCartellaSullaScheda()
         {
             string centrale = "lan" + Guid.NewGuid().ToString("N");
-            string scheda = Path.Combine(Path.GetTempPath(), "IxraVexCloud", centrale);
-            Directory.CreateDirectory(scheda + "/mnt/card/maps");
-            File.WriteAllText(scheda + "/mnt/card/maps/piano1.png", "mappa");
+            string scheda = Scheda("maps/piano1.png", "mappa", centrale);
             Centrale5PageTests c5 = NuovaCentrale5();
             c5.dati.CommSettings[4].TipoComm = 4;
             c5.dati.CommSettings[4].IDCentraleCloud = centrale;
@@ -314,40 +304,33 @@ namespace IxraVex.Tests
             c5.ram.MapObject[0].Presente = true;
             c5.ram.MapObject[0].IDMap = 1;
             c5.ram.MapObject[0].Type = "0";
-            try
+            C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+            Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabMappeGrafiche");
+            Application.DoEvents();
+            ListView oggetti = Trova<ListView>(lan, "lstOggetti");
+            oggetti.Items[0].Selected = true;
+            List<string> elenco = null;
+            Quando<C5.frmPropertyObject>(p =>
             {
-                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
-                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabMappeGrafiche");
-                Application.DoEvents();
-                ListView oggetti = Trova<ListView>(lan, "lstOggetti");
-                oggetti.Items[0].Selected = true;
-                List<string> elenco = null;
-                Quando<C5.frmPropertyObject>(p =>
+                Quando<C5.frmBrowseFTP2_Cloud>(b =>
                 {
-                    Quando<C5.frmBrowseFTP2_Cloud>(b =>
+                    elenco = Campo<UltraGrid>(b, "ugBrowse").Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+                    Quando<C5.FrmNewFolder>(n =>
                     {
-                        elenco = Campo<UltraGrid>(b, "ugBrowse").Rows.Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
-                        Quando<C5.FrmNewFolder>(n =>
-                        {
-                            n.txtFolderName.Text = "piano2";
-                            Campo<Button>(n, "btnOk").PerformClick();
-                        });
-                        Campo<ToolStripButton>(b, "tsbNewFolder").PerformClick();
-                        b.Close();
+                        n.txtFolderName.Text = "piano2";
+                        Campo<Button>(n, "btnOk").PerformClick();
                     });
-                    Campo<Button>(p, "btnLoadImage").PerformClick();
-                    p.Close();
+                    Campo<ToolStripButton>(b, "tsbNewFolder").PerformClick();
+                    b.Close();
                 });
-                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oggetti, new object[] { EventArgs.Empty });
-                Assert.Equal(new[] { "piano1.png" }, elenco);
-                Assert.True(Directory.Exists(scheda + "/mnt/card/maps/piano2"));
-                Assert.Empty(c5.messaggi);
-                Assert.Empty(c5.errori);
-            }
-            finally
-            {
-                Directory.Delete(scheda, true);
-            }
+                Campo<Button>(p, "btnLoadImage").PerformClick();
+                p.Close();
+            });
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oggetti, new object[] { EventArgs.Empty });
+            Assert.Equal(new[] { "piano1.png" }, elenco);
+            Assert.True(Directory.Exists(scheda + "/mnt/card/maps/piano2"));
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
         }
 
         /// <summary>
@@ -360,12 +343,7 @@ namespace IxraVex.Tests
         [Fact]
         public void Centrale5_BrowserFtpMappe_ElencoEImmagineScelta()
         {
-            string scheda = Path.Combine(Path.GetTempPath(), "lanftp_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(scheda + "/mnt/card/maps");
-            File.WriteAllText(scheda + "/mnt/card/maps/piano1.png", "mappa");
-            Stubs.ServerFtp ftp = new Stubs.ServerFtp(scheda, 0);
-            ftp.Avvia();
-            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", ftp.Porta.ToString());
+            Scheda("maps/piano1.png", "mappa");
             Centrale5PageTests c5 = NuovaCentrale5();
             c5.dati.CommSettings[4].TipoComm = 1;
             c5.ram.SmartLan.IP = "127.0.0.1";
@@ -377,40 +355,31 @@ namespace IxraVex.Tests
             c5.ram.MapObject[0].Presente = true;
             c5.ram.MapObject[0].IDMap = 1;
             c5.ram.MapObject[0].Type = "0";
-            try
+            C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+            Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabMappeGrafiche");
+            Application.DoEvents();
+            ListView oggetti = Trova<ListView>(lan, "lstOggetti");
+            oggetti.Items[0].Selected = true;
+            List<string> elenco = null;
+            string immagine = null;
+            Quando<C5.frmPropertyObject>(p =>
             {
-                C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
-                Campo<TabControl>(lan, "tabControl1").SelectedTab = Campo<TabPage>(lan, "tabMappeGrafiche");
-                Application.DoEvents();
-                ListView oggetti = Trova<ListView>(lan, "lstOggetti");
-                oggetti.Items[0].Selected = true;
-                List<string> elenco = null;
-                string immagine = null;
-                Quando<C5.frmPropertyObject>(p =>
+                Quando<C5.frmBrowseFTP2>(b =>
                 {
-                    Quando<C5.frmBrowseFTP2>(b =>
-                    {
-                        ListView file = Campo<ListView>(b, "lstFile");
-                        elenco = file.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
-                        file.Items[0].Selected = true;
-                        Campo<Button>(b, "btOk").PerformClick();
-                    });
-                    Campo<Button>(p, "btnLoadImage").PerformClick();
-                    immagine = Campo<TextBox>(p, "txtImg").Text;
-                    p.Close();
+                    ListView file = Campo<ListView>(b, "lstFile");
+                    elenco = file.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+                    file.Items[0].Selected = true;
+                    Campo<Button>(b, "btOk").PerformClick();
                 });
-                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oggetti, new object[] { EventArgs.Empty });
-                Assert.Empty(c5.messaggi);
-                Assert.Equal(new[] { "piano1.png" }, elenco);
-                Assert.Equal("piano1.png", immagine);
-                Assert.Empty(c5.errori);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_FTP", null);
-                ftp.Ferma();
-                Directory.Delete(scheda, true);
-            }
+                Campo<Button>(p, "btnLoadImage").PerformClick();
+                immagine = Campo<TextBox>(p, "txtImg").Text;
+                p.Close();
+            });
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oggetti, new object[] { EventArgs.Empty });
+            Assert.Empty(c5.messaggi);
+            Assert.Equal(new[] { "piano1.png" }, elenco);
+            Assert.Equal("piano1.png", immagine);
+            Assert.Empty(c5.errori);
         }
 
         /// <summary>

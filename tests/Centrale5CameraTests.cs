@@ -327,8 +327,6 @@ namespace IxraVex.Tests
             Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
             ram.Descrizioni.sensorivideo[1].descrizione = "ALTRO";
             ram.SensoriVideo[1].video_gen.brightness = 3;
-            // the bus reset that ends a write goes into the revision record (as in Centrale5Tests)
-            CentraleComeCliente();
             Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
             Assert.Equal("CORTILE", descrizione.Text.Trim());
             Assert.Equal(7, luminosita.Value);
@@ -422,9 +420,7 @@ namespace IxraVex.Tests
                 Assert.Equal(1, messaggi);
                 Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
 
-                // read back from the panel (the page's read button); the bus reset that ends a write goes to 0x4005,
-                // inside the revision record that the real panel keeps apart (as in Centrale5Tests)
-                CentraleComeCliente();
+                // read back from the panel (the page's read button)
                 griglia.Rows[0].Cells[1].Value = true;
                 griglia.ActiveRow = griglia.Rows[0];
                 Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();

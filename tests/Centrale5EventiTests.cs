@@ -218,9 +218,7 @@ namespace IxraVex.Tests
                     buffer[i] = 0xFF;
                 for (int i = 0; i < 64; i++)
                     buffer[inizio + i] = 0xFF;
-                // read back (the bus reset that ends the write lands in the stand-in's revision record, which the
-                // real panel keeps apart, as in Centrale5CameraTests)
-                Centrale5CameraTests.CentraleComeCliente(centrale, c5.cliente, c5.ram);
+                // read back
                 Campo<Button>(pagina, "btnLeggi").PerformClick();
                 Assert.Equal(scritto, buffer.Skip(50).Take(10).Concat(buffer.Skip(inizio).Take(64)).ToArray());
                 Assert.Equal(1, c5.ram.MessaggiVocali.messaggi[5].TipoCodifica);

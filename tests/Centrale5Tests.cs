@@ -107,8 +107,6 @@ namespace IxraVex.Tests
             general.Tag_RAM_Globale letta = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
             letta.firmware = cliente.Firmware;
             new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref letta, dati, cliente);
-            // the bus reset that ends a write goes to 0x4005, inside the revision record that the real panel keeps apart
-            CentraleComeCliente(letta);
             LeggiScrivi(letta, "_carica");
             Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
             Assert.Equal("MAGAZZINO", letta.Descrizioni.aree[2].descrizione.Trim());

@@ -144,8 +144,6 @@ namespace IxraVex.Tests
             Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
             ram.SensoriVideo[0].video_gen.brightness = 3;
             ram.Descrizioni.sirene[0].descrizione = "SIRENA ESTERNA";
-            // the bus reset that ends a write goes into the revision record (as in Centrale7LinkTests)
-            Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
             Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
             Assert.Equal(7, luminosita.Value);
             Assert.Equal(7, ram.SensoriVideo[0].video_gen.brightness);
@@ -203,9 +201,7 @@ namespace IxraVex.Tests
                 Assert.Equal(1, messaggi);
                 Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
 
-                // read back from the panel (the page's read button); the bus reset that ends a write goes into the
-                // revision record that the real panel keeps apart (as in Centrale7LinkTests)
-                Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
+                // read back from the panel (the page's read button)
                 griglia.Rows[0].Cells[1].Value = true;
                 griglia.ActiveRow = griglia.Rows[0];
                 Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();

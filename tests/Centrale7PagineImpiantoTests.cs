@@ -128,11 +128,7 @@ namespace IxraVex.Tests
                 Campo<UltraDateTimeEditor>(pagina, "evento").DateTime = evento;
                 Campo<NumericUpDown>(pagina, "nudTEvPer").Value = 24;
                 Campo<Button>(pagina, "btnScriviOra").PerformClick();
-                // the bus reset that follows each write (two bytes at 0x4005) lands, in the stand-in's one memory,
-                // inside the revision record at 0x4000, which a panel keeps: the record is written again
-                CentraleComeCliente(centrale, c7.cliente, c7.ram);
                 Campo<Button>(pagina, "btnScriviEvento").PerformClick();
-                CentraleComeCliente(centrale, c7.cliente, c7.ram);
 
                 Campo<UltraDateTimeEditor>(pagina, "dataora").DateTime = ora.AddDays(1);
                 Campo<UltraDateTimeEditor>(pagina, "evento").DateTime = evento.AddDays(1);

@@ -175,9 +175,6 @@ namespace IxraVex.Tests
             });
             Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
             Assert.Empty(messaggi);
-            // the write ends with a bus reset, whose command bytes the stand-in keeps where a panel keeps its revision
-            // record: the panel as it starts again
-            CentraleComeCliente(centrale, cliente, ram);
             ram.MacroSmartLink[0].descrizione = "";
             ram.MacroSmartLink[0].tipo_macro = 0;
             Quando<frmLeggiScriviNexus>(d =>

@@ -20,6 +20,8 @@ namespace Stubs
         public const byte CMD_LEGGI_LINK = 0x30;
         /// <summary>Scrittura: pannello = numero del dispositivo; dati = dispositivo, byte da scrivere.</summary>
         public const byte CMD_SCRIVI_LINK = 0x31;
+        /// <summary>Indirizzo del reset del bus (kResetBus delle mappe di Centrale5 e Centrale7).</summary>
+        private const uint RESET_BUS = 0x4005;
         /// <summary>Comando del PC alla centrale (dati = comando): la centrale lo tiene in UltimoComandoPc.</summary>
         public const byte CMD_COMANDO_PC = 0x32;
 
@@ -147,6 +149,10 @@ namespace Stubs
                         ?? LeggiLink(tipo, dati[0], pannello, indirizzo, (dati[1] << 8) | dati[2]);
                     return (byte)Channel_codes.COMM_OK;
                 case CMD_SCRIVI_LINK:
+                    // the panel's bus reset (two bytes at 0x4005 of the panel itself, Comm.ResetBus of types 5 and 7)
+                    // is run, not kept: the revision record at 0x4000 stays as the panel keeps it
+                    if (tipo != CENTRALE6 && dati[0] == 0 && indirizzo == RESET_BUS)
+                        return (byte)Channel_codes.COMM_OK;
                     byte[] valori = new byte[dati.Length - 1];
                     Array.Copy(dati, 1, valori, 0, valori.Length);
                     ScriviLink(tipo, dati[0], pannello, indirizzo, valori);

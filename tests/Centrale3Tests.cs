@@ -140,6 +140,40 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void WholeProgrammingPrintsZonesAndTimers()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                // the data folder as setup.sh makes it (devices.xml, read by the power supply section)
+                CreaCartellaDati();
+                // a detector as the loop scan learns it, in no zone (0)
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 0, 78, false, false, ram, 5);
+                C3.FrmZone zone = Assert.IsType<C3.FrmZone>(ApriPagina(frm, "_SL_BASE_ZONE"));
+                Controllo<Infragistics.Win.UltraWinGrid.UltraGrid>(zone, "griglia").Rows[2].Cells["Descrizione"].Value = "Archivio";
+                // timer 1 on zone 3; the others keep no zone
+                Form timers = ApriPagina(frm, "_SL_BASE_TIMER");
+                Controllo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(timers, "cmbZone").Value = 3;
+                ApriPagina(frm, "#");
+                // the tab's print button: the sections dialog as it opens, OK, then the preview (modal)
+                string testo = null;
+                Centrale2PageTests.Quando<C3.FrmSelStampaALL>(d => ((Button)d.AcceptButton).PerformClick());
+                Centrale2PageTests.Quando<C3.FrmStampe>(stampa =>
+                {
+                    testo = stampa.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().Controls.OfType<TextBox>().Single().Text;
+                    stampa.Close();
+                });
+                Premi(frm, "toolStripButton3");
+                // the rows after each table's name and header: timer 1 prints its zone's label, the others "--"; so does the detector
+                Func<string, int, string> riga = (tabella, n) => testo.Substring(testo.IndexOf("[" + tabella + "]")).Split(new[] { "\r\n" }, StringSplitOptions.None)[2 + n];
+                Assert.EndsWith("| Archivio", riga("timers", 1));
+                Assert.EndsWith("| --", riga("timers", 2));
+                Assert.Contains("| Archivio ", riga("zone", 3));
+                Assert.EndsWith("| --", riga("devices", 1));
+            }
+        }
+
+        [Fact]
         public void SitePageWritesTheCustomerData()
         {
             using (C3.FrmMain frm = CreaFrmMain())

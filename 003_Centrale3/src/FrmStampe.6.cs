@@ -463,8 +463,9 @@ namespace Centrale3
                 if (myLib.general.IsBitSet(_Tag_Ram.Timers[i].Actions, System.Convert.ToByte(3))) stringa11 += "2"; else stringa11 += "1";
                 if (myLib.general.IsBitSet(_Tag_Ram.Timers[i].Actions, System.Convert.ToByte(4))) stringa11 += "2"; else stringa11 += "1";
                 // Timers store their zone as a 1-based number, so it is shifted by one to index
-                // the zero-based Zones array. A Zona of 3 prints the label of Zones[2].
-                stringa12 = _Tag_Ram.Zones[_Tag_Ram.Timers[i].Zona - 1].Label;
+                // the zero-based Zones array. A Zona of 3 prints the label of Zones[2]; 0 (no zone)
+                // prints "--".
+                if (_Tag_Ram.Timers[i].Zona == 0) stringa12 = "--"; else stringa12 = _Tag_Ram.Zones[_Tag_Ram.Timers[i].Zona - 1].Label;
 
 
                 ds.Tables[0].Rows.Add(new object[]

@@ -325,9 +325,8 @@ namespace Centrale3
 			}
 			Descrizione = _Tag_Ram.Loop.Devices[i].Descrizione;
 			TipoEsp = DecodificaTipoDispositivo(_Tag_Ram.Loop.Type, _Tag_Ram.Loop.Devices[i].F_Type, _Tag_Ram.Loop.Devices[i].SwType );
-			// Zones 31 and 0xFF print "--". Any other value indexes Zones one-based, so a zone of
-			// 0 would index -1.
-			if(_Tag_Ram.Loop.Devices[i].F_Zona == 31 || _Tag_Ram.Loop.Devices[i].F_Zona == 0xFF || _Tag_Ram.Loop.Devices[i].F_Zona == 0xFF)
+			// Zones 31, 0xFF and 0 (no zone) print "--". Any other value indexes Zones one-based.
+			if(_Tag_Ram.Loop.Devices[i].F_Zona == 31 || _Tag_Ram.Loop.Devices[i].F_Zona == 0xFF || _Tag_Ram.Loop.Devices[i].F_Zona == 0)
 				ZonaAppart = "--";
 			else
 				ZonaAppart = _Tag_Ram.Zones[_Tag_Ram.Loop.Devices[i].F_Zona - 1].Label;

@@ -120,7 +120,7 @@ namespace Centrale3
                     Dbl11 = DecodificaDettaglioTipoDispositivo(_Tag_Ram.Loop.Type, _Tag_Ram.Loop.Devices[i].F_Type, _Tag_Ram.Loop.Devices[i].SwType);
 
                     //zona
-                    if ((_Tag_Ram.Loop.Devices[i].F_Zona == 31) || (_Tag_Ram.Loop.Devices[i].F_Zona == 255) || (_Tag_Ram.Loop.Devices[i].F_Zona == 255))
+                    if ((_Tag_Ram.Loop.Devices[i].F_Zona == 31) || (_Tag_Ram.Loop.Devices[i].F_Zona == 255) || (_Tag_Ram.Loop.Devices[i].F_Zona == 0))
                         Dbl12 = "--";
                     else
                         Dbl12 = _Tag_Ram.Zones[_Tag_Ram.Loop.Devices[i].F_Zona - 1].Label;

@@ -96,9 +96,9 @@ namespace Centrale3
                     TipoDispositivo = DecodificaTipoDispositivo(_Tag_Ram.Loop.Type, _Tag_Ram.Loop.Devices[Indirizzo].F_Type, _Tag_Ram.Loop.Devices[Indirizzo].SwType);
                     DettaglioTipoDispositivo = DecodificaDettaglioTipoDispositivo(_Tag_Ram.Loop.Type, _Tag_Ram.Loop.Devices[Indirizzo].F_Type, _Tag_Ram.Loop.Devices[Indirizzo].SwType);
 
-                    // Zones 31 and 255 print "--". Any other value n takes the label from Zones[n
-                    // - 1], so zone 1 is the first entry.
-                    if (_Tag_Ram.Loop.Devices[Indirizzo].F_Zona == 31 || _Tag_Ram.Loop.Devices[Indirizzo].F_Zona == 0xff || _Tag_Ram.Loop.Devices[Indirizzo].F_Zona == 255)
+                    // Zones 31, 255 and 0 (no zone) print "--". Any other value n takes the label
+                    // from Zones[n - 1], so zone 1 is the first entry.
+                    if (_Tag_Ram.Loop.Devices[Indirizzo].F_Zona == 31 || _Tag_Ram.Loop.Devices[Indirizzo].F_Zona == 0xff || _Tag_Ram.Loop.Devices[Indirizzo].F_Zona == 0)
                         Zona = "--";
                     else
                         Zona = _Tag_Ram.Zones[_Tag_Ram.Loop.Devices[Indirizzo].F_Zona - 1].Label;

@@ -13,7 +13,7 @@ using static IxraVex.Tests.StartTests;
 namespace IxraVex.Tests
 {
     /// <summary>
-    /// FormMain's print and monitoring tools on a panel type 0 solution, then the rules the start rests on:
+    /// FormMain's print tool on panel type 0 and 1 solutions, its monitoring tool on type 0, then the rules the start rests on:
     /// the rights per panel type, the recent-solutions list, the database version at start.
     /// </summary>
     public class ShellRulesTests : IDisposable
@@ -117,6 +117,58 @@ namespace IxraVex.Tests
             t.Dispose();
             Assert.NotNull(anteprima);
             Assert.Contains("1,3", anteprima.Split(new[] { "\r\n" }, StringSplitOptions.None).First(r => r.StartsWith("1 ")));
+        }
+
+        [Fact]
+        public void Stampa_Centrale2_LeSezioniScelteInAnteprima()
+        {
+            Avvia();
+            var f = (Centrale2.SP_Main2)NuovaSoluzione(1, 0);
+            // two zones given labels on the zones page, two points added to loop 2 from the loop node's menu
+            f.tvSmartLoop.SelectedNode = Centrale2Tests.Nodo(f, "_SP_ZONE&0");
+            DataGridView dgZone = Trova<DataGridView>(f, "dgZone");
+            foreach (var (riga, nome) in new[] { (0, "INGRESSO"), (3, "MAGAZZINO") })
+            {
+                dgZone.CurrentCell = dgZone[1, riga];
+                dgZone.BeginEdit(true);
+                dgZone.EditingControl.Text = nome;
+                dgZone.EndEdit();
+            }
+            f.tvSmartLoop.SelectedNode = Centrale2Tests.Nodo(f, "_SP_BASE_LOOP&0$1");
+            Quando<Centrale2.FormAggiungiPunti>(d =>
+            {
+                Trova<TextBox>(d, "txtNumPunti").Text = "2";
+                DataGridView dg = Trova<DataGridView>(d, "dgAdress");
+                dg[0, 0].Value = "1A";
+                dg[0, 1].Value = "2B";
+                Trova<Button>(d, "btOk").PerformClick();
+            });
+            f.tvSmartLoop.ContextMenuStrip.Items["tsmAggiungiPunti"].PerformClick();
+            // the print tool: the sections dialog (as it opens, then with none chosen), OK, the preview's reports
+            string[] Anteprima(bool nessuna)
+            {
+                string[] testi = null;
+                Quando<Centrale2.FrmSelStampaALL>(d =>
+                {
+                    if (nessuna) foreach (CheckBox c in Tutti(d).OfType<CheckBox>()) c.Checked = false;
+                    ((Button)d.AcceptButton).PerformClick();
+                });
+                Quando<Centrale2.FrmStampe>(d =>
+                {
+                    testi = Tutti(d).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Select(v => v.Controls.OfType<TextBox>().Single().Text).ToArray();
+                    d.Close();
+                });
+                Strumento("_stampa").PerformClick();
+                return testi;
+            }
+            // one report per chosen section with a report class: zones, devices, LAN board (rows: panel | zone | label, panel | loop | address)
+            string[] stampa = Anteprima(false).Select(t => t.Replace(" ", "")).ToArray();
+            Assert.Equal(new[] { "Centrale2_Zone", "Centrale2_Devices", "Centrale2_Lan" }, stampa.Select(t => t.Split('\r')[0]));
+            Assert.Contains("\n1|1|INGRESSO\r", stampa[0]);
+            Assert.Contains("\n1|4|MAGAZZINO\r", stampa[0]);
+            Assert.Contains("\n1|2|001|", stampa[1]);
+            Assert.Contains("\n1|2|002|", stampa[1]);
+            Assert.Empty(Anteprima(true));
         }
 
         [Fact]

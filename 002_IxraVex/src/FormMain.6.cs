@@ -583,8 +583,8 @@ namespace IxraVex
         }
 
         /// <summary>
-        /// Prints the programming of the customer on the active tab. Only family 0 prints; for any
-        /// other family nothing happens. The chiave argument is not read here.
+        /// Prints the programming of the customer on the active tab. Only families 0 and 1 print;
+        /// for any other family nothing happens. The chiave argument is not read here.
         /// </summary>
         private void GeneraStampa(string chiave)
         {
@@ -645,6 +645,14 @@ namespace IxraVex
                                     }
                                 }
                             }
+                            break;
+                        case 1:
+                            // Centrale2: what is on screen into the RAM, the sections dialog, then the
+                            // programming's preview (Centrale3/4 open them from their own print button).
+                            ((Centrale2.SP_Main2)Talmenex_Form[free]).SaveAllInStruct();
+                            Centrale2.FrmSelStampaALL sel = new Centrale2.FrmSelStampaALL(SmartLoop_Ram[ArrayClienti[free].IndiceInStruttura], DatiGlobali, ArrayClienti[free]);
+                            if (sel.ShowDialog() == DialogResult.OK)
+                                new Centrale2.FrmStampe(SmartLoop_Ram[ArrayClienti[free].IndiceInStruttura], DatiGlobali, 0, "all", 0, 0, 0, ArrayClienti[free], sel.Par).ShowDialog();
                             break;
                         case 2:
                             break;

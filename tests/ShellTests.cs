@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using globaldef;
@@ -229,29 +228,31 @@ namespace IxraVex.Tests
         [Fact]
         public void DiscoverySmartLan_PannelloCheRispondeVieneScelto()
         {
-            using (var f = new frmDiscoverySmartLan("2", new globaldatatype()))
+            // The LAN board stand-in at its default port 5004 answers the scanner's broadcast.
+            var scheda = new Stubs.ScopertaSchedaLan(5004);
+            scheda.Avvia();
+            try
             {
-                f.Show();
-                ((Button)Trova(f, "btnSearch")).PerformClick();
-                var griglia = (UltraGrid)Trova(f, "ugLAN");
-                byte[] risposta = new byte[26];
-                risposta[23] = 0x13;
-                risposta[24] = 0x8c;
-                DateTime fine = DateTime.Now.AddSeconds(10);
-                using (var u = new UdpClient())
+                using (var f = new frmDiscoverySmartLan("2", new globaldatatype()))
+                {
+                    f.Show();
+                    ((Button)Trova(f, "btnSearch")).PerformClick();
+                    var griglia = (UltraGrid)Trova(f, "ugLAN");
+                    DateTime fine = DateTime.Now.AddSeconds(10);
                     while (griglia.Rows.Count == 0 && DateTime.Now < fine)
                     {
-                        if (f.Receive.Count == 0) u.Send(risposta, risposta.Length, "127.0.0.1", 5001);
                         Application.DoEvents();
                         System.Threading.Thread.Sleep(50);
                     }
-                Assert.NotEqual(0, griglia.Rows.Count);
-                griglia.ActiveRow = griglia.Rows[0];
-                ((Button)Trova(f, "btnSeleziona")).PerformClick();
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-                Assert.Equal("127.0.0.1", f.IPAddress);
-                Assert.Equal("5004", f.Port);
+                    Assert.NotEqual(0, griglia.Rows.Count);
+                    griglia.ActiveRow = griglia.Rows[0];
+                    ((Button)Trova(f, "btnSeleziona")).PerformClick();
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                    Assert.Equal("127.0.0.1", f.IPAddress);
+                    Assert.Equal("5004", f.Port);
+                }
             }
+            finally { scheda.Ferma(); }
         }
     }
 }

@@ -21,7 +21,7 @@ namespace IxraVex.Tests
         private UltraTabControl tabs = new UltraTabControl();
         private formMain form;
         private general.Tag_RAM_Globale ram;
-        private readonly Stubs.TelecameraOnvif telecamera = new Stubs.TelecameraOnvif("127.0.0.1", 8099);
+        private readonly Stubs.TelecameraOnvif telecamera = new Stubs.TelecameraOnvif("127.0.0.1", 0);
         /// <summary>Message boxes shown (each answered OK), so that an error message fails a test instead of
         /// waiting.</summary>
         private int messaggi;
@@ -84,21 +84,17 @@ namespace IxraVex.Tests
             return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        /// <summary>The LAN board page's camera tab (the control its Load puts there; the page's own Load stops
-        /// earlier, at its time zone list), with a new camera at the stand-in's address.</summary>
+        /// <summary>The camera tab of the LAN board page (its node in formMain's tree), with a new camera at the
+        /// stand-in's address.</summary>
         private ucConfOnvif NuovaTelecamera()
         {
             NuovaSoluzione(4);
-            Infragistics.Win.UltraWinProgressBar.UltraProgressBar pb = form.ProgressBar0;
-            Living_SmartLAN pagina = new Living_SmartLAN(ref ram, ref dati, ref cliente, ref pb, form);
-            ucConfOnvif onvif = new ucConfOnvif(ref ram, dati, cliente, pagina);
-            Form finestra = new Form();
-            onvif.Dock = DockStyle.Fill;
-            finestra.Controls.Add(onvif);
-            finestra.Disposed += (s, e) => pagina.Dispose();
-            form.Disposed += (s, e) => finestra.Dispose();
-            finestra.Show();
+            form.ultraTree1.GetNodeByKey(form.chiavi[21]).Selected = true;
             Application.DoEvents();
+            Living_SmartLAN pagina = Assert.IsType<Living_SmartLAN>(Campo<Panel>(form, "mainPanel").Controls[0]);
+            Campo<TabControl>(pagina, "tabControl1").SelectedTab = Campo<TabPage>(pagina, "tabONVIF");
+            Application.DoEvents();
+            ucConfOnvif onvif = (ucConfOnvif)Campo<TabPage>(pagina, "tabONVIF").Controls[0];
             Campo<ToolStripButton>(onvif, "tsNewCamera").PerformClick();
             Campo<TextBox>(onvif, "txtIP").Text = "127.0.0.1";
             Campo<NumericUpDown>(onvif, "nudPorta").Value = telecamera.Porta;

@@ -381,58 +381,49 @@ namespace IxraVex.Tests
             dati.CommSettings[4].TipoComm = 0;
             NuovaSoluzione(4);
             CentraleComeCliente();
-            string cartella = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "c5msg" + Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(cartella);
-            dati.path_msg = cartella;
             dati.selected_voice_sapi = 1;   // the program's default: SAPI 4 (the speech control)
-            try
-            {
-                byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
-                form.ultraTree1.GetNodeByKey(form.chiavi[12] + "$0").Selected = true;
-                Application.DoEvents();
-                Form pagina = (Form)Campo<Panel>(form, "mainPanel").Controls[0];
-                Infragistics.Win.UltraWinGrid.UltraGrid griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ultraGrid1");
-                griglia.Rows[0].Cells[1].Value = true;
-                griglia.Rows[0].Cells["_Tipo Codifica"].Value = 1;
-                griglia.Rows[0].Cells[8].Value = "allarme in corso";
-                Campo<ToolStripButton>(pagina, "toolStripButton4").PerformClick();
-                Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
-                Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
-                Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
-                string durata = Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value);
-                Assert.NotEqual("", durata);
-                byte[] fatto = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+            byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+            form.ultraTree1.GetNodeByKey(form.chiavi[12] + "$0").Selected = true;
+            Application.DoEvents();
+            Form pagina = (Form)Campo<Panel>(form, "mainPanel").Controls[0];
+            Infragistics.Win.UltraWinGrid.UltraGrid griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ultraGrid1");
+            griglia.Rows[0].Cells[1].Value = true;
+            griglia.Rows[0].Cells["_Tipo Codifica"].Value = 1;
+            griglia.Rows[0].Cells[8].Value = "allarme in corso";
+            Campo<ToolStripButton>(pagina, "toolStripButton4").PerformClick();
+            Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
+            Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+            Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
+            string durata = Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value);
+            Assert.NotEqual("", durata);
+            byte[] fatto = (byte[])ram.MessaggiVocali.buffmsg.Clone();
 
-                // listened to (its icon double-clicked): played into the message folder
-                pagina.GetType().GetMethod("ultraGrid1_DoubleClickCell", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(pagina, new object[] { griglia, new Infragistics.Win.UltraWinGrid.DoubleClickCellEventArgs(griglia.Rows[0].Cells[9]) });
-                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(cartella, "play.wav")));
+            // listened to (its icon double-clicked): played into the program's message folder
+            DateTime ascolto = DateTime.UtcNow.AddSeconds(-1);
+            pagina.GetType().GetMethod("ultraGrid1_DoubleClickCell", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(pagina, new object[] { griglia, new Infragistics.Win.UltraWinGrid.DoubleClickCellEventArgs(griglia.Rows[0].Cells[9]) });
+            Assert.True(System.IO.File.GetLastWriteTimeUtc(dati.path_msg + "play.wav") > ascolto);
 
-                // the ticked message written to the panel (the page's write button)
-                griglia.Rows[0].Cells[1].Value = true;
-                griglia.ActiveRow = griglia.Rows[0];
-                Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
-                Assert.Equal(0, messaggi);
+            // the ticked message written to the panel (the page's write button)
+            griglia.Rows[0].Cells[1].Value = true;
+            griglia.ActiveRow = griglia.Rows[0];
+            Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+            Assert.Equal(0, messaggi);
 
-                // cleared here, confirming the question
-                griglia.Rows[0].Cells[1].Value = true;
-                Campo<ToolStripButton>(pagina, "toolStripButton6").PerformClick();
-                Assert.Equal(1, messaggi);
-                Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+            // cleared here, confirming the question
+            griglia.Rows[0].Cells[1].Value = true;
+            Campo<ToolStripButton>(pagina, "toolStripButton6").PerformClick();
+            Assert.Equal(1, messaggi);
+            Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
 
-                // read back from the panel (the page's read button)
-                griglia.Rows[0].Cells[1].Value = true;
-                griglia.ActiveRow = griglia.Rows[0];
-                Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
-                Assert.Equal(1, messaggi);
-                Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
-                Assert.Equal(fatto, ram.MessaggiVocali.buffmsg);
-                Assert.Equal(durata, Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
-            }
-            finally
-            {
-                System.IO.Directory.Delete(cartella, true);
-            }
+            // read back from the panel (the page's read button)
+            griglia.Rows[0].Cells[1].Value = true;
+            griglia.ActiveRow = griglia.Rows[0];
+            Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+            Assert.Equal(1, messaggi);
+            Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+            Assert.Equal(fatto, ram.MessaggiVocali.buffmsg);
+            Assert.Equal(durata, Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
         }
     }
 }

@@ -139,9 +139,6 @@ namespace IxraVex.Tests
         public void MessaggioVocaleDaTesto()
         {
             // The message editor as an event's message button opens it, with the SAPI 5 voice of the settings.
-            string cartella = Path.Combine(Path.GetTempPath(), "c6msg" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(cartella);
-            dati.path_msg = cartella + "\\";
             dati.selected_voice_sapi = 2;
             dati.selected_voice_tts = "Italian";
             general.Tag_RAM_Globale ram = NuovaRam();
@@ -165,7 +162,6 @@ namespace IxraVex.Tests
             finally
             {
                 editor.Dispose();
-                Directory.Delete(cartella, true);
             }
         }
         [Fact]

@@ -365,33 +365,23 @@ namespace IxraVex.Tests
         public void MessaggioVocaleDaTesto()
         {
             ApriCentrale();
-            string cartella = Path.Combine(Path.GetTempPath(), "c6msg" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(cartella);
-            dati.path_msg = cartella;
-            try
-            {
-                byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
-                // the voice message editor as the event page opens it (message 1)
-                VelroVel_Messaggi editor = new VelroVel_Messaggi(ref ram, ref dati, 0, 1, 1, null, 0, ref cliente, frm);
-                editor.Show();
-                Application.DoEvents();
-                // the text-to-speech tab
-                TabPage tts = Campo<TabPage>(editor, "tabPage2");
-                ((TabControl)tts.Parent).SelectedTab = tts;
-                Application.DoEvents();
-                Campo<TextBox>(editor, "txtTTS").Text = "allarme in corso";
-                Campo<Button>(editor, "btnRecTTS").PerformClick();
-                Application.DoEvents();
-                editor.Close();
-                editor.Dispose();
-                // the text, turned into speech, is now message 1 of the buffer sent to the panel
-                Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
-                Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
-            }
-            finally
-            {
-                Directory.Delete(cartella, true);
-            }
+            byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+            // the voice message editor as the event page opens it (message 1)
+            VelroVel_Messaggi editor = new VelroVel_Messaggi(ref ram, ref dati, 0, 1, 1, null, 0, ref cliente, frm);
+            editor.Show();
+            Application.DoEvents();
+            // the text-to-speech tab
+            TabPage tts = Campo<TabPage>(editor, "tabPage2");
+            ((TabControl)tts.Parent).SelectedTab = tts;
+            Application.DoEvents();
+            Campo<TextBox>(editor, "txtTTS").Text = "allarme in corso";
+            Campo<Button>(editor, "btnRecTTS").PerformClick();
+            Application.DoEvents();
+            editor.Close();
+            editor.Dispose();
+            // the text, turned into speech, is now message 1 of the buffer sent to the panel
+            Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
+            Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
         }
 
         [Fact]

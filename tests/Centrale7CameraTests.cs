@@ -164,56 +164,47 @@ namespace IxraVex.Tests
             dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
             dati.CommSettings[7].TipoComm = 0;
             Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
-            string cartella = Path.Combine(Path.GetTempPath(), "c7msg" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(cartella);
-            dati.path_msg = cartella;
             dati.selected_voice_sapi = 1;   // the program's default: SAPI 4 (the speech control)
-            try
-            {
-                byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
-                Form pagina = Apri(frm.chiavi[12] + "$0");
-                UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
-                griglia.Rows[0].Cells[1].Value = true;
-                griglia.Rows[0].Cells["_Tipo Codifica"].Value = 1;
-                griglia.Rows[0].Cells[8].Value = "allarme in corso";
-                Campo<ToolStripButton>(pagina, "toolStripButton4").PerformClick();
-                Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
-                Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
-                Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
-                string durata = Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value);
-                Assert.NotEqual("", durata);
-                byte[] fatto = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+            byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
+            Form pagina = Apri(frm.chiavi[12] + "$0");
+            UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+            griglia.Rows[0].Cells[1].Value = true;
+            griglia.Rows[0].Cells["_Tipo Codifica"].Value = 1;
+            griglia.Rows[0].Cells[8].Value = "allarme in corso";
+            Campo<ToolStripButton>(pagina, "toolStripButton4").PerformClick();
+            Assert.Equal("allarme in corso", ram.MessaggiVocali.messaggi[0].TTS);
+            Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+            Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
+            string durata = Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value);
+            Assert.NotEqual("", durata);
+            byte[] fatto = (byte[])ram.MessaggiVocali.buffmsg.Clone();
 
-                // listened to (its icon double-clicked): played into the message folder
-                pagina.GetType().GetMethod("ultraGrid1_DoubleClickCell", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(pagina, new object[] { griglia, new Infragistics.Win.UltraWinGrid.DoubleClickCellEventArgs(griglia.Rows[0].Cells[9]) });
-                Assert.True(File.Exists(Path.Combine(cartella, "play.wav")));
+            // listened to (its icon double-clicked): played into the program's message folder
+            DateTime ascolto = DateTime.UtcNow.AddSeconds(-1);
+            pagina.GetType().GetMethod("ultraGrid1_DoubleClickCell", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(pagina, new object[] { griglia, new Infragistics.Win.UltraWinGrid.DoubleClickCellEventArgs(griglia.Rows[0].Cells[9]) });
+            Assert.True(File.GetLastWriteTimeUtc(dati.path_msg + "play.wav") > ascolto);
 
-                // the ticked message written to the panel (the page's write button)
-                griglia.Rows[0].Cells[1].Value = true;
-                griglia.ActiveRow = griglia.Rows[0];
-                Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
-                Assert.Equal(0, messaggi);
+            // the ticked message written to the panel (the page's write button)
+            griglia.Rows[0].Cells[1].Value = true;
+            griglia.ActiveRow = griglia.Rows[0];
+            Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+            Assert.Equal(0, messaggi);
 
-                // cleared here, confirming the question
-                griglia.Rows[0].Cells[1].Value = true;
-                Campo<ToolStripButton>(pagina, "toolStripButton6").PerformClick();
-                Assert.Equal(1, messaggi);
-                Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+            // cleared here, confirming the question
+            griglia.Rows[0].Cells[1].Value = true;
+            Campo<ToolStripButton>(pagina, "toolStripButton6").PerformClick();
+            Assert.Equal(1, messaggi);
+            Assert.Equal(0, ram.MessaggiVocali.messaggi[0].TipoCodifica);
 
-                // read back from the panel (the page's read button)
-                griglia.Rows[0].Cells[1].Value = true;
-                griglia.ActiveRow = griglia.Rows[0];
-                Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
-                Assert.Equal(1, messaggi);
-                Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
-                Assert.Equal(fatto, ram.MessaggiVocali.buffmsg);
-                Assert.Equal(durata, Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
-            }
-            finally
-            {
-                Directory.Delete(cartella, true);
-            }
+            // read back from the panel (the page's read button)
+            griglia.Rows[0].Cells[1].Value = true;
+            griglia.ActiveRow = griglia.Rows[0];
+            Campo<ToolStripButton>(pagina, "toolStripButton1").PerformClick();
+            Assert.Equal(1, messaggi);
+            Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+            Assert.Equal(fatto, ram.MessaggiVocali.buffmsg);
+            Assert.Equal(durata, Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
         }
     }
 }

@@ -315,6 +315,35 @@ namespace IxraVex.Tests
             finally { sim.Ferma(); }
         }
 
+        /// <summary>FormMain's layout tools on a Centrale1 model 2 tab: a layout saved under a name, its pane closed, the
+        /// layout loaded (the pane is back); closed again, the default layout (the one the build ships) brings it back.</summary>
+        [Fact]
+        public void Layout_Centrale1Modello2_SalvatoCaricatoEPredefinito()
+        {
+            Directory.CreateDirectory(Path.Combine(cartella, "LayOut"));
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location), "LayOut", "Cen1EnvDefault.udm"), Path.Combine(cartella, "LayOut", "Cen1EnvDefault.udm"));
+            Avvia();
+            var pannello = ((Centrale1.Cen1MainForm_p)NuovaSoluzione(0, 2)).ultraDockManager1.ControlPanes["ugEventi"];
+            Quando<FormLayout>(d =>
+            {
+                Trova<Control>(d, "txtNome").Text = "Mio";
+                Trova<Button>(d, "btnOK").PerformClick();
+            });
+            Strumento("_savelayout");
+            Assert.True(File.Exists(Path.Combine(cartella, "LayOut", "cen1Mio.udm")));
+            pannello.Close();
+            Quando<FormLayout>(d =>
+            {
+                Trova<ListBox>(d, "lstLayout").SelectedItem = "cen1Mio";
+                Trova<Button>(d, "btnOK").PerformClick();
+            });
+            Strumento("_loadlayout");
+            Assert.False(pannello.Closed);
+            pannello.Close();
+            Strumento("_laydefault");
+            Assert.False(pannello.Closed);
+        }
+
         [Fact]
         public void Impostazioni_SalvateERilette_AlProssimoAvvio()
         {

@@ -275,7 +275,7 @@ namespace IxraVex
                                 FormLayout frm = new FormLayout(ref DatiGlobali, "cen1", 1);
                                 if (frm.ShowDialog() == DialogResult.OK)
                                 {
-                                    ((Centrale1.Cen1MainForm)(Talmenex_Form[index])).SaveLayout(frm.FileName);
+                                    ((Centrale1.Cen1MainForm_p)(Talmenex_Form[index])).SaveLayout(frm.FileName);
                                 }
                             }
                         }
@@ -295,7 +295,7 @@ namespace IxraVex
                                 // file exists, nothing is loaded and no message is shown.
                                 if (File.Exists(DatiGlobali.path_layout + @"\Cen1Default.udm"))
                                 {
-                                    ((Centrale1.Cen1MainForm)(Talmenex_Form[index])).LoadLayout(DatiGlobali.path_layout + @"\Cen1Default.udm");
+                                    ((Centrale1.Cen1MainForm_p)(Talmenex_Form[index])).LoadLayout(DatiGlobali.path_layout + @"\Cen1Default.udm");
                                 }
                                 else if (File.Exists(DatiGlobali.path_layout + @"\Cen1EnvDefault.udm"))
                                 {

@@ -17,7 +17,7 @@ namespace IxraVex.Tests
     /// Centrale5's wireless receiver page with the dialogs it opens (read and write over radio, keys cloned from one
     /// receiver onto another) against the panel stand-in; the GSM module's macro and read/write dialogs; the keys'
     /// summary; stored solutions of Centrale5 and Centrale7 deleted from IxraVex's open-solution dialog; the guided
-    /// conversion to the Prime model. Each from formMain as IxraVex's FormMain makes it.
+    /// conversion to the Prime model and Centrale7's guided firmware conversion. Each from formMain as IxraVex's FormMain makes it.
     /// </summary>
     public class RadioEArchivioTests : IDisposable
     {
@@ -295,6 +295,60 @@ namespace IxraVex.Tests
             Assert.Contains("MAGAZZINO", programmazione);
             Assert.Empty(messaggi);
             System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(file), true);
+        }
+
+        /// <summary>
+        /// Centrale7's guided firmware conversion as the open-solution dialog starts it (its conversion button on a stored
+        /// Centrale7 solution of firmware 4.0): the wizard converts it to 5.1, the dialog lists the converted solution,
+        /// which, chosen and opened as FormMain opens it, is a solution of firmware 5.1 with the source's message description.
+        /// </summary>
+        [Fact]
+        public void ConversioneGuidataCentrale7_Da40A51_ListataEAperta()
+        {
+            globaldatatype.DatiAnagrafici cliente7 = new globaldatatype.DatiAnagrafici();
+            using (Centrale7.formMain form7 = Centrale7PageTests.NuovaSoluzione(dati, ref cliente7, out Centrale7.general.Tag_RAM_Globale ram7, tabs, host, 4))
+            {
+                cliente7.Nome = "Gialli";
+                ram7.MessaggiVocali.messaggi[3].Descrizione = "INGRESSO";
+                new Centrale7.Database(form7, dati.StringheGlobali).SaveProgrammazione(cliente7, ref cliente7.Seriale, dati.path_data + "INIMDATA.FDB", ram7);
+            }
+            List<string> messaggi = new List<string>();
+            chiudi = Centrale7LinkTests.Messaggi(messaggi);
+
+            dati.Gruppo.Autorizzazioni = "11111101111111111111";
+            dati.inetSettings.riarex = true;
+            Quando<frmApriSoluzione>(d =>
+            {
+                ListView lista = Campo<ListView>(d, "lstRight");
+                Campo<Button>(d, "btnCercaSoluzione").PerformClick();
+                lista.Items.Cast<ListViewItem>().Single(i => Convert.ToString(i.Tag) == cliente7.Seriale.ToString()).Selected = true;
+                Quando<Centrale7.frmConversioneGuidataVersione>(c =>
+                {
+                    Campo<Button>(c, "btnNext").PerformClick();
+                    Campo<Button>(c, "btnNext").PerformClick();
+                    Campo<Button>(c, "btnFine").PerformClick();
+                });
+                Campo<Button>(d, "btnConversione").PerformClick();
+                lista.Items.Cast<ListViewItem>().Single(i => Convert.ToInt64(i.Tag) > cliente7.Seriale).Selected = true;
+                Campo<Button>(d, "btnOK").PerformClick();
+            });
+            System.Data.DataRow riga;
+            using (frmApriSoluzione apri = new frmApriSoluzione(ref dati, new globaldatatype.DatiAnagrafici[5]))
+            {
+                Assert.Equal(DialogResult.OK, apri.ShowDialog());
+                riga = apri.drSoluzione;
+            }
+            globaldatatype.DatiAnagrafici letto = new globaldatatype.DatiAnagrafici();
+            myLib.general.LoadCliente(ref letto, riga, dati.CommSettings, dati);
+            Centrale7.general.Tag_RAM_Globale letta = new Centrale7.general.Tag_RAM_Globale((byte)letto.Modello, dati, letto.Firmware);
+            new Centrale7.general((byte)letto.Modello, dati, letto.Firmware).InizializzaRam(ref letta, dati, letto);
+            UltraTabControl schede = tabs;
+            using (Centrale7.formMain aperta = new Centrale7.formMain(ref letto, ref dati, ref letta, ref schede))
+                new Centrale7.Database(aperta, dati.StringheGlobali).LoadProgrammazione(ref letto, dati, dati.path_data + "INIMDATA.FDB", ref letta, riga);
+            Assert.Equal("5.1x", letto.Firmware);
+            Assert.Equal("Gialli (FW5.1x)", letto.Nome);
+            Assert.Equal("INGRESSO", letta.MessaggiVocali.messaggi[3].Descrizione);
+            Assert.Empty(messaggi);
         }
     }
 }

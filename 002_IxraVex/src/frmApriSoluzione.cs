@@ -1173,6 +1173,15 @@ namespace IxraVex
                 btnExportPrime.Visible = false;
 						break;
 
+					case "7":
+						// Centrale7's wizard converts from 1.0 to 5.1: a 6.0 solution has no conversion to run.
+						if (drSelez[0]["FIRMWARE"].ToString().Substring(0, 3) == "6.0")
+							btnConversione.Visible = false;
+						else
+							btnConversione.Visible = true;
+						btnExportPrime.Visible = false;
+						break;
+
 					default:
 						btnConversione.Visible = false;
             btnExportPrime.Visible = false;
@@ -1242,6 +1251,14 @@ namespace IxraVex
 					catch
 					{
 					}
+					break;
+
+				case "7":
+					Centrale7.frmConversioneGuidataVersione conv7 = new Centrale7.frmConversioneGuidataVersione(DatiGlobali, drSoluzione);
+					conv7.ShowDialog();
+					conv7.Close();
+					conv7.Dispose();
+					conv7 = null;
 					break;
 
 				default:

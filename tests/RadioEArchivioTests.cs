@@ -17,7 +17,8 @@ namespace IxraVex.Tests
     /// Centrale5's wireless receiver page with the dialogs it opens (read and write over radio, keys cloned from one
     /// receiver onto another) against the panel stand-in; the GSM module's macro and read/write dialogs; the keys'
     /// summary; stored solutions of Centrale5 and Centrale7 deleted from IxraVex's open-solution dialog; the guided
-    /// conversion to the Prime model and Centrale7's guided firmware conversion. Each from formMain as IxraVex's FormMain makes it.
+    /// conversion to the Prime model; Centrale7's guided firmware conversion. Each from formMain as IxraVex's FormMain
+    /// makes it.
     /// </summary>
     public class RadioEArchivioTests : IDisposable
     {

@@ -384,6 +384,30 @@ namespace IxraVex.Tests
             Assert.NotEqual(prima, ram.MessaggiVocali.buffmsg);
         }
 
+        /// <summary>Model 3, the voice messages node's first page: a ticked message's text made into speech with the
+        /// default engine (SAPI 4) has its duration and coding (the preview icon), and its preview plays into the msg folder.</summary>
+        [Fact]
+        public void RiepilogoMessaggi_TestoInVoceConIlMotorePredefinito()
+        {
+            ApriCentrale(3);
+            Assert.Equal(1, dati.selected_voice_sapi);
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_MESSAGGI_VOCALI] + "0").Selected = true;
+            Application.DoEvents();
+            Form pagina = (Form)frm.mainPanel.Controls[0];
+            var griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ugMessaggi");
+            griglia.Rows[0].Cells[1].Value = true;
+            griglia.Rows[0].Cells[6].Value = "allarme in corso";
+            Campo<ToolStripButton>(pagina, "toolStripButton4").PerformClick();
+            Assert.NotEqual("0.00 sec.", Convert.ToString(griglia.Rows[0].Cells["_Durata"].Value));
+            Assert.Equal(1, ram.MessaggiVocali.messaggi[0].TipoCodifica);
+            Assert.NotNull(griglia.Rows[0].Cells[7].Value);
+            // the preview (its icon double-clicked) plays into the program's msg folder
+            DateTime ascolto = DateTime.UtcNow.AddSeconds(-1);
+            pagina.GetType().GetMethod("ugMessaggi_DoubleClickCell", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(pagina, new object[] { griglia, new Infragistics.Win.UltraWinGrid.DoubleClickCellEventArgs(griglia.Rows[0].Cells[7]) });
+            Assert.True(File.GetLastWriteTimeUtc(dati.path_msg + "play.wav") > ascolto);
+        }
+
         [Fact]
         public void FunzioniEventiTolgonoLeTelefonateDiAttivazione()
         {

@@ -642,10 +642,12 @@ namespace Centrale6
         /// <summary>
         /// With the SAPI 4 engine the speech is rendered asynchronously into tts.wav. When the
         /// audio stops, the file is converted into the message buffer for IDMsg, which was saved
-        /// when speaking started.
+        /// when speaking started. As on the SAPI 5 path, the coding type is set to 1 beforehand so
+        /// the preview icon shows afterwards.
         /// </summary>
         private void axDirectSS1_AudioStop(int sender, int e)
         {
+            _ram.MessaggiVocali.messaggi[IDMsg - 1].TipoCodifica = 1;
             esegui_speech(_ram.MessaggiVocali.buffmsg,Convert.ToInt32(IDMsg-1), _datiglob.path_msg);
             Application.DoEvents();
         }

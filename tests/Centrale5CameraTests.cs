@@ -288,24 +288,8 @@ namespace IxraVex.Tests
             Assert.Equal(0, messaggi);
         }
 
-        /// <summary>The panel stand-in as a panel of the customer's release and model (as Centrale5Tests): its
-        /// revision record, the installer code of the RAM image, its status (areas armed).</summary>
-        private void CentraleComeCliente() => CentraleComeCliente(centrale, cliente, ram);
-
-        internal static void CentraleComeCliente(Stubs.SimulatoreCentrale centrale, globaldatatype.DatiAnagrafici cliente, general.Tag_RAM_Globale ram)
-        {
-            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
-            Func<string, int> indirizzo = nome => (int)mappa.GetType().GetField(nome).GetValue(mappa);
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("k_revision"),
-                System.Text.Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
-            byte[] pin = { 255, 255, 255, 255, 255, 255 };
-            for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
-                pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
-            // the user lets the installer in (user options bit 4), which releases after 4.0 ask
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("user_options"), new byte[] { 0x10 });
-        }
+        /// <summary>The panel stand-in as a panel of the customer's type, release and model (the stand-in's own identity).</summary>
+        private void CentraleComeCliente() => Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
 
         /// <summary>The second video sensor's page written to the panel (its write button) and read back (its read
         /// button) over a RAM image changed meanwhile: description and brightness come back from the panel.</summary>

@@ -201,7 +201,7 @@ namespace IxraVex.Tests
                 Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
                 c5.dati.CommSettings[4].TipoComm = 0;
                 c5.NuovaSoluzione(4, 1);
-                Centrale5CameraTests.CentraleComeCliente(centrale, c5.cliente, c5.ram);
+                Stubs.IdentitaCentrale.Imposta(centrale, c5.cliente.TipoCentrale, c5.cliente.Modello, c5.cliente.Firmware);
                 // message 5: an entry of the table (start, end, coding) and its body near the end of the flash
                 byte[] buffer = c5.ram.MessaggiVocali.buffmsg;
                 int inizio = (int)general.SIZE_DATA_FLASH - 1000;
@@ -246,7 +246,7 @@ namespace IxraVex.Tests
                 Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
                 c5.dati.CommSettings[4].TipoComm = 0;
                 c5.NuovaSoluzione(5, 1);
-                Centrale5CameraTests.CentraleComeCliente(centrale, c5.cliente, c5.ram);
+                Stubs.IdentitaCentrale.Imposta(centrale, c5.cliente.TipoCentrale, c5.cliente.Modello, c5.cliente.Firmware);
                 // on the board (device 254): message 5's entry (start, end, coding) and body, and the version 4.00
                 int inizio = (int)general.SIZE_DATA_FLASH - 1000;
                 byte[] messaggio = BitConverter.GetBytes(inizio).Concat(BitConverter.GetBytes(inizio + 64)).Concat(new byte[] { 1, 0 }).ToArray();
@@ -257,7 +257,7 @@ namespace IxraVex.Tests
                 Living_FunzioniMessaggi pagina = c5.Apri<Living_FunzioniMessaggi>(c5.form.chiavi[26]);
                 Campo<Button>(pagina, "btnFormatta").PerformClick();
                 Assert.StartsWith("5.00", System.Text.Encoding.ASCII.GetString(centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, 0x41FFF0, 16)));
-                Centrale5CameraTests.CentraleComeCliente(centrale, c5.cliente, c5.ram);
+                Stubs.IdentitaCentrale.Imposta(centrale, c5.cliente.TipoCentrale, c5.cliente.Modello, c5.cliente.Firmware);
                 Campo<Button>(pagina, "btnFormatta").PerformClick();
                 Assert.Equal(messaggio.Concat(corpo), centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, 50, 10).Concat(centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE5, 254, 0, (uint)inizio, 64)));
                 Assert.Equal(corpo, c5.ram.MessaggiVocali.buffmsg.Skip(inizio).Take(64));

@@ -125,11 +125,7 @@ namespace IxraVex.Tests
         private void Centrale()
         {
             mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
-            Scrivi(0, 0, "k_revision", 0, Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
-            byte[] pin = { 255, 255, 255, 255, 255, 255 };
-            for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
-                pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
-            Scrivi(0xFF, 0, "eep_pin_codici", 6 * general.MAX_NUM_CODICI, pin);
+            Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
         }
 
         private int Indirizzo(string nome)

@@ -237,14 +237,7 @@ namespace IxraVex.Tests
                 // the panel stand-in as the customer's panel (as Centrale5CameraTests), receiver 0 on its bus
                 object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), c.cliente.Firmware, c.cliente.Modello);
                 Func<string, uint> indirizzo = nome => (uint)(int)mappa.GetType().GetField(nome).GetValue(mappa);
-                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("k_revision"),
-                    System.Text.Encoding.ASCII.GetBytes(c.cliente.Firmware.Substring(0, 3) + "0 01050 N"));
-                byte[] pin = { 255, 255, 255, 255, 255, 255 };
-                for (int i = 0; i < c.ram.Centrale.CodiceInstallatore.Length; i++)
-                    pin[i] = (byte)(c.ram.Centrale.CodiceInstallatore[i] - '0');
-                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
-                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
-                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("user_options"), new byte[] { 0x10 });
+                Stubs.IdentitaCentrale.Imposta(centrale, c.cliente.TipoCentrale, c.cliente.Modello, c.cliente.Firmware);
                 centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, indirizzo("lettori_via_radio"), new byte[] { 1 });
                 centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0x01, 0, indirizzo("verificasensarruolati"), new byte[] { 255, 0 });
                 Living_Terminali pagina = c.Apri<Living_Terminali>(c.form.chiavi[2]);

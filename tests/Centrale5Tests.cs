@@ -64,20 +64,10 @@ namespace IxraVex.Tests
             return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
-        /// <summary>The panel stand-in as a panel of the customer's release and model: its revision record and the
-        /// installer code of the RAM image, at the addresses the part's map gives for the release.</summary>
-        private void CentraleComeCliente(general.Tag_RAM_Globale ram)
+        /// <summary>The panel stand-in as a panel of the customer's type, release and model (the stand-in's own identity).</summary>
+        private void CentraleComeCliente()
         {
-            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, cliente.Modello);
-            Func<string, int> indirizzo = nome => (int)mappa.GetType().GetField(nome).GetValue(mappa);
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("k_revision"),
-                Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
-            byte[] pin = { 255, 255, 255, 255, 255, 255 };
-            for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
-                pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0xFF, 0, (uint)(indirizzo("eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
-            // the panel's status: areas armed (bit 3), which param.ini's verifica_aree_inserite asks for
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE5, 0, 0, (uint)indirizzo("stato_centrale"), new byte[] { 0, 0x08 });
+            Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
         }
 
         /// <summary>IxraVex's tool _carica / _invia (FormMain.CaricaInviaProgrammazione): the dialog with only the areas
@@ -99,7 +89,7 @@ namespace IxraVex.Tests
         {
             dati.CommSettings[4].TipoComm = 0;
             general.Tag_RAM_Globale ram = NuovaSoluzione(4);
-            CentraleComeCliente(ram);
+            CentraleComeCliente();
             ram.Aree[1].tempo_ingresso = 45;
             ram.Descrizioni.aree[2].descrizione = "MAGAZZINO".PadRight(16);
             LeggiScrivi(ram, "_invia");
@@ -157,7 +147,7 @@ namespace IxraVex.Tests
         public void ProgrammazioneScrittaViaGprsSiRileggeDallaSeriale()
         {
             general.Tag_RAM_Globale ram = NuovaSoluzione(4);
-            CentraleComeCliente(ram);
+            CentraleComeCliente();
             frmConnessioneGPRS gprs = new frmConnessioneGPRS(dati, false);
             gprs.Show();
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -185,7 +175,7 @@ namespace IxraVex.Tests
             general.Tag_RAM_Globale letta = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
             letta.firmware = cliente.Firmware;
             new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref letta, dati, cliente);
-            CentraleComeCliente(letta);
+            CentraleComeCliente();
             LeggiScrivi(letta, "_carica");
             Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
         }

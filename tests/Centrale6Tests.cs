@@ -174,21 +174,16 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
-        /// The panel stand-in as a model 4 panel ("GP") of release 2.00 with installer PIN 1234, what the part checks
-        /// before any read or write (Comm.LeggiRevisioneFirmware), and its table of description areas.
+        /// The panel stand-in as a model 4 panel ("GP") of release 2.00 (the stand-in's own identity: its installer
+        /// code, IdentitaCentrale.INSTALLATORE_CENTRALE6, is what the tests type).
         /// </summary>
         private Stubs.SimulatoreCentrale CentraleGP()
         {
             Stubs.SimulatoreCentrale c = new Stubs.SimulatoreCentrale(0);
             c.Avvia();
             Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", c.Porta.ToString());
-            c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 0, System.Text.Encoding.ASCII.GetBytes("SL-ADV-GP  2.00".PadRight(50)));
             new general(dati, "");
-            general.InizializzaVariabili(general.Release[1]);
-            c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 69828u + 6u * general.MAX_NUM_CODICI, new byte[] { 1, 2, 3, 4, 0xFF, 0xFF });
-            // the panel's table of where each kind of description is kept (Comm.LeggiIndirizzoDescrizione)
-            for (uint i = 0; i < 14; i++)
-                c.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 0, 0, 0xFFFC0800u + 4 * i, BitConverter.GetBytes(0x300000u + i * 0x1000u));
+            Stubs.IdentitaCentrale.Imposta(c, 0, 4, general.Release[1]);
             return c;
         }
 
@@ -200,7 +195,7 @@ namespace IxraVex.Tests
             {
                 ApriCentrale();
                 Velrovel_Centrale centrale = PaginaCentrale();
-                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = "1234";
+                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
                 Campo<NumericUpDown>(centrale, "nudTempoIngresso").Value = 33;
                 Campo<NumericUpDown>(centrale, "nudRitBatteria").Value = 9;
                 ram.NumeriTel[1].numero = "0612345";
@@ -212,7 +207,7 @@ namespace IxraVex.Tests
                 frm.Dispose();
                 ApriCentrale();
                 centrale = PaginaCentrale();
-                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = "1234";
+                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
                 frm.SelezionaNoodoImpianto("_carica");
                 centrale.toolStripButton1_Click(null, null);
                 Assert.Equal(33, Campo<NumericUpDown>(centrale, "nudTempoIngresso").Value);
@@ -244,7 +239,7 @@ namespace IxraVex.Tests
                 pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 2084864u, new byte[] { 2, 0, 0, 0 });
                 pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 254, 0, 2084868u, eventi);
                 ApriCentrale();
-                ram.CodiceInstallatore = "1234";
+                ram.CodiceInstallatore = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
                 ram.Descrizioni.terminali[0].descrizione = "Ingresso";
                 frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_LOGGER]).Selected = true;
                 Application.DoEvents();
@@ -269,7 +264,7 @@ namespace IxraVex.Tests
             try
             {
                 ApriCentrale();
-                ram.CodiceInstallatore = "1234";
+                ram.CodiceInstallatore = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
                 ram.AzioniGsm_SMS[0].sms = "ALLARME CASA";
                 ram.AzioniGsm_AltriPar.LimiteCredito = 7;
                 frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_AZIONIGSM]).Selected = true;
@@ -278,7 +273,7 @@ namespace IxraVex.Tests
 
                 frm.Dispose();
                 ApriCentrale();
-                ram.CodiceInstallatore = "1234";
+                ram.CodiceInstallatore = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
                 frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_AZIONIGSM]).Selected = true;
                 Application.DoEvents();
                 Campo<ToolStripButton>(frm.mainPanel.Controls[0], "toolStripButton1").PerformClick();
@@ -298,7 +293,7 @@ namespace IxraVex.Tests
             try
             {
                 ApriCentrale();
-                ram.CodiceInstallatore = "1234";
+                ram.CodiceInstallatore = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
                 frm.utSezioni.GetNodeByKey(formMain.CHIAVE_TIMERS + "$0").Selected = true;
                 Application.DoEvents();
                 Form timer = (Form)frm.mainPanel.Controls[0];
@@ -309,7 +304,7 @@ namespace IxraVex.Tests
 
                 frm.Dispose();
                 ApriCentrale();
-                ram.CodiceInstallatore = "1234";
+                ram.CodiceInstallatore = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
                 frm.utSezioni.GetNodeByKey(formMain.CHIAVE_TIMERS + "$0").Selected = true;
                 Application.DoEvents();
                 timer = (Form)frm.mainPanel.Controls[0];
@@ -336,7 +331,7 @@ namespace IxraVex.Tests
                 BitConverter.GetBytes((ushort)13750).CopyTo(valori, 2);
                 pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 0, 0, 377u, valori);
                 ApriCentrale();
-                ram.CodiceInstallatore = "1234";
+                ram.CodiceInstallatore = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
                 // IxraVex's monitoring menu (FormMain.7.cs): the third tab
                 frm.tabControl1.SelectedTab = frm.tabControl1.Tabs[2];
                 Velrovel_Monitoring monitor = (Velrovel_Monitoring)frm.pnlMonitoring.Controls[0];
@@ -463,7 +458,7 @@ namespace IxraVex.Tests
             try
             {
                 ApriCentrale();
-                ram.CodiceInstallatore = "1234";
+                ram.CodiceInstallatore = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
                 string chiave = frm.chiavi[general.VELROVEL_TELEFONO] + "3";
                 frm.utSezioni.GetNodeByKey(chiave).Selected = true;
                 Application.DoEvents();
@@ -473,7 +468,7 @@ namespace IxraVex.Tests
 
                 frm.Dispose();
                 ApriCentrale();
-                ram.CodiceInstallatore = "1234";
+                ram.CodiceInstallatore = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
                 frm.utSezioni.GetNodeByKey(chiave).Selected = true;
                 Application.DoEvents();
                 telefono = (Form)frm.mainPanel.Controls[0];

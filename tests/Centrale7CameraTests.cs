@@ -137,7 +137,7 @@ namespace IxraVex.Tests
             NuovaSoluzione(7, 0x0001);
             dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
             dati.CommSettings[7].TipoComm = 0;
-            Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
+            Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
             Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Apri(frm.chiavi[frm.idSENSORIVIDEO] + "$0"));
             NumericUpDown luminosita = Campo<NumericUpDown>(pagina, "nudLuminosita");
             luminosita.Value = 7;
@@ -163,7 +163,7 @@ namespace IxraVex.Tests
             NuovaSoluzione(4, 0);
             dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
             dati.CommSettings[7].TipoComm = 0;
-            Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
+            Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
             string cartella = Path.Combine(Path.GetTempPath(), "c7msg" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(cartella);
             dati.path_msg = cartella;

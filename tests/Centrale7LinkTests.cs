@@ -84,25 +84,10 @@ namespace IxraVex.Tests
             return (int)mappa.GetType().GetField(nome).GetValue(mappa);
         }
 
-        /// <summary>The panel stand-in as a panel of the customer's release and model: its revision record, the
-        /// installer code of the RAM image and a state that allows programming, at the addresses of the part's map.</summary>
-        internal static void CentraleComeCliente(Stubs.SimulatoreCentrale centrale, globaldatatype.DatiAnagrafici cliente, general.Tag_RAM_Globale ram)
+        /// <summary>The panel stand-in as a panel of the customer's type, release and model (the stand-in's own identity).</summary>
+        private void CentraleComeCliente()
         {
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)Indirizzo(cliente, "k_revision"),
-                Encoding.ASCII.GetBytes(cliente.Firmware.Substring(0, 3) + "0 " + new[] { "00515", "01050", "10100", "00505" }[cliente.Modello] + " N"));
-            byte[] pin = { 255, 255, 255, 255, 255, 255 };
-            for (int i = 0; i < ram.Centrale.CodiceInstallatore.Length; i++)
-                pin[i] = (byte)(ram.Centrale.CodiceInstallatore[i] - '0');
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0xFF, 0, (uint)(Indirizzo(cliente, "eep_pin_codici") + 6 * general.MAX_NUM_CODICI), pin);
-            // areas armed (bit 3): the panel may be programmed; the user lets the installer in (user options bit 4)
-            // and allows remote assistance (bit 2)
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)Indirizzo(cliente, "stato_centrale"), new byte[] { 0, 0x08 });
-            centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 0, 0, (uint)Indirizzo(cliente, "user_options"), new byte[] { 0x14 });
-        }
-
-        private void CentraleComeCliente(general.Tag_RAM_Globale ram)
-        {
-            CentraleComeCliente(centrale, cliente, ram);
+            Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
         }
 
         /// <summary>IxraVex's tool _carica / _invia (FormMain.CaricaInviaProgrammazione): the dialog with only the areas
@@ -125,13 +110,13 @@ namespace IxraVex.Tests
         {
             dati.CommSettings[7].TipoComm = 0;
             general.Tag_RAM_Globale ram = NuovaSoluzione();
-            CentraleComeCliente(ram);
+            CentraleComeCliente();
             ram.Aree[1].tempo_ingresso = 45;
             ram.Descrizioni.aree[2].descrizione = "MAGAZZINO".PadRight(16);
             LeggiScrivi(ram, "_invia");
 
             general.Tag_RAM_Globale letta = NuovaRam();
-            CentraleComeCliente(letta);
+            CentraleComeCliente();
             LeggiScrivi(letta, "_carica");
             Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
             Assert.Equal("MAGAZZINO", letta.Descrizioni.aree[2].descrizione.Trim());
@@ -161,7 +146,7 @@ namespace IxraVex.Tests
         {
             dati.CommSettings[7].TipoComm = 1;
             general.Tag_RAM_Globale ram = NuovaSoluzione();
-            CentraleComeCliente(ram);
+            CentraleComeCliente();
             ram.Centrale.ritardo_rete_OFF = 9;
             ram.Aree[3].tempo_uscita = 60;
             ram.ModoIns[1].modo[0] = 0x12;
@@ -175,7 +160,7 @@ namespace IxraVex.Tests
             LeggiScrivi(ram, "_invia", true);
 
             general.Tag_RAM_Globale letta = NuovaRam();
-            CentraleComeCliente(letta);
+            CentraleComeCliente();
             LeggiScrivi(letta, "_carica", true);
             Assert.Equal(9, (int)letta.Centrale.ritardo_rete_OFF);
             Assert.Equal(60, (int)letta.Aree[3].tempo_uscita);
@@ -197,11 +182,11 @@ namespace IxraVex.Tests
             dati.CommSettings[7].TipoComm = 0;
             general.Tag_RAM_Globale ram = NuovaSoluzione();
             ram.Aree[1].tempo_ingresso = 45;
-            CentraleComeCliente(ram);
+            CentraleComeCliente();
             LeggiScrivi(ram, "_invia");
 
             general.Tag_RAM_Globale letta = NuovaRam();
-            CentraleComeCliente(letta);
+            CentraleComeCliente();
             letta.Centrale.CodiceInstallatore = "999999";
             List<string> messaggi = new List<string>();
             Timer t = Messaggi(messaggi);
@@ -237,14 +222,14 @@ namespace IxraVex.Tests
             new general((byte)cliente.Modello, dati, cliente.Firmware);
             dati.CommSettings[7].TipoComm = 0;
             general.Tag_RAM_Globale ram = NuovaSoluzione();
-            CentraleComeCliente(ram);
+            CentraleComeCliente();
             ram.Aree[3].tempo_uscita = 60;
             ram.Codici[2].aree = 5;
             ram.Zone[5].tipo_zona = 2;
             LeggiScrivi(ram, "_invia", true);
 
             general.Tag_RAM_Globale letta = NuovaRam();
-            CentraleComeCliente(letta);
+            CentraleComeCliente();
             LeggiScrivi(letta, "_carica", true);
             Assert.Equal(60, (int)letta.Aree[3].tempo_uscita);
             Assert.Equal(5, letta.Codici[2].aree);

@@ -44,7 +44,7 @@ namespace IxraVex.Tests
             ram = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
             new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref ram, dati, cliente);
             ram.firmware = cliente.Firmware;
-            Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
+            Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
         }
 
         private static T Campo<T>(object o, string nome)

@@ -121,7 +121,7 @@ namespace IxraVex.Tests
                 c7.NuovaSoluzione(4);
                 // the solution's tab selected, as in FormMain: the link writes the panel's firmware in its title
                 c7.schede.SelectedTab = c7.schede.Tabs[0];
-                CentraleComeCliente(centrale, c7.cliente, c7.ram);
+                Stubs.IdentitaCentrale.Imposta(centrale, c7.cliente.TipoCentrale, c7.cliente.Modello, c7.cliente.Firmware);
                 Living_Centrale pagina = c7.Apri<Living_Centrale>(c7.frm.chiavi[1]);
                 DateTime ora = new DateTime(2026, 5, 4, 10, 30, 0), evento = new DateTime(2026, 6, 1, 12, 0, 0);
                 Campo<UltraDateTimeEditor>(pagina, "dataora").DateTime = ora;

@@ -73,7 +73,7 @@ namespace IxraVex.Tests
             dati.CommSettings[4].TipoComm = 0;
             dati.CommSettings[4].SerialeLocale.NumPorta = "COM1";
             form = NuovaSoluzione(dati, ref cliente, out ram, tabs, host, 4, 1);
-            CentraleComeCliente(centrale, cliente, ram);
+            Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
             Scrivi(0, 0, "lettori_via_radio", 0x03);
             Scrivi(1, 0, "prg_chiavi_ricevitore_BS100", 0x11, 0x22, 0x33, 0x01);
             Scrivi(1, 0, "prg_extra_ricevitore_BS100", 0, 0, 0, 0, 0, 2, 0);
@@ -149,7 +149,7 @@ namespace IxraVex.Tests
             dati.CommSettings[4].TipoComm = 0;
             dati.CommSettings[4].SerialeLocale.NumPorta = "COM1";
             form = NuovaSoluzione(dati, ref cliente, out ram, tabs, host, 4, 1);
-            CentraleComeCliente(centrale, cliente, ram);
+            Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
             List<string> messaggi = new List<string>();
             chiudi = Centrale7LinkTests.Messaggi(messaggi);
             formSmartLink pagina = Apri<formSmartLink>(form, form.chiavi[22]);

@@ -137,7 +137,7 @@ namespace IxraVex.Tests
             NuovaSoluzione(7, 0x0001);
             dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
             dati.CommSettings[7].TipoComm = 0;
-            Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
+            Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
             Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Apri(frm.chiavi[frm.idSENSORIVIDEO] + "$0"));
             NumericUpDown luminosita = Campo<NumericUpDown>(pagina, "nudLuminosita");
             luminosita.Value = 7;
@@ -163,7 +163,7 @@ namespace IxraVex.Tests
             NuovaSoluzione(4, 0);
             dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
             dati.CommSettings[7].TipoComm = 0;
-            Centrale7LinkTests.CentraleComeCliente(centrale, cliente, ram);
+            Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
             dati.selected_voice_sapi = 1;   // the program's default: SAPI 4 (the speech control)
             byte[] prima = (byte[])ram.MessaggiVocali.buffmsg.Clone();
             Form pagina = Apri(frm.chiavi[12] + "$0");

@@ -1,6 +1,7 @@
 // Stand-in for the alarm panel, as a process: starts Stubs.SimulatoreCentrale on 127.0.0.1 and waits.
 // Usage: mono SimulatoreCentraleExe.exe [port (default 10001)] [firmware release (default 2.00)]
 //        [folder: the LAN board's file system, served by Stubs.ServerFtp on 127.0.0.1:21]
+//        [--tipo N] [--modello M]: the panel it is, as the program numbers type and model (IdentitaCentrale)
 //        [--imei IMEI] [--gprs PORT: call the program's GPRS server on 127.0.0.1:PORT, trying for five minutes]
 // The LAN board answers the discovery's broadcast (UDP 1460) with the panel's port (Stubs.ScopertaSchedaLan).
 using System;
@@ -24,6 +25,8 @@ namespace Stubs
                 centrale.Release = args[1];
             if (opzioni.ContainsKey("--imei"))
                 centrale.Imei = opzioni["--imei"];
+            if (opzioni.ContainsKey("--tipo"))
+                IdentitaCentrale.Imposta(centrale, int.Parse(opzioni["--tipo"]), opzioni.ContainsKey("--modello") ? int.Parse(opzioni["--modello"]) : 0, centrale.Release);
             centrale.Avvia();
             Console.WriteLine("panel stand-in listening on 127.0.0.1:" + centrale.Porta);
             new ScopertaSchedaLan(centrale.Porta).Avvia();

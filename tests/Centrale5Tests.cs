@@ -175,7 +175,6 @@ namespace IxraVex.Tests
             general.Tag_RAM_Globale letta = new general.Tag_RAM_Globale((byte)cliente.Modello, dati, cliente.Firmware);
             letta.firmware = cliente.Firmware;
             new general((byte)cliente.Modello, dati, cliente.Firmware).InizializzaRam(ref letta, dati, cliente);
-            CentraleComeCliente();
             LeggiScrivi(letta, "_carica");
             Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
         }

@@ -116,7 +116,6 @@ namespace IxraVex.Tests
             LeggiScrivi(ram, "_invia");
 
             general.Tag_RAM_Globale letta = NuovaRam();
-            CentraleComeCliente();
             LeggiScrivi(letta, "_carica");
             Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
             Assert.Equal("MAGAZZINO", letta.Descrizioni.aree[2].descrizione.Trim());
@@ -160,7 +159,6 @@ namespace IxraVex.Tests
             LeggiScrivi(ram, "_invia", true);
 
             general.Tag_RAM_Globale letta = NuovaRam();
-            CentraleComeCliente();
             LeggiScrivi(letta, "_carica", true);
             Assert.Equal(9, (int)letta.Centrale.ritardo_rete_OFF);
             Assert.Equal(60, (int)letta.Aree[3].tempo_uscita);
@@ -186,7 +184,6 @@ namespace IxraVex.Tests
             LeggiScrivi(ram, "_invia");
 
             general.Tag_RAM_Globale letta = NuovaRam();
-            CentraleComeCliente();
             letta.Centrale.CodiceInstallatore = "999999";
             List<string> messaggi = new List<string>();
             Timer t = Messaggi(messaggi);
@@ -229,7 +226,6 @@ namespace IxraVex.Tests
             LeggiScrivi(ram, "_invia", true);
 
             general.Tag_RAM_Globale letta = NuovaRam();
-            CentraleComeCliente();
             LeggiScrivi(letta, "_carica", true);
             Assert.Equal(60, (int)letta.Aree[3].tempo_uscita);
             Assert.Equal(5, letta.Codici[2].aree);

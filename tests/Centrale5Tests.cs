@@ -70,8 +70,18 @@ namespace IxraVex.Tests
             Stubs.IdentitaCentrale.Imposta(centrale, cliente.TipoCentrale, cliente.Modello, cliente.Firmware);
         }
 
+        /// <summary>The control that a click at the middle of c, on the form's screen, reaches (the topmost one there).</summary>
+        internal static Control ControlloAlCentro(Form f, Control c)
+        {
+            System.Drawing.Point p = c.PointToScreen(new System.Drawing.Point(c.Width / 2, c.Height / 2));
+            Control sotto = f;
+            for (Control d = f.GetChildAtPoint(f.PointToClient(p)); d != null; d = d.GetChildAtPoint(d.PointToClient(p)))
+                sotto = d;
+            return sotto;
+        }
+
         /// <summary>IxraVex's tool _carica / _invia (FormMain.CaricaInviaProgrammazione): the dialog with only the areas
-        /// checked, its button pressed.</summary>
+        /// checked, its button (seen on screen, not covered) pressed.</summary>
         private void LeggiScrivi(general.Tag_RAM_Globale ram, string tool)
         {
             using (Living_read_write dialogo = new Living_read_write(ref dati, ref ram, form, tool, cliente, tool))
@@ -80,6 +90,7 @@ namespace IxraVex.Tests
                 UltraTree albero = Campo<UltraTree>(dialogo, "ultraTree1");
                 for (int i = 0; i < albero.Nodes.Count; i++)
                     albero.Nodes[i].CheckedState = i == 1 ? CheckState.Checked : CheckState.Unchecked;
+                Assert.Same(Campo<Button>(dialogo, "button1"), ControlloAlCentro(dialogo, Campo<Button>(dialogo, "button1")));
                 Campo<Button>(dialogo, "button1").PerformClick();
             }
         }

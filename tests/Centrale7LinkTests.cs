@@ -92,7 +92,7 @@ namespace IxraVex.Tests
 
         /// <summary>IxraVex's tool _carica / _invia (FormMain.CaricaInviaProgrammazione): the dialog with only the areas
         /// checked (or every section but the GSM module's, whose write waits 20 s for the module's reset), its button
-        /// pressed.</summary>
+        /// pressed (seen on screen, not covered).</summary>
         private void LeggiScrivi(general.Tag_RAM_Globale ram, string tool, bool tutto = false)
         {
             using (Living_read_write dialogo = new Living_read_write(ref dati, ref ram, form, tool, cliente, tool))
@@ -101,6 +101,7 @@ namespace IxraVex.Tests
                 UltraTree albero = Campo<UltraTree>(dialogo, "ultraTree1");
                 for (int i = 0; i < albero.Nodes.Count; i++)
                     albero.Nodes[i].CheckedState = i == 1 || (tutto && i != 17) ? CheckState.Checked : CheckState.Unchecked;
+                Assert.Same(Campo<Button>(dialogo, "button1"), Centrale5Tests.ControlloAlCentro(dialogo, Campo<Button>(dialogo, "button1")));
                 Campo<Button>(dialogo, "button1").PerformClick();
             }
         }

@@ -300,17 +300,19 @@ namespace IxraVex.Tests
 
         /// <summary>
         /// Centrale7's guided firmware conversion as the open-solution dialog starts it (its conversion button on a stored
-        /// Centrale7 solution of firmware 4.0): the wizard converts it to 5.1, the dialog lists the converted solution,
-        /// which, chosen and opened as FormMain opens it, is a solution of firmware 5.1 with the source's message description.
+        /// Centrale7 solution as the new solution dialog makes it: firmware 5.1, model 2, 1000 user codes): the wizard
+        /// converts it to its default target, 5.1, the dialog lists the converted solution, which, chosen and opened as
+        /// FormMain opens it, is a solution of firmware 5.1 with the source's message description and user code 300.
         /// </summary>
         [Fact]
-        public void ConversioneGuidataCentrale7_Da40A51_ListataEAperta()
+        public void ConversioneGuidataCentrale7_Da51A51_ListataEAperta()
         {
             globaldatatype.DatiAnagrafici cliente7 = new globaldatatype.DatiAnagrafici();
-            using (Centrale7.formMain form7 = Centrale7PageTests.NuovaSoluzione(dati, ref cliente7, out Centrale7.general.Tag_RAM_Globale ram7, tabs, host, 4))
+            using (Centrale7.formMain form7 = Centrale7PageTests.NuovaSoluzione(dati, ref cliente7, out Centrale7.general.Tag_RAM_Globale ram7, tabs, host, 6))
             {
                 cliente7.Nome = "Gialli";
                 ram7.MessaggiVocali.messaggi[3].Descrizione = "INGRESSO";
+                ram7.Codici[300].aree = 0x0105;
                 new Centrale7.Database(form7, dati.StringheGlobali).SaveProgrammazione(cliente7, ref cliente7.Seriale, dati.path_data + "INIMDATA.FDB", ram7);
             }
             List<string> messaggi = new List<string>();
@@ -349,6 +351,7 @@ namespace IxraVex.Tests
             Assert.Equal("5.1x", letto.Firmware);
             Assert.Equal("Gialli (FW5.1x)", letto.Nome);
             Assert.Equal("INGRESSO", letta.MessaggiVocali.messaggi[3].Descrizione);
+            Assert.Equal(0x0105, letta.Codici[300].aree);
             Assert.Empty(messaggi);
         }
     }

@@ -253,7 +253,7 @@ namespace Centrale7
             byte test = 255;
             int count = 0;
             byte[] temp;
-            byte j, k;
+            int j; byte k;
 
             if (quale == 65535)
             {
@@ -263,7 +263,6 @@ namespace Centrale7
                 test = read_d_d(temp, (int)mappaRam.MAX_NUM_STRUCT_CODICI, mappaRam.eep_prg_codici, (int)mappaRam.MAX_NUM_STRUCT_CODICI, 0xFF);
                 if (test == 0)
                 {
-                    // j is a byte, so MAX_NUM_CODICI must stay below 256 or the loop never ends.
                     for (j = 0; j < general.MAX_NUM_CODICI; j++)
                     {
                         // When IsDefault reports record j as blank, it is skipped and that
@@ -371,7 +370,7 @@ namespace Centrale7
 			byte test = 255;
 			int count = 0;
 			byte[] temp;
-			byte j, k;
+			int j; byte k;
 			
 			if (quale == 65535)
 			{
@@ -508,7 +507,7 @@ namespace Centrale7
             byte test = 255;
             int count = 0;
             byte[] temp;
-            byte j, k;
+            int j; byte k;
 
             if (quale == 65535)
             {
@@ -618,7 +617,7 @@ namespace Centrale7
 			byte test = 255;
 			int count = 0;
 			byte[] temp;
-			byte j, k;
+			int j; byte k;
 			
 			if (quale == 65535)
 			{

@@ -192,6 +192,13 @@ namespace Infragistics.Win.UltraWinToolbars
 				if (value == DockedPosition.Left || value == DockedPosition.Right) Width = 0; else Height = 0;
 			}
 		}
+		/// <summary>As thick as the toolbars docked in it (none: 0), whatever size the designer sets.</summary>
+		internal int Spessore;
+		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			if (dockedPosition == DockedPosition.Left || dockedPosition == DockedPosition.Right) width = Spessore; else height = Spessore;
+			base.SetBoundsCore(x, y, width, height, specified);
+		}
 		public UltraToolbarsManager ToolbarsManager
 		{
 			get { return toolbarsManager; }
@@ -278,7 +285,7 @@ namespace Infragistics.Win.UltraWinToolbars
 				barre.Add(s);
 				altezza += s.PreferredSize.Height;
 			}
-			if (host == AreaSuperiore) AreaSuperiore.Height = altezza;
+			if (host == AreaSuperiore) AreaSuperiore.Height = AreaSuperiore.Spessore = altezza;
 		}
 	}
 }

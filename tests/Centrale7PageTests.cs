@@ -146,23 +146,24 @@ namespace IxraVex.Tests
         /// <summary>
         /// The summary grids of the programming branch (areas, user codes, phone book): each edited in its page,
         /// the next page opened from the tree closes it into the RAM image, and the saved solution reads them back.
+        /// The solution is a new one of release 5.1 (1000 user codes); the codes' page opens from code 300's node.
         /// </summary>
         [Fact]
         public void RiepiloghiDaAlberoSalvatiERiletti()
         {
-            NuovaSoluzione(4);
+            NuovaSoluzione(6);
             UltraGrid aree = Campo<UltraGrid>(Apri<riepilogo_generico>(frm.chiavi[3]), "ultraGrid1");
             aree.Rows[0].Cells[0].Value = "INGRESSO";
             aree.Rows[0].Cells[3].Value = 25;
-            UltraGrid codici = Campo<UltraGrid>(Apri<riepilogo_generico>(frm.chiavi[5]), "ultraGrid1");
-            codici.Rows[1].Cells[1].Value = "MARIO";
+            UltraGrid codici = Campo<UltraGrid>(Apri<riepilogo_generico>(frm.chiavi[5] + "$299"), "ultraGrid1");
+            codici.Rows[299].Cells[1].Value = "MARIO";
             UltraGrid telefoni = Campo<UltraGrid>(Apri<riepilogo_generico>(frm.chiavi[8]), "ultraGrid1");
             telefoni.Rows[2].Cells[0].Value = "VIGILANZA";
 
             general.Tag_RAM_Globale letta = SalvaERiapri();
             Assert.Equal("INGRESSO", letta.Descrizioni.aree[0].descrizione.Trim());
             Assert.Equal(25, letta.Aree[0].tempo_ingresso);
-            Assert.Equal("MARIO", letta.Descrizioni.codici[1].descrizione.Trim());
+            Assert.Equal("MARIO", letta.Descrizioni.codici[299].descrizione.Trim());
             Assert.Equal("VIGILANZA", letta.Descrizioni.telefono[2].descrizione.Trim());
             Assert.Empty(messaggi);
         }

@@ -485,7 +485,7 @@ namespace Centrale7
         {
             string[] parti = nodo.Key.Split('$');
             int chiave = Array.IndexOf(chiavi, parti[0]);
-            byte n = parti.Length > 1 ? Convert.ToByte(parti[1]) : (byte)0;
+            byte n = parti.Length > 1 ? (byte)Convert.ToInt32(parti[1]) : (byte)0;
             bool elemento = parti.Length > 1;
             Form pagina = null;
             nodoSelezionato = nodo;

@@ -98,7 +98,10 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			foreach (UltraTreeNode n in List) n.Collezione = null;
 			List.Clear();
+			UltraTree t = Albero;
+			if (t != null) t.Svuotando = true;
 			Vista.Clear();
+			if (t != null) t.Svuotando = false;
 		}
 		internal void Togli(UltraTreeNode n)
 		{
@@ -215,10 +218,13 @@ namespace Infragistics.Win.UltraWinTree
 			return n == null ? null : (UltraTreeNode)n.Tag;
 		}
 
+		/// <summary>While nodes are cleared, TreeView moves its selection from each removed node to the next one;
+		/// the tree selects no node of its own then, so no AfterSelect.</summary>
+		internal bool Svuotando;
 		protected override void OnAfterSelect(TreeViewEventArgs e)
 		{
 			base.OnAfterSelect(e);
-			AfterSelect?.Invoke(this, new SelectEventArgs(SelectedNodes));
+			if (!Svuotando) AfterSelect?.Invoke(this, new SelectEventArgs(SelectedNodes));
 		}
 
 		/// <summary>Node text in the colour and weight of the node's appearance.</summary>

@@ -233,6 +233,39 @@ namespace IxraVex.Tests
             Assert.Equal(2, letta.Zone[5].tipo_zona);
         }
 
+        /// <summary>The GSM module's page (its tree node): an SMS text written to the module over the serial port (the
+        /// read/write dialog's SMS texts section, its button seen on screen), cleared in the page and read back.</summary>
+        [Fact]
+        public void TestoSmsScrittoNelModuloGsmSiRilegge()
+        {
+            dati.CommSettings[7].TipoComm = 0;
+            NuovaSoluzione();
+            CentraleComeCliente();
+            form.ultraTree1.GetNodeByKey("_SL_SMARTLINK").Selected = true;
+            Application.DoEvents();
+            formSmartLink pagina = (formSmartLink)Campo<Panel>(form, "mainPanel").Controls[0];
+            Infragistics.Win.UltraWinGrid.UltraGrid sms = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ugSms");
+            sms.Rows[1].Cells[1].Value = "ALLARME IN CORSO";
+            List<string> messaggi = new List<string>();
+            Timer t = Messaggi(messaggi);
+            string alCentro = null;
+            foreach (string pulsante in new[] { "toolStripButton2", "toolStripButton1" })
+            {
+                Centrale2PageTests.Quando<frmLeggiScriviNexus>(d =>
+                {
+                    Campo<UltraTree>(d, "ultraTree1").Nodes[2].CheckedState = CheckState.Checked;
+                    alCentro = Centrale5Tests.ControlloAlCentro(d, Campo<Button>(d, "button1")).Name;
+                    Campo<Button>(d, "button1").PerformClick();
+                });
+                Campo<ToolStripButton>(pagina, pulsante).PerformClick();
+                sms.Rows[1].Cells[1].Value = pulsante == "toolStripButton2" ? "" : sms.Rows[1].Cells[1].Value;
+            }
+            t.Stop();
+            Assert.Equal("button1", alCentro);
+            Assert.Equal("ALLARME IN CORSO", Convert.ToString(sms.Rows[1].Cells[1].Value).Trim());
+            Assert.Empty(messaggi);
+        }
+
         [Fact]
         public void EquazioniDegliEventiProgrammabiliSiRileggono()
         {

@@ -169,12 +169,15 @@ namespace IxraVex.Tests
             Assert.Equal("CANCELLO", ram.MacroSmartLink[0].descrizione.Trim());
             Assert.Equal(frmMacroSlink.attivazione, ram.MacroSmartLink[0].tipo_macro);
 
+            Control alCentro = null;
             Quando<frmLeggiScriviNexus>(d =>
             {
                 Campo<Infragistics.Win.UltraWinTree.UltraTree>(d, "ultraTree1").Nodes[0].CheckedState = CheckState.Checked;
+                alCentro = Centrale5Tests.ControlloAlCentro(d, Campo<Button>(d, "button1"));
                 Campo<Button>(d, "button1").PerformClick();
             });
             Campo<ToolStripButton>(pagina, "toolStripButton2").PerformClick();
+            Assert.Equal("button1", alCentro.Name);
             Assert.Empty(messaggi);
             ram.MacroSmartLink[0].descrizione = "";
             ram.MacroSmartLink[0].tipo_macro = 0;

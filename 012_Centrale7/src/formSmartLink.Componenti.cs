@@ -305,34 +305,27 @@ namespace Centrale7
             toolStripProgressBar1.Visible = true;
             toolStripProgressBar1.Minimum = 0;
             toolStripProgressBar1.Value = 0;
-            // There are five steps, one per bit, and each advances the bar even when its section
-            // is skipped.
             toolStripProgressBar1.Maximum = 5;
             toolStripProgressBar1.Value = 0;
 
             if (myLib.general.IsBitSet(qualinexus, 0))
                 myComm.LeggiComandiDaSMS(ref _ram, 0, ref toolStripProgressBar1);
-            toolStripProgressBar1.Value++;
             toolStripProgressBar1.ProgressBar.Refresh();
 
             if (myLib.general.IsBitSet(qualinexus, 1))
                 myComm.LeggiComandodachiamata(ref _ram, 0, ref toolStripProgressBar1);
-            toolStripProgressBar1.Value++;
             toolStripProgressBar1.ProgressBar.Refresh();
 
             if (myLib.general.IsBitSet(qualinexus, 2))
                 myComm.LeggiTestoXinvioSMS(ref _ram, 0, ref toolStripProgressBar1);
-            toolStripProgressBar1.Value++;
             toolStripProgressBar1.ProgressBar.Refresh();
 
             if (myLib.general.IsBitSet(qualinexus, 3))
                 myComm.LeggiAltriParNexus(ref _ram, 0, ref toolStripProgressBar1);
-            toolStripProgressBar1.Value++;
             toolStripProgressBar1.ProgressBar.Refresh();
 
             if (myLib.general.IsBitSet(qualinexus, 4))
                 myComm.LeggiGprsNexus(ref _ram, 0, ref toolStripProgressBar1);
-            toolStripProgressBar1.Value++;
             toolStripProgressBar1.ProgressBar.Refresh();
 
             // The shared warning option is read only when at least one section was chosen.
@@ -416,28 +409,24 @@ namespace Centrale7
 
                 if (myLib.general.IsBitSet(qualinexus, 0))
                     result = myComm.ScriviComandiDaSMS(ref _ram, 0, ref toolStripProgressBar1);
-                toolStripProgressBar1.Value++;
                 toolStripProgressBar1.ProgressBar.Refresh();
 
                 if (result == true)
                 {
                     if (myLib.general.IsBitSet(qualinexus, 1))
                         result = myComm.ScriviComandodachiamata(ref _ram, 0, ref toolStripProgressBar1);
-                    toolStripProgressBar1.Value++;
                     toolStripProgressBar1.ProgressBar.Refresh();
 
                     if (result == true)
                     {
                         if (myLib.general.IsBitSet(qualinexus, 2))
                             result = myComm.ScriviTestoXinvioSMS(ref _ram, 0, ref toolStripProgressBar1);
-                        toolStripProgressBar1.Value++;
                         toolStripProgressBar1.ProgressBar.Refresh();
 
                         if (result == true)
                         {
                             if (myLib.general.IsBitSet(qualinexus, 3))
                                 result = myComm.ScriviAltriParNexus(ref _ram, 0, ref toolStripProgressBar1);
-                            toolStripProgressBar1.Value++;
                             toolStripProgressBar1.ProgressBar.Refresh();
 
                             if (result == true)
@@ -458,7 +447,6 @@ namespace Centrale7
 
                                     // The result of the mobile data write is not checked.
                                     myComm.ScriviGprsNexus(ref _ram, 0, ref toolStripProgressBar1);
-                                    toolStripProgressBar1.Value++;
                                     toolStripProgressBar1.ProgressBar.Refresh();
                                 }
 

@@ -188,7 +188,7 @@ namespace Infragistics.Win.UltraWinToolbars
 			set
 			{
 				dockedPosition = value;
-				Dock = value == DockedPosition.Top ? DockStyle.Top : value == DockedPosition.Bottom ? DockStyle.Bottom : value == DockedPosition.Left ? DockStyle.Left : DockStyle.Right;
+				Dock = value == DockedPosition.Top ? DockStyle.Top : value == DockedPosition.Bottom ? DockStyle.Bottom : value == DockedPosition.Left ? DockStyle.Left : value == DockedPosition.Right ? DockStyle.Right : DockStyle.None;
 				if (value == DockedPosition.Left || value == DockedPosition.Right) Width = 0; else Height = 0;
 			}
 		}

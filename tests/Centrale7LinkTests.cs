@@ -258,7 +258,7 @@ namespace IxraVex.Tests
                     Campo<Button>(d, "button1").PerformClick();
                 });
                 Campo<ToolStripButton>(pagina, pulsante).PerformClick();
-                sms.Rows[1].Cells[1].Value = pulsante == "toolStripButton2" ? "" : sms.Rows[1].Cells[1].Value;
+                if (pulsante == "toolStripButton2") sms.Rows[1].Cells[1].Value = "";
             }
             t.Stop();
             Assert.Equal("button1", alCentro);

@@ -1751,7 +1751,14 @@ namespace IxraVex
 
                 edTimeOut.Enabled = true;
                 // uso sempre il TimeOut in secondi
-                edTimeOut.Value = _DatiGlobali.CommSettings[TipoCentrale].TimeOut / 1000;
+                try
+                {
+                    edTimeOut.Value = _DatiGlobali.CommSettings[TipoCentrale].TimeOut / 1000;
+                }
+                catch
+                {
+                    edTimeOut.Value = edTimeOut.MinValue;
+                }
 
                 edMaxByte.MaxLength = 3;
                 edMaxByte.Mask = "999";
@@ -2460,7 +2467,7 @@ namespace IxraVex
                 }
                 catch (Exception)
                 {
-                    configGPRS.Dispose();
+                    if (configGPRS != null) configGPRS.Dispose();
                     configGPRS = null;
                 }
             }
@@ -2486,7 +2493,7 @@ namespace IxraVex
                     }
                     catch (Exception)
                     {
-                        configGPRS.Dispose();
+                        if (configGPRS != null) configGPRS.Dispose();
                         configGPRS = null;
                     }
                 }

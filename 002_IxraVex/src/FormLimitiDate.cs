@@ -63,8 +63,11 @@ namespace IxraVex
         {
             if(sender == ultraButton1)
             {
-                if(ultraDateTimeEditor1.Value == null || ultraDateTimeEditor2.Value == null || !(ultraDateTimeEditor2.DateTime < ultraDateTimeEditor1.DateTime))
-                    Close();
+                if(ultraDateTimeEditor1.Value != null && ultraDateTimeEditor2.Value != null && ultraDateTimeEditor2.DateTime < ultraDateTimeEditor1.DateTime)
+                {
+                    this.DialogResult = DialogResult.None;
+                    return;
+                }
             }
 
             Close();

@@ -272,6 +272,28 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void Recenti_FileDiSeiCodici_LaPaginaMostraIPrimiCinque()
+        {
+            // six solutions and a list naming all six (one more than the program writes)
+            string db = Path.Combine(cartella, "Data", "INIMDATA.FDB");
+            using (var conn = new FbConnection("User=SYSDBA;Password=masterkey;Database=localhost:" + db))
+            {
+                conn.Open();
+                foreach (string nome in new[] { "A", "B", "C", "D", "E", "F" })
+                {
+                    var cmd = new FbCommand("INSERT INTO CLIENTI (CODICE, NOME, TIPOCENTRALE, MODELLO) VALUES (@codice, @nome, 3, 0)", conn);
+                    cmd.Parameters.AddWithValue("@codice", "00000" + nome);
+                    cmd.Parameters.AddWithValue("@nome", nome);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            FbConnection.ClearAllPools();
+            File.WriteAllLines(Path.Combine(cartella, "Data", "lastsol.dat"), new[] { "00000F", "00000E", "00000D", "00000C", "00000B", "00000A" });
+            Avvia();
+            Assert.Equal(new[] { "F", "E", "D", "C", "B" }, Recenti());
+        }
+
+        [Fact]
         public void Avvio_DatabaseDiVersioneSuccessivaLasciatoComE()
         {
             string db = Path.Combine(cartella, "Data", "INIMDATA.FDB");

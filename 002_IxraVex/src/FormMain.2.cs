@@ -69,7 +69,7 @@ namespace IxraVex
                 {
                     //se non è una soluzione in vatt e!' abilitata all'accesso non metto in lista
                     //se non è una istallazione in vatt e!' abilitata all'accesso non metto in lista
-                    if (!EsisteSoluzioneInVatt(Codice, Codici) && IsUtenteAbilitato(Codice))
+                    if (i < Codici.Length && !EsisteSoluzioneInVatt(Codice, Codici) && IsUtenteAbilitato(Codice))
                     {
                         //imposto il cliente
                         Codici[i] = Codice;

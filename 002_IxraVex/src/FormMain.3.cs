@@ -75,9 +75,9 @@ namespace IxraVex
                         if (prog != "")
                         {
                             ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Add(prog, myLib.StringheFunct.CercaStringa(93, DatiGlobali.StringheGlobali, 0, true));
-                            // Index 1 assumes the programming item was added just before. If it
-                            // was skipped, the installer item is at index 0 instead.
-                            ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[1].Active = true;
+                            // The installer item is the last one added, at index 0 or 1 depending
+                            // on whether the programming item was added before it.
+                            ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Count - 1].Active = true;
                         }
 
                         ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Expanded = false; // comprime il gruppo
@@ -117,8 +117,7 @@ namespace IxraVex
                     if (perSet.helpCentrale2_prog == "") prog = nomeManuale(perSet.nomecentrale2, 1);
                     else prog = perSet.helpCentrale2_prog;
                     // The first fire group lists up to three manuals in a fixed order:
-                    // programming, installer, user. Each Items[n].Active below assumes the earlier
-                    // ones were added.
+                    // programming, installer, user. Each Active below marks the last item added.
                     if (prog != "")
                     {
                         ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Add(prog, myLib.StringheFunct.CercaStringa(219, DatiGlobali.StringheGlobali, 0, true));
@@ -131,7 +130,7 @@ namespace IxraVex
                     if (prog != "")
                     {
                         ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Add(prog, myLib.StringheFunct.CercaStringa(93, DatiGlobali.StringheGlobali, 0, true));
-                        ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[1].Active = true;
+                        ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Count - 1].Active = true;
                     }
 
                     // utente
@@ -142,7 +141,7 @@ namespace IxraVex
                     if (prog != "")
                     {
                         ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Add(prog, myLib.StringheFunct.CercaStringa(236, DatiGlobali.StringheGlobali, 0, true));
-                        ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[2].Active = true;
+                        ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Count - 1].Active = true;
                     }
 
                     ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Expanded = false; // comprime il gruppo
@@ -160,8 +159,8 @@ namespace IxraVex
                     // utente
                     if (perSet.helpCentrale3_user == "") prog = nomeManuale(perSet.nomecentrale3, 2);
                     else prog = perSet.helpCentrale3_user;
-                    // In this group the user manual comes first, so it is Items[0], and the
-                    // installer manual is Items[1].
+                    // In this group the user manual comes first, and the installer manual
+                    // follows it.
                     if (prog != "")
                     {
                         ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Add(prog, myLib.StringheFunct.CercaStringa(236, DatiGlobali.StringheGlobali, 0, true));
@@ -173,7 +172,7 @@ namespace IxraVex
                     if (prog != "")
                     {
                         ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Add(prog, myLib.StringheFunct.CercaStringa(93, DatiGlobali.StringheGlobali, 0, true));
-                        ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[1].Active = true;
+                        ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Count - 1].Active = true;
                     }
 
                     ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Expanded = false; // comprime il gruppo
@@ -202,7 +201,7 @@ namespace IxraVex
                     if (prog != "")
                     {
                         ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Add(prog, myLib.StringheFunct.CercaStringa(93, DatiGlobali.StringheGlobali, 0, true));
-                        ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[1].Active = true;
+                        ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Count - 1].Active = true;
                     }
 
                     ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Expanded = false; // comprime il gruppo
@@ -234,7 +233,7 @@ namespace IxraVex
                     if (prog != "")
                     {
                         ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Add(prog, myLib.StringheFunct.CercaStringa(93, DatiGlobali.StringheGlobali, 0, true));
-                        ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[1].Active = true;
+                        ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items[ultraExplorerBar1.Groups[ultraExplorerBar1.Groups.Count - 1].Items.Count - 1].Active = true;
                     }
 
                     // Only one extra manual is added here, with Lorvivo checked first. These

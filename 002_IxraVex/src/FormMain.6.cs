@@ -221,8 +221,7 @@ namespace IxraVex
                                         apriCliente(free);
                                         // A non-empty IP address copies the customer's TCP
                                         // settings into CommSettings[1]. An empty address clears
-                                        // the fields of CommSettings[4] instead; CommSettings[1]
-                                        // keeps its previous values.
+                                        // the fields of CommSettings[1] instead.
                                         if (ArrayClienti[free].IPAddress != "")
                                         {
                                             DatiGlobali.CommSettings[1].TipoComm = ArrayClienti[free].TipoComm;
@@ -233,11 +232,11 @@ namespace IxraVex
                                         }
                                         else
                                         {
-                                            DatiGlobali.CommSettings[4].TipoComm = 0;
-                                            DatiGlobali.CommSettings[4].IPAddress = "";
-                                            DatiGlobali.CommSettings[4].SecureSI = 0;
-                                            DatiGlobali.CommSettings[4].PasswordTCP = "";
-                                            DatiGlobali.CommSettings[4].UserNameTCP = "";
+                                            DatiGlobali.CommSettings[1].TipoComm = 0;
+                                            DatiGlobali.CommSettings[1].IPAddress = "";
+                                            DatiGlobali.CommSettings[1].SecureSI = 0;
+                                            DatiGlobali.CommSettings[1].PasswordTCP = "";
+                                            DatiGlobali.CommSettings[1].UserNameTCP = "";
                                         }
                                     }
                                 }
@@ -422,7 +421,7 @@ namespace IxraVex
                                         db.LoadProgrammazione(ref ArrayClienti[free], DatiGlobali, DatiGlobali.path_data + "INIMDATA.FDB", ref SmartLine_Ram[existIndex], dr, DatiGlobali.CommSettings);
                                         // Family 3 copies TCP settings into CommSettings[3] when
                                         // an IP address is present; otherwise it clears
-                                        // CommSettings[4].
+                                        // CommSettings[3].
                                         if (ArrayClienti[free].IPAddress != "")
                                         {
                                             DatiGlobali.CommSettings[3].TipoComm = ArrayClienti[free].TipoComm;
@@ -433,11 +432,11 @@ namespace IxraVex
                                         }
                                         else
                                         {
-                                            DatiGlobali.CommSettings[4].TipoComm = 0;
-                                            DatiGlobali.CommSettings[4].IPAddress = "";
-                                            DatiGlobali.CommSettings[4].SecureSI = 0;
-                                            DatiGlobali.CommSettings[4].PasswordTCP = "";
-                                            DatiGlobali.CommSettings[4].UserNameTCP = "";
+                                            DatiGlobali.CommSettings[3].TipoComm = 0;
+                                            DatiGlobali.CommSettings[3].IPAddress = "";
+                                            DatiGlobali.CommSettings[3].SecureSI = 0;
+                                            DatiGlobali.CommSettings[3].PasswordTCP = "";
+                                            DatiGlobali.CommSettings[3].UserNameTCP = "";
                                         }
                                     }
                                 }

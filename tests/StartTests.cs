@@ -257,6 +257,29 @@ namespace IxraVex.Tests
             Assert.Equal("Rossi", main.ArrayClienti[Indice(aperta)].Nome);
         }
 
+        /// <summary>A new Centrale1 solution's tab closed from its tab menu while a new Centrale6 solution is open (each
+        /// the first of its kind, so both hold data slot 0): the Centrale6 solution is still saved.</summary>
+        [Fact]
+        public void ChiudiTab_Centrale1_LaSoluzioneCentrale6ApertaSiSalva()
+        {
+            Avvia();
+            Form c6 = NuovaSoluzione(0, 3);
+            NuovaSoluzione(0, 2);
+            var tabs = Trova<Infragistics.Win.UltraWinTabControl.UltraTabControl>(main, "ultraTabControl1");
+            // the active tab's menu (as a right click on the tab opens it), its close entry
+            ContextMenuStrip menu = tabs.ContextMenuStrip;
+            Rispondi("OK");
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().Single(i => i.Name == "chiudiToolStripMenuItem")) });
+            Assert.Equal(1, main.Talmenex_Form.Count(x => x != null));
+            tabs.SelectedTab = tabs.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().First(t => t.Key != "_start_page");
+            // a failed save shows its error in a message box, closed here
+            Rispondi("OK");
+            Salva("_salva", "Rossi");
+            Assert.Equal("Rossi", Clienti().Single()["NOME"]);
+            Assert.NotEqual(0, main.ArrayClienti[Indice(c6)].Seriale);
+        }
+
         [Fact]
         public void SalvaConNome_DueSoluzioni_ApriCercaElimina()
         {

@@ -370,9 +370,16 @@ namespace IxraVex
                                         Talmenex_Form[pArrayIndex].Dispose();
                                         // Butto la parte di programmazione della centrale
                                         Talmenex_Form[pArrayIndex] = null;
-                                        // This slot in the Plus data array is cleared for every
-                                        // CMS model.
-                                        TalmenexGsmPlus_Ram[ArrayClienti[pArrayIndex].IndiceInStruttura] = null;
+                                        // The data slot is cleared in the array that this CMS
+                                        // model uses.
+                                        if ((ArrayClienti[pArrayIndex].Modello == globaldef.globaldatatype.TipiCms.Cms0) || (ArrayClienti[pArrayIndex].Modello == globaldef.globaldatatype.TipiCms.Cms1) || (ArrayClienti[pArrayIndex].Modello == globaldef.globaldatatype.TipiCms.Cms2))
+                                        {
+                                            TalmenexGsm_Ram[ArrayClienti[pArrayIndex].IndiceInStruttura] = null;
+                                        }
+                                        else
+                                        {
+                                            TalmenexGsmPlus_Ram[ArrayClienti[pArrayIndex].IndiceInStruttura] = null;
+                                        }
                                         // InizializzaCliente resets the customer entry but keeps
                                         // its panel type, model and firmware.
                                         DatiGlobali.InizializzaCliente(ref ArrayClienti[pArrayIndex], ArrayClienti[pArrayIndex].TipoCentrale, ArrayClienti[pArrayIndex].Modello, ArrayClienti[pArrayIndex].Firmware);

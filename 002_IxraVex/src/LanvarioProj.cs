@@ -55,9 +55,10 @@ namespace IxraVex
         {
             // When both values are digit-only strings they compare as numbers, so "9" sorts before
             // "10". Otherwise they compare as case-insensitive text.
-            if (x is string && IsWholeNumber((string)x) && y is string && IsWholeNumber((string)y))
+            int nx, ny;
+            if (x is string && IsWholeNumber((string)x) && int.TryParse((string)x, out nx) && y is string && IsWholeNumber((string)y) && int.TryParse((string)y, out ny))
             {
-                return base.Compare(Convert.ToInt32(x), Convert.ToInt32(y));
+                return base.Compare(nx, ny);
             }
             else
             {

@@ -93,8 +93,10 @@ namespace IxraVex
                     // new was assigned to fbTrans in this step.
                     if (fbTrans != null)
                         fbTrans.Rollback();
+
+                    return false;
                 }
-                // The outer return value tells the caller whether the table changes went through.
+                // The outer return value tells the caller whether the table changes and the version row went through.
                 return true;
             }
             catch (FbException exc)

@@ -70,8 +70,8 @@ namespace IxraVex
 
 			/// <summary>
 			/// Adds OUTPUT_ADDED_ON as SMALLINT and OUTPUT_ADDED_OFF as INTEGER. The two
-			/// Altera_EVENTI_OUTADD methods below then swap these types, so they need the columns
-			/// to exist and must run after this method.
+			/// Altera_EVENTI_OUTADD methods below then set both columns to INTEGER, so they need
+			/// the columns to exist and must run after this method.
 			/// </summary>
 			private void Altera_EVENTI(FirebirdSql.Data.FirebirdClient.FbConnection miaConn)
 		{
@@ -104,8 +104,8 @@ namespace IxraVex
 		}
 
 			/// <summary>
-			/// Changes OUTPUT_ADDED_OFF from the INTEGER type given by Altera_EVENTI to SMALLINT.
-			/// SMALLINT holds only -32768 to 32767.
+			/// Sets OUTPUT_ADDED_OFF to INTEGER, the type given by Altera_EVENTI. The database
+			/// cannot narrow an INTEGER column to SMALLINT, which holds only -32768 to 32767.
 			/// </summary>
 			private void Altera_EVENTI_OUTADDOFF(FirebirdSql.Data.FirebirdClient.FbConnection miaConn)
 		{
@@ -117,7 +117,7 @@ namespace IxraVex
 				fbCommand1.Connection = miaConn;
 				fbCommand1.Transaction = fbTrans;
 
-                fbCommand1.CommandText = @"ALTER TABLE LIVING_EVENTO ALTER COLUMN OUTPUT_ADDED_OFF TYPE SMALLINT;";
+                fbCommand1.CommandText = @"ALTER TABLE LIVING_EVENTO ALTER COLUMN OUTPUT_ADDED_OFF TYPE INTEGER;";
 				fbCommand1.Prepare();
 				fbCommand1.ExecuteNonQuery();
 
@@ -133,8 +133,7 @@ namespace IxraVex
 		}
 			/// <summary>
 			/// Changes OUTPUT_ADDED_ON from the SMALLINT type given by Altera_EVENTI to INTEGER.
-			/// After this method and the one above, the types of the two columns are the reverse of
-			/// what Altera_EVENTI created.
+			/// After this method and the one above, both columns are INTEGER.
 			/// </summary>
 			private void Altera_EVENTI_OUTADDON(FirebirdSql.Data.FirebirdClient.FbConnection miaConn)
 		{
@@ -380,7 +379,7 @@ namespace IxraVex
 				fbCommand1.Transaction = fbTrans;
 
 				// OUTPUT_ADDED_ON and OUTPUT_ADDED_OFF are both INTEGER here. In LIVING_EVENTO,
-				// the same columns end up with different types once the Altera_ methods have run.
+				// the same columns also end up INTEGER once the Altera_ methods have run.
 				fbCommand1.CommandText = @"CREATE TABLE LIVING_EVENTO_4 (NUMEROSERIE INTEGER NOT NULL,NUMEROEVENTO SMALLINT NOT NULL,PROGRESSIVO SMALLINT NOT NULL,NUMTELON INTEGER,NUMTELOFF INTEGER,EV_OPT INTEGER,EV_DATA INTEGER,MESS_TIPO SMALLINT,MESS_A SMALLINT,MESS_B SMALLINT,USCITA_ON SMALLINT,USCITA_OFF SMALLINT,EVENT_CODE_ATT SMALLINT,EVENT_CODE_RIP SMALLINT,OUTPUT_ADDED_ON INTEGER,OUTPUT_ADDED_OFF INTEGER,SCELTA_SIA SMALLINT,EV_SMS SMALLINT,NEW_FIELD1 BIGINT,NEW_FIELD2 BIGINT,NEW_FIELD3 BIGINT,NEW_FIELD4 BIGINT,NEW_FIELD5 BIGINT);";
 				fbCommand1.Prepare();
 				fbCommand1.ExecuteNonQuery();

@@ -259,6 +259,42 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The open-solution dialog for a user whose rights show the fire panels only (no intrusion right): its fire
+        /// category chosen in the tree lists a stored Centrale4 solution, and the dialog goes on to close.
+        /// </summary>
+        [Fact]
+        public void DialogoApri_SoloIncendio_CategoriaInTreeElencaLaSoluzione()
+        {
+            globaldatatype.DatiAnagrafici cliente4 = new globaldatatype.DatiAnagrafici();
+            new Centrale4.general();
+            dati.InizializzaCliente(ref cliente4, 3, 1, Centrale4.general.Release[0, 0]);
+            cliente4.Nome = "Neri";
+            Centrale4.general.Tag_RAM_Globale ram4 = new Centrale4.general.Tag_RAM_Globale();
+            new Centrale4.general().InizializzaRAMGlobale(ref ram4, ref dati.StringheGlobali, 3, 1, cliente4.Firmware);
+            long seriale = -1;
+            new Centrale4.database(null, dati.StringheGlobali).SaveProgrammazione(cliente4, ref seriale, dati.path_data + "INIMDATA.FDB", ram4, dati.CommSettings);
+
+            dati.Gruppo.Autorizzazioni = "10011101111111111111";
+            Exception errore = null;
+            int elencate = -1;
+            Quando<frmApriSoluzione>(d =>
+            {
+                try
+                {
+                    TreeView albero = Campo<TreeView>(d, "tvTipoProgetti");
+                    albero.SelectedNode = albero.Nodes["C#0"];
+                    elencate = Campo<ListView>(d, "lstRight").Items.Cast<ListViewItem>().Count(i => Convert.ToString(i.Tag) == seriale.ToString());
+                }
+                catch (Exception ex) { errore = ex; }
+                Campo<Button>(d, "btnAnnulla").PerformClick();
+            });
+            using (frmApriSoluzione apri = new frmApriSoluzione(ref dati, new globaldatatype.DatiAnagrafici[5]))
+                apri.ShowDialog();
+            Assert.Null(errore);
+            Assert.Equal(1, elencate);
+        }
+
+        /// <summary>
         /// The guided conversion to the Prime model as the open-solution dialog starts it (its export button on a
         /// stored Centrale5 solution): the wizard loads the solution, converts it to the 6.0 programming and saves it
         /// in the file chosen in its save dialog, the solution's area description in the file's programming.

@@ -386,8 +386,8 @@ namespace IxraVex
 									contCent++;
 
 								// With only nomecentrale1_1 set and no optional models, contCent
-								// stays 0 and no type is added for this family.
-								if (contCent > 0)
+								// stays 0 and the type is added with an empty model list.
+								if (personal.nomecentrale1 != "" || personal.nomecentrale1_1 != "")
 								{
 									MyCategorie[cont].MyListCentrali[contMy].Tipo = "0";
 									// The family label falls back to nomecentrale1_1 when
@@ -508,6 +508,7 @@ namespace IxraVex
 								}
 							}
 						}
+					}
 
 						if (general.IsAuth(DatiGlobali.Gruppo.Autorizzazioni, (byte)authorizationV2.enumAut.CentraleInc_Lux))
 						{
@@ -517,8 +518,8 @@ namespace IxraVex
 								{
 									MyCategorie[cont].MyListCentrali[contMy].Tipo = "4";
 									MyCategorie[cont].MyListCentrali[contMy].Descrizione = personal.nomecentrale5;
-									// Twenty-six entries are allocated, and the writes below fill
-									// only the low positions.
+									// Twenty-six entries are allocated and all of them are filled
+									// below.
 									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali = new Centrali[26];
 
 									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[0].TipoCentrale = 4;
@@ -665,79 +666,79 @@ namespace IxraVex
 									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 102, true);
 									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].DescrizioneFirmware = "4.0x";
 
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].TipoCentrale = 4;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].Modello = 3;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].Firmware = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[18].TipoCentrale = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[18].Modello = 3;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[18].Firmware = 5;
 									sTmp = personal.nomecentrale5 + " " + personal.nomecentrale5_mod4;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].DescrizioneBreve = sTmp;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 103, true);
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].DescrizioneFirmware = "5.0x";
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[18].DescrizioneBreve = sTmp;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[18].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 103, true);
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[18].DescrizioneFirmware = "5.0x";
 
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].TipoCentrale = 4;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].Modello = 0;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].Firmware = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[19].TipoCentrale = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[19].Modello = 0;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[19].Firmware = 5;
 									sTmp = personal.nomecentrale5 + " " + personal.nomecentrale5_mod1;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].DescrizioneBreve = sTmp;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 100, true);
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].DescrizioneFirmware = "5.0x";
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[19].DescrizioneBreve = sTmp;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[19].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 100, true);
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[19].DescrizioneFirmware = "5.0x";
 
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].TipoCentrale = 4;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].Modello = 1;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].Firmware = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[20].TipoCentrale = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[20].Modello = 1;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[20].Firmware = 5;
 									sTmp = personal.nomecentrale5 + " " + personal.nomecentrale5_mod2;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].DescrizioneBreve = sTmp;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 101, true);
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].DescrizioneFirmware = "5.0x";
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[20].DescrizioneBreve = sTmp;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[20].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 101, true);
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[20].DescrizioneFirmware = "5.0x";
 
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].TipoCentrale = 4;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].Modello = 2;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].Firmware = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[21].TipoCentrale = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[21].Modello = 2;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[21].Firmware = 5;
 									sTmp = personal.nomecentrale5 + " " + personal.nomecentrale5_mod3;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].DescrizioneBreve = sTmp;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 102, true);
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].DescrizioneFirmware = "5.0x";
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[21].DescrizioneBreve = sTmp;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[21].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 102, true);
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[21].DescrizioneFirmware = "5.0x";
 
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].TipoCentrale = 4;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].Modello = 3;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].Firmware = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[22].TipoCentrale = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[22].Modello = 3;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[22].Firmware = 6;
 									sTmp = personal.nomecentrale5 + " " + personal.nomecentrale5_mod4;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].DescrizioneBreve = sTmp;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 103, true);
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[14].DescrizioneFirmware = "5.1x";
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[22].DescrizioneBreve = sTmp;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[22].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 103, true);
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[22].DescrizioneFirmware = "5.1x";
 
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].TipoCentrale = 4;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].Modello = 0;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].Firmware = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[23].TipoCentrale = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[23].Modello = 0;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[23].Firmware = 6;
 									sTmp = personal.nomecentrale5 + " " + personal.nomecentrale5_mod1;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].DescrizioneBreve = sTmp;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 100, true);
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[15].DescrizioneFirmware = "5.1x";
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[23].DescrizioneBreve = sTmp;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[23].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 100, true);
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[23].DescrizioneFirmware = "5.1x";
 
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].TipoCentrale = 4;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].Modello = 1;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].Firmware = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[24].TipoCentrale = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[24].Modello = 1;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[24].Firmware = 6;
 									sTmp = personal.nomecentrale5 + " " + personal.nomecentrale5_mod2;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].DescrizioneBreve = sTmp;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 101, true);
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[16].DescrizioneFirmware = "5.1x";
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[24].DescrizioneBreve = sTmp;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[24].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 101, true);
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[24].DescrizioneFirmware = "5.1x";
 
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].TipoCentrale = 4;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].Modello = 2;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].Firmware = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[25].TipoCentrale = 4;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[25].Modello = 2;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[25].Firmware = 6;
 									sTmp = personal.nomecentrale5 + " " + personal.nomecentrale5_mod3;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].DescrizioneBreve = sTmp;
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 102, true);
-									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[17].DescrizioneFirmware = "5.1x";
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[25].DescrizioneBreve = sTmp;
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[25].DescrizioneLunga = StringheFunct.CercaStringa(9300, DatiGlobali.StringheGlobali, 102, true);
+									MyCategorie[cont].MyListCentrali[contMy].ListaCentrali[25].DescrizioneFirmware = "5.1x";
 									contMy++;
 								}
 							}
 
-							if (personal.nomecentrale5 != "")
+							if (personal.intrusione)
 							{
 								if (DatiGlobali.inetSettings.riarex)
 								{
 									// Type 7 is listed under Lux only when the riarex setting is
-									// on and nomecentrale5 is not empty. Its label comes from
+									// on. Its label comes from
 									// TipiCentrale[7].
 									MyCategorie[cont].MyListCentrali[contMy].Tipo = "7";
 									MyCategorie[cont].MyListCentrali[contMy].Descrizione = DatiGlobali.TipiCentrale[7].modello[0];
@@ -753,8 +754,8 @@ namespace IxraVex
 								}
 							}
 						}
-					}
 				}
+			}
 
 				// Builds the list of panel types for the fire category, used in the "TIPOCENTRALE
 				// IN" filter. For example, with all three authorizations, "1,2,3," becomes
@@ -782,7 +783,6 @@ namespace IxraVex
 				if (sTipoCentraliCat1.Length >= 1)
 					sTipoCentraliCat1 = sTipoCentraliCat1.Substring(0, (sTipoCentraliCat1.Length - 1));
 				sTipoCentraliCat1 = "(" + sTipoCentraliCat1 + ")";
-			}
 		}
 
 		/// <summary>

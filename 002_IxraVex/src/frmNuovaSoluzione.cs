@@ -124,9 +124,10 @@ namespace IxraVex {
 			if (myLib.general.IsAuth(DatiGlobali.Gruppo.Autorizzazioni, 1) || myLib.general.IsAuth(DatiGlobali.Gruppo.Autorizzazioni, 2)) {
 				if (Imposta.intrusione == true) {
 					if (myLib.general.IsAuth(DatiGlobali.Gruppo.Autorizzazioni, 1)) {
-						// Either name is enough to open the group; the group title later falls
-						// back to nomecentrale1_1 when nomecentrale1 is empty.
-						if (Imposta.nomecentrale1 != "" || Imposta.nomecentrale1_1 != "") {
+						// The group is opened when the base name or any extra model is set, the
+						// same rule that fills it below; the group title later falls back to
+						// nomecentrale1_1 when nomecentrale1 is empty.
+						if (Imposta.nomecentrale1 != "" || Imposta.nomecentrale1_mod4 != "" || Imposta.nomecentrale1_mod5 != "" || Imposta.nomecentrale1_mod6 != "") {
 							x++;
 						}
 					}

@@ -23,6 +23,7 @@ namespace IxraVex
         BackgroundWorker thrReceiverLanSi;
         private const int listenPort = 5001;
         private BackgroundWorker bwProgressBar;
+        private readonly List<UdpClient> listeners = new List<UdpClient>();
 
          
 
@@ -50,7 +51,8 @@ namespace IxraVex
                 Client.Close();
 
                 // Send already enters the receive loop on portIn, and the DoWork handlers call
-                // listenerTreahd again on that same port after Send returns.
+                // listenerTreahd again on that same port after Send returns; once the timer has
+                // set done and closed the first socket, that second call ends at once.
                 listenerTreahd(portIn);
             }
             catch (Exception)
@@ -60,17 +62,16 @@ namespace IxraVex
 
         public void listenerTreahd(int portIn)
         {
-            done = false;
             UdpClient listener = new UdpClient();
             try
                 
             {               
                 IPEndPoint groupEP = new IPEndPoint(IPAddress.Any, portIn);                
                 listener.Client.Bind(groupEP);
+                lock (listeners) listeners.Add(listener);
                 
-                // Receive blocks, so this loop only sees done again after another datagram
-                // arrives; setting done stops listening only once one more reply comes in or the
-                // socket fails.
+                // Receive blocks until a datagram arrives; when the timer sets done it also
+                // closes the socket, so Receive throws and the loop ends.
                 while (done == false)
                 {
                     string st;                    
@@ -100,8 +101,8 @@ namespace IxraVex
 
 
                     // Receive is a plain List filled from worker threads and read on the UI thread
-                    // by riempiGrid, with no lock between them.
-                    Receive.Add(st); 
+                    // by riempiGrid, so every access locks it.
+                    lock (Receive) Receive.Add(st); 
                 }
                
             }
@@ -109,9 +110,20 @@ namespace IxraVex
             {  
             }
             
+            lock (listeners) listeners.Remove(listener);
             listener.Close();
             listener = null;
             GC.Collect();
+        }
+
+        private void closeListeners()
+        {
+            lock (listeners)
+            {
+                foreach (UdpClient l in listeners)
+                    l.Close();
+                listeners.Clear();
+            }
         }
 
  
@@ -122,6 +134,7 @@ namespace IxraVex
             try
             {
                 udLAN.Rows.Clear();
+                lock (Receive)
                 for (int i = 0; i < Receive.Count; i++)
                 {
                     // RemoveEmptyEntries drops the empty description between "||", so an SI record
@@ -158,6 +171,7 @@ namespace IxraVex
             timerRefresh.Enabled = false;
             timerRefresh.Stop();
             done = true;
+            closeListeners();
 
             if (searchLanG)
             {
@@ -230,7 +244,8 @@ namespace IxraVex
         {
             try
             {
-                Receive.Clear();
+                lock (Receive) Receive.Clear();
+                done = false;
                 udLAN.Rows.Clear();
 
                 progressBar1.Visible = true;

@@ -672,5 +672,32 @@ namespace IxraVex.Tests
             Assert.Equal(100, C3.general.TrovaTipoSW(7, (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO, tipi));
             Assert.Equal(9, C3.general.TrovaTipoSW(9, (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO, tipi));
         }
+
+        [Fact]
+        public void ClockCalibrationReachesAPanelOfAMinorRelease()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                // a panel of release 2.03 (a 2.0x panel, accepted for a 2.00 solution); any message shown is closed
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                centrale.Release = "2.03";
+                System.Collections.Generic.List<string> messaggi = new System.Collections.Generic.List<string>();
+                Form pagina = ApriPagina(frm, "_SL_STANDARD");
+                using (Timer chiudi = Centrale7LinkTests.Messaggi(messaggi))
+                {
+                    Centrale2PageTests.Quando<C3.FrmClockSettings>(taratura =>
+                    {
+                        Controllo<TrackBar>(taratura, "trackBar1").Value = 0x1234;
+                        Controllo<Button>(taratura, "btnScrivi").PerformClick();
+                        taratura.Close();
+                    });
+                    PremiPagina(pagina, "tbTaratura");
+                }
+                byte[] valore = centrale.Leggi(1, 2, 0x2820, 2);
+                centrale.Ferma();
+                Assert.Empty(messaggi);
+                Assert.Equal(new byte[] { 0x34, 0x12 }, valore);
+            }
+        }
     }
 }

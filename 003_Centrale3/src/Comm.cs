@@ -678,9 +678,9 @@ namespace Centrale3
                     || (vChkRel >= System.Convert.ToDouble(double.Parse(general.Release[1, 0], Provider))
                     && vChkRel <= System.Convert.ToDouble(double.Parse(general.Release[1, 1], Provider))))
                 {
-                    // The RAM map is set up only for an accepted release, using the same "x.yy"
-                    // string. Later reads rely on this having happened.
-                    MappaRam.InitRamMap(appSub);
+                    // The RAM map is set up only for an accepted release, using its major release
+                    // digit. Later reads rely on this having happened.
+                    MappaRam.InitRamMap(b.ToString());
                     // Bits 0, 1, 2 and 4 of the first signature byte report which loop protocols
                     // and which panel type are fitted.
                     firma.Argus = myLib.general.IsBitSet(buffer[0], 0);

@@ -699,5 +699,30 @@ namespace IxraVex.Tests
                 Assert.Equal(new byte[] { 0x34, 0x12 }, valore);
             }
         }
+
+        [Fact]
+        public void PowerSupplyPageOpensWithStoredValuesOutOfRange()
+        {
+            System.Collections.Generic.List<Exception> errori = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler errore = (s, e) => errori.Add(e.Exception);
+            Application.ThreadException += errore;
+            try
+            {
+                using (C3.FrmMain frm = CreaFrmMain())
+                {
+                    // values of a panel never programmed: additional load 0 (the box starts at 10), efficiency index 3
+                    ram.Alimentatore.Sw_Add_StandBy = 0;
+                    ram.Alimentatore.Sw_Fattore_Efficienza = 3;
+                    Form pagina = Assert.IsType<C3.FrmAlimentatore>(ApriPagina(frm, "_SL_BASE_ALIM"));
+                    Assert.Empty(errori);
+                    Assert.Equal(10, Controllo<NumericUpDown>(pagina, "nudCarSB").Value);
+                    Assert.Equal(0, Controllo<ComboBox>(pagina, "comboBox1").SelectedIndex);
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= errore;
+            }
+        }
     }
 }

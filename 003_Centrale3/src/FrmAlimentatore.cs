@@ -674,9 +674,16 @@ namespace Centrale3
             {
                 this.nudCarALL.Value = this.nudCarALL.Minimum;
             }
-            // The stored efficiency index selects the combo item directly, so it must be 0, 1 or 2
-            // to match the three items added in Inizializza.
-            this.comboBox1.SelectedIndex = this._Tag_Ram.Alimentatore.Sw_Fattore_Efficienza;
+            // The stored efficiency index selects the combo item directly. An index other than
+            // 0, 1 or 2 falls back to the first of the three items added in Inizializza.
+            try
+            {
+                this.comboBox1.SelectedIndex = this._Tag_Ram.Alimentatore.Sw_Fattore_Efficienza;
+            }
+            catch
+            {
+                this.comboBox1.SelectedIndex = 0;
+            }
         }
 
         /// <summary>
@@ -723,11 +730,18 @@ namespace Centrale3
             this.comboBox1.Items.Add(0.7.ToString());
             this.comboBox1.Items.Add(1.0.ToString());
             
-            this.nudAutSB.Value = this._Tag_Ram.Alimentatore.Sw_Autonomia_StandBy;
-            this.nudAutALL.Value = this._Tag_Ram.Alimentatore.Sw_Autonomia_Allarme;
-            this.nudCarSB.Value = this._Tag_Ram.Alimentatore.Sw_Add_StandBy;
-            this.nudCarALL.Value = this._Tag_Ram.Alimentatore.Sw_Add_Allarme;
-            this.comboBox1.SelectedIndex = this._Tag_Ram.Alimentatore.Sw_Fattore_Efficienza;
+            // StructToForm sets these again afterwards, with a fallback for each field.
+            try
+            {
+                this.nudAutSB.Value = this._Tag_Ram.Alimentatore.Sw_Autonomia_StandBy;
+                this.nudAutALL.Value = this._Tag_Ram.Alimentatore.Sw_Autonomia_Allarme;
+                this.nudCarSB.Value = this._Tag_Ram.Alimentatore.Sw_Add_StandBy;
+                this.nudCarALL.Value = this._Tag_Ram.Alimentatore.Sw_Add_Allarme;
+                this.comboBox1.SelectedIndex = this._Tag_Ram.Alimentatore.Sw_Fattore_Efficienza;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+            }
 
             // The first three characters of the firmware string decide whether the live
             // output-voltage controls appear. Only "2.0" shows them.

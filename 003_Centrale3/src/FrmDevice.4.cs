@@ -56,8 +56,8 @@ namespace Centrale3
 							break;
 						case (Int16)SMARTLEAGUE.CENTRALE.Codifiche.TipoDispositivoApollo.TERMICO_ANALOGICO:                                      // 14
 							// The result is divided by 35 here, not by 30 as in the smoke cases.
-							// Example: a table value of 55 gives (20+35*70)/35 = 70.57 C°.
-							valoreFisico = (20+((general.ApolloSmokeAnalogiciWarningsTable[Convert.ToInt32(tcbSmokeWarning.Value)]-20)*70))/35.0;//Attenzione questo e' ° / 35 mentre gli altri /30
+							// Example: a table value of 55 gives 20+(35*70)/35 = 90 C°.
+							valoreFisico = 20+((general.ApolloSmokeAnalogiciWarningsTable[Convert.ToInt32(tcbSmokeWarning.Value)]-20)*70)/35.0;//Attenzione questo e' ° / 35 mentre gli altri /30
 								lblSmokeEarlyWarning.Text = Convert.ToString(Math.Round(valoreFisico,2) + " C°");
 							break;
 						//Tipi aggiunti per XP95
@@ -837,7 +837,7 @@ namespace Centrale3
 				ris_warningGas=!Convert.ToBoolean(int_Ris);
 
 
-				if (!ris_AllarmeGas && !ris_preAllarmeGas && !ris_warningGas)
+				if (!ris_AllarmeGas || !ris_preAllarmeGas || !ris_warningGas)
 					MessageBox.Show(myLib.StringheFunct.CercaStringa(174, _DatiGlobali.StringheGlobali, 0, true));
 			}
 			else

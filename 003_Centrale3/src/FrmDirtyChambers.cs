@@ -470,6 +470,7 @@ namespace Centrale3
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "_Dirty Chambers";
 			this.Load += new System.EventHandler(this.FrmDevice_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmDirtyChambers_FormClosing);
 			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FrmDevice_KeyPress);
 			((System.ComponentModel.ISupportInitialize)(this.dgLoop)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dsLoop)).EndInit();
@@ -817,10 +818,13 @@ namespace Centrale3
                 {
                     dsLoop.Tables[0].Rows[i][3] = "";
                     dsLoop.Tables[0].Rows[i][4] = BitmapDataFromBitmap(Img, System.Drawing.Imaging.ImageFormat.Png);
+                    dsLoop.Tables[0].Rows[i][5] = 255;
                 }
 				Application.DoEvents();
 
 				toolStripButton5.Visible = true;
+				toolStripButton1.Enabled = false;
+				cmbData.Enabled = false;
 				bContinua=true;
 
 				// Reads one detector per row. The row index is shared by dgLoop and Table1, so the
@@ -855,6 +859,9 @@ namespace Centrale3
                         break;
 				}
 				toolStripButton5.Visible = false;
+				bContinua = false;
+				toolStripButton1.Enabled = true;
+				cmbData.Enabled = true;
 				// Saving is only allowed after a read has run.
 				toolStripButton2.Enabled = true;
 			}
@@ -1014,6 +1021,16 @@ namespace Centrale3
 			int IDProg = Convert.ToInt32(cmbData.SelectedIndex - 1);
             FrmStampe frmx = new FrmStampe(_RAMGlobale, _DatiGlobali, _Cliente, IDProg.ToString(), "devicesdirty");
             frmx.ShowDialog();
+		}
+
+		private void FrmDirtyChambers_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			// While a read is running, closing only stops the read.
+			if (bContinua)
+			{
+				bContinua = false;
+				e.Cancel = true;
+			}
 		}
 
 		private void toolStripButton5_Click(object sender, System.EventArgs e)

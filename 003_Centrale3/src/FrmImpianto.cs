@@ -148,6 +148,7 @@ namespace Centrale3
             {
                 System.IO.MemoryStream msImg = new System.IO.MemoryStream(_Tag_Ram.DatiCliente.Img, true);
                 msImg.Write(_Tag_Ram.DatiCliente.Img, 0, (_Tag_Ram.DatiCliente.Img).Length);
+                msImg.Position = 0;
                 System.Drawing.Bitmap bmpImg = new Bitmap(msImg);
                 pBoxImpianto.Image = bmpImg;
 

@@ -83,19 +83,19 @@ namespace Centrale3 {
                             Data = Data.AddSeconds ((double)Eventi[i].OraData);
 
                             ultraDataSource1.Rows.Add ();
-                            // Rows are added only for events read so far, and the loop stops at
-                            // the first 255 marker. So the row count equals i here, and Rows[i] is
-                            // the row just added.
-                            ultraDataSource1.Rows[i]["N"] = i.ToString ("00");
-                            ultraDataSource1.Rows[i]["Data"] = Data.ToString ("dd/MM/yyyy");
-                            ultraDataSource1.Rows[i]["Ora"] = Data.TimeOfDay.ToString ();
+                            // A skipped event adds no row, so the row count can be less than i.
+                            // The row just added is the last one.
+                            Int32 riga = ultraDataSource1.Rows.Count - 1;
+                            ultraDataSource1.Rows[riga]["N"] = i.ToString ("00");
+                            ultraDataSource1.Rows[riga]["Data"] = Data.ToString ("dd/MM/yyyy");
+                            ultraDataSource1.Rows[riga]["Ora"] = Data.TimeOfDay.ToString ();
                             // The weekday goes through the myLib seconds conversion with mode 1
                             // rather than being taken from Data directly.
-                            ultraDataSource1.Rows[i]["Giorno"] = myLib.general.SecondsToDateTime ((byte)1,myLib.general.DateTimeToSeconds ((byte)1,Data)).ToString ("dddd");
-                            ultraDataSource1.Rows[i]["TipoEvento"] = IdLabel;
-                            ultraDataSource1.Rows[i]["IDEvento"] = EventLabel;
-                            ultraDataSource1.Rows[i]["Attributo"] = Attributo;
-                            ultraDataSource1.Rows[i]["Logico"] = Logico;
+                            ultraDataSource1.Rows[riga]["Giorno"] = myLib.general.SecondsToDateTime ((byte)1,myLib.general.DateTimeToSeconds ((byte)1,Data)).ToString ("dddd");
+                            ultraDataSource1.Rows[riga]["TipoEvento"] = IdLabel;
+                            ultraDataSource1.Rows[riga]["IDEvento"] = EventLabel;
+                            ultraDataSource1.Rows[riga]["Attributo"] = Attributo;
+                            ultraDataSource1.Rows[riga]["Logico"] = Logico;
                         }
                         else
                             fine = true;

@@ -417,6 +417,8 @@ namespace Centrale3
 					return;
 				}
 
+                if (node.Key.Contains(chiavi[6]) && !IsCancellabile(node.Key))
+                    return;
                 this.tabControl1.SelectedIndex = 0;
                 // The text after '$' is the slot. For example, "_SL_ACC_REPEATER&0$2" gives 2,
                 // which clears bit 6.

@@ -397,7 +397,7 @@ namespace Centrale3
         public int calcolaProgSlevel(UltraTreeNode node)
         {
             for (int i = 0; i < 2; i++)
-                if (!(myLib.general.IsBitSet(_Tag_RAM.Centrale.BusConfig, System.Convert.ToByte(1 + i))))
+                if (!(myLib.general.IsBitSet(_Tag_RAM.Centrale.BusConfig, System.Convert.ToByte(2 + i))))
                     return i;
             return 0xff;
         }

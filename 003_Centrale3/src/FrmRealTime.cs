@@ -356,7 +356,6 @@ namespace Centrale3
                 
                 else
                 {
-                    bResetLoop = false;
                     // When the port fails to open, the LED is recorded as off even though no
                     // command was sent.
                     btLedGreenON.Tag = "0";
@@ -369,7 +368,6 @@ namespace Centrale3
              }
              catch
              {
-                bResetLoop = false;
                    MyComm.close();
                    MyComm = null;
              }
@@ -404,7 +402,6 @@ namespace Centrale3
                 }
                 else
                 {
-                    bResetLoop = false;
                     btLedGreenON.Tag = "0";
                     MessageBox.Show(StringheFunct.CercaStringa(174, 
                                     _DatiGlobali.StringheGlobali, 0, true));
@@ -416,7 +413,6 @@ namespace Centrale3
             }
             catch
             {
-                bResetLoop = false;
                 MyComm.close();
                 MyComm = null;
             }
@@ -447,7 +443,6 @@ namespace Centrale3
                 
                 else
                 {
-                    bResetLoop = false;
                     btUscitaON.Tag = "0";
                     MessageBox.Show(StringheFunct.CercaStringa(174, 
                         _DatiGlobali.StringheGlobali, 0, true));
@@ -459,7 +454,6 @@ namespace Centrale3
             }
             catch
             {
-                bResetLoop = false;
                 MyComm.close();
                 MyComm = null;
             }
@@ -491,7 +485,6 @@ namespace Centrale3
                 }
                 else
                 {
-                    bResetLoop = false;
                     btUscitaON.Tag = "0";
                     MessageBox.Show(StringheFunct.CercaStringa(174, 
                             _DatiGlobali.StringheGlobali, 0, true));
@@ -503,7 +496,6 @@ namespace Centrale3
             }
             catch
             {
-                bResetLoop = false;
                 MyComm.close();
                 MyComm = null;
             }
@@ -549,7 +541,6 @@ namespace Centrale3
                 {
                     // If the port cannot be opened, the timer is never started and the Tag stays
                     // "0".
-                    bResetLoop = false;
                     MyComm.close();
                     MyComm = null;
                 }
@@ -816,7 +807,7 @@ namespace Centrale3
 
         /// <summary>
         /// Unlike the other reads, this method has no try/catch. A failure inside LeggiDirty
-        /// propagates to the caller, and the cursor stays on WaitCursor.
+        /// propagates to the caller after the port is closed and the cursor is restored.
         /// </summary>
         private void btContaminazione_Click(object sender, EventArgs e)
         {
@@ -830,6 +821,8 @@ namespace Centrale3
 
             Comm MyComm = new Comm(_SP_RAMGlobale, _DatiGlobali, ref _Cliente);
 
+            try
+            {
             nRes = MyComm.init_com_rw();
 
             if (nRes == 0)
@@ -845,10 +838,14 @@ namespace Centrale3
                 general.err_manager(nRes, _DatiGlobali);
             }
 
+            }
+            finally
+            {
             MyComm.close();
             MyComm = null;
 
             this.Cursor = Cursors.Default;
+            }
 
         }
 
@@ -859,10 +856,11 @@ namespace Centrale3
             string stringValue = "";
 
             this.Cursor = Cursors.WaitCursor;
+            Comm MyComm = null;
             try
             {
                 int nRes = 0;
-                Comm MyComm = new Comm(_SP_RAMGlobale, _DatiGlobali, ref _Cliente);
+                MyComm = new Comm(_SP_RAMGlobale, _DatiGlobali, ref _Cliente);
 
                 nRes = MyComm.init_com_rw();
 
@@ -891,6 +889,7 @@ namespace Centrale3
             }
             catch
             {
+                if (MyComm != null) MyComm.close();
                 txtTensione.Text = StringheFunct.CercaStringa(5934, _DatiGlobali.StringheGlobali, 610, true);
             }
 
@@ -904,10 +903,11 @@ namespace Centrale3
             string stringValue = "";
 
             this.Cursor = Cursors.WaitCursor;
+            Comm MyComm = null;
             try
             {
                 int nRes = 0;
-                Comm MyComm = new Comm(_SP_RAMGlobale, _DatiGlobali, ref _Cliente);
+                MyComm = new Comm(_SP_RAMGlobale, _DatiGlobali, ref _Cliente);
 
                 nRes = MyComm.init_com_rw();
 
@@ -933,6 +933,7 @@ namespace Centrale3
             }
             catch
             {
+                if (MyComm != null) MyComm.close();
                 txtAllarmi.Text = StringheFunct.CercaStringa(5934, _DatiGlobali.StringheGlobali, 610, true);
             }
 
@@ -1066,10 +1067,11 @@ namespace Centrale3
             Cursor.Current = Cursors.WaitCursor;
 
             int nRes = 0;
+            Comm MyComm = null;
 
             try
             {
-                Comm MyComm = new Comm(_SP_RAMGlobale, _DatiGlobali, ref _Cliente);
+                MyComm = new Comm(_SP_RAMGlobale, _DatiGlobali, ref _Cliente);
                 nRes = MyComm.init_com_rw();
 
                 if (nRes == 0)
@@ -1162,8 +1164,9 @@ namespace Centrale3
             catch (Exception)
             {
 
-                // If an exception occurs, the cursor is reset, but the charts stay hidden and the
-                // port is not closed here.
+                // If an exception occurs, the cursor is reset and the port is closed, but the
+                // charts stay hidden.
+                if (MyComm != null) MyComm.close();
                 Cursor.Current = Cursors.Default;
             }
 

@@ -196,9 +196,8 @@ namespace Centrale3
             catch { nudPreExtManTime.Value = nudPreExtManTime.Minimum; }
             // ExtintionTime equal to UInt16.MaxValue is the marker for combo index 0, and
             // FormToStruct writes that same marker back, so the two methods must agree on it. Any
-            // other value is shown as a duration on index 1, and this assignment has no try/catch,
-            // so a stored value above the control's Maximum of 1200 throws here instead of falling
-            // back to Minimum.
+            // other value is shown as a duration on index 1, and a stored value outside the
+            // control's Minimum..Maximum falls back to Minimum.
             if (_Tag_Ram.SchedaEstinz.ExtintionTime == UInt16.MaxValue)
             {
                 cmbTipoOUT.SelectedIndex = 0;
@@ -207,7 +206,9 @@ namespace Centrale3
             else
             {
                 cmbTipoOUT.SelectedIndex = 1;
-                nudExtinctionTime.Value = _Tag_Ram.SchedaEstinz.ExtintionTime;
+                try
+                { nudExtinctionTime.Value = _Tag_Ram.SchedaEstinz.ExtintionTime; }
+                catch { nudExtinctionTime.Value = nudExtinctionTime.Minimum; }
             }
             try
             { nudConfirmExt.Value = _Tag_Ram.SchedaEstinz.ConfirmExt; }

@@ -69,6 +69,28 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void DeviceListTypedForThePrintKeepsItsOrder()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                // the loop page's print button: the device selection dialog (modal)
+                Form elenco = ApriPagina(frm, "_SL_BASE_LOOP");
+                string lista = null;
+                Centrale2PageTests.Quando<C3.FrmSelStampa>(sel =>
+                {
+                    Controllo<RadioButton>(sel, "rdbStampaLista").Checked = true;
+                    TextBox testo = Controllo<TextBox>(sel, "txtLista");
+                    // typed one character at a time at the caret, a stray space among them
+                    foreach (string c in new[] { "5", " ", ",", "6" }) testo.SelectedText = c;
+                    lista = testo.Text;
+                    Controllo<Button>(sel, "btnAnnulla").PerformClick();
+                });
+                PremiPagina(elenco, "toolStripButton3");
+                Assert.Equal("5,6", lista);
+            }
+        }
+
+        [Fact]
         public void PanelParametersPageWritesTheRam()
         {
             using (C3.FrmMain frm = CreaFrmMain())

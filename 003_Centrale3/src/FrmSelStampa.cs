@@ -153,6 +153,8 @@ namespace Centrale3
             char c;
             string t = txtLista.Text;
             int i = 0;
+            int pos = txtLista.SelectionStart;
+            int tolti = 0;
 
             while (i < t.Length)
             {
@@ -161,10 +163,15 @@ namespace Centrale3
                 {
                     stringa += c.ToString();
                 }
+                else if (i < pos) tolti++;
                         
                 i++;
             }
-            txtLista.Text = stringa;
+            if (stringa != t)
+            {
+                txtLista.Text = stringa;
+                txtLista.SelectionStart = pos - tolti;
+            }
         }
 
 

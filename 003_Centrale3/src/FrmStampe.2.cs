@@ -9,8 +9,8 @@ namespace Centrale3
         private void CreaDataset(ref DataSet MyDs, string Tipo)
         {
             // Only the first three characters pick the layout; a Firmware string shorter than
-            // three characters makes Substring throw ArgumentOutOfRangeException.
-            switch (this._Cliente.Firmware.Substring(startIndex: 0, length: 3))
+            // three characters is matched whole and falls to the default layout.
+            switch (this._Cliente.Firmware.Length >= 3 ? this._Cliente.Firmware.Substring(startIndex: 0, length: 3) : this._Cliente.Firmware)
             {
                 case "1.0":
                     this.CreaDataset1(ref MyDs, Tipo);

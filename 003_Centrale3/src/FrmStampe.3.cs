@@ -141,9 +141,8 @@ public partial class FrmStampe : System.Windows.Forms.Form
 				rpt.Subreports["Centrale3_Devices"].SetDataSource(dtDest11);
 
 				CreaDataset(ref dtDest12, "dettdevices");
-				// This switch has no default. For a firmware prefix other than "1.0" or "2.0",
-				// dtDest12 keeps the layout from CreaDataset but receives no rows before it is
-				// bound.
+				// For a firmware prefix other than "1.0" or "2.0", dtDest12 is filled with the
+				// 1.0 method, as in the single device details report.
 				switch (_Cliente.Firmware.Substring(0, 3))
 				{
 					case "1.0":
@@ -151,6 +150,9 @@ public partial class FrmStampe : System.Windows.Forms.Form
 						break;
 					case "2.0":
 						RiempiDatasetDettDevices2(ref dtDest12, "A");
+						break;
+					default:
+						RiempiDatasetDettDevices1(ref dtDest12, "A");
 						break;
 				}
 				rpt.Subreports["Centrale3_DettDevices"].SetDataSource(dtDest12);
@@ -221,9 +223,9 @@ public partial class FrmStampe : System.Windows.Forms.Form
 				rpt.SetParameterValue("Par5", "");
 				rpt.SetParameterValue("Par6", myLib.StringheFunct.CercaStringa(5930, _DatiGlobali.StringheGlobali, 105, true));
 
-				// Par7 to Par15 are set only when the prefix is exactly "2.0". A firmware that
-				// reached the default branch above loads the 2.0 report but skips this block.
-				if (String.Compare(_Cliente.Firmware.Substring(0, 3),"2.0") == 0)
+				// Par7 to Par15 are set for every prefix except "1.0", since the default branch
+				// above loads the 2.0 report as well.
+				if (String.Compare(_Cliente.Firmware.Substring(0, 3),"1.0") != 0)
 				{
 					rpt.SetParameterValue("Par7", myLib.StringheFunct.CercaStringa(5930, _DatiGlobali.StringheGlobali, 115, true));
 					rpt.SetParameterValue("Par8", myLib.StringheFunct.CercaStringa(5930, _DatiGlobali.StringheGlobali, 144, true));

@@ -857,10 +857,9 @@ namespace Centrale3
         {
             double TempValue;
             // This is a linear scaling of the raw byte into a level. Convert.ToByte rounds the
-            // result and throws OverflowException if it falls outside 0 to 255, which any Valore
-            // below about 69 does.
+            // result; a negative result, which any Valore below about 69 gives, is taken as 0.
             TempValue = ((Valore - 40.5) / 7150) ;
-            return (Convert.ToByte(((TempValue * 1000) - 4) / 0.16));
+            return (Convert.ToByte(Math.Max(0.0, ((TempValue * 1000) - 4) / 0.16)));
         }
         #endregion
         #region "ImpostaEtichette_100"

@@ -95,6 +95,7 @@ namespace Centrale3
                     // VerifyTime is counted in 5-unit steps and split into whole 60s and a
                     // remainder. A value of 25 gives 125, which prints as 2 plus 5.
                     tmp2 = (_Tag_Ram.Centrale.VerifyTime * 5) % 60;
+                    Dbl5 = "";
 
                     // The minutes part is added only when it is nonzero, so a short time shows
                     // only the seconds part.
@@ -208,6 +209,10 @@ namespace Centrale3
                     //se dispositivo inibito
                     if (isDispInib)
                     {
+                        Dbl15 = "--"; Dbl16 = "--"; Dbl17 = "--"; Dbl18 = "--"; Dbl19 = "--"; Dbl20 = "";
+                        Dbl21 = "00"; Dbl22 = "00000"; Dbl23 = "0000";
+                        Dbl24 = ""; Dbl25 = ""; Dbl26 = ""; Dbl27 = ""; Dbl28 = "00000000"; Dbl29 = ""; Dbl30 = ""; Dbl31 = "000";
+
                         //mask
                         Dbl32 = "";
 

@@ -189,10 +189,18 @@ namespace Centrale3
                         CaducataLed = CaducataLed + "0";
 
                     // Devices with an integrated zone fill only the aconventional, maskio,
-                    // IntegratedOption and maskoption columns. The other option columns keep
-                    // whatever values they already hold.
+                    // IntegratedOption and maskoption columns. The other option columns get
+                    // neutral placeholders.
                     if (hasintegratezone)
                     {
+                        HeatSensitivity = opticasensitivityA = opticasensitivityF = DetectorMode = EarlyWarning = "--";
+                        AnalogicSensitivity = "";
+                        InputType = "00";
+                        InputMask = "00000";
+                        InputOption = "0000";
+                        OutputLabel = OutputFlag = ZonaOut1 = ZonaOut2 = OutputDelay = Equazione = "";
+                        OutputMask = "00000000";
+                        TamperRemote = "000";
                         aconventional = "";
                         // F_DevMask is read here as a single value from 0 to 7, and the "2" is
                         // placed at that position. For example, 3 gives "11121111". Any other

@@ -27,7 +27,7 @@ namespace Centrale3
             myReport.SetParameterValue("Par11", myLib.StringheFunct.CercaStringa(5930, _DatiGlobali.StringheGlobali, 119, true), "Centrale3-2_Centrale");
             myReport.SetParameterValue("Par12", myLib.StringheFunct.CercaStringa(5930, _DatiGlobali.StringheGlobali, 142, true), "Centrale3-2_Centrale");         //profilo Centrale
             myReport.SetParameterValue("Par13", myLib.StringheFunct.CercaStringa(5930, _DatiGlobali.StringheGlobali, 143, true), "Centrale3-2_Centrale");
-            myReport.SetParameterValue("Par14", "");
+            myReport.SetParameterValue("Par14", "", "Centrale3-2_Centrale");
             myReport.SetParameterValue("Par15", myLib.StringheFunct.CercaStringa(5930, _DatiGlobali.StringheGlobali, 120, true), "Centrale3-2_Centrale");         //abilitazione reset totale
             //REPORT ALIMENTATORE
             myReport.SetParameterValue("Par0", myLib.StringheFunct.CercaStringa(5014, _DatiGlobali.StringheGlobali, 102, true), "Centrale3_Alimentatore");

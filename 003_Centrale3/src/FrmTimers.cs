@@ -1047,7 +1047,7 @@ namespace Centrale3
             }
            // Only the timer currently shown in the edit fields is copied back. Other timers
            // already had their fields saved when the grid selection moved away from them.
-           FormToStructTimer(Convert.ToByte(griglia.ActiveRow.Index));
+           FormToStructTimer(griglia.ActiveRow != null ? Convert.ToByte(griglia.ActiveRow.Index) : (byte)0);
         }
 
         public void FormToStructTimer(byte TimerIndice)

@@ -91,6 +91,44 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void WalkTestEndsWhenItsWindowIsClosedWhileRunning()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_APOLLO;
+                C3.general.InizializzaAttributiDevice(cliente.Firmware, ref ram.Loop.Devices[5], true, C3.general.AP_OPTIC_SMOKE, 1, 78, false, false, ram, 5);
+                // the loop page's walk test button (modal)
+                Form elenco = ApriPagina(frm, "_SL_BASE_LOOP");
+                bool fermato = false;
+                Centrale2PageTests.Quando<C3.FrmWalkTest>(walk =>
+                {
+                    using (Timer attesa = new Timer { Interval = 200 })
+                    {
+                        int giri = 0;
+                        // the window is closed while the test runs; a run that goes on without it is stopped after 5 s
+                        attesa.Tick += (o, e) =>
+                        {
+                            if (++giri == 2) walk.Close();
+                            else if (giri > 27 && !fermato)
+                            {
+                                fermato = true;
+                                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                                    .Invoke(Controllo<Button>(walk, "btnWTStop"), new object[] { EventArgs.Empty });
+                            }
+                        };
+                        attesa.Start();
+                        Controllo<Button>(walk, "btnWTStart").PerformClick();
+                        attesa.Stop();
+                    }
+                });
+                PremiPagina(elenco, "tbWalkTest");
+                centrale.Ferma();
+                Assert.False(fermato);
+            }
+        }
+
+        [Fact]
         public void PanelParametersPageWritesTheRam()
         {
             using (C3.FrmMain frm = CreaFrmMain())

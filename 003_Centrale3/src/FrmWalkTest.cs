@@ -584,6 +584,12 @@ namespace Centrale3
             _Cliente = Cliente;
             
             InitializeComponent();
+            this.FormClosing += new FormClosingEventHandler(this.FrmWalkTest_FormClosing);
+        }
+
+        private void FrmWalkTest_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            bContinua = false;
         }
      
         private void FrmWalkTest_Load(object sender, System.EventArgs e)
@@ -703,9 +709,10 @@ namespace Centrale3
                         if (MyComm.AllarmePunto(_RAMGlobale.Loop.Type, contatore))
                         {
                             // aggiunge il timestamp, lo accende e lo spegne
-                            if (dsLoop.Tables[0].Rows[i][4].ToString().Trim() == "")
+                            System.Data.DataRow riga = ((System.Data.DataRowView)dgLoop.Rows[i].DataBoundItem).Row;
+                            if (riga[4].ToString().Trim() == "")
                             {
-                                dsLoop.Tables[0].Rows[i][4] = Convert.ToDateTime(DateTime.Now).ToString();
+                                riga[4] = Convert.ToDateTime(DateTime.Now).ToString();
                                 dgLoop.Refresh();
                                 AccendiLedRosso(MyComm, contatore);
                                 // The UI thread blocks here for 5 seconds per newly detected

@@ -30,7 +30,7 @@ namespace Centrale3
 					TempDate = TempDate.AddSeconds(Seconds);
 					return TempDate;
 				default:
-					return Convert.ToDateTime(0);
+					return new System.DateTime(0);
 			}
 
 		}

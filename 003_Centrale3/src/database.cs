@@ -1455,7 +1455,8 @@ namespace Centrale3
         }
         /// <summary>
         /// Inserts the items of one equation inside the caller's transaction, so the caller's
-        /// Commit also covers them. On error the shared transaction is rolled back here.
+        /// Commit also covers them. On error the exception is passed to the caller, which rolls
+        /// the shared transaction back.
         /// </summary>
         public void SaveEquationItems(long seriale, int Progressivo, FbConnection miaConn, general.T_Equation_item[] Items, FbTransaction fbTrans)
         {
@@ -1497,10 +1498,9 @@ namespace Centrale3
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (fbTrans != null) fbTrans.Rollback();
-                MessageBox.Show(ex.Message);
+                throw;
             }
         }
         /// <summary>
@@ -1743,8 +1743,8 @@ namespace Centrale3
             }
         }
         /// <summary>
-        /// Inserts the rows of one survey inside the caller's transaction and rolls that
-        /// transaction back on error.
+        /// Inserts the rows of one survey inside the caller's transaction and passes any error
+        /// to the caller, which rolls that transaction back.
         /// </summary>
         public void SaveRilevazioneDirtyRows(long seriale, int IDRilevaz, FbConnection miaConn, general.T_RilevazioneDirtyRow[] Righe, FbTransaction fbTrans)
         {
@@ -1775,10 +1775,9 @@ namespace Centrale3
                     miodataadapter.Update(miodataset, "SMALL_ROW_RILEVAZ_DIRTY");
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (fbTrans != null) fbTrans.Rollback();
-                MessageBox.Show(ex.Message);
+                throw;
             }
         }
         /// <summary>
@@ -1866,6 +1865,7 @@ namespace Centrale3
             catch (Exception ex)
             {
                 if (fbTrans != null) fbTrans.Rollback();
+                miaConn.Close();
                 MessageBox.Show(ex.Message);
             }
         }

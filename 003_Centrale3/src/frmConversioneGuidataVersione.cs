@@ -506,8 +506,8 @@ namespace Centrale3
 					}
 					progressBar1.Visible = false;
 					progressBar2.Visible = false;
-					btnPrev.Enabled = false;
-					btnNext.Enabled = true;
+					btnPrev.Enabled = gAnnullaOperazione;
+					btnNext.Enabled = !gAnnullaOperazione;
 					btnAnnulla.Enabled = false;
 					btnFine.Visible = false;
 					break;

@@ -559,7 +559,8 @@ namespace Personal
 					}
 					// With a group row present, column titles are read from row 1 and the details
 					// start one row later.
-					StartRiga += 1;
+					if (StartRiga == 1)
+						StartRiga += 1;
 					ColHeader.ForeColor = ForeColor1;
 					indice = 1;
 					dr = ds.Tables["TEMPPRINTDATA"].Rows[1]; // riassegno dr indicando la seconda riga

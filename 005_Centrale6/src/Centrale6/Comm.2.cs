@@ -629,15 +629,15 @@ namespace Centrale6
 
                     for (Byte i = 0; i < general.MAX_NUM_CIFRE_TELEFONO; i++)
                     {
-                        // In this single-entry path only 255 ends the number, and 0 bytes are kept
-                        // as characters.
+                        // In this single-entry path only 255 ends the number, and 0 bytes are
+                        // skipped.
                         if (ar[i] == 255)
                         {
                             break;
                         }
                         else
                         {
-                            if (ar[i] != 255)
+                            if ((ar[i] != 255) && (ar[i] != 0))
                                 _ram.NumeriTel[quale].numero = _ram.NumeriTel[quale].numero + Convert.ToChar(ar[i]);
                         }
                     }

@@ -630,5 +630,59 @@ namespace IxraVex.Tests
             Assert.Equal(0, general.GrpEvento[hi - 1]);
             Assert.NotEqual(0, general.GrpEvento[hi]);
         }
+
+        [Fact]
+        public void ParametroDelTastoDiUnCodiceRestaLUscitaScelta()
+        {
+            ApriCentrale();
+            // two outputs: the key of code 1 drives the second one (macro type 5, output on)
+            ram.Terminali[1].tipo_term = (byte)TIPO_TERM.uscita;
+            ram.Terminali[3].tipo_term = (byte)TIPO_TERM.uscita;
+            ram.Descrizioni.terminali[1].descrizione = "Luce";
+            ram.Descrizioni.terminali[3].descrizione = "Cancello";
+            ram.Codici[1].tasti_generici[0].tipo = 5;
+            ram.Codici[1].tasti_generici[0].parametro = 3;
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_CODICI] + "1").Selected = true;
+            Application.DoEvents();
+            Form codice = (Form)frm.mainPanel.Controls[0];
+            Assert.Equal("Cancello", Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(codice, "ucpar_1").Text);
+            // leaving the page keeps what it shows
+            frm.SelezionaNoodoImpianto("");
+            Application.DoEvents();
+            Assert.Equal(3, ram.Codici[1].tasti_generici[0].parametro);
+        }
+
+        [Fact]
+        public void ChiaveEsadecimaleInviataDueVolteSiRilegge()
+        {
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ApriCentrale();
+                Velrovel_Centrale centrale = PaginaCentrale();
+                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
+                // an AES-128 key typed in hex on the phone page (as its FormToStruct leaves it)
+                ram.NumeriTel[1].numero = "0612345";
+                ram.NumeriTel[1].data.criptazione = 1;
+                ram.NumeriTel[1].data.chiave = "31323334353637383930414243444546";
+                ram.NumeriTel[1].data.Esa = true;
+                // IxraVex's Send tool, twice
+                frm.SelezionaNoodoImpianto("_invia");
+                ((Velrovel_Centrale)frm.mainPanel.Controls[0]).toolStripButton2_Click(null, null);
+                ((Velrovel_Centrale)frm.mainPanel.Controls[0]).toolStripButton2_Click(null, null);
+
+                frm.Dispose();
+                ApriCentrale();
+                centrale = PaginaCentrale();
+                Campo<TextBox>(centrale, "txtCodiceInstallatore").Text = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
+                frm.SelezionaNoodoImpianto("_carica");
+                centrale.toolStripButton1_Click(null, null);
+                Assert.Equal("1234567890ABCDEF", ram.NumeriTel[1].data.chiave);
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+        }
     }
 }

@@ -97,13 +97,14 @@ namespace Centrale6
                     // then MAX_NUM_DATI_CHIAVI_CRIPT - 1 key bytes.
                     chiavi_sia[general.MAX_NUM_DATI_CHIAVI_CRIPT * i] = _ram.NumeriTel[i].data.criptazione;
                     // When Esa is set, the key is converted from hex to ASCII, and the converted
-                    // value replaces the key held in _ram.
+                    // value is sent while the key held in _ram is left as it is.
+                    string chiave = _ram.NumeriTel[i].data.chiave;
                     if (_ram.NumeriTel[i].data.Esa)
-                        _ram.NumeriTel[i].data.chiave = HexToAscii(_ram.NumeriTel[i].data.chiave);
+                        chiave = HexToAscii(chiave);
                     // The key is padded with spaces to MAX_NUM_DATI_CHIAVI_CRIPT - 1 characters. A
                     // longer key is not shortened here, so only its first
                     // MAX_NUM_DATI_CHIAVI_CRIPT - 1 bytes are copied.
-                    chiavi_sia_dati = ch.GetBytes(_ram.NumeriTel[i].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT - 1
+                    chiavi_sia_dati = ch.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT - 1
 
 
                         , ' '));
@@ -184,9 +185,10 @@ namespace Centrale6
                 }
                 chiavi_sia[0] = _ram.NumeriTel[quale].data.criptazione;
                 
+                string chiave = _ram.NumeriTel[quale].data.chiave;
                 if (_ram.NumeriTel[quale].data.Esa) //se criptazione ESA
-                    _ram.NumeriTel[quale].data.chiave = HexToAscii(_ram.NumeriTel[quale].data.chiave);
-                chiavi_sia_dati = ch.GetBytes(_ram.NumeriTel[quale].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT - 1, ' '));
+                    chiave = HexToAscii(chiave);
+                chiavi_sia_dati = ch.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT - 1, ' '));
                 for (byte k = 0; k <= general.MAX_NUM_DATI_CHIAVI_CRIPT - 2; k++)
                     chiavi_sia[1 + k] = chiavi_sia_dati[k];
 

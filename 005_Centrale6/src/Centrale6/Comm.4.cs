@@ -461,10 +461,16 @@ namespace Centrale6
             {
                 //Inizializzo la struttura con gli aux letti
                 for (int i = 0; i < 5; i++)
-                    _ram.OutAddrOn[i] = auxOutOn[i];
+                {
+                    _ram.OutAddrOn[i] = 0;
+                    _ram.OutAddrOff[i] = 0;
+                }
 
                 for (int i = 0; i < 5; i++)
-                    _ram.OutAddrOff[i] = auxOutOff[i];
+                {
+                    if (auxOutOn[i] != 0 && auxOutOn[i] <= 5) _ram.OutAddrOn[auxOutOn[i] - 1] = auxOutOn[i];
+                    if (auxOutOff[i] != 0 && auxOutOff[i] <= 5) _ram.OutAddrOff[auxOutOff[i] - 1] = auxOutOff[i];
+                }
 
                 // UBound is exclusive, which matches the way the next group's LBound continues
                 // from it.

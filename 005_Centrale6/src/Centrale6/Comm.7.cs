@@ -1054,6 +1054,7 @@ namespace Centrale6
             pb1.Value = 1;
 
             st1 = read_d_d(array_in, 24, MappaRam("df_ev_periodici"), 254, PortaSeriale);
+            if (st1 == 0)
             for (int i = 0; i < _ram.Eventi_Periodici.Length; i++)
             {
                 // The timestamp is decoded from bytes 2-5, where byte 5 is the most significant.

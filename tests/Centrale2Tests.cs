@@ -366,5 +366,53 @@ namespace IxraVex.Tests
 
         /// <summary>A database of the data folder made by 002_IxraVex/db/setup.sh and upgraded by UpdateDatabase.</summary>
         internal static string NuovoDatabase(string nome = "INIMDATA.FDB") => DatabaseTests.Database(nome);
+
+        [Fact]
+        public void SharedZone_TwelvePanels_WrittenToPanel_ReadBack()
+        {
+            // one shared zone on 12 panels: 66 pairs, more than the panel's 60 records
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            for (byte i = 0; i < 12; i++)
+            {
+                ram.Sistema.LinkZoneCondivise[0].Link[i].Panel = i;
+                ram.Sistema.LinkZoneCondivise[0].Link[i].Zona = 3;
+            }
+            // every warning box is answered as it shows
+            int avvisi = 0;
+            Timer chiudi = new Timer { Interval = 100 };
+            chiudi.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && Centrale2PageTests.Messaggio(x));
+                if (m == null) return;
+                avvisi++;
+                Tutti(m).OfType<Button>().First().PerformClick();
+            };
+            chiudi.Start();
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+            chiudi.Dispose();
+            Assert.True(avvisi > 0);
+            ram.Sistema.LinkZoneCondivise[0].Link[11].Panel = 0xFF;
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal(11, ram.Sistema.LinkZoneCondivise[0].Link[11].Panel);
+            Assert.Equal(3, ram.Sistema.LinkZoneCondivise[0].Link[11].Zona);
+            f.Dispose();
+            centrale.Ferma();
+        }
+
+        [Fact]
+        public void EmergencyCall_ShortCustomerCode_WrittenToPanel_ReadBack()
+        {
+            Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            ram.SchedaTelefonica[0].CallEmergencyAlarm[1].NumeroTelefonico = "0212345";
+            ram.SchedaTelefonica[0].CallEmergencyAlarm[1].CodiceCliente = "12A";
+            Assert.Equal(0, f.LeggiScriviCentrale(0, true));
+            ram.SchedaTelefonica[0].CallEmergencyAlarm[1].CodiceCliente = "";
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal("12A", ram.SchedaTelefonica[0].CallEmergencyAlarm[1].CodiceCliente);
+            f.Dispose();
+            centrale.Ferma();
+        }
     }
 }

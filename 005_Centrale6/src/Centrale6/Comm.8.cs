@@ -194,9 +194,9 @@ namespace Centrale6
 
                 for (i = 0; i < general.MAX_NUM_MESSAGGI; i++)
                 {
-                    // In the all-slots write, only slots where message_is_void returns 1 are sent
+                    // In the all-slots write, only slots where message_is_void returns 0 are sent
                     // to the panel.
-                    if (message_is_void(_ram.MessaggiVocali.buffmsg, Convert.ToUInt16(i)) == 1)
+                    if (message_is_void(_ram.MessaggiVocali.buffmsg, Convert.ToUInt16(i)) == 0)
                     {
 						//prima scrivo la descrizione dei messaggi
 						msg = new byte[general.SIZE_DATAMESS];

@@ -393,7 +393,7 @@ namespace Centrale6
                             }
                             // Uses peripheral 0 and 3 attempts.
                             retPkt = read_mut_gprs(Punt, AddrStart, len, Device, 300, 0, 3, codifica_in_pkt, codifica_out_pkt);
-                            if (retPkt < 0)
+                            if (retPkt != 0)
                                 res = 0x01;
                             else
                                 res = 0;
@@ -454,7 +454,7 @@ namespace Centrale6
                                 codifica_out_pkt = 0;
                             }
                             retPkt = write_mut_gprs(Punt, AddrStart, len, Device, 300, 0, 3, codifica_in_pkt, codifica_out_pkt);
-                            if (retPkt < 0)
+                            if (retPkt != 0)
                                 res = 0x01;
                             else
                                 res = 0;

@@ -579,8 +579,8 @@ namespace Centrale6
 
 					_ram.NumeriTel[np].numero = myLib.general.ConvertiToString(riga["NUMERO"]);
 					_ram.NumeriTel[np].data.tipo = myLib.general.ConvertiToByte(riga["TIPO"]);
-					// Read from NEW_FIELD1, while SaveTelefono writes the value to AREE.
-					_ram.NumeriTel[np].aree = myLib.general.ConvertiToUInt16(riga["NEW_FIELD1"], 0);
+					// Read from AREE, the column SaveTelefono writes the value to.
+					_ram.NumeriTel[np].aree = myLib.general.ConvertiToUInt16(riga["AREE"], 0);
                     
                     //Criptazione
                     _ram.NumeriTel[np].data.Esa = false;
@@ -665,8 +665,8 @@ namespace Centrale6
                     dr["CRIPTAZIONE"] = _ram.NumeriTel[i].data.criptazione;
                     if (_ram.NumeriTel[i].data.Esa)
                         dr["CHIAVE_CRIPT"] = Comm.HexToAscii(_ram.NumeriTel[i].data.chiave);
-                    
-                    dr["CHIAVE_CRIPT"] = _ram.NumeriTel[i].data.chiave;
+                    else
+                        dr["CHIAVE_CRIPT"] = _ram.NumeriTel[i].data.chiave;
 
 
 					daticaricati.Tables["VELROVEL_NUMTEL"].Rows.Add(dr);

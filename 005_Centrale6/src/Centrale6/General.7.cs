@@ -590,8 +590,8 @@ namespace Centrale6
                     // The area series starts after the macro block.
                     return MESS_BASE + MESS_MODIINS + MESS_ZONE + MESS_MACRO + 1;
                 case 'Z':
-                    // The zone series starts right after the zone block.
-                    return MESS_BASE + MESS_MODIINS + MESS_ZONE + 1;
+                    // The zone series starts right after the arming-mode block.
+                    return MESS_BASE + MESS_MODIINS + 1;
             }
             // Any other object code returns 0.
             return 0;

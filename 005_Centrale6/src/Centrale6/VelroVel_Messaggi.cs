@@ -994,6 +994,7 @@ namespace Centrale6
                 // path_data is assumed to end with a separator, because the subfolder is appended
                 // without one.
                 openFileDialog1.InitialDirectory = this._DatiGlobali.path_data + "librerie\\wav\\";
+                openFileDialog1.FileName = "";
                 openFileDialog1.ShowDialog();
                 NomeFile = openFileDialog1.FileName;
                 string[] v = NomeFile.Split('.');
@@ -1145,7 +1146,7 @@ namespace Centrale6
                 // cursor is reset.
                 if (File.Exists(_DatiGlobali.path_msg + File_))  
                 {
-                    FileStream fs = new FileStream(_DatiGlobali.path_msg + File_, System.IO.FileMode.Open);
+                    FileStream fs = new FileStream(_DatiGlobali.path_msg + File_, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 				    if (fs != null)
 				    {						
 					    // Every byte of the flash image is read. ReadByte returns -1 at end of

@@ -450,7 +450,7 @@ namespace Centrale6
         /// Builds the parameter list for one macro type and reports back through the ref flags.
         /// IsVuota means only "-" was offered. IsFixed means the type takes no parameter and locks
         /// the second macro. NotInLista means the stored value is not among the choices. Primo is
-        /// the first valid terminal index, or -1 when there is none.
+        /// the first valid scenario or terminal index, or -1 when there is none.
         /// </summary>
         private Infragistics.Win.ValueList GetParametriMacro(byte TipoMacro,byte selected,ref bool IsVuota,ref bool IsFixed,ref bool NotInLista,ref int Primo)
         {
@@ -480,6 +480,7 @@ namespace Centrale6
                     else
                     {
                         IsVuota=false;
+                        Primo=0;
                         if(IsItemInList(ValoreParametri, selected.ToString(),ref indice))
                         {
                             NotInLista=false;
@@ -1044,7 +1045,7 @@ namespace Centrale6
                 else
                 {
                     // A stored parameter that is no longer offered is moved to the first valid
-                    // terminal.
+                    // entry.
                     if(notInList)
                         ugListaComandi.Rows[i].Cells["_parametro"].Value=pos;
                 }

@@ -382,7 +382,7 @@ public partial class Velrovel_ConfiguraTerminali : System.Windows.Forms.Form
         public void StructToFormIO()
         {
             #region // PUNTO 103 Riempimento parte I/O
-            txtDescrizioneIO.Text = _ram.Descrizioni.terminali[_IndiceVettFisici].descrizione.Trim();
+            txtDescrizioneIO.Text = _ram.Descrizioni.terminali[_IndiceLogico].descrizione.Trim();
             txtContactIDIO.Text = _ram.VettoreContactIDTerminaliFisici[_IndiceVettFisici].ToString();
             //Riempimento parte Input
             uceOPT_IO1.Checked = myLib.general.IsBitSet(_ram.Zone[_IndiceLogico].opzioni, 0);

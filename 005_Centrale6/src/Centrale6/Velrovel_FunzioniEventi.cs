@@ -623,9 +623,11 @@ namespace Centrale6
                 AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -656,9 +658,11 @@ namespace Centrale6
                 // check failure skips this call.
                 myComm.ResetBus();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message);
             }
         }
 

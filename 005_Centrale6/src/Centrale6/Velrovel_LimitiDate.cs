@@ -69,6 +69,11 @@ namespace Centrale6
                 if (ultraDateTimeEditor1.Value == null || ultraDateTimeEditor2.Value == null ||
                     !(ultraDateTimeEditor2.DateTime < ultraDateTimeEditor1.DateTime))
                     this.Close();
+                else
+                {
+                    this.DialogResult = DialogResult.None;
+                    return;
+                }
             }
 
             this.Close();

@@ -138,6 +138,23 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void RiepilogoEventi_ClasseDiDueCifreResta()
+        {
+            ApriCentrale();
+            short lo = 0, hi = 0;
+            general.DeterminaLUBound1(20, ref lo, ref hi);
+            // class code 12 in the low nibble, shown as "012" in the codes' event summary
+            ram.Eventi[lo].ev_data.data = 0x3C;
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_EVENTI] + "20").Selected = true;
+            Application.DoEvents();
+            Assert.IsType<Velrovel_Riepilogo_Eventi>(frm.mainPanel.Controls[0]);
+            // another page: the summary stores its grid on closing
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_LOGGER]).Selected = true;
+            Application.DoEvents();
+            Assert.Equal(0x3C, ram.Eventi[lo].ev_data.data);
+        }
+
+        [Fact]
         public void SoluzioneNuovaSalvataRiapertaEdEliminata()
         {
             CreaDatabase();

@@ -647,7 +647,7 @@ namespace Centrale6
 
                 //Codici
                 if (ugEventi.Rows[i].Cells[36].Text != "")
-                    _ram.Eventi[lbound + position].ev_data.data = Convert.ToByte((_ram.Eventi[lbound + position].ev_data.data & 0xF0) | Convert.ToByte(myLib.general.ConvertAny2Any(ugEventi.Rows[i].Cells[36].Text, 16, 10)));
+                    _ram.Eventi[lbound + position].ev_data.data = Convert.ToByte((_ram.Eventi[lbound + position].ev_data.data & 0xF0) | Convert.ToByte(ugEventi.Rows[i].Cells[36].Text));
 
                 // The cell holds hex text converted to decimal. Empty text, or a conversion that
                 // yields "-", leaves the stored code as it was.
@@ -1040,8 +1040,8 @@ namespace Centrale6
 
         /// <summary>
         /// Returns true when the header under the mouse belongs to a checkbox column, and stores
-        /// its index for SelectAll, DeSelectAll and InvertiAll. It reads row 0, so the grid must
-        /// have at least one row.
+        /// its index for SelectAll, DeSelectAll and InvertiAll. It reads row 0, and returns false
+        /// when the grid has no rows.
         /// </summary>
         private bool isColumnCheckHeaderClick(Object sender)
         {
@@ -1050,7 +1050,7 @@ namespace Centrale6
             Infragistics.Win.UIElement o = grid.DisplayLayout.UIElement.LastElementEntered;
             ColumnHeader ch = o.GetContext(typeof(ColumnHeader)) as ColumnHeader;
 
-            if (ch != null && ugEventi.Rows[0].Cells[ch.Column.Index].EditorResolved is Infragistics.Win.CheckEditor)
+            if (ch != null && ugEventi.Rows.Count > 0 && ugEventi.Rows[0].Cells[ch.Column.Index].EditorResolved is Infragistics.Win.CheckEditor)
             {
                 indiceColonna = ch.Column.Index;
                 return true;

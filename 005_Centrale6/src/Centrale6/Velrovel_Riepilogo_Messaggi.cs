@@ -541,15 +541,15 @@ namespace Centrale6
         /// <summary>
         /// It records the index of the header column in indiceColonna only when that column's cells
         /// use a check editor, and sets it to -1 otherwise. SelectAll, DeSelectAll and InvertiAll
-        /// use this index, so they must only run after this returns true. It reads Rows[0], so the
-        /// grid needs at least one row.
+        /// use this index, so they must only run after this returns true. It reads Rows[0] only
+        /// when the grid has at least one row.
         /// </summary>
         private bool isColumnCheckHeaderClick(Object sender)
         {
             UltraGrid ug = (UltraGrid)sender;
             Infragistics.Win.UIElement element = ug.DisplayLayout.UIElement.LastElementEntered;
             Infragistics.Win.UltraWinGrid.ColumnHeader hdr = (Infragistics.Win.UltraWinGrid.ColumnHeader)element.GetContext(typeof(Infragistics.Win.UltraWinGrid.ColumnHeader));
-            if (hdr != null && ugMessaggi.Rows[0].Cells[hdr.Column.Index].EditorResolved is Infragistics.Win.CheckEditor)
+            if (hdr != null && ugMessaggi.Rows.Count > 0 && ugMessaggi.Rows[0].Cells[hdr.Column.Index].EditorResolved is Infragistics.Win.CheckEditor)
             {
                 indiceColonna = hdr.Column.Index;
                 return true;
@@ -1044,8 +1044,7 @@ namespace Centrale6
                 }
 
                 // When the file does not exist, nothing is restored and
-                // AbilitaDisabilitaOperazioni(0) is not called, so the toolbar and main form stay
-                // disabled.
+                // AbilitaDisabilitaOperazioni(0) enables the toolbar and main form again.
                 if (System.IO.File.Exists(_datiglob.path_msg + NomeFile))
                 {
                     FileStream fileToOpen = new FileStream(_datiglob.path_msg + NomeFile, FileMode.Open);
@@ -1117,6 +1116,10 @@ namespace Centrale6
                     this._pb.Visible = false;
                     AbilitaDisabilitaOperazioni(0);
                     StructToForm(_pagina);
+                }
+                else
+                {
+                    AbilitaDisabilitaOperazioni(0);
                 }
             }
         }

@@ -645,7 +645,7 @@ namespace Centrale6
         #region COMUNICAZIONE SERIALE
         /// <summary>
         /// Writes numbers, then line parameters, then descriptions. Each step runs only if the
-        /// previous one returned true, and an exception stops the sequence without any message.
+        /// previous one returned true, and an exception stops the sequence and shows its message.
         /// ResetBus runs whether the write succeeded or not.
         /// </summary>
         private void ToCom()
@@ -665,8 +665,9 @@ namespace Centrale6
                     }
                 }
 
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             if (s != null) s.ResetBus();

@@ -449,7 +449,7 @@ namespace Centrale6
 
         /// <summary>
         /// The firmware revision is read first, and the outputs are written only if that read
-        /// succeeds. The bus is reset in either case, and write errors are swallowed.
+        /// succeeds. The bus is reset in either case, and write errors are shown in a message box.
         /// </summary>
         private void ToCom()
         {
@@ -462,7 +462,7 @@ namespace Centrale6
                 {
                     Com.ScriviTerminali(ref _ram, ref toolStripProgressBar1);
                 }
-                catch (Exception) { }// Exception Ignored.
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
 
             // Pulizia e Chiusura della Com.
@@ -922,7 +922,7 @@ namespace Centrale6
 
                 if (IDUscita % 8 == 0)
                 {
-                    indice = Convert.ToByte(IDUscita / 8);
+                    indice = Convert.ToByte((IDUscita / 8) - 1);
                     posizione = 7;
                 }
                 else
@@ -982,21 +982,25 @@ namespace Centrale6
                 byte byteOn = 0;
                 byte byteOff = 0;
                 byte posizione = 0;
+                bool trovatoOn = false;
+                bool trovatoOff = false;
 
                 // Looks for the slot of OutAddrOn that holds this output id. That slot's number is
-                // the bit to clear in the event's output_added_on. If no slot matches, byteOn
-                // stays 0.
+                // the bit to clear in the event's output_added_on. If no slot matches, nothing is
+                // cleared.
                 for (posizione = 0; posizione < _ram.OutAddrOn.Length; posizione++)
                 {
                     if (_ram.OutAddrOn[posizione] == Convert.ToByte(IDUscita))
                     {
                         byteOn = posizione;
+                        trovatoOn = true;
                         break;
                     }
                 }
                 // Clears only the activation link between this event and this output. The other
                 // outputs added to the event are left as they are.
-                _ram.Eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_on = myLib.general.SetBit(_ram.Eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_on, byteOn, false);
+                if (trovatoOn && GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "on_altra")
+                    _ram.Eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_on = myLib.general.SetBit(_ram.Eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_on, byteOn, false);
 
                 posizione = 0;
                 // Same lookup against OutAddrOff, for the restore link.
@@ -1005,10 +1009,12 @@ namespace Centrale6
                     if (_ram.OutAddrOff[posizione] == Convert.ToByte(IDUscita))
                     {
                         byteOff = posizione;
+                        trovatoOff = true;
                         break;
                     }
                 }
-                _ram.Eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_off = myLib.general.SetBit(_ram.Eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_off, byteOff, false);
+                if (trovatoOff && GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "off_altra")
+                    _ram.Eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_off = myLib.general.SetBit(_ram.Eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_off, byteOff, false);
 
                 // The list is rebuilt from the original index and id stored in the row, not from
                 // the converted id in cell 4, because ImpostaPannelloListaEventi converts the id

@@ -591,9 +591,9 @@ namespace Centrale6
         {
             this.Cursor = Cursors.WaitCursor;
             AbilitaDisabilitaOperazioniCom(1);
-            // The grid is rebound before FormToStruct reads its cells, then the result is sent to
-            // the panel.
-            this.ugZone.DataBind();
+            // The pending cell edit is committed before FormToStruct reads its cells, then the
+            // result is sent to the panel.
+            this.ugZone.PerformAction(UltraGridAction.ExitEditMode);
             FormToStruct();
             ToCom();
             AbilitaDisabilitaOperazioniCom(0);
@@ -622,9 +622,9 @@ namespace Centrale6
             // nothing is stored here.
             if (ugZone.ActiveCell != null)
             {
-                if (ugZone.ActiveCell.Column.Key == "_DESCRIZIONE")
+                if (e.Cell.Column.Key == "_DESCRIZIONE")
                 {
-                    Byte idZona = Convert.ToByte(ugZone.ActiveCell.Row.Cells["_ID"].Value);
+                    Byte idZona = Convert.ToByte(e.Cell.Row.Cells["_ID"].Value);
                     // A description edit goes into _ram at once, with no wait for FormToStruct, so
                     // the main form can refresh the zone names in its events.
                     _ram.Descrizioni.terminali[idZona].descrizione = Convert.ToString(e.Cell.Value);
@@ -1098,52 +1098,52 @@ namespace Centrale6
                                 case 4:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 134, true); // Cicli all
                                     break;
-                                case 6:
+                                case 5:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 135, true); // Sensibilità
                                     break;
-                                case 7:
+                                case 6:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 136, true); // Durata
                                     break;
-                                case 8:
+                                case 7:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 137, true); // UDM_Durata
                                     break;
-                                case 9:
+                                case 8:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 138, true); // Tempo
                                     break;
-                                case 10:
+                                case 9:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 139, true); // UDM_Tempo
                                     break;
-                                case 11:
+                                case 10:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 140, true); // Impulsi
                                     break;
-                                case 12:
+                                case 11:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 141, true); // Interna
                                     break;
-                                case 13:
+                                case 12:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 142, true); // Int.Esc
                                     break;
-                                case 14:
+                                case 13:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 143, true); // NonEsc
                                     break;
-                                case 15:
+                                case 14:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 144, true); // Test
                                     break;
-                                case 16:
+                                case 15:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 145, true); // Reincl.Man
                                     break;
-                                case 17:
+                                case 16:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 146, true); // No di.Arm
                                     break;
-                                case 18:
+                                case 17:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 147, true); // T2
                                     break;
-                                case 19:
+                                case 18:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 148, true); // U.Usc
                                     break;
-                                case 20:
+                                case 19:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 149, true); // Rein.Dis
                                     break;
-                                case 21:
+                                case 20:
                                     STesto = myLib.StringheFunct.CercaStringa(21029, _datiglob.StringheGlobali, 150, true); // Rapina
                                     break;
 

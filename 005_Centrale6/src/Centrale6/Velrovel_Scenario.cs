@@ -204,10 +204,11 @@ namespace Centrale6
                 // it.
                 Com.ResetBus();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 AbilitaDisabilitaOperazioni(0);
                 Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

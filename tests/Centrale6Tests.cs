@@ -155,6 +155,19 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void TelefonoColCodiceClienteCorto()
+        {
+            ApriCentrale();
+            // a code of two characters, as the read from the panel leaves it after its Trim
+            ram.NumeriTel[2].data.codice_cliente = "12";
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_TELEFONO] + "2").Selected = true;
+            Application.DoEvents();
+            Form telefono = (Form)frm.mainPanel.Controls[0];
+            Assert.IsType<Velrovel_Telefono>(telefono);
+            Assert.Equal("12", Campo<Control>(telefono, "txtCodiceCliente").Text);
+        }
+
+        [Fact]
         public void SoluzioneNuovaSalvataRiapertaEdEliminata()
         {
             CreaDatabase();

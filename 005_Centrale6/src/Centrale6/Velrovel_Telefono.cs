@@ -283,9 +283,9 @@ namespace Centrale6
             if (_ram.NumeriTel[_NUMTEL[0]].data.tipo == 11) iptoform(_ram.NumeriTel[_NUMTEL[0]].numero);
             else txtNumero.Text = _ram.NumeriTel[_NUMTEL[0]].numero;
             // Types 8 and 11 keep the whole customer code. The others show only the first 4
-            // characters, which requires a stored code of at least 4 characters.
+            // characters; a shorter stored code is shown as it is.
             if ((_ram.NumeriTel[_NUMTEL[0]].data.tipo == 8) || (_ram.NumeriTel[_NUMTEL[0]].data.tipo == 11)) txtCodiceCliente.Text = _ram.NumeriTel[_NUMTEL[0]].data.codice_cliente;
-            else txtCodiceCliente.Text = _ram.NumeriTel[_NUMTEL[0]].data.codice_cliente.Substring(0, 4);
+            else txtCodiceCliente.Text = _ram.NumeriTel[_NUMTEL[0]].data.codice_cliente.Length > 4 ? _ram.NumeriTel[_NUMTEL[0]].data.codice_cliente.Substring(0, 4) : _ram.NumeriTel[_NUMTEL[0]].data.codice_cliente;
 
             // This rebuilds the channel bit mask from the two option flags, the inverse of
             // FormToStruct.

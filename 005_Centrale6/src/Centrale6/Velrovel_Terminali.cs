@@ -949,9 +949,9 @@ namespace Centrale6
 					}
 				}
 				// The bitmap is rebuilt into a fresh buffer so that bits already set for relocated
-				// outputs do not feed back into the scan. Byte 0 starts from the old value.
+				// outputs do not feed back into the scan. Byte 0 starts empty like the others.
 				byte[] buf = new byte[_ram.Codici[j].out_enable.Length];
-				buf[0] = _ram.Codici[j].out_enable[0];
+				buf[0] = 0;
 				for (byte k = 0; k < general.MAX_NUM_ZONE; k++)
 				{
 					// Bit k lives in byte k / 8 at bit k % 8. For example, k = 10 is byte 1, bit

@@ -212,10 +212,12 @@ namespace Centrale6
                 this.Cursor = Cursors.Default;
                 cm.ResetBus();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
+                cm.ResetBus();
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

@@ -287,10 +287,10 @@ namespace Centrale6
                     // TipoCodifica below becomes 0.
                     if (File.Exists(DatiGlobali.path_msg + FirmwareMessagi))
                     {
-                        // FileMode.Open with default sharing and read/write access. If the file is
-                        // locked or read-only, the exception is shown in the MessageBox below and
+                        // FileMode.Open with default sharing and read-only access. If the file is
+                        // locked, the exception is shown in the MessageBox below and
                         // buffmsg is left as read so far.
-                        ReadachiveMessage = new FileStream(DatiGlobali.path_msg + FirmwareMessagi, FileMode.Open);
+                        ReadachiveMessage = new FileStream(DatiGlobali.path_msg + FirmwareMessagi, FileMode.Open, FileAccess.Read);
                         if (ReadachiveMessage != null)
                         {
                             for (int i = 0; i < SIZE_DATA_FLASH; i++)

@@ -437,9 +437,14 @@ namespace Centrale2
 					// same number of slots.
 					for(int n2=n+1;n2<_SP_RAM.Sistema.LinkZoneCondivise[0].Link.Length;n2++)
 					{
-						// The buffer has room for 60 records (300 bytes). Reaching this limit only
-						// shows a message box; writing continues.
-						if(!(quanti<60)) MessageBox.Show("Error: too many Link!");
+						// The buffer has room for 60 records (300 bytes). Reaching this limit
+						// shows a message box once; further pairs are dropped.
+						if(!(quanti<60))
+						{
+							if(quanti==60) MessageBox.Show("Error: too many Link!");
+							quanti=61;
+							break;
+						}
 						if(_SP_RAM.Sistema.LinkZoneCondivise[r].Link[n2].Panel==0xFF) 
 						{
 							break;
@@ -953,8 +958,8 @@ namespace Centrale2
 				quanti_2=quanti_2+numero;
 			}
 			int retval=a.write(ref buffer,ref buffer_len,MappaRam._Language,(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
-			// Only a result of exactly 0 counts as failure here. Negative results return true.
-			if(retval==0) return false;
+			// A result of 0 or below counts as failure here.
+			if(retval<=0) return false;
 			else return true;
 		}
 	}

@@ -65,7 +65,7 @@ namespace Centrale2
                     // The whole first byte is stored, not just bit 7, so any other flag bits the
                     // panel keeps there go along with it.
                     _SP_RAM.SchedeLed[_NumCentrale].SchedeLed[quale].Enrolled = aByteBuffer[0];
-                    _SP_RAM.SchedeLed[_NumCentrale].SchedeLed[quale].ViewMonitor = aByteBuffer[1];
+                    _SP_RAM.SchedeLed[_NumCentrale].SchedeLed[quale].ViewMonitor = aByteBuffer[21];
                     return 0;
                 }
                 return 1;

@@ -335,10 +335,10 @@ namespace Centrale2
 			}
 			else
 			{
-				// The sum is cast to byte, so it wraps above 255. With FromTrigger=250 and
-				// HowManyTrigger=10 the result is 4, and the loop then reads nothing. Triggers
-				// above index 255 are only reachable through the 255 "all" path.
-				toBeRead=(byte)(FromTrigger + HowManyTrigger);
+				// The sum is kept as an int, so it does not wrap above 255. With FromTrigger=250
+				// and HowManyTrigger=10 the end is 260, and the loop reads triggers 250 to 259.
+				// Triggers above index 255 are reachable here as well as through the "all" path.
+				toBeRead=FromTrigger + HowManyTrigger;
 				init_pb(31*HowManyTrigger,0,0);
 			}
 			for (int i=FromTrigger;i<toBeRead;i++)
@@ -406,8 +406,8 @@ namespace Centrale2
 			else
 			{
 				i=FromTrigger;
-				// The byte cast makes an end beyond 255 wrap, the same way as in LeggiTrigger.
-				toBeSent=(byte)(FromTrigger + HowManyTrigger);
+				// The end is kept as an int, so it does not wrap beyond 255, the same way as in LeggiTrigger.
+				toBeSent=FromTrigger + HowManyTrigger;
 				// The progress bar maximum here is a trigger count, not a byte count. Because
 				// Value is set to the absolute index i at line 408, Value can exceed this maximum
 				// when FromTrigger is high.

@@ -361,11 +361,15 @@ namespace Centrale2
                     pos += 20;  //aggiunto l'offset di 20 bytes DEL RAM MAP gestito da centrale, altrimenti mi riporta 20 bytes indietro
                     // Bit 7 of the byte 28 past the device start marks the device as enrolled and
                     // bits 4-6 hold its typology, e.g. 0xB0 gives enrolled with typology 3.
-                    // Devices without bit 7 set are left untouched in the model, so stale data
-                    // from earlier reads stays.
+                    // Devices without bit 7 set are marked as not enrolled in the model.
                     if ((_MyByteReads[pos + 28] & 0x80) == 0x80)
                     {
                         _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Enrolled = (_MyByteReads[pos + 28] & 0x80) == 0x80;
+                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Typology = ((byte)((_MyByteReads[pos + 28] & 0x70) >> 4));
+                    }
+                    else
+                    {
+                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Enrolled = false;
                         _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Typology = ((byte)((_MyByteReads[pos + 28] & 0x70) >> 4));
                     }
                     pos += (int)(dlung - 20);

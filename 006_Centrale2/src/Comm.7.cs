@@ -839,7 +839,8 @@ namespace Centrale2 {
                     // Space-pads the description field as in the full write.
                     for  (j=0;j<20;j++)
                         _buf[Totraw2dataoffset+j]=0x20;
-                 // Unlike the full write, the description is not checked for null here.
+                 // As in the full write, a null description is skipped and the field stays blank.
+                 if(_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Descrizione != null)
                  asciienc.GetBytes(_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Descrizione,0,_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Descrizione.Length,_buf,Totraw2dataoffset);
 
                     // The Cyrillic version overwrites the ASCII bytes at the same record offset.
@@ -885,13 +886,15 @@ namespace Centrale2 {
                     _buf[Totraw2dataoffset+25] = _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].InputOption;
                     _buf[Totraw2dataoffset+26] = _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].SpecialAction;
                     _buf[Totraw2dataoffset+27] = _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].FollowSignal;
-                    // Partial records rebuild the status byte from the enrolled flag, typology and
-                    // DSP bit only; the MoreInfo bits 1 and 2 are always left clear here.
+                    // Partial records rebuild the status byte from the enrolled flag, typology,
+                    // MoreInfo bits 1 and 2 and DSP bit, as in the full write.
                     _buf[Totraw2dataoffset+28] = 0x00;
                     if (_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Enrolled)
                         _buf[Totraw2dataoffset+28] |= (1<<7);
 
                      _buf[Totraw2dataoffset+28] |= (byte)(_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Typology<<4);
+                     if(_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Type == 0x03 && _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Type == 11 && _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.MoreInfo <= 0x03)//LOOP DSP
+                         _buf[Totraw2dataoffset+28] |= (byte)(_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.MoreInfo<<1);
 
                      // The DSP bit test uses the absolute device index, so device 0 stays without
                      // bit 3 even in a partial write.

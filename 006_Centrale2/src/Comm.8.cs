@@ -112,15 +112,15 @@ namespace Centrale2
             // ------------
             if (res > 0)
             {
-                // In the whole-loop case, every device of the loop is set to sw_type 255, sw_base
-                // 255 and sw_led false, and the bytes just read are not copied.
+                // In the whole-loop case, every device of the loop takes its sw_type, sw_base
+                // and sw_led from the bytes just read.
                 if (HowManyDevice == 241)
                 {
                     for (i = 0; i < 241; i++)
                     {
-                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].sw_type = 255;    //lo copio su tutti
-                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].sw_base = 255;
-                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].sw_led = false;
+                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].sw_type = buffer[i * HowManyBytePerDevice];    //lo copio su tutti
+                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].sw_base = buffer[1 + i * HowManyBytePerDevice];
+                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].sw_led = Convert.ToBoolean(buffer[2 + i * HowManyBytePerDevice]);
                     }
                     return true;
                 }
@@ -572,7 +572,7 @@ namespace Centrale2
             //
             buffer[21 + beginposition] = (byte)UnaChiamata.Protocollo;
             //
-            for (int i = 22; i < 28; i++) buffer[i + beginposition] = 0;
+            for (int i = 22; i < 28; i++) buffer[i + beginposition] = 0xff;
             for (int i = 22; i < (UnaChiamata.CodiceCliente.Length + 22); i++)
             {
                 string stemp = UnaChiamata.CodiceCliente.Substring(i - 22, 1);

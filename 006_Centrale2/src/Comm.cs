@@ -119,9 +119,9 @@ namespace Centrale2
             len = 2;
             buffer = new byte[len];
             result = channel.read(ref buffer, ref len, MappaRam._Loop_StatusBusy, 0, _DatiSeriale.TimeOut, this.rewr_delay);
-            // Unlike the other reads, this check accepts a result of 0 and only rejects negative
+            // Like the other reads, this check rejects a result of 0 as well as negative
             // results.
-            if (result < 0) return -1;
+            if (result <= 0) return -1;
             // Bit 4 of the first status byte is the busy flag, and bit 1 of the second byte is the
             // read fault.
             Busy = myLib.general.IsBitSet(buffer[0], 4);
@@ -130,7 +130,7 @@ namespace Centrale2
             len = 1;
             buffer = new byte[len];
             result = channel.read(ref buffer, ref len, MappaRam._Loop_SchedulerFlags, 0, _DatiSeriale.TimeOut, this.rewr_delay);
-            if (result < 0) return -1;
+            if (result <= 0) return -1;
             // Bit 2 of the scheduler flags is the same bit that ExecByPC sets. Here a set bit
             // after the wait counts as a command fault.
             FaultComando = myLib.general.IsBitSet(buffer[0], 2);

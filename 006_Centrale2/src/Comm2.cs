@@ -385,9 +385,9 @@ namespace Centrale2
                     _SP_RAM.TestiAggiuntivi[_NumCentrale].Testo[i].Testo = encoding.GetString(bites);
                     if (general.CirillicConversion())
                     {
-                        // With Cyrillic conversion on, only the first 20 of the 160 bytes are
-                        // decoded, so the rest of the text is dropped.
-                        byte[] temp = new byte[20];
+                        // With Cyrillic conversion on, all 160 bytes are decoded through the
+                        // conversion.
+                        byte[] temp = new byte[bites.Length];
                         for (int g = 0; g < temp.Length; g++)
                         {
                             temp[g] = bites[g];
@@ -681,7 +681,8 @@ namespace Centrale2
             temp[1] = tasto;
 
             byte[] adress = new byte[4];
-            trovaPartenzaDisplay(ref adress, panel);
+            int found = trovaPartenzaDisplay(ref adress, panel);
+            if (found <= 0) return found;
             uint adr = byteArrayToUint(adress);
 
 

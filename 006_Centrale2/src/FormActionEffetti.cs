@@ -479,7 +479,7 @@ namespace Centrale2
                                         row.Cells[6 + i].Value = false;
                                     }
                                 }
-                                else if ((row.Cells["Protocollo"].Value.ToString() != ((byte)6).ToString()) && (row.Cells["Protocollo"].Value.ToString() != ((byte)9).ToString()))
+                                else if ((dgAzioni.Rows[CurrentRow].Cells["Protocollo"].Value.ToString() != ((byte)6).ToString()) && (dgAzioni.Rows[CurrentRow].Cells["Protocollo"].Value.ToString() != ((byte)9).ToString()))
                                 {
                                     row.Cells[0].Value = false;
                                     row.Cells["Classe"].ReadOnly = true;

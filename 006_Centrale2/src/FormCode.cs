@@ -403,7 +403,6 @@ namespace Centrale2
                 ok = false;
                 ok = Comunica.LeggiCodici(ref _SP_RAMGlobale, nCent, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address);
 
-                ok = true;
                 ok = ok && ((Comunica.finish_com_rw(_SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 0)) == 0);
                 Comunica.close();
 
@@ -443,7 +442,6 @@ namespace Centrale2
                     ok = false;
                     ok = Comunica.ScriviCodici(ref _SP_RAMGlobale, nCent, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address);
 
-                    ok = true;
                     ok = ok && ((Comunica.finish_com_rw(_SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 1)) == 0);
                     Comunica.close();
 
@@ -471,7 +469,7 @@ namespace Centrale2
                     for (int i = 0; i < dgCode.Rows[e.RowIndex].Cells[2].Value.ToString().Length; i++)
                     {
                         if (dgCode.Rows[e.RowIndex].Cells[2].Value.ToString().Substring(i, 1) == "*")
-                            p += pin[e.RowIndex].Substring(i, 1);
+                            p += i < pin[e.RowIndex].Length ? pin[e.RowIndex].Substring(i, 1) : "";
                         else
                             p += dgCode.Rows[e.RowIndex].Cells[2].Value.ToString().Substring(i, 1);
 
@@ -501,7 +499,7 @@ namespace Centrale2
                     for (int i = 0; i < dgCode.Rows[e.RowIndex].Cells[3].Value.ToString().Length; i++)
                     {
                         if (dgCode.Rows[e.RowIndex].Cells[3].Value.ToString().Substring(i, 1) == "*")
-                            p += pin2[e.RowIndex].Substring(i, 1);
+                            p += i < pin2[e.RowIndex].Length ? pin2[e.RowIndex].Substring(i, 1) : "";
                         else
                             p += dgCode.Rows[e.RowIndex].Cells[3].Value.ToString().Substring(i, 1);
 

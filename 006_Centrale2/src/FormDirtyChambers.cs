@@ -80,7 +80,8 @@ namespace Centrale2
                         {
                             ComandiPassanti(nCent, nLoop, 129, sensList[i], ref data);
                             // The raw byte is added first so that dirt[i] exists. It is then
-                            // overwritten by the percentage, which keeps dirt aligned one-to-one
+                            // overwritten by the percentage unless it is the 255 error value,
+                            // which is kept so the grid shows the no-reading text. This keeps dirt aligned one-to-one
                             // with sensList.
                             dirt.Add(data[0]);
                             if (data[0] >= 32) data[0] -= 32;
@@ -88,8 +89,8 @@ namespace Centrale2
                             // Type 0 raw reading: subtract the 32 offset (floor at 0), scale a
                             // 160-count span to percent with integer division, and cap at 99.
                             // Example: raw 112 gives 80, then 8000 / 160 = 50.
-                            dirt[i] = (data[0] * 100) / 160;
-                            if (dirt[i] > 99) dirt[i] = 99;
+                            if (dirt[i] != 255) dirt[i] = (data[0] * 100) / 160;
+                            if (dirt[i] > 99 && dirt[i] != 255) dirt[i] = 99;
                         }
                         if (_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Type == 2)
                         {
@@ -101,8 +102,8 @@ namespace Centrale2
                             data[0] &= 31;
                             if (data[0] >= 16) data[0] -= 16;
                             else data[0] = Convert.ToByte(16 - data[0]);
-                            dirt[i] = (data[0] * 100) / 16;
-                            if (dirt[i] > 99) dirt[i] = 99;
+                            if (dirt[i] != 255) dirt[i] = (data[0] * 100) / 16;
+                            if (dirt[i] > 99 && dirt[i] != 255) dirt[i] = 99;
                         }
                         if (_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Type == 3)
                         {

@@ -560,16 +560,18 @@ namespace Centrale2
 
                                         // After switching to deactivation, any Group1 or Group2
                                         // activation for the same nGroup is removed: the slot is
-                                        // freed and its FollowSignal bit is cleared.
+                                        // freed when its mask is empty and its FollowSignal bit is cleared.
                                         if (_SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].Group1 == nGroup)
                                         {
-                                            _SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].Group1 = 255;
+                                            if (_SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].MaskGroup1 == 0)
+                                                _SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].Group1 = 255;
                                             _SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].FollowSignal = general.SetBit(_SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].FollowSignal, 2, false);
 
                                         }
                                         if (_SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].Group2 == nGroup)
                                         {
-                                            _SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].Group2 = 255;
+                                            if (_SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].MaskGroup2 == 0)
+                                                _SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].Group2 = 255;
                                             _SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].FollowSignal = general.SetBit(_SP_RAMGlobale.Loops[nCent].Loop[numLoop].Device[i].FollowSignal, 1, false);
 
                                         }

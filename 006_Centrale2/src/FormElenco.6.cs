@@ -78,12 +78,12 @@ namespace Centrale2
                                             if (r.Cells[j].Tag != null)
                                             {
                                                 byte bit = Convert.ToByte(r.Cells[j].Tag.ToString());
-                                                // Only the first slot that already holds nGroup, or
-                                                // is free (255), is used. If all three slots belong
+                                                // A slot that already holds nGroup is used; otherwise
+                                                // the first free slot (255). If all three slots belong
                                                 // to other groups, the zone's state for this group
                                                 // is silently not written.
                                                 if (((_SP_RAMGlobale.Zone[nCent].Zona[i].Group1 == nGroup) ||
-                                                    (_SP_RAMGlobale.Zone[nCent].Zona[i].Group1 == 255)))
+                                                    (_SP_RAMGlobale.Zone[nCent].Zona[i].Group1 == 255 && _SP_RAMGlobale.Zone[nCent].Zona[i].Group2 != nGroup && _SP_RAMGlobale.Zone[nCent].Zona[i].Group3 != nGroup)))
                                                 {
                                                     // Claiming the slot before setting bits means the
                                                     // mask is always tied to the group number written
@@ -95,7 +95,7 @@ namespace Centrale2
                                                         _SP_RAMGlobale.Zone[nCent].Zona[i].OutGroupMask1 = general.SetBit16(_SP_RAMGlobale.Zone[nCent].Zona[i].OutGroupMask1, bit, false);
                                                 }
                                                 else if ((_SP_RAMGlobale.Zone[nCent].Zona[i].Group2 == nGroup) ||
-                                                    (_SP_RAMGlobale.Zone[nCent].Zona[i].Group2 == 255))
+                                                    (_SP_RAMGlobale.Zone[nCent].Zona[i].Group2 == 255 && _SP_RAMGlobale.Zone[nCent].Zona[i].Group3 != nGroup))
                                                 {
                                                     _SP_RAMGlobale.Zone[nCent].Zona[i].Group2 = nGroup;
                                                     if (r.Cells[j].Value.ToString().ToLower() == "true")
@@ -930,9 +930,8 @@ namespace Centrale2
                 }
                 setMaskGroupEffettiToGridLoop(ref dgDevice2, PreLoop2, cmbAbilita.SelectedIndex);
                 RiempiDgLoop2(ref dgDevice2, nCent, PreLoop2, CausaEffetto, cmbAbilita.SelectedIndex);
-                // In output mode the loop grid is reloaded with the cause reader, not the Effetti
-                // one.
-                setGridToMaskGroupLoop(ref dgDevice2, PreLoop2);
+                // In output mode the loop grid is reloaded with the Effetti reader.
+                setGridToMaskGroupEffettiLoop(ref dgDevice2, PreLoop2, cmbAbilita.SelectedIndex);
 
                 setMaskGroupToGridNac(ref _SP_RAMGlobale.Nacs[nCent].Nac, ref dgNac);
                 

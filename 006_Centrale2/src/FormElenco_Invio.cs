@@ -101,9 +101,9 @@ namespace Centrale2
                         {
                             // The first two characters of the pattern text are read as a number
                             // and reduced by one to give the 2-bit code. For example, "02 ..."
-                            // gives 1. The value is ORed in, so bits already set in this slot stay
-                            // set.
-                            Nacs[indice].GroupPattern = (byte)(Nacs[indice].GroupPattern | Convert.ToByte(dg.Rows[a].Cells["PatternOut"].Value.ToString().Substring(0, 2)) - 1);
+                            // gives 1. The two bits of this slot are cleared before the value is
+                            // ORed in.
+                            Nacs[indice].GroupPattern = (byte)((Nacs[indice].GroupPattern & 0xFC) | Convert.ToByte(dg.Rows[a].Cells["PatternOut"].Value.ToString().Substring(0, 2)) - 1);
                         }
                     }
                     else if (Nacs[indice].Group2 == nGroup || Nacs[indice].Group2 == 255)

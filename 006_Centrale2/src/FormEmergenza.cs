@@ -158,7 +158,7 @@ namespace Centrale2
 
                     bit = VerificaSegnale(_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[ind].sw_type);
                     // With no output bit for this type, the Attiva box always shows unticked. Any
-                    // tick made there is still read again on close.
+                    // tick made there is skipped on close.
                     if(bit != 255)
                         dgLoop.Rows[i].Cells[3].Value = myLib.general.IsBitSet(_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].EmergencyConfig[ind], bit);
                     else 
@@ -194,11 +194,11 @@ namespace Centrale2
                         _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].EmergencyConfig[ind] |= (1 << BIT_CONTRIBUISCI);
                         cont_allarme = true;
                     }
-                    if (Convert.ToBoolean(dgLoop.Rows[i].Cells[3].Value))
+                    if (Convert.ToBoolean(dgLoop.Rows[i].Cells[3].Value) &&
+                        VerificaSegnale(_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[ind].sw_type) != 255)
                     {
                         // The output bit comes from VerificaSegnale, the same bit that
-                        // StructToForm reads back. If a device type maps to 255, SetBit is handed
-                        // that value as the bit number.
+                        // StructToForm reads back. A device type that maps to 255 is skipped.
                         _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].EmergencyConfig[ind] = myLib.general.SetBit(_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].EmergencyConfig[ind],                                                             
                                                                                                                VerificaSegnale(_SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[ind].sw_type),
                                                                                                                true);

@@ -2267,11 +2267,13 @@
 
             /// <summary>
             /// Switching between the two radio buttons raises CheckedChanged on both, once for the
-            /// one being cleared and once for the one being set. So one click runs both this
-            /// handler and rbtDisabilitaSD_CheckedChanged.
+            /// one being cleared and once for the one being set. Each handler only acts when its
+            /// own button is the one being set.
             /// </summary>
             private void rbtAttivaSD_CheckedChanged(object sender, EventArgs e)
             {
+                if (!rbtAttivaSD.Checked)
+                    return;
                 try
                 {
                     Comm comm = new Comm(_SP_RAMGlobale);
@@ -2291,6 +2293,8 @@
 
             private void rbtDisabilitaSD_CheckedChanged(object sender, EventArgs e)
             {
+                if (!rbtDisabilitaSD.Checked)
+                    return;
                 try
                 {
                     Comm comm = new Comm(_SP_RAMGlobale);
@@ -2442,8 +2446,10 @@
             /// </summary>
             private void dgIndirizzi_SelectionChanged(object sender, EventArgs e)
             {
-                // CurrentRow is read without a null check, so this handler assumes the grid
-                // already has a current row when the selection changes.
+                // Without a current row, for example while the grid is being cleared, there is
+                // nothing to save or load.
+                if (dgIndirizzi.CurrentRow == null)
+                    return;
                 int CurRow = dgIndirizzi.CurrentRow.Index;
                 if (dgIndirizziCurrentRow >= 0)
                     FormTostrctSIA_IP(dgIndirizziCurrentRow);   

@@ -915,7 +915,7 @@ namespace Centrale2
                 if (eventoDa == 0 && eventoA == 29) ret = 20; //EV_Alarm_H-F - non pulibile
                 else if (eventoDa == 30 && eventoA == 39) ret = 30; //EV_Fault_H-F - non pulibile
                 else if (eventoDa == 40 && eventoA == 49) ret = 40; //EV_Supervisory_H-F - non pulibile
-                else if (eventoDa == 50 && eventoA == 55) ret = 50; //EV_ActiveRst_H-F - non pulibile
+                else if (eventoDa == 50 && eventoA == 51) ret = 50; //EV_ActiveRst_H-F - non pulibile
                 else if (eventoDa == 111 && eventoA == 112) ret = 111; //EV_Enable_H-F
                 else if (eventoDa == 113 && eventoA == 114) ret = 113; //EV_Test_H-F
                 else if (eventoDa == 0 && eventoA == 124) ret = -2;

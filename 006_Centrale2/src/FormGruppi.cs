@@ -1139,7 +1139,7 @@ namespace Centrale2
         {
             // With no causes listed, the group is removed from every zone, loop, NAC, expansion
             // line and dial-out action that refers to it, instead of being saved.
-            if (listCause.Items.Count > 0)
+            if (listCause.Items.Count > (listCause.Items.Contains(myLib.StringheFunct.CercaStringa(15006, _DatiGlobali.StringheGlobali, 141)) ? 1 : 0))
             {
                 FormToUnGruppo(nGroup);
             }
@@ -1418,8 +1418,8 @@ namespace Centrale2
 
         /// <summary>
         /// Writes the group, the zones and each enrolled loop in one read/write session, which
-        /// finish_com_rw closes. bret is overwritten by each write, so only the last loop write and
-        /// the finish result decide the error message.
+        /// finish_com_rw closes. bret collects every write and the finish result, so any failure
+        /// gives the error message.
         /// </summary>
         private void btScrivi_Click(object sender, EventArgs e)
         {
@@ -1443,19 +1443,19 @@ namespace Centrale2
                 byte numZone = 0;
                 byte numZoneDgiac = 255;
                 bret = cm.ScriviGruppo(ref _SP_RAMGlobale, nCent, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, nGroup, 1);
-                bret = cm.ScriviZona(ref _SP_RAMGlobale, nCent, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, numZone, numZoneDgiac);
+                bret &= cm.ScriviZona(ref _SP_RAMGlobale, nCent, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, numZone, numZoneDgiac);
                 for (byte i = 0; i < 8; i++)
                 {
                     if (_SP_RAMGlobale.Loops[nCent].Loop[i].Status.Enrolled)
-                        bret = cm.ScriviLoopsGenerale_2_00(ref _SP_RAMGlobale, nCent, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, i, numZone, numZoneDgiac);
+                        bret &= cm.ScriviLoopsGenerale_2_00(ref _SP_RAMGlobale, nCent, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, i, numZone, numZoneDgiac);
                 }
                 bret &= (cm.finish_com_rw(_SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 1) == 0);
                 // The connection is closed before the threshold commands, because ComandiPassanti
                 // opens and closes its own connection for every command.
                 cm.close();
-                for (byte k = 0; k < 8; k++)
+                for (byte k = 0; k < 241; k++)
                 {
-                    if (_SP_RAMGlobale.Loops[nCent].Loop[k].Status.Enrolled)
+                    if (_SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Status.Enrolled)
                     {
                         if (_SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Device[k].Type == 11 && _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type == 3)
                         {
@@ -1470,6 +1470,7 @@ namespace Centrale2
             {
                 this.Enabled = true;
                 cm.close();
+                MessageBox.Show(myLib.StringheFunct.CercaStringa(174, _DatiGlobali.StringheGlobali, 0));
             }
         }
 

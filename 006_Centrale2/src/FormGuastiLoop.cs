@@ -34,6 +34,8 @@ namespace Centrale2
         /// bit 0 is compared.
         /// </summary>
         public byte[,] StatusByteRilevati = new byte[241, 3];
+        // Remembers, per address, whether the knowledge read set the RT mark in the L digit.
+        private bool[] deviceRT = new bool[241];
         public byte nCent = 0;
         public byte nLoop = 0;
         /// <summary>
@@ -927,6 +929,7 @@ namespace Centrale2
                             {
                                 Label r = this.Controls.Find("btDevice" + i.ToString(), true)[0] as Label;
                                 ImpostaStatoDevice(2, 1, ref r);
+                                deviceRT[i] = true;
                             }
                         }
 
@@ -948,6 +951,16 @@ namespace Centrale2
                             Label r = this.Controls.Find("btDevice" + i.ToString(), true)[0] as Label;
                             r.Image = imageListNOresp.Images[Convert.ToByte(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[i].Type - 1)];
                             ImpostaStatoDevice(2, 9, ref r);
+                        }
+                        else
+                        {
+                            // A device that answers again gets its previous L digit back.
+                            Control[] c = this.Controls.Find("btDevice" + i.ToString(), true);
+                            if (c.Length > 0 && c[0].Tag.ToString().Substring(2, 1) == "9")
+                            {
+                                Label r = c[0] as Label;
+                                ImpostaStatoDevice(2, deviceRT[i] ? 1 : 0, ref r);
+                            }
                         }
                         // The icon is redrawn only when something changed since the last sweep.
                         // The stop button fills the cache with 255 so that the next start redraws
@@ -1141,7 +1154,7 @@ namespace Centrale2
                             else
                             {
                             }
-                            if ((tp & 0x00000004) != 0)
+                            if ((tp & 0x00000008) != 0)
                             {
                                 Stato = 1;
                                 _StatoDescrizione = 3;
@@ -1580,6 +1593,7 @@ namespace Centrale2
             toolStripButtonOffTest.Enabled = false;
             stato = false;
             primoGiro = 2;
+            toolStripPilotaggio.Enabled = true;
         }
 
         private void FormGuastiLoop_FormClosed(object sender, FormClosedEventArgs e)

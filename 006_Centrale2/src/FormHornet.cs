@@ -118,7 +118,7 @@ namespace Centrale2
 
         /// <summary>
         /// A new address is refused if any present panel among the 30 already has it. The control
-        /// is then reset to that panel's address and nothing is stored.
+        /// is then reset to this page's stored address and nothing is stored.
         /// </summary>
         private void btnApplica_Click(object sender, EventArgs e)
         {
@@ -129,7 +129,7 @@ namespace Centrale2
                     if (_SP_RAMGlobale.LoggerFilters[i].nodeinfo_address == System.Convert.ToByte(updNetAddressCen.Value))
                     {
                         System.Windows.Forms.MessageBox.Show(myLib.StringheFunct.CercaStringa(179, _DatiGlobali.StringheGlobali, 0, true));
-                        updNetAddressCen.Value = (decimal)_SP_RAMGlobale.LoggerFilters[i].nodeinfo_address;
+                        updNetAddressCen.Value = (decimal)_SP_RAMGlobale.LoggerFilters[(int)nCent].nodeinfo_address;
                         return;
                     }
                 }

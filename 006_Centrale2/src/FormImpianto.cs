@@ -681,6 +681,7 @@ namespace Centrale2
                     // the stream, so the bytes themselves are not changed.
                     System.IO.MemoryStream stream = new System.IO.MemoryStream(_SP_RAMGlobale.DatiCliente.Img, true);
                     stream.Write(_SP_RAMGlobale.DatiCliente.Img, 0, _SP_RAMGlobale.DatiCliente.Img.Length);
+                    stream.Position = 0;
                     System.Drawing.Bitmap Immagine = new System.Drawing.Bitmap(stream);
                     pBoxImpianto.Image = Immagine;
                     // GDI+ may need the source stream for the bitmap's whole life, so closing it

@@ -445,8 +445,8 @@ namespace Centrale2
             if(loop!=255)cmbLoop.SelectedValue=loop.ToString();
 
 
-            // Point 0 is not restored and leaves the placeholder selected.
-            if(punto!=0)cmbPunto.SelectedValue=punto.ToString();
+            // The point is restored only for a loop entry, device index 0 included.
+            if(loop!=255)cmbPunto.SelectedValue=punto.ToString();
             // Comes after rbtGruppo is checked, because disabling the group box resets this combo.
             if(grup!=255) cmbGruppo.SelectedValue=grup.ToString();
             mask=temp.Mask;

@@ -826,17 +826,15 @@ namespace Centrale2
 
                     for (int l = 0; l < dgLingua.RowCount; l++)
                     {
-                        // ToString here requires every "destinazione" cell to hold a value.
-                        str.Add(dgLingua.Rows[l].Cells["destinazione"].Value.ToString());
+                        // An empty "destinazione" cell is sent as an empty text.
+                        str.Add(Convert.ToString(dgLingua.Rows[l].Cells["destinazione"].Value));
                     }
                 }
                 
                 // ScriviStringhe gets the same length table, so the order of str has to match the
                 // table walk.
                 result = co.ScriviStringhe(T_StringheLcd, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, ref str);
-                // result is set again here, so the error message depends only on finish_com_rw
-                // returning 0.
-                result = true;
+                // The error message shows if the write failed or finish_com_rw did not return 0.
                 result &= co.finish_com_rw(_SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 1) == 0; // fine leggi/scrive
                 co.close();
                 if (!result)

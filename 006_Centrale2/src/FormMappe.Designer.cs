@@ -422,7 +422,7 @@ namespace Centrale2
 
                 _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Device[nodo].imgIndex = typeToiconIndex(_SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Device[nodo].Type, _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type, _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Device[nodo].Status.Typology);
                 btLabel.ImageIndex = (int)_SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Device[nodo].imgIndex;
-                btLabel.ImageList = imgLST_Talmenex;
+                btLabel.ImageList = (_SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type == 2 || _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type == 4) ? myItem : imgLST_Talmenex;
 
                 errore = 30;
                 btLabel.Width = gapObj;

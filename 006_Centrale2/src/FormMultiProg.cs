@@ -971,19 +971,19 @@ namespace Centrale2
                 // the resettable-input flag.
                 if (general.HasSensore(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Type, _SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[i].Type))
                 {
-                    // Discovery devices on loop type 2 are written only when the selected index is
-                    // in 0 to 4. With no selection, the index is -1 and the device keeps its
-                    // value.
+                    // Discovery devices on loop type 2 are written only when the list holds the
+                    // Discovery range and the selected index is in 0 to 4. With no selection, the
+                    // index is -1 and the device keeps its value.
                     if (_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Type == 2 && general.IsApolloDiscovery( _SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[i].Type))
                     {
                         if (cmbSmokeSensitivity.Enabled)
                         {
-                            if (cmbSmokeSensitivity.SelectedIndex >= 0 && cmbSmokeSensitivity.SelectedIndex <= 4)
+                            if ("Discovery".Equals(cmbSmokeSensitivity.Tag) && cmbSmokeSensitivity.SelectedIndex >= 0 && cmbSmokeSensitivity.SelectedIndex <= 4)
                                 _SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[i].DaySensitivity = Convert.ToByte(cmbSmokeSensitivity.SelectedValue);
                         }
                         if (cmbSensibilitaNight.Enabled)
                         {
-                            if (cmbSensibilitaNight.SelectedIndex >= 0 && cmbSensibilitaNight.SelectedIndex <= 4)
+                            if ("Discovery".Equals(cmbSensibilitaNight.Tag) && cmbSensibilitaNight.SelectedIndex >= 0 && cmbSensibilitaNight.SelectedIndex <= 4)
                                 _SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[i].NightSensitivity = Convert.ToByte(cmbSensibilitaNight.SelectedValue);
                         }
                     }
@@ -991,9 +991,9 @@ namespace Centrale2
                     {
                         // Convert.ToByte takes the bound value string, so a type 0 selection of
                         // "0,10 db/m" stores 3.
-                        if (cmbSmokeSensitivity.Enabled)
+                        if (cmbSmokeSensitivity.Enabled && cmbSmokeSensitivity.SelectedValue != null)
                             _SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[i].DaySensitivity = Convert.ToByte(cmbSmokeSensitivity.SelectedValue);
-                        if (cmbSensibilitaNight.Enabled)
+                        if (cmbSensibilitaNight.Enabled && cmbSensibilitaNight.SelectedValue != null)
                             _SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[i].NightSensitivity = Convert.ToByte(cmbSensibilitaNight.SelectedValue);
                     }
                     // With firmware "1.0", InputOption bit 4 records whether day and night

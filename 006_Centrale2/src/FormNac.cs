@@ -849,7 +849,7 @@ namespace Centrale2
         {
             if (nacSelect != 255)
             {
-                if (lastSave != nacSelect)
+                if (lastSave != nacSelect || dgNac.CurrentRow.Index != nacSelect)
                 {
                     FormToUnaUscitaNac(nacSelect);
                     lastSave = nacSelect;

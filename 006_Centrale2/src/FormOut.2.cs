@@ -217,8 +217,8 @@ namespace Centrale2
             string textEffetti="";
 
             // Only the Device branch checks puntoAttivo.Count; every other type builds the text
-            // even when the list is empty, so callers get a non-empty string for them regardless
-            // of the list.
+            // even when the list is empty, but the text is returned only when the list holds at
+            // least one point, except for Action, which collects no points.
             if (type == "Device")
             {
                 if (puntoAttivo.Count > 0)
@@ -256,7 +256,7 @@ namespace Centrale2
                 textEffetti += _SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[LogicAdd].sw_descrizione;
                 
             }
-            return textEffetti;
+            return (type == "Action" || puntoAttivo.Count > 0) ? textEffetti : "";
         }
 
         // Visualizza la lista degli effetti sui dispositivi

@@ -565,7 +565,7 @@ namespace Centrale2
                     if (int.TryParse(updEndurance.Value.ToString(), out IntVal))
                         unaIO1.ByNac.Endurance = (ushort)(Convert.ToUInt16(IntVal) * 2.5);
                     else
-                        unaIO1.ByNac.Endurance = (ushort)(Convert.ToUInt16(IntVal) * 2.5);
+                        unaIO1.ByNac.Endurance = (ushort)Math.Round(updEndurance.Value * 2.5M);
                 }
 
                 unaIO1.ByNac.Descrizione = txtDescrizione.Text;

@@ -117,11 +117,11 @@ namespace Centrale2
                 f.AttivaMaskZonaAll = false;
                 f.VisualizzaPattern = true;
                 f.labelZona = myLib.StringheFunct.CercaStringa(15001, _DatiGlobali.StringheGlobali, 101, true);
-                if (_SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_A != 255)
-                    f.labelZona = f.labelZona + " " + _SP_RAMGlobale.Zone[nCent].Zona[_SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_A - 1].Label;
+                if (_SP_RAMGlobale.StazAlim[nCent].StazioneAlim[nScheda].Nac[index].Zona_A != 255)
+                    f.labelZona = f.labelZona + " " + _SP_RAMGlobale.Zone[nCent].Zona[_SP_RAMGlobale.StazAlim[nCent].StazioneAlim[nScheda].Nac[index].Zona_A - 1].Label;
                 f.labelRange = myLib.StringheFunct.CercaStringa(15001, _DatiGlobali.StringheGlobali, 102, true);
-                if (_SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_B != 255 && _SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_C != 255)
-                    f.labelRange = f.labelRange + " " + _SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_B.ToString("000") + "-" + _SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_C.ToString("000");
+                if (_SP_RAMGlobale.StazAlim[nCent].StazioneAlim[nScheda].Nac[index].Zona_B != 255 && _SP_RAMGlobale.StazAlim[nCent].StazioneAlim[nScheda].Nac[index].Zona_C != 255)
+                    f.labelRange = f.labelRange + " " + _SP_RAMGlobale.StazAlim[nCent].StazioneAlim[nScheda].Nac[index].Zona_B.ToString("000") + "-" + _SP_RAMGlobale.StazAlim[nCent].StazioneAlim[nScheda].Nac[index].Zona_C.ToString("000");
                 f.ShowDialog();
                 _SP_RAMGlobale.StazAlim[nCent].StazioneAlim[nScheda].Nac[index].MaskPattern = f.MaskPattern;
                 _SP_RAMGlobale.StazAlim[nCent].StazioneAlim[nScheda].Nac[index].OutMaskPanel = f.mask;
@@ -146,11 +146,11 @@ namespace Centrale2
                 f.AttivaMaskZonaAll = false;
                 f.VisualizzaPattern = true;
                 f.labelZona = myLib.StringheFunct.CercaStringa(15001, _DatiGlobali.StringheGlobali, 101, true);
-                if (_SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_A != 255)
-                    f.labelZona = f.labelZona + " " + _SP_RAMGlobale.Zone[nCent].Zona[_SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_A - 1].Label;
+                if (_SP_RAMGlobale.StazEsti[nCent].StazioneEsti[nScheda].Nac[index].Zona_A != 255)
+                    f.labelZona = f.labelZona + " " + _SP_RAMGlobale.Zone[nCent].Zona[_SP_RAMGlobale.StazEsti[nCent].StazioneEsti[nScheda].Nac[index].Zona_A - 1].Label;
                 f.labelRange = myLib.StringheFunct.CercaStringa(15001, _DatiGlobali.StringheGlobali, 102, true);
-                if (_SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_B != 255 && _SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_C != 255)
-                    f.labelRange = f.labelRange + " " + _SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_B.ToString("000") + "-" + _SP_RAMGlobale.Nacs[nCent].Nac[index].Zona_C.ToString("000");
+                if (_SP_RAMGlobale.StazEsti[nCent].StazioneEsti[nScheda].Nac[index].Zona_B != 255 && _SP_RAMGlobale.StazEsti[nCent].StazioneEsti[nScheda].Nac[index].Zona_C != 255)
+                    f.labelRange = f.labelRange + " " + _SP_RAMGlobale.StazEsti[nCent].StazioneEsti[nScheda].Nac[index].Zona_B.ToString("000") + "-" + _SP_RAMGlobale.StazEsti[nCent].StazioneEsti[nScheda].Nac[index].Zona_C.ToString("000");
                 f.ShowDialog();
                 _SP_RAMGlobale.StazEsti[nCent].StazioneEsti[nScheda].Nac[index].MaskPattern = f.MaskPattern;
                 _SP_RAMGlobale.StazEsti[nCent].StazioneEsti[nScheda].Nac[index].OutMaskPanel = f.mask;
@@ -268,7 +268,8 @@ namespace Centrale2
             activationMask = true;
         }
         /// <summary>
-        /// Same check as for the start, but here the end is moved to the item just after the start.
+        /// Same check as for the start, but here the end is moved to the item just after the start,
+        /// or to the last item when the start is already last.
         /// Changing SelectedIndex raises this handler again, and the value it sets passes the
         /// check.
         /// </summary>
@@ -286,7 +287,7 @@ namespace Centrale2
                         if (Convert.ToInt32(cmbZonaOutActivateAl.SelectedValue.ToString()) < Convert.ToInt32(cmbZonaOutActivate.SelectedValue.ToString()))
                         {
                             MessageBox.Show(myLib.StringheFunct.CercaStringa(15009, _DatiGlobali.StringheGlobali, 172, true), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            cmbZonaOutActivateAl.SelectedIndex = cmbZonaOutActivate.SelectedIndex + 1;
+                            cmbZonaOutActivateAl.SelectedIndex = Math.Min(cmbZonaOutActivate.SelectedIndex + 1, cmbZonaOutActivateAl.Items.Count - 1);
                         }
                     }
                 }

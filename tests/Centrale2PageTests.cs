@@ -24,6 +24,61 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void OutputNewGroup_CancelledLeavesOutput_ConfirmedAssigns()
+        {
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            f.tvSmartLoop.SelectedNode = f.tvSmartLoop.Nodes[0].Nodes[0];
+            byte segnaliPrima = c.ram.Nacs[0].Nac[0].FollowSignal;
+            int annullato = -1, segnaliAnnullato = -1, confermato = -1;
+            // panel page, first sounder output: a new group closed unconfirmed, then a new group with a zone cause confirmed
+            Quando<Centrale2.FormOut>(uscita =>
+            {
+                Quando<Centrale2.FormGruppi>(g => g.Close());
+                ((Button)Tutti(uscita).First(x => x.Name == "btNewGruppo")).PerformClick();
+                annullato = c.ram.Nacs[0].Nac[0].Group1;
+                segnaliAnnullato = c.ram.Nacs[0].Nac[0].FollowSignal;
+                Quando<Centrale2.FormGruppi>(g =>
+                {
+                    Quando<Centrale2.FormElenco>(d =>
+                    {
+                        Griglia(d, "dgZone")[0, 2].Value = true;
+                        ((Button)Tutti(d).First(x => x.Name == "btOkCause")).PerformClick();
+                    });
+                    DoppioClic(Tutti(g).First(x => x.Name == "listCause"), 0, 0);
+                    ((Button)Tutti(g).First(x => x.Name == "btOk")).PerformClick();
+                });
+                ((Button)Tutti(uscita).First(x => x.Name == "btNewGruppo")).PerformClick();
+                confermato = c.ram.Nacs[0].Nac[0].Group1;
+                uscita.DialogResult = DialogResult.Cancel;
+            });
+            Clic(Tutti(f).First(x => x.Name == "lblNac1"));
+            Assert.Equal(255, annullato);
+            Assert.Equal(segnaliPrima, segnaliAnnullato);
+            Assert.NotEqual(255, confermato);
+            Assert.True(myLib.general.IsBitSet(c.ram.Nacs[0].Nac[0].FollowSignal, 2));
+            Assert.Empty(c.errori);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void PhoneBoard_AlarmCallEventCode_KeptOnTabChange()
+        {
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            c.ram.SchedaTelefonica[0].isPresente = 1;
+            f.RicaricaAlbero();
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_TEL&0");
+            Centrale2.FormPSTN pagina = Tutti(f).OfType<Centrale2.FormPSTN>().Single();
+            TabControl schede = (TabControl)Tutti(pagina).First(x => x.Name == "tabControl1");
+            // first alarm call: event code 1234, then another page of the board
+            schede.SelectedTab = (TabPage)Tutti(pagina).First(x => x.Name == "tabEmergency");
+            Cella(Griglia(pagina, "dgAllarme"), "CodeEvAl", 0, "1234");
+            schede.SelectedTab = (TabPage)Tutti(pagina).First(x => x.Name == "tabOption");
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, c.ram.SchedaTelefonica[0].CallEmergencyAlarm[0].CodiceEvento);
+            Assert.Empty(c.errori);
+            f.Dispose();
+        }
+
+        [Fact]
         public void LanCard_IpEmailSiaIp_SavedAndReopened()
         {
             Centrale2.SP_Main2 f = c.NuovaSoluzione();

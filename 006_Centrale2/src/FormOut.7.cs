@@ -21,13 +21,17 @@ namespace Centrale2
             pop.nCent = nCent;                                  //Passo la centrale selezionata al popup
             pop.LoopPresenti = this.numLoopPresenti();          //Passo il numero dei loop presenti in centrale al popup
             // The group slot is reserved from numGroup and copied into the output before the
-            // dialog opens. If the user cancels, the output still refers to this slot, but the
-            // group is never enabled or labelled.
+            // dialog opens. If the user cancels, the output is put back as it was.
             pop.nGroup = this.numGroup(this.nCent);             //Passo al popup il numero dei gruppi presenti in centrale
             pop.NomeGruppo = this._SP_RAMGlobale.Gruppi[pop.nCent].Gruppo[pop.nGroup].Label;    //Passo il nome del gruppo al popup
             pop.newGruppo = true;
+            T_LoopDevPrg oldDevice = new T_LoopDevPrg();
+            T_NacPrg oldNac = new T_NacPrg();
+            T_attivazionexlogica oldLogica = new T_attivazionexlogica();
+            T_ExpansionLinePrg oldI_o = new T_ExpansionLinePrg();
             if (type == "Device")
                 {
+                oldDevice = _SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index];
                 // 255 marks an empty group slot. Slots are filled in order Group1, Group2, Group3,
                 // and each one sets its own FollowSignal bit: Group1 uses bit 2, Group2 bit 1 and
                 // Group3 bit 0. When all three slots are taken, nothing is assigned.
@@ -58,6 +62,7 @@ namespace Centrale2
                 if (type == "Nac") Nac = this._SP_RAMGlobale.Nacs[nCent].Nac[index];
                 else if (type == "StazEsti") Nac = this._SP_RAMGlobale.StazEsti[nCent].StazioneEsti[nScheda].Nac[index];
                 else if (type == "StazAlim") Nac = this._SP_RAMGlobale.StazAlim[nCent].StazioneAlim[nScheda].Nac[index];
+                oldNac = Nac;
 
                 if (Nac.Group1 == 255)
                     {
@@ -84,6 +89,7 @@ namespace Centrale2
                 // The logic block is edited as a local copy and assigned back afterwards, in the
                 // same way as the NAC case.
                 T_attivazionexlogica logica = _SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[index].attivazione.Logica;
+                oldLogica = logica;
 
                 if (logica.Group1 == 255)
                     {
@@ -108,6 +114,7 @@ namespace Centrale2
                 // Only the ByNac part of the expansion line takes the group, and the whole line
                 // record is stored back afterwards.
                 T_ExpansionLinePrg i_o = this._SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index];
+                oldI_o = i_o;
 
                 if (i_o.ByNac.Group1 == 255)
                     {
@@ -128,7 +135,15 @@ namespace Centrale2
                 this._SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index] = i_o;
                 }
             // The dialog is modal, so groupOk is read only after the user has closed it.
-            pop.ShowDialog();       //Apertura della finestra creata
+            if (pop.ShowDialog() != DialogResult.OK)       //Apertura della finestra creata
+                {
+                if (type == "Device") _SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index] = oldDevice;
+                else if (type == "Nac") this._SP_RAMGlobale.Nacs[nCent].Nac[index] = oldNac;
+                else if (type == "StazEsti") this._SP_RAMGlobale.StazEsti[nCent].StazioneEsti[nScheda].Nac[index] = oldNac;
+                else if (type == "StazAlim") this._SP_RAMGlobale.StazAlim[nCent].StazioneAlim[nScheda].Nac[index] = oldNac;
+                else if (type == "Action") this._SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[index].attivazione.Logica = oldLogica;
+                else if (type == "ExpansionIO") this._SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index] = oldI_o;
+                }
             if (pop.groupOk)
                 {
                 this._SP_RAMGlobale.Gruppi[pop.nCent].Gruppo[pop.nGroup].Flags.enabled = true;  //Abilito il gruppo introdotto in _RAMGlobale

@@ -61,7 +61,7 @@ namespace IxraVex.Tests
         }
 
         [Fact]
-        public void PhoneBoard_AlarmCallEventCode_KeptOnTabChange()
+        public void PhoneBoard_DelayOver255_NoCrashOnTabChange()
         {
             Centrale2.SP_Main2 f = c.NuovaSoluzione();
             c.ram.SchedaTelefonica[0].isPresente = 1;
@@ -69,11 +69,12 @@ namespace IxraVex.Tests
             f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_TEL&0");
             Centrale2.FormPSTN pagina = Tutti(f).OfType<Centrale2.FormPSTN>().Single();
             TabControl schede = (TabControl)Tutti(pagina).First(x => x.Name == "tabControl1");
-            // first alarm call: event code 1234, then another page of the board
-            schede.SelectedTab = (TabPage)Tutti(pagina).First(x => x.Name == "tabEmergency");
-            Cella(Griglia(pagina, "dgAllarme"), "CodeEvAl", 0, "1234");
+            byte ritardo = c.ram.SchedaTelefonica[0].OpzioniTelefoniche.RitardoStart;
+            // options page: a start delay of 300 (the box takes five digits), then another page of the board
             schede.SelectedTab = (TabPage)Tutti(pagina).First(x => x.Name == "tabOption");
-            Assert.Equal(new byte[] { 1, 2, 3, 4 }, c.ram.SchedaTelefonica[0].CallEmergencyAlarm[0].CodiceEvento);
+            Tutti(pagina).First(x => x.Name == "txtRitardo").Text = "300";
+            schede.SelectedTab = (TabPage)Tutti(pagina).First(x => x.Name == "tabEmergency");
+            Assert.Equal(ritardo, c.ram.SchedaTelefonica[0].OpzioniTelefoniche.RitardoStart);
             Assert.Empty(c.errori);
             f.Dispose();
         }

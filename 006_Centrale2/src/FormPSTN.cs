@@ -672,8 +672,10 @@ namespace Centrale2
         {
             _SP_RAMGlobale.SchedaTelefonica[nCent].OpzioniTelefoniche.Opzioni =
                 myLib.general.SetBit(_SP_RAMGlobale.SchedaTelefonica[nCent].OpzioniTelefoniche.Opzioni, b_DTMF_DIALLING, rbDtmf.Checked);
-            // Convert.ToByte throws unless the text is a whole number from 0 to 255.
-            _SP_RAMGlobale.SchedaTelefonica[nCent].OpzioniTelefoniche.RitardoStart = Convert.ToByte(txtRitardo.Text);
+            // Text that is not a whole number from 0 to 255 keeps the stored delay.
+            byte ritardo;
+            if (Byte.TryParse(txtRitardo.Text, out ritardo))
+                _SP_RAMGlobale.SchedaTelefonica[nCent].OpzioniTelefoniche.RitardoStart = ritardo;
             _SP_RAMGlobale.SchedaTelefonica[nCent].OpzioniTelefoniche.Opzioni =
                 myLib.general.SetBit(_SP_RAMGlobale.SchedaTelefonica[nCent].OpzioniTelefoniche.Opzioni, b_CHECK_BK_LINE, chkCheckBkLine.Checked);
             _SP_RAMGlobale.SchedaTelefonica[nCent].OpzioniTelefoniche.Opzioni =
@@ -829,7 +831,7 @@ namespace Centrale2
                     {
                         temp = temp.PadRight(MAX_LEN_CODEV, 'ÿ');
                         char[] oCodEvent = temp.ToCharArray();
-                        for (b = 0; b < oCodEvent.Length; b++)
+                        for (b = 0; b < Buffer_EC.CodiceEvento.Length; b++)
                         {
                             string t = oCodEvent[b].ToString();
                             byte x = 255;

@@ -70,6 +70,9 @@ namespace Centrale2
                 else
                 {
                     byte newLog = Convert.ToByte(cmbLogico.SelectedValue);
+                    var emTmp = _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].EmergencyConfig[newLog];
+                    _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].EmergencyConfig[newLog] = _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].EmergencyConfig[LogicAdd];
+                    _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].EmergencyConfig[LogicAdd] = emTmp;
                     //  nuovo_logico-->padre
                     AggiornaStruct(newLog, 0);
                     _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Device[newLog].Status.Enrolled = false;

@@ -87,9 +87,9 @@ namespace Centrale2
             if (mask2 != 0)
             {
                 i = 0;
-                for (byte n = 15; n > 0; n--)
+                for (int n = 15; n >= 0; n--)
                 {
-                    if (myLib.general.IsBitSet16(mask2, n))
+                    if (myLib.general.IsBitSet16(mask2, (byte)n))
                     {
                         dg.Rows.Add(1);
                         // The alarm2 labels come from another table, starting at 454, for example

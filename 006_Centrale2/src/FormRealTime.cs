@@ -1166,7 +1166,7 @@ namespace Centrale2
 
                     //tratto quando si parla di decimali
                     int indx = pieno.IndexOf(".");
-                    i = Convert.ToInt32(Convert.ToDouble(pieno.Substring(0, pieno.Length - 1 - indx)));
+                    i = Convert.ToInt32(Convert.ToDouble(pieno.Substring(0, indx)));
                     grafico.Tables[0].Rows[0]["s40"] = i;
                     ultraChart2.Data.DataSource = grafico.Tables[0];
                     this.ultraChart2.Tooltips.FormatString = "<DATA_VALUE:0.###>";
@@ -1254,7 +1254,7 @@ namespace Centrale2
                 if (valoreDirty > 99) valoreDirty = 99;
             }
             else
-                if (loopType == 2)
+                if (loopType == 2 || loopType == 1)
                 {
                     this.ComandiPassanti(this.nCent, 
                         this.LoopNum, 
@@ -1262,7 +1262,7 @@ namespace Centrale2
                         this.LogicAdd, 
                         ref dati);
                     valoreDirty = dati[0];
-                    // Loop type 2 uses only the low 5 bits. The distance from 0x10 in either
+                    // Loop types 1 and 2 use only the low 5 bits. The distance from 0x10 in either
                     // direction is scaled to 16. For example, raw 0x14 gives 4 and raw 0x0C also
                     // gives 4, and both become 4*100/16 = 25. Raw 0x00 gives 16, which is 100 and
                     // is clamped to 99.

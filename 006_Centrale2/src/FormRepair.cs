@@ -200,11 +200,13 @@ namespace Centrale2
             try
             {
                //Verifico se cerLED si accende su tutti i dispositivi 
+                int riga = -1;
                 for (int i = 0; i < 241; i++)
                 {
                     //Solo se il dispositivo dice di esser enrolled
                     if (_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[i].Status.Enrolled)
                     {
+                        riga++;
                         //Lettura indirizzo logico
                         string valore_lettura = "";
                         byte[] data = new byte[4];
@@ -226,8 +228,8 @@ namespace Centrale2
                             // The expected logical address is the device's own index in the loop.
                             if (i == data[0] )
                             {
-                                dgLoop.Rows[i - 1].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 108, true);
-                                dgLoop.Rows[i - 1].Cells[4].Style.BackColor = System.Drawing.Color.GreenYellow;                                                               
+                                dgLoop.Rows[riga].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 108, true);
+                                dgLoop.Rows[riga].Cells[4].Style.BackColor = System.Drawing.Color.GreenYellow;                                                               
                                 for (ii = 0; ii < data.Length; ii++)
                                     data[ii] = 0;
                                 data[0] = 16;
@@ -245,20 +247,20 @@ namespace Centrale2
                                     // column 8.
                                     if (255 == data[0])
                                     {
-                                        dgLoop.Rows[i - 1].Cells[6].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 108, true);
-                                        dgLoop.Rows[i - 1].Cells[6].Style.BackColor = System.Drawing.Color.GreenYellow;
+                                        dgLoop.Rows[riga].Cells[6].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 108, true);
+                                        dgLoop.Rows[riga].Cells[6].Style.BackColor = System.Drawing.Color.GreenYellow;
                                     }
                                     else
                                     {
-                                        dgLoop.Rows[i - 1].Cells[8].Value = "1";
-                                        dgLoop.Rows[i - 1].Cells[7].Value = data[0].ToString();
+                                        dgLoop.Rows[riga].Cells[8].Value = "1";
+                                        dgLoop.Rows[riga].Cells[7].Value = data[0].ToString();
                                     }
 
                                 }
                                 else
                                 {                                    
-                                    dgLoop.Rows[i - 1].Cells[6].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 109, true);
-                                    dgLoop.Rows[i - 1].Cells[6].Style.BackColor = System.Drawing.Color.Crimson;
+                                    dgLoop.Rows[riga].Cells[6].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 109, true);
+                                    dgLoop.Rows[riga].Cells[6].Style.BackColor = System.Drawing.Color.Crimson;
                                 }
                             }
                             else 
@@ -278,8 +280,8 @@ namespace Centrale2
                                     //1 tentativo di scrivere l'indirizzo logico corretto . Rileggo
                                     if (!ComandiPassanti(nCent, nLoop, 1, Indirizzio, ref data))
                                     {
-                                        dgLoop.Rows[i - 1].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 109, true);
-                                        dgLoop.Rows[i - 1].Cells[4].Style.BackColor = System.Drawing.Color.Crimson;
+                                        dgLoop.Rows[riga].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 109, true);
+                                        dgLoop.Rows[riga].Cells[4].Style.BackColor = System.Drawing.Color.Crimson;
                                     }
 
                                     for (ii = 0; ii < data.Length; ii++)
@@ -300,21 +302,21 @@ namespace Centrale2
                                     }
                                     else
                                     {
-                                        dgLoop.Rows[i - 1].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 109, true);
-                                        dgLoop.Rows[i - 1].Cells[4].Style.BackColor = System.Drawing.Color.Crimson;
+                                        dgLoop.Rows[riga].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 109, true);
+                                        dgLoop.Rows[riga].Cells[4].Style.BackColor = System.Drawing.Color.Crimson;
                                     }
 
                                 }
                                 // read stays false only when none of the three rereads matched.
                                 if (!read)
                                 {
-                                    dgLoop.Rows[i - 1].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 110, true);
-                                    dgLoop.Rows[i - 1].Cells[4].Style.BackColor = System.Drawing.Color.Crimson;
+                                    dgLoop.Rows[riga].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 110, true);
+                                    dgLoop.Rows[riga].Cells[4].Style.BackColor = System.Drawing.Color.Crimson;
                                 }
                                 else
                                 {
-                                    dgLoop.Rows[i - 1].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 111, true) + " " + i.ToString() + " (" + valore_lettura + ")";
-                                    dgLoop.Rows[i - 1].Cells[4].Style.BackColor = System.Drawing.Color.GreenYellow; 
+                                    dgLoop.Rows[riga].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 111, true) + " " + i.ToString() + " (" + valore_lettura + ")";
+                                    dgLoop.Rows[riga].Cells[4].Style.BackColor = System.Drawing.Color.GreenYellow; 
                                     for (ii = 0; ii < data.Length; ii++)
                                         data[ii] = 0;
                                     data[0] = 16;
@@ -329,20 +331,20 @@ namespace Centrale2
                                     {
                                         if (255 == data[0])
                                         {
-                                            dgLoop.Rows[i - 1].Cells[6].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 108, true);
-                                            dgLoop.Rows[i - 1].Cells[6].Style.BackColor = System.Drawing.Color.GreenYellow;
+                                            dgLoop.Rows[riga].Cells[6].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 108, true);
+                                            dgLoop.Rows[riga].Cells[6].Style.BackColor = System.Drawing.Color.GreenYellow;
                                         }
                                         else
                                         {
-                                            dgLoop.Rows[i - 1].Cells[8].Value = "1";
-                                            dgLoop.Rows[i - 1].Cells[7].Value = data[0].ToString();
+                                            dgLoop.Rows[riga].Cells[8].Value = "1";
+                                            dgLoop.Rows[riga].Cells[7].Value = data[0].ToString();
                                         }
 
                                     }
                                     else
                                     {
-                                        dgLoop.Rows[i - 1].Cells[6].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 109, true);
-                                        dgLoop.Rows[i - 1].Cells[6].Style.BackColor = System.Drawing.Color.Crimson;
+                                        dgLoop.Rows[riga].Cells[6].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 109, true);
+                                        dgLoop.Rows[riga].Cells[6].Style.BackColor = System.Drawing.Color.Crimson;
                                     }
                                     
                                 }
@@ -350,8 +352,8 @@ namespace Centrale2
                         }
                         else 
                         {                            
-                            dgLoop.Rows[i - 1].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 109, true);
-                            dgLoop.Rows[i - 1].Cells[4].Style.BackColor = System.Drawing.Color.Crimson;
+                            dgLoop.Rows[riga].Cells[4].Value = myLib.StringheFunct.CercaStringa(15020, _DatiGlobali.StringheGlobali, 109, true);
+                            dgLoop.Rows[riga].Cells[4].Style.BackColor = System.Drawing.Color.Crimson;
                         }
                     }
                     //Aggiorno progress bar

@@ -300,6 +300,11 @@ namespace Centrale2
                                 general.InitLoopDevicePrg(1, c, _SP_RAMGlobale.Loops[nCent].Loop[1].Type, 255, ref _SP_RAMGlobale.Loops[nCent].Loop[1].Device[c], ref _SP_RAMGlobale.Loops[nCent].Loop[1].EmergencyConfig[c]);
                             }
                         }
+                        else
+                        {
+                            _SP_RAMGlobale.ConfigurazionePannelli[nCent].Tipocentrale = Convert.ToByte(nod.Tag);
+                            cmbTipoCentrale.SelectedIndex = Convert.ToByte(nod.Tag);
+                        }
                     }
                     else
                     {

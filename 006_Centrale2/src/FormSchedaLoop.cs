@@ -68,10 +68,9 @@ namespace Centrale2
         private void lblLoop1_Click(object sender, EventArgs e)
         {
             Label t = (Label)sender;
-            // Only the last character of the Tag is used, less one, as a zero-based index, e.g.
-            // "... 2" gives 1. Loop numbers of 10 or more give the wrong index, and a final 0
-            // makes Convert.ToByte throw.
-            ApriLoop = Convert.ToByte(Convert.ToInt32(t.Tag.ToString().Substring(t.Tag.ToString().Length -1, 1)) - 1);
+            // The number after the last space of the Tag is used, less one, as a zero-based index,
+            // e.g. "... 2" gives 1.
+            ApriLoop = Convert.ToByte(Convert.ToInt32(t.Tag.ToString().Substring(t.Tag.ToString().LastIndexOf(' ') + 1)) - 1);
 
             if (sp.nodoSelezionato.Nodes.Count > 0)
             {

@@ -910,7 +910,7 @@ namespace Centrale2
 				{
 					if(DateTime.TryParse(clockStart1.TimeString,out res))
 					{
-						aa.Fascia1.OraStart= (byte)(myLib.general.ConvertiToDateTime(res).Hour);
+						aa.Fascia1.OraStart= (byte)(myLib.general.ConvertiToDateTime(res).Hour%12);
 						aa.Fascia1.MinStart= (byte)(myLib.general.ConvertiToDateTime(res).Minute);
 					}
 				}	
@@ -918,9 +918,9 @@ namespace Centrale2
 				{
 					if(DateTime.TryParse(clockStart1.TimeString,out res))
 					{
-						// PM adds 12 to the clock hour. For example, a clock showing "03:30" with
+						// PM adds 12 to the clock hour, with 12 counted as 0. For example, a clock showing "03:30" with
 						// PM selected stores OraStart 15 and MinStart 30.
-						aa.Fascia1.OraStart=(byte)(myLib.general.ConvertiToDateTime(res).Hour+12);
+						aa.Fascia1.OraStart=(byte)(myLib.general.ConvertiToDateTime(res).Hour%12+12);
 						aa.Fascia1.MinStart=(byte)(myLib.general.ConvertiToDateTime(res).Minute);
 					}
 				}
@@ -930,7 +930,7 @@ namespace Centrale2
 				{
 					if(DateTime.TryParse(clockEnd1.TimeString,out res))
 					{
-						aa.Fascia1.OraStop=(byte)(myLib.general.ConvertiToDateTime(res).Hour);
+						aa.Fascia1.OraStop=(byte)(myLib.general.ConvertiToDateTime(res).Hour%12);
 						aa.Fascia1.MinStop=(byte)(myLib.general.ConvertiToDateTime(res).Minute);
 					}
 				}
@@ -938,7 +938,7 @@ namespace Centrale2
 				{
 					if(DateTime.TryParse(clockEnd1.TimeString,out res))
 					{
-						aa.Fascia1.OraStop=(byte)(myLib.general.ConvertiToDateTime(res).Hour+12);
+						aa.Fascia1.OraStop=(byte)(myLib.general.ConvertiToDateTime(res).Hour%12+12);
 						aa.Fascia1.MinStop=(byte)(myLib.general.ConvertiToDateTime(res).Minute);
 					}
 				}
@@ -957,7 +957,7 @@ namespace Centrale2
 				{
 					if(DateTime.TryParse(clockStart2.TimeString,out res))
 					{
-						aa.Fascia2.OraStart=(byte)(myLib.general.ConvertiToDateTime(res).Hour);
+						aa.Fascia2.OraStart=(byte)(myLib.general.ConvertiToDateTime(res).Hour%12);
 						aa.Fascia2.MinStart=(byte)(myLib.general.ConvertiToDateTime(res).Minute);
 					}
 				}	
@@ -965,7 +965,7 @@ namespace Centrale2
 				{
 					if(DateTime.TryParse(clockStart2.TimeString,out res))
 					{
-						aa.Fascia2.OraStart=(byte)(myLib.general.ConvertiToDateTime(res).Hour+12);
+						aa.Fascia2.OraStart=(byte)(myLib.general.ConvertiToDateTime(res).Hour%12+12);
 						aa.Fascia2.MinStart=(byte)(myLib.general.ConvertiToDateTime(res).Minute);
 					}
 				}
@@ -975,7 +975,7 @@ namespace Centrale2
 				{
 					if(DateTime.TryParse(clockEnd2.TimeString,out res))
 					{
-						aa.Fascia2.OraStop=(byte)(myLib.general.ConvertiToDateTime(res).Hour);
+						aa.Fascia2.OraStop=(byte)(myLib.general.ConvertiToDateTime(res).Hour%12);
 						aa.Fascia2.MinStop=(byte)(myLib.general.ConvertiToDateTime(res).Minute);
 					}
 				}
@@ -983,7 +983,7 @@ namespace Centrale2
 				{
 					if(DateTime.TryParse(clockEnd2.TimeString,out res))
 					{
-						aa.Fascia2.OraStop=(byte)(myLib.general.ConvertiToDateTime(res).Hour+12);
+						aa.Fascia2.OraStop=(byte)(myLib.general.ConvertiToDateTime(res).Hour%12+12);
 						aa.Fascia2.MinStop=(byte)(myLib.general.ConvertiToDateTime(res).Minute);
 					}
 				}
@@ -1453,8 +1453,8 @@ namespace Centrale2
             DateTime d = DateTime.Now;
             if (DateTime.TryParse(txtOff1.Text, out d))
             {
-                // The hour is passed to the clock unchanged, with no 12-hour folding.
-                clockEnd1.setHour(Convert.ToInt32(d.Hour));
+                // A 24-hour value is folded onto the 12-hour face, as for the start box.
+                clockEnd1.setHour(Convert.ToInt32(d.Hour > 12 ? d.Hour - 12 : d.Hour));
                 clockEnd1.setMinute(d.Minute);
             }
         }
@@ -1464,7 +1464,7 @@ namespace Centrale2
             DateTime d = DateTime.Now;
             if (DateTime.TryParse(txtOn2.Text, out d))
             {
-                clockStart2.setHour(Convert.ToInt32(d.Hour));
+                clockStart2.setHour(Convert.ToInt32(d.Hour > 12 ? d.Hour - 12 : d.Hour));
                 clockStart2.setMinute(d.Minute);
             }
         }
@@ -1474,7 +1474,7 @@ namespace Centrale2
             DateTime d = DateTime.Now;
             if (DateTime.TryParse(txtOff2.Text, out d))
             {
-                clockEnd2.setHour(Convert.ToInt32(d.Hour));
+                clockEnd2.setHour(Convert.ToInt32(d.Hour > 12 ? d.Hour - 12 : d.Hour));
                 clockEnd2.setMinute(d.Minute);
             }
         }

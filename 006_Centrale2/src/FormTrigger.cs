@@ -792,7 +792,7 @@ namespace Centrale2
                     // preselected point. In that case every output of all 30 panels is listed.
                     if (nCentSel == 255 && nLoopSel == 255 && puntoSel == 255 && Trigger == 500)
                     {
-                        elencoUscite(ref listViewOutput, 0, 30, 0, 0, Convert.ToByte(numLoop(PrimaCentrale)));
+                        elencoUscite(ref listViewOutput, 0, 30, 0, 0, maxNumLoop());
                     }
                     else
                     {
@@ -1106,6 +1106,20 @@ namespace Centrale2
                 }
             }
             return numloopenrolled;
+        }
+
+        /// <summary>
+        /// Returns the largest numLoop among the present panels.
+        /// </summary>
+        private byte maxNumLoop()
+        {
+            byte max = 0;
+            for (byte ic = 0; ic < 30; ic++)
+            {
+                if (_SP_RAMGlobale.ConfigurazionePannelli[ic].IsPresente && numLoop(ic) > max)
+                    max = numLoop(ic);
+            }
+            return max;
         }
 
         /// <summary>
@@ -1532,8 +1546,10 @@ namespace Centrale2
 
         /// <summary>
         /// Writes the form into the trigger slot of the panel that owns the selected output.
-        /// Trigger == 500 means a new trigger, so a free slot is looked up. Otherwise the edited
-        /// slot is overwritten in place. The caller must make sure an output row is selected.
+        /// Trigger == 500 means a new trigger, so a free slot is looked up; with none free nothing
+        /// is saved. Otherwise the edited slot is overwritten in place, unless the output is on
+        /// another panel, in which case the trigger moves to a free slot of that panel. The caller
+        /// must make sure an output row is selected.
         /// </summary>
         private void SaveTrigger()
         {
@@ -1542,13 +1558,27 @@ namespace Centrale2
             // three-digit address. Substring(0,2) is the panel, (3,3) the loop and (7,3) the
             // address, so any change to the name format in elencoUscite must keep these offsets.
             byte nCent = Convert.ToByte(listViewOutput.Items[listViewOutput.SelectedIndices[0]].Name.Substring(0, 2));
-            if (Trigger != 500)
+            if (Trigger != 500 && nCent == nCentSel)
             {
                 nFree = Trigger;
             }
             else
             {
                 nFree = CalcolaTriggerFree(nCent);
+                if (nFree == 500)
+                    return;
+                if (Trigger != 500)
+                {
+                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Uscita.loop = 255;
+                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Uscita.address = 255;
+                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Event_start = 255;
+                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Panel = 255;
+                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Zona.Start = 255;
+                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Zona.End = 255;
+                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Loop = 255;
+                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Address.Start = 255;
+                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Address.End = 255;
+                }
             }
 
             byte nLoop = 255;
@@ -1716,7 +1746,7 @@ namespace Centrale2
         }
         /// <summary>
         /// Returns the first slot among 0..499 whose Event_start is 255, the marker that
-        /// btElimina_Click writes. If no slot is free it returns 255.
+        /// btElimina_Click writes. If no slot is free it returns 500.
         /// </summary>
         private int CalcolaTriggerFree(byte nCent)
         {
@@ -1725,7 +1755,7 @@ namespace Centrale2
                 if (_SP_RAMGlobale.Triggers[nCent].Trigger[i].Event_start == 255)
                     return i;
             }
-            return 255;
+            return 500;
         }
 
         private void btElimina_Click(object sender, EventArgs e)

@@ -150,10 +150,13 @@ namespace Centrale2
             for (; x1 < nChild; x1++)
             {
 
-                // Always disposes index 0: each Dispose removes the control from the collection,
-                // so the rest shift down and the loop runs exactly as many times as there were
-                // children when it started.
-                pannello.Controls[0].Dispose();
+                // Always takes index 0: each Dispose (or Remove, for Zoom) removes the control from
+                // the collection, so the rest shift down and the loop runs exactly as many times as
+                // there were children when it started.
+                if (pannello.Controls[0] == Zoom)
+                    pannello.Controls.Remove(Zoom);
+                else
+                    pannello.Controls[0].Dispose();
 
             }
             GC.Collect();
@@ -427,8 +430,7 @@ namespace Centrale2
                 if (SelectNodoZone == -1)
                 {
                     btAppoggio.BackColor = Color.DodgerBlue;
-                    // Fills every empty slot with this name, not only the first one, so one click
-                    // can fill all remaining slots.
+                    // Fills only the first empty slot with this name.
                     if (ControlliSelezionati != null)
                     {
                         for (int x = 0; x < ControlliSelezionati.Length; x++)
@@ -436,6 +438,7 @@ namespace Centrale2
                             if (ControlliSelezionati[x].Nome == null)
                             {
                                 ControlliSelezionati[x].Nome = btAppoggio.Name;
+                                break;
                             }
                         }
                     }
@@ -475,9 +478,9 @@ namespace Centrale2
                 if (panelZoneLoop.Controls[i].Visible & panelZoneLoop.Controls[i] is System.Windows.Forms.Label)
                 {
 
-                    // A drag starts for every visible label highlighted DodgerBlue, that is the
-                    // nodes picked through SelectPadreZone, as a Copy effect.
-                    if (panelZoneLoop.Controls[i].BackColor == Color.DodgerBlue)
+                    // A drag starts for the pressed label when it is highlighted DodgerBlue, that
+                    // is a node picked through SelectPadreZone, as a Copy effect.
+                    if (panelZoneLoop.Controls[i] == sender && panelZoneLoop.Controls[i].BackColor == Color.DodgerBlue)
                     {
                         panelZoneLoop.Controls[i].DoDragDrop(panelZoneLoop.Controls[i], System.Windows.Forms.DragDropEffects.Copy);
                     }

@@ -813,6 +813,12 @@ namespace Centrale2
 
                     // ******************************************************
                     resp = comm.EseguiComando(20, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 255, 1, 50, ref echo);
+                    if (!resp)
+                    {
+                        comm.close();
+                        RealTime = false;
+                        return;
+                    }
 
                     for (int i = 0; i < 50; i++)
                     {
@@ -830,6 +836,12 @@ namespace Centrale2
                     // The request start looks one-based (1, 51, 101, 151, 201) while mask indices
                     // are zero-based, so a request starting at 51 fills mask[50..99].
                     resp = comm.EseguiComando(20, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 255, 51, 50, ref echo);
+                    if (!resp)
+                    {
+                        comm.close();
+                        RealTime = false;
+                        return;
+                    }
 
                     for (int i = 50; i < 100; i++)
                     {
@@ -839,6 +851,12 @@ namespace Centrale2
                         echo[i] = (byte)0;
 
                     resp = comm.EseguiComando(20, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 255, 101, 50, ref echo);
+                    if (!resp)
+                    {
+                        comm.close();
+                        RealTime = false;
+                        return;
+                    }
 
                     for (int i = 100; i < 150; i++)
                     {
@@ -848,6 +866,12 @@ namespace Centrale2
                         echo[i] = (byte)0;
 
                     resp = comm.EseguiComando(20, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 255, 151, 50, ref echo);
+                    if (!resp)
+                    {
+                        comm.close();
+                        RealTime = false;
+                        return;
+                    }
 
                     for (int i = 150; i < 200; i++)
                     {
@@ -859,6 +883,12 @@ namespace Centrale2
                     // Only 40 zones are left in the last block, so 4*50 + 40 = 240 covers every
                     // zone in the grid.
                     resp = comm.EseguiComando(20, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 255, 201, 40, ref echo);
+                    if (!resp)
+                    {
+                        comm.close();
+                        RealTime = false;
+                        return;
+                    }
 
                     for (int i = 200; i < 240; i++)
                     {

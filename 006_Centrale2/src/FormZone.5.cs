@@ -88,7 +88,8 @@ namespace Centrale2
 
         private void dgZone_DragOver(object sender, DragEventArgs e)
         {
-            hit = dgZone.HitTest(e.X, e.Y);
+            Point clientPoint = dgZone.PointToClient(new Point(e.X, e.Y));
+            hit = dgZone.HitTest(clientPoint.X, clientPoint.Y);
             if (hit.RowIndex >= 0)
             {
                 dgZone.Rows[hit.RowIndex].Selected = true;
@@ -127,11 +128,11 @@ namespace Centrale2
                     FormToUnaZona(nCent, NumZona);
                     if (dgZone.CurrentRow != null)
                     {
-                        // A row under the pointer takes precedence over the current row, and
+                        // A selected row under the pointer takes precedence over the current row, and
                         // zoneAssign, when not 255, overrides both.
                         if (hit != null)
                         {
-                            if (hit.RowIndex >= 0)
+                            if (hit.RowIndex >= 0 && hit.RowIndex < dgZone.RowCount && dgZone.Rows[hit.RowIndex].Selected)
                                 NumZona = Convert.ToByte(hit.RowIndex);
                             else NumZona = Convert.ToByte(dgZone.CurrentRow.Index);
                         }

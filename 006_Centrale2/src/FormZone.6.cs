@@ -487,7 +487,7 @@ namespace Centrale2
         /// </summary>
         private void dgZoneGruppi_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (dgZoneGruppi.RowCount > 0)
+            if (dgZoneGruppi.RowCount > 0 && e.RowIndex >= 0)
             {
                 FormGruppi _FormGroups = new FormGruppi(ref _SP_RAMGlobale, ref _DatiGlobali, _Cliente);
 

@@ -195,7 +195,10 @@ namespace Centrale7
                 janusFTP.janus_user = "root";
                 janusFTP.janus_pass = sFTPPassword;
                 janusFTP.open();
-                if(janusFTP.isdir("/mnt/card"))
+                // isdir answers false for a failed connection too, so that case is told apart here.
+                if(!janusFTP.janus_status)
+                    bIsA001SDCard = 2;
+                else if(janusFTP.isdir("/mnt/card"))
                     bIsA001SDCard = 0;
                 else
                     bIsA001SDCard = 1;

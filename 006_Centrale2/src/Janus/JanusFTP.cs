@@ -73,9 +73,16 @@ namespace Janus
         }
         public bool isdir(string dir)
         {
-            // Exceptions from the folder change are not caught here, and the result is always true
-            // when it returns.
-            client.SetCurrentDirectory(dir);
+            // A failed folder change keeps the exception text in janus_error and returns false.
+            try
+            {
+                client.SetCurrentDirectory(dir);
+            }
+            catch (Exception ex)
+            {
+                janus_error = ex.ToString();
+                return (false);
+            }
             return (true);
 
         }

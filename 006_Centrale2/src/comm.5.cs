@@ -88,11 +88,10 @@ namespace Centrale2
                             // From here on i points 20 bytes into the record, so every i + n below
                             // is record offset 20 + n.
                             i += 20;
-                            // Only the enrolled case sets presente. Status.Enrolled is assigned
-                            // again a few lines below from the same bit, so the else branch has no
-                            // lasting effect of its own.
+                            // presente is 1 when the enrolled bit is set and 0 otherwise.
+                            // Status.Enrolled is assigned a few lines below from the same bit.
                             if ((PacketDevices[i + 28] & 0X80) == 0X80) _SP_RAM.Loops[(Int32)_NumCentrale].Loop[(Int32)_NumLoop].Device[xi].presente = 1;
-                            else _SP_RAM.Loops[(Int32)_NumCentrale].Loop[(Int32)_NumLoop].Device[xi].Status.Enrolled = false;
+                            else _SP_RAM.Loops[(Int32)_NumCentrale].Loop[(Int32)_NumLoop].Device[xi].presente = 0;
                             // Two-byte fields are big-endian: high byte first. Example: 0x01, 0x02
                             // gives 258.
                             _SP_RAM.Loops[(Int32)_NumCentrale].Loop[(Int32)_NumLoop].Device[xi].MaskPanel = (UInt16)(PacketDevices[i] * 256 + PacketDevices[i + 1]);

@@ -19,9 +19,11 @@ namespace Centrale2
             FirebirdSql.Data.FirebirdClient.FbDataAdapter adap = null;
             FirebirdSql.Data.FirebirdClient.FbCommandBuilder commandBuilder = null;
                        
+            FbTransaction trans = null;
+
             try
             {
-                FbTransaction trans=miaConn.BeginTransaction();
+                trans=miaConn.BeginTransaction();
 
                 myCommand = new FirebirdSql.Data.FirebirdClient.FbCommand( "SELECT * FROM SP_IP WHERE NUMEROSERIE = @seriale AND CENTRALE = @centrale",
                                                                             miaConn, trans);
@@ -63,6 +65,7 @@ namespace Centrale2
             }
             catch (System.Exception exc)
             {
+                if (trans != null) trans.Rollback();
                 System.Windows.Forms.MessageBox.Show(exc.Message);
             }
         }
@@ -219,9 +222,11 @@ namespace Centrale2
             FirebirdSql.Data.FirebirdClient.FbDataAdapter adap = null;
             FirebirdSql.Data.FirebirdClient.FbCommandBuilder commandBuilder = null;
                        
+            FbTransaction trans = null;
+
             try
             {
-                FbTransaction trans=miaConn.BeginTransaction();
+                trans=miaConn.BeginTransaction();
 
                 // The date range includes both ends. Both dates go through DateTimeToSeconds with
                 // mode 1, the same conversion EliminaLogger uses, so a range loads the same events
@@ -273,6 +278,7 @@ namespace Centrale2
             }
             catch (System.Exception exc)
             {
+                if (trans != null) trans.Rollback();
                 System.Windows.Forms.MessageBox.Show(exc.Message);
             }
         }
@@ -287,9 +293,11 @@ namespace Centrale2
             FirebirdSql.Data.FirebirdClient.FbDataAdapter adap = null;
             FirebirdSql.Data.FirebirdClient.FbCommandBuilder commandBuilder = null;
                        
+            FbTransaction trans = null;
+
             try
             {
-                FbTransaction trans=miaConn.BeginTransaction();
+                trans=miaConn.BeginTransaction();
 
                 myCommand = new FirebirdSql.Data.FirebirdClient.FbCommand( "SELECT * FROM SP_LOGGER WHERE PROGRESSIVO = @centrale AND NUMEROSERIE = @seriale",
                                                                             miaConn, trans);
@@ -339,6 +347,7 @@ namespace Centrale2
             }
             catch (System.Exception exc)
             {
+                if (trans != null) trans.Rollback();
                 System.Windows.Forms.MessageBox.Show(exc.Message);
             }
         }
@@ -355,9 +364,11 @@ namespace Centrale2
             FirebirdSql.Data.FirebirdClient.FbDataAdapter adap = null;
             FirebirdSql.Data.FirebirdClient.FbCommandBuilder commandBuilder = null;
                        
+            FbTransaction trans = null;
+
             try
             {
-                FbTransaction trans=miaConn.BeginTransaction();
+                trans=miaConn.BeginTransaction();
 
                 // The bounds are inclusive, and the seconds are converted with mode 1, matching
                 // LoadLogger's filter.
@@ -375,6 +386,7 @@ namespace Centrale2
                 // Commit happens before the in-memory log is touched. If the delete throws, the
                 // events in memory stay as they were.
                 trans.Commit();
+                trans = null;
 
                 for (int i=0;i<2000;i++)
                 {
@@ -388,6 +400,7 @@ namespace Centrale2
             }
             catch (System.Exception exc)
             {
+                if (trans != null) trans.Rollback();
                 System.Windows.Forms.MessageBox.Show(exc.Message);
             }
         }
@@ -402,9 +415,11 @@ namespace Centrale2
             FirebirdSql.Data.FirebirdClient.FbDataAdapter adap = null;
             FirebirdSql.Data.FirebirdClient.FbCommandBuilder commandBuilder = null;
                        
+            FbTransaction trans = null;
+
             try
             {
-                FbTransaction trans=miaConn.BeginTransaction();
+                trans=miaConn.BeginTransaction();
 
                 myCommand = new FirebirdSql.Data.FirebirdClient.FbCommand( "DELETE FROM SP_LOGGER WHERE PROGRESSIVO = @centrale AND NUMEROSERIE = @seriale",
                                                                             miaConn, trans);
@@ -417,12 +432,14 @@ namespace Centrale2
                 // Memory is cleared only after the delete has committed. All 2000 slots are then
                 // marked empty with 255.
                 trans.Commit();
+                trans = null;
 
                 for (int i=0;i<2000;i++)
                     logger.Events[i].TipoEvento=255;
             }
             catch (System.Exception exc)
             {
+                if (trans != null) trans.Rollback();
                 System.Windows.Forms.MessageBox.Show(exc.Message);
             }
         }

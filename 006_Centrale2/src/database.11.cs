@@ -207,9 +207,9 @@ namespace Centrale2
             FbDataAdapter fbMasterAdapterFor = null;
             FbCommandBuilder fbCommandBuilderFor = null;
 
+            FbTransaction fbTransactionFor = null;
             try
             {
-                FbTransaction fbTransactionFor;
                 fbTransactionFor = (FbTransaction)(miaConn.BeginTransaction());
 
                 lettura = new FbCommand("SELECT * FROM SP_SCHEDATEL WHERE NUMEROSERIE = @seriale", miaConn, fbTransactionFor);
@@ -238,6 +238,7 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (fbTransactionFor != null) fbTransactionFor.Rollback();
                 MessageBox.Show(e.Message);
             }
         }
@@ -254,9 +255,9 @@ namespace Centrale2
             FbDataAdapter fbMasterAdapterFor = null;
             FbCommandBuilder fbCommandBuilderFor = null;
 
+            FbTransaction fbTransactionFor = null;
             try
             {
-                FbTransaction fbTransactionFor;
                 fbTransactionFor = (FbTransaction)(miaConn.BeginTransaction());
 
                 lettura = new FbCommand("SELECT * FROM SP_SCHEDATEL_RUB WHERE NUMEROSERIE = @seriale AND CENTRALE = @centrale", miaConn, fbTransactionFor);
@@ -284,6 +285,7 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (fbTransactionFor != null) fbTransactionFor.Rollback();
                 MessageBox.Show(e.Message);
             }
         }
@@ -299,9 +301,9 @@ namespace Centrale2
             FbDataAdapter fbMasterAdapterFor = null;
             FbCommandBuilder fbCommandBuilderFor = null;
 
+            FbTransaction fbTransactionFor = null;
             try
             {
-                FbTransaction fbTransactionFor;
                 fbTransactionFor = (FbTransaction)(miaConn.BeginTransaction());
 
                 lettura = new FbCommand("SELECT * FROM SP_SCHEDATEL_MESS WHERE NUMEROSERIE = @seriale AND CENTRALE = @centrale", miaConn, fbTransactionFor);
@@ -325,6 +327,7 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (fbTransactionFor != null) fbTransactionFor.Rollback();
                 MessageBox.Show(e.Message);
             }
         }
@@ -341,9 +344,9 @@ namespace Centrale2
             FbDataAdapter fbMasterAdapterFor = null;
             FbCommandBuilder fbCommandBuilderFor = null;
 
+            FbTransaction fbTransactionFor = null;
             try
             {
-                FbTransaction fbTransactionFor;
                 fbTransactionFor = (FbTransaction)(miaConn.BeginTransaction());
 
                 lettura = new FbCommand("SELECT * FROM SP_SCHEDATEL_AZTEL WHERE NUMEROSERIE = @seriale AND CENTRALE = @centrale", miaConn, fbTransactionFor);
@@ -404,6 +407,7 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (fbTransactionFor != null) fbTransactionFor.Rollback();
                 MessageBox.Show(e.Message);
             }
         }

@@ -2079,7 +2079,8 @@ namespace Centrale3
             }
         }
         /// <summary>
-        /// WT rows are inserted in the caller's transaction.
+        /// WT rows are inserted in the caller's transaction; any error is passed to the caller,
+        /// which rolls that transaction back.
         /// </summary>
         public void SaveRilevazioneWTRows(long seriale, int IDRilevaz, FbConnection miaConn, general.T_RilevazioneWTRow[] Righe, FbTransaction fbTrans)
         {
@@ -2110,10 +2111,9 @@ namespace Centrale3
                     miodataadapter.Update(miodataset, "SMALL_ROW_RILEVAZ_WT");
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (fbTrans != null) fbTrans.Rollback();
-                MessageBox.Show(ex.Message);
+                throw;
             }
         }
         /// <summary>
@@ -2195,6 +2195,7 @@ namespace Centrale3
             catch (Exception ex)
             {
                 if (fbTrans != null) fbTrans.Rollback();
+                miaConn.Close();
                 MessageBox.Show(ex.Message);
             }
         }

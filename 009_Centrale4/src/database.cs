@@ -903,7 +903,7 @@ namespace Centrale4
 
         /// <summary>
         /// Runs inside the caller's transaction and never commits. SaveEquation commits once all
-        /// equations and their items are written.
+        /// equations and their items are written; an error is passed to it, and it rolls back.
         /// </summary>
         public void SaveEquationItems(
             long seriale,
@@ -955,13 +955,9 @@ namespace Centrale4
                     }
                 }                
             }
-            catch (Exception Ex)
+            catch (Exception)
             {
-                if (fbTrans != null)
-                    fbTrans.Rollback();
-
-                MessageBox.Show(Ex.Message);
-                return;
+                throw;
             }
 
             return;

@@ -188,10 +188,10 @@ namespace Centrale4
                     this.progressBar1.Visible = false;
                     this.progressBar2.Visible = false;
 
-                    this.btnPrev.Enabled = false;
-                    // Avanti is enabled even when the run was cancelled. That leads to page 3,
-                    // which shows the same completion text in both cases.
-                    this.btnNext.Enabled = true;
+                    // After a cancelled run Avanti stays off, since page 3 tells of a completed
+                    // conversion; Indietro leads back to page 1.
+                    this.btnPrev.Enabled = gAnnullaOperazione;
+                    this.btnNext.Enabled = !gAnnullaOperazione;
                     this.btnAnnulla.Enabled = false;
                     this.btnFine.Visible = false;
                     break;

@@ -26,8 +26,8 @@ namespace Centrale4
                     now = new DateTime(0x7d0, 1, 1, 0, 0, 0);
                     return now.AddSeconds((double) Seconds);
             }
-            // Any other Start falls through to the DateTime produced by Convert.ToDateTime(0).
-            return Convert.ToDateTime(0);
+            // Any other Start falls through to DateTime.MinValue.
+            return new DateTime(0);
         }
 
         /// <summary>

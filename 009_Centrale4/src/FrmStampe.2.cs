@@ -389,10 +389,10 @@ namespace Centrale4
 		private byte DecodificaLivello(byte Valore)
 		{
 			double Conv = 0;
-			// Example: 155 gives ((155-40.5)/7150*1000 - 4)/0.16 = about 75. Results outside 0 to
-			// 255, such as with small inputs, make Convert.ToByte throw OverflowException.
+			// Example: 155 gives ((155-40.5)/7150*1000 - 4)/0.16 = about 75. A negative result,
+			// which any Valore below about 69 gives, is taken as 0.
 			Conv = ((Valore-40.5)/7150.0);
-			return Convert.ToByte(((Conv * 1000) - 4) / 0.16);
+			return Convert.ToByte(Math.Max(0.0, ((Conv * 1000) - 4) / 0.16));
 		}
 
 		private byte[] AggiungiLogo()

@@ -683,12 +683,12 @@ namespace Centrale4
 
         /// <summary>
         /// Inverse of CodificaLivello. Example: 126 gives 11.958 mA, then 49.74 %, returned as 50.
-        /// It expects a byte written by CodificaLivello. A byte that decodes below -0.5 % or above
-        /// 255 % makes Convert.ToByte throw.
+        /// It expects a byte written by CodificaLivello; a byte below about 69, which decodes
+        /// below 0 %, is taken as 0.
         /// </summary>
         private Byte DecodificaLivello(Byte Valore)
         {
-            return Convert.ToByte(((((Valore - 40.5) / 7150.0) * 1000.0) - 4) / 0.16);
+            return Convert.ToByte(Math.Max(0.0, ((((Valore - 40.5) / 7150.0) * 1000.0) - 4) / 0.16));
         }
         private void FormToStructOUT_GAS(ref general.T_IOLine IOLine)
         {

@@ -37,7 +37,7 @@ namespace Centrale4
         /// </summary>
         public void FormToStruct()
         {
-            if (griglia.ActiveRow.Index != 0)
+            if (griglia.ActiveRow == null || griglia.ActiveRow.Index != 0)
                 griglia.ActiveRow = griglia.Rows[0];
             else
                 griglia.ActiveRow = griglia.Rows[griglia.Rows.Count - 1];

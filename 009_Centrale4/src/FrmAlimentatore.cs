@@ -714,9 +714,15 @@ namespace Centrale4
             {
                 nudCarALL.Value = nudCarALL.Minimum;
             }
-            // Unlike the numeric fields this one is not guarded: an index outside 0 to 2 throws
-            // from SelectedIndex.
-            comboBox1.SelectedIndex = (int)_Tag_Ram.Alimentatore.Sw_Fattore_Efficienza;
+            // An index outside 0 to 2 falls back to the first item.
+            try
+            {
+                comboBox1.SelectedIndex = (int)_Tag_Ram.Alimentatore.Sw_Fattore_Efficienza;
+            }
+            catch
+            {
+                comboBox1.SelectedIndex = 0;
+            }
         }
 
         public void CaricaLingua()
@@ -756,13 +762,18 @@ namespace Centrale4
             comboBox1.Items.Add(0.5.ToString());
             comboBox1.Items.Add(0.7.ToString());
             comboBox1.Items.Add(1.ToString());
-            // These assignments are not range-guarded; an out-of-range stored value throws here
-            // during Load, before StructToForm can clamp it.
-            nudAutSB.Value = _Tag_Ram.Alimentatore.Sw_Autonomia_StandBy;
-            nudAutALL.Value = _Tag_Ram.Alimentatore.Sw_Autonomia_Allarme;
-            nudCarSB.Value = _Tag_Ram.Alimentatore.Sw_Add_StandBy;
-            nudCarALL.Value = _Tag_Ram.Alimentatore.Sw_Add_Allarme;
-            comboBox1.SelectedIndex = _Tag_Ram.Alimentatore.Sw_Fattore_Efficienza;
+            // StructToForm sets these again afterwards, with a fallback for each field.
+            try
+            {
+                nudAutSB.Value = _Tag_Ram.Alimentatore.Sw_Autonomia_StandBy;
+                nudAutALL.Value = _Tag_Ram.Alimentatore.Sw_Autonomia_Allarme;
+                nudCarSB.Value = _Tag_Ram.Alimentatore.Sw_Add_StandBy;
+                nudCarALL.Value = _Tag_Ram.Alimentatore.Sw_Add_Allarme;
+                comboBox1.SelectedIndex = _Tag_Ram.Alimentatore.Sw_Fattore_Efficienza;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+            }
 
             // Model 0 shows one picture and model 1 shows both; any other model value leaves both
             // hidden as set in the designer.

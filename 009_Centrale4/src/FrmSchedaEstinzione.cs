@@ -258,7 +258,8 @@ namespace Centrale4
             else
             {
                 cmbTipoOUT.SelectedIndex = 1; // comando continuo
-                nudExtinctionTime.Value = (decimal)_Tag_Ram.SchedaEstinz.ExtintionTime;
+                try { nudExtinctionTime.Value = (decimal)_Tag_Ram.SchedaEstinz.ExtintionTime; }
+                catch { nudExtinctionTime.Value = nudExtinctionTime.Minimum; }
             }
             // tempo di attesa di conferma
             try { nudConfirmExt.Value = (decimal)_Tag_Ram.SchedaEstinz.ConfirmExt; }

@@ -1409,6 +1409,8 @@ namespace Centrale4
                 {
                     return;
                 }
+                if (ua.Key.Contains(chiavi[14]) && !IsCancellabile(ua.Key))
+                    return;
                 // The settings tab is left before removing the node, so the page of the deleted
                 // node is closed by the tab change handler.
                 tabControl1.SelectedIndex = 0;

@@ -136,16 +136,17 @@ namespace Centrale7
         }
 
         /// <summary>
-        /// Handles both buttons. Each button's DialogResult decides what ShowDialog returns, and
-        /// the form closes on every path.
+        /// Handles both buttons. Each button's DialogResult decides what ShowDialog returns; OK
+        /// with an end date before the start date keeps the form open.
         /// </summary>
         private void ultraButton1_Click(object sender, EventArgs e)
         {
             if (sender == this.ultraButton1)
             {
-                if ((this.ultraDateTimeEditor1.Value == null) || (this.ultraDateTimeEditor2.Value == null) || !(this.ultraDateTimeEditor2.DateTime < this.ultraDateTimeEditor1.DateTime))
+                if ((this.ultraDateTimeEditor1.Value != null) && (this.ultraDateTimeEditor2.Value != null) && (this.ultraDateTimeEditor2.DateTime < this.ultraDateTimeEditor1.DateTime))
                 {
-                    this.Close();
+                    this.DialogResult = DialogResult.None;
+                    return;
                 }
             }
             this.Close();

@@ -370,7 +370,8 @@ namespace IxraVex
 					int j=0;
                     // A file with fewer than five lines leaves null entries. WriteLine writes
                     // those as empty lines, so later reads see empty strings in those slots.
-                    while((line = sr.ReadLine()) != null) 
+                    // Lines after the fifth are not read.
+                    while(j < lines.Length && (line = sr.ReadLine()) != null) 
                     {
 						lines[j]=line;j++;
 						

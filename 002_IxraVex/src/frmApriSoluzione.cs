@@ -117,9 +117,8 @@ namespace IxraVex
         using (System.IO.StreamReader file = new System.IO.StreamReader(DatiGlobali.path_data + myFile))
         {
           int counter = 0;
-          // Each line read goes into the five-slot array, so the file is expected to hold at most
-          // five lines.
-          while ((line = file.ReadLine()) != null)
+          // Each line read goes into the five-slot array; lines after the fifth are not read.
+          while (counter < soluzioni.Length && (line = file.ReadLine()) != null)
           {
             soluzioni[counter] = line;
             counter++;

@@ -107,12 +107,11 @@ namespace Centrale5
                 // stored nibble.
                 if (ultraGrid1.Rows[rowIndex].Cells[40].Text != "")
                 {
-                    // Keeps the high nibble (mask 0xf0) and ORs in the cell value, which is typed
-                    // in hex and turned into a decimal string before the byte conversion. For
-                    // example, data 0xA3 with cell "C" gives "12", and 0xA0 | 12 = 0xAC.
+                    // Keeps the high nibble (mask 0xf0) and ORs in the cell value, which is shown
+                    // and read as decimal. For example, data 0xA3 with cell "012" gives 0xAC.
                     _ram.evento4[localOffset + Index].ev_data.data = Convert.ToByte(
                     (_ram.evento4[localOffset + Index].ev_data.data & 0xf0) |
-                    (Convert.ToByte(general.ConvertAny2Any(ultraGrid1.Rows[rowIndex].Cells[40].Text, 16, 10))));
+                    (Convert.ToByte(ultraGrid1.Rows[rowIndex].Cells[40].Text)));
                 }
 
                 if (ultraGrid1.Rows[rowIndex].Cells[41].Text != "")

@@ -125,14 +125,14 @@ namespace Centrale5
                 _ram.evento4[LPos + posiz].ev_opt.opzioni = SetBit16(_ram.evento4[LPos + posiz].ev_opt.opzioni, 8,
                     Convert.ToBoolean(ultraGrid1.Rows[myIndex].Cells[39].Value));
 
-                // Cell 40 holds hex text, which is converted to a decimal string and merged into
-                // the low nibble while the high nibble is kept. For example, "A" becomes "10", so
-                // a data value of 0x35 becomes 0x3A. An empty cell leaves data unchanged.
+                // Cell 40 holds the class as decimal text, merged into the low nibble while the
+                // high nibble is kept. For example, "010" turns a data value of 0x35 into 0x3A.
+                // An empty cell leaves data unchanged.
                 if (ultraGrid1.Rows[myIndex].Cells[40].Text != "")
                 {
                     _ram.evento4[LPos + posiz].ev_data.data = Convert.ToByte(
                         (_ram.evento4[LPos + posiz].ev_data.data & 0xF0) |
-                        Convert.ToByte(ConvertAny2Any(ultraGrid1.Rows[myIndex].Cells[40].Text, 16, 10)));
+                        Convert.ToByte(ultraGrid1.Rows[myIndex].Cells[40].Text));
                 }
 
                 // An empty cell, or a conversion result of "-", leaves event_code_att as it was.

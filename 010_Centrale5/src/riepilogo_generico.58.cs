@@ -81,7 +81,7 @@ namespace Centrale5 {
                 // no opzioni bit is written from it.
                 _ram.evento4[numMaxEventi + j].ev_opt.opzioni = myLib.general.SetBit16(_ram.evento4[numMaxEventi + j].ev_opt.opzioni, 8, System.Convert.ToBoolean(ultraGrid1.Rows[n].Cells[39].Value));
                 //classe Evento
-                if (ultraGrid1.Rows[n].Cells[40].Text != "") _ram.evento4[numMaxEventi + j].ev_data.data = System.Convert.ToByte(((this._ram.evento4[numMaxEventi + j].ev_data.data) & 0xf0) | System.Convert.ToByte(myLib.general.ConvertAny2Any(ultraGrid1.Rows[n].Cells[40].Text, 16, 10)));
+                if (ultraGrid1.Rows[n].Cells[40].Text != "") _ram.evento4[numMaxEventi + j].ev_data.data = System.Convert.ToByte(((this._ram.evento4[numMaxEventi + j].ev_data.data) & 0xf0) | System.Convert.ToByte(ultraGrid1.Rows[n].Cells[40].Text));
                 //handle attivazione
                 if (ultraGrid1.Rows[n].Cells[41].Text != "") { if (myLib.general.ConvertAny2Any(ultraGrid1.Rows[n].Cells[41].Text, 16, 10) != "-") _ram.evento4[numMaxEventi + j].event_code_att = System.Convert.ToByte(myLib.general.ConvertAny2Any(ultraGrid1.Rows[n].Cells[41].Text, 16, 10)); }
                 //handle ripristino

@@ -101,8 +101,8 @@ namespace Centrale7
             if(((UltraGrid)ultraGrid1).Rows[i].Cells[40].Text!="" )
             {
                 // Only the low nibble is replaced and the upper four bits are kept. The text is
-                // read as hex: data 0xA3 with cell "5" becomes 0xA5.
-                _ram.evento4[min +(short)prog].ev_data.data = Convert.ToByte((_ram.evento4[min +(short)prog].ev_data.data& 0xf0)|Convert.ToByte(myLib.general.ConvertAny2Any(((UltraGrid)ultraGrid1).Rows[i].Cells[40].Text, 16,10)));
+                // read as decimal, as it is shown: data 0xA3 with cell "012" becomes 0xAC.
+                _ram.evento4[min +(short)prog].ev_data.data = Convert.ToByte((_ram.evento4[min +(short)prog].ev_data.data& 0xf0)|Convert.ToByte(((UltraGrid)ultraGrid1).Rows[i].Cells[40].Text));
             }
             
             // Empty text, or a conversion that yields "-", keeps the existing activation code. The

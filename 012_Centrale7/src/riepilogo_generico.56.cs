@@ -80,10 +80,10 @@ namespace Centrale7
                 if (this.ultraGrid1.Rows[index].Cells[40].Text != "")
                 {
                     // Only the low nibble comes from the grid: the mask 240 (0xF0) keeps the high
-                    // four bits already in ev_data.data. The cell holds hex text that is turned
-                    // into decimal text and then a byte. For example, "A" becomes "10", and with
-                    // data at 0x30 the result is 0x3A. An empty cell leaves data untouched.
-                    this._ram.evento4[lowerBound + progressive].ev_data.data = Convert.ToByte((this._ram.evento4[lowerBound + progressive].ev_data.data & 240) | Convert.ToByte(myLib.general.ConvertAny2Any(this.ultraGrid1.Rows[index].Cells[40].Text, 0x10, 10)));
+                    // four bits already in ev_data.data. The cell holds decimal text, as it is
+                    // shown. For example, with "010" and data at 0x30 the result is 0x3A. An empty
+                    // cell leaves data untouched.
+                    this._ram.evento4[lowerBound + progressive].ev_data.data = Convert.ToByte((this._ram.evento4[lowerBound + progressive].ev_data.data & 240) | Convert.ToByte(this.ultraGrid1.Rows[index].Cells[40].Text));
                 }
                 if (this.ultraGrid1.Rows[index].Cells[0x29].Text != "")
                 {

@@ -930,7 +930,8 @@ namespace Centrale6
 
         /// <summary>
         /// Writes this section to the panel. Descriptions are sent only when the event group write
-        /// reports success. Exceptions are swallowed, and the bus is reset in every case.
+        /// reports success. Exceptions are shown in a message box, and the bus is reset in every
+        /// case.
         /// </summary>
         private void ToCom()
         {
@@ -945,7 +946,7 @@ namespace Centrale6
                         nc.ScriviDescrizioniCodici(ref _ram, 0xFFFF, ref toolStripProgressBar1);
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex) { MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
             }
 
             if (nc != null)
@@ -993,14 +994,14 @@ namespace Centrale6
         }
 
         /// <summary>
-        /// DataBind comes before FormToStruct so the grid's current values are in place when the
-        /// cells are read for writing to the panel.
+        /// The pending cell edit is committed before FormToStruct reads the cells for writing to
+        /// the panel.
         /// </summary>
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
             AbilitaDisabilitaOperazioniCom(1);
-            ugEventi.DataBind();
+            ugEventi.PerformAction(UltraGridAction.ExitEditMode);
             this.FormToStruct();
             ToCom();
             AbilitaDisabilitaOperazioniCom(0);
@@ -1027,9 +1028,9 @@ namespace Centrale6
         {
             if (ugEventi.ActiveCell != null)
             {
-                if (ugEventi.ActiveCell.Column.Key == "_DESCRIZIONE")
+                if (e.Cell.Column.Key == "_DESCRIZIONE")
                 {
-                    byte i = Convert.ToByte(ugEventi.ActiveCell.Row.Index);
+                    byte i = Convert.ToByte(e.Cell.Row.Index);
                     _ram.Descrizioni.codici[i].descrizione = Convert.ToString(e.Cell.Value);
                     _myMainForm.ModificaEventiCodici(i);
                     _myMainForm.ModificaDescrizioniRamo(3, i, Convert.ToString(e.Cell.Value));

@@ -724,7 +724,7 @@ namespace Centrale6
         {
             this.Cursor = Cursors.WaitCursor;
             AbilitaDisabilitaOperazioniCom(1);
-            ugTelefoni.DataBind();
+            ugTelefoni.PerformAction(UltraGridAction.ExitEditMode);
             FormToStruct();
             ToCom();
             AbilitaDisabilitaOperazioniCom(0);
@@ -796,9 +796,9 @@ namespace Centrale6
         {
             if (ugTelefoni.ActiveCell != null)
             {
-                if (ugTelefoni.ActiveCell.Column.Key == "_DESCRIZIONE")
+                if (e.Cell.Column.Key == "_DESCRIZIONE")
                 {
-                    byte index = Convert.ToByte(ugTelefoni.ActiveCell.Row.Index);
+                    byte index = Convert.ToByte(e.Cell.Row.Index);
                     _ram.Descrizioni.telefono[index].descrizione = Convert.ToString(e.Cell.Value);
                     _myMainForm.ModificaEventiTelefoni(index);
                     _myMainForm.ModificaDescrizioniRamo(4, index, Convert.ToString(e.Cell.Value));

@@ -537,7 +537,7 @@ namespace Centrale6
             AbilitaDisabilitaOperazioniCom(1);
 
             // Notificazione update testi delle descrizioni.
-            ugUscite.DataBind();
+            ugUscite.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
 
             // Caricamento dei dati del Form nel TAG
             FormToStruct();
@@ -589,9 +589,9 @@ namespace Centrale6
         {
             if (ugUscite.ActiveCell != null)
             {
-                if (ugUscite.ActiveCell.Column.Key == "_DESCRIZIONE")
+                if (e.Cell.Column.Key == "_DESCRIZIONE")
                 {
-                    byte idRow = Convert.ToByte(ugUscite.ActiveCell.Row.Cells["_ID"].Value);
+                    byte idRow = Convert.ToByte(e.Cell.Row.Cells["_ID"].Value);
                     _ram.Descrizioni.terminali[idRow].descrizione = Convert.ToString(e.Cell.Value);
                 }
             }

@@ -536,7 +536,7 @@ namespace Centrale6
         {
             Comm _handleCom = new Comm(_ram, _datiglob,ref _Cliente, 0, true);
             // Nothing is written unless the firmware revision check succeeds. Errors during the
-            // write are swallowed, and the bus is reset either way.
+            // write are shown, and the bus is reset either way.
             if (_handleCom.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.CodiceInstallatore,ref _myMainForm._ActiveTab))
             {
                     try
@@ -546,6 +546,7 @@ namespace Centrale6
                     catch (Exception ex)
                     {
                         // Errore o operazione annullata
+                        MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
             }
 

@@ -1047,7 +1047,7 @@ namespace Centrale6
                 // AbilitaDisabilitaOperazioni(0) enables the toolbar and main form again.
                 if (System.IO.File.Exists(_datiglob.path_msg + NomeFile))
                 {
-                    FileStream fileToOpen = new FileStream(_datiglob.path_msg + NomeFile, FileMode.Open);
+                    FileStream fileToOpen = new FileStream(_datiglob.path_msg + NomeFile, FileMode.Open, FileAccess.Read);
 
                     if (fileToOpen != null)
                     {

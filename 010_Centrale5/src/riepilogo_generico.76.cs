@@ -527,7 +527,7 @@ namespace Centrale5
                 // carico il file globale dei messaggi
                 if (File.Exists(_datiglob.path_msg + fileNomiMessaggi))
                 {
-                    FileStream fsReport_in_ricerca = new FileStream(_datiglob.path_msg + fileNomiMessaggi, FileMode.Open);
+                    FileStream fsReport_in_ricerca = new FileStream(_datiglob.path_msg + fileNomiMessaggi, FileMode.Open, FileAccess.Read);
                     if (fsReport_in_ricerca != null)
                     {
                         // Exactly SIZE_DATA_FLASH bytes are read. At end of file ReadByte returns

@@ -637,7 +637,7 @@ namespace Centrale5
                     FileStream fs;
                     // FileMode.Open throws if the file vanished after the Exists check, and the
                     // outer catch turns that into false. The stream is not closed on that path.
-                    fs = new FileStream(_DatiGlobali.path_msg + mypath, FileMode.Open);
+                    fs = new FileStream(_DatiGlobali.path_msg + mypath, FileMode.Open, FileAccess.Read);
                     if (fs != null)
                     {
                         for (int i = 0; i < BuffMsgDST.Length; i++)

@@ -1278,7 +1278,7 @@ namespace Centrale5
                     {
                         if (System.IO.File.Exists(DatiGlobali.path_msg + @Lingua))
                         {
-                            System.IO.FileStream fs = new System.IO.FileStream(DatiGlobali.path_msg + @Lingua, System.IO.FileMode.Open);
+                            System.IO.FileStream fs = new System.IO.FileStream(DatiGlobali.path_msg + @Lingua, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                             if (fs != null)
                             {
                                 Int32 loop3 = 0;

@@ -567,7 +567,7 @@ namespace Centrale7
                 // leaving the buffer unchanged.
                 if (System.IO.File.Exists(_DatiGlobali.path_msg + FileName))
                 {
-                    System.IO.FileStream FilsMSG = new System.IO.FileStream(_DatiGlobali.path_msg + FileName, System.IO.FileMode.Open);
+                    System.IO.FileStream FilsMSG = new System.IO.FileStream(_DatiGlobali.path_msg + FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     if (FilsMSG != null)
                     {
                         for (int i = 0; i < BuffMsgDST.Length; i++)

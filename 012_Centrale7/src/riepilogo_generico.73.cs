@@ -199,7 +199,7 @@ namespace Centrale7
                 if (File.Exists(_datiglob.path_msg + sFileMsg))
                 {
                     //Apre il file
-                    FileStream f = new FileStream(_datiglob.path_msg + sFileMsg, FileMode.Open);
+                    FileStream f = new FileStream(_datiglob.path_msg + sFileMsg, FileMode.Open, FileAccess.Read);
                     if (f != null)
                     {
                         // Exactly SIZE_DATA_FLASH bytes are read, and anything past that in the

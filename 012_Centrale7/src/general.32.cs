@@ -1121,7 +1121,7 @@ namespace Centrale7
                         // as when the file is missing.
                         if (System.IO.File.Exists(DatiGlobali.path_msg + indstr) == true)
                         {
-                            FileStream file = new FileStream(DatiGlobali.path_msg + indstr, FileMode.Open);
+                            FileStream file = new FileStream(DatiGlobali.path_msg + indstr, FileMode.Open, FileAccess.Read);
 
                             if (file != null)
                             {

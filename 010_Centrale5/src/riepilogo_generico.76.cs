@@ -607,14 +607,17 @@ namespace Centrale5
                         }
                     }
 
-                    // Cursor, progress bar and enabled state are reset only on this path. If the
-                    // file does not exist, the method returns with operations still disabled by
-                    // AbilitaDisabilitaOperazioni(1).
+                    // Cursor, progress bar and enabled state are reset here. If the file does not
+                    // exist, the else below enables the operations again.
                     this.Cursor = Cursors.Default;
                     _pb.Visible = false;
                     AbilitaDisabilitaOperazioni(0);
                     // The grid is reloaded so it shows the restored names and coding types.
                     CaricaRigheMessaggi(_pagina);
+                }
+                else
+                {
+                    AbilitaDisabilitaOperazioni(0);
                 }
             }
         }

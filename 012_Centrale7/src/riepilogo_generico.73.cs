@@ -296,6 +296,10 @@ namespace Centrale7
                     // buffer.
                     CaricaRigheMessaggi((byte)_pagina);
                 }
+                else
+                {
+                    AbilitaDisabilitaOperazioni(0);
+                }
             }
         }
 

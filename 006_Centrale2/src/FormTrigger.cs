@@ -1295,7 +1295,7 @@ namespace Centrale2
                 if (cmbCentraleSe.SelectedValue.ToString() == "-1")
                 {
                     // Here UltimaCentrale is passed as it is.
-                    elencoUscite(ref listViewOutput, PrimaCentrale, UltimaCentrale, 0, 0, Convert.ToByte(numLoop(PrimaCentrale)));
+                    elencoUscite(ref listViewOutput, PrimaCentrale, UltimaCentrale, 0, 0, maxNumLoop());
                     cmbLoopSe.SelectedIndex = 0;
                 }
             }
@@ -1928,7 +1928,7 @@ namespace Centrale2
                 {
                     // UltimaCentrale is inclusive, so one is added for the exclusive bound of
                     // elencoUscite.
-                    elencoUscite(ref listViewOutput, PrimaCentrale, Convert.ToByte(UltimaCentrale + 1), 0, 0, Convert.ToByte(numLoop(PrimaCentrale)));
+                    elencoUscite(ref listViewOutput, PrimaCentrale, Convert.ToByte(UltimaCentrale + 1), 0, 0, maxNumLoop());
                     cmbLoopSe.SelectedIndex = 0;
                 }
             }

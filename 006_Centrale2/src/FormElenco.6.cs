@@ -122,7 +122,7 @@ namespace Centrale2
                                             // becomes 0x8000 = 32768.
                                             byte bit = 15; //solo effetti
                                             if (((_SP_RAMGlobale.Zone[nCent].Zona[i].Group1 == nGroup) ||
-                                                (_SP_RAMGlobale.Zone[nCent].Zona[i].Group1 == 255)))
+                                                (_SP_RAMGlobale.Zone[nCent].Zona[i].Group1 == 255 && _SP_RAMGlobale.Zone[nCent].Zona[i].Group2 != nGroup && _SP_RAMGlobale.Zone[nCent].Zona[i].Group3 != nGroup)))
                                             {
                                                 _SP_RAMGlobale.Zone[nCent].Zona[i].Group1 = nGroup;
                                                 _SP_RAMGlobale.Zone[nCent].Zona[i].OutGroupMask1 = 0;
@@ -132,7 +132,7 @@ namespace Centrale2
                                                 break;
                                             }
                                             else if ((_SP_RAMGlobale.Zone[nCent].Zona[i].Group2 == nGroup) ||
-                                                (_SP_RAMGlobale.Zone[nCent].Zona[i].Group2 == 255))
+                                                (_SP_RAMGlobale.Zone[nCent].Zona[i].Group2 == 255 && _SP_RAMGlobale.Zone[nCent].Zona[i].Group3 != nGroup))
                                             {
                                                 _SP_RAMGlobale.Zone[nCent].Zona[i].Group2 = nGroup;
                                                 _SP_RAMGlobale.Zone[nCent].Zona[i].OutGroupMask2 = 0;

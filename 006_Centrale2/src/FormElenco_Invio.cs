@@ -114,7 +114,7 @@ namespace Centrale2
                         {
                             // Shift binds tighter than OR, so this is Pattern | ((n - 1) << 2).
                             // For example, "03 ..." gives 2 << 2 = 8, which sets bit 3.
-                            Nacs[indice].GroupPattern = (byte)(Nacs[indice].GroupPattern | Convert.ToByte(dg.Rows[a].Cells["PatternOut"].Value.ToString().Substring(0, 2)) - 1 << 2);
+                            Nacs[indice].GroupPattern = (byte)((Nacs[indice].GroupPattern & 0xF3) | Convert.ToByte(dg.Rows[a].Cells["PatternOut"].Value.ToString().Substring(0, 2)) - 1 << 2);
                         }
                     }
                     else if (Nacs[indice].Group3 == nGroup || Nacs[indice].Group3 == 255)
@@ -125,7 +125,7 @@ namespace Centrale2
                         {
                             // For example, "02 ..." gives 1 << 4 = 16, which is bit 4 of the
                             // Group3 field.
-                            Nacs[indice].GroupPattern = (byte)(Nacs[indice].GroupPattern | Convert.ToByte(dg.Rows[a].Cells["PatternOut"].Value.ToString().Substring(0, 2)) - 1 << 4);
+                            Nacs[indice].GroupPattern = (byte)((Nacs[indice].GroupPattern & 0xCF) | Convert.ToByte(dg.Rows[a].Cells["PatternOut"].Value.ToString().Substring(0, 2)) - 1 << 4);
                         }
                     }
                     // When nGroup is the only group on this output, the pattern bits of the two
@@ -206,7 +206,7 @@ namespace Centrale2
                         {
                             // Group1 pattern: the code from the first two characters minus one,
                             // placed in bits 0-1. For example, "01 ..." gives 0.
-                            Nacs[indice].GroupPattern = (byte)(Nacs[indice].GroupPattern | Convert.ToByte(dg.Rows[a].Cells["Pattern"].Value.ToString().Substring(0, 2)) - 1);
+                            Nacs[indice].GroupPattern = (byte)((Nacs[indice].GroupPattern & 0xFC) | Convert.ToByte(dg.Rows[a].Cells["Pattern"].Value.ToString().Substring(0, 2)) - 1);
                         }
                     }
                     else if (Nacs[indice].Group2 == nGroup || Nacs[indice].Group2 == 255)
@@ -217,7 +217,7 @@ namespace Centrale2
                         {
                             // Group2 pattern: the code is shifted into bits 2-3. For example, "02
                             // ..." gives 1 << 2 = 4.
-                            Nacs[indice].GroupPattern = (byte)(Nacs[indice].GroupPattern | Convert.ToByte(dg.Rows[a].Cells["Pattern"].Value.ToString().Substring(0, 2)) - 1 << 2);
+                            Nacs[indice].GroupPattern = (byte)((Nacs[indice].GroupPattern & 0xF3) | Convert.ToByte(dg.Rows[a].Cells["Pattern"].Value.ToString().Substring(0, 2)) - 1 << 2);
                         }
                     }
                     else if (Nacs[indice].Group3 == nGroup || Nacs[indice].Group3 == 255)
@@ -228,7 +228,7 @@ namespace Centrale2
                         {
                             // Group3 pattern: the code is shifted into bits 4-5. For example, "04
                             // ..." gives 3 << 4 = 48.
-                            Nacs[indice].GroupPattern = (byte)(Nacs[indice].GroupPattern | Convert.ToByte(dg.Rows[a].Cells["Pattern"].Value.ToString().Substring(0, 2)) - 1 << 4);
+                            Nacs[indice].GroupPattern = (byte)((Nacs[indice].GroupPattern & 0xCF) | Convert.ToByte(dg.Rows[a].Cells["Pattern"].Value.ToString().Substring(0, 2)) - 1 << 4);
                         }
                     }
                     // When nGroup is the only group on this output, the pattern bits of the two

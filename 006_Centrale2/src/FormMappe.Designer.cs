@@ -820,7 +820,7 @@ namespace Centrale2
 
                 int icon = typeToiconIndex(_TempAGGIORNA[nodo].Type, _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type, _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Device[nodo].Status.Typology);
                 btLabel.ImageIndex = icon;
-                btLabel.ImageList = imgLST_Talmenex;
+                btLabel.ImageList = (_SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type == 2 || _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type == 4) ? myItem : imgLST_Talmenex;
 
                 errore = 30;
                 btLabel.Width = gapObj;
@@ -1221,7 +1221,7 @@ namespace Centrale2
 
                 int icon = typeToiconIndex(_SP_RAMGlobale.TempLoop[nCent].Tpoint[nodo].Type, _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type, _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Device[nodo].Status.Typology);
                 btLabel.ImageIndex = icon;
-                btLabel.ImageList = imgLST_Talmenex;
+                btLabel.ImageList = (_SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type == 2 || _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type == 4) ? myItem : imgLST_Talmenex;
 
                 errore = 30;
                 btLabel.Width = gapObj;

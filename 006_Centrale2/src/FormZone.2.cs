@@ -655,7 +655,7 @@ namespace Centrale2
                 //Posizione Testo in funzione dell'icona
                 if (btOb.Left > 160) btObTesto.Text = nodo.ToString("000");
                 // Associo l'immagine dalle risorse del programma
-                btOb.ImageList = imgLST_Talmenex;
+                btOb.ImageList = (_SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type == 2 || _SP_RAMGlobale.Loops[nCent].Loop[LoopNum].Type == 4) ? imgLST_Apollo : imgLST_Talmenex;
                 btOb.Width = gapObj;
                 btOb.Height = gapObj;
 

@@ -273,14 +273,15 @@ namespace Centrale5
                     }
 
                     // When Esa is set, chiave holds hex text and is turned into characters before
-                    // encoding. The result is written back into _ram.
+                    // encoding. The key held in _ram is left as it is.
+                    string chiave = _ram.NumeriTel[x].data.chiave;
                     if (_ram.NumeriTel[x].data.Esa)
-                        _ram.NumeriTel[x].data.chiave = HexToAscii(_ram.NumeriTel[x].data.chiave);
+                        chiave = HexToAscii(chiave);
                     // The key is padded with spaces to MAX_NUM_DATI_CHIAVI_CRIPT bytes. ASCII
                     // encoding turns any character outside 0 to 127 into '?'. The copy below uses
                     // only the first MAX_NUM_DATI_CHIAVI_CRIPT bytes, so a longer key is cut
                     // short.
-                    buffkey = s.GetBytes(_ram.NumeriTel[x].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                    buffkey = s.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
                     for (byte by = 0; by < general.MAX_NUM_DATI_CHIAVI_CRIPT; by++)
                         buffCrypt[general.MAX_NUM_DATI_CHIAVI_CRIPT * x + by] = buffkey[by];
                 }
@@ -353,11 +354,12 @@ namespace Centrale5
                     _ram.NumeriTel[quale].data.Esa = false;
                 }
 
+                string chiave = _ram.NumeriTel[quale].data.chiave;
                 if (_ram.NumeriTel[quale].data.Esa)
-                    _ram.NumeriTel[quale].data.chiave = HexToAscii(_ram.NumeriTel[quale].data.chiave);
+                    chiave = HexToAscii(chiave);
                 // A single key is written at eep_encrypted_key + quale *
                 // MAX_NUM_DATI_CHIAVI_CRIPT, which matches the slot used in the full-table write.
-                buffCrypt = s.GetBytes(_ram.NumeriTel[quale].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                buffCrypt = s.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
                 pb1.Value = 1;
                 i = write_d_d(buff, general.MAX_NUM_DATI_TELEFONO, mappaRam.eep_phone_number + quale * general.MAX_NUM_DATI_TELEFONO, general.MAX_NUM_DATI_TELEFONO, 255, 0, PortaSeriale, 0);
                 j = write_d_d(buffCrypt, general.MAX_NUM_DATI_CHIAVI_CRIPT, mappaRam.eep_encrypted_key + quale * general.MAX_NUM_DATI_CHIAVI_CRIPT, general.MAX_NUM_DATI_CHIAVI_CRIPT, 255, 0, PortaSeriale, 0);

@@ -87,14 +87,14 @@ namespace Centrale5
                         _ram.NumeriTel[j].data.Esa = false;
                     }
 
-                    // The converted key replaces chiave inside _ram, because _ram is passed by
-                    // ref.
+                    // The converted key is sent, while the key held in _ram is left as it is.
+                    string chiave = _ram.NumeriTel[j].data.chiave;
                     if (_ram.NumeriTel[j].data.Esa)
-                        _ram.NumeriTel[j].data.chiave = HexToAscii(_ram.NumeriTel[j].data.chiave);
+                        chiave = HexToAscii(chiave);
 
                     // The key is padded with spaces to MAX_NUM_DATI_CHIAVI_CRIPT bytes. Only that
                     // many bytes are copied into slot j, so any longer key is cut.
-                    buffer_chiave_appoggio = ASCII.GetBytes(_ram.NumeriTel[j].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                    buffer_chiave_appoggio = ASCII.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
                     for (byte i = 0; i < general.MAX_NUM_DATI_CHIAVI_CRIPT; i++)
                         buffer_chiave[general.MAX_NUM_DATI_CHIAVI_CRIPT * j + i] = buffer_chiave_appoggio[i];
                 }
@@ -169,13 +169,14 @@ namespace Centrale5
                     _ram.NumeriTel[quale].data.Esa = false;
                 }
 
+                string chiave = _ram.NumeriTel[quale].data.chiave;
                 if (_ram.NumeriTel[quale].data.Esa)
-                    _ram.NumeriTel[quale].data.chiave = HexToAscii(_ram.NumeriTel[quale].data.chiave);
+                    chiave = HexToAscii(chiave);
 
                 // If the padded key is longer than MAX_NUM_DATI_CHIAVI_CRIPT, this array is longer
                 // too. Only the first MAX_NUM_DATI_CHIAVI_CRIPT bytes are written, because of the
                 // length given below.
-                buffer_chiave = ASCII.GetBytes(_ram.NumeriTel[quale].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                buffer_chiave = ASCII.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
 
                 // The single entry goes to its own slot, at eep_phone_number + quale *
                 // MAX_NUM_DATI_TELEFONO. The key goes to eep_encrypted_key + quale *
@@ -261,10 +262,11 @@ namespace Centrale5
                         _ram.NumeriTel[j].data.Esa = false;
                     }
 
+                    string chiave = _ram.NumeriTel[j].data.chiave;
                     if (_ram.NumeriTel[j].data.Esa)
-                        _ram.NumeriTel[j].data.chiave = HexToAscii(_ram.NumeriTel[j].data.chiave);
+                        chiave = HexToAscii(chiave);
 
-                    buffer_chiave_appoggio = ASCII.GetBytes(_ram.NumeriTel[j].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                    buffer_chiave_appoggio = ASCII.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
                     for (int i = 0; i < general.MAX_NUM_DATI_CHIAVI_CRIPT; i++)
                         buffer_chiave[general.MAX_NUM_DATI_CHIAVI_CRIPT * j + i] = buffer_chiave_appoggio[i];
 
@@ -343,10 +345,11 @@ namespace Centrale5
                     _ram.NumeriTel[quale].data.Esa = false;
                 }
 
+                string chiave = _ram.NumeriTel[quale].data.chiave;
                 if (_ram.NumeriTel[quale].data.Esa)
-                    _ram.NumeriTel[quale].data.chiave = HexToAscii(_ram.NumeriTel[quale].data.chiave);
+                    chiave = HexToAscii(chiave);
 
-                buffer_chiave = ASCII.GetBytes(_ram.NumeriTel[quale].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                buffer_chiave = ASCII.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
                 // Low byte first, matching the bulk layout. This port is at eep_porta_nexus_sia_ip
                 // + quale * 2.
                 buffer_porta_nexus[1] = (byte)(_ram.portaNexus[quale].portaNexus >> 8);

@@ -806,9 +806,11 @@ namespace Centrale7
                 AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message);
             }
             // Closed again after the try block, so the exception path also closes the connection.
             comando.ChiudiConnessione();
@@ -843,9 +845,11 @@ namespace Centrale7
                 // closed.
                 comando.ResetBus();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message);
             }
             // The connection is closed here as well, so the exception path also closes it.
             comando.ChiudiConnessione();

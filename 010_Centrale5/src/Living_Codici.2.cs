@@ -211,6 +211,14 @@ namespace Centrale5
 
 
 		}
+		private int IndiceValore(UltraComboEditor mycombo, byte valore)
+		{
+			for (int k = 0; k < mycombo.Items.Count; k++)
+				if (Convert.ToInt32(mycombo.Items[k].DataValue) == valore)
+					return k;
+			return -1;
+		}
+
 		/// <summary>
 		/// Rebuilds mycombo with the parameters valid for TipoMacro, then selects the stored byte.
 		/// Each item's value is what is stored in the parameter byte.
@@ -225,7 +233,7 @@ namespace Centrale5
 						for (byte index = 0; index < general.MAX_NUM_MODI_INS; index++)
 							mycombo.Items.Add(index, _ram.Descrizioni.modins[index].descrizione);
 						// A stored value missing from the list falls back to the first entry.
-						if (mycombo.IsItemInList(selected.ToString())) mycombo.Value = selected;
+						if (IndiceValore(mycombo, selected) >= 0) mycombo.SelectedIndex = IndiceValore(mycombo, selected);
 						else mycombo.SelectedIndex = 0;
 
 						break;
@@ -256,7 +264,7 @@ namespace Centrale5
 								}
 						}
 
-						if (mycombo.IsItemInList(selected.ToString())) mycombo.Value = selected;
+						if (IndiceValore(mycombo, selected) >= 0) mycombo.SelectedIndex = IndiceValore(mycombo, selected);
 						else mycombo.SelectedIndex = 0;
 
 						break;

@@ -149,16 +149,15 @@ namespace Centrale5
                     }
 
                     // When Esa is set the key is held as hex text and is converted to its
-                    // characters before encoding. The conversion is stored back into
-                    // _ram.data.chiave, so a second call would convert the already converted text
-                    // again.
+                    // characters before encoding. The key held in _ram is left as it is.
+                    string chiave = _ram.NumeriTel[i].data.chiave;
                     if (_ram.NumeriTel[i].data.Esa)
-                        _ram.NumeriTel[i].data.chiave = HexToAscii(_ram.NumeriTel[i].data.chiave);
+                        chiave = HexToAscii(chiave);
 
 
                     // The key is padded with spaces to the fixed slot size. A longer key gives
                     // more bytes, but only the first MAX_NUM_DATI_CHIAVI_CRIPT are copied.
-                    chiaveConvertita = encoding.GetBytes(_ram.NumeriTel[i].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                    chiaveConvertita = encoding.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
 
                     for (byte j = 0; j < general.MAX_NUM_DATI_CHIAVI_CRIPT; j++)
                         chiavi[general.MAX_NUM_DATI_CHIAVI_CRIPT * i + j] = chiaveConvertita[j];
@@ -274,12 +273,13 @@ namespace Centrale5
                     _ram.NumeriTel[quale].data.Esa = false;
                 }
 
+                string chiave = _ram.NumeriTel[quale].data.chiave;
                 if (_ram.NumeriTel[quale].data.Esa)
-                    _ram.NumeriTel[quale].data.chiave = HexToAscii(_ram.NumeriTel[quale].data.chiave);
+                    chiave = HexToAscii(chiave);
 
                 // Here Encoding.ASCII's array replaces chiavi directly, so a key longer than the
                 // slot would be written in full if write_d_d sends all the bytes it is given.
-                chiavi = Encoding.ASCII.GetBytes(_ram.NumeriTel[quale].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                chiavi = Encoding.ASCII.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
 
                 nexus_ip[1] = (byte)((_ram.portaNexus[quale].portaNexus & 0xFF00) >> 8);
                 nexus_ip[0] = (byte)(_ram.portaNexus[quale].portaNexus & 0x00FF);

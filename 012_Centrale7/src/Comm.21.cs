@@ -245,15 +245,15 @@ namespace Centrale7
                         }
                         _ram.NumeriTel[k].data.Esa = false;
                     }
-                    // When Esa is set, the stored key is hex text and is replaced in _ram by its
-                    // decoded characters. Writing the same entry twice would decode it twice,
-                    // since the flag is left set.
+                    // When Esa is set, the stored key is hex text and its decoded characters are
+                    // sent, while the key held in _ram is left as it is.
+                    string chiave = _ram.NumeriTel[k].data.chiave;
                     if (_ram.NumeriTel[k].data.Esa == true)
-                        _ram.NumeriTel[k].data.chiave = HexToAscii(_ram.NumeriTel[k].data.chiave);
+                        chiave = HexToAscii(chiave);
                     // The key is padded with spaces to MAX_NUM_DATI_CHIAVI_CRIPT before encoding,
                     // so every slot has the same size. ASCII encoding turns characters above 0x7F
                     // into '?'.
-                    chiave_temp = asen.GetBytes(_ram.NumeriTel[k].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                    chiave_temp = asen.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
                     // Only the first MAX_NUM_DATI_CHIAVI_CRIPT bytes are copied, so a longer key
                     // is cut off in the full page.
                     for (byte l = 0; l < general.MAX_NUM_DATI_CHIAVI_CRIPT; l++) pagina_dati_chiavi_cript[general.MAX_NUM_DATI_CHIAVI_CRIPT * k + l] = chiave_temp[l];
@@ -319,12 +319,13 @@ namespace Centrale7
                     }
                     _ram.NumeriTel[quale].data.Esa = false;
                 }
+                string chiave = _ram.NumeriTel[quale].data.chiave;
                 if (_ram.NumeriTel[quale].data.Esa == true)
-                    _ram.NumeriTel[quale].data.chiave = HexToAscii(_ram.NumeriTel[quale].data.chiave);
+                    chiave = HexToAscii(chiave);
                 // Here the encoded array replaces the buffer itself, so a key longer than
                 // MAX_NUM_DATI_CHIAVI_CRIPT makes an array longer than the length passed to
                 // write_d_d below.
-                pagina_dati_chiavi_cript = asen.GetBytes(_ram.NumeriTel[quale].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                pagina_dati_chiavi_cript = asen.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
 
                 pb1.Value = 1;
                 ret_err = write_d_d(pagina_dati, general.MAX_NUM_DATI_TELEFONO, mappaRam.eep_phone_number + quale * general.MAX_NUM_DATI_TELEFONO, general.MAX_NUM_DATI_TELEFONO, 255, 0, PortaSeriale, 0);

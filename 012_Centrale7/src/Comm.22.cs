@@ -113,11 +113,12 @@ namespace Centrale7
                     }
                     // A key entered as hex is turned into its ASCII bytes before being padded with
                     // spaces to the full key length.
-                    if (_ram.NumeriTel[j].data.Esa) _ram.NumeriTel[j].data.chiave = HexToAscii(_ram.NumeriTel[j].data.chiave);
+                    string chiave = _ram.NumeriTel[j].data.chiave;
+                    if (_ram.NumeriTel[j].data.Esa) chiave = HexToAscii(chiave);
                     // The key must not exceed MAX_NUM_DATI_CHIAVI_CRIPT characters after
                     // conversion. PadRight does not truncate, but the copy below takes only that
                     // many bytes.
-                    crtmp = encoding.GetBytes(_ram.NumeriTel[j].data.chiave.PadRight((int)general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                    crtmp = encoding.GetBytes(chiave.PadRight((int)general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
 
                     for (int i = 0; i < general.MAX_NUM_DATI_CHIAVI_CRIPT; i++) dati_crit[general.MAX_NUM_DATI_CHIAVI_CRIPT * j + i] = crtmp[i];
 
@@ -209,11 +210,12 @@ namespace Centrale7
                     }
                     _ram.NumeriTel[quale].data.Esa = false;
                 }
-                if (_ram.NumeriTel[quale].data.Esa) _ram.NumeriTel[quale].data.chiave = HexToAscii(_ram.NumeriTel[quale].data.chiave);
+                string chiave = _ram.NumeriTel[quale].data.chiave;
+                if (_ram.NumeriTel[quale].data.Esa) chiave = HexToAscii(chiave);
 
                 // In single-record mode the key bytes are sent directly from the encoder output,
                 // sized by the padding.
-                dati_crit = encoding.GetBytes(_ram.NumeriTel[quale].data.chiave.PadRight((int)general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                dati_crit = encoding.GetBytes(chiave.PadRight((int)general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
 
                 // Only the first four records have a URL slot. For higher indices iptmp keeps its
                 // zero-initialised contents, yet it is still written at quale * 100.

@@ -290,14 +290,14 @@ namespace Centrale7
 
                
                     // When Esa is set, the key is kept as hex digits and turned into characters
-                    // before encoding. Because the decoded text is stored back into chiave, the
-                    // value in _ram changes form after this call.
+                    // before encoding. The key held in _ram is left as it is.
+                    string chiave = _ram.NumeriTel[i].data.chiave;
                     if (_ram.NumeriTel[i].data.Esa == true)
-                        _ram.NumeriTel[i].data.chiave = HexToAscii(_ram.NumeriTel[i].data.chiave );
+                        chiave = HexToAscii(chiave);
                     // The key is padded with spaces up to the slot size. In ASCII encoding, a
                     // character above 0x7F becomes '?'. Only the first MAX_NUM_DATI_CHIAVI_CRIPT
                     // bytes are copied into the block.
-                    ss = asen.GetBytes(_ram.NumeriTel[i].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                    ss = asen.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
                     for (byte x = 0; x < general.MAX_NUM_DATI_CHIAVI_CRIPT; x++)
                         buffer1[general.MAX_NUM_DATI_CHIAVI_CRIPT * i + x] = ss[x];
                 }
@@ -363,11 +363,12 @@ namespace Centrale7
                     _ram.NumeriTel[quale].data.Esa = false;
                 }
 
+                string chiave = _ram.NumeriTel[quale].data.chiave;
                 if (_ram.NumeriTel[quale].data.Esa == true)
-                    _ram.NumeriTel[quale].data.chiave = HexToAscii(_ram.NumeriTel[quale].data.chiave);
+                    chiave = HexToAscii(chiave);
                 // buffer1 is replaced by the encoded array, which may be longer than the slot.
                 // write_d_d is still given the slot length.
-                buffer1 = asen.GetBytes(_ram.NumeriTel[quale].data.chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
+                buffer1 = asen.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
 
                 Data = write_d_d(buffer, general.MAX_NUM_DATI_TELEFONO, mappaRam.eep_phone_number + (quale * general.MAX_NUM_DATI_TELEFONO), general.MAX_NUM_DATI_TELEFONO, 0xff);
                 // The key slot for entry n is at eep_encrypted_key + n *

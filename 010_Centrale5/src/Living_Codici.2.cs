@@ -211,14 +211,6 @@ namespace Centrale5
 
 
 		}
-		private int IndiceValore(UltraComboEditor mycombo, byte valore)
-		{
-			for (int k = 0; k < mycombo.Items.Count; k++)
-				if (Convert.ToInt32(mycombo.Items[k].DataValue) == valore)
-					return k;
-			return -1;
-		}
-
 		/// <summary>
 		/// Rebuilds mycombo with the parameters valid for TipoMacro, then selects the stored byte.
 		/// Each item's value is what is stored in the parameter byte.
@@ -233,7 +225,7 @@ namespace Centrale5
 						for (byte index = 0; index < general.MAX_NUM_MODI_INS; index++)
 							mycombo.Items.Add(index, _ram.Descrizioni.modins[index].descrizione);
 						// A stored value missing from the list falls back to the first entry.
-						if (IndiceValore(mycombo, selected) >= 0) mycombo.SelectedIndex = IndiceValore(mycombo, selected);
+						if (mycombo.ValueList.FindByDataValue(selected) != null) mycombo.Value = selected;
 						else mycombo.SelectedIndex = 0;
 
 						break;
@@ -264,7 +256,7 @@ namespace Centrale5
 								}
 						}
 
-						if (IndiceValore(mycombo, selected) >= 0) mycombo.SelectedIndex = IndiceValore(mycombo, selected);
+						if (mycombo.ValueList.FindByDataValue(selected) != null) mycombo.Value = selected;
 						else mycombo.SelectedIndex = 0;
 
 						break;

@@ -375,14 +375,6 @@ private void toolStripButton1_Click(System.Object sender, System.EventArgs e)
 			structToForm();
         }
 
-		private int IndiceValore(UltraComboEditor mycombo, byte valore)
-		{
-			for (int k = 0; k < mycombo.Items.Count; k++)
-				if (Convert.ToInt32(mycombo.Items[k].DataValue) == valore)
-					return k;
-			return -1;
-		}
-
 		private void caricaComboParametriMacro(ref UltraComboEditor mycombo , int TipoMacro, byte selected) //&AGGIUNGIMACROS
 		{
 			mycombo.Items.Clear();
@@ -416,7 +408,7 @@ private void toolStripButton1_Click(System.Object sender, System.EventArgs e)
 					}
 					// A stored parameter that is no longer an output falls back to the first fixed
 					// output.
-					if (IndiceValore(mycombo, selected) >= 0) mycombo.SelectedIndex = IndiceValore(mycombo, selected);
+					if (mycombo.ValueList.FindByDataValue(selected) != null) mycombo.Value = selected;
 					else mycombo.SelectedIndex = 0;
 					break;
                 case (byte)EnumMacro.NOTA_MUSICALE_PER_TASTO:

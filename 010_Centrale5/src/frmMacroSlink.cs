@@ -91,14 +91,6 @@ namespace Centrale5
             btOk.Text        = StringheFunct.CercaStringa(9304, _DatiGlobali.StringheGlobali, 0, true);;
             bntAnnulla.Text  = StringheFunct.CercaStringa(9444, _DatiGlobali.StringheGlobali, 0, true) ;
         }
-        private int IndiceValore(Infragistics.Win.UltraWinEditors.UltraComboEditor mycombo, byte valore)
-        {
-            for (int k = 0; k < mycombo.Items.Count; k++)
-                if (Convert.ToInt32(mycombo.Items[k].DataValue) == valore)
-                    return k;
-            return -1;
-        }
-
         /// <summary>
         /// TipoMacro is a combo index, not an item value. The type combos hold the placeholder at
         /// index 0 and the six macros at indices 1 to 6, so index and value agree only up to 6.
@@ -144,8 +136,8 @@ namespace Centrale5
                     }
                     // If the stored parameter is not among the listed outputs, the selection falls
                     // back to the first fixed output, at value MAX_NUM_ZONE.
-                    if (IndiceValore(mycombo, selected) >= 0)
-                        mycombo.SelectedIndex = IndiceValore(mycombo, selected);
+                    if (mycombo.ValueList.FindByDataValue(selected) != null)
+                        mycombo.Value = selected;
                     else
                         mycombo.SelectedIndex = 0;    
                     break;

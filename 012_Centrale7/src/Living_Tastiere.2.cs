@@ -169,14 +169,6 @@ namespace Centrale7
 
         }
 
-        private int IndiceValore(UltraComboEditor mycombo, byte valore)
-        {
-            for (int k = 0; k < mycombo.Items.Count; k++)
-                if (Convert.ToInt32(mycombo.Items[k].DataValue) == valore)
-                    return k;
-            return -1;
-        }
-
         /// <summary>
         /// Fills a function-key parameter combo according to the macro type. TipoMacro is the
         /// SelectedIndex of the macro combo, so the case numbers depend on the order of that
@@ -224,8 +216,8 @@ namespace Centrale7
                     }
                     // The stored parameter may not be among the offered keys, for example after a
                     // terminal type change. In that case the first item is selected instead.
-                    if (IndiceValore(mycombo, selected) >= 0)
-                        mycombo.SelectedIndex = IndiceValore(mycombo, selected);
+                    if (mycombo.ValueList.FindByDataValue(selected) != null)
+                        mycombo.Value = selected;
                     else
                         mycombo.SelectedIndex = 0;
                     break;

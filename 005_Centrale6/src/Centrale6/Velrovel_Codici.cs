@@ -200,8 +200,8 @@ namespace Centrale6
 				case 1:
 					for (byte i = 0; i < general.MAX_NUM_MODI_INS; i++)
 						mycombo.Items.Add(i, _ram.Descrizioni.scenario[i].descrizione);
-					if (IndiceValore(mycombo, selected) >= 0)
-						mycombo.SelectedIndex = IndiceValore(mycombo, selected);
+					if (mycombo.ValueList.FindByDataValue(selected) != null)
+						mycombo.Value = selected;
 					else
 						mycombo.SelectedIndex = 0;
 					break;
@@ -217,8 +217,8 @@ namespace Centrale6
 					
 					if (mycombo.Items.Count == 0)
 						mycombo.Items.Add(0, myLib.StringheFunct.CercaStringa(21013, _DatiGlobali.StringheGlobali, 116, true));
-					if (IndiceValore(mycombo, selected) >= 0)
-						mycombo.SelectedIndex = IndiceValore(mycombo, selected);
+					if (mycombo.ValueList.FindByDataValue(selected) != null)
+						mycombo.Value = selected;
 					else
 						mycombo.SelectedIndex = 0;
 					break;
@@ -230,14 +230,6 @@ namespace Centrale6
 				
 			}
 			
-		}
-		
-		private int IndiceValore(Infragistics.Win.UltraWinEditors.UltraComboEditor mycombo, byte valore)
-		{
-			for (int k = 0; k < mycombo.Items.Count; k++)
-				if (Convert.ToInt32(mycombo.Items[k].DataValue) == valore)
-					return k;
-			return -1;
 		}
 		
 		public void formToStruct(byte codice)

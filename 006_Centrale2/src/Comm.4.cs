@@ -362,16 +362,8 @@ namespace Centrale2
                     // Bit 7 of the byte 28 past the device start marks the device as enrolled and
                     // bits 4-6 hold its typology, e.g. 0xB0 gives enrolled with typology 3.
                     // Devices without bit 7 set are marked as not enrolled in the model.
-                    if ((_MyByteReads[pos + 28] & 0x80) == 0x80)
-                    {
-                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Enrolled = (_MyByteReads[pos + 28] & 0x80) == 0x80;
-                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Typology = ((byte)((_MyByteReads[pos + 28] & 0x70) >> 4));
-                    }
-                    else
-                    {
-                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Enrolled = false;
-                        _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Typology = ((byte)((_MyByteReads[pos + 28] & 0x70) >> 4));
-                    }
+                    _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Enrolled = (_MyByteReads[pos + 28] & 0x80) == 0x80;
+                    _SP_RAM.Loops[_NumCentrale].Loop[_NumLoop].Device[i].Status.Typology = ((byte)((_MyByteReads[pos + 28] & 0x70) >> 4));
                     pos += (int)(dlung - 20);
                 }
             }

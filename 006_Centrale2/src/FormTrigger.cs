@@ -1568,17 +1568,7 @@ namespace Centrale2
                 if (nFree == 500)
                     return;
                 if (Trigger != 500)
-                {
-                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Uscita.loop = 255;
-                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Uscita.address = 255;
-                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Event_start = 255;
-                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Panel = 255;
-                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Zona.Start = 255;
-                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Zona.End = 255;
-                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Loop = 255;
-                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Address.Start = 255;
-                    _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Address.End = 255;
-                }
+                    LiberaTrigger();
             }
 
             byte nLoop = 255;
@@ -1758,21 +1748,28 @@ namespace Centrale2
             return 500;
         }
 
+        /// <summary>
+        /// Resets the edited slot to 255 markers. Event_start = 255 is what makes
+        /// CalcolaTriggerFree see the slot as free again.
+        /// </summary>
+        private void LiberaTrigger()
+        {
+            _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Uscita.loop = 255;
+            _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Uscita.address = 255;
+            _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Event_start = 255;
+            _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Panel = 255;
+            _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Zona.Start = 255;
+            _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Zona.End = 255;
+            _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Loop = 255;
+            _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Address.Start = 255;
+            _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Address.End = 255;
+        }
+
         private void btElimina_Click(object sender, EventArgs e)
         {
-            // Deleting resets the slot to 255 markers. Event_start = 255 is what makes
-            // CalcolaTriggerFree see the slot as free again.
             if (Trigger != 500)
             {
-                _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Uscita.loop = 255;
-                _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Uscita.address = 255;
-                _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Event_start = 255;
-                _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Panel = 255;
-                _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Zona.Start = 255;
-                _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Zona.End = 255;
-                _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Loop = 255;
-                _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Address.Start = 255;
-                _SP_RAMGlobale.Triggers[nCentSel].Trigger[Trigger].Punto.Address.End = 255;
+                LiberaTrigger();
 
                 listViewOutput.Items.Clear();
                 Close();

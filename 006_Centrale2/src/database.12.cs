@@ -17,10 +17,11 @@ namespace Centrale2 {
             DataSet miods = new DataSet();
             FbDataAdapter miada = null;
             FbCommandBuilder micom = null;
+            FbTransaction miaTran = null;
 
             try {
 
-                FbTransaction miaTran = miaConn.BeginTransaction();
+                miaTran = miaConn.BeginTransaction();
 
                 miaSelect = new FbCommand("SELECT * FROM SP_SCHEDATEL_CALLS WHERE NUMEROSERIE = @seriale AND CENTRALE = @centrale", miaConn, miaTran);
                 // The serial is a long but is bound as a 32-bit integer parameter, so it must fit
@@ -69,6 +70,8 @@ namespace Centrale2 {
 
                 miaTran.Commit();
             } catch (Exception ex) {
+                if (miaTran != null)
+                    miaTran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
@@ -84,9 +87,10 @@ namespace Centrale2 {
             DataSet miods = new DataSet();
             FbDataAdapter miada = null;
             FbCommandBuilder micom = null;
+            FbTransaction miaTran = null;
 
             try {
-                FbTransaction miaTran = miaConn.BeginTransaction();
+                miaTran = miaConn.BeginTransaction();
 
                 miaSelect = new FbCommand("SELECT * FROM SP_SWDATA WHERE NUMEROSERIE = @seriale ORDER BY CENTRALE,PROGRESSIVO", miaConn, miaTran);
                 miaSelect.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale;
@@ -125,6 +129,8 @@ namespace Centrale2 {
 
                 miaTran.Commit();
             } catch (Exception ex) {
+                if (miaTran != null)
+                    miaTran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 

@@ -47,9 +47,10 @@ namespace Centrale2
 					panelConfiguration[progressivo].AutoSilenceTime = myLib.general.ConvertiToUInt16(myRow["AUTOSILENCETIME"],0);
 					panelConfiguration[progressivo].ClearSilenceTime = myLib.general.ConvertiToUInt16(myRow["CLEARSILENCETIME"],0);
 					panelConfiguration[progressivo].DelayMissingMain = myLib.general.ConvertiToUInt16(myRow["DELAYMISSINGTIME"],0);
-					// Convert.ToChar on a string needs exactly one character after trimming, so an
-					// empty or longer INIMCODE value throws and aborts the rest of the load.
-					panelConfiguration[progressivo].TalmenexCode = Convert.ToChar(myRow["INIMCODE"].ToString().Trim() );
+					// Convert.ToChar on a string needs exactly one character after trimming, so a
+					// longer INIMCODE value throws and aborts the rest of the load; an empty one is
+					// read back as a space.
+					panelConfiguration[progressivo].TalmenexCode = Convert.ToChar(myRow["INIMCODE"].ToString().Trim().PadRight(1) );
 					// Unlike the ConvertiTo helpers above, the Convert calls from here on throw on
 					// DBNull, so these columns must be non-null for the load to get past them.
 					panelConfiguration[progressivo].DelayedBatteryTest =Convert.ToInt32( myRow["DELAYEDBATTERYTEST"]);				

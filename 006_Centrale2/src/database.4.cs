@@ -357,6 +357,10 @@ namespace Centrale2
 				if (myTransaction != null) myTransaction.Rollback();
 				MessageBox.Show(e.Message);
 			}
+			finally
+			{
+				myConnection.Dispose();
+			}
            
        }
 
@@ -405,6 +409,10 @@ namespace Centrale2
            {
                if (myTransaction != null) myTransaction.Rollback();
                MessageBox.Show(e.Message);
+           }
+           finally
+           {
+               myConnection.Dispose();
            }
 
        }
@@ -457,6 +465,10 @@ namespace Centrale2
            {
                if (myTransaction != null) myTransaction.Rollback();
                MessageBox.Show(e.Message);
+           }
+           finally
+           {
+               myConnection.Dispose();
            }
 
        }
@@ -516,6 +528,10 @@ namespace Centrale2
                if (myTransaction != null) myTransaction.Rollback();
                return -1;
            }
+           finally
+           {
+               myConnection.Dispose();
+           }
        }
 
        /// <summary>
@@ -573,10 +589,8 @@ namespace Centrale2
 
                da.Update(ds, "SP_DIRTY");
 
-               // The header is committed at this point. The row inserts that follow still carry
-               // the finished transaction, and if one fails the header remains without all its
-               // rows.
-               myTransaction.Commit();
+               // The header and the row inserts that follow share one transaction, committed
+               // after the last row.
 
                for (int i = 0; i < righe.Rows.Count; i++)
                {
@@ -606,6 +620,8 @@ namespace Centrale2
                    cmd.ExecuteNonQuery();
                }
 
+               myTransaction.Commit();
+
                return ID;
 
            }
@@ -614,6 +630,10 @@ namespace Centrale2
                if (myTransaction != null) myTransaction.Rollback();
                MessageBox.Show(e.Message);
                return -1;
+           }
+           finally
+           {
+               myConnection.Dispose();
            }
 
        }
@@ -668,6 +688,10 @@ namespace Centrale2
                if (myTransaction != null) myTransaction.Rollback();
                MessageBox.Show(e.Message);
            }
+           finally
+           {
+               myConnection.Dispose();
+           }
 
        }
 
@@ -718,6 +742,10 @@ namespace Centrale2
            {
                if (myTransaction != null) myTransaction.Rollback();
                MessageBox.Show(e.Message);
+           }
+           finally
+           {
+               myConnection.Dispose();
            }
 
        }

@@ -51,6 +51,10 @@ namespace Centrale2 {
                 if (miaTrans != null) miaTrans.Rollback();
                 MessageBox.Show(exp.Message);
             }
+            finally {
+                if (miaTrans != null) miaTrans.Dispose();
+                miaConn.Dispose();
+            }
         }
 
         //Metodo SaveWalkTest
@@ -92,9 +96,8 @@ namespace Centrale2 {
                 mioDataSet.Tables["SP_WALK_TEST"].Rows.Add(myRow);
                 myDataAdapter.Update(mioDataSet, "SP_WALK_TEST");
 
-                // The header is committed here, before any detail row is inserted. A failure in
-                // the loop below cannot roll back the header.
-                miaTrans.Commit();
+                // The header and the detail rows are committed together after the loop. A failure
+                // in the loop below rolls back the header as well.
 
                 for (int i = 0; i < righe.Rows.Count; i++) {
                     string vSQL = "INSERT INTO  SP_ROW_WALK_TEST (ID_WALK_TEST, NUMEROSERIE, NUMEROLOOPDEV, NUMLOOP, NUMCENTRALE, " +
@@ -137,6 +140,8 @@ namespace Centrale2 {
                     miocmd.ExecuteNonQuery();
                 }
 
+                miaTrans.Commit();
+
                 // Returns the header key on success and -1 on failure, so callers can tell the two
                 // apart.
                 return MaxChiave;
@@ -146,6 +151,10 @@ namespace Centrale2 {
                 if (miaTrans != null) miaTrans.Rollback();
                 MessageBox.Show(exp.Message);
                 return -1;
+            }
+            finally {
+                if (miaTrans != null) miaTrans.Dispose();
+                miaConn.Dispose();
             }
         }
 

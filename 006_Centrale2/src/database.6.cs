@@ -315,10 +315,11 @@ namespace Centrale2
             System.Data.DataSet dataSet = new System.Data.DataSet();
             FbDataAdapter MyDataAdapter = null;
             FbCommandBuilder MyCB = null;
+            FbTransaction T = null;
 
             try
             {
-                FbTransaction T = miaConn.BeginTransaction();
+                T = miaConn.BeginTransaction();
 
 
                 // SELECT * FROM SP_PATTERNS WHERE NUMEROSERIE = serialeInserita
@@ -348,7 +349,9 @@ namespace Centrale2
             }
             catch (Exception err)
             {
-                // On failure, T is not rolled back or disposed here.
+                // On failure, T is rolled back here.
+                if (T != null)
+                    T.Rollback();
                 MessageBox.Show(err.Message);
             }
 
@@ -429,11 +432,12 @@ namespace Centrale2
             System.Data.DataSet dataSet = new System.Data.DataSet();
             FbDataAdapter MyDataAdapter = null;
             FbCommandBuilder MyCB = null;
+            FbTransaction T = null;
 
 
             try
             {
-                FbTransaction T = miaConn.BeginTransaction();
+                T = miaConn.BeginTransaction();
 
 
                 MyCommand = new FbCommand("SELECT * FROM SP_TESTIAGGIUNTIVI WHERE NUMEROSERIE = @seriale", miaConn, T);
@@ -459,6 +463,8 @@ namespace Centrale2
             }
             catch (Exception err)
             {
+                if (T != null)
+                    T.Rollback();
                 MessageBox.Show(err.Message);
             }
 
@@ -594,10 +600,11 @@ namespace Centrale2
             System.Data.DataSet dataSet = new System.Data.DataSet();
             FbDataAdapter MyDataAdapter = null;
             FbCommandBuilder MyCB = null;
+            FbTransaction T = null;
 
             try
             {
-                FbTransaction T = miaConn.BeginTransaction();
+                T = miaConn.BeginTransaction();
 
 
                 MyCommand = new FbCommand("SELECT * FROM SP_LOGGERFILTERS WHERE NUMEROSERIE = @seriale", miaConn, T);
@@ -627,6 +634,8 @@ namespace Centrale2
             }
             catch (Exception err)
             {
+                if (T != null)
+                    T.Rollback();
                 MessageBox.Show(err.Message);
             }
 

@@ -153,6 +153,7 @@ namespace Centrale2
         /// </summary>
         public void LoadTimers(long seriale, FbConnection miaConn, ref general.T_Timers[] timers)
         {
+            FbTransaction trans = null;
             FbCommand mioCmd = null;
             DataSet dsDati = new DataSet();
             FirebirdSql.Data.FirebirdClient.FbDataAdapter miodata = null;
@@ -160,7 +161,7 @@ namespace Centrale2
 
             try
             {
-                FbTransaction trans = miaConn.BeginTransaction();
+                trans = miaConn.BeginTransaction();
 
                 mioCmd = new FbCommand("SELECT * FROM SP_TIMERS WHERE NUMEROSERIE = @seriale", miaConn, trans);
                 mioCmd.Parameters.Add("@seriale", FbDbType.BigInt).Value = seriale;
@@ -199,6 +200,9 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (trans != null)
+                    trans.Rollback();
+
                 MessageBox.Show(e.Message);
             }
         }

@@ -18,10 +18,11 @@ namespace Centrale2
             DataSet mydataset = new DataSet();
             FbDataAdapter adp = null;
             FbCommandBuilder bld = null;
+            FbTransaction tr = null;
 
             try
             {
-                FbTransaction tr = miaConn.BeginTransaction();
+                tr = miaConn.BeginTransaction();
                 // Only the rows of the one panel given by nCent are read for this serial.
                 myCommand = new FbCommand("SELECT * FROM SP_LED_VM WHERE NUMEROSERIE = @seriale AND PROGRESSIVO = @nCent", miaConn, tr);
                 myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale;
@@ -66,6 +67,7 @@ namespace Centrale2
             }
             catch (Exception ex)
             {
+                if (tr != null) tr.Rollback();
                 MessageBox.Show(ex.Message);
             }
         }  
@@ -192,10 +194,11 @@ namespace Centrale2
             DataSet mydataset = new DataSet();
             FbDataAdapter adp = null;
             FbCommandBuilder bld = null;
+            FbTransaction tr = null;
 
             try
             {
-                FbTransaction tr = miaConn.BeginTransaction();
+                tr = miaConn.BeginTransaction();
                 string sql = "";
                 sql = "SELECT SP_ZONE_LINK.DESCRIZIONE, SP_ZONE_LINK_ROW.NUMLINK, SP_ZONE_LINK_ROW.NUMROW, SP_ZONE_LINK_ROW.NUMCENTRALE, SP_ZONE_LINK_ROW.NUMZONA ";
                 sql += "FROM SP_ZONE_LINK INNER JOIN SP_ZONE_LINK_ROW  ON SP_ZONE_LINK.NUMLINK=SP_ZONE_LINK_ROW.NUMLINK ";
@@ -231,6 +234,7 @@ namespace Centrale2
             }
             catch (Exception ex)
             {
+                if (tr != null) tr.Rollback();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -403,11 +407,12 @@ namespace Centrale2
             DataSet mydataset = new DataSet();
             FbDataAdapter adp = null;
             FbCommandBuilder bld = null;
+            FbTransaction tr = null;
             try
             {
                 // The read uses a transaction of its own. It is committed only if every row
                 // converts and indexes without error.
-                FbTransaction tr = miaConn.BeginTransaction();
+                tr = miaConn.BeginTransaction();
                 myCommand = new FbCommand("SELECT * FROM SP_EXPIO WHERE NUMEROSERIE = @seriale", miaConn, tr);
                 myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale;
                 adp = new FbDataAdapter(myCommand);
@@ -430,6 +435,7 @@ namespace Centrale2
             }
             catch (Exception ex)
             {
+                if (tr != null) tr.Rollback();
                 MessageBox.Show(ex.Message);
             }
 
@@ -441,9 +447,10 @@ namespace Centrale2
             DataSet mydataset = new DataSet();
             FbDataAdapter adp = null;
             FbCommandBuilder bld = null;
+            FbTransaction tr = null;
             try
             {
-                FbTransaction tr = miaConn.BeginTransaction();
+                tr = miaConn.BeginTransaction();
                 myCommand = new FbCommand("SELECT * FROM SP_EXPIOLINE WHERE NUMEROSERIE = @seriale AND CENTRALE = @centrale", miaConn, tr);
                 myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale;
                 myCommand.Parameters.Add("@centrale", FbDbType.Integer).Value = numCentrale;
@@ -507,6 +514,7 @@ namespace Centrale2
             }
             catch (Exception ex)
             {
+                if (tr != null) tr.Rollback();
                 MessageBox.Show(ex.Message);
             }
         }

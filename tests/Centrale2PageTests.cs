@@ -124,6 +124,23 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void LanCard_OnSecondPanelOnly_ReopenedOnIt()
+        {
+            // the only LAN board is panel 2's: its row is the first SP_ETHERNET row
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            c.ram.ConfigurazionePannelli[1].IsPresente = true;
+            c.ram.SchedeEthernet[1].isPresente = 1;
+            c.ram.SchedeEthernet[1].Protocollo = 3;
+            c.ram.SchedeEthernet[1].ServerNTP = "ntp.example.com";
+            f.RicaricaAlbero();
+            Centrale2.general.Tag_RAM_Globale letta = SalvaERiapri(f);
+            Assert.Equal(3, letta.SchedeEthernet[1].Protocollo);
+            Assert.Equal("ntp.example.com", letta.SchedeEthernet[1].ServerNTP.Trim());
+            Assert.Empty(c.errori);
+            f.Dispose();
+        }
+
+        [Fact]
         public void PhoneAction_CausesAndEffects_SavedAndReopened()
         {
             Centrale2.SP_Main2 f = c.NuovaSoluzione();

@@ -378,7 +378,7 @@ namespace Centrale2
                         ethernet[prog].NetMask = general.ConvertiToString(myRow["NETMASK"]);
                         ethernet[prog].Gateway = general.ConvertiToString(myRow["GATEWAY"]);
 
-                        ethernet[i].Protocollo = general.ConvertiToByte(myRow["PROTOCOLLO"]);
+                        ethernet[prog].Protocollo = general.ConvertiToByte(myRow["PROTOCOLLO"]);
 
                         ethernet[prog].DNS = general.ConvertiToString(myRow["DNS"]);
                         ethernet[prog].server = general.ConvertiToString(myRow["SERVER"]);
@@ -412,34 +412,34 @@ namespace Centrale2
                             // code leaves both fields as they were.
                             if (myRow["NEW_FIELD_1"].ToString() == "0")
                             {
-                                ethernet[i].MailTLSSSL = "off";
-                                ethernet[i].MailSTARTTLS = "off";
+                                ethernet[prog].MailTLSSSL = "off";
+                                ethernet[prog].MailSTARTTLS = "off";
                             }
                             else if (myRow["NEW_FIELD_1"].ToString() == "1")
                             {
-                                ethernet[i].MailTLSSSL = "on";
-                                ethernet[i].MailSTARTTLS = "on";
+                                ethernet[prog].MailTLSSSL = "on";
+                                ethernet[prog].MailSTARTTLS = "on";
                             }
                             else if (myRow["NEW_FIELD_1"].ToString() == "2")
                             {
-                                ethernet[i].MailTLSSSL = "on";
-                                ethernet[i].MailSTARTTLS = "off";
+                                ethernet[prog].MailTLSSSL = "on";
+                                ethernet[prog].MailSTARTTLS = "off";
                             }                            
                         }
                         else
                         {
-                            ethernet[i].MailTLSSSL = "off";
-                            ethernet[i].MailSTARTTLS = "off";
+                            ethernet[prog].MailTLSSSL = "off";
+                            ethernet[prog].MailSTARTTLS = "off";
                         }
                         if (myRow["NEW_FIELD_2"] != null)
                         {
                             if (myRow["NEW_FIELD_2"].ToString() == "0")
                             {
-                                ethernet[i].MailChkAuth = "off";
+                                ethernet[prog].MailChkAuth = "off";
                             }
                             else if (myRow["NEW_FIELD_2"].ToString() == "1")
                             {
-                                ethernet[i].MailChkAuth = "on";
+                                ethernet[prog].MailChkAuth = "on";
                             }
                             else if (myRow["NEW_FIELD_2"].ToString() == "2")
                             {
@@ -449,12 +449,12 @@ namespace Centrale2
                                 if (myRow["NEW_FIELD_1"] != null)
                                 {
                                     if (myRow["NEW_FIELD_1"].ToString() == "0")
-                                        ethernet[i].MailChkAuth = "plain";
+                                        ethernet[prog].MailChkAuth = "plain";
                                     else
-                                        ethernet[i].MailChkAuth = "on";
+                                        ethernet[prog].MailChkAuth = "on";
                                 }
                                 else
-                                    ethernet[i].MailChkAuth = "plain";
+                                    ethernet[prog].MailChkAuth = "plain";
                             }
                             else if (myRow["NEW_FIELD_2"].ToString() == "3")
                             {
@@ -463,120 +463,120 @@ namespace Centrale2
                                 if (myRow["NEW_FIELD_1"] != null)
                                 {
                                     if (myRow["NEW_FIELD_1"].ToString() == "0")
-                                        ethernet[i].MailChkAuth = "login";
+                                        ethernet[prog].MailChkAuth = "login";
                                     else
-                                        ethernet[i].MailChkAuth = "on";
+                                        ethernet[prog].MailChkAuth = "on";
                                 }
                                 else
-                                    ethernet[i].MailChkAuth = "login";
+                                    ethernet[prog].MailChkAuth = "login";
                             }
                         }
                         else
                         {
-                            ethernet[i].MailChkAuth = "off";
+                            ethernet[prog].MailChkAuth = "off";
                         }
 
 
                         // The fallbacks are a public NTP pool server, sync off and a time value of
                         // "300".
                         if (myRow["SERVERNTP"] != null)
-                            ethernet[i].ServerNTP = myRow["SERVERNTP"].ToString();
+                            ethernet[prog].ServerNTP = myRow["SERVERNTP"].ToString();
                         else
-                            ethernet[i].ServerNTP = "0.europe.pool.ntp.org";
+                            ethernet[prog].ServerNTP = "0.europe.pool.ntp.org";
 
                         if (myRow["SYNCNTP"] != null)
-                            ethernet[i].SyncNTP = general.ConvertiToBoolean(myRow["SYNCNTP"]);
+                            ethernet[prog].SyncNTP = general.ConvertiToBoolean(myRow["SYNCNTP"]);
                         else
-                            ethernet[i].SyncNTP = false;
+                            ethernet[prog].SyncNTP = false;
 
                         if (myRow["TIMENTP"] != null)
-                            ethernet[i].TimeNTP = myRow["TIMENTP"].ToString();
+                            ethernet[prog].TimeNTP = myRow["TIMENTP"].ToString();
                         else
-                            ethernet[i].TimeNTP = "300";
+                            ethernet[prog].TimeNTP = "300";
 
                         if (myRow["PERIOD_KA"] != null)
                         {
-                            ethernet[i].period_ka = general.ConvertiToInt16(myRow["PERIOD_KA"]);
+                            ethernet[prog].period_ka = general.ConvertiToInt16(myRow["PERIOD_KA"]);
                         }
                         else
                         {
-                            ethernet[i].period_ka = 0;
+                            ethernet[prog].period_ka = 0;
                         }
 
                         if (myRow["SIA_EVENTLABEL"] != null)
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_EventLabel = general.ConvertiToByte(myRow["SIA_EVENTLABEL"]);
+                            ethernet[prog].SIA_IP_FLAGS.SIA_EventLabel = general.ConvertiToByte(myRow["SIA_EVENTLABEL"]);
                         }
                         else
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_EventLabel = 0;
+                            ethernet[prog].SIA_IP_FLAGS.SIA_EventLabel = 0;
                         }
 
                         if (myRow["SIA_PANELLABEL"] != null)
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_PanelLabel = general.ConvertiToByte(myRow["SIA_PANELLABEL"]);
+                            ethernet[prog].SIA_IP_FLAGS.SIA_PanelLabel = general.ConvertiToByte(myRow["SIA_PANELLABEL"]);
                         }
                         else
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_PanelLabel = 0;
+                            ethernet[prog].SIA_IP_FLAGS.SIA_PanelLabel = 0;
                         }
 
 
                         if (myRow["SIA_ZONELABEL"] != null)
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_ZoneLabel = general.ConvertiToByte(myRow["SIA_ZONELABEL"]);
+                            ethernet[prog].SIA_IP_FLAGS.SIA_ZoneLabel = general.ConvertiToByte(myRow["SIA_ZONELABEL"]);
                         }
                         else
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_ZoneLabel = 0;
+                            ethernet[prog].SIA_IP_FLAGS.SIA_ZoneLabel = 0;
                         }
 
 
                         if (myRow["SIA_POINTLABEL"] != null)
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_PointLabel = general.ConvertiToByte(myRow["SIA_POINTLABEL"]);
+                            ethernet[prog].SIA_IP_FLAGS.SIA_PointLabel = general.ConvertiToByte(myRow["SIA_POINTLABEL"]);
                         }
                         else
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_PointLabel = 0;
+                            ethernet[prog].SIA_IP_FLAGS.SIA_PointLabel = 0;
                         }
 
 
                         if (myRow["SIA_POINTSET"] != null)
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_PointSet = general.ConvertiToByte(myRow["SIA_POINTSET"]);
+                            ethernet[prog].SIA_IP_FLAGS.SIA_PointSet = general.ConvertiToByte(myRow["SIA_POINTSET"]);
                         }
                         else
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_PointSet = 0;
+                            ethernet[prog].SIA_IP_FLAGS.SIA_PointSet = 0;
                         }
 
                         if (myRow["SIA_BLOCKSET"] != null)
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_BlockSet = general.ConvertiToByte(myRow["SIA_BLOCKSET"]);
+                            ethernet[prog].SIA_IP_FLAGS.SIA_BlockSet = general.ConvertiToByte(myRow["SIA_BLOCKSET"]);
                         }
                         else
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_BlockSet = 0;
+                            ethernet[prog].SIA_IP_FLAGS.SIA_BlockSet = 0;
                         }
 
 
                         if (myRow["SIA_IP2RX_COMPATIBLE"] != null)
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_IP2RX_compatible = general.ConvertiToByte(myRow["SIA_IP2RX_COMPATIBLE"]);
+                            ethernet[prog].SIA_IP_FLAGS.SIA_IP2RX_compatible = general.ConvertiToByte(myRow["SIA_IP2RX_COMPATIBLE"]);
                         }
                         else
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_IP2RX_compatible = 0;
+                            ethernet[prog].SIA_IP_FLAGS.SIA_IP2RX_compatible = 0;
                         }
 
                         if (myRow["SIA_ZONESET"] != null)
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_ZoneSet = general.ConvertiToByte(myRow["SIA_ZONESET"]);
+                            ethernet[prog].SIA_IP_FLAGS.SIA_ZoneSet = general.ConvertiToByte(myRow["SIA_ZONESET"]);
                         }
                         else
                         {
-                            ethernet[i].SIA_IP_FLAGS.SIA_ZoneSet = 0;
+                            ethernet[prog].SIA_IP_FLAGS.SIA_ZoneSet = 0;
                         }
                 }
                 // No rows were changed, so this Update writes nothing. The commit only ends the

@@ -1140,7 +1140,7 @@ namespace Centrale2
             public T_MaskSoundPrg MaskSoundPrg;
             public uint EventoManutenzione;
             public byte EnaBroadcastGroupStatus;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 5)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]
             public byte[] AccessCode;
         }
 

@@ -1063,6 +1063,8 @@ namespace myLib
                             Retc = DirectClose(DATAUrl, ClientID, Token, Handle);
                             System.Threading.Thread.Sleep(2000);
                             Retc = DirectOpen(DATAUrl, ClientID, Token, IDCentrale, ref Handle);
+                            MyParam.Handle = Handle;
+                            sJSon = CompilaJSon_Req("DIRAWREAD", MyParam);
                         }
                         j++;
                     }
@@ -1135,6 +1137,8 @@ namespace myLib
                             Retc = DirectClose(DATAUrl, ClientID, Token, Handle);
                             System.Threading.Thread.Sleep(2000);
                             Retc = DirectOpen(DATAUrl, ClientID, Token, IDCentrale, ref Handle);
+                            MyParam.Handle = Handle;
+                            sJSon = CompilaJSon_Req("DIRAWWRITE", MyParam);
                         }
                         j++;
                     }

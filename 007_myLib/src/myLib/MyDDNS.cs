@@ -469,7 +469,7 @@ namespace myLib
                     // code. On an error reply, domList keeps whatever the caller passed in.
                     DDNSError error = MyDDNS.CheckError(task.Result.ToString(), ref domList);
 
-                    if (domList != null)
+                    if ((error == DDNSError.NoError || error == DDNSError.UnknownServerResponse) && domList != null)
                     {
                         // A reply such as "domains a.example b.example" leaves ["a.example",
                         // "b.example"]. Any other first token, e.g. "good", is reported as

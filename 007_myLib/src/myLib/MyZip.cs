@@ -84,7 +84,7 @@ namespace myLib
             }
             catch (Exception)
             {
-
+                throw;
             }
 
 

@@ -374,7 +374,7 @@ namespace myLib
                 // APIUrl is a composite format string whose {0} receives the request JSON, so the
                 // whole request travels in the URL. Any literal brace in APIUrl must be written
                 // doubled.
-                var newuri = new Uri(string.Format(APIUrl, sJSon));
+                var newuri = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
                 Task<HttpResponseMessage> taskResp = ws.GetAsync(newuri);
 
                 // Spins until the response arrives. HttpClient's default 100-second timeout ends
@@ -408,6 +408,7 @@ namespace myLib
                 // (once before the early return, once in finally), so a reused event would still
                 // be signalled and would release the next WaitOne at once.
                 waiter = new AutoResetEvent(false);
+                statusRet = 0;
 
                 Uri theUri = new Uri(string.Format(APIUrl, sJSon));
 
@@ -418,10 +419,10 @@ namespace myLib
                 MyClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(DownloadFileCallback);
                 MyClient.DownloadFileAsync(theUri, PathSoluzione, waiter);
                 // Blocks this thread until a completion callback sets the event. The method then
-                // returns 0 whatever the outcome; the transfer result is left only in statusRet.
+                // returns 0 only when the callback recorded a completed download (statusRet 100).
                 waiter.WaitOne();
 
-                return 0;
+                return statusRet == 100 ? 0 : 1;
             }
             catch
             {
@@ -502,6 +503,7 @@ namespace myLib
                 // outside this catch.
                 _frmBackUpDB.BeginInvoke(new MethodInvoker(delegate ()
                 {
+                    if (e.TotalBytesToReceive <= 0) return;
                     perc = Convert.ToInt32(Convert.ToDouble((Convert.ToDouble(e.BytesReceived) / Convert.ToDouble(e.TotalBytesToReceive))) * 100);
 
                     _frmBackUpDB.lblProgressDownload.Text = "Downloaded " + e.BytesReceived.ToString() + "/" + e.TotalBytesToReceive.ToString() + "b (" + perc.ToString() + "%)";
@@ -581,10 +583,10 @@ namespace myLib
         }
 
         /// <summary>
-        /// Upload codes: a cancel gives 0, the same as success, and a transport error gives 100.
+        /// Upload codes: a cancel gives 200 and a transport error gives 100.
         /// Otherwise statusRet takes the server's Status from the JSON reply, where 0 means saved.
-        /// If the reply does not parse, the finally still releases the caller and statusRet keeps
-        /// its earlier value.
+        /// If the reply does not parse, statusRet becomes 100 and the finally still releases the
+        /// caller.
         /// </summary>
         private static void UploadFileCallback(object sender, UploadFileCompletedEventArgs e)
         {
@@ -592,7 +594,7 @@ namespace myLib
             {
                 if (e.Cancelled)
                 {
-                    statusRet = 0;
+                    statusRet = 200;
                     waiter.Set();
                     return;
                 }
@@ -610,6 +612,10 @@ namespace myLib
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(Response_Parameters_SAVECONFIGURATION));
                 Response_Parameters_SAVECONFIGURATION p = (Response_Parameters_SAVECONFIGURATION)serializer.ReadObject(ms);
                 statusRet = p.Status;
+            }
+            catch
+            {
+                statusRet = 100;
             }
             finally
             {
@@ -638,7 +644,7 @@ namespace myLib
             try
             {
                 waiter = new AutoResetEvent(false);
-                Uri theUri = new Uri(string.Format(APIUrl, sJSon));
+                Uri theUri = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
 
                 MyClient = new System.Net.WebClient();
                 MyClient.Encoding = Encoding.UTF8;
@@ -736,7 +742,7 @@ namespace myLib
 
         /// <summary>
         /// Cancels the WebClient transfer started last. Its completion callback then sees
-        /// e.Cancelled, sets statusRet (0, or 200 for a backup download) and releases the waiting
+        /// e.Cancelled, sets statusRet (0, or 200 for a backup download or a configuration upload) and releases the waiting
         /// call.
         /// </summary>
         public virtual void Cancel_Upload_Download()

@@ -113,20 +113,24 @@ namespace IxraVex.Tests
         [Fact]
         public void ProgrammazioneScrittaERiletta()
         {
-            ApriCentrale(r => r.SmartLAN_F.LocalIP = "127.0.0.1");
+            // extinguishing board fitted (BusConfig bit 0)
+            ApriCentrale(r => { r.SmartLAN_F.LocalIP = "127.0.0.1"; r.Centrale.BusConfig = 0x01; });
             ram.Centrale.NightSilenceTime = 9;
             ram.ZoneBase[1].Label = "ZONA PROVA";
             ram.Timers[2].Start1 = 480;
+            ram.SchedaEstinz.ReleasedTime = 300;
             Campo<ToolStripButton>(frm, "toolStripButton2").PerformClick();
 
             ram.Centrale.NightSilenceTime = 1;
             ram.ZoneBase[1].Label = "";
             ram.Timers[2].Start1 = 0;
+            ram.SchedaEstinz.ReleasedTime = 0;
             Campo<ToolStripButton>(frm, "toolStripButton1").PerformClick();
 
             Assert.Equal((byte)9, ram.Centrale.NightSilenceTime);
             Assert.Equal("ZONA PROVA", ram.ZoneBase[1].Label.Trim());
             Assert.Equal(480u, ram.Timers[2].Start1);
+            Assert.Equal(300u, ram.SchedaEstinz.ReleasedTime);
         }
 
         [Fact]

@@ -877,7 +877,7 @@ namespace Centrale4
 
                     }
                     // Example with FinePtr = 300: Temp[301..1999] goes to Log[0..1698], then
-                    // Temp[0..299] goes to Log[1700..1999].
+                    // Temp[0..300] goes to Log[1699..1999].
                     for (int k =FinePtr+1; k < 2000; k++)
                     {
                         Log.Event[k - (FinePtr + 1)].OraData = Temp.Event[k].OraData;
@@ -885,12 +885,12 @@ namespace Centrale4
                         Log.Event[k - (FinePtr + 1)].Subject = Temp.Event[k].Subject;
                         Log.Event[k - (FinePtr + 1)].Status = Temp.Event[k].Status;
                     }
-                    for (int k = 0; k < FinePtr; k++)
+                    for (int k = 0; k <= FinePtr; k++)
                     {
-                        Log.Event[2000 - (FinePtr - k)].OraData = Temp.Event[k].OraData;
-                        Log.Event[2000 - (FinePtr - k)].EventID = Temp.Event[k].EventID;
-                        Log.Event[2000 - (FinePtr - k)].Subject = Temp.Event[k].Subject;
-                        Log.Event[2000 - (FinePtr - k)].Status = Temp.Event[k].Status;
+                        Log.Event[1999 - (FinePtr - k)].OraData = Temp.Event[k].OraData;
+                        Log.Event[1999 - (FinePtr - k)].EventID = Temp.Event[k].EventID;
+                        Log.Event[1999 - (FinePtr - k)].Subject = Temp.Event[k].Subject;
+                        Log.Event[1999 - (FinePtr - k)].Status = Temp.Event[k].Status;
                     }
                     ret = true;
                 }
@@ -1550,12 +1550,12 @@ namespace Centrale4
 
         /// <summary>
         /// Chooses the layout from the first three characters of the customer firmware. Anything
-        /// other than "1.0" uses the release 2 layout. The string must hold at least 3 characters,
-        /// or Substring throws.
+        /// other than "1.0" uses the release 2 layout. A shorter string is padded as in
+        /// LeggiReleaseFirmware, so "1" selects "1.0".
         /// </summary>
         public bool LeggiCentrale(byte panel, ref general.T_Centrale Centrale, globaldef.globaldatatype.StringheGlobaliType Stringhe, ref ToolStripProgressBar pb)
         {
-            switch (_cliente.Firmware.Substring(0, 3))
+            switch ((_cliente.Firmware.Length == 1 ? _cliente.Firmware + "." : _cliente.Firmware).PadRight(3, '0').Substring(0, 3))
             {
                 case "1.0":
                     return LeggiCentrale_100(panel, ref Centrale, Stringhe, ref pb);                    
@@ -2113,7 +2113,7 @@ namespace Centrale4
 
         public bool ScriviCentrale(byte panel, general.T_Centrale Centrale, globaldef.globaldatatype.StringheGlobaliType Stringhe, ref ToolStripProgressBar pb)
         {
-            switch (_cliente.Firmware.Substring(0, 3))
+            switch ((_cliente.Firmware.Length == 1 ? _cliente.Firmware + "." : _cliente.Firmware).PadRight(3, '0').Substring(0, 3))
             {
                 case "1.0":
                     return ScriviCentrale_100(panel, Centrale, Stringhe, ref pb);
@@ -2695,34 +2695,34 @@ namespace Centrale4
                 }
                 for (i = 0; i < n1; i++)
                 {
-                    ret = ScriviZona(panel, ZoneBase[i], i, Stringhe, _Cliente, ref pb);
+                    ret &= ScriviZona(panel, ZoneBase[i], i, Stringhe, _Cliente, ref pb);
                 }
                 if (Is4P && myLib.general.IsBitSet(BusConfig, 4))
                 {
                     for (j = 0; j < 8; j++)
                     {
-                        ret = ScriviZona(panel, ZoneExp1[j], (4 + j), Stringhe, _Cliente, ref pb);
+                        ret &= ScriviZona(panel, ZoneExp1[j], (4 + j), Stringhe, _Cliente, ref pb);
                     }
                 }
                 if (myLib.general.IsBitSet(BusConfig, 5))
                 {
                     for (j = 0; j < 8; j++)
                     {
-                        ret = ScriviZona(panel, ZoneExp2[j], (12 + j), Stringhe, _Cliente, ref pb);
+                        ret &= ScriviZona(panel, ZoneExp2[j], (12 + j), Stringhe, _Cliente, ref pb);
                     }
                 }
                 if (myLib.general.IsBitSet(BusConfig, 6))
                 {
                     for (j = 0; j < 8; j++)
                     {
-                        ret = ScriviZona(panel, ZoneExp3[j], (20 + j), Stringhe, _Cliente, ref pb);
+                        ret &= ScriviZona(panel, ZoneExp3[j], (20 + j), Stringhe, _Cliente, ref pb);
                     }
                 }
                 if (myLib.general.IsBitSet(BusConfig, 7))
                 {
                     for (j = 0; j < 8; j++)
                     {
-                        ret = ScriviZona(panel, ZoneExp4[j], (28 + j), Stringhe, _Cliente, ref pb);
+                        ret &= ScriviZona(panel, ZoneExp4[j], (28 + j), Stringhe, _Cliente, ref pb);
                     }
                 }
                 return ret;
@@ -3444,6 +3444,7 @@ namespace Centrale4
                     SchedaEst.Mode = buffer[4];
                     SchedaEst.PreExtTime = (UInt32)((buffer[6] << 8) |  buffer[5]);
                     SchedaEst.ExtintionTime = (UInt32)((buffer[8] << 8) |  buffer[7]);
+                    SchedaEst.ReleasedTime = (UInt32)((buffer[10] << 8) | buffer[9]);
                     SchedaEst.PreExtManTime = (UInt32)((buffer[12] << 8) | buffer[11]);
                     SchedaEst.ConfirmExt = (UInt32)((buffer[14] << 8) | buffer[13]);
                     SchedaEst.PausaFraScariche = (UInt32)((buffer[16] << 8) | buffer[15]);

@@ -34,13 +34,13 @@ namespace IxraVex.Tests
         }
 
         /// <summary>As FormMain.nuovoCliente (case SmartLine): RAM initialised, FrmMain hosted in a tab.</summary>
-        private void ApriCentrale(Action<general.Tag_RAM_Globale> prima = null, long seriale = 0)
+        private void ApriCentrale(Action<general.Tag_RAM_Globale> prima = null, long seriale = 0, short modello = 1)
         {
             new general();
-            dati.InizializzaCliente(ref cliente, 3, 1, general.Release[1, 0]);
+            dati.InizializzaCliente(ref cliente, 3, modello, general.Release[1, 0]);
             cliente.Seriale = seriale;
             ram = new general.Tag_RAM_Globale();
-            new general().InizializzaRAMGlobale(ref ram, ref dati.StringheGlobali, 3, 1, general.Release[1, 0]);
+            new general().InizializzaRAMGlobale(ref ram, ref dati.StringheGlobali, 3, modello, general.Release[1, 0]);
             prima?.Invoke(ram);
             frm = new FrmMain(ref cliente, ref dati, ref ram);
             frm.TopLevel = false;
@@ -257,6 +257,19 @@ namespace IxraVex.Tests
             }
             Assert.Equal(atteso, display.Numero);
             Campo<CheckBox>(pagina, "ChkRT").Checked = false;
+        }
+
+        [Fact]
+        public void ZonaDiEspansioneDelModello0SulSuoBit()
+        {
+            // Model 0 lists two base zones; expansion 1 (addresses 4-11) follows them in the list.
+            ApriCentrale(r => { r.Centrale.BusConfig = 0x10; r.Centrale.ZeroAuxOnMask = 1; }, modello: 0);
+            var pagina = new FrmOUTAuxR(ref ram, ref dati, cliente) { TopLevel = false };
+            host.Controls.Add(pagina);
+            pagina.Show();
+            Campo<CheckedListBox>(pagina, "clbZone").SetItemChecked(2, true);
+            pagina.Close();
+            Assert.Equal((byte)0x10, ram.Centrale.ZoneMask[0]);
         }
 
         [Fact]

@@ -286,7 +286,7 @@ namespace Centrale4
         
         /// <summary>
         /// Maps each checklist row to its zone address, in the same order CaricaCheckList adds
-        /// rows. Addresses 0-3 are always present. Each expansion flagged in BusConfig bits 4-7
+        /// rows. Base rows map to addresses 0-3 (0-1 when Modello is 0). Each expansion flagged in BusConfig bits 4-7
         /// adds 8 consecutive addresses. For example, with only bit 5 set, rows 4-11 map to 12-19.
         /// Unused slots stay 0xFF.
         /// </summary>
@@ -296,15 +296,15 @@ namespace Centrale4
             byte j = 0;
             byte k = 0;
             for (k = 0; k < TempVal.Length; k++) TempVal[k] = 0xFF;
-            // The first four rows are always addresses 0-3, even though the list shows only two
-            // base zones when Modello is 0.
+            // The base rows are addresses 0-3. When Modello is 0 the list shows only two base
+            // zones, so expansion rows start at row 2.
             TempVal[0] = 0;
             TempVal[1] = 1;
             TempVal[2] = 2;
             TempVal[3] = 3;
             // The bus-bit checks below must keep the same order as VerificaSchedeEspanzione, or
             // rows and addresses drift apart.
-            j = 4;
+            j = (byte)(_Cliente.Modello == 0 ? 2 : 4);
             if (general.IsBitSet(_Tag_Ram.Centrale.BusConfig, Convert.ToByte(4)))
             {
                 for (k = 0; k < 8; k++)

@@ -115,7 +115,7 @@ namespace Centrale4
 			array[3] = 3;
 			// b is the next free checklist position. Each present board appends its 8 zones right
 			// after the previous ones, so positions are packed while addresses are not.
-			b = 4;
+			b = (byte)((_Cliente.Modello == 0) ? 2 : 4);
 			// BusConfig bits 4–7 tell whether expansion boards 1–4 are present. Board k always
 			// owns addresses 4 + 8·(k−1) to 11 + 8·(k−1). Example: with only bit 5 set, positions
 			// 4–11 map to addresses 12–19.

@@ -740,7 +740,8 @@ namespace Centrale4
             addr[1] = 1;
             addr[2] = 2;
             addr[3] = 3;
-            j = 4;
+            // Model 0 lists only two base zones, matching CaricaCheckList.
+            j = (byte)(_Cliente.Modello == 0 ? 2 : 4);
             // Each BusConfig bit 4..7 adds one card of 8 zones, at addresses 4, 12, 20 and 28. The
             // checks must stay in this order to match the order in which CaricaCheckList appends
             // the card labels.

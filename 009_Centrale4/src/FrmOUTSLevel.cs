@@ -70,13 +70,14 @@ namespace Centrale4
             for (i = 0; i < TabIndirizziZone.Length; i++)
                 TabIndirizziZone[i] = 0xFF;
 
-            // The first four addresses are always present. For example, with only bus bits 4 and 6
+            // The first four addresses are present, only the first two for model 0. For example,
+            // on other models with only bus bits 4 and 6
             // set, the table is 0,1,2,3, then 4..11, then 20..27, and all later slots are 0xFF.
             TabIndirizziZone[0] = 0;
             TabIndirizziZone[1] = 1;
             TabIndirizziZone[2] = 2;
             TabIndirizziZone[3] = 3;
-            len = 4;
+            len = (byte)(_Cliente.Modello == 0 ? 2 : 4);
 
             // Bits 4 to 7 of BusConfig each enable one expansion board. Board n takes addresses
             // 4+8(n-1) to 11+8(n-1), so addresses stay fixed even when an earlier board is absent.
@@ -661,9 +662,8 @@ namespace Centrale4
                     break;
                 case 4:
                     clb.Items.Clear();
-                    // Model 0 has 2 base zones, other models have 4. The address table always
-                    // reserves 4, so with model 0 the rows of the expansion boards map to
-                    // addresses 2 and 3 of the base zones.
+                    // Model 0 has 2 base zones, other models have 4. The address table reserves
+                    // the same number of rows, so the expansion rows follow the base rows.
                     if (_Cliente.Modello == 0)
                         NumeroProgrammabili = 2;
                     else NumeroProgrammabili = 4;

@@ -55,7 +55,7 @@ namespace Centrale4
         }
         /// <summary>
         /// Builds the table that maps list rows to logical zone addresses. The first four rows are
-        /// always the panel's own zones 0..3. Each expansion board present, per BusConfig bits
+        /// the panel's own zones 0..3 (only two rows, 0..1, for Modello 0). Each expansion board present, per BusConfig bits
         /// 4..7, then adds its eight fixed addresses (4..11, 12..19, 20..27, 28..35) at the next
         /// free rows. Missing boards leave no gap, so the rows stay packed. For example, with only
         /// boards 1 and 3 fitted, rows 4..11 hold 4..11 and rows 12..19 hold 20..27. Unused cells
@@ -75,8 +75,8 @@ namespace Centrale4
             TabIndirizziZone[1] = 1;
             TabIndirizziZone[2] = 2;
             TabIndirizziZone[3] = 3;
-            // il primo indirizzo disponibile per scriverci dentro e' 4
-            index = 4;
+            // il primo indirizzo disponibile per scriverci dentro e' 4 (2 per il modello 0, che elenca due zone di centrale)
+            index = (byte)((_Cliente.Modello == 0) ? 2 : 4);
             // se c'e' la scheda di espansione 1, metti gli indirizzi dell'espansione 1 nelle celle 4,5,6,7,8,9,10,11
             //!!!!!!!ATTENZIONE: il nro dei campi del vettore che contiene gli indirizzi logici delle zone e
             //                   le posizioni dei nomi delle zone in stringheglobali DEVONO coincidere

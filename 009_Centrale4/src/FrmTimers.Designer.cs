@@ -373,7 +373,7 @@ namespace Centrale4
                         row.Appearance.BackColor = Color.White;
                         if (Convert.ToInt16(griglia.Rows[i].Cells["giorno"].Value) == 0)
                             griglia.Rows[i].Cells["giorno"].Value = 0xFF;
-                        if (Convert.ToInt16(griglia.Rows[i].Cells["mese"].Value) == 1)
+                        if (Convert.ToInt16(griglia.Rows[i].Cells["mese"].Value) == 0)
                             griglia.Rows[i].Cells["mese"].Value = 0xFF;
                         if (Convert.ToInt16(griglia.Rows[i].Cells["anno"].Value) == 2000)
                             griglia.Rows[i].Cells["anno"].Value = 0xFF;

@@ -365,8 +365,9 @@ namespace Centrale4
 
         /// <summary>
         /// Maps each row of a zone checklist to its absolute zone address. The result drives the
-        /// AZMMask bytes: the bit is address % 8 and the byte is address / 8. Rows 0-3 are always
-        /// base addresses 0-3. Each expansion board whose BusConfig bit (4-7) is set adds 8 rows,
+        /// AZMMask bytes: the bit is address % 8 and the byte is address / 8. Rows 0-3 are base
+        /// addresses 0-3 (only rows 0-1 for Modello 0, which lists 2 base zones). Each expansion
+        /// board whose BusConfig bit (4-7) is set adds 8 rows, right after the base rows,
         /// in board order, at the fixed address blocks 4, 12, 20 and 28. Example: if only bits 4
         /// and 6 are set, rows 4-11 map to 4-11 and rows 12-19 map to 20-27. Unused rows stay 0xFF.
         /// </summary>
@@ -382,7 +383,7 @@ namespace Centrale4
             MyArrayId[1] = 1;
             MyArrayId[2] = 2;
             MyArrayId[3] = 3;
-            j = 4;
+            j = (Byte)(this._Cliente.Modello == 0 ? 2 : 4);
 
             if (myLib.general.IsBitSet(_Tag_Ram.Centrale.BusConfig, Convert.ToByte(4)))
             {

@@ -146,12 +146,13 @@ namespace Centrale5
             if (ris0 == 0 & ris1 == 0)
             {
                 //prelevo il puntatore alle descrizioni
-                ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
+                ris2 = ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
                 // The pointer is two bytes, low byte first, plus the model offset. For example,
                 // kllo = {0x34, 0x12} with an offset of 0x010000 gives 0x011234.
                 buffer_num = kllo[1] * 256 + kllo[0] + IncrementoFlash;
                 //scrivo sulla centrale
-                ris2 = write_d_d(_dummy2, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
+                if (ris2 == 0)
+                    ris2 = write_d_d(_dummy2, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
             }
             pb1.Value = 4;
             if (ris0 == 0 & ris1 == 0 & ris2 == 0)
@@ -162,17 +163,17 @@ namespace Centrale5
             if (ris0 == 0 & ris1 == 0 & ris2 == 0 & ris3 == 0 & ris4 == 0)
             {
                 //prelevo il puntatore alle descrizioni
-                ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
+                ris5 = ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
                 // The relay description pointer is read the same way and combined with the same
                 // offset.
                 buffer_num = kllo[1] * 256 + kllo[0] + IncrementoFlash;
                 //scrivo sulla centrale
-                ris5 = write_d_d(_dummy5, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
+                if (ris5 == 0)
+                    ris5 = write_d_d(_dummy5, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
             }
             pb1.Visible = false;
-            // Success depends on steps 0 to 4. The outcome of the fixed-output description write
-            // does not change the return value.
-            if (ris0 == 0 & ris1 == 0 & ris2 == 0 & ris3 == 0 & ris4 == 0)
+            // Success depends on steps 0 to 4 and on the fixed-output description write.
+            if (ris0 == 0 & ris1 == 0 & ris2 == 0 & ris3 == 0 & ris4 == 0 & ris5 == 0)
             {
                 return true; //scrittura ok
             }
@@ -190,6 +191,8 @@ namespace Centrale5
                     MessaggioErrore("{0x0233}", ris3); //Errore scrittura zone terminali
                 else if (ris4 != 0)
                     MessaggioErrore("{0x0234}", ris4); //Errore scrittura uscite fisse
+                else if (ris5 != 0)
+                    MessaggioErrore("{0x0738}", ris5); //Errore scrittura descrizioni uscite fisse
                 return false; //ho ricevuto un errore
             }
         }
@@ -308,10 +311,11 @@ namespace Centrale5
             if (ris0 == 0 & ris1 == 0)
             {
                 //prelevo il puntatore alle descrizioni
-                ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
+                ris2 = ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
                 buffer_num = kllo[1] * 256 + kllo[0] + IncrementoFlash;
                 //scrivo sulla centrale
-                ris2 = write_d_d(_dummy2, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
+                if (ris2 == 0)
+                    ris2 = write_d_d(_dummy2, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
             }
             pb1.Value = 4;
             // The byte count and the buffer size both use MAX_NUM_DATI_ZONE and must stay equal.
@@ -323,13 +327,14 @@ namespace Centrale5
             if (ris0 == 0 & ris1 == 0 & ris2 == 0 & ris3 == 0 & ris4 == 0)
             {
                 //prelevo il puntatore alle descrizioni
-                ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
+                ris5 = ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
                 buffer_num = kllo[1] * 256 + kllo[0] + IncrementoFlash;
                 //scrivo sulla centrale
-                ris5 = write_d_d(_dummy5, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
+                if (ris5 == 0)
+                    ris5 = write_d_d(_dummy5, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
             }
             pb1.Visible = false;
-            if (ris0 == 0 & ris1 == 0 & ris2 == 0 & ris3 == 0 & ris4 == 0)
+            if (ris0 == 0 & ris1 == 0 & ris2 == 0 & ris3 == 0 & ris4 == 0 & ris5 == 0)
             {
                 return true; //scrittura ok
             }
@@ -345,6 +350,8 @@ namespace Centrale5
                     MessaggioErrore("{0x0238}", ris3); //Errore scrittura zone terminali
                 else if (ris4 != 0)
                     MessaggioErrore("{0x0239}", ris4); //Errore scrittura uscite fisse
+                else if (ris5 != 0)
+                    MessaggioErrore("{0x0738}", ris5); //Errore scrittura descrizioni uscite fisse
                 return false; //ho ricevuto un errore
             }
         }
@@ -469,10 +476,11 @@ namespace Centrale5
 			if (ris0 == 0 & ris1 == 0)
 			{
 				//prelevo il puntatore alle descrizioni
-				ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
+				ris2 = ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
 				buffer_num = kllo[1] * 256 + kllo[0] + IncrementoFlash;
 				//scrivo sulla centrale
-				ris2 = write_d_d(_dummy2, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
+				if (ris2 == 0)
+					ris2 = write_d_d(_dummy2, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
 			}
 			pb1.Value = 4;
 			if (ris0 == 0 & ris1 == 0 & ris2 == 0)

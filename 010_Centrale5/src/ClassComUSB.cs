@@ -76,6 +76,7 @@ namespace Centrale5
         {
             byte Dato;
             bool Flag=true;
+            int Inizio = DataRetLength;
             switch (s_TypeUsb)
             {
                 case ("COM"):
@@ -96,8 +97,11 @@ namespace Centrale5
                             }
                             catch (TimeoutException) { Flag = false; }
                         }
-                        // Masks every element of DataRet, not only the bytes read in this call.
-                        CodificaXOR(ref DataRet);
+                        // Masks only the bytes read in this call.
+                        byte[] Letti = new byte[DataRetLength - Inizio];
+                        Array.Copy(DataRet, Inizio, Letti, 0, Letti.Length);
+                        CodificaXOR(ref Letti);
+                        Array.Copy(Letti, 0, DataRet, Inizio, Letti.Length);
                         return true;
                     }
                     else return false;

@@ -588,7 +588,7 @@ namespace Centrale5
             // Programmazione supervisione win - radio
             t_superv_iv[0] = _ram.Centrale.t_superv_viaradio;
 
-            risp1 = write_d_d(sequenza, 2, mappaRam.eep_options, 2, 255, 0, PortaSeriale, 0);
+            if (risp1 == 0) risp1 = write_d_d(sequenza, 2, mappaRam.eep_options, 2, 255, 0, PortaSeriale, 0);
             risp3 = write_d_d(baudrate, 1, mappaRam.eep_bus_baudrate, 1, 255, 0, PortaSeriale, 0);
             risp4 = write_d_d(ritardo_av, 1, mappaRam.eep_delay_fault_ac, 1, 255, 0, PortaSeriale, 0);
             // t_evperiod holds the bytes from BitConverter.GetBytes in machine byte order, which
@@ -737,7 +737,7 @@ namespace Centrale5
             // guasti qnon pronto impianto
             guasti_non_pronto = BitConverter.GetBytes(_ram.Centrale.guasti_non_pronto);
 
-            risp1 = write_d_d(sequenza, 2, mappaRam.eep_options, 2, 255, 0, PortaSeriale, 0);
+            if (risp1 == 0) risp1 = write_d_d(sequenza, 2, mappaRam.eep_options, 2, 255, 0, PortaSeriale, 0);
             risp3 = write_d_d(baudrate, 1, mappaRam.eep_bus_baudrate, 1, 255, 0, PortaSeriale, 0);
             risp4 = write_d_d(ritardo_av, 1, mappaRam.eep_delay_fault_ac, 1, 255, 0, PortaSeriale, 0);
             risp10 = write_d_d(t_evperiod, 2, mappaRam.eep_periodicita, 2, 255, 0, PortaSeriale, 0);

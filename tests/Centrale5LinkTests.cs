@@ -47,7 +47,7 @@ namespace IxraVex.Tests
 
         /// <summary>The part's link (internal class Comm) as its pages make it, connection opened, then one of
         /// its reads or writes of the programming and the connection closed.</summary>
-        private bool Comm(byte tipoComm, string metodo, general.Tag_RAM_Globale ram)
+        private bool Comm(byte tipoComm, string metodo, general.Tag_RAM_Globale ram, object quale = null)
         {
             dati.CommSettings[7].TipoComm = tipoComm;
             Type tipo = typeof(general).Assembly.GetType("Centrale5.Comm");
@@ -55,7 +55,9 @@ namespace IxraVex.Tests
                 new object[] { ram, dati, cliente, (byte)0, true }, null);
             try
             {
-                return (bool)tipo.GetMethod(metodo).Invoke(comm, new object[] { ram, 0xffff, new ToolStripProgressBar() });
+                MethodInfo m = tipo.GetMethod(metodo);
+                return (bool)m.Invoke(comm, m.GetParameters().Length == 2 ? new object[] { ram, new ToolStripProgressBar() }
+                    : new object[] { ram, quale ?? 0xffff, new ToolStripProgressBar() });
             }
             finally
             {
@@ -77,6 +79,19 @@ namespace IxraVex.Tests
             general.Tag_RAM_Globale seriale = NuovaRam();
             Assert.True(Comm(0, "LeggiPartizioni", seriale));
             Assert.Equal(45, (int)seriale.Aree[1].tempo_ingresso);
+        }
+
+        /// <summary>6.0: a test-connection address shorter than 15 characters is written and reads back.</summary>
+        [Fact]
+        public void IndirizzoIpCortoDeiParametriSiRilegge()
+        {
+            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[7, 0]);
+            general.Tag_RAM_Globale ram = NuovaRam();
+            ram.Centrale.TestConnessioneIP.IPAddress = "10.0.0.1";
+            Assert.True(Comm(1, "ScriviParametriCentrale", ram));
+            general.Tag_RAM_Globale letta = NuovaRam();
+            Assert.True(Comm(1, "LeggiParametriCentrale", letta));
+            Assert.Equal("10.0.0.1", letta.Centrale.TestConnessioneIP.IPAddress.TrimEnd('\0'));
         }
     }
 }

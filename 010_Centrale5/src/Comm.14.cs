@@ -111,7 +111,8 @@ namespace Centrale5
 
                 // Only the first two option bytes go out here, and they come from the buffer that
                 // was read and modified above.
-                retOpzioni = write_d_d(opzioni, 2, mappaRam.eep_options, 2, byte.MaxValue, 0, PortaSeriale, 0);
+                if (retOpzioni == 0)
+                    retOpzioni = write_d_d(opzioni, 2, mappaRam.eep_options, 2, byte.MaxValue, 0, PortaSeriale, 0);
                 retBaud = write_d_d(baud, 1, mappaRam.eep_bus_baudrate, 1, byte.MaxValue, 0, PortaSeriale, 0);
                 retRitardoRete = write_d_d(ritardoRete, 1, mappaRam.eep_delay_fault_ac, 1, byte.MaxValue, 0, PortaSeriale, 0);
                 retPeriodicita = write_d_d(periodicita, 2, mappaRam.eep_periodicita, 2, byte.MaxValue, 0, PortaSeriale, 0);
@@ -259,7 +260,8 @@ namespace Centrale5
                 supervisione[0] = _ram.Centrale.t_superv_viaradio;
                 ritardoBatteria[0] = _ram.Centrale.ritardo_batt_bassa;
 
-                retOpzioni = write_d_d(opzioni, 2, mappaRam.eep_options, 2, byte.MaxValue, 0, PortaSeriale, 0);
+                if (retOpzioni == 0)
+                    retOpzioni = write_d_d(opzioni, 2, mappaRam.eep_options, 2, byte.MaxValue, 0, PortaSeriale, 0);
                 retBaud = write_d_d(baud, 1, mappaRam.eep_bus_baudrate, 1, byte.MaxValue, 0, PortaSeriale, 0);
                 retRitardoRete = write_d_d(ritardoRete, 1, mappaRam.eep_delay_fault_ac, 1, byte.MaxValue, 0, PortaSeriale, 0);
                 // The four intervals fill the 8 bytes at eep_periodicita in order, two bytes each.
@@ -304,8 +306,8 @@ namespace Centrale5
                 {
                     byte[] indirizzoIP = new byte[15];
                     indirizzoIP = MyGetBytes(_ram.Centrale.TestConnessioneIP.IPAddress);
-                    // Exactly 15 bytes of the encoded address are copied into bytes 6 to 20.
-                    for (int k = 0; k < 15; k++)
+                    // Up to 15 bytes of the encoded address are copied, starting at byte 6.
+                    for (int k = 0; k < Math.Min(15, indirizzoIP.Length); k++)
                         testConnessione[6 + k] = indirizzoIP[k];
                 }
 
@@ -432,7 +434,8 @@ namespace Centrale5
                 supervisione[0] = _ram.Centrale.t_superv_viaradio;
                 ritardoBatteria[0] = _ram.Centrale.ritardo_batt_bassa;
 
-                retOpzioni = write_d_d(opzioni, 2, mappaRam.eep_options, 2, byte.MaxValue, 0, PortaSeriale, 0);
+                if (retOpzioni == 0)
+                    retOpzioni = write_d_d(opzioni, 2, mappaRam.eep_options, 2, byte.MaxValue, 0, PortaSeriale, 0);
                 retBaud = write_d_d(baud, 1, mappaRam.eep_bus_baudrate, 1, byte.MaxValue, 0, PortaSeriale, 0);
                 retRitardoRete = write_d_d(ritardoRete, 1, mappaRam.eep_delay_fault_ac, 1, byte.MaxValue, 0, PortaSeriale, 0);
                 retPeriodicita = write_d_d(periodicita, 8, mappaRam.eep_periodicita, 8, byte.MaxValue, 0, PortaSeriale, 0);
@@ -468,7 +471,7 @@ namespace Centrale5
                 {
                     byte[] indirizzoIP = new byte[15];
                     indirizzoIP = MyGetBytes(_ram.Centrale.TestConnessioneIP.IPAddress);
-                    for (int k = 0; k < 15; k++)
+                    for (int k = 0; k < Math.Min(100, indirizzoIP.Length); k++)
                         testConnessione[6 + k] = indirizzoIP[k];
                 }
 

@@ -97,9 +97,9 @@ namespace Centrale5 {
                                         }
                                         tentativi++;
                                     }
-                                    // iret is assigned per chunk, so after the loop it reflects
-                                    // the chunk written last.
-                                    if (risp < 0) iret = 1; else iret = 0;
+                                    // iret is only raised per chunk, so one failed chunk leaves
+                                    // the result at 1.
+                                    if (risp < 0) iret = 1;
                                 }
                                 // After the loop, i equals count, so i * max_size_pkt is the
                                 // offset of the tail. Example: with count 2, the tail starts at
@@ -125,7 +125,7 @@ namespace Centrale5 {
                                             tentativi++;
                                         }
                                     }
-                                    if (risp < 0) iret = 1; else iret = 0;
+                                    if (risp < 0) iret = 1;
                                 }
                             }
                             else {
@@ -540,11 +540,11 @@ namespace Centrale5 {
                                     risp = -1;
                                     tentativi = 0;
 
-                                    // Each cloud chunk's result overwrites iret, so the value
-                                    // returned is that of the tail chunk, or of the last full
-                                    // chunk when there is no tail. All chunks are read and copied
-                                    // whatever the earlier results were.
-                                    iret = _MyCloud.read_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, ref appoggio, indice, max_size_pkt, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], codiceDispositivo);
+                                    // A nonzero cloud chunk result is kept in iret, so one failed
+                                    // chunk makes the whole read fail. All chunks are read and
+                                    // copied whatever the earlier results were.
+                                    risp = _MyCloud.read_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, ref appoggio, indice, max_size_pkt, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], codiceDispositivo);
+                                    if (risp != 0) iret = (byte)risp;
                                     appoggio.CopyTo(Punt, i * max_size_pkt);
                                 }
                                 if (resto > 0) {
@@ -553,7 +553,8 @@ namespace Centrale5 {
                                     risp = -1;
                                     tentativi = 0;
 
-                                    iret = _MyCloud.read_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, ref appoggio, indice, resto, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], codiceDispositivo);
+                                    risp = _MyCloud.read_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, ref appoggio, indice, resto, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], codiceDispositivo);
+                                    if (risp != 0) iret = (byte)risp;
                                     appoggio.CopyTo(Punt, i * max_size_pkt);
                                 }
                             }

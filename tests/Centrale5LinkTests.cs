@@ -81,6 +81,18 @@ namespace IxraVex.Tests
             Assert.Equal(45, (int)seriale.Aree[1].tempo_ingresso);
         }
 
+        /// <summary>3.0: the events' siren pattern bits, which a read moves out of the record, a group write puts back.</summary>
+        [Fact]
+        public void SchemaSirenaDegliEventiSiRilegge()
+        {
+            general.Tag_RAM_Globale ram = NuovaRam();
+            ram.eventi[0].pattern_sirena = 5;
+            Assert.True(Comm(1, "ScriviGruppoEventi", ram, (short)general.IDX_ALLARME_ZONA));
+            general.Tag_RAM_Globale letta = NuovaRam();
+            Assert.True(Comm(1, "LeggiGruppoEventi", letta, (short)general.IDX_ALLARME_ZONA));
+            Assert.Equal(5, (int)letta.eventi[0].pattern_sirena);
+        }
+
         /// <summary>6.0: a test-connection address shorter than 15 characters is written and reads back.</summary>
         [Fact]
         public void IndirizzoIpCortoDeiParametriSiRilegge()

@@ -298,18 +298,18 @@ namespace Centrale5
                 case "6.0":
                     ret = LeggiGruppoEventi40(ref _ram, Gruppo, ref pb1);
                     // From 6.0 onward the LIM data is read as well, but only for groups below
-                    // MAX_NUM_TIPI_EVENTO. In that case ret is overwritten, so the result reflects
-                    // only the LIM read.
+                    // MAX_NUM_TIPI_EVENTO. In that case the result reflects both the main read
+                    // and the LIM read.
                     if (Gruppo < general.MAX_NUM_TIPI_EVENTO) 
                     {
-                        ret = LeggiEventLim(ref _ram, Gruppo, ref pb1);
+                        ret = LeggiEventLim(ref _ram, Gruppo, ref pb1) && ret;
                     }
                     break;
                 default:
                     ret = LeggiGruppoEventi40(ref _ram, Gruppo, ref pb1);
                     if (Gruppo < general.MAX_NUM_TIPI_EVENTO) 
                     {
-                        ret = LeggiEventLim(ref _ram, Gruppo, ref pb1);
+                        ret = LeggiEventLim(ref _ram, Gruppo, ref pb1) && ret;
                     }
                     break;
             }
@@ -415,12 +415,15 @@ namespace Centrale5
                 buffer[(n * general.MAX_NUM_DATI_EVENTI) + 9] = _ram.eventi[n + LowerBound].uscita_off;
                 buffer[(n * general.MAX_NUM_DATI_EVENTI) + 10] = _ram.eventi[n + LowerBound].event_code_att;
                 buffer[(n * general.MAX_NUM_DATI_EVENTI) + 11] = _ram.eventi[n + LowerBound].event_code_rip;
-                // The 3.0 write packs 16 bytes per record. pattern_sirena is not added back into
-                // bits 2 and 3 of byte 1 or bit 4 of byte 4 here.
+                // The 3.0 write packs 16 bytes per record. pattern_sirena is added back into
+                // bits 2 and 3 of byte 1 and bit 4 of byte 4 below.
                 buffer[(n * general.MAX_NUM_DATI_EVENTI) + 12] = (byte)(_ram.eventi[n + LowerBound].output_added_on & 0xFF);
                 buffer[(n * general.MAX_NUM_DATI_EVENTI) + 13] = (byte)((_ram.eventi[n + LowerBound].output_added_on & 0xFF00) >> 8);
                 buffer[(n * general.MAX_NUM_DATI_EVENTI) + 14] = _ram.eventi[n + LowerBound].output_added_off;
                 buffer[(n * general.MAX_NUM_DATI_EVENTI) + 15] = _ram.eventi[n + LowerBound].scelta_sia;
+                buffer[(n * general.MAX_NUM_DATI_EVENTI) + 1] = myLib.general.SetBit(buffer[(n * general.MAX_NUM_DATI_EVENTI) + 1], 2, myLib.general.IsBitSet((byte)_ram.eventi[n + LowerBound].pattern_sirena, 0));
+                buffer[(n * general.MAX_NUM_DATI_EVENTI) + 1] = myLib.general.SetBit(buffer[(n * general.MAX_NUM_DATI_EVENTI) + 1], 3, myLib.general.IsBitSet((byte)_ram.eventi[n + LowerBound].pattern_sirena, 1));
+                buffer[(n * general.MAX_NUM_DATI_EVENTI) + 4] = myLib.general.SetBit(buffer[(n * general.MAX_NUM_DATI_EVENTI) + 4], 4, myLib.general.IsBitSet((byte)_ram.eventi[n + LowerBound].pattern_sirena, 2));
             }
 
             for (int j = 0; j < 16; j++)
@@ -563,17 +566,17 @@ namespace Centrale5
                 case "6.0":
                     ret = ScriviGruppoEventi40(ref _ram, Gruppo, ref pb1);
                     // From 6.0 onward the LIM data for the group is written too, and its result
-                    // replaces ret.
+                    // is combined with ret.
                     if (Gruppo < general.MAX_NUM_TIPI_EVENTO) 
                     {
-                        ret = ScriviEventLim(_ram, Gruppo, ref pb1);
+                        ret = ScriviEventLim(_ram, Gruppo, ref pb1) && ret;
                     }
                     break;
                 default:
                     ret = ScriviGruppoEventi40(ref _ram, Gruppo, ref pb1);
                     if (Gruppo < general.MAX_NUM_TIPI_EVENTO) 
                     {
-                        ret = ScriviEventLim(_ram, Gruppo, ref pb1);
+                        ret = ScriviEventLim(_ram, Gruppo, ref pb1) && ret;
                     }
                     break;
             }

@@ -489,11 +489,11 @@ namespace Centrale5
 				case "6.0":
 					e = LeggiEventi_60(ref _ram, quale, ref pb1);
 					// On 6.0, the limit records are read after the event table, and their result
-					// overwrites e. The returned value therefore reflects only the last read
-					// performed.
+					// is combined with e. The returned value is true only if every read
+					// performed succeeded.
 					if (quale == 65535)
 					{
-						e = LeggiEventLim(ref _ram, 65535, ref pb1);
+						e &= LeggiEventLim(ref _ram, 65535, ref pb1);
 					}
 					else
 					{
@@ -504,7 +504,7 @@ namespace Centrale5
 						if (general.DeterminaGruppoEvento_6(quale) > general.IDX_TEST_PERIODICI)
 						{
 							general.DeterminaLBound_Miscelannea(_cliente.Firmware, ref i);
-							e = LeggiEventLim(ref _ram, general.IDX_TEST_PERIODICI + (quale - i) + 1, ref pb1);
+							e &= LeggiEventLim(ref _ram, general.IDX_TEST_PERIODICI + (quale - i) + 1, ref pb1);
 						}
 					}
 					break;
@@ -514,14 +514,14 @@ namespace Centrale5
 					e = LeggiEventi_60(ref _ram, quale, ref pb1);
 					if (quale == 65535)
 					{
-						e = LeggiEventLim(ref _ram, 65535, ref pb1);
+						e &= LeggiEventLim(ref _ram, 65535, ref pb1);
 					}
 					else
 					{
 						if (general.DeterminaGruppoEvento_6(quale) > general.IDX_TEST_PERIODICI)
 						{
 							general.DeterminaLBound_Miscelannea(_cliente.Firmware, ref i);
-							e = LeggiEventLim(ref _ram, general.IDX_TEST_PERIODICI + (quale - i) + 1, ref pb1);
+							e &= LeggiEventLim(ref _ram, general.IDX_TEST_PERIODICI + (quale - i) + 1, ref pb1);
 						}
 					}
 					break;

@@ -470,9 +470,9 @@ namespace Centrale5
                 case "6.0":
                     r = ScriviEventi_60(ref _ram, quale, ref pb1);
                     // From firmware 6.0 on, writing all events also writes the whole rate-limit
-                    // table. The returned value then reflects only the rate-limit write.
+                    // table. The returned value then reflects both the event and rate-limit writes.
                     if (quale == 65535)
-                        r = ScriviEventLim(_ram, 65535, ref pb1);
+                        r &= ScriviEventLim(_ram, 65535, ref pb1);
                     else
                     {
                         // A single event gets a rate-limit write only when its group index is
@@ -490,7 +490,7 @@ namespace Centrale5
             default:
                     r = ScriviEventi_60(ref _ram, quale, ref pb1);
                     if (quale == 65535)
-                        r = ScriviEventLim(_ram, 65535, ref pb1);
+                        r &= ScriviEventLim(_ram, 65535, ref pb1);
                     else
                     {
                         if (general.DeterminaGruppoEvento_6(quale) > general.IDX_TEST_PERIODICI)

@@ -304,7 +304,7 @@ namespace Centrale5
                                         }
 
                                         if (err < 0)
-                                            ret = 1;
+                                            return 1;
                                         else
                                             ret = 0;
 
@@ -616,6 +616,8 @@ namespace Centrale5
                                     err = -1;
                                     Test = 0;
                                     ret = MyCloudObj.read_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, ref bufferExt, i, PckLen, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], "");
+                                    if (ret != 0)
+                                        return ret;
                                     bufferExt.CopyTo(Punt, j * PckLen);
                                 }
 
@@ -896,7 +898,7 @@ namespace Centrale5
                                         }
 
                                         if (err < 0)
-                                            ret = 1;
+                                            return 1;
                                         else
                                             ret = 0;
 
@@ -1212,6 +1214,8 @@ namespace Centrale5
                                     err = -1;
                                     Test = 0;
                                     ret = MyCloudObj.read_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, ref bufferExt, i, PckLen, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], ApoCodDispositivo);
+                                    if (ret != 0)
+                                        return ret;
                                     bufferExt.CopyTo(Punt, j * PckLen);
                                 }
 

@@ -277,7 +277,11 @@ namespace Centrale5
                     var = BitConverter.ToUInt64(work, 0);
                 }
                 else
+                {
                     MessaggioErrore("{0x0282}", Errore, 0);
+                    pb1.Visible = false;
+                    return false;
+                }
                 
                 // Sets, never clears, the bit for this expander. quale is cast to byte, so it must
                 // be below 64 to map to a mask bit.
@@ -706,7 +710,7 @@ namespace Centrale5
                 pb1.Value = 1;
 
 
-                // Read-modify-write on the siren mask. Unlike the expander version, a failed read
+                // Read-modify-write on the siren mask. As in the expander version, a failed read
                 // aborts here, so nothing is written.
                 Errore = read_d_d(ref dati, mappaRam.MAX_NUM_STRUCT_SIRENE_PRESENTI, mappaRam.eep_sirene_presenti, mappaRam.MAX_NUM_STRUCT_SIRENE_PRESENTI, 0xff, 0, PortaSeriale, 0);
 

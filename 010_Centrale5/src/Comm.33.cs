@@ -211,7 +211,12 @@ namespace Centrale5
                     // ok
                     registroLetto = (ushort)(bufferDeposito[0] + (bufferDeposito[1] << 8));
                 }
-                else MessaggioErrore("{0x0264}", err, 0); // 0=lettura 1=scrittura
+                else
+                {
+                    MessaggioErrore("{0x0264}", err, 0); // 0=lettura 1=scrittura
+                    pb1.Visible = false;
+                    return false;
+                }
 
                 // Sets the bit for this sensor, e.g. quale 3 on a register of 0x0001 gives 0x0009.
                 // The bit is only ever set here, never cleared.

@@ -105,5 +105,18 @@ namespace IxraVex.Tests
             Assert.True(Comm(1, "LeggiParametriCentrale", letta));
             Assert.Equal("10.0.0.1", letta.Centrale.TestConnessioneIP.IPAddress.TrimEnd('\0'));
         }
+
+        /// <summary>All three super key descriptions are written in one go and read back.</summary>
+        [Fact]
+        public void DescrizioniSuperkeysScritteTutteInsiemeSiRileggono()
+        {
+            general.Tag_RAM_Globale ram = NuovaRam();
+            for (int i = 0; i < 3; i++) ram.Descrizioni.superkeys[i].descrizione = "SUPERKEY " + i;
+            Assert.True(Comm(0, "ScriviDescrizioniSuperkeys", ram));
+
+            general.Tag_RAM_Globale letta = NuovaRam();
+            Assert.True(Comm(0, "LeggiDescrizioniSuperkeys", letta));
+            Assert.Equal("SUPERKEY 2", letta.Descrizioni.superkeys[2].descrizione.Trim());
+        }
     }
 }

@@ -546,9 +546,9 @@ namespace Centrale5
 				//progressbar
 				pb1.Visible = true;
 				pb1.Minimum = 0;
-				// The bar starts at 1 here; the three copies and the write then bring it to 4 = 1
+				// The bar starts at 1 here; the three copies and the write then bring it to 5 = 1
 				// + 3 + 1.
-				pb1.Maximum = 4;
+				pb1.Maximum = 5;
 				pb1.Value = 0;
 
 				pb1.Value = 1;

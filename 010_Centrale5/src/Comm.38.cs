@@ -49,6 +49,8 @@ namespace Centrale5
 			// One read returns the table for terminals 0-4, so Terminale must be in that range to
 			// index it.
 			ret = read_d_d(ref BatteryTable, 5, OFS_WR_BATTERY, 5, 3, Convert.ToByte(OrdDevice), PortaSeriale, 0);    //0x443
+			if (ret != 0)
+			    return 100;
 			// Bit 7 is masked off, leaving a percentage. Each bucket covers ten points: 0-10 gives
 			// 1, 37 gives 4, 95 gives 10, and anything over 100 is held at 10.
 			Byte tempValue = Convert.ToByte(BatteryTable[Terminale] & (Byte)0x7F);

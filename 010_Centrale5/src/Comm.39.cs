@@ -614,7 +614,7 @@ namespace Centrale5
 
 
 
-                    string macadd = "MAC=\"([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+)\"";
+                    string macadd = "MAC=\"([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+)\"";
                     string ind_ip = "IP=\"(\\d+).(\\d+).(\\d+).(\\d+)\"";
                     string mask = "NETMASK=\"(\\d+).(\\d+).(\\d+).(\\d+)\"";
                     string gate_ip = "GATEWAY=\"(\\d+).(\\d+).(\\d+).(\\d+)\"";

@@ -197,7 +197,7 @@ namespace Centrale5
                                     }
 
                                     if (p < 0)
-                                        esito = 1;
+                                        return 1;
                                     else
                                         esito = 0;
                                 }
@@ -415,6 +415,8 @@ namespace Centrale5
 
                                 //ciclo di tentativi
                                 esito = MyCloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, d, indice, MAX_SIZE_PKT_CLOUD, Device, (byte)num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], strArr);
+                                if (esito != 0)
+                                    return esito;
                             }
 
                             if (rest > 0)

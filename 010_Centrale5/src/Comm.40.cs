@@ -241,9 +241,9 @@ namespace Centrale5
                 sr21.Close();
                 sr22.Close();
                 sr23.Close();
-                // The character class [afA-F0-9] holds a, f, A-F and digits, so a lowercase MAC
-                // octet with b, c, d or e fails to match and Mac is set to an empty string.
-                pattern = @"MAC=""([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+)""";
+                // The character class [a-fA-F0-9] holds hex digits in either case; a MAC that
+                // fails to match sets Mac to an empty string.
+                pattern = @"MAC=""([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+)""";
                 // The dot in these address patterns is unescaped and matches any character, so the
                 // capture is only as strict as the file's own format.
                 string pattern1 = @"IP=""(\d+).(\d+).(\d+).(\d+)""";

@@ -713,7 +713,20 @@ namespace Centrale5
 
                 // Carica il file
                 DataSet ds = new DataSet();
-                ds.ReadXml(xmlFilename);
+                // The address element of each email is read as an attribute of that email, so
+                // the DataSet keeps the address table for the address book only.
+                XmlDocument doc = new XmlDocument();
+                doc.Load(xmlFilename);
+                XmlNodeList nodiAddress = doc.SelectNodes("/conf/email/address");
+                int numNodi = nodiAddress.Count;
+                for (int n = 0; n < numNodi; n++)
+                {
+                    XmlNode nodo = nodiAddress[n];
+                    XmlElement padre = (XmlElement)nodo.ParentNode;
+                    padre.SetAttribute("address", nodo.InnerText);
+                    padre.RemoveChild(nodo);
+                }
+                ds.ReadXml(new XmlNodeReader(doc));
 
                 // dataset table
                 for (int idxTab = 0; idxTab < ds.Tables.Count; idxTab++)

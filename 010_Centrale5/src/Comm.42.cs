@@ -593,7 +593,7 @@ namespace Centrale5
             janus_ftp = new Janus.JanusFTP(ipa);
             try {
                 janus_ftp.janus_user = "root";
-                janus_ftp.janus_pass = _ram.SmartLan.Password.Trim();
+                janus_ftp.janus_pass = _ram.SmartLan.Password.Trim() != "" ? _ram.SmartLan.Password.Trim() : _DatiSeriale.PasswordTCP.Trim();
                 janus_ftp.open();
             } catch (Exception ex) {
                 MessageBox.Show(ex.ToString());

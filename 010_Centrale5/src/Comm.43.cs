@@ -88,6 +88,12 @@ namespace Centrale5
                 StreamWriter FileReset = new StreamWriter(new FileStream(DatiGlobali.path_data + "reset", FileMode.Create, FileAccess.Write));
                 FileReset.Write("RESET" + Environment.NewLine);
                 FileReset.Close();
+                try
+                {
+                    jhandle.open();
+                }
+                catch (Exception eee)
+                { MessageBox.Show(eee.ToString()); }
                 jhandle.sendfile(DatiGlobali.path_data + "reset", "/tmp", 0);
             }
 
@@ -612,9 +618,11 @@ namespace Centrale5
 
                 buffer2[0] = temp1;
                 // The offset goes to 286 before 171 is written to 285, so the value at 285 comes
-                // after the data it follows. The return codes of these two writes do not change
-                // the result: once both reads succeed, the method returns true.
+                // after the data it follows. If the write of the offset fails, the method returns
+                // false; the return code of the second write does not change the result.
                 ret2 = write_d_d(buffer2, 1, 286, 1, 5, quale, PortaSeriale, 0);
+                if (ret2 != 0)
+                    return false;
 
                 buffer3[0] = 171;
                 ret3 = write_d_d(buffer3, 1, 285, 1, 5, quale, PortaSeriale, 0);

@@ -348,7 +348,7 @@ namespace Centrale5
 					if (general.IsBitSet16(status_reg, 11)) StatoPower.SupplierAnswer.StatusRegister.BATT_oversink = 2; else StatoPower.SupplierAnswer.StatusRegister.BATT_oversink = 1;
 					if (general.IsBitSet16(status_reg, 12)) StatoPower.SupplierAnswer.StatusRegister.BATT_low_voltage_rt = 2; else StatoPower.SupplierAnswer.StatusRegister.BATT_low_voltage_rt = 1;
 					if (general.IsBitSet16(status_reg, 13)) StatoPower.SupplierAnswer.StatusRegister.BATT_disconnect_rt = 2; else StatoPower.SupplierAnswer.StatusRegister.BATT_disconnect_rt = 1;
-					if (general.IsBitSet16(status_reg, 13)) StatoPower.SupplierAnswer.StatusRegister.VOUT_Reduced_by_THT = 2; else StatoPower.SupplierAnswer.StatusRegister.VOUT_Reduced_by_THT = 1;
+					if (general.IsBitSet16(status_reg, 14)) StatoPower.SupplierAnswer.StatusRegister.VOUT_Reduced_by_THT = 2; else StatoPower.SupplierAnswer.StatusRegister.VOUT_Reduced_by_THT = 1;
 
 					StatoPower.ValueString = new general.T_ValueString[6];
 

@@ -150,11 +150,14 @@ namespace Centrale5
                 else
                 {
                     Risultato = read_d_d(ref DatiRicevuti,6, mappaRam.eep_pin_codici + 6 * quale, 6, 255, 0, PortaSeriale, 0);
+                    byte[] DatiBlocco = new byte[6];
+                    if (Risultato == (byte)0)
+                        Risultato = read_d_d(ref DatiBlocco, 6, mappaRam.eep_pin_codici, 6, 255, 0, PortaSeriale, 0);
                     if (Risultato == (byte)0)
                     {
-                        // In the single-slot read this tests bit 6 of the second digit of the
-                        // requested PIN only, not of the first slot as the whole-block read does.
-                        if (myLib.general.IsBitSet(DatiRicevuti[1], (byte)6))//bit 22*8+6
+                        // In the single-slot read the first slot is read as well, so bit 6 of its
+                        // second byte is tested as the whole-block read does.
+                        if (myLib.general.IsBitSet(DatiBlocco[1], (byte)6))//bit 22*8+6
                         {// bit 8 pin dell’utente Ã¨ abilitato a Bloccare/Sbloccare
                             MessageBox.Show(myLib.StringheFunct.CercaStringa(9396, _datiglob.StringheGlobali, 0, true));
                             return (false);

@@ -395,10 +395,10 @@ namespace Centrale5
                                     Stato = -1;
                                     nRetry = 0;
 
-                                    // There is no retry loop for cloud chunks. Ritorno takes the
-                                    // result of each call in turn, so after the loop it holds the
-                                    // last chunk's result.
-                                    Ritorno = cloud.read_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, ref Buf, Addr, quot, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], cod);
+                                    // There is no retry loop for cloud chunks. Once a chunk
+                                    // fails, later chunks are not requested and Ritorno keeps
+                                    // that failure.
+                                    if (Ritorno == 0) Ritorno = cloud.read_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, ref Buf, Addr, quot, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], cod);
 
                                     Buf.CopyTo(Punt, i * quot);
                                 }
@@ -409,7 +409,7 @@ namespace Centrale5
                                     Stato = -1;
                                     nRetry = 0;
 
-                                    Ritorno = cloud.read_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, ref Buf, Addr, nRest, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], cod);
+                                    if (Ritorno == 0) Ritorno = cloud.read_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, ref Buf, Addr, nRest, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], cod);
                                     Buf.CopyTo(Punt, i * quot);
                                 }
                             }
@@ -718,9 +718,9 @@ namespace Centrale5
                                 Stato = -1;
                                 nRetry = 0;
 
-                                // There is no retry. Each chunk's result overwrites Ritorno, and a
-                                // failed chunk does not stop the later ones.
-                                Ritorno = cloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, Buf, Addr, quot, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], cod);
+                                // There is no retry. Once a chunk fails, later chunks are not
+                                // sent and Ritorno keeps that failure.
+                                if (Ritorno == 0) Ritorno = cloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, Buf, Addr, quot, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], cod);
                             }
                             if (nRest > 0)
                             {
@@ -734,7 +734,7 @@ namespace Centrale5
                                 Stato = -1;
                                 nRetry = 0;
 
-                                Ritorno = cloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, Buf, Addr, nRest, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], cod);
+                                if (Ritorno == 0) Ritorno = cloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, Buf, Addr, nRest, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], cod);
                             }
 
                         }
@@ -853,11 +853,9 @@ namespace Centrale5
                                             nRetry++;
                                         }
                                     }
-                                    // Ritorno reflects each chunk in turn, so a later success
-                                    // clears an earlier failure. Failed chunks are still copied
-                                    // into Punt.
+                                    // Once a chunk fails, Ritorno stays 1 and later successes do
+                                    // not clear it. Failed chunks are still copied into Punt.
                                     if (Stato < 0) Ritorno = 1;
-                                    else Ritorno = 0;
                                     Buf.CopyTo(Punt, i * MAX_SIZE_PKT_NET_NEW);
                                 }
                                 if (nRest > 0)
@@ -887,7 +885,6 @@ namespace Centrale5
                                         }
                                     }
                                     if (Stato < 0) Ritorno = 1;
-                                    else Ritorno = 0;
                                     // After the loop, i equals nquot, so the tail lands at nquot *
                                     // 4000. For example, len 9000 gives two full chunks and 1000
                                     // bytes at offset 8000.

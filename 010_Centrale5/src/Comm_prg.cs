@@ -137,7 +137,6 @@ namespace Centrale5
 						switch(_ram.Ricevitore_viaradio[quale].prg_sensori_ricevitore[j].data4)
 						{
 							case 6: //1 canale
-								SE[(j * 64)+58] = 253;
 								SE[(j * 64)+59] = 253;
 								SE[(j * 64)+60] = 253;
 								SE[(j * 64)+61] = 253;
@@ -145,7 +144,6 @@ namespace Centrale5
 								SE[(j * 64)+63] = 253;
 								break;
 							case 7://2 canali
-								SE[(j * 64)+58] = 254;
 								SE[(j * 64)+59] = 254;
 								SE[(j * 64)+60] = 254;
 								SE[(j * 64)+61] = 254;

@@ -72,10 +72,10 @@ public partial class Database
         DataSet ds = new DataSet();
         FbDataAdapter obj_fbSel = null;
         FbCommandBuilder obj_fbCmdBlder = null;
+        FbTransaction objTans = null;
 
         try
         {
-            FbTransaction objTans;
             // The delete runs in its own transaction and is committed before the in-memory slots
             // change, so a failed delete leaves both the database and _ram untouched.
             objTans = miaConn.BeginTransaction();
@@ -97,6 +97,8 @@ public partial class Database
         }
         catch (Exception exc)
         {
+            if (objTans != null)
+                objTans.Rollback();
             MessageBox.Show(exc.Message);
         }
     }

@@ -562,9 +562,9 @@ namespace Centrale5
                 _ram.Centrale.ritardo_tel_OFF = myLib.general.ConvertiToByte(myFbRow["RITARDO_TEL_OFF"]);
                 _ram.Centrale.ritardo_batt_bassa = myLib.general.ConvertiToByte(myFbRow["RITARDO_BATT_BASSA"]);
                 // Unlike the fields around it, this uses Convert.ToUInt16 directly. A NULL
-                // GUASTI_NO_INS throws InvalidCastException, and then the two enable strings below
-                // are not loaded.
-                _ram.Centrale.guasti_non_pronto = Convert.ToUInt16(myFbRow["GUASTI_NO_INS"]);
+                // GUASTI_NO_INS keeps the value already in _ram.
+                if (myFbRow["GUASTI_NO_INS"] != DBNull.Value)
+                    _ram.Centrale.guasti_non_pronto = Convert.ToUInt16(myFbRow["GUASTI_NO_INS"]);
                 s = myLib.general.ConvertiToString(myFbRow["NEW_FIELD_STR1"]);
                 if (s != "")
                 {

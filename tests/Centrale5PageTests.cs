@@ -410,6 +410,22 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The LAN board's ONVIF camera: its PTZ presets come back the same however many times the solution is saved
+        /// and opened again.
+        /// </summary>
+        [Fact]
+        public void TelecameraOnvif_PresetSalvatiDueVolte_RilettiUguali()
+        {
+            NuovaSoluzione(4, 1);
+            ram.TelecamereOnvif = new[] { new general.t_telecamere_onvif { descrizione = "INGRESSO", ip = "192.168.1.20", username = "admin",
+                password = "", profile_token = "prof1", profile_name = "", snapshot_uri = "", stream_uri = "", ptz = "1", sProfiliLetti = "",
+                ListaPreset = new[] { "1###Ingresso", "2###Cancello" } } };
+            string[] prima = SalvaERiapri(true).TelecamereOnvif[0].ListaPreset;
+            Assert.Equal(prima, SalvaERiapri().TelecamereOnvif[0].ListaPreset);
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
         /// The keypad page of firmware 5.0 (a keypad present, the solution opened again in the tab): its type, skin,
         /// description and first function key's macro, chosen in their combos, are saved and read back.
         /// </summary>

@@ -202,23 +202,23 @@ namespace Centrale5
           // Only a stored 1 means SSL; any other value, including 2 or more, loads as false.
           _ram.TelecamereOnvif[progressivo].isSSL = (myLib.general.ConvertiToByte(row["ISSSL"]) == 1 ? 1 : 0) == 1;
           _ram.TelecamereOnvif[progressivo].ptz = myLib.general.ConvertiToString(row["PTZ"]);
-          if (row["PROFILILETTI"] != null) bTemp = (byte[])row["PROFILILETTI"];                                
+          if (row["PROFILILETTI"] != DBNull.Value) bTemp = (byte[])row["PROFILILETTI"]; else bTemp = new byte[0];
           _ram.TelecamereOnvif[progressivo].sProfiliLetti = ascii.GetString(bTemp);
-          if (row["LISTAPRESET"] != null) bTemp = (byte[])row["LISTAPRESET"];                
+          if (row["LISTAPRESET"] != DBNull.Value) bTemp = (byte[])row["LISTAPRESET"]; else bTemp = new byte[0];
           sPreset = ascii.GetString(bTemp);
           // The list is saved with a trailing '@' after every entry, so splitting always yields
           // one extra empty element at the end. Example: {"A","B"} is saved as "A@B@" and reloads
           // as {"A","B",""}.
           _ram.TelecamereOnvif[progressivo].ListaPreset = sPreset.Split('@');
-          if (_ram.TelecamereOnvif[i].ip != "" )
+          if (_ram.TelecamereOnvif[progressivo].ip != "" )
           { 
             // An address in square brackets, such as "[...]", gives Tipo 1; anything else,
             // including an empty address, gives Tipo 0.
-            if (_ram.TelecamereOnvif[i].ip.Substring(0,1) == "[" && _ram.TelecamereOnvif[i].ip.Substring(_ram.TelecamereOnvif[i].ip.Length-1,1) == "]")
-              _ram.TelecamereOnvif[i].Tipo = 1;                
-            else _ram.TelecamereOnvif[i].Tipo = 0;
+            if (_ram.TelecamereOnvif[progressivo].ip.Substring(0,1) == "[" && _ram.TelecamereOnvif[progressivo].ip.Substring(_ram.TelecamereOnvif[progressivo].ip.Length-1,1) == "]")
+              _ram.TelecamereOnvif[progressivo].Tipo = 1;                
+            else _ram.TelecamereOnvif[progressivo].Tipo = 0;
           }
-          else _ram.TelecamereOnvif[i].Tipo = 0;
+          else _ram.TelecamereOnvif[progressivo].Tipo = 0;
         }
         adapter.Dispose();
       }
@@ -294,7 +294,8 @@ namespace Centrale5
             if (_ram.TelecamereOnvif[i].ListaPreset != null)
             {
               for (int i2 = 0; i2 < _ram.TelecamereOnvif[i].ListaPreset.Length; i2++)
-                str += _ram.TelecamereOnvif[i].ListaPreset[i2] + "@";
+                if (i2 < _ram.TelecamereOnvif[i].ListaPreset.Length - 1 || _ram.TelecamereOnvif[i].ListaPreset[i2] != "")
+                  str += _ram.TelecamereOnvif[i].ListaPreset[i2] + "@";
             }
             row["LISTAPRESET"] = ascii.GetBytes(str);
             

@@ -638,7 +638,7 @@ namespace Centrale5
             tabella = new DataSet();
             try
             {
-                fbDataAdapter = new FbDataAdapter("SELECT * FROM LIVING_SIRENE_VIA_RADIO WHERE NUMEROSERIE = @seriale", miaConn);
+                fbDataAdapter = new FbDataAdapter("SELECT * FROM LIVING_SIRENE_VIA_RADIO WHERE NUMEROSERIE = @seriale ORDER BY PROGRESSIVO", miaConn);
 
                 fbDataAdapter.SelectCommand.Parameters.Add("@seriale", seriale);
                 fbDataAdapter.Fill(tabella, "LIVING_SIRENE_VIA_RADIO");
@@ -647,8 +647,8 @@ namespace Centrale5
                 {
                     DataRow row = tabella.Tables["LIVING_SIRENE_VIA_RADIO"].Rows[i];
 
-                    // Rows are applied in the order the query returns them, not by PROGRESSIVO,
-                    // and the SELECT has no ORDER BY, so slot i gets whichever row comes i-th;
+                    // Rows are applied in the order the query returns them, which the SELECT
+                    // sorts by PROGRESSIVO, so slot i gets the i-th row in that order;
                     // more rows than SireneViaRadio holds throws and only the earlier slots are
                     // set.
                     _ram.SireneViaRadio[i].lettore = general.ConvertiToByte(row["LETTORE"]);

@@ -286,7 +286,7 @@ namespace IxraVex.Tests
         /// Centrale5's card browser through the cloud, from the page's maps tab: an object of a map (a link
         /// with its image) opens its properties, whose image button (the card reached through the cloud in the
         /// program's settings) opens the browser on the card's maps folder, listing the file the card holds; a
-        /// folder made there with the new folder dialog is on the card.
+        /// folder made there with the new folder dialog is on the card, none when the dialog is closed from its title bar.
         /// </summary>
         [Fact]
         public void Centrale5_BrowserCloud_ElencoENuovaCartellaSullaScheda()
@@ -321,6 +321,9 @@ namespace IxraVex.Tests
                         Campo<Button>(n, "btnOk").PerformClick();
                     });
                     Campo<ToolStripButton>(b, "tsbNewFolder").PerformClick();
+                    // the dialog closed with its title bar's button: no folder
+                    Quando<C5.FrmNewFolder>(n => n.Close());
+                    Campo<ToolStripButton>(b, "tsbNewFolder").PerformClick();
                     b.Close();
                 });
                 Campo<Button>(p, "btnLoadImage").PerformClick();
@@ -328,7 +331,7 @@ namespace IxraVex.Tests
             });
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oggetti, new object[] { EventArgs.Empty });
             Assert.Equal(new[] { "piano1.png" }, elenco);
-            Assert.True(Directory.Exists(scheda + "/mnt/card/maps/piano2"));
+            Assert.Equal(new[] { "piano2" }, Directory.GetDirectories(scheda + "/mnt/card/maps").Select(Path.GetFileName));
             Assert.Empty(c5.messaggi);
             Assert.Empty(c5.errori);
         }

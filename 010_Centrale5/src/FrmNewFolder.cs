@@ -8,6 +8,7 @@ namespace Centrale5
     public partial class FrmNewFolder : Form
     {
         private globaldef.globaldatatype _DatiGlobali;
+        private bool _okPressed = false;
         /// <summary>
         /// Empty means a new folder; any other value is the current name to rename. Set it before
         /// showing the form, because Load reads it once.
@@ -67,7 +68,19 @@ namespace Centrale5
 
         private void btnOk_Click(object sender, EventArgs e)
         {
+            _okPressed = true;
             Close();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // Any close other than OK (title-bar button, Alt+F4) counts as cancel.
+            if (!_okPressed)
+            {
+                txtFolderName.Text = "";
+            }
+            _okPressed = false;
+            base.OnFormClosing(e);
         }
 
         #region Component Designer generated code

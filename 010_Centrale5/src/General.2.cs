@@ -159,7 +159,7 @@ namespace Centrale5
                         tast[i].tasti_funzione[j].parametro = 0;
                         tast[i].tasti_funzione[j].tipo = 11;
                     }
-                    if (j == SIZE_DATAMESS)
+                    if (j == 10)
                     {
                         tast[i].tasti_funzione[j].opzioni.opzioni = 1;
                         tast[i].tasti_funzione[j].parametro = 0;

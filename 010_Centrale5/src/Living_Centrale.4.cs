@@ -254,8 +254,10 @@ namespace Centrale5
 			}
 			catch(Exception x)
 			{
-				// On an exception the controls stay disabled here. Only the cursor is reset.
+				// On an exception the controls are enabled again and the error is shown.
+				this.AbilitaDisabilitaOperazioni(0);
 				this.Cursor=System.Windows.Forms.Cursors.Default;
+				MessageBox.Show(x.Message);
 			}
 
 			myComm.ChiudiConnessione();
@@ -352,7 +354,9 @@ namespace Centrale5
             }
             catch (Exception x)
             {
+                this.AbilitaDisabilitaOperazioni(0);
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                MessageBox.Show(x.Message);
             }
 
 		    myComm.ChiudiConnessione();
@@ -385,7 +389,9 @@ namespace Centrale5
             }
             catch (Exception x)
             {
+                this.AbilitaDisabilitaOperazioni(0);
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                MessageBox.Show(x.Message);
             }
 
 		    myComm.ChiudiConnessione();
@@ -506,7 +512,9 @@ namespace Centrale5
             }
             catch (Exception x)
             {
+                this.AbilitaDisabilitaOperazioni(0);
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                MessageBox.Show(x.Message);
             }
 		    myComm.ChiudiConnessione();
 		}
@@ -533,8 +541,8 @@ namespace Centrale5
                     return;
                 }
                 //Scrivo le porte del Cloud
-				iPortaEvent=cmbEventsCloudPort.Value.ToString();
-				iPortaConfig=cmbManagementCloudPort.Value.ToString();
+				iPortaEvent=Convert.ToString(cmbEventsCloudPort.Value);
+				iPortaConfig=Convert.ToString(cmbManagementCloudPort.Value);
 
                 // The ports are written, and the bus is reset, only when both values are numeric.
                 // Otherwise nothing is sent.
@@ -549,7 +557,9 @@ namespace Centrale5
             }
             catch (Exception x)
             {
+                this.AbilitaDisabilitaOperazioni(0);
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                MessageBox.Show(x.Message);
             }
 		    myComm.ChiudiConnessione();
 		}

@@ -81,7 +81,7 @@ namespace Centrale5 {
 			// Firmware is matched on its first three characters. Substring(0, 3) throws
 			// ArgumentOutOfRangeException if the string is shorter than 3. The fixed-length option
 			// is written only for 5.0, 5.1 and 6.0.
-			if ((_Cliente.Firmware.Substring(0, 3) == "5.0") || (_Cliente.Firmware.Substring(0, 3) == "5.1") || _Cliente.Firmware.Substring(0, 3) == "6.0") _ram.Codici[_CODICI[0]].opzioni.byte_opzioni = myLib.general.SetBit(_ram.Codici[codice].opzioni.byte_opzioni, general.CODICI_OPZ_FISSO, ucbCodLungFissa.Checked);
+			if ((_Cliente.Firmware.Substring(0, 3) == "5.0") || (_Cliente.Firmware.Substring(0, 3) == "5.1") || _Cliente.Firmware.Substring(0, 3) == "6.0") _ram.Codici[codice].opzioni.byte_opzioni = myLib.general.SetBit(_ram.Codici[codice].opzioni.byte_opzioni, general.CODICI_OPZ_FISSO, ucbCodLungFissa.Checked);
 
 			// SelectedIndex is stored as is; with nothing selected, (byte)(-1) becomes 255.
 			_ram.Codici[codice].timer = (byte)ultraComboEditor1.SelectedIndex;

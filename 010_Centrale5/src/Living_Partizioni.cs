@@ -366,8 +366,8 @@ namespace Centrale5
 
         /// <summary>
         /// This copies the form values to every selected area. The description and the second entry
-        /// delay are not part of the copy. The delays are copied as the editor value alone, so bit
-        /// 7 ends up clear and the unit combos are not applied here.
+        /// delay are not part of the copy. The exit and entry delays take bit 7 from their unit
+        /// combos.
         /// </summary>
         private void SalvaAree(byte nDev, byte[] aree)
         {
@@ -375,8 +375,8 @@ namespace Centrale5
             {
                 // The loop indexes _AREA, not the aree parameter. The shown callers pass _AREA, so
                 // the two are the same.
-                _ram.Aree[_AREA[count]].tempo_uscita = Convert.ToByte(tbTempoUscita.Value);
-                _ram.Aree[_AREA[count]].tempo_ingresso = Convert.ToByte(tbTempoIngresso.Value);
+                _ram.Aree[_AREA[count]].tempo_uscita = myLib.general.SetBit(Convert.ToByte(tbTempoUscita.Value), 7, cmbUdmTempoUscita.SelectedIndex != 0);
+                _ram.Aree[_AREA[count]].tempo_ingresso = myLib.general.SetBit(Convert.ToByte(tbTempoIngresso.Value), 7, cmbUdmTempoIngresso.SelectedIndex != 0);
                 _ram.Aree[_AREA[count]].tempo_preavviso = Convert.ToByte(tbTempoPreavviso.Value);
                 _ram.Aree[_AREA[count]].tempo_ronda = Convert.ToByte(tbTempoRonda.Value);
                 _ram.Aree[_AREA[count]].opzioni.timer = Convert.ToByte(cbTimers.SelectedIndex);

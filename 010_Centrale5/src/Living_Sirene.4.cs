@@ -283,8 +283,8 @@ namespace Centrale5
 
         /// <summary>
         /// Shows the name and switches the screen between the wired and the radio parameter tabs.
-        /// It runs after the LED fill, so it decides which tabs are visible but not which controls
-        /// StructToFormLed filled.
+        /// It runs before the LED fill on read, so chkViaRadio decides which controls
+        /// StructToFormLed fills.
         /// </summary>
         private void StructToForm()
         {
@@ -355,6 +355,8 @@ namespace Centrale5
 
             cmR.bVerificaAreeInserite = bStatoVerifica;
 
+            bool bLedLetti = false;
+
             // LED and radio data are read only when the name read succeeds. If it fails,
             // StructToForm below still runs with the values already in _ram.
             if (cmR.LeggiDescrizioniSirene(ref _ram, _SIR[0], ref toolStripProgressBar1))
@@ -364,11 +366,10 @@ namespace Centrale5
                 // "5.1".
                 if (_Cliente.Firmware.Substring(0, 3) == "4.0" || _Cliente.Firmware.Substring(0, 3) == "5.0" || _Cliente.Firmware.Substring(0, 3) == "5.1" || _Cliente.Firmware.Substring(0, 3) == "6.0")
                 {
-                    // The controls are filled right after the read, before StructToForm changes
-                    // chkViaRadio.
+                    // The controls are filled after StructToForm sets chkViaRadio.
                     cmR.LeggiLedSirena(ref _ram, _SIR[0], ref toolStripProgressBar1);
 
-                    StructToFormLed();
+                    bLedLetti = true;
                 }
 
                 // Wireless data is read only on 6.0. The device list must come first, because the
@@ -388,6 +389,9 @@ namespace Centrale5
 
             // Runs whether or not the reads succeeded.
             StructToForm();
+
+            if (bLedLetti)
+                StructToFormLed();
 
             cmR.ChiudiConnessione();
             this.Cursor = Cursors.Default;

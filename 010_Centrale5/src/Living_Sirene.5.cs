@@ -498,15 +498,21 @@ namespace Centrale5
                     if (!(server_status_sl_gprs() == 3))
                         ccomm.BloccaBus();
                     // The monitor flag is written before the programming bytes.
-                    ccomm.ScriviMonitorIBUS(_ram, _SIR[0], ref toolStripProgressBar1);
-                    ccomm.ScriviPrgSirena(_ram, _SIR[0], ref toolStripProgressBar1);
-
-                    ccomm.SbloccaBus();
+                    try
+                    {
+                        ccomm.ScriviMonitorIBUS(_ram, _SIR[0], ref toolStripProgressBar1);
+                        ccomm.ScriviPrgSirena(_ram, _SIR[0], ref toolStripProgressBar1);
+                    }
+                    finally
+                    {
+                        ccomm.SbloccaBus();
+                    }
                     this.Cursor = Cursors.Default;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     this.Cursor = Cursors.Default;
+                    MessageBox.Show(ex.Message, "", MessageBoxButtons.OK);
                 }
                 ccomm.ChiudiConnessione();
             }

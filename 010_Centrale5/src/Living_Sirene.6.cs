@@ -345,7 +345,7 @@ namespace Centrale5
             if (!bFirstTime)
             {
                 esito = myComm1.CaricaStrutturaWHO(ref PrgMap, this._ram.SireneViaRadio[this._SIR[0]].lettore);
-                bFirstTime = true;
+                bFirstTime = (esito == 0);
 
             }
             if (esito == 0)
@@ -363,19 +363,19 @@ namespace Centrale5
                     timerDurataTest.Enabled = true;
                     timerDurataTest.Start();
 
-                    iIndice = TrovaWhoDaSirena(_SIR[0]);
-
-                    myComm1.AbilitaModalitaTestSensore(_ram.SireneViaRadio[this._SIR[0]].lettore, bSecondiTest, iIndice);
-
-                    btnStart1.Visible = false;
-                    btnStop1.Visible = true;
-
                     // Clearing btnStart raises its CheckedChanged, which stops the live chart. The
                     // timed test and the chart never run together.
                     if (timer2.Enabled == true)
                     {
                         btnStart.Checked = false;
                     }
+
+                    iIndice = TrovaWhoDaSirena(_SIR[0]);
+
+                    myComm1.AbilitaModalitaTestSensore(_ram.SireneViaRadio[this._SIR[0]].lettore, bSecondiTest, iIndice);
+
+                    btnStart1.Visible = false;
+                    btnStop1.Visible = true;
 
                     // timer1 drives both the countdown label and the status polling for the whole
                     // test.
@@ -438,7 +438,7 @@ namespace Centrale5
                 // This shares bFirstTime with the timed test, so PrgMap is read once whichever
                 // control is used first.
                 esito = myComm1.CaricaStrutturaWHO(ref PrgMap, this._ram.SireneViaRadio[this._SIR[0]].lettore);
-                bFirstTime = true;
+                bFirstTime = (esito == 0);
             }
             iIndice = TrovaWhoDaSirena(_SIR[0]);
 

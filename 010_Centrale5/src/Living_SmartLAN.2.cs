@@ -644,6 +644,8 @@ namespace Centrale5
                 toolStripProgressBar1.Visible = false;
 
                 Cursor = Cursors.Default;
+
+                MessageBox.Show(StringheFunct.CercaStringa(9421, _DatiGlobali.StringheGlobali, 106));
             }
             MyComm.ChiudiConnessione();
         }

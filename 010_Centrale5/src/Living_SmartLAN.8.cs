@@ -734,7 +734,7 @@ namespace Centrale5
             {
                 // The index is converted to a byte to serve as the bit position. Only the first 32
                 // entries can be addressed by a 32-bit mask.
-                if (myLib.general.IsBitSet32(Convert.ToUInt32(Address), Convert.ToByte(i)))
+                if (myLib.general.IsBitSet32(unchecked((uint)Address), Convert.ToByte(i)))
                 {
                     if (_ram.SmartLan.AddressBook[i].EMail.Trim() != "")
                         str += _ram.SmartLan.AddressBook[i].EMail + "; ";

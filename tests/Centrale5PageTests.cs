@@ -410,6 +410,22 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The LAN board page with an address octet above 255 typed in: leaving the page still keeps the settings
+        /// after the address (the subnet mask), saved and read back.
+        /// </summary>
+        [Fact]
+        public void PaginaSchedaLan_IpFuoriScala_MascheraSalvata()
+        {
+            NuovaSoluzione(4, 1);
+            Living_SmartLAN lan = Apri<Living_SmartLAN>(form.chiavi[21]);
+            Campo<Control>(lan, "txtIP").Text = "300.168.1.10";
+            Campo<Control>(lan, "txtSUBNET").Text = "255.255.0.0";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("255.255.0.0", letta.SmartLan.Netmask.Trim());
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
         /// The LAN board's ONVIF camera: its PTZ presets come back the same however many times the solution is saved
         /// and opened again.
         /// </summary>

@@ -343,7 +343,7 @@ namespace Centrale5
 			// The split is done again on the normalized string, so that later code works on the
 			// cleaned octets.
 			string[] IPAddr = this._ram.SmartLan.IP.Split('.');
-			if (IPAddr.Length == 4) this._ram.SmartLan.IP = Convert.ToByte(IPAddr[0]).ToString() + "." + Convert.ToByte(IPAddr[1]).ToString() + "." + Convert.ToByte(IPAddr[2]).ToString() + "." + Convert.ToByte(IPAddr[3]).ToString(); else this._ram.SmartLan.IP = this.txtIP.Text;
+			try	{if (IPAddr.Length == 4) this._ram.SmartLan.IP = Convert.ToByte(IPAddr[0]).ToString() + "." + Convert.ToByte(IPAddr[1]).ToString() + "." + Convert.ToByte(IPAddr[2]).ToString() + "." + Convert.ToByte(IPAddr[3]).ToString(); else this._ram.SmartLan.IP = this.txtIP.Text;}catch {this._ram.SmartLan.IP = this.txtIP.Text;}
 
 			string header;
 			// The hardware version picks the first three bytes of the hardware address. Any

@@ -478,7 +478,7 @@ namespace Centrale5
     /// <summary>
     /// Shows a file dialog for the given context, checks the encoded image size, shows it in a
     /// preview box and returns true only when a file was chosen, decoded and accepted. imgSelect is
-    /// written before the size check, so a rejected file still replaces the caller's bytes.
+    /// written only after the file is accepted and previewed, so a rejected file leaves the caller's bytes.
     /// </summary>
     private Boolean CaricaFile(Int32 Contesto, ref byte[] imgSelect)
     {
@@ -520,14 +520,16 @@ namespace Centrale5
 		    {
 			if((myStream = (FileStream)theDialog.OpenFile()) != null)
 			{
-				// Image.FromStream leaves the stream at its end, and CaricaImmagine reads the same
-				// stream again below.
-				imgSelect = (byte[])new ImageConverter().ConvertTo(Image.FromStream(myStream), typeof(byte[]));
-				if (VerificaDimensioniFile(Contesto, imgSelect.Length, ref strMsg))
+				// Image.FromStream leaves the stream at its end, so the stream is rewound before
+				// CaricaImmagine reads it again below.
+				byte[] imgTmp = (byte[])new ImageConverter().ConvertTo(Image.FromStream(myStream), typeof(byte[]));
+				if (VerificaDimensioniFile(Contesto, imgTmp.Length, ref strMsg))
 				{
 					// Reached only once VerificaDimensioniFile has accepted the size, so a
 					// rejected file never reaches the preview.
+					myStream.Position = 0;
 					CaricaImmagine(Contesto, myStream);
+					imgSelect = imgTmp;
 					bRet = true;
 				}
 				else

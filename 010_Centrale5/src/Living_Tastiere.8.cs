@@ -755,9 +755,10 @@ namespace Centrale5
             if (MessageBox.Show(StringheFunct.CercaStringa(9859, _DatiGlobali.StringheGlobali, USBCOM_WRITE_GIF_SELEZIONATO, true), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+                Comm myComm = null;
                 try
                 {
-                    Comm myComm = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
+                    myComm = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
                     // The firmware revision is read first to check that the panel responds. If the
                     // read fails, the connection is closed without changing anything.
                     if (!myComm.LeggiRevisioneFirmwareNoMsg(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore))
@@ -792,7 +793,10 @@ namespace Centrale5
                 }
                 catch(Exception ex)
                 {
+                    if (myComm != null)
+                        myComm.ChiudiConnessione();
                     this.Cursor = System.Windows.Forms.Cursors.Default;
+                    MessageBox.Show(ex.Message);
                 }
             }
         }

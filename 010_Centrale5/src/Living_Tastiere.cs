@@ -532,8 +532,8 @@ namespace Centrale5
             byte[] packet = new byte[pktLen];
             string strInfo = "";
 
-            // The keypad's type and version are read by sending the WRITE_GIF_TALMENEX_SKIN_2 command
-            // code with a blank 512-byte packet. The useful result is the reply that comes back in
+            // The keypad's type and version are read by sending context 57 (READ_ALIEN_VERSIONE)
+            // with a blank 512-byte packet. The useful result is the reply that comes back in
             // buffer, not anything written. The last argument is false, and progressBar1 is the
             // bar that moves during this exchange.
             ret_upload = InviaFile(USBCOM_WRITE_GIF_TALMENEX_SKIN_2, packet, ref progressBar1, false, ref buffer);

@@ -866,10 +866,10 @@ namespace Centrale5
             // The channel combo value is split across two option bits, with bit 0 going to free5
             // and bit 1 to free6. For example value 2 sets free6 only, and value 1 sets free5
             // only.
-            _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free5 = 0;
-            _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free6 = 0;
-            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 0)) _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free5 = 1;
-            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 1)) _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free6 = 1;
+            _ram.NumeriTel[numero].data.opzioni.free5 = 0;
+            _ram.NumeriTel[numero].data.opzioni.free6 = 0;
+            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 0)) _ram.NumeriTel[numero].data.opzioni.free5 = 1;
+            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 1)) _ram.NumeriTel[numero].data.opzioni.free6 = 1;
         }
 
         private void FormToStruct51(Byte numero)
@@ -894,11 +894,11 @@ namespace Centrale5
                     _ram.NumeriTel[numero].aree = myLib.general.SetBit16(_ram.NumeriTel[numero].aree, Convert.ToByte((this.ugbAree.Controls[i].Tag)), ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)this.ugbAree.Controls[i]).Checked);
                 }
             }
-            _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free5 = 0;
-            _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free6 = 0;
-            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 0)) _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free5 = 1;
-            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 1)) _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free6 = 1;
-            _ram.NumeriTel[_NUMTEL[0]].data.criptazione = Convert.ToByte(cmbCriptazione.Value);
+            _ram.NumeriTel[numero].data.opzioni.free5 = 0;
+            _ram.NumeriTel[numero].data.opzioni.free6 = 0;
+            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 0)) _ram.NumeriTel[numero].data.opzioni.free5 = 1;
+            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 1)) _ram.NumeriTel[numero].data.opzioni.free6 = 1;
+            _ram.NumeriTel[numero].data.criptazione = Convert.ToByte(cmbCriptazione.Value);
             // In hex mode the key is decoded to characters, left-padded with spaces to half the
             // hex length, and encoded back. This keeps the stored key at exactly MaxLength hex
             // digits. For example, with MaxLength 32 the key "4142" becomes 14 spaces plus "AB",
@@ -917,8 +917,8 @@ namespace Centrale5
                 // stays as typed.
                 txtChiaveCriptazione.Text = txtChiaveCriptazione.Text.PadLeft(txtChiaveCriptazione.MaxLength, ' ');
             }
-            _ram.NumeriTel[_NUMTEL[0]].data.chiave = txtChiaveCriptazione.Text;
-            _ram.NumeriTel[_NUMTEL[0]].data.Esa = uceEXA.Checked;
+            _ram.NumeriTel[numero].data.chiave = txtChiaveCriptazione.Text;
+            _ram.NumeriTel[numero].data.Esa = uceEXA.Checked;
         }
 
         private void FormToStruct60(Byte numero)
@@ -938,7 +938,7 @@ namespace Centrale5
 
             // The Nexus port is kept in its own table, indexed by the destination, not in the
             // NumeriTel record.
-            _ram.portaNexus[_NUMTEL[0]].portaNexus = Convert.ToUInt16(nudPortaPeriodoTestSIAIP_2.Value);
+            _ram.portaNexus[numero].portaNexus = Convert.ToUInt16(nudPortaPeriodoTestSIAIP_2.Value);
 
             _ram.NumeriTel[numero].aree = 0;
             for (byte i = 0; i < this.ugbAree.Controls.Count; i++)
@@ -949,11 +949,11 @@ namespace Centrale5
                 }
             }
 
-            _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free5 = 0;
-            _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free6 = 0;
-            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 0)) _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free5 = 1;
-            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 1)) _ram.NumeriTel[_NUMTEL[0]].data.opzioni.free6 = 1;
-            _ram.NumeriTel[_NUMTEL[0]].data.criptazione = Convert.ToByte(cmbCriptazione.Value);
+            _ram.NumeriTel[numero].data.opzioni.free5 = 0;
+            _ram.NumeriTel[numero].data.opzioni.free6 = 0;
+            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 0)) _ram.NumeriTel[numero].data.opzioni.free5 = 1;
+            if (myLib.general.IsBitSet(Convert.ToByte(cmbCanale.Value), 1)) _ram.NumeriTel[numero].data.opzioni.free6 = 1;
+            _ram.NumeriTel[numero].data.criptazione = Convert.ToByte(cmbCriptazione.Value);
             // This follows the same padding rule as FormToStruct51. The key written to RAM always
             // has the full length for the chosen encryption mode.
             if (uceEXA.Checked)
@@ -967,14 +967,14 @@ namespace Centrale5
             {
                 txtChiaveCriptazione.Text = txtChiaveCriptazione.Text.PadLeft(txtChiaveCriptazione.MaxLength, ' ');
             }
-            _ram.NumeriTel[_NUMTEL[0]].data.chiave = txtChiaveCriptazione.Text;
-            _ram.NumeriTel[_NUMTEL[0]].data.Esa = uceEXA.Checked;
+            _ram.NumeriTel[numero].data.chiave = txtChiaveCriptazione.Text;
+            _ram.NumeriTel[numero].data.Esa = uceEXA.Checked;
             // Only the first four destinations have an entry in sia_ip_url. The URL is cleared
             // first, so an unchecked or hidden URL box always stores an empty string.
-            if (_NUMTEL[0] < 4)
+            if (numero < 4)
             {
-                _ram.sia_ip_url[_NUMTEL[0]] = "";
-                if (chkURL.Visible && chkURL.Checked) _ram.sia_ip_url[_NUMTEL[0]] = txtURL.Text.Trim();
+                _ram.sia_ip_url[numero] = "";
+                if (chkURL.Visible && chkURL.Checked) _ram.sia_ip_url[numero] = txtURL.Text.Trim();
             }
         }
 

@@ -79,9 +79,12 @@ namespace Centrale5
                             _ram.Descrizioni.logici[p].descrizione = temp;
                             _ram.Descrizioni.logici[i].descrizione = tempLog;
                             _ram.Terminali[p] = tempTerminal;
+                            _ram.Zone[s] = _ram.Zone[p];
+                            _ram.Zone[y] = _ram.Zone[i];
                             _ram.Zone[p] = tempZone;
                             _ram.Zone[i] = tempZone1;
                             //WLS
+                            CopiaStrutturaWLS(_ram.wls_pgm_data[p], ref _ram.wls_pgm_data[s]);
                             CopiaStrutturaWLS(tempWLS, ref _ram.wls_pgm_data[p]);
                             // Firmware 4.0, 5.0, 5.1 and 6.0 keep events in evento4; other
                             // firmware uses eventi. Only the first three characters are compared.

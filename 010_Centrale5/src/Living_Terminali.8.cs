@@ -133,8 +133,8 @@ namespace Centrale5
                             if (!(i == 255))
                             {
                                 // A radio input whose low nibble of type_amp is nonzero stops the
-                                // whole reset with a message. Components earlier in the array have
-                                // already been reset when this returns.
+                                // whole reset with a message. No component has been reset yet
+                                // when this returns.
                                 if (general.RestituisciNibble(0, _ram.wls_pgm_data[i].type_amp) != 0)
                                 {
                                     MessageBox.Show(myLib.StringheFunct.CercaStringa(9474, _DatiGlobali.StringheGlobali, 0, true), "0x0654");
@@ -143,6 +143,9 @@ namespace Centrale5
                             }
                         }
                     }
+                }
+                for (int i1 = 0; i1 <= currimpianto.componenti.Length - 1; i1++)
+                {
                     {
                         ref var withBlock = ref currimpianto.componenti[i1];
                         // Every state from '2' to '7' collapses to '1'. A '0' stays '0', so inputs
@@ -290,11 +293,17 @@ namespace Centrale5
                             bDoDragDrop = true;
                             // The source input is marked "1" before the drag starts. DoDragDrop
                             // blocks until the drop, so the drop handler sees the input as already
-                            // free. Cancelling the drag does not restore its previous state.
-                            for (int i = 0; i <= currimpianto.componenti.Length - 1; i++) if (Conversions.ToInteger(currimpianto.componenti[i].device) == device & Conversions.ToInteger(currimpianto.componenti[i].ord) == ord & !(Conversions.ToDouble(terminale) == -1.0d)) currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, terminale) + "1" + currimpianto.componenti[i].terminali.Substring(terminale + 1);
+                            // free. A cancelled drag restores its previous state.
+                            string prevTerminali = null;
+                            int prevIndice = -1;
+                            for (int i = 0; i <= currimpianto.componenti.Length - 1; i++) if (Conversions.ToInteger(currimpianto.componenti[i].device) == device & Conversions.ToInteger(currimpianto.componenti[i].ord) == ord & !(Conversions.ToDouble(terminale) == -1.0d)) { prevIndice = i; prevTerminali = currimpianto.componenti[i].terminali; currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, terminale) + "1" + currimpianto.componenti[i].terminali.Substring(terminale + 1); }
                             // The drag payload is "device#ord#terminale#status", and the receiver
                             // must split it in this order.
-                            pnlDrawing.DoDragDrop(device + "#" + ord + "#" + terminale + "#" + status, DragDropEffects.Move);
+                            if (pnlDrawing.DoDragDrop(device + "#" + ord + "#" + terminale + "#" + status, DragDropEffects.Move) == DragDropEffects.None && prevIndice > -1)
+                            {
+                                currimpianto.componenti[prevIndice].terminali = prevTerminali;
+                                pnlDrawing.Refresh();
+                            }
                         }
                         else
                         {

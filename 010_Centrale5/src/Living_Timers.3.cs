@@ -278,7 +278,7 @@ namespace Centrale5
                 // the early return after a failed firmware check.
                 _com.ResetBus();
             }
-            catch (Exception) { AbilitaDisabilitaOperazioni(0); Cursor = Cursors.Default; }
+            catch (Exception ex) { AbilitaDisabilitaOperazioni(0); Cursor = Cursors.Default; MessageBox.Show(ex.Message); }
             _com.ChiudiConnessione();
         }
 

@@ -296,8 +296,8 @@ namespace Centrale5
             }
             if (!e)
                 edMask.Value =
-                    _ram.Timers[0].week_days[giorno].h_on.ToString().PadLeft(2, '0') + "." +
-                    _ram.Timers[0].week_days[giorno].min_on.ToString().PadLeft(2, '0');
+                    _ram.Timers[timer[0]].week_days[giorno].h_on.ToString().PadLeft(2, '0') + "." +
+                    _ram.Timers[timer[0]].week_days[giorno].min_on.ToString().PadLeft(2, '0');
         }
 
         /// <summary>
@@ -326,8 +326,8 @@ namespace Centrale5
             }
             if (!e)
                 edMask.Value =
-                    _ram.Timers[0].week_days[giorno].h_off.ToString().PadLeft(2, '0') + "." +
-                    _ram.Timers[0].week_days[giorno].min_off.ToString().PadLeft(2, '0');
+                    _ram.Timers[timer[0]].week_days[giorno].h_off.ToString().PadLeft(2, '0') + "." +
+                    _ram.Timers[timer[0]].week_days[giorno].min_off.ToString().PadLeft(2, '0');
         }
 
         /// <summary>
@@ -358,10 +358,10 @@ namespace Centrale5
             }
             if (!e)
                 edMask.Text =
-                    _ram.Timers[0].exceptions[ecc].giorno_start.ToString().PadLeft(2, '0') + "/" +
-                    _ram.Timers[0].exceptions[ecc].mese_start.ToString().PadLeft(2, '0') + " " +
-                    _ram.Timers[0].exceptions[ecc].giorno.h_on.ToString().PadLeft(2, '0') + "." +
-                    _ram.Timers[0].exceptions[ecc].giorno.min_on.ToString().PadLeft(2, '0');
+                    _ram.Timers[timer[0]].exceptions[ecc].giorno_start.ToString().PadLeft(2, '0') + "/" +
+                    _ram.Timers[timer[0]].exceptions[ecc].mese_start.ToString().PadLeft(2, '0') + " " +
+                    _ram.Timers[timer[0]].exceptions[ecc].giorno.h_on.ToString().PadLeft(2, '0') + "." +
+                    _ram.Timers[timer[0]].exceptions[ecc].giorno.min_on.ToString().PadLeft(2, '0');
         }
 
         /// <summary>
@@ -392,10 +392,10 @@ namespace Centrale5
             }
             if (!e)
                 edMask.Text =
-                    _ram.Timers[0].exceptions[ecc].giorno_stop.ToString().PadLeft(2, '0') + "/" +
-                    _ram.Timers[0].exceptions[ecc].mese_stop.ToString().PadLeft(2, '0') + " " +
-                    _ram.Timers[0].exceptions[ecc].giorno.h_off.ToString().PadLeft(2, '0') + "." +
-                    _ram.Timers[0].exceptions[ecc].giorno.min_off.ToString().PadLeft(2, '0');
+                    _ram.Timers[timer[0]].exceptions[ecc].giorno_stop.ToString().PadLeft(2, '0') + "/" +
+                    _ram.Timers[timer[0]].exceptions[ecc].mese_stop.ToString().PadLeft(2, '0') + " " +
+                    _ram.Timers[timer[0]].exceptions[ecc].giorno.h_off.ToString().PadLeft(2, '0') + "." +
+                    _ram.Timers[timer[0]].exceptions[ecc].giorno.min_off.ToString().PadLeft(2, '0');
         }
     }
 }

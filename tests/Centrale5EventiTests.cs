@@ -43,6 +43,26 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// An event's page of firmware 3.0: message A picked from its list (the picture box gets the message's
+        /// double click), then set back to none with the keyboard; a double click on the picture box opens nothing.
+        /// </summary>
+        [Fact]
+        public void PaginaEvento30_MessaggioANessuno_DoppioClicSenzaErrore()
+        {
+            c5.NuovaSoluzione(3, 1);
+            Living_eventi pagina = c5.Apri<Living_eventi>(c5.form.chiavi[9] + "$" + general.IDX_RICONOSCIMENTO_CODICE_UTENTE + "$2");
+            UltraComboEditor messaggioA = Campo<UltraComboEditor>(pagina, "ultraComboEditor2");
+            Campo<CheckBox>(pagina, "checkBox21").Checked = false;
+            messaggioA.Value = 1;
+            typeof(Living_eventi).GetMethod("ultraComboEditor2_AfterCloseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(pagina, new object[] { messaggioA, EventArgs.Empty });
+            messaggioA.Value = 0;
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(Campo<PictureBox>(pagina, "pbManRipMA"), new object[] { EventArgs.Empty });
+            Assert.Empty(c5.errori);
+        }
+
+        /// <summary>
         /// An event of firmware 4.0 (the third of the user code group, from the tree) opens its group's summary,
         /// which holds 4.0's events: the event's first phone number ticked in its row is saved and read back.
         /// </summary>

@@ -465,25 +465,25 @@ namespace Centrale5
                             case "2.0":
                             case "2.1":
                             case "3.0":
-                                Indice = Convert.ToInt32(Convert.ToUInt32(ultraComboEditor3.Value) - 1);
+                                Indice = Convert.ToInt32(ultraComboEditor3.Value) - 1;
                                 break;
                         }
                         
                     }
                     else
-                        Indice = Convert.ToUInt16(Convert.ToUInt16(ultraComboEditor3.Value) - 1);
+                        Indice = Convert.ToInt32(ultraComboEditor3.Value) - 1;
 
                     break;
                 case "pbAutEvMA":
                 case "pbAutRipMA":
                 case "pbManRipMA":
-                    Indice = Convert.ToUInt16(Convert.ToUInt16(ultraComboEditor2.Value) - 1);
+                    Indice = Convert.ToInt32(ultraComboEditor2.Value) - 1;
                     break;
                 case "pbAutEvMB":
                 case "pbAutRipMB":
                 case "pbManEvMB":
                 case "pbManRipMB":
-                    Indice = Convert.ToUInt16(Convert.ToUInt16(ultraComboEditor4.Value) - 1);
+                    Indice = Convert.ToInt32(ultraComboEditor4.Value) - 1;
                     break;
                 // The address message is fixed at index 99 on 1.0 and 243 on 2.x/3.0. Other
                 // prefixes leave it at 0.
@@ -520,6 +520,8 @@ namespace Centrale5
                     }
                     break;
             }
+            if (Indice < 0)
+                return;
             // The editor takes the 1-based number (Indice + 1) and the category worked out from
             // the 0-based index.
             Living_Messaggi frmMess = new Living_Messaggi(ref _ram, ref _DatiGlobali, DeterminaCategoriaMsg(Indice), 1, Convert.ToInt16(Indice + 1), null, 0, ref _Cliente,_myForm);

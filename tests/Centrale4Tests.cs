@@ -111,6 +111,18 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void CancSuUnaZonaDiEspansioneNonTogliePeriferiche()
+        {
+            // expansions 1 and 2 fitted (BusConfig bits 4 and 5); Delete on zone 1 of expansion 1
+            ApriCentrale(r => r.Centrale.BusConfig = 0x30);
+            var zona = Nodi(frm.ultraTree1.Nodes).Single(n => n.Key.StartsWith(frm.chiavi[5] + "0&") && n.Key.EndsWith("$1"));
+            zona.Selected = true;
+            typeof(FrmMain).GetMethod("ultraTree1_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm.ultraTree1, new KeyEventArgs(Keys.Delete) });
+            Assert.Equal((byte)0x30, ram.Centrale.BusConfig);
+            Assert.NotNull(frm.ultraTree1.GetNodeByKey(zona.Key));
+        }
+
+        [Fact]
         public void ProgrammazioneScrittaERiletta()
         {
             // extinguishing board fitted (BusConfig bit 0)

@@ -348,7 +348,7 @@ namespace Centrale4
         {
             if (tabControl1.SelectedIndex == 1) return;
             UltraTreeNode dropNode = ultraTree1.GetNodeFromPoint(ultraTree1.PointToClient(new System.Drawing.Point(e.X, e.Y)));
-            if ((Compo_Sel == 1) || (Compo_Sel == 3) || (Compo_Sel == 5) || (Compo_Sel == 14))
+            if ((dropNode != null) && ((Compo_Sel == 1) || (Compo_Sel == 3) || (Compo_Sel == 5) || (Compo_Sel == 14)))
             {
                 UltraTreeNode ua = AggiungiComponenti(dropNode, Compo_Sel, Compo_Prog);
                 if (ua != null) dropNode.Nodes.Add(ua);
@@ -1409,7 +1409,7 @@ namespace Centrale4
                 {
                     return;
                 }
-                if (ua.Key.Contains(chiavi[14]) && !IsCancellabile(ua.Key))
+                if (!IsCancellabile(ua.Key))
                     return;
                 // The settings tab is left before removing the node, so the page of the deleted
                 // node is closed by the tab change handler.
@@ -1844,7 +1844,13 @@ namespace Centrale4
                 if (_DatiGlobali.CommSettings[3].TipoComm == 2)
                 {
                     esito = comDef.InviaComando(6, 0, 0);
-                    if (!esito) return;
+                    if (!esito)
+                    {
+                        Cursor = Cursors.Default;
+                        comDef.close();
+                        MessageBox.Show(myLib.StringheFunct.CercaStringa(174, _DatiGlobali.StringheGlobali, 0, true));
+                        return;
+                    }
                 }
 
 

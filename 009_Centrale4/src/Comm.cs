@@ -2633,34 +2633,34 @@ namespace Centrale4
                 }
                 for (i = 0; i < n1; i++)
                 {
-                    ret = LeggiZona(panel, ref ZoneBase[i], i, Stringhe, _Cliente, ref pb);
+                    ret &= LeggiZona(panel, ref ZoneBase[i], i, Stringhe, _Cliente, ref pb);
                 }
                 if (Is4P && myLib.general.IsBitSet(BusConfig, 4))
                 {
                     for (j = 0; j < 8; j++)
                     {
-                        ret = LeggiZona(panel, ref ZoneExp1[j], (4 + j), Stringhe, _Cliente, ref pb);
+                        ret &= LeggiZona(panel, ref ZoneExp1[j], (4 + j), Stringhe, _Cliente, ref pb);
                     }
                 }
                 if (myLib.general.IsBitSet(BusConfig, 5))
                 {
                     for (j = 0; j < 8; j++)
                     {
-                        ret = LeggiZona(panel, ref ZoneExp2[j], (12 + j), Stringhe, _Cliente, ref pb);
+                        ret &= LeggiZona(panel, ref ZoneExp2[j], (12 + j), Stringhe, _Cliente, ref pb);
                     }
                 }
                 if (myLib.general.IsBitSet(BusConfig, 6))
                 {
                     for (j = 0; j < 8; j++)
                     {
-                        ret = LeggiZona(panel, ref ZoneExp3[j], (20 + j), Stringhe, _Cliente, ref pb);
+                        ret &= LeggiZona(panel, ref ZoneExp3[j], (20 + j), Stringhe, _Cliente, ref pb);
                     }
                 }
                 if (myLib.general.IsBitSet(BusConfig, 7))
                 {
                     for (j = 0; j < 8; j++)
                     {
-                        ret = LeggiZona(panel, ref ZoneExp4[j], (28 + j), Stringhe, _Cliente, ref pb);
+                        ret &= LeggiZona(panel, ref ZoneExp4[j], (28 + j), Stringhe, _Cliente, ref pb);
                     }
                 }
                 return ret;

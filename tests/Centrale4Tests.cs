@@ -268,7 +268,9 @@ namespace IxraVex.Tests
                 Application.DoEvents();
             }
             Assert.Equal(atteso, display.Numero);
-            Campo<CheckBox>(pagina, "ChkRT").Checked = false;
+            // Leaving the page while polling ends the polling.
+            PaginaDi(frm.chiavi[0] + "&0");
+            Assert.False(Campo<Timer>(pagina, "timer1").Enabled);
         }
 
         [Fact]

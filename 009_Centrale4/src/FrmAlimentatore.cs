@@ -646,6 +646,8 @@ namespace Centrale4
         {
             // Closing the form always stores the edited values into the shared struct, but nothing
             // is written to the panel.
+            timer1.Stop();
+            timer1.Dispose();
             FormToStruct();
         }
 

@@ -41,8 +41,8 @@ namespace Centrale3
 
             // Moving the active row off the row being edited makes the grid commit any pending
             // cell edit before the values are read. It moves to row 0, or to the last row when row
-            // 0 is the active one. It throws if no row is active.
-            if (griglia.ActiveRow.Index != 0) griglia.ActiveRow = griglia.Rows[0];
+            // 0 is the active one. With no active row it moves to row 0.
+            if (griglia.ActiveRow == null || griglia.ActiveRow.Index != 0) griglia.ActiveRow = griglia.Rows[0];
             else griglia.ActiveRow = griglia.Rows[griglia.Rows.Count - 1];
 
             for (a = 0; a < 15; a++)

@@ -491,10 +491,11 @@ namespace Centrale5
 			if (ris0 == 0 & ris1 == 0 & ris2 == 0 & ris3 == 0 & ris4 == 0)
 			{
 				//prelevo il puntatore alle descrizioni
-				ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
+				ris5 = ris6 = read_d_d(ref kllo, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
 				buffer_num = kllo[1] * 256 + kllo[0] + IncrementoFlash;
 				//scrivo sulla centrale
-				ris5 = write_d_d(_dummy5, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
+				if (ris5 == 0)
+					ris5 = write_d_d(_dummy5, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), buffer_num, Convert.ToInt32(general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
 			}
 			// The contact ID write needs steps 0 to 5 to have succeeded.
 			if (ris0 == 0 & ris1 == 0 & ris2 == 0 & ris3 == 0 & ris4 == 0 & ris5 == 0)

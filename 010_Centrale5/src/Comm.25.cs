@@ -483,7 +483,7 @@ namespace Centrale5
                             // The rate-limit index counts from just after IDX_TEST_PERIODICI. limb
                             // is the lowest event number of that range, so quale equal to limb
                             // maps to IDX_TEST_PERIODICI + 1.
-                            r = ScriviEventLim(_ram, general.IDX_TEST_PERIODICI + (quale - limb) + 1, ref pb1);
+                            r &= ScriviEventLim(_ram, general.IDX_TEST_PERIODICI + (quale - limb) + 1, ref pb1);
                         }
                     }
                break;
@@ -496,7 +496,7 @@ namespace Centrale5
                         if (general.DeterminaGruppoEvento_6(quale) > general.IDX_TEST_PERIODICI)
                         {
                             general.DeterminaLBound_Miscelannea(_cliente.Firmware, ref limb);
-                            r = ScriviEventLim(_ram, general.IDX_TEST_PERIODICI + (quale - limb) + 1, ref pb1);
+                            r &= ScriviEventLim(_ram, general.IDX_TEST_PERIODICI + (quale - limb) + 1, ref pb1);
                         }
                     }
                     break;

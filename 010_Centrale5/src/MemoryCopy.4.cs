@@ -659,7 +659,7 @@ namespace Centrale5
             {
                 byte[] _temp32 = new byte[15];
                 _temp32 = MyGetBytes(_ram.Centrale.TestConnessioneIP.IPAddress);
-                for (int i = 0; i < 15; i++)
+                for (int i = 0; i < Math.Min(15, _temp32.Length); i++)
                     temp31[6 + i] = _temp32[i];
             }
             ret20 = write_d_d(temp31, 106, mappaRam.eep_internet_verify, 106);

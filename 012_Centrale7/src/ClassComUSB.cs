@@ -84,6 +84,7 @@ namespace Centrale7
 		{
 			byte nByteReadBuffer;
 			bool bRepeat = true;
+			int Inizio = DataRetLength;
 
 			switch (s_TypeUsb)
 			{
@@ -111,7 +112,10 @@ namespace Centrale7
 						}
 						// A timeout ends the read quietly and still returns true; DataRetLength
 						// tells how many bytes actually arrived.
-						CodificaXOR(ref DataRet);
+						byte[] Letti = new byte[DataRetLength - Inizio];
+						Array.Copy(DataRet, Inizio, Letti, 0, Letti.Length);
+						CodificaXOR(ref Letti);
+						Array.Copy(Letti, 0, DataRet, Inizio, Letti.Length);
 						return true;
 					}
 

@@ -383,10 +383,13 @@ namespace Centrale7
 				// leggo parametri
 				result2 = read_d_d(eep_options, 5, mappaRam.eep_options, 5, 255, 0, PortaSeriale, Convert.ToByte(0));
 
-				// imposto
-				eep_options[4] = myLib.general.SetBit(eep_options[4], 5, HM == 1);
-				// scrivo
-				result2 = write_d_d(eep_options, 5, mappaRam.eep_options, 5, 255, 0, PortaSeriale, 0);
+				if (result2 == 0)
+				{
+					// imposto
+					eep_options[4] = myLib.general.SetBit(eep_options[4], 5, HM == 1);
+					// scrivo
+					result2 = write_d_d(eep_options, 5, mappaRam.eep_options, 5, 255, 0, PortaSeriale, 0);
+				}
 
 			}
 

@@ -401,7 +401,7 @@ namespace Centrale7
 			// BitConverter gives the bytes least significant first on this platform, and only the
 			// first two are sent.
 			periodicita = System.BitConverter.GetBytes(_ram.Centrale.t_ev_periodico);
-			esitoOpzioni = write_d_d(opzioni, 2, mappaRam.eep_options, 2, 255, 0, PortaSeriale, 0);
+			if (esitoOpzioni == 0) esitoOpzioni = write_d_d(opzioni, 2, mappaRam.eep_options, 2, 255, 0, PortaSeriale, 0);
 			esitoBaudrate = write_d_d(baudrate, 1, mappaRam.eep_bus_baudrate, 1, 255, 0, PortaSeriale, 0);
 			esitoRitardoRete = write_d_d(ritardoRete, 1, mappaRam.eep_delay_fault_ac, 1, 255, 0, PortaSeriale, 0);
 			esitoPeriodicita = write_d_d(periodicita, 2, mappaRam.eep_periodicita, 2, 255, 0, PortaSeriale, 0);
@@ -517,7 +517,7 @@ namespace Centrale7
 			guadagno[0] = _ram.Centrale.VolumeINTelefono;
 			supervisione[0] = _ram.Centrale.t_superv_viaradio;
 			battBassa[0] = _ram.Centrale.ritardo_batt_bassa;
-			esitoOpzioni = write_d_d(opzioni, 2, mappaRam.eep_options, 2, 255, 0, PortaSeriale, 0);
+			if (esitoOpzioni == 0) esitoOpzioni = write_d_d(opzioni, 2, mappaRam.eep_options, 2, 255, 0, PortaSeriale, 0);
 			esitoBaudrate = write_d_d(baudrate, 1, mappaRam.eep_bus_baudrate, 1, 255, 0, PortaSeriale, 0);
 			esitoRitardoRete = write_d_d(ritardoRete, 1, mappaRam.eep_delay_fault_ac, 1, 255, 0, PortaSeriale, 0);
 			esitoPeriodicita = write_d_d(periodicita, 2, mappaRam.eep_periodicita, 2, 255, 0, PortaSeriale, 0);

@@ -109,7 +109,8 @@ namespace Centrale7
             buffer8[0] = _ram.Centrale.t_superv_viaradio;
             buffer9[0] = _ram.Centrale.ritardo_batt_bassa;
 
-            r1 = write_d_d(buffer_opt, 2, mappaRam.eep_options, 2, 0xFF, 0, PortaSeriale, 0);
+            if (r1 == 0)
+                r1 = write_d_d(buffer_opt, 2, mappaRam.eep_options, 2, 0xFF, 0, PortaSeriale, 0);
             r2 = write_d_d(buffer1, 1, mappaRam.eep_bus_baudrate, 1, 0xFF, 0, PortaSeriale, 0);
             r3 = write_d_d(buffer2, 1, mappaRam.eep_delay_fault_ac, 1, 0xFF, 0, PortaSeriale, 0);
             r4 = write_d_d(buffer5, 2, mappaRam.eep_periodicita, 2, 0xFF, 0, PortaSeriale, 0);
@@ -254,7 +255,8 @@ namespace Centrale7
             buffer7[0] = _ram.Centrale.VolumeINTelefono;
             buffer8[0] = _ram.Centrale.t_superv_viaradio;
             buffer9[0] = _ram.Centrale.ritardo_batt_bassa;
-            r1 = write_d_d(buffer_opt, 2, mappaRam.eep_options, 2, 0xFF, 0, PortaSeriale, 0);
+            if (r1 == 0)
+                r1 = write_d_d(buffer_opt, 2, mappaRam.eep_options, 2, 0xFF, 0, PortaSeriale, 0);
             r2 = write_d_d(buffer1, 1, mappaRam.eep_bus_baudrate, 1, 0xFF, 0, PortaSeriale, 0);
             r3 = write_d_d(buffer2, 1, mappaRam.eep_delay_fault_ac, 1, 0xFF, 0, PortaSeriale, 0);
             r4 = write_d_d(buffer5, 8, mappaRam.eep_periodicita, 8, 0xFF, 0, PortaSeriale, 0);
@@ -307,7 +309,7 @@ namespace Centrale7
                 byte[] ip = new byte[15];
                 ip = MyGetBytes(_ram.Centrale.TestConnessioneIP.IPAddress);
                 // The copy takes 15 bytes, the length of the longest dotted IPv4 text.
-                for (int k = 0; k < 15; k++)
+                for (int k = 0; k < Math.Min(15, ip.Length); k++)
                     buffer_test_conn_ip[6 + k] = ip[k];
             }
             r12 = write_d_d(buffer_test_conn_ip, 106, mappaRam.eep_internet_verify, 106, 0xFF, 0, PortaSeriale, 0);

@@ -588,10 +588,9 @@ namespace Centrale7
                                             retry++;
                                         }
                                     }
-                                    // esito is reassigned after every chunk, so the returned value
-                                    // reflects the last chunk that was transferred.
+                                    // esito is only raised per chunk, so one failed chunk fails
+                                    // the whole read.
                                     if (risposta < 0) esito = (byte)periferica_read.no_ack;
-                                    else esito = 0;
                                     // Chunk i is copied to offset i*4000, so Punt must hold at
                                     // least len bytes.
                                     for (x = 0; x < len_d; x++) {
@@ -615,7 +614,6 @@ namespace Centrale7
                                         }
                                     }
                                     if (risposta < 0) esito = (byte)periferica_read.no_ack;
-                                    else esito = 0;
                                     for (x = 0; x < resto; x++) {
                                         Punt[(i * len_d) + x] = Puntatore[x];
                                     }
@@ -836,10 +834,9 @@ namespace Centrale7
                                         }
                                         retry++;
                                     }
-                                    // esito is reassigned per chunk, so the value after the loop
-                                    // comes from the last chunk sent.
+                                    // esito is only raised per chunk, so one failed chunk fails
+                                    // the whole write.
                                     if (risposta < 0) esito = (byte)periferica_read.no_ack;
-                                    else esito = 0;
                                 }
                                 if (resto > 0) {
                                     Puntatore = new byte[resto];
@@ -861,7 +858,6 @@ namespace Centrale7
                                         }
                                     }
                                     if (risposta < 0) esito = (byte)periferica_read.no_ack;
-                                    else esito = 0;
                                 }
                             }
                             else {

@@ -428,8 +428,8 @@ namespace Centrale7
             DeterminaLUBound(Gruppo, ref Lbound, ref UBound);
 
 
-            // The 3.0 record is written without the siren pattern bits. Bytes 1 and 4 carry
-            // numtelOn_classCode and mess_att_rip_auto exactly as stored in _ram.
+            // The 3.0 record carries the siren pattern bits in bits 2 and 3 of byte 1 and bit 4 of
+            // byte 4, on top of numtelOn_classCode and mess_att_rip_auto.
             for (int m = 0; m < (UBound - Lbound); m++)
             {
                 ary[m * general.MAX_NUM_DATI_EVENTI + 0] = (byte)(_ram.eventi[m + Lbound].numtelOn_classCode & 0x00FF);        //num tel
@@ -448,6 +448,9 @@ namespace Centrale7
                 ary[m * general.MAX_NUM_DATI_EVENTI + 13] = (byte)((_ram.eventi[m + Lbound].output_added_on & 0xFF00) >> 8);
                 ary[m * general.MAX_NUM_DATI_EVENTI + 14] = (_ram.eventi[m + Lbound].output_added_off);
                 ary[m * general.MAX_NUM_DATI_EVENTI + 15] = (_ram.eventi[m + Lbound].scelta_sia);
+                ary[m * general.MAX_NUM_DATI_EVENTI + 1] = myLib.general.SetBit(ary[m * general.MAX_NUM_DATI_EVENTI + 1], 2, myLib.general.IsBitSet(_ram.eventi[m + Lbound].pattern_sirena, 0));
+                ary[m * general.MAX_NUM_DATI_EVENTI + 1] = myLib.general.SetBit(ary[m * general.MAX_NUM_DATI_EVENTI + 1], 3, myLib.general.IsBitSet(_ram.eventi[m + Lbound].pattern_sirena, 1));
+                ary[m * general.MAX_NUM_DATI_EVENTI + 4] = myLib.general.SetBit(ary[m * general.MAX_NUM_DATI_EVENTI + 4], 4, myLib.general.IsBitSet(_ram.eventi[m + Lbound].pattern_sirena, 2));
             }
 
             // The add-on output tables are always written whole, whichever group is being saved.

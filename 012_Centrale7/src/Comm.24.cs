@@ -146,14 +146,15 @@ namespace Centrale7
             {
                 // The zone name area has no fixed address. Its start is read from the panel as two
                 // bytes, low byte first.
-                vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
+                vris2 = vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
 
                 // Example: bytes 0x20, 0x81 give 0x8120 = 33056. With aggiusta at 65536 the write
                 // goes to 98592, beyond 16 bits.
                 pointer_eep_desc = ((ByteFin[1] * 256) + ByteFin[0]) + aggiusta;
 
-                vris2 = write_d_d(zone_desc_rilette, (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), pointer_eep_desc,
-                    (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
+                if (vris2 == 0)
+                    vris2 = write_d_d(zone_desc_rilette, (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), pointer_eep_desc,
+                        (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
             }
 
             pb1.Value = 4;
@@ -170,12 +171,13 @@ namespace Centrale7
             {
                 // Same address lookup for the relay name area. It is done only after the relay
                 // settings write has succeeded.
-                vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
+                vris6 = vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
 
                 pointer_eep_desc = ((ByteFin[1] * 256) + ByteFin[0]) + aggiusta;
 
-                vris6 = write_d_d(rele_desc_rilette, (general.MAX_NUM_USCITE_FISSE * 16), pointer_eep_desc,
-                    (general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
+                if (vris6 == 0)
+                    vris6 = write_d_d(rele_desc_rilette, (general.MAX_NUM_USCITE_FISSE * 16), pointer_eep_desc,
+                        (general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
 
             }
 
@@ -183,7 +185,7 @@ namespace Centrale7
             pb1.Visible = false;
 
             // Returns true only when the five gated writes listed here all returned 0.
-            if ((vris == 0) && (vris1 == 0) && (vris2 == 0) && (vris3 == 0) && (vris5 == 0))
+            if ((vris == 0) && (vris1 == 0) && (vris2 == 0) && (vris3 == 0) && (vris5 == 0) && (vris6 == 0))
             {
                 return (true);
             }
@@ -196,6 +198,7 @@ namespace Centrale7
                 else if (vris2 != 0) MessaggioErrore("{0x0232}", vris2, 0);
                 else if (vris3 != 0) MessaggioErrore("{0x0233}", vris3, 0);
                 else if (vris5 != 0) MessaggioErrore("{0x0234}", vris5, 0);
+                else if (vris6 != 0) MessaggioErrore("{0x0738}", vris6, 0);
                 return (false);
             }
         }
@@ -326,12 +329,13 @@ namespace Centrale7
                 // The description start is read from the panel each time rather than taken from
                 // mappaRam. The write therefore follows the panel's own layout, moved by aggiusta
                 // where it applies.
-                vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
+                vris2 = vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
 
                 pointer_eep_desc = ((ByteFin[1] * 256) + ByteFin[0]) + aggiusta;
 
-                vris2 = write_d_d(zone_desc_rilette, (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), pointer_eep_desc,
-                    (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
+                if (vris2 == 0)
+                    vris2 = write_d_d(zone_desc_rilette, (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), pointer_eep_desc,
+                        (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
             }
 
             pb1.Value = 4;
@@ -348,17 +352,18 @@ namespace Centrale7
 
             if ((vris == 0) && (vris1 == 0) && (vris2 == 0) && (vris3 == 0) && (vris5 == 0))
             {
-                vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
+                vris6 = vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
 
                 pointer_eep_desc = ((ByteFin[1] * 256) + ByteFin[0]) + aggiusta;
 
-                vris6 = write_d_d(rele_desc_rilette, (general.MAX_NUM_USCITE_FISSE * 16), pointer_eep_desc,
-                    (general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
+                if (vris6 == 0)
+                    vris6 = write_d_d(rele_desc_rilette, (general.MAX_NUM_USCITE_FISSE * 16), pointer_eep_desc,
+                        (general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
             }
 
             pb1.Visible = false;
 
-            if ((vris == 0) && (vris1 == 0) && (vris2 == 0) && (vris3 == 0) && (vris5 == 0))
+            if ((vris == 0) && (vris1 == 0) && (vris2 == 0) && (vris3 == 0) && (vris5 == 0) && (vris6 == 0))
             {
                 return (true);
             }
@@ -371,6 +376,7 @@ namespace Centrale7
                 else if (vris2 != 0) MessaggioErrore("{0x0237}", vris2, 0);
                 else if (vris3 != 0) MessaggioErrore("{0x0238}", vris3, 0);
                 else if (vris5 != 0) MessaggioErrore("{0x0239}", vris5, 0);
+                else if (vris6 != 0) MessaggioErrore("{0x0738}", vris6, 0);
                 return (false);
             }
         }
@@ -507,15 +513,16 @@ namespace Centrale7
             pb1.Value = 3;
             if ((vris == 0) && (vris1 == 0))
             {
-                vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
+                vris2 = vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
 
                 // Example: bytes 0x00, 0xF0 give 0xF000 = 61440. With aggiusta at 65536 the
                 // address becomes 126976.
                 pointer_eep_desc = ((ByteFin[1] * 256) + ByteFin[0]) + aggiusta;
 
 
-                vris2 = write_d_d(zone_desc_rilette, (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), pointer_eep_desc,
-                    (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
+                if (vris2 == 0)
+                    vris2 = write_d_d(zone_desc_rilette, (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), pointer_eep_desc,
+                        (general.MAX_NUM_TERMINALI_LOGICI * 2 * 16), 255, 0, PortaSeriale, 0);
             }
 
             pb1.Value = 4;
@@ -532,13 +539,14 @@ namespace Centrale7
 
             if ((vris == 0) && (vris1 == 0) && (vris2 == 0) && (vris3 == 0) && (vris5 == 0))
             {
-                vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
+                vris6 = vris4 = read_d_d(ByteFin, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
 
                 pointer_eep_desc = ((ByteFin[1] * 256) + ByteFin[0]) + aggiusta;
 
               
-                vris6 = write_d_d(rele_desc_rilette, (general.MAX_NUM_USCITE_FISSE * 16), pointer_eep_desc,
-                    (general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
+                if (vris6 == 0)
+                    vris6 = write_d_d(rele_desc_rilette, (general.MAX_NUM_USCITE_FISSE * 16), pointer_eep_desc,
+                        (general.MAX_NUM_USCITE_FISSE * 16), 255, 0, PortaSeriale, 0);
                 
 
             }

@@ -163,14 +163,14 @@ namespace Centrale7
             // Descrizioni Terminali Logici
             if ((returncode1 == 0) & (returncode2 == 0))
             {
-                // The pointer read reuses b. A failure here leaves b with whatever it held, and
-                // the write below then goes to the address built from it.
-                ris3 = this.read_d_d(b, 2, mappaRam.k_sw_str_zone, 2, 0x00, 0, this.PortaSeriale, 0);
+                // The pointer read reuses b. A failure here skips the write below, which would
+                // otherwise go to the address built from whatever b held.
+                returncode3 = ris3 = this.read_d_d(b, 2, mappaRam.k_sw_str_zone, 2, 0x00, 0, this.PortaSeriale, 0);
                 // The panel stores the address of the zone description table as two little-endian
                 // bytes. The Logos offset is added to that pointer. Example: b = {0x34, 0x12} with
                 // offset 0x10000 gives 0x1234 + 0x10000 = 0x11234.
                 indirizzo_ssl = b[1] * 0x100 + b[0] + offsetIndirizziLogos;
-                returncode3 = this.write_d_d(bdescterm, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, indirizzo_ssl, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 0xFF, 0, this.PortaSeriale, 0);
+                if (returncode3 == 0) returncode3 = this.write_d_d(bdescterm, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, indirizzo_ssl, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 0xFF, 0, this.PortaSeriale, 0);
             }
             pb1.Value = 4;
             // Zone Terminali Logici
@@ -184,9 +184,9 @@ namespace Centrale7
             {
                 // Same pointer scheme as the zone descriptions, with the same Logos offset, for
                 // the fixed output description table.
-                ris3 = this.read_d_d(b, 2, mappaRam.k_sw_str_rele, 2, 0x00, 0, this.PortaSeriale, 0);
+                ris2 = ris3 = this.read_d_d(b, 2, mappaRam.k_sw_str_rele, 2, 0x00, 0, this.PortaSeriale, 0);
                 indirizzo_ssl = b[1] * 0x100 + b[0] + offsetIndirizziLogos;
-                ris2 = this.write_d_d(bdescrele, general.MAX_NUM_USCITE_FISSE * 16, indirizzo_ssl, general.MAX_NUM_USCITE_FISSE * 16, 0xFF, 0, this.PortaSeriale, 0);
+                if (ris2 == 0) ris2 = this.write_d_d(bdescrele, general.MAX_NUM_USCITE_FISSE * 16, indirizzo_ssl, general.MAX_NUM_USCITE_FISSE * 16, 0xFF, 0, this.PortaSeriale, 0);
             }
             // Contact ID Terminali Fisici
             if ((returncode1 == 0) & (returncode2 == 0) & (returncode3 == 0) & (returncode4 == 0) & (ris1 == 0) & (ris2 == 0)) ris4 = this.write_d_d(bsendid, general.MAX_NUM_TERMINALI_FISICI * 4, mappaRam.eep_cid_numbers, general.MAX_NUM_TERMINALI_FISICI * 4,0xFF, 0, this.PortaSeriale, 0);

@@ -261,7 +261,11 @@ namespace Centrale7
                     tmp = BitConverter.ToUInt64(buffer1, 0);
                 }
                 else
+                {
                     MessaggioErrore("{0x0282}", (byte)rc,0);
+                    pb1.Visible = false;
+                    return false;
+                }
                 // quale is cast to byte here, so it must be a real bit position, e.g. quale 5 sets
                 // 0x20 in the low byte.
                 tmp = myLib.general.SetBit64(tmp, (byte)quale, true);
@@ -618,7 +622,11 @@ namespace Centrale7
                     tmp = BitConverter.ToUInt16(buffer1, 0);
                 }
                 else
+                {
                     MessaggioErrore("{0x0292}", (byte)rc,0);
+                    pb1.Visible = false;
+                    return false;
+                }
                 // quale must be below 16 to land inside the UInt16, e.g. quale 9 sets 0x0200.
                 tmp = myLib.general.SetBit16(tmp, (byte)quale, true);
                 buffer1 = BitConverter.GetBytes(tmp);

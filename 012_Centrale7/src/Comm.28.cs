@@ -239,7 +239,11 @@ namespace Centrale7
 					sel = (UInt16)(data[0] + (data[1] << 8));
 				}
 				else
+				{
 					MessaggioErrore("{0x0264}", errore, 0);
+					pb1.Visible = false;
+					return false;
+				}
 
 				// SetBit16 takes quale cast to a byte, so quale should stay below 16 for the bit
 				// to land inside the 16-bit word.

@@ -279,7 +279,11 @@ namespace Centrale7
                 UInt16 serial = 0;
                 if (err == 0) {
                     serial = (UInt16)(buffer_s[0] + (buffer_s[1] << 8));
-                } else MessaggioErrore("{0x0264}", err, 0);
+                } else {
+                    MessaggioErrore("{0x0264}", err, 0);
+                    pb1.Visible = false;
+                    return false;
+                }
 
                 // quale is cast to Byte, so it must fit in the 16-bit map.
                 serial = myLib.general.SetBit16(serial, (Byte)quale, true);
@@ -618,7 +622,11 @@ namespace Centrale7
                     buffer[7] = 0;
                     serial = BitConverter.ToUInt64(buffer, 0);
                     pb1.Value = 2;
-                } else MessaggioErrore("{0x0273}", err, 0);
+                } else {
+                    MessaggioErrore("{0x0273}", err, 0);
+                    pb1.Visible = false;
+                    return false;
+                }
 
                 serial = myLib.general.SetBit64(serial, (byte)quale, true);
 

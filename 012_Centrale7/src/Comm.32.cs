@@ -664,6 +664,8 @@ namespace Centrale7
                             // Battery values for five terminals are read from 1091 on the same
                             // device. Terminale indexes them and must be 0 to 4.
                             byte ReturnValue1 = read_d_d(valBattery, 5, 1091, 5, 3, Convert.ToByte(OrdDevice), PortaSeriale, 0);
+                            if (ReturnValue1 != 0)
+                                return 100;
                             // The raw battery byte is shown as text before being bucketed.
                             txtValoreBatteria = valBattery[Terminale].ToString();
                             // The value is bucketed into steps of 10. For example, 0 to 10 gives

@@ -140,7 +140,7 @@ namespace Centrale5
             System.IO.StreamReader stream;
             System.IO.StreamWriter stream2;
 
-            string rgxString = "MAC=\"([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+)\"";
+            string rgxString = "MAC=\"([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+)\"";
 
             if (isFromCloud) stream = new System.IO.StreamReader(new System.IO.FileStream(_datiglob.path_data + "mac", System.IO.FileMode.Open, System.IO.FileAccess.Read));
             else stream = new System.IO.StreamReader(new System.IO.FileStream(_datiglob.path_data + "mac", System.IO.FileMode.Open, System.IO.FileAccess.Read));

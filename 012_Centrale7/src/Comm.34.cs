@@ -263,7 +263,7 @@ namespace Centrale7
                 key.Close();
                 boa_conf.Close();
 
-                string mac_p = "MAC=\"([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+):([afA-F0-9]+)\"";
+                string mac_p = "MAC=\"([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+):([a-fA-F0-9]+)\"";
                 string ip_p = "IP=\"(\\d+).(\\d+).(\\d+).(\\d+)\"";
                 string netmask_p = "NETMASK=\"(\\d+).(\\d+).(\\d+).(\\d+)\"";
                 string gateway_p = "GATEWAY=\"(\\d+).(\\d+).(\\d+).(\\d+)\"";

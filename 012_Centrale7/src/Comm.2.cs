@@ -766,13 +766,10 @@ namespace Centrale7
                                                     j = (byte)(j + 1);
                                                 }
                                             }
-                                            // ret is reassigned after every block, so the value
-                                            // left after the last block is the one returned.
-                                            if (ret2 < 0) ret = (byte)1;
+                                            // A block that fails all its tries ends the read with
+                                            // 1, so a later block cannot report success.
+                                            if (ret2 < 0) return (byte)1;
                                             else ret = (byte)0;
-                                            // The temporary block is copied into Punt even after
-                                            // four failures, so Punt can hold zeros for an unread
-                                            // block.
                                             bufftmp.CopyTo(Punt, i * paquetto);
                                         }
                                         if (resto > 0)
@@ -1072,9 +1069,9 @@ namespace Centrale7
                                             }
                                             j = (byte)(j + 1);
                                         }
-                                        // The result reflects only the most recent block, as in
+                                        // A block that fails ends the write with 1, as in
                                         // read_d_d.
-                                        if (ret2 < 0) ret = (byte)1;
+                                        if (ret2 < 0) return (byte)1;
                                         else ret = (byte)0;
                                     }
                                     if (resto > 0)

@@ -420,7 +420,17 @@ namespace Centrale7
 
                 System.Data.DataSet _dataset = new System.Data.DataSet();
 
-                _dataset.ReadXml(xmlFilename);
+                // The address element of each email is read as an attribute of that email, so the
+                // DataSet keeps the address table for the address book only.
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.Load(xmlFilename);
+                System.Xml.XmlNodeList nodi = doc.SelectNodes("/conf/email/address");
+                for (int n = nodi.Count - 1; n >= 0; n--)
+                {
+                    ((System.Xml.XmlElement)nodi[n].ParentNode).SetAttribute("address", nodi[n].InnerText);
+                    nodi[n].ParentNode.RemoveChild(nodi[n]);
+                }
+                _dataset.ReadXml(new System.Xml.XmlNodeReader(doc));
 
 
                 // Tables are matched by name in any order. The info table is read from its first

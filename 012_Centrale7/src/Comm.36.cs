@@ -364,7 +364,7 @@ namespace Centrale7
           try
           {
               janus_ftp.janus_user = "root";
-              janus_ftp.janus_pass = _ram.SmartLan.Password.Trim();
+              janus_ftp.janus_pass = _ram.SmartLan.Password.Trim() != "" ? _ram.SmartLan.Password.Trim() : _DatiSeriale.PasswordTCP.Trim();
               janus_ftp.open();
           }
           catch (Exception ex)

@@ -426,8 +426,8 @@ namespace Centrale7
           }
           progress_bar.Value = progress_bar.Value + 1;
 
-          // The session is closed before the optional reset upload, so that upload goes over a
-          // closed connection. The same pattern appears in ScriviXmlCamera.
+          // The session is closed here; the optional reset upload below opens it again, as in
+          // ScriviXmlCamera.
           janus_ftp.close();
 
           #region Resetta
@@ -437,6 +437,7 @@ namespace Centrale7
               StreamWriter sw = new StreamWriter(new FileStream(DatiGlobali.path_data + "reset", FileMode.Create, FileAccess.Write));
               sw.Write("RESET" + Environment.NewLine);
               sw.Close();
+              janus_ftp.open();
               janus_ftp.sendfile(DatiGlobali.path_data + "reset", "/var/tmp", 0);
           }
 
@@ -517,6 +518,7 @@ namespace Centrale7
               StreamWriter sw = new StreamWriter(new FileStream(DatiGlobali.path_data + "reset", FileMode.Create, FileAccess.Write));
               sw.Write("RESET" + Environment.NewLine);
               sw.Close();
+              janus_ftp.open();
               janus_ftp.sendfile(DatiGlobali.path_data + "reset", "/var/tmp", 0);
           }
 
@@ -822,9 +824,9 @@ namespace Centrale7
                // Salvo il valore offset elaborato in memoria per questa sirena
                dato1[0] = off_tmp;
                err_Off = write_d_d(dato1, 1, 286, 1, 5, quale, PortaSeriale, 0);
+               if (err_Off != 0) return false;
                // Value 171 is written to address 285 after the offset; ScriviPrgSirena writes 0xAA
-               // (170) there instead. The results of both writes are not checked, so the method
-               // returns true even if they fail.
+               // (170) there instead. The result of this write is not checked.
                dato2[0] = 171;
                err2 = write_d_d(dato2, 1, 285, 1, 5, quale, PortaSeriale, 0);
                

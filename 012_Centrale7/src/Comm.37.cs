@@ -404,7 +404,7 @@ namespace Centrale7
                         StatoPower.SupplierAnswer.V_OUT = BitConverter.ToUInt16(buf_TR_stato_power, 54);
                         StatoPower.SupplierAnswer.V_SW = BitConverter.ToUInt16(buf_TR_stato_power, 56);
 						
-						// Only bits 8 to 13 of the 16-bit status register at byte 60 are read. The
+						// Only bits 8 to 14 of the 16-bit status register at byte 60 are read. The
 						// low byte is ignored.
 						stat_reg = BitConverter.ToUInt16(buf_TR_stato_power, 60);
                         if (myLib.general.IsBitSet16(stat_reg, 8)) StatoPower.SupplierAnswer.StatusRegister.Main_RT = 2; else StatoPower.SupplierAnswer.StatusRegister.Main_RT = 1;
@@ -413,7 +413,7 @@ namespace Centrale7
                         if (myLib.general.IsBitSet16(stat_reg, 11)) StatoPower.SupplierAnswer.StatusRegister.BATT_oversink = 2; else StatoPower.SupplierAnswer.StatusRegister.BATT_oversink = 1;
                         if (myLib.general.IsBitSet16(stat_reg, 12)) StatoPower.SupplierAnswer.StatusRegister.BATT_low_voltage_rt = 2; else StatoPower.SupplierAnswer.StatusRegister.BATT_low_voltage_rt = 1;
                         if (myLib.general.IsBitSet16(stat_reg, 13)) StatoPower.SupplierAnswer.StatusRegister.BATT_disconnect_rt = 2; else StatoPower.SupplierAnswer.StatusRegister.BATT_disconnect_rt = 1;
-                        if (myLib.general.IsBitSet16(stat_reg, 13)) StatoPower.SupplierAnswer.StatusRegister.VOUT_Reduced_by_THT = 2; else StatoPower.SupplierAnswer.StatusRegister.VOUT_Reduced_by_THT = 1;
+                        if (myLib.general.IsBitSet16(stat_reg, 14)) StatoPower.SupplierAnswer.StatusRegister.VOUT_Reduced_by_THT = 2; else StatoPower.SupplierAnswer.StatusRegister.VOUT_Reduced_by_THT = 1;
 
 						StatoPower.ValueString = new general.T_ValueString[6];
 						ASCIIEncoding enc = new ASCIIEncoding();

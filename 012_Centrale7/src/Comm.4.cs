@@ -574,11 +574,14 @@ namespace Centrale7
             else
             {
                 byte result = read_d_d(buf, 6, mappaRam.eep_pin_codici + 6 * quale, 6, 255, 0, PortaSeriale, 0);
+                byte[] blocco = new byte[6];
+                // The block flag is in the first slot, as in the read of all codes.
+                if (result == 0) result = read_d_d(blocco, 6, mappaRam.eep_pin_codici, 6, 255, 0, PortaSeriale, 0);
 
                 //OK
                 if (result == 0)
                 {
-                    if (myLib.general.IsBitSet(buf[1], (byte)6))
+                    if (myLib.general.IsBitSet(blocco[1], (byte)6))
                     {
                         MessageBox.Show(myLib.StringheFunct.CercaStringa(9396, _datiglob.StringheGlobali, 0, true));//CODICE VUOTO
                         return false;

@@ -16,6 +16,7 @@ namespace Centrale2
         /// </summary>
         public void LoadLoggerFiltersElemento(long seriale, FbConnection miaConn, byte numCentrale, ref general.T_Logger_Filter[] loggerfilters)
         {
+            FbTransaction trans = null;
             FbCommand mioCmd = null;
             DataSet dsDati = new DataSet();
             FirebirdSql.Data.FirebirdClient.FbDataAdapter miodata = null;
@@ -25,7 +26,7 @@ namespace Centrale2
             {
                 // BeginTransaction needs miaConn to be open already. If it is not, the exception
                 // is caught below and only its message is shown.
-                FbTransaction trans = miaConn.BeginTransaction();
+                trans = miaConn.BeginTransaction();
 
                 mioCmd = new FbCommand("SELECT * FROM SP_LOGGERFILTERSELEMENTO WHERE NUMEROSERIE = @seriale AND CENTRALE = @centrale", miaConn, trans);
                 mioCmd.Parameters.Add("@seriale", FbDbType.BigInt).Value = seriale;
@@ -55,6 +56,9 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (trans != null)
+                    trans.Rollback();
+
                 MessageBox.Show(e.Message);
             }
         }
@@ -280,6 +284,7 @@ namespace Centrale2
         /// </summary>
         public void LoadFestivita(long seriale, FbConnection miaConn, ref general.T_lista_giorni_festivi[] fest)
         {
+            FbTransaction trans = null;
             FbCommand mioCmd = null;
             DataSet dsDati = new DataSet();
             FirebirdSql.Data.FirebirdClient.FbDataAdapter miodata = null;
@@ -287,7 +292,7 @@ namespace Centrale2
 
             try
             {
-                FbTransaction trans = miaConn.BeginTransaction();
+                trans = miaConn.BeginTransaction();
 
                 mioCmd = new FbCommand("SELECT * FROM SP_FESTIVITA WHERE NUMEROSERIE = @seriale ORDER BY FESTIVITA", miaConn, trans);
                 mioCmd.Parameters.Add("@seriale", FbDbType.BigInt).Value = seriale;
@@ -314,6 +319,9 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (trans != null)
+                    trans.Rollback();
+
                 MessageBox.Show(e.Message);
             }
         }
@@ -385,6 +393,7 @@ namespace Centrale2
         /// </summary>
         public void LoadLogData(long seriale, FbConnection miaConn, ref general.T_logdata_su_printer_prg[] logdata)
         {
+            FbTransaction trans = null;
             FbCommand mioCmd = null;
             DataSet dsDati = new DataSet();
             FirebirdSql.Data.FirebirdClient.FbDataAdapter miodata = null;
@@ -392,7 +401,7 @@ namespace Centrale2
 
             try
             {
-                FbTransaction trans = miaConn.BeginTransaction();
+                trans = miaConn.BeginTransaction();
 
                 mioCmd = new FbCommand("SELECT * FROM SP_LOGDATA WHERE NUMEROSERIE = @seriale", miaConn, trans);
                 mioCmd.Parameters.Add("@seriale", FbDbType.BigInt).Value = seriale;
@@ -414,6 +423,9 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (trans != null)
+                    trans.Rollback();
+
                 MessageBox.Show(e.Message);
             }
         }
@@ -573,6 +585,7 @@ namespace Centrale2
         /// </summary>
         public void LoadLed(long seriale, FbConnection miaConn, ref general.T_SchedeLed[] led)
         {
+            FbTransaction trans = null;
             FbCommand mioCmd = null;
             DataSet dsDati = new DataSet();
             FirebirdSql.Data.FirebirdClient.FbDataAdapter miodata = null;
@@ -580,7 +593,7 @@ namespace Centrale2
 
             try
             {
-                FbTransaction trans = miaConn.BeginTransaction();
+                trans = miaConn.BeginTransaction();
 
                 mioCmd = new FbCommand("SELECT * FROM SP_LED_VM WHERE NUMEROSERIE = @seriale", miaConn, trans);
                 mioCmd.Parameters.Add("@seriale", FbDbType.BigInt).Value = seriale;
@@ -607,6 +620,9 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (trans != null)
+                    trans.Rollback();
+
                 MessageBox.Show(e.Message);
             }
         }

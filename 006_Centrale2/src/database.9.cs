@@ -356,9 +356,10 @@ namespace Centrale2
             DataSet myDataSet = new DataSet();
             FbDataAdapter myAdapter = null;
             FbCommandBuilder myBuilder = null;
+            FbTransaction myTrans = null;
             try
             {
-                FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
                 myCommand = new FbCommand("SELECT * FROM SP_ETHERNET WHERE NUMEROSERIE = @seriale", miaConn, myTrans);
                 myCommand.Parameters.Add("@seriale", FbDbType.BigInt).Value = seriale;
 
@@ -586,7 +587,9 @@ namespace Centrale2
             }
             catch (Exception e)
             {
-                // On error no rollback is made here, and the message box is the only report.
+                // On error the read is rolled back, and the message box is the only report.
+                if (myTrans != null)
+                    myTrans.Rollback();
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
         }
@@ -602,9 +605,10 @@ namespace Centrale2
             DataSet myDataSet = new DataSet();
             FbDataAdapter myAdapter = null;
             FbCommandBuilder myBuilder = null;
+            FbTransaction myTrans = null;
             try
             {
-                FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
                 myCommand = new FbCommand("SELECT * FROM SP_ETHERNET_LINE WHERE NUMEROSERIE = @seriale AND CENTRALE = @centrale",
                     miaConn, myTrans);
                 myCommand.Parameters.Add("@seriale", FbDbType.BigInt).Value = seriale;
@@ -657,6 +661,8 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (myTrans != null)
+                    myTrans.Rollback();
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
         }
@@ -673,9 +679,10 @@ namespace Centrale2
             DataSet myDataSet = new DataSet();
             FbDataAdapter myAdapter = null;
             FbCommandBuilder myBuilder = null;
+            FbTransaction myTrans = null;
             try
             {
-                FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
                 myCommand = new FbCommand("SELECT * FROM SP_ETHERNET_EMAIL WHERE NUMEROSERIE = @seriale AND CENTRALE = @centrale AND LINE = @line",
                     miaConn, myTrans);
                 myCommand.Parameters.Add("@seriale", FbDbType.BigInt).Value = seriale;
@@ -698,6 +705,8 @@ namespace Centrale2
             }
             catch (Exception e)
             {
+                if (myTrans != null)
+                    myTrans.Rollback();
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
         }

@@ -686,9 +686,8 @@ namespace Centrale7
                 int iTerm = 0;
                 for (int i = 0; i < currimpianto.componenti.Length; i++)
                 {
-                    // Radio components are checked one at a time inside the loop. A blocked
-                    // terminal stops the loop with message 0x0654. Components earlier in the array
-                    // have already been cleared by then, and their changes remain.
+                    // Radio components are all checked before any is cleared. A blocked
+                    // terminal stops with message 0x0654 and nothing is cleared.
                     if (currimpianto.componenti[i].ViaRadio == true)
                     {
                         for (byte j = 0; j < currimpianto.componenti[i].terminali.Length; j++)
@@ -704,7 +703,9 @@ namespace Centrale7
                             }
                         }
                     }
-
+                }
+                for (int i = 0; i < currimpianto.componenti.Length; i++)
+                {
                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Replace('2', '1');
                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Replace('3', '1');
                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Replace('4', '1');

@@ -408,25 +408,25 @@ namespace Centrale7
                             case "3.0":
                                 // From 2.0 the combo already holds the absolute message number, so
                                 // only the one based shift is removed.
-                                x = Convert.ToInt32(Convert.ToUInt32(ultraComboEditor3.Value) - 1);
+                                x = Convert.ToInt32(ultraComboEditor3.Value) - 1;
                                 break;
                             default:
                                 break;
                         }
                     }
                     else
-                        x = Convert.ToUInt16(Convert.ToUInt16(ultraComboEditor3.Value) - 1);
+                        x = Convert.ToInt32(ultraComboEditor3.Value) - 1;
                     break;
                 case "pbAutEvMA":
                 case "pbAutRipMA":
                 case "pbManRipMA":
-                    x = Convert.ToUInt16(Convert.ToUInt16(ultraComboEditor2.Value) - 1);
+                    x = Convert.ToInt32(ultraComboEditor2.Value) - 1;
                     break;
                 case "pbAutEvMB":
                 case "pbAutRipMB":
                 case "pbManEvMB":
                 case "pbManRipMB":
-                    x = Convert.ToUInt16(Convert.ToUInt16(ultraComboEditor4.Value) - 1);
+                    x = Convert.ToInt32(ultraComboEditor4.Value) - 1;
                     break;
                 case "pbAutEvIND":
                 case "pbAutRipIND":
@@ -464,6 +464,8 @@ namespace Centrale7
                     break;
             }
 
+            if (x < 0)
+                return;
             // Category and the one based message number are passed together; the dialog is modal
             // and is disposed here once closed.
             frmMessaggio = new Living_Messaggi(ref _ram, ref _DatiGlobali, DeterminaCategoriaMsg(x), 1, Convert.ToInt16(x + 1), null, 0, ref _Cliente, _myForm);

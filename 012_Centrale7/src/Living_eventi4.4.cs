@@ -328,26 +328,24 @@ namespace Centrale7
 							case "6.0":
 								// From 2.0 onward the combo value is already an absolute one-based
 								// number, so only 1 is subtracted.
-								Messaggio = Convert.ToInt32(Convert.ToUInt32(ultraComboEditor3.Value) - 1u);
+								Messaggio = Convert.ToInt32(ultraComboEditor3.Value) - 1;
 								break;
 						}
 					} else {
-						// Convert.ToUInt16 throws if the value is 0 (the "none" entry), because 0
-						// - 1 is negative. The picture boxes only get this handler when the value
-						// is non-zero.
-						Messaggio = Convert.ToUInt16(Convert.ToUInt16(ultraComboEditor3.Value) - 1);
+						// The value 0 (the "none" entry) gives -1, and no dialog opens.
+						Messaggio = Convert.ToInt32(ultraComboEditor3.Value) - 1;
 					}
 					break;
 				case "pbAutEvMA":
 				case "pbAutRipMA":
 				case "pbManRipMA":
-					Messaggio = Convert.ToUInt16(Convert.ToUInt16(ultraComboEditor2.Value) - 1);
+					Messaggio = Convert.ToInt32(ultraComboEditor2.Value) - 1;
 					break;
 				case "pbAutEvMB":
 				case "pbAutRipMB":
 				case "pbManEvMB":
 				case "pbManRipMB":
-					Messaggio = Convert.ToUInt16(Convert.ToUInt16(ultraComboEditor4.Value) - 1);
+					Messaggio = Convert.ToInt32(ultraComboEditor4.Value) - 1;
 					break;
 				case "pbAutEvIND":
 				case "pbAutRipIND":
@@ -390,6 +388,8 @@ namespace Centrale7
 					}
 					break;
 			}
+			if (Messaggio < 0)
+				return;
 			// The dialog takes a one-based message number, which is why 1 is added. The category
 			// is worked out from the zero-based index.
 			myMsg = new Living_Messaggi(ref _ram, ref _DatiGlobali, DeterminaCategoriaMsg(Messaggio), 1, Convert.ToInt16(Messaggio + 1), null, 0, ref _Cliente, _myForm);

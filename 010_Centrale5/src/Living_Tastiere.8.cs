@@ -841,7 +841,7 @@ namespace Centrale5
             if (!bFirstTime)
             {
                 ris = myComm1.CaricaStrutturaWHO(ref PrgMap, _ram.TastiereViaRadio[_TASTIERE[0]].lettore);
-                bFirstTime = true;
+                bFirstTime = (ris == 0);
             }
             idxWho=TrovaWhoDaTastiera(_TASTIERE[0]);
             myComm1.AbilitaModalitaTestSensore(_ram.TastiereViaRadio[_TASTIERE[0]].lettore, bSecondiTest, 0xff);

@@ -200,7 +200,7 @@ namespace Centrale5
             string s = "";
             for (short i = 0; i < _ram.SmartLan.AddressBook.Length; i++)
             {
-                if (myLib.general.IsBitSet32(Convert.ToUInt32(Address), Convert.ToByte(i)))
+                if (myLib.general.IsBitSet32(unchecked((uint)Address), Convert.ToByte(i)))
                     s = s + _ram.SmartLan.AddressBook[(int)i].EMail + "; ";
             }
             // Drops the trailing "; " separator. An empty result stays "".

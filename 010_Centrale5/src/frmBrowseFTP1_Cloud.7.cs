@@ -152,7 +152,7 @@ namespace Centrale5
 			for (short i = 0; i < _ram.SmartLan.AddressBook.Length; i++) {
 				// Bit i of Address selects address book entry i; only the first 32 entries can
 				// ever be selected.
-				if (myLib.general.IsBitSet32(Convert.ToUInt32(Address), Convert.ToByte(i))) {
+				if (myLib.general.IsBitSet32(unchecked((uint)Address), Convert.ToByte(i))) {
 					strAddressBook = strAddressBook + _ram.SmartLan.AddressBook[i].EMail + "; ";
 				}
 			}

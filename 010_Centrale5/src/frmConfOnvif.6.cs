@@ -180,7 +180,7 @@ namespace Centrale5
 
         /// <summary>
         /// Bit k1 of Address selects AddressBook[k1]. For example, Address 5 (bits 0 and 2) gives
-        /// "first; third". A negative Address makes Convert.ToUInt32 throw.
+        /// "first; third". A negative Address selects entry 31 too.
         /// </summary>
         private string CodificaAddress(int Address)
         {
@@ -188,7 +188,7 @@ namespace Centrale5
             string stringAddresses = "";
             for (Int16 k1 = 0; k1 < _ram.SmartLan.AddressBook.Length; k1++)
             {
-                if (myLib.general.IsBitSet32(Convert.ToUInt32(Address), Convert.ToByte(k1)))
+                if (myLib.general.IsBitSet32(unchecked((uint)Address), Convert.ToByte(k1)))
                     stringAddresses = stringAddresses + _ram.SmartLan.AddressBook[k1].EMail + "; ";
             }
             // Strips the trailing "; ". With no bits set, the result stays empty.

@@ -190,7 +190,7 @@ namespace Centrale7
             {
                 // Bit i of Address selects address-book entry i, so only the first 32 entries can
                 // ever be addressed.
-                if (general.IsBitSet32(Convert.ToUInt32(Address), Convert.ToByte(i)))
+                if (general.IsBitSet32(unchecked((uint)Address), Convert.ToByte(i)))
                     S = S + _ram.SmartLan.AddressBook[i].EMail + "; ";
             }
             // Strips the trailing "; ". For example, "a; b; " becomes "a; b". With no bits set, S

@@ -51,7 +51,7 @@ namespace Centrale7
 			    // Bit i of Address selects AddressBook entry i. For example, Address 5 (bits 0 and
 			    // 2) selects entries 0 and 2. Only as many bits as the book has entries are
 			    // tested.
-			    if (myLib.general.IsBitSet32(Convert.ToUInt32(Address), Convert.ToByte(i)))
+			    if (myLib.general.IsBitSet32(unchecked((uint)Address), Convert.ToByte(i)))
 			    {
 					// Entries with a blank e-mail are skipped even when their bit is set.
 					if (_Tag_Ram.SmartLan.AddressBook[i].EMail.Trim() != "")

@@ -286,7 +286,7 @@ namespace Centrale7
 
       for (short Idx = 0; Idx < _ram.SmartLan.AddressBook.Length; Idx++)
       {
-        if (myLib.general.IsBitSet32(Convert.ToUInt32(Address), Convert.ToByte(Idx)))
+        if (myLib.general.IsBitSet32(unchecked((uint)Address), Convert.ToByte(Idx)))
           Ret += _ram.SmartLan.AddressBook[Idx].EMail + "; ";
       }
 

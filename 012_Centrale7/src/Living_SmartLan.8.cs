@@ -766,11 +766,11 @@ namespace Centrale7
             for (short c = 0; c < _ram.SmartLan.AddressBook.Length; c++)
             {
                 // Bit c of Address selects address-book entry c. An entry whose e-mail is empty or
-                // only spaces is skipped even when its bit is set. Address must not be negative,
-                // because Convert.ToUInt32 throws OverflowException for a negative int. Example:
+                // only spaces is skipped even when its bit is set. A negative Address has bit 31
+                // set, like any other bit. Example:
                 // Address 5 has bits 0 and 2 set, so entries 0 and 2 are listed when both hold an
                 // e-mail.
-                if (myLib.general.IsBitSet32(Convert.ToUInt32(Address), Convert.ToByte(c)) && _ram.SmartLan.AddressBook[c].EMail.Trim() != "")
+                if (myLib.general.IsBitSet32(unchecked((uint)Address), Convert.ToByte(c)) && _ram.SmartLan.AddressBook[c].EMail.Trim() != "")
                     retStr += _ram.SmartLan.AddressBook[c].EMail + "; ";
             }
 

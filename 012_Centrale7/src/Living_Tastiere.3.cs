@@ -48,17 +48,19 @@ namespace Centrale7
 					if ((_inStream = (System.IO.FileStream)_OpenFileDialog.OpenFile()) != null)
 					{
 						System.Drawing.Image im = System.Drawing.Image.FromStream(_inStream);
-						// imgSelect is replaced before the size check. The caller's buffer holds
-						// the new bytes even when the check fails and false is returned.
-						imgSelect = (byte[])new System.Drawing.ImageConverter().ConvertTo(im, typeof(byte[]));
+						// imgSelect is replaced only once the file is accepted and previewed, so
+						// a rejected file leaves the caller's bytes.
+						byte[] imgTmp = (byte[])new System.Drawing.ImageConverter().ConvertTo(im, typeof(byte[]));
 
 						// On rejection, VerificaDimensioniFile fills stringaErrore with the
 						// message shown to the user.
-						if (VerificaDimensioniFile(Contesto, imgSelect.Length, ref stringaErrore))
+						if (VerificaDimensioniFile(Contesto, imgTmp.Length, ref stringaErrore))
 						{
-							// The same stream that was already decoded is handed to
-							// CaricaImmagine. Its position is wherever FromStream left it.
+							// The same stream that was already decoded is rewound and handed to
+							// CaricaImmagine.
+							_inStream.Position = 0;
 							CaricaImmagine(Contesto, _inStream);
+							imgSelect = imgTmp;
 							_Res = true;
 						}
 						else

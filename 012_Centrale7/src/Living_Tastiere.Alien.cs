@@ -544,8 +544,8 @@ namespace Centrale7
                     bRit = VerificaRispostaLetturaFile(pUSB, 0, ref BuffRes, ref NBlockLetti);
                     if (bRit)
                     {
-                        // The buffer has no slack. A reply longer than the space left at PLoc
-                        // throws, the port is closed, and false is returned.
+                        // The buffer has no slack. Reply bytes beyond the reported size are
+                        // not copied.
                         BuffResFile = new byte[NBlockLetti];
 
                         if (NBlockLetti >= pktLen)
@@ -598,7 +598,7 @@ namespace Centrale7
                                 bRit = VerificaRispostaLetturaFile(pUSB, 1, ref BuffRes, ref NBlockLetti);
                                 if (bRit)
                                 {
-                                    for (int i = 0; i < BuffRes.Length; i++)
+                                    for (int i = 0; i < BuffRes.Length && (i + PLoc) < BuffResFile.Length; i++)
                                     {
                                         // Chunks land at PLoc, which is then advanced by the
                                         // length requested.

@@ -1298,15 +1298,22 @@ namespace Centrale7
                     // The bus is locked for the write unless the transfer library reports status
                     // 3. It is then unlocked after both the monitor and programming writes.
                     if (server_status_sl_gprs() != 3) myComm.BloccaBus();
-					myComm.ScriviMonitorIBUS(_ram, _SIR[0], ref this.toolStripProgressBar1);
-					myComm.ScriviPrgSirena(_ram, _SIR[0], ref this.toolStripProgressBar1);
-					myComm.SbloccaBus();
+					try
+					{
+						myComm.ScriviMonitorIBUS(_ram, _SIR[0], ref this.toolStripProgressBar1);
+						myComm.ScriviPrgSirena(_ram, _SIR[0], ref this.toolStripProgressBar1);
+					}
+					finally
+					{
+						myComm.SbloccaBus();
+					}
 					
 					this.Cursor	= System.Windows.Forms.Cursors.Default;
 				}
-				catch(Exception)
+				catch(Exception ex)
 				{
 					this.Cursor	= System.Windows.Forms.Cursors.Default;
+					MessageBox.Show(ex.Message, "", MessageBoxButtons.OK);
 				}
 			
 				myComm.ChiudiConnessione();

@@ -270,6 +270,7 @@ namespace Centrale7
                 toolStripProgressBar1.Value = 0;
                 toolStripProgressBar1.Visible = false;
                 this.Cursor = Cursors.Default;
+                MessageBox.Show(myLib.StringheFunct.CercaStringa(9421, _DatiGlobali.StringheGlobali, 106, true));
             }
 
             //CHIUDE LA CONNESSIONE

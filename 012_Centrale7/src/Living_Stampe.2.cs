@@ -14,8 +14,8 @@ CaricaLingua();
 DataSet logo = new DataSet(); DataSet dataset1 = new DataSet();
 // Only the first three characters of the firmware string pick the schema, so "5.1" and any longer
 // string starting with "5.1" behave the same. A firmware string shorter than three characters
-// makes Substring throw. A prefix not listed here leaves both datasets without tables, and the
-// check at the end of the method then closes the form.
+// makes Substring throw. A prefix not listed here shows the no-tables message and closes the
+// form at once.
 switch(_Cliente.Firmware.Substring(0,3)){
 // The same builder is called twice: with 0 it gives the logo schema, and with _RPT_TYPE it gives
 // the schema of the chosen report.
@@ -27,6 +27,7 @@ case "4.0": CreaDataset4(ref logo, 0); CreaDataset4(ref dataset1, _RPT_TYPE); br
 case "5.0": CreaDataset5(ref logo, 0); CreaDataset5(ref dataset1, _RPT_TYPE); break;
 case "5.1": CreaDataset51(ref logo, 0); CreaDataset51(ref dataset1, _RPT_TYPE); break;
 case "6.0": CreaDataset6(ref logo, 0); CreaDataset6(ref dataset1, _RPT_TYPE); break;
+default: MessageBox.Show(StringheFunct.CercaStringa(7181, _DatiGlobali.StringheGlobali, 0), "0x0646"); Close(); return;
 }
 // The logo dataset is filled for every report type, because every branch binds it to the
 // Centrale5_Logo subreport.

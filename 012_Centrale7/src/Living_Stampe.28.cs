@@ -189,8 +189,8 @@ namespace Centrale7
 				}
 			}
 
-			// Unlike the EMailA list, this list has no separate 5.1 branch, so every firmware from
-			// 5.1 on uses table 9830 here.
+			// Unlike the EMailA list, this list has no separate 5.1 branch, so the last branch picks
+			// table 9830 for 5.1 and table 9864 for 6.0 and any unknown version.
 			for (int i = 0; i < _Tag_Ram.SmartLan.EMailR.Length; i++)
 			{
 				if (_Tag_Ram.SmartLan.EMailR[i].Sel)
@@ -223,7 +223,7 @@ namespace Centrale7
 						if (iGruppo == general.IDX_TEST_PERIODICI + 1)
 							sGruppoEvento = myLib.StringheFunct.CercaStringa(9469, _DatiGlobali.StringheGlobali, 0, true);
 						else
-			            	sGruppoEvento = myLib.StringheFunct.CercaStringa(9830, _DatiGlobali.StringheGlobali, 100 + DeterminaGruppoEvento(_Tag_Ram.SmartLan.EMailR[i].ID), true);
+			            	sGruppoEvento = myLib.StringheFunct.CercaStringa(_Cliente.Firmware.Substring(0, 3) == "5.1" ? 9830 : 9864, _DatiGlobali.StringheGlobali, 100 + DeterminaGruppoEvento(_Tag_Ram.SmartLan.EMailR[i].ID), true);
 					}
 
 					DeterminaLUBound1(iGruppo, ref iLenMax, ref iLenMin);

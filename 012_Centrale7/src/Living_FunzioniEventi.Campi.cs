@@ -95,7 +95,7 @@ namespace Centrale7
                 if (logico != 255 && (_ram.Terminali[logico].tipo_term == 1 || _ram.Terminali[logico].tipo_term == 2))
                     combo.Items.Add(logico, _ram.Descrizioni.logici[logico].descrizione.Trim());
             }
-            if (combo.IsItemInList(selezionato.ToString()))
+            if (combo.ValueList.FindByDataValue(selezionato) != null)
                 combo.Value = selezionato;
             else
                 combo.SelectedIndex = 0;

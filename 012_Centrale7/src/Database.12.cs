@@ -174,12 +174,13 @@ namespace Centrale7
             DataSet ds = new DataSet();
             FbDataAdapter myAdapter = null;
             FbCommandBuilder myBuilder = null;
+            FbTransaction myTrans = null;
 
             try
             {
 
 
-                FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
 
 
                 // cancella sul DB
@@ -213,6 +214,7 @@ namespace Centrale7
             }
             catch (Exception e)
             {
+                if (myTrans != null) myTrans.Rollback();
                 MessageBox.Show(e.Message);
             }
 
@@ -226,12 +228,13 @@ namespace Centrale7
             DataSet ds = new DataSet();
             FbDataAdapter myAdapter = null;
             FbCommandBuilder myBuilder = null;
+            FbTransaction myTrans = null;
 
             try
             {
 
 
-                FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
 
 
                 // This removes every logged event for the serial, with no date range.
@@ -256,6 +259,7 @@ namespace Centrale7
             }
             catch (Exception e)
             {
+                if (myTrans != null) myTrans.Rollback();
                 MessageBox.Show(e.Message);
             }
 

@@ -660,10 +660,11 @@ namespace Centrale5
             System.Data.DataSet mioDataSet = new DataSet();
             FirebirdSql.Data.FirebirdClient.FbDataAdapter fireAdapter = null;
             FirebirdSql.Data.FirebirdClient.FbCommandBuilder fireBuilder = null;
+            FirebirdSql.Data.FirebirdClient.FbTransaction myTrans = null;
             try
             {
 
-                FirebirdSql.Data.FirebirdClient.FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
 
 
                 sqlComm = new FirebirdSql.Data.FirebirdClient.FbCommand("DELETE FROM LIVING_LOGGER WHERE NUMEROSERIE = @seriale AND (EVENT_TIME >= @datainizio AND EVENT_TIME <= @datafine)", miaConn, myTrans);
@@ -682,6 +683,7 @@ namespace Centrale5
             }
             catch (Exception ex)
             {
+                if (myTrans != null) myTrans.Rollback();
                 MessageBox.Show(ex.Message);
             }
         }

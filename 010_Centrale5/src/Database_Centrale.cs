@@ -65,10 +65,8 @@ namespace Centrale5
 
                 _ram.Centrale.ritardo_tel_OFF = myLib.general.ConvertiToByte(_riga["RITARDO_TEL_OFF"]);
                 _ram.Centrale.ritardo_batt_bassa = myLib.general.ConvertiToByte(_riga["RITARDO_BATT_BASSA"]);
-                // Convert.ToUInt16 throws on a database null, whereas the ConvertiTo helpers are
-                // used for the other columns. A null here therefore ends the load before the
-                // description and the enable lists are read.
-                _ram.Centrale.guasti_non_pronto = Convert.ToUInt16(_riga["GUASTI_NO_INS"]);
+                // A database null reads as 0, as in the other loaders.
+                _ram.Centrale.guasti_non_pronto = myLib.general.ConvertiToUInt16(_riga["GUASTI_NO_INS"], 0);
                 _ram.Centrale.Descrizione = _riga["DESCRIZIONE"].ToString();
                 app = myLib.general.ConvertiToString(_riga["NEW_FIELD_STR1"]);
                 if (app != "")

@@ -145,9 +145,8 @@ namespace Centrale7
 				_ram.Centrale.ritardo_tel_OFF = myLib.general.ConvertiToByte(riga1["RITARDO_TEL_OFF"]);
 				_ram.Centrale.ritardo_batt_bassa = myLib.general.ConvertiToByte(riga1["RITARDO_BATT_BASSA"]);
 
-				// Unlike the generation 51 loader, this uses Convert.ToUInt16 directly, which
-				// throws when GUASTI_NO_INS is DBNull.
-				_ram.Centrale.guasti_non_pronto = Convert.ToUInt16(riga1["GUASTI_NO_INS"]);
+				// A DBNull GUASTI_NO_INS reads as 0, as in the generation 51 loader.
+				_ram.Centrale.guasti_non_pronto = myLib.general.ConvertiToUInt16(riga1["GUASTI_NO_INS"]);
 
 				_ram.Centrale.Descrizione = riga1["DESCRIZIONE"].ToString();
 

@@ -286,10 +286,10 @@ namespace Centrale7
 
                     // The blob columns hold ASCII bytes, so any non-ASCII character was already
                     // turned into '?' when it was saved.
-                    if (r["PROFILILETTI"] != null) buffer = (Byte[])r["PROFILILETTI"];
+                    if (r["PROFILILETTI"] != DBNull.Value) buffer = (Byte[])r["PROFILILETTI"]; else buffer = new Byte[0];
                     _ram.TelecamereOnvif[progressivo].sProfiliLetti = encoding.GetString(buffer);
 
-                    if (r["LISTAPRESET"] != null) buffer = (Byte[])r["LISTAPRESET"];
+                    if (r["LISTAPRESET"] != DBNull.Value) buffer = (Byte[])r["LISTAPRESET"]; else buffer = new Byte[0];
                     temp = encoding.GetString(buffer);
                     // The save ends every preset with '@', so splitting leaves one extra empty
                     // item at the end. For example, {"a","b"} is stored as "a@b@" and reads back
@@ -372,9 +372,11 @@ namespace Centrale7
                         temp = "";
                         if (_ram.TelecamereOnvif[i].ListaPreset != null)
                         {
-                            // Each preset gets a '@' terminator, including the last one. A preset
-                            // name that contains '@' is split into two presets when loaded.
-                            for (int j = 0; j < _ram.TelecamereOnvif[i].ListaPreset.Length; j++) temp += _ram.TelecamereOnvif[i].ListaPreset[j] + "@";
+                            // Each preset gets a '@' terminator; a trailing empty item (the load's
+                            // extra one) is dropped. A preset name that contains '@' is split into
+                            // two presets when loaded.
+                            for (int j = 0; j < _ram.TelecamereOnvif[i].ListaPreset.Length; j++)
+                                if (j < _ram.TelecamereOnvif[i].ListaPreset.Length - 1 || _ram.TelecamereOnvif[i].ListaPreset[j] != "") temp += _ram.TelecamereOnvif[i].ListaPreset[j] + "@";
                         }
 
                         newRow["LISTAPRESET"] = encoding.GetBytes(temp);

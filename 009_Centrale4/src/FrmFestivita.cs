@@ -42,8 +42,8 @@ namespace Centrale4
             // Moving the active row off the row being edited makes the grid commit any pending
             // cell edit before the values are read. It moves to row 0, or to the last row when row
             // 0 is the active one. Nothing is moved when no row is active.
-            if (griglia.ActiveRow != null && griglia.ActiveRow.Index != 0) griglia.ActiveRow = griglia.Rows[0];
-            else if (griglia.ActiveRow != null) griglia.ActiveRow = griglia.Rows[griglia.Rows.Count - 1];
+            if (griglia.ActiveRow != null)
+                griglia.ActiveRow = griglia.ActiveRow.Index != 0 ? griglia.Rows[0] : griglia.Rows[griglia.Rows.Count - 1];
 
             for (a = 0; a < 15; a++)
             {

@@ -309,7 +309,7 @@ namespace Centrale5
                 if (_nDev > 1)
                 {
                     for (byte n_dev = 0; n_dev < _nDev; n_dev++)
-                        formTostruct(n_dev);
+                        formTostruct(_EVENTO[n_dev]);
                 }
                 else
                     formTostruct(_EVENTO[0]);

@@ -43,6 +43,19 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// A new solution of firmware 3.0, model 2: its template holds fewer event rows (1084) than the model has
+        /// events (1356), and the events load from it with no error.
+        /// </summary>
+        [Fact]
+        public void NuovaSoluzione30Modello2_EventiCaricatiSenzaErrore()
+        {
+            c5.NuovaSoluzione(3, 2);
+            Assert.Equal(1356, general.MAX_NUM_EVENTI);
+            Assert.Empty(c5.messaggi);
+            Assert.Empty(c5.errori);
+        }
+
+        /// <summary>
         /// An event's page of firmware 3.0: message A picked from its list (the picture box gets the message's
         /// double click), then set back to none with the keyboard; a double click on the picture box opens nothing.
         /// </summary>

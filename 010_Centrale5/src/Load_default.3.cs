@@ -261,7 +261,7 @@ namespace Centrale5
                 // ==========================================
 
 
-                for (index = 0; index < general.MAX_NUM_EVENTI; index++)
+                for (index = 0; index < general.MAX_NUM_EVENTI && index < dataSet.Tables["LIVING_EVENTO"].Rows.Count; index++)
                 {
                     DataRow row = dataSet.Tables["LIVING_EVENTO"].Rows[index];
 
@@ -434,7 +434,7 @@ namespace Centrale5
                 // ==========================================
 
 
-                for (index = 0; index < general.MAX_NUM_EVENTI; index++)
+                for (index = 0; index < general.MAX_NUM_EVENTI && index < dataSet.Tables["LIVING_EVENTO"].Rows.Count; index++)
                 {
                     DataRow row = dataSet.Tables["LIVING_EVENTO"].Rows[index];
 
@@ -490,7 +490,7 @@ namespace Centrale5
                 // ==========================================
 
 
-                for (index = 0; index < general.MAX_NUM_EVENTI; index++)
+                for (index = 0; index < general.MAX_NUM_EVENTI && index < dataSet.Tables["LIVING_EVENTO"].Rows.Count; index++)
                 {
                     DataRow row = dataSet.Tables["LIVING_EVENTO"].Rows[index];
 
@@ -695,7 +695,7 @@ namespace Centrale5
                 // ==========================================
 
 
-                for (index = 0; index < general.MAX_NUM_EVENTI; index++)
+                for (index = 0; index < general.MAX_NUM_EVENTI && index < dataSet.Tables["LIVING_EVENTO"].Rows.Count; index++)
                 {
                     DataRow row = dataSet.Tables["LIVING_EVENTO"].Rows[index];
 
@@ -715,8 +715,7 @@ namespace Centrale5
 
         }
         /// <summary>
-        /// Restores only scelta_sia of evento4. The loop length comes from MAX_NUM_EVENTI, not from
-        /// the row count.
+        /// Restores only scelta_sia of evento4. The loop length comes from the row count.
         /// </summary>
         public void LoadDefaultRipristinaDefaultSIA40(long seriale, FbConnection miaConn, ref general.Tag_RAM_Globale _ram)
         {
@@ -738,7 +737,7 @@ namespace Centrale5
                 // ==========================================
 
 
-                for (index = 0; index < general.MAX_NUM_EVENTI; index++)
+                for (index = 0; index < general.MAX_NUM_EVENTI && index < dataSet.Tables["LIVING_EVENTO"].Rows.Count; index++)
                 {
                     DataRow row = dataSet.Tables["LIVING_EVENTO"].Rows[index];
 

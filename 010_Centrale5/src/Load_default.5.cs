@@ -351,13 +351,15 @@ namespace Centrale5
             FbDataAdapter ad = null;
             FbCommandBuilder cmds = null;
 
+            FbTransaction myTransaction = null;
+
             try
             {
-                FbTransaction myTransaction = miaConn.BeginTransaction();
+                myTransaction = miaConn.BeginTransaction();
 
-                // The statement names @centrale, but only @seriale, @datainizio and @datafine are
+                // The statement filters on @seriale, @datainizio and @datafine, and all three are
                 // added to the command.
-                myCommand = new FbCommand("DELETE FROM LIVING_LOGGER " + "WHERE PROGRESSIVO = @centrale AND NUMEROSERIE = @seriale AND (EVENT_TIME >= @datainizio AND EVENT_TIME <= @datafine)", miaConn, myTransaction);
+                myCommand = new FbCommand("DELETE FROM LIVING_LOGGER " + "WHERE NUMEROSERIE = @seriale AND (EVENT_TIME >= @datainizio AND EVENT_TIME <= @datafine)", miaConn, myTransaction);
                 myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale;
                 myCommand.Parameters.Add("@datainizio", FbDbType.Integer).Value = myLib.general.DateTimeToSeconds(1, datainizio);
                 myCommand.Parameters.Add("@datafine", FbDbType.Integer).Value = myLib.general.DateTimeToSeconds(1, datafine);
@@ -379,6 +381,9 @@ namespace Centrale5
             }
             catch (Exception w)
             {
+                if (myTransaction != null)
+                    myTransaction.Rollback();
+
                 MessageBox.Show(w.Message, "0x0696");
             }
         }
@@ -398,11 +403,13 @@ namespace Centrale5
             FbDataAdapter ad = null;
             FbCommandBuilder cmds = null;
 
+            FbTransaction myTransaction = null;
+
             try
             {
-                FbTransaction myTransaction = miaConn.BeginTransaction();
+                myTransaction = miaConn.BeginTransaction();
 
-                myCommand = new FbCommand("DELETE FROM LIVING_LOGGER " + "WHERE PROGRESSIVO = @centrale AND NUMEROSERIE = @seriale", miaConn, myTransaction);
+                myCommand = new FbCommand("DELETE FROM LIVING_LOGGER " + "WHERE NUMEROSERIE = @seriale", miaConn, myTransaction);
                 myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale;
                 myCommand.ExecuteNonQuery();
 
@@ -416,6 +423,9 @@ namespace Centrale5
             }
             catch (Exception w)
             {
+                if (myTransaction != null)
+                    myTransaction.Rollback();
+
                 MessageBox.Show(w.Message, "0x0697");
             }
         }

@@ -233,10 +233,8 @@ namespace Centrale5
                 myCB = new FbCommandBuilder(miaFbDataAdapter);
                 miaFbDataAdapter.Fill(ds, "LIVING_CENTRALE");
 
-                // Only the basic fields are set. RITARDO_BATT_BASSA, RITARDO_TEL_OFF,
-                // GUASTI_NO_INS, the numbered periodic events, the IP test columns and NEW_FIELD2
-                // are never assigned in the new row. They take whatever the table supplies on
-                // insert, even when the model loaded them.
+                // Every field read by the load methods is assigned in the new row, including the
+                // numbered periodic events, the IP test columns and NEW_FIELD2.
                 DataRow MioRecord = ds.Tables["LIVING_CENTRALE"].NewRow();
                 MioRecord["NUMEROSERIE"] = seriale2;
                 // PROGRESSIVO is always written as 0.
@@ -264,6 +262,24 @@ namespace Centrale5
                 MioRecord["T_MESS_LOCALE"] = _ram.Centrale.t_mess_locale;
                 MioRecord["SENSSQUILLI"] = _ram.Centrale.SensSquilli;
                 MioRecord["NEW_FIELD1"] = _ram.Centrale.VolumeINTelefono;
+                MioRecord["RITARDO_BATT_BASSA"] = _ram.Centrale.ritardo_batt_bassa;
+                MioRecord["RITARDO_TEL_OFF"] = _ram.Centrale.ritardo_tel_OFF;
+                MioRecord["GUASTI_NO_INS"] = _ram.Centrale.guasti_non_pronto;
+                MioRecord["ALTRO_EV_PERIODICO"] = AltroEvPeriodico(_ram, 0);
+                MioRecord["DATAORAEP2"] = _ram.Centrale.DataOraEP_4[1].DataOraEP_4;
+                MioRecord["T_EV_PERIODICO2"] = _ram.Centrale.t_ev_periodico_4[1];
+                MioRecord["ALTRO_EV_PERIODICO2"] = AltroEvPeriodico(_ram, 1);
+                MioRecord["DATAORAEP3"] = _ram.Centrale.DataOraEP_4[2].DataOraEP_4;
+                MioRecord["T_EV_PERIODICO3"] = _ram.Centrale.t_ev_periodico_4[2];
+                MioRecord["ALTRO_EV_PERIODICO3"] = AltroEvPeriodico(_ram, 2);
+                MioRecord["DATAORAEP4"] = _ram.Centrale.DataOraEP_4[3].DataOraEP_4;
+                MioRecord["T_EV_PERIODICO4"] = _ram.Centrale.t_ev_periodico_4[3];
+                MioRecord["ALTRO_EV_PERIODICO4"] = AltroEvPeriodico(_ram, 3);
+                MioRecord["TESTCONNESSIONEIP_IPADDRESS"] = _ram.Centrale.TestConnessioneIP.IPAddress;
+                MioRecord["TESTCONNESSIONEIP_PORTA"] = _ram.Centrale.TestConnessioneIP.Porta;
+                MioRecord["TESTCONNESSIONEIP_INTERVALLO"] = _ram.Centrale.TestConnessioneIP.Intervallo;
+                MioRecord["TESTCONNESSIONEIP_TENTATIVI"] = _ram.Centrale.TestConnessioneIP.Tentativi;
+                MioRecord["NEW_FIELD2"] = _ram.Centrale.t_superv_viaradio;
                 ds.Tables["LIVING_CENTRALE"].Rows.Add(MioRecord);
                 // FbCommandBuilder derives the INSERT from the SELECT above. Rows loaded by Fill
                 // stay Unchanged, so only the newly added row is written.
@@ -277,6 +293,13 @@ namespace Centrale5
                 if (miaTrans != null) miaTrans.Rollback();
                 MessageBox.Show(ex.Message, "0x0723");
             }
+        }
+
+        // Bit 0 holds ev_per_continuo and bit 1 holds ev_per_in_min, as read by LoadCentrale51.
+        private static byte AltroEvPeriodico(Tag_RAM_Globale _ram, int slot)
+        {
+            return (byte)((_ram.Centrale.DataOraEP_4[slot].ev_per_continuo != 0 ? 1 : 0) |
+                          (_ram.Centrale.DataOraEP_4[slot].ev_per_in_min != 0 ? 2 : 0));
         }
     }
 }

@@ -49,7 +49,7 @@ namespace Centrale5
             ret = Convert.ToString(items[items.Length - 1]);
             // The last field is read as hex text after any "$" and converted to decimal text for
             // the UInt32 parse.
-            string tmp = myLib.general.ConvertAny2Any(ret.Substring(ret.IndexOf("$") + 1, ret.Length - 3), 16, 10);
+            string tmp = myLib.general.ConvertAny2Any(ret.Substring(ret.IndexOf("$") + 1), 16, 10);
 
 
             dest = Convert.ToUInt32(tmp);

@@ -664,6 +664,8 @@ namespace Centrale5
                 for (int i = 0; i < general.MAX_NUM_PROGRAMMABILE; ++i)
                 {
                     stato = equazione_to_eeprom(_ram.eventoprogr[i].evprog, valore);
+                    if (stato != 0)
+                        return false;
 
                     // Copies each equation into its slot in the combined buffer so the whole area
                     // can be written at once.
@@ -672,7 +674,7 @@ namespace Centrale5
                 }
 
 
-                // In whole-table mode the return value comes only from this write.
+                // In whole-table mode, once every conversion succeeds, the return value comes from this write.
                 stato = write_d_d(valori, mappaRam.MAX_NUM_EVENTI_PROGRAMMABILI, mappaRam.eep_equation_prg, mappaRam.MAX_NUM_EVENTI_PROGRAMMABILI, 0xFF);
                 if (stato == 0)
                     return true;

@@ -90,7 +90,7 @@ namespace Centrale5
 					_ram.NumeriTel[quale].data.listen_time = b[general.MAX_NUM_CIFRE_TELEFONO + 1];
 
 					_ram.NumeriTel[quale].data.codice_cliente = "";
-					for (byte j = 0; j < 4; j++)
+					for (byte j = 0; j < 6; j++)
 						_ram.NumeriTel[quale].data.codice_cliente += myLib.general.ConvertAny2Any(b[general.MAX_NUM_CIFRE_TELEFONO+2+j].ToString(), 10, 16);
 					// The customer code is left-padded with zeros to four characters when a single
 					// record is read.

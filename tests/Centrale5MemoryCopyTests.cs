@@ -49,5 +49,28 @@ namespace IxraVex.Tests
             Assert.Equal(0x0005, (int)letta.tastiere[0].aree);
             Assert.Equal("INGRESSO", letta.Descrizioni.tastiere[0].descrizione.Trim());
         }
+
+        [Fact]
+        public void TelefonoContactIdFirmware50_CodiceClienteSiRilegge()
+        {
+            globaldatatype dati = new globaldatatype();
+            dati.Inizializza_Global_Data(ref dati);
+            new general(0, dati, "");
+            globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
+            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[5, 0]);
+
+            general.Tag_RAM_Globale ram = NuovaRam(dati, ref cliente);
+            ram.NumeriTel[1].numero = "0612345";
+            ram.NumeriTel[1].data.tipo = 8;
+            ram.NumeriTel[1].data.codice_cliente = "1234";
+
+            byte[] buffer = new byte[MAX_LEN_BUFFER_PRG];
+            Assert.True(new MemoryCopy(ram, dati, cliente.Firmware, cliente.Modello, ref buffer).ScriviTelefono(ref ram, 0xFFFF));
+
+            general.Tag_RAM_Globale letta = NuovaRam(dati, ref cliente);
+            Assert.True(new MemoryCopy(letta, dati, cliente.Firmware, cliente.Modello, ref buffer).LeggiTelefono(ref letta, 1));
+
+            Assert.Equal("001234", letta.NumeriTel[1].data.codice_cliente);
+        }
     }
 }

@@ -191,10 +191,13 @@ namespace Centrale5
                     for (byte k = 0; k < _ram.NumeriTel[i].numero.Length; k++) num_tel[i * general.MAX_NUM_DATI_TELEFONO + k] = Convert.ToByte(_ram.NumeriTel[i].numero[k]);
                     num_tel[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO] = (byte)_ram.NumeriTel[i].data.tipo;
                     num_tel[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[i].data.listen_time;
-                    // In the full write, the code is always padded on the right to six characters.
-                    // Example: "12" becomes "120000". The padded value is written back into the
+                    // In the full write, call types 8 and 11 pad the code on the left to six characters
+                    // and all other types pad on the right, as in the single write. Example: "12"
+                    // becomes "120000" for other types. The padded value is written back into the
                     // caller's structure.
-                    _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadRight(6, '0');
+                    if ((_ram.NumeriTel[i].data.tipo == 8) || (_ram.NumeriTel[i].data.tipo == 11))
+                        _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadLeft(6, '0');
+                    else _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadRight(6, '0');
                     //sistemo il cod.cliente 
                     for (byte j = 0; j < 6; j++) num_tel[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + j] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[i].data.codice_cliente[j].ToString(), 16, 10));
                     // The flag byte is cleared before its eight bits are set one by one.

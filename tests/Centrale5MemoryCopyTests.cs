@@ -72,5 +72,29 @@ namespace IxraVex.Tests
 
             Assert.Equal("001234", letta.NumeriTel[1].data.codice_cliente);
         }
+
+        [Fact]
+        public void ModiInserimentoFirmware10_IconaEModoSiRileggono()
+        {
+            globaldatatype dati = new globaldatatype();
+            dati.Inizializza_Global_Data(ref dati);
+            new general(0, dati, "");
+            globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
+            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[0, 0]);
+
+            general.Tag_RAM_Globale ram = NuovaRam(dati, ref cliente);
+            for (int b = 0; b < ram.ModoIns[2].modo.Length; b++)
+                ram.ModoIns[2].modo[b] = (byte)(0x11 * (b + 1));
+            ram.ModoIns[2].icona = 7;
+
+            byte[] buffer = new byte[MAX_LEN_BUFFER_PRG];
+            Assert.True(new MemoryCopy(ram, dati, cliente.Firmware, cliente.Modello, ref buffer).ScriviModiInserimento(ref ram, 0xFFFF));
+
+            general.Tag_RAM_Globale letta = NuovaRam(dati, ref cliente);
+            Assert.True(new MemoryCopy(letta, dati, cliente.Firmware, cliente.Modello, ref buffer).LeggiModiInserimento(ref letta, 0xFFFF));
+
+            Assert.Equal(7, (int)letta.ModoIns[2].icona);
+            Assert.Equal(ram.ModoIns[2].modo, letta.ModoIns[2].modo);
+        }
     }
 }

@@ -157,7 +157,7 @@ namespace Centrale5
 
         /// <summary>
         /// Reads arming modes using the firmware 1.0 layout. In this layout the icon sits in the
-        /// second-to-last byte of each record, and no output byte is read.
+        /// last byte of each record, and no output byte is read.
         /// </summary>
         public bool LeggiModiInserimento10(ref general.Tag_RAM_Globale _ram, int quale)
         {
@@ -175,9 +175,9 @@ namespace Centrale5
                         // division. For example, 10 partitions give 6 bytes and 11 give 6 as well.
                         for (byte b = 0; b < general.MAX_NUM_PARTIZIONI / 2 + 1; b++)
                             _ram.ModoIns[a].modo[b] = buff[a * general.MAX_NUM_DATI_MODI_INS + b];
-                        // (a + 1) × size − 2 is the second-to-last byte of record a. For example,
-                        // with a record size of 8, record 0 uses byte 6 and record 1 uses byte 14.
-                        _ram.ModoIns[a].icona = buff[(a + 1) * general.MAX_NUM_DATI_MODI_INS - 2];
+                        // (a + 1) × size − 1 is the last byte of record a. For example,
+                        // with a record size of 8, record 0 uses byte 7 and record 1 uses byte 15.
+                        _ram.ModoIns[a].icona = buff[(a + 1) * general.MAX_NUM_DATI_MODI_INS - 1];
                     }
                 }
                 else
@@ -196,7 +196,7 @@ namespace Centrale5
                 {
                     for (byte b = 0; b < general.MAX_NUM_PARTIZIONI / 2 + 1; b++)
                         _ram.ModoIns[quale].modo[b] = buff[b];
-                    _ram.ModoIns[quale].icona = buff[general.MAX_NUM_DATI_MODI_INS - 2];
+                    _ram.ModoIns[quale].icona = buff[general.MAX_NUM_DATI_MODI_INS - 1];
                 }
                 else
                 {
@@ -284,7 +284,7 @@ namespace Centrale5
 
         /// <summary>
         /// Writes arming modes for firmware 1.0. Here the icon is placed in the last byte of the
-        /// record, which is a different byte from the one LeggiModiInserimento10 reads it from.
+        /// record, the same byte LeggiModiInserimento10 reads it from.
         /// </summary>
         public bool ScriviModiInserimento10(ref general.Tag_RAM_Globale _ram, int quale)
         {

@@ -118,7 +118,7 @@ namespace Centrale5
             if ((errore == 0) && (errore1 == 0) && (errore2 == 0) && (errore4 == 0)) errore5 = write_d_d(uscite, general.MAX_NUM_USCITE_FISSE * 2, mappaRam.eep_prg_term_onboard, general.MAX_NUM_USCITE_FISSE * 2, 0xFF);
             if ((errore == 0) && (errore1 == 0) && (errore2 == 0) && (errore4 == 0) && (errore5 == 0)) errore6 = write_d_d(uscite_desc, general.MAX_NUM_USCITE_FISSE * 16, AddressRELE, general.MAX_NUM_USCITE_FISSE * 16, 0xFF);
 
-            if ((errore == 0) && (errore1 == 0) && (errore2 == 0) && (errore4 == 0) && (errore5 == 0))
+            if ((errore == 0) && (errore1 == 0) && (errore2 == 0) && (errore4 == 0) && (errore5 == 0) && (errore6 == 0))
             {
                 return true;
             }
@@ -229,7 +229,7 @@ namespace Centrale5
             if ((errore == 0) && (errore1 == 0) && (errore2 == 0) && (errore4 == 0)) errore5 = write_d_d(uscite, general.MAX_NUM_USCITE_FISSE * 2, mappaRam.eep_prg_term_onboard, general.MAX_NUM_USCITE_FISSE * 2, 0xFF);
             if ((errore == 0) && (errore1 == 0) && (errore2 == 0) && (errore4 == 0) && (errore5 == 0)) errore6 = write_d_d(uscite_desc, general.MAX_NUM_USCITE_FISSE * 16, AddressRELE, general.MAX_NUM_USCITE_FISSE * 16, 0xFF);
 
-            if ((errore == 0) && (errore1 == 0) && (errore2 == 0) && (errore4 == 0) && (errore5 == 0))
+            if ((errore == 0) && (errore1 == 0) && (errore2 == 0) && (errore4 == 0) && (errore5 == 0) && (errore6 == 0))
             {
                 return true;
             }

@@ -117,7 +117,7 @@ namespace Centrale5
 			// GetBytes allocates a new array, so the array created for strTemp2 on the line above
 			// is replaced here.
 			strTemp2 = desc2.GetBytes(desc);
-			for (Int32 i = 0; i < strTemp2.Length; i++)
+			for (Int32 i = 0; i < strTemp2.Length && i < MAX_CARATTERI; i++)
 				strTemp1[i] = strTemp2[i];
 			return strTemp1;
 		}
@@ -225,7 +225,7 @@ namespace Centrale5
 							AddressPROXI =		10352;
 							AddressTASTIERE =	10512;
 							AddressEXPANDER =	10592;
-							AddressCHIAVI =	14752;
+							AddressCHIAVI =	10656;
 							AddressNUMTEL =	11456;
 							AddressMODINS =	11616;
 							AddressTIMERS =	12096;

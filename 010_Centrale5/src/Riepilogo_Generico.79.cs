@@ -200,7 +200,7 @@ namespace Centrale5
                                         found = true;
                                         descrizione_evento = s_titolo + " - " + CodificaDescrizioneEventi(tipo_funz, j + general.MAX_NUM_ZONE_DOUBLING);
                                         descrizione_evento += " (" + myLib.StringheFunct.CercaStringa(9655, _datiglob.StringheGlobali, 0, true) + ")";
-                                        ultraDataSource2.Rows.Add(myLib.StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), descrizione_evento, "", j + lbX + general.MAX_NUM_ZONE, IDUscita, "off_alta", "uscita", index_tasto, IDUscita_tasto);
+                                        ultraDataSource2.Rows.Add(myLib.StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), descrizione_evento, "", j + lbX + general.MAX_NUM_ZONE, IDUscita, "off_altra", "uscita", index_tasto, IDUscita_tasto);
                                     }
                                 }
                         }
@@ -445,7 +445,7 @@ namespace Centrale5
                                         found = true;
                                         descrizione_evento = s_titolo + " - " + CodificaDescrizioneEventi(tipo_funz, j + general.MAX_NUM_ZONE_DOUBLING);
                                         descrizione_evento_with_titolo = descrizione_evento + " (" + myLib.StringheFunct.CercaStringa(9655, _datiglob.StringheGlobali, 0, true) + ")";
-                                        ultraDataSource2.Rows.Add(myLib.StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), descrizione_evento_with_titolo, "", j + lbX + general.MAX_NUM_ZONE, IDUscita, "off_alta", "uscita", index_tasto, IDUscita_tasto);
+                                        ultraDataSource2.Rows.Add(myLib.StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), descrizione_evento_with_titolo, "", j + lbX + general.MAX_NUM_ZONE, IDUscita, "off_altra", "uscita", index_tasto, IDUscita_tasto);
                                     }
                                     if (isUscitaDimmingRipristino(_ram.uscite_dimmer_eventi, _ram.evento4[j + lbX + general.MAX_NUM_ZONE].uscita_off_dimmer, Convert.ToByte(IDUscita)))
                                     {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Centrale5;
@@ -104,6 +105,28 @@ namespace IxraVex.Tests
             general.Tag_RAM_Globale letta = NuovaRam();
             Assert.True(Comm(1, "LeggiParametriCentrale", letta));
             Assert.Equal("10.0.0.1", letta.Centrale.TestConnessioneIP.IPAddress.TrimEnd('\0'));
+        }
+
+        /// <summary>6.0: all programmable events written in one go: an equation that does not convert (longer than the
+        /// panel's 48 bytes) stops the write with the equation's message, and the panel keeps the events it had.</summary>
+        [Fact]
+        public void EventiProgrammabiliConEquazioneNonConvertibileNonSiScrivono()
+        {
+            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[7, 0]);
+            general.Tag_RAM_Globale ram = NuovaRam();
+            ram.eventoprogr[1].evprog = "E0002 ";
+            Assert.True(Comm(1, "ScriviEventiProgrammabili", ram));
+
+            ram.eventoprogr[1].evprog = "E0001 AND " + new string('(', 40);
+            List<string> messaggi = new List<string>();
+            Timer t = Centrale7LinkTests.Messaggi(messaggi);
+            try { Assert.False(Comm(1, "ScriviEventiProgrammabili", ram)); }
+            finally { t.Stop(); }
+            Assert.Single(messaggi);
+
+            general.Tag_RAM_Globale letta = NuovaRam();
+            Assert.True(Comm(1, "LeggiEventiProgrammabili", letta));
+            Assert.Equal("E0002", letta.eventoprogr[1].evprog.Trim());
         }
 
         /// <summary>All three super key descriptions are written in one go and read back.</summary>

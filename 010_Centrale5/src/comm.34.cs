@@ -80,8 +80,14 @@ namespace Centrale5
 
 
 
-						// When conversion fails, the slot is skipped and stays zero; the bulk
-						// write still goes ahead with no error shown for that equation.
+						// When conversion fails, nothing is written and the equation error is
+						// shown, as in single mode.
+						if (ret != 0)
+						{
+							pb1.Visible = false;
+							MessaggioErroreEquazione("{0x0299}", ret);
+							return false;
+						}
 						if (ret == 0)
 
 						{

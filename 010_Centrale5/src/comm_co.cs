@@ -279,6 +279,7 @@ namespace Centrale5
 
                     // Each block is tried up to 4 times. A read counts only when it returns 0 and
                     // carries the 0xCC marker.
+                    gbFlagReceived = 0;
                     for (byte tent = 0; tent < 4; tent++)
                     {
                         numByteReceived = read_d_d(ref tempArray, tempArrayLength, gwAddressPrgMap, tempArrayLength, 0x01, AddressLettore, PortaSeriale, 0x00);
@@ -395,6 +396,7 @@ namespace Centrale5
                     }
                     else
                         return 1;
+                    gbFlagReceived = 0;
                 }
             }
 
@@ -460,6 +462,7 @@ namespace Centrale5
                 tempArrayLength = 31;
                 tempArray = new byte[tempArrayLength];
 
+                gbFlagReceived = 0;
                 for (byte tent = 0; tent < 4; tent++)
                 {
                     numByteReceived = read_d_d(ref tempArray, tempArrayLength, gwAddressPrgMap, tempArrayLength, 0x01, AddressLettore, PortaSeriale, 0x00);
@@ -541,6 +544,7 @@ namespace Centrale5
                     }
                     else
                         return 1;
+                    gbFlagReceived = 0;
                 }
 
             }

@@ -546,9 +546,9 @@ namespace Centrale5
 			byte err = 0;
 			System.Text.Encoding m_cqST;
 
-			// This converter fills the buffer with CopiaProgrammazioneSuBuffer40, unlike the other
-			// 1.0 converters, because LeggiProgrammazioneDaBuffer_40 reads that layout.
-			CopiaProgrammazioneSuBuffer40();
+			// The buffer is filled in the 1.0–3.0 layout and rewritten for 4.0 before
+			// LeggiProgrammazioneDaBuffer_40 reads it.
+			CopiaProgrammazioneSuBuffer10_30();
 			TrasformaBuffer("1.0", "4.0");
 			_RamGlobaleDEST = new general.Tag_RAM_Globale(_TipoCentraleDEST, _DatiGlobali, "4.0x");
 			_ClienteDST.Firmware = _FirmwareDEST;

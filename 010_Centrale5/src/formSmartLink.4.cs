@@ -448,8 +448,10 @@ namespace Centrale5
                                     if (tbNomeconn.Text.Length > 0 && tbNomeconn.Text.Length < 4)
                                     {
                                         MessageBox.Show(StringheFunct.CercaStringa(9710, _DatiGlobali.StringheGlobali, 105, true));
-                                        // This early return leaves the progress bar visible and
-                                        // the connection open.
+                                        // This early return hides the progress bar and closes
+                                        // the connection.
+                                        toolStripProgressBar1.Visible = false;
+                                        myComm.ChiudiConnessione();
                                         AbilitaDisabilitaOperazioni(0);
                                         this.Cursor = Cursors.Default;
                                         return;
@@ -584,6 +586,7 @@ namespace Centrale5
                 //Imposta il valore del IMEI inizialmente a vuoto prima del collegamento successivo
                 txtIMEI.Text = "";
                 btnIMEI_WhiteList.Enabled = false;
+                myComm.ChiudiConnessione();
                 this.Cursor = Cursors.Default;
                 return;
             }
@@ -607,6 +610,7 @@ namespace Centrale5
                 btnIMEI_WhiteList.Enabled = false;
             }
 
+            myComm.ChiudiConnessione();
             this.Cursor = Cursors.Default;
         }
 

@@ -484,6 +484,27 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The GSM module's page of a solution whose credit check is manual with the reply SMS ticked (saved, opened
+        /// again): the reply SMS unticked is saved and read back unticked.
+        /// </summary>
+        [Fact]
+        public void PaginaGsm_RispostaSmsTolta_SalvataERiletta()
+        {
+            NuovaSoluzione(4, 1);
+            ram.smartlinkopzioni.option_req_credit = 1;
+            ram.controllocredito[0].credit_byte = 4;
+            SalvaERiapri(true);
+            formSmartLink gsm = Apri<formSmartLink>(form.chiavi[22]);
+            CheckBox risposta = Campo<CheckBox>(gsm, "chkSMSRispo");
+            Assert.True(risposta.Checked);
+            risposta.Checked = false;
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.False(myLib.general.IsBitSet(letta.controllocredito[0].credit_byte, (byte)2));
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
         /// The timer page of firmware 5.0 (a timer's node): its description is saved and read back.
         /// </summary>
         [Fact]

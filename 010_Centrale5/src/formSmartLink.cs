@@ -433,8 +433,7 @@ namespace Centrale5
                         else
                             _ram.controllocredito[0].credit_byte = (byte)myLib.general.SetBit(_ram.controllocredito[0].credit_byte, (byte)0, false);
 
-                        if (chkSMSRispo.Checked)
-                            _ram.controllocredito[0].credit_byte = (byte)myLib.general.SetBit(_ram.controllocredito[0].credit_byte, (byte)2, true);
+                        _ram.controllocredito[0].credit_byte = (byte)myLib.general.SetBit(_ram.controllocredito[0].credit_byte, (byte)2, chkSMSRispo.Checked);
 
                         // All 40 bytes, including the separator at 20, are cleared before the
                         // number and text are written, so shorter values leave no stale bytes.

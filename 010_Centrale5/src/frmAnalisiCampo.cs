@@ -715,7 +715,7 @@ namespace Centrale5
 				{
 					if (this.lblOreFunzionamento.Text.Trim() != "")
 					{
-						OreFunzionamentoToSave = Convert.ToUInt16(this.lblOreFunzionamento.Text.Substring("Hr: ".Length));
+						OreFunzionamentoToSave = Convert.ToUInt32(this.lblOreFunzionamento.Text.Substring("Hr: ".Length));
 						if (MaxOreFunzionamento<OreFunzionamentoToSave)
 							MaxOreFunzionamento=OreFunzionamentoToSave;
 					}

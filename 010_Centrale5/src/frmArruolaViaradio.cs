@@ -470,6 +470,20 @@ namespace Centrale5
                                         _confTerm.StructToFormViaradio();
                                         btnEsci.Visible = true;
                                     }
+                                    else
+                                    { // errore comunicazione
+                                        // scrive stato comunicazione errore
+                                        ultraLabel1.Text = StringheFunct.CercaStringa(9449, _DatiGlobali.StringheGlobali);
+                                        // cursore standard
+                                        Cursor = Cursors.Default;
+                                    }
+                                }
+                                else
+                                { // errore comunicazione
+                                    // scrive stato comunicazione errore
+                                    ultraLabel1.Text = StringheFunct.CercaStringa(9449, _DatiGlobali.StringheGlobali);
+                                    // cursore standard
+                                    Cursor = Cursors.Default;
                                 }
                             }
                             else
@@ -529,6 +543,9 @@ namespace Centrale5
 
         private void btnArruola_Click(object sender, EventArgs e)
         {
+            if (!btnArruola.Enabled)
+                return;
+            btnArruola.Enabled = false;
             // visualizza icona di attesa
             Cursor = Cursors.WaitCursor;
             // Both flags are cleared on every attempt, so a cancel or a final status left over
@@ -590,6 +607,10 @@ namespace Centrale5
             {
                 ultraLabel1.Text = "";
                 Cursor = Cursors.Default;
+            }
+            finally
+            {
+                btnArruola.Enabled = true;
             }
         }
 

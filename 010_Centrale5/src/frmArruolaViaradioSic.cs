@@ -523,6 +523,16 @@ namespace Centrale5
 									_confTerm.StructToFormViaradio();
 									this.btnEsci.Visible = true;
 								}
+								else
+								{
+									this.ultraLabel1.Text = myLib.StringheFunct.CercaStringa(9449,_DatiGlobali.StringheGlobali,0,true);
+									this.Cursor = Cursors.Default;
+								}
+							}
+							else
+							{
+								this.ultraLabel1.Text = myLib.StringheFunct.CercaStringa(9449,_DatiGlobali.StringheGlobali,0,true);
+								this.Cursor = Cursors.Default;
 							}
 						}
 						else
@@ -622,7 +632,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
-				this.ultraLabel1.Text = "";
+				this.ultraLabel1.Text = myLib.StringheFunct.CercaStringa(9449,_DatiGlobali.StringheGlobali,0,true);
 				this.Cursor = Cursors.Default;
 			}
 		}

@@ -76,6 +76,7 @@ namespace Centrale5
                 // Entry -1 is the "no receiver" placeholder; btnArruola_Click refuses to start
                 // while it is selected.
                 cmbListaRicevitori.Items.Add(-1, myLib.StringheFunct.CercaStringa(9882, _DatiGlobali.StringheGlobali, 131, true));
+                cmbListaRicevitori.Value = -1;
 
             
 

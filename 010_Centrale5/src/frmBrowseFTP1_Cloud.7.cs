@@ -554,9 +554,11 @@ namespace Centrale5
 					}
 				}
 			} else {
-				// With nothing selected, the e-mail attachment is always cleared, even when
-				// _AttRip selects the report list.
-				_ram.SmartLan.EMailA[_SelIndex].Attachment = "";
+				// With nothing selected, the attachment of the list chosen by _AttRip is cleared.
+				if (_AttRip == "0")
+					_ram.SmartLan.EMailA[_SelIndex].Attachment = "";
+				else
+					_ram.SmartLan.EMailR[_SelIndex].Attachment = "";
 				Close();
 			}
 		}

@@ -272,7 +272,8 @@ namespace Centrale5
             try
             {
                 Cursor = Cursors.WaitCursor;
-                // Row types: 0 enters the folder, 1 returns that file's path and closes. When the
+                // Row types: 0 enters the folder, 1 returns that file's path and closes unless
+                // IsOnlyDir is set, in which case a file row does nothing. When the
                 // current path is "/", no second slash is added. For example, "/mnt/card" plus
                 // "log.txt" gives "/mnt/card/log.txt".
                 switch (System.Convert.ToByte(e.Row.Cells[0].Value))
@@ -290,6 +291,8 @@ namespace Centrale5
                         txtAddress.Text = PercorsoDir;
                         break;
                     case 1:
+                        if (IsOnlyDir)
+                            break;
                         if (txtAddress.Text == "/")
                             RetPath = "/" + ugBrowse.Selected.Rows[0].Cells[2].Value;
                         else

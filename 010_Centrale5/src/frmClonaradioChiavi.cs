@@ -167,6 +167,7 @@ namespace Centrale5
                 System.Windows.Forms.MessageBox.Show(myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 140));
             }
             this.Cursor = System.Windows.Forms.Cursors.Default;
+            myComm.ChiudiConnessione();
             myComm = null;
         }
     }

@@ -203,6 +203,29 @@ namespace IxraVex.Tests
             Assert.Equal(0, messaggi);
         }
 
+        /// <summary>The camera of a restore event chosen in the same dialog (opened for the restore list): the alarm
+        /// event of the same row keeps its camera and presets.</summary>
+        [Fact]
+        public void TelecameraDiUnRipristino_LasciaQuellaDellAllarme()
+        {
+            ucConfOnvif onvif = NuovaTelecamera();
+            Campo<TextBox>(onvif, "txtDescrizione").Text = "INGRESSO";
+            onvif.FormToStructAll();
+            ram.SmartLan.EMailA[0].IDWebCam = "0";
+            ram.SmartLan.EMailA[0].Preset1 = "1";
+            using (frmConfOnvif dialogo = new frmConfOnvif(ref ram, 0, "1", 0, cliente, dati))
+            {
+                dialogo.Show();
+                Application.DoEvents();
+                Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(dialogo, "cmbTelecamera").SelectedIndex = 1;
+                Campo<Button>(dialogo, "btnAdd").PerformClick();
+            }
+            Assert.Equal("0", ram.SmartLan.EMailR[0].IDWebCam);
+            Assert.Equal("0", ram.SmartLan.EMailA[0].IDWebCam);
+            Assert.Equal("1", ram.SmartLan.EMailA[0].Preset1);
+            Assert.Equal(0, messaggi);
+        }
+
         /// <summary>The second video sensor's node (a sensor the panel has) opens its page; its description and
         /// brightness edited there are in the RAM image when the tree tab is back.</summary>
         [Fact]

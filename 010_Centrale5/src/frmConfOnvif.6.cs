@@ -334,7 +334,7 @@ namespace Centrale5
             // The blank entry's value is "", which empties the preset lists instead of loading
             // them.
             if ((cmbTelecamera.Value != null) && ( cmbTelecamera.Value.ToString() != ""))
-                CaricaComboPreset_Telecamera(Convert.ToInt32(cmbTelecamera.Value));
+                CaricaComboPreset_Telecamera(GetIndiceStrutturaTelecamereOnvif(cmbTelecamera.Value.ToString()));
             else
             {
                 cmbPreset1.Items.Clear();
@@ -349,9 +349,12 @@ namespace Centrale5
 
             FormToStruct();
 
-            _ram.SmartLan.EMailA[_SelIndex].IDWebCam = "";
-            _ram.SmartLan.EMailA[_SelIndex].Preset1 = "";
-            _ram.SmartLan.EMailA[_SelIndex].Preset2 = "";
+            if (_AttRip == "0")
+            {
+                _ram.SmartLan.EMailA[_SelIndex].IDWebCam = "";
+                _ram.SmartLan.EMailA[_SelIndex].Preset1 = "";
+                _ram.SmartLan.EMailA[_SelIndex].Preset2 = "";
+            }
 
 
             // A combo whose value is null leaves the stored field as it was.

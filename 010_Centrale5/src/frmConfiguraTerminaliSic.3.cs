@@ -429,7 +429,7 @@ namespace Centrale5
                 }
                 // Index 0 is always the first item added, which is value 0 in every branch that
                 // fills the combo.
-                ultraComboEditor6.SelectedIndex = 0;
+                if (ultraComboEditor6.Items.Count > 0) ultraComboEditor6.SelectedIndex = 0;
 
                 ultraButton5.Text = StringheFunct.CercaStringa(9424, _DatiGlobali.StringheGlobali, 0, true);
                 ultraGroupBox4.Text = StringheFunct.CercaStringa(9045, _DatiGlobali.StringheGlobali, 0, true);               // Opzioni

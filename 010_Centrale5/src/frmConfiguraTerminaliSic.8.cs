@@ -148,11 +148,12 @@ namespace Centrale5
             }
         }
         /// <summary>
-        /// This path has no -1 guard, so an empty balancing or end-of-line selection makes
-        /// Convert.ToByte throw.
+        /// With an empty balancing or end-of-line selection, SelectedIndex is -1 and
+        /// Convert.ToByte would throw, so the dialog is not opened.
         /// </summary>
         private void ultraButton1_Click(object sender, System.EventArgs e)
         {
+            if (cmbBilanciamentoZona.SelectedIndex == -1 || cmbTappZona.SelectedIndex == -1) return;
             frmBilanciamento MyForm = new frmBilanciamento(0, Convert.ToByte(cmbBilanciamentoZona.SelectedIndex), Convert.ToByte(cmbTappZona.SelectedIndex));
             MyForm.Show();
         }

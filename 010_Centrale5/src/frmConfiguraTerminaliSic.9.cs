@@ -23,9 +23,10 @@ namespace Centrale5
         private void ultraButton5_Click(object sender, System.EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
+            Comm myComm = null;
             try
             {
-                Comm myComm = new Comm(_ram, _DatiGlobali, ref _cliente, (byte)(0), true);//m
+                myComm = new Comm(_ram, _DatiGlobali, ref _cliente, (byte)(0), true);//m
                 if (!myComm.LeggiRevisioneFirmware(_cliente.Firmware,ref _cliente,_ram.Centrale.CodiceInstallatore,ref _myForm._ActiveTab))
                 { 
                     this.Cursor = Cursors.Default;
@@ -93,9 +94,11 @@ namespace Centrale5
                 myComm.ChiudiConnessione();
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message);
+                if (myComm != null) myComm.ChiudiConnessione();
             }
         }
         /// <summary>

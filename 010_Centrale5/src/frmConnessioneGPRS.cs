@@ -196,6 +196,7 @@ namespace Centrale5
             Personal.personalSettings personalSettings = new Personal.personalSettings();
             
             lblImaiVal.Text = "";
+            imei = false;
             // A new thread is created on every click. A second click during status 1 is prevented
             // only because the timer disables btnConnetti in that state.
             MyThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.OnConnect));

@@ -552,6 +552,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -569,6 +570,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -586,6 +588,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -598,6 +601,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -615,6 +619,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -632,6 +637,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             // Timer descriptions follow the timer table write and depend on it succeeding.
@@ -650,6 +656,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -662,6 +669,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             // Phone number descriptions are written only after the phone table write succeeds.
@@ -680,6 +688,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -692,6 +701,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -704,6 +714,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -728,6 +739,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -753,6 +765,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -772,6 +785,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -785,6 +799,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -797,6 +812,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             // Drops the copier once every group has been attempted. The cursor is reset only when
@@ -849,6 +865,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -866,6 +883,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -883,6 +901,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -895,6 +914,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -912,6 +932,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -929,6 +950,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -946,6 +968,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -958,6 +981,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -975,6 +999,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -987,6 +1012,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -999,6 +1025,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1023,6 +1050,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1048,6 +1076,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1067,6 +1096,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -1080,6 +1110,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1092,6 +1123,7 @@ namespace Centrale5
             catch (System.Exception eccezz)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             // Reached only when no group returned false.

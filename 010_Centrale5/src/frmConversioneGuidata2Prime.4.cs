@@ -14,8 +14,8 @@ namespace Centrale5
 		/// <summary>
 		/// Copies the source panel's programming into BuffPrgSOURCE, one group of MemoryCopy steps
 		/// after another, in a fixed order. A step that returns false ends the method at once, and
-		/// no later group is written. A step that throws is handled differently: its group's catch
-		/// puts the default cursor back, and the copy goes on with the next group.
+		/// no later group is written. A step that throws ends it too: its group's catch puts the
+		/// default cursor back and passes the exception on to the caller.
 		/// </summary>
 		private void CopiaProgrammazioneSuBuffer40()
 		{
@@ -70,9 +70,10 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
-				// The exception is swallowed here, and the copy continues with the partitions
-				// group.
+				// The default cursor is put back here, and the exception is passed on to the
+				// caller.
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -97,6 +98,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -116,6 +118,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -129,6 +132,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -152,6 +156,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -176,6 +181,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -198,6 +204,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -239,6 +246,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -258,6 +266,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -271,6 +280,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -283,6 +293,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -311,6 +322,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -338,6 +350,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -358,6 +371,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -372,6 +386,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -384,6 +399,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -406,6 +422,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -418,6 +435,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -430,9 +448,9 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
-			// Both lines are reached only when no step returned false. An exception in any group
-			// still lets the copy get here.
+			// Both lines are reached only when no step returned false or threw.
 			memoryCopy = null;
 			Cursor = Cursors.Default;
 		}
@@ -488,6 +506,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -507,6 +526,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -526,6 +546,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -538,6 +559,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -561,6 +583,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -583,6 +606,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -603,6 +627,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -640,6 +665,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -659,6 +685,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -671,6 +698,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -683,6 +711,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -709,6 +738,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -735,6 +765,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -754,6 +785,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -766,6 +798,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -778,6 +811,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -797,6 +831,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -809,6 +844,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -822,6 +858,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			// This point is reached only when no step returned false.
 			memoryCopy = null;
@@ -877,6 +914,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -896,6 +934,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -915,6 +954,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -927,6 +967,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -949,6 +990,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -972,6 +1014,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -993,6 +1036,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1030,6 +1074,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1049,6 +1094,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1061,6 +1107,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1073,6 +1120,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1099,6 +1147,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1125,6 +1174,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1144,6 +1194,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1156,6 +1207,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1168,6 +1220,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1187,6 +1240,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1199,6 +1253,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -1213,6 +1268,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			memoryCopy = null;
 			Cursor = Cursors.Default;

@@ -381,7 +381,7 @@ namespace Centrale5
                 {
                     // Passes ev_per_in_min from DataOraEP_4 entries 0 to 3. The array needs at
                     // least four entries, or an IndexOutOfRangeException is thrown. That exception
-                    // is caught, and the copy moves on to the areas section.
+                    // resets the cursor and is passed on to the caller.
                     if (!MemC.ScriviEP51(ref _RamGlobaleSOURCE, _RamGlobaleSOURCE.Centrale.DataOraEP_4[0].ev_per_in_min,
                         _RamGlobaleSOURCE.Centrale.DataOraEP_4[1].ev_per_in_min,
                         _RamGlobaleSOURCE.Centrale.DataOraEP_4[2].ev_per_in_min,
@@ -398,7 +398,7 @@ namespace Centrale5
                 // thread.
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -411,7 +411,7 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -423,14 +423,14 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
                 if (!MemC.ScriviMacro(ref _RamGlobaleSOURCE, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -446,7 +446,7 @@ namespace Centrale5
                 MemC.ScriviUserCodeEnabled(ref _RamGlobaleSOURCE);
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -462,7 +462,7 @@ namespace Centrale5
                 MemC.ScriviUserKeyEnabled(ref _RamGlobaleSOURCE);
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -474,7 +474,7 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -505,7 +505,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -517,21 +517,21 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
                 if (!MemC.ScriviTerminali(ref _RamGlobaleSOURCE)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
                 if (!MemC.ScriviIcone(ref _RamGlobaleSOURCE, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -551,7 +551,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -576,7 +576,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //            
             try
             {
@@ -595,21 +595,21 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
                 if (!MemC.ScriviWlsPgmData(ref _RamGlobaleSOURCE, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
                 if (!MemC.ScriviRadioExpander(ref _RamGlobaleSOURCE, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -629,7 +629,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -639,7 +639,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -651,10 +651,10 @@ namespace Centrale5
 
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //			        		                
             MemC = null;
-            // This is reached only when every section completed or threw.
+            // This is reached only when every section completed.
             Cursor = Cursors.Default;
         }
 
@@ -684,7 +684,7 @@ namespace Centrale5
                 if (MemC.ScriviParametriCentrale(ref RamGlobale))
                 {
                     // This reads four DataOraEP_4 entries, so it needs at least four of them. An
-                    // out-of-range index is caught, and the copy moves on to the next section.
+                    // out-of-range index resets the cursor and is passed on to the caller.
                     if (!MemC.ScriviEP51(ref RamGlobale, RamGlobale.Centrale.DataOraEP_4[0].ev_per_in_min,
                         RamGlobale.Centrale.DataOraEP_4[1].ev_per_in_min,
                         RamGlobale.Centrale.DataOraEP_4[2].ev_per_in_min, RamGlobale.Centrale.DataOraEP_4[3].ev_per_in_min))
@@ -700,7 +700,7 @@ namespace Centrale5
                 // Lets the UI refresh between sections.
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -712,7 +712,7 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -724,14 +724,14 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
                 if (!MemC.ScriviMacro(ref RamGlobale, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -746,7 +746,7 @@ namespace Centrale5
                 MemC.ScriviUserCodeEnabled(ref RamGlobale);
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -762,7 +762,7 @@ namespace Centrale5
                 MemC.ScriviUserKeyEnabled(ref RamGlobale);
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -774,7 +774,7 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -805,7 +805,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -817,21 +817,21 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
                 if (!MemC.ScriviTerminali(ref RamGlobale)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
                 if (!MemC.ScriviIcone(ref RamGlobale, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -851,7 +851,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -876,7 +876,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //            
             try
             {
@@ -895,21 +895,21 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
                 if (!MemC.ScriviWlsPgmData(ref RamGlobale, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
                 if (!MemC.ScriviRadioExpander(ref RamGlobale, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -929,7 +929,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -939,7 +939,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -950,7 +950,7 @@ namespace Centrale5
 
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //			        		                
             MemC = null;
 

@@ -48,7 +48,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Aree
             try
@@ -64,7 +64,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Modi di inserimento
             try
@@ -78,7 +78,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Macro
             try
@@ -87,7 +87,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Codici
             try
@@ -105,7 +105,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Chiavi
             try
@@ -124,7 +124,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Timers
             try
@@ -138,7 +138,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Eventi
             try
@@ -166,7 +166,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Telefoni
             try
@@ -180,7 +180,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Terminali
             try
@@ -189,7 +189,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Icone
             try
@@ -198,7 +198,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Tastiere
             try
@@ -217,7 +217,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Proximita`
             try
@@ -236,7 +236,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Espansioni via radio
             try
@@ -250,7 +250,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // WLS
             try
@@ -259,7 +259,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Radio Expander
             try
@@ -268,7 +268,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             //Sirene
             try
@@ -282,7 +282,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Siren LED data is written after the siren configuration, in its own block.
             try
@@ -291,7 +291,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // LED su sirene
             try
@@ -300,8 +300,8 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
-            // The cursor is reset here only when every section has run or thrown. A false return
+            { this.Cursor = Cursors.Default; throw; }
+            // The cursor is reset here only when every section has run. A false return
             // skips this line.
             MyMem = null;
 

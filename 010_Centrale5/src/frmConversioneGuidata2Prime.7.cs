@@ -158,7 +158,7 @@ namespace Centrale5
             NomePathFile_5 = NomePathFile_5.PadRight(250, '\0').Replace(@"\\", @"\");
             NomePathFile_6 = NomePathFile_6.PadRight(250, '\0').Replace(@"\\", @"\");
 
-            ris = transfer_message_fm_2_to_3(_RamGlobaleSOURCE.MessaggiVocali.buffmsg, BuffMsg2, ascii.GetBytes(NomePathFile_4));
+            ris = transfer_message_fm_2_to_3(_RamGlobaleSOURCE.MessaggiVocali.buffmsg, BuffMsg2, ascii.GetBytes(NomePathFile_4.Replace("_4.dat", "_3.dat")));
 
             ris = transfer_message_fm_3_to_4(BuffMsg2, BuffMsg3, ascii.GetBytes(NomePathFile_4));
 

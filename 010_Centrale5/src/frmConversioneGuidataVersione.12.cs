@@ -182,7 +182,7 @@ namespace Centrale5
                     }
                 }
             }
-            return 0;
+            return Risposta;
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace Centrale5
                     }
                 }
             }
-            return 0;
+            return Risposta;
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace Centrale5
                     }
                 }
             }
-            return 0;
+            return Risposta;
         }
 
         /// <summary>
@@ -493,7 +493,7 @@ namespace Centrale5
             this._RamGlobaleDEST = new general.Tag_RAM_Globale(this._TipoCentraleDEST, this._DatiGlobali, "6.0x");
             this._ClienteDST.Firmware = this._FirmwareDEST;
             this._ClienteDST.Modello = this._TipoCentraleDEST;
-            this._ClienteDST.Nome = this._ClienteDST.Nome + " (FW" + this._FirmwareDEST + ")";
+            this._ClienteDST.Nome = this._ClienteSRC.Nome + " (FW" + this._FirmwareDEST + ")";
             general.Inizializza(ref this._RamGlobaleDEST, this._DatiGlobali, this._ClienteDST);
             LeggiProgrammazioneDaBuffer_60(true);
             general.InizializzaEventiProgrammabili(ref this._RamGlobaleDEST.Descrizioni, this._DatiGlobali);

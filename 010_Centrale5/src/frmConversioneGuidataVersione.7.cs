@@ -10,7 +10,8 @@ namespace Centrale5
 		/// Copies the source panel's programming into the buffer section by section for the 6.0
 		/// firmware layout. Order matters: each step must succeed before the next runs. A step that
 		/// returns false ends the method with an immediate return, so the wait cursor stays set and
-		/// progressBar2 stays visible. A step that throws is caught, the cursor is reset, and the
+		/// progressBar2 stays visible. A step that throws in the first block resets the cursor and
+		/// the exception is passed on; in later blocks it is caught, the cursor is reset, and the
 		/// method moves on to the next block.
 		/// </summary>
 		private void CopiaProgrammazioneSuBuffer60()
@@ -40,7 +41,7 @@ namespace Centrale5
 				{
                     // ScriviEP51 is given the ev_per_in_min field of DataOraEP_4 entries 0 to 3,
                     // so that array must hold at least four entries. With fewer, an
-                    // IndexOutOfRangeException is thrown, which the catch only turns into a cursor
+                    // IndexOutOfRangeException is thrown, which the catch passes on after a cursor
                     // reset.
                     if (!(newMC.ScriviEP51(ref _RamGlobaleSOURCE, _RamGlobaleSOURCE.Centrale.DataOraEP_4[0].ev_per_in_min, _RamGlobaleSOURCE.Centrale.DataOraEP_4[1].ev_per_in_min, _RamGlobaleSOURCE.Centrale.DataOraEP_4[2].ev_per_in_min, _RamGlobaleSOURCE.Centrale.DataOraEP_4[3].ev_per_in_min))) return;
                     if (!(newMC.ScriviInfoTelefono(_RamGlobaleSOURCE))) return;
@@ -57,9 +58,10 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
-				// An exception does not stop the sequence. The cursor goes back to default, the
-				// next block still runs, and later blocks never set the wait cursor again.
+				// An exception stops the sequence. The cursor goes back to default and the
+				// exception is passed on to the caller.
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -346,7 +348,8 @@ namespace Centrale5
 		/// Same sequence as CopiaProgrammazioneSuBuffer60 with two differences: the timers are
 		/// written by ScriviTimer_500 instead of ScriviTimer_600, and ScriviScenariUsciteDimming is
 		/// not called. A false result returns at once and leaves the wait cursor showing. An
-		/// exception only resets the cursor, and the following blocks still run.
+		/// exception in the first block resets the cursor and is passed on; elsewhere it only
+		/// resets the cursor, and the following blocks still run.
 		/// </summary>
 		private void CopiaProgrammazioneSuBuffer51()
 		{
@@ -376,6 +379,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -617,7 +621,8 @@ namespace Centrale5
         /// <summary>
         /// Same sequence as CopiaProgrammazioneSuBuffer51 except that ScriviEP51 is skipped, so no
         /// DataOraEP_4 values are written. A false result returns at once and leaves the wait
-        /// cursor showing. An exception only resets the cursor, and the following blocks still run.
+        /// cursor showing. An exception in the first block resets the cursor and is passed on;
+        /// elsewhere it only resets the cursor, and the following blocks still run.
         /// </summary>
         private void CopiaProgrammazioneSuBuffer50()
         {
@@ -648,6 +653,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {

@@ -18,8 +18,9 @@ namespace Centrale5
         /// <summary>
         /// Writes the source panel's programming into BuffPrgSOURCE, one block at a time, for the
         /// firmware family handled here. A block whose call returns false ends the whole copy at
-        /// that point, and the later blocks are not written. A block that throws only resets the
-        /// cursor, and the copy goes on with the next block.
+        /// that point, and the later blocks are not written. A block that throws resets the
+        /// cursor; the first block then passes the exception to the caller, and any other block
+        /// lets the copy go on with the next block.
         /// </summary>
         void CopiaProgrammazioneSuBuffer40()
         {
@@ -66,6 +67,7 @@ namespace Centrale5
             catch (Exception)
             {
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                throw;
             }
             //1
             try
@@ -416,6 +418,7 @@ namespace Centrale5
             catch (Exception)
             {
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                throw;
             }
             //1
             try
@@ -656,7 +659,8 @@ namespace Centrale5
         /// <summary>
         /// Reads BuffPrgDEST back into the destination panel's RAM image. The order of blocks
         /// matches the write paths, with a log block added and the sirens left out. A false result
-        /// returns at once, and an exception only resets the cursor before the next block.
+        /// returns at once. An exception resets the cursor; from the first block it is passed to
+        /// the caller, otherwise the read goes on with the next block.
         /// </summary>
         void LeggiProgrammazioneDaBuffer_20()
         {
@@ -699,6 +703,7 @@ namespace Centrale5
             catch (Exception)
             {
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                throw;
             }
             /*********************************
                      PARTIZIONE
@@ -1034,6 +1039,7 @@ namespace Centrale5
             catch (Exception)
             {
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                throw;
             }
             /*********************************
                      PARTIZIONE

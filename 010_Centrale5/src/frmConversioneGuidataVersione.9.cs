@@ -15,7 +15,8 @@ namespace Centrale5
         /// <summary>
         /// Reads the converted buffer BuffPrgDEST back into _RamGlobaleDEST, section by section,
         /// for a destination with 4.0 programming. A section that reports failure ends the whole
-        /// read, and the sections after it are not read. An exception inside one block only resets
+        /// read, and the sections after it are not read. An exception in the first block resets
+        /// the cursor and is passed to the caller. An exception inside a later block only resets
         /// the cursor, and reading continues with the next block.
         /// </summary>
         private void LeggiProgrammazioneDaBuffer_40(Boolean bLeggiSirene)
@@ -73,6 +74,7 @@ namespace Centrale5
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -486,6 +488,7 @@ namespace Centrale5
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -895,6 +898,7 @@ namespace Centrale5
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try

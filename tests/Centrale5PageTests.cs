@@ -225,6 +225,38 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// A firmware 6.0 solution, whose wizard offers only the 6.0x target, converted with Next and no choice made:
+        /// it is stored as a 6.0 solution of the other model.
+        /// </summary>
+        [Fact]
+        public void ConversioneGuidata_Da60SenzaScelta_VersoIl60()
+        {
+            NuovaSoluzione(7, 1);
+            SalvaERiapri();
+            long origine = cliente.Seriale;
+            using (frmConversioneGuidataVersione conv = new frmConversioneGuidataVersione(dati, Cliente(origine)))
+            {
+                conv.Show();
+                Application.DoEvents();
+                Campo<Button>(conv, "btnNext").PerformClick();
+                Application.DoEvents();
+                Campo<Button>(conv, "btnNext").PerformClick();
+                Assert.True(Campo<Button>(conv, "btnFine").Visible);
+                conv.Close();
+            }
+            long convertita;
+            using (FbConnection c = new FbConnection("DataSource=localhost;Database=" + dati.path_data + "INIMDATA.FDB;User=SYSDBA;Password=masterkey;Charset=NONE"))
+            {
+                c.Open();
+                FbCommand cmd = new FbCommand("SELECT MAX(NUMEROSERIE) FROM CLIENTI WHERE NUMEROSERIE <> @s", c);
+                cmd.Parameters.AddWithValue("@s", origine);
+                convertita = Convert.ToInt64(cmd.ExecuteScalar());
+            }
+            Assert.StartsWith("6.0", Convert.ToString(Cliente(convertita)["FIRMWARE"]));
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
         /// The installation: the terminals page of a model 1 panel (the 10-zone board) opens from the tree and draws
         /// its board, expansions and keypads (after the wireless notice); the panel page's mains delay and the keypad
         /// parameters' local message time are saved and read back.

@@ -285,8 +285,9 @@ namespace Centrale5
                         }
                 }
             }
-            // Runs after every change of model and resets the selection to rbVDest6.
-            rbVDest6.Checked = true;
+            // Runs after every change of model and resets the selection to rbVDest6, or to
+            // rbVDest7 when 6.0x is the only target.
+            if (Solo60) rbVDest7.Checked = true; else rbVDest6.Checked = true;
         }
 
         protected override void Dispose(bool disposing)

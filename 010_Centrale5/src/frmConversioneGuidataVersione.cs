@@ -161,6 +161,7 @@ namespace Centrale5
 
         private Byte CurrentPage;
         private Boolean gAnnullaOperazione;
+        private bool Solo60;
         private String FirmwareCentraleSelezionata;
         private IContainer components;
         private void ImpostaLingua()
@@ -170,6 +171,7 @@ namespace Centrale5
             personalSettings _Settings = new personalSettings();
 
             bool VersioneOld = false;
+            Solo60 = false;
 
             Text = StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali, 112, true);
 
@@ -282,9 +284,11 @@ namespace Centrale5
                     rbVDest6.Visible = false;
                     rbVDest7.Visible = true;
                     VersioneOld = true;
+                    Solo60 = true;
                     break;
 
                 default:
+                    Solo60 = true;
                     rbVDest1.Visible = false;
                     rbVDest2.Visible = false;
                     rbVDest3.Visible = false;
@@ -296,9 +300,9 @@ namespace Centrale5
                     break;
 
             }
-            // This makes the 5.1x target the default choice. Wizard_Page reads Checked, not
-            // Visible, when it picks the destination firmware.
-            rbVDest6.Checked = true;    //SPRINT 3 <=2.0.x
+            // This makes the 5.1x target the default choice, or 6.0x when it is the only target.
+            // Wizard_Page reads Checked, not Visible, when it picks the destination firmware.
+            if (Solo60) rbVDest7.Checked = true; else rbVDest6.Checked = true;    //SPRINT 3 <=2.0.x
 
             lblMsg_1_4.Text = StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali, 103, true);
 

@@ -359,7 +359,7 @@ namespace Centrale5
                     // and operands only when ControllaTesto does; these checks keep the token
                     // order of the equation string.
                     if (ControllaTestoNot(txtEquazione.Text))
-                        txtEquazione.Text = txtEquazione.Text + "XOR V0001";
+                        txtEquazione.Text = txtEquazione.Text + "XOR V0001 ";
                 }
                 else if (((Button) sender).Tag.ToString() == "2")
                 {

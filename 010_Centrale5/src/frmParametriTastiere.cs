@@ -368,12 +368,13 @@ namespace Centrale5
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
+            Comm ccc = null;
             try
             {
                 // The current control values are copied into _ram before writing, so the panel
                 // receives what is shown on screen and not stale data.
                 formToStruct();
-                Comm ccc = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
+                ccc = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
                 // If the firmware revision cannot be read, nothing is written and the connection
                 // is closed.
                 if (!ccc.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab))
@@ -390,18 +391,34 @@ namespace Centrale5
                 ccc.ChiudiConnessione();
                 this.Cursor = Cursors.Default;
             }
+            catch (Exception ex)
+            {
+                ChiudiConnessioneSicura(ccc);
+                this.Cursor = Cursors.Default;
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private static void ChiudiConnessioneSicura(Comm ccc)
+        {
+            if (ccc == null)
+                return;
+            try
+            {
+                ccc.ChiudiConnessione();
+            }
             catch (Exception)
             {
-                this.Cursor = Cursors.Default;
             }
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
+            Comm ccc = null;
             try
             {
-                Comm ccc = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
+                ccc = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
 
                 // Area verification is turned off only while the firmware revision is read. It is
                 // restored on both the failure path and the success path.
@@ -423,9 +440,11 @@ namespace Centrale5
                 ccc.ChiudiConnessione();
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ChiudiConnessioneSicura(ccc);
                 this.Cursor = Cursors.Default;
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

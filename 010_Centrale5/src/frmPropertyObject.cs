@@ -1318,15 +1318,22 @@ namespace Centrale5
             string percorso = general.Download(localPath, image, _RamGlobale.SmartLan.IP, _RamGlobale.SmartLan.NomeUtente, _RamGlobale.SmartLan.Password);
             if (percorso != "")
             {
-                // The global object's Img is updated only when the download returned a file name,
+                // The local copy's Img is updated only when the download returned a file name,
                 // which means an empty result leaves the old image path in place.
-                _RamGlobale.MapObject[indice].Img = image;
+                _MapObject.Img = image;
                 // leggo il file immagine
-                using (System.IO.FileStream fs = new System.IO.FileStream(localPath + "\\" + percorso, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                try
                 {
-                    // The image bytes are kept in _MapObject.File, which is the object received by
-                    // the constructor, not the global slot written by btnOk_Click.
-                    _MapObject.File = general.imageToByteArray(Image.FromStream(fs));
+                    using (System.IO.FileStream fs = new System.IO.FileStream(localPath + "\\" + percorso, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                    {
+                        // The image bytes are kept in _MapObject.File, which is the object received by
+                        // the constructor, not the global slot written by btnOk_Click.
+                        _MapObject.File = general.imageToByteArray(Image.FromStream(fs));
+                    }
+                }
+                catch
+                {
+                    _MapObject.File = null;
                 }
 
                 // The temporary file in the startup folder is deleted after it has been read into
@@ -1344,7 +1351,7 @@ namespace Centrale5
             string percorso = general.Download_Cloud(localPath, image.Replace("/img/maps/custom","/mnt/card/maps"), _DatiGlobali, _DatiGlobali.CommSettings[N_COMS_SD_CARD]);
             if (percorso != "")
             {
-                _RamGlobale.MapObject[indice].Img = image;
+                _MapObject.Img = image;
                 // leggo il file immagine
                 try
                 {

@@ -76,6 +76,25 @@ namespace IxraVex.Tests
         /// </summary>
         private static string ZonaSuNuovaMappa(Form tastiera)
         {
+            Control mappe = OggettoSuNuovaMappa(tastiera, "tsZona");
+            Centrale2PageTests.Quando<Form>(d =>
+            {
+                Campo<TextBox>(d, "txtTypeString").Text = "CUCINA";
+                Campo<CheckBox>(d, "chkStato").Checked = true;
+                Campo<Button>(d, "btnOk").PerformClick();
+            }, d => d.GetType().Name == "frmPropertyObject_ALIEN");
+            Campo<ToolStripMenuItem>(mappe, "tsProperty").PerformClick();
+            Campo<ToolStripButton>(mappe, "tsInvia").PerformClick();
+            string cartellaTastiera = Campo<string>(mappe, "Path_Save_Info");
+            // the background, resized and converted for the keypad's screen
+            Assert.True(File.Exists(Path.Combine(cartellaTastiera, "sfondo.bin")));
+            return Path.Combine(cartellaTastiera, "maps.bin");
+        }
+
+        /// <summary>A new map with its background image in the touch keypad's maps editor and an object placed on it
+        /// with a click (the toolbar's button named), chosen for the context menu. Returns the maps editor.</summary>
+        private static Control OggettoSuNuovaMappa(Form tastiera, string pulsante)
+        {
             Campo<UltraComboEditor>(tastiera, "ucTipoTastiera").Value = 1;
             Campo<UltraTabControl>(tastiera, "tabAlien").Tabs[2].Selected = true;
             Application.DoEvents();
@@ -90,23 +109,12 @@ namespace IxraVex.Tests
             Campo<ToolStripButton>(mappe, "tsImage").PerformClick();
             Directory.Delete(cartella, true);
 
-            Campo<ToolStripButton>(mappe, "tsZona").PerformClick();
+            Campo<ToolStripButton>(mappe, pulsante).PerformClick();
             PictureBox monitor = Campo<PictureBox>(mappe, "pbMonitor");
             Cursor.Position = monitor.PointToScreen(new Point(150, 150));
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(monitor, new object[] { EventArgs.Empty });
             Campo<ContextMenuStrip>(mappe, "contextMenuStrip1").Tag = monitor.Controls.OfType<PictureBox>().Single(p => p.Tag is string).Tag;
-            Centrale2PageTests.Quando<Form>(d =>
-            {
-                Campo<TextBox>(d, "txtTypeString").Text = "CUCINA";
-                Campo<CheckBox>(d, "chkStato").Checked = true;
-                Campo<Button>(d, "btnOk").PerformClick();
-            }, d => d.GetType().Name == "frmPropertyObject_ALIEN");
-            Campo<ToolStripMenuItem>(mappe, "tsProperty").PerformClick();
-            Campo<ToolStripButton>(mappe, "tsInvia").PerformClick();
-            string cartellaTastiera = Campo<string>(mappe, "Path_Save_Info");
-            // the background, resized and converted for the keypad's screen
-            Assert.True(File.Exists(Path.Combine(cartellaTastiera, "sfondo.bin")));
-            return Path.Combine(cartellaTastiera, "maps.bin");
+            return mappe;
         }
 
         /// <summary>
@@ -130,6 +138,39 @@ namespace IxraVex.Tests
                 Centrale5.general.t_mapobject_ALIEN zona = letta.tastiere[1].MapObjectAlien.Single(o => o.Presente);
                 Assert.Equal("3", zona.Type);
                 Assert.Equal("CUCINA", zona.type_string.Trim());
+                Assert.Empty(c5.errori);
+            }
+        }
+
+        /// <summary>
+        /// Centrale5's touch keypad: a reset-areas object placed on a new map (no area chosen yet), its immediate command
+        /// ticked in its properties and confirmed, without an error.
+        /// </summary>
+        [Fact]
+        public void MappeTastieraTouchCentrale5_ResetAreeProprietaConfermate()
+        {
+            using (Centrale5PageTests c5 = new Centrale5PageTests())
+            {
+                c5.NuovaSoluzione(7, 1);
+                c5.ram.DevPresenti.Tastiere = 2;
+                c5.SalvaERiapri(true);
+                Control mappe = OggettoSuNuovaMappa(c5.Apri<Centrale5.Living_Tastiere>(c5.form.chiavi[c5.form.idTASTIERE] + "$1"), "tsResetAree");
+                bool confermate = false;
+                Centrale2PageTests.Quando<Form>(d =>
+                {
+                    try
+                    {
+                        Campo<CheckBox>(d, "chkComSubito").Checked = false;
+                        Campo<CheckBox>(d, "chkComSubito").Checked = true;
+                    }
+                    finally
+                    {
+                        Campo<Button>(d, "btnOk").PerformClick();
+                        confermate = true;
+                    }
+                }, d => d.GetType().Name == "frmPropertyObject_ALIEN");
+                Campo<ToolStripMenuItem>(mappe, "tsProperty").PerformClick();
+                Assert.True(confermate);
                 Assert.Empty(c5.errori);
             }
         }

@@ -101,7 +101,7 @@ namespace Centrale5
                     }
                     if (sel > 0)
                         cmb.Value = sel;
-                    else
+                    else if (cmb.Items.Count > 0)
                         cmb.SelectedIndex = 0;
                     break;
 
@@ -389,7 +389,8 @@ namespace Centrale5
 
             if (File.Exists(image))
             {
-                FileStream fs = new FileStream(image, FileMode.Open, FileAccess.Read);
+                using (FileStream fs = new FileStream(image, FileMode.Open, FileAccess.Read))
+                {
 
                 // IndiceImmagine "0" and "1" both fill stati[0], and "2" to "10" fill stati[1] to
                 // stati[9]. Any other text leaves every slot unchanged. Each slot stores the path,
@@ -472,6 +473,7 @@ namespace Centrale5
                         _RamGlobale.tastiere[_Tastiera].MapObjectAlien[_index].stati[9].FileToExp = File.ReadAllBytes(image);
                         _RamGlobale.tastiere[_Tastiera].MapObjectAlien[_index].stati[9].img_type = img_type;
                         break;
+                }
                 }
             }
         }

@@ -102,6 +102,7 @@ namespace Centrale5
         private string _sPassword = "";
         private string _DescrizioneOggetto = "";
         public int _index = -1;
+        private string _ImgOriginale = null;
         private IContainer components = null;
 
         /// <summary>
@@ -122,6 +123,14 @@ namespace Centrale5
             this._sNomeUtente = sNomeUtente;
             this._sPassword = sPassword;
             this._DescrizioneOggetto = DescrizioneOggetto;
+            this._ImgOriginale = RamGlobale.MapObject[index].Img;
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK)
+                _RamGlobale.MapObject[_index].Img = _ImgOriginale;
+            base.OnFormClosing(e);
         }
 
         /// <summary>
@@ -1482,6 +1491,7 @@ namespace Centrale5
             TextBox txtImg = (TextBox)this.Controls.Find("txtImgStato" + i , true)[0];
 
             txtImg.Text = "";
+            bool statoSpostato = _RamGlobale.MapObject[_index].Type == "1" || _RamGlobale.MapObject[_index].Type == "3" || _RamGlobale.MapObject[_index].Type == "8" || _RamGlobale.MapObject[_index].Type == "9";
             switch (i)
             {
                 case 1:
@@ -1497,23 +1507,23 @@ namespace Centrale5
                     pbStato3.Image = null;
                     break;
                 case 4:
-                    _RamGlobale.MapObject[_index].File4 = null;
+                    if (statoSpostato) _RamGlobale.MapObject[_index].File5 = null; else _RamGlobale.MapObject[_index].File4 = null;
                     pbStato4.Image = null;
                     break;
                 case 5:
-                    _RamGlobale.MapObject[_index].File5 = null;
+                    if (statoSpostato) _RamGlobale.MapObject[_index].File6 = null; else _RamGlobale.MapObject[_index].File5 = null;
                     pbStato5.Image = null;
                     break;
                 case 6:
-                    _RamGlobale.MapObject[_index].File6 = null;
+                    if (statoSpostato) _RamGlobale.MapObject[_index].File7 = null; else _RamGlobale.MapObject[_index].File6 = null;
                     pbStato6.Image = null;
                     break;
                 case 7:
-                    _RamGlobale.MapObject[_index].File7 = null;
+                    if (statoSpostato) _RamGlobale.MapObject[_index].File8 = null; else _RamGlobale.MapObject[_index].File7 = null;
                     pbStato7.Image = null;
                     break;
                 case 8:
-                    _RamGlobale.MapObject[_index].File8 = null;
+                    if (statoSpostato) _RamGlobale.MapObject[_index].File9 = null; else _RamGlobale.MapObject[_index].File8 = null;
                     pbStato8.Image = null;
                     break;
                 case 9:

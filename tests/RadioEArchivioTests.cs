@@ -118,6 +118,29 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The wireless receiver page with receiver 1 holding an XIR200: its panel painted again keeps the two labels of
+        /// the sensor's row (below the receiver's), none added.
+        /// </summary>
+        [Fact]
+        public void Ricevitore_RidipintoSenzaEtichetteInPiu()
+        {
+            form = NuovaSoluzione(dati, ref cliente, out ram, tabs, host, 4, 1);
+            ram.Radiointerfaces[0] = 1;
+            ram.Ricevitore_viaradio[0].prg_sensori_ricevitore[0].data4 = 13;
+            frmRicevitoreWireless pagina = Apri<frmRicevitoreWireless>(form, form.chiavi[23]);
+            Panel pannello = (Panel)Campo<TabControl>(pagina, "tabRicevitori").TabPages[0].Controls[0];
+            Func<int> dipingi = () =>
+            {
+                using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(pannello.Width, pannello.Height))
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
+                    typeof(Control).GetMethod("OnPaint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pannello, new object[] { new PaintEventArgs(g, pannello.ClientRectangle) });
+                return pannello.Controls.OfType<Label>().Count(l => l.Top > 25);
+            };
+            Assert.Equal(2, dipingi());
+            Assert.Equal(2, dipingi());
+        }
+
+        /// <summary>
         /// The keys' summary (the keys' node under the users): a key's description and its first area edited in the
         /// grid's cells, saved and read back.
         /// </summary>

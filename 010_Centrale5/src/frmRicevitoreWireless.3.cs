@@ -11,6 +11,22 @@ namespace Centrale5
     public partial class frmRicevitoreWireless : Form
     {
         /// <summary>
+        /// Returns the label that an earlier paint added to the panel under this name, or a new one
+        /// added now, so that each repaint of a row sets its labels again instead of adding more.
+        /// </summary>
+        private Label EtichettaRiga(Panel panel, string nome)
+        {
+            Label l = panel.Controls[nome] as Label;
+            if (l == null)
+            {
+                l = new Label();
+                l.Name = nome;
+                panel.Controls.Add(l);
+            }
+            return l;
+        }
+
+        /// <summary>
         /// Draws one paired device row: a separator line, the serial, the name of the terminal it
         /// is tied to, and the device picture.
         /// </summary>
@@ -32,18 +48,17 @@ namespace Centrale5
 
                 short x = 42;
                 
-                Label label19 = new Label();
+                Label label19 = EtichettaRiga(panel, "DrawXIR200_label19" + top);
                 label19.Left = (x + 35);
                 label19.Top =top;
                 label19.Text = seriale;
                 label19.Font = myfont;
                 label19.AutoSize = true;
-                panel.Controls.Add(label19);
 
-                Label label23 = new Label();
+                Label label23 = EtichettaRiga(panel, "DrawXIR200_label23" + top);
                 label23.Left = (x + 35);
                 // The second label sits directly under the serial label, so it depends on
-                // label19's height being known before it is added.
+                // label19's height being known.
                 label23.Top = top + label19.Height;
                 label23.Font = myfont;
 
@@ -66,7 +81,6 @@ namespace Centrale5
                     label23.Text = "---";
 
                 label23.AutoSize = true;
-                panel.Controls.Add(label23);
 
                 e.Graphics.DrawImage((Image)pbXIR200W.Image, x, top, pbXIR200W.Width, pbXIR200W.Height);
             }
@@ -764,7 +778,8 @@ namespace Centrale5
                 }
 
                 // Receivers are read only when the interface, expander and programming data steps
-                // all succeeded; otherwise the result stays true unless an exception occurs.
+                // all succeeded; otherwise the result is false.
+                _ret = _ret2;
                 if(_ret2)
                 {
                     System.Threading.Thread.Sleep(1000);

@@ -498,6 +498,7 @@ namespace Centrale5
         /// </summary>
         private void btnLetturaDati_Sensori_Click(object sender, EventArgs e)
         {
+            Comm MyCom = null;
             try
             {
                 #region Variabili
@@ -522,7 +523,7 @@ namespace Centrale5
                 // earlier read cannot show up in the rows.
                 general.InizializzaRicevitori(ref _RamApp.Ricevitore_viaradio);
 
-                Comm MyCom = new Comm(_RamApp, _DatiGlobali, ref _Cliente, 0, true);
+                MyCom = new Comm(_RamApp, _DatiGlobali, ref _Cliente, 0, true);
 
                 AbilitaDisabilitaOperazioni(1);
                 // If the firmware revision cannot be read, the controls are re-enabled and the
@@ -627,6 +628,9 @@ namespace Centrale5
                     }
                 }
 
+                MyCom.ChiudiConnessione();
+                MyCom = null;
+
                 AbilitaDisabilitaOperazioni(0);
                 lblOperazioneSensori.Text = "";
 
@@ -636,6 +640,8 @@ namespace Centrale5
             }
             catch
             {
+                if (MyCom != null)
+                    MyCom.ChiudiConnessione();
                 AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
                 lblOperazioneSensori.Text = "";

@@ -606,6 +606,8 @@ namespace Centrale5
 
                 frm.ShowDialog();
             }
+
+            c.ChiudiConnessione();
             
             AbilitaDisabilitaOperazioni(0);
 

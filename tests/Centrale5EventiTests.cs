@@ -56,6 +56,20 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// Firmware 6.0: the reset-area events sit where the event pages and the group reads look for them (the
+        /// group's bounds), after one disarm event per area; the first of them is named after the first area.
+        /// </summary>
+        [Fact]
+        public void Eventi60_ResetAree_DopoUnDisinserimentoPerArea()
+        {
+            c5.NuovaSoluzione(7, 1);
+            short lb = 0, ub = 0;
+            general.DeterminaLUBound(c5.cliente.Firmware, general.IDX_RESET_PARTIZIONE, ref lb, ref ub);
+            Assert.Equal(general.RESET_PARTIZIONE, lb);
+            Assert.Equal(c5.ram.Descrizioni.aree[0].descrizione, c5.ram.eventi[lb].descrizione);
+        }
+
+        /// <summary>
         /// An event's page of firmware 3.0: message A picked from its list (the picture box gets the message's
         /// double click), then set back to none with the keyboard; a double click on the picture box opens nothing.
         /// </summary>

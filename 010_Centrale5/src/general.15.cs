@@ -158,9 +158,9 @@ namespace Centrale5
                     RICHIESTA_INS_PARTIZIONE_STAY = RICHIESTA_INS_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     INSERIMENTO_EFF_PART = RICHIESTA_INS_PARTIZIONE_STAY + MAX_NUM_PARTIZIONI;
                     INSERIMENTO_EFF_PART_STAY = INSERIMENTO_EFF_PART + MAX_NUM_PARTIZIONI;
-                    // Only one slot is added here, not one per partition. Every event after
-                    // DISARM_AREA depends on this fixed step of 1.
-                    DISARM_AREA = INSERIMENTO_EFF_PART_STAY + 1;
+                    // One slot per partition is added here, as for the other partition blocks.
+                    // Every event after DISARM_AREA depends on this step.
+                    DISARM_AREA = INSERIMENTO_EFF_PART_STAY + MAX_NUM_PARTIZIONI;
                     RESET_PARTIZIONE = DISARM_AREA + MAX_NUM_PARTIZIONI;
                     TEMPO_DI_USCITA_PARTIZIONE = RESET_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     TEMPO_DI_INGRESSO_PARTIZIONE = TEMPO_DI_USCITA_PARTIZIONE + MAX_NUM_PARTIZIONI;
@@ -216,9 +216,9 @@ namespace Centrale5
                     SCO_SL_BUS = SCOMPARSA_SIRENA + 1;
                     SCOMPARSA_V_MONITOR = SCO_SL_BUS + 1;
 
-                    // The radio-events group is chained from SCO_SL_BUS here, as written. Keep the
-                    // same base if this case is edited to match the others.
-                    OSCURAMENTO_RADIO = SCO_SL_BUS + 1;
+                    // The radio-events group is chained from SCOMPARSA_V_MONITOR here, as in the
+                    // other cases.
+                    OSCURAMENTO_RADIO = SCOMPARSA_V_MONITOR + 1;
                     BATTERIA_BASSA_ZONA_WIRELESS = OSCURAMENTO_RADIO + 1;
                     SCOMPARSA_ZONA_WIRELESS = BATTERIA_BASSA_ZONA_WIRELESS + 1;
 
@@ -465,7 +465,7 @@ namespace Centrale5
                     RICHIESTA_INS_PARTIZIONE_STAY = RICHIESTA_INS_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     INSERIMENTO_EFF_PART = RICHIESTA_INS_PARTIZIONE_STAY + MAX_NUM_PARTIZIONI;
                     INSERIMENTO_EFF_PART_STAY = INSERIMENTO_EFF_PART + MAX_NUM_PARTIZIONI;
-                    DISARM_AREA = INSERIMENTO_EFF_PART_STAY + 1;
+                    DISARM_AREA = INSERIMENTO_EFF_PART_STAY + MAX_NUM_PARTIZIONI;
                     RESET_PARTIZIONE = DISARM_AREA + MAX_NUM_PARTIZIONI;
                     TEMPO_DI_USCITA_PARTIZIONE = RESET_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     TEMPO_DI_INGRESSO_PARTIZIONE = TEMPO_DI_USCITA_PARTIZIONE + MAX_NUM_PARTIZIONI;
@@ -509,8 +509,8 @@ namespace Centrale5
                     SCO_SL_BUS = SCOMPARSA_SIRENA + 1;
                     SCOMPARSA_V_MONITOR = SCO_SL_BUS + 1;
 
-                    // Here too the radio group is chained from SCO_SL_BUS.
-                    OSCURAMENTO_RADIO = SCO_SL_BUS + 1;
+                    // Here too the radio group is chained from SCOMPARSA_V_MONITOR.
+                    OSCURAMENTO_RADIO = SCOMPARSA_V_MONITOR + 1;
                     BATTERIA_BASSA_ZONA_WIRELESS = OSCURAMENTO_RADIO + 1;
                     SCOMPARSA_ZONA_WIRELESS = BATTERIA_BASSA_ZONA_WIRELESS + 1;
 
@@ -738,7 +738,7 @@ namespace Centrale5
                     RICHIESTA_INS_PARTIZIONE_STAY = RICHIESTA_INS_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     INSERIMENTO_EFF_PART = RICHIESTA_INS_PARTIZIONE_STAY + MAX_NUM_PARTIZIONI;
                     INSERIMENTO_EFF_PART_STAY = INSERIMENTO_EFF_PART + MAX_NUM_PARTIZIONI;
-                    DISARM_AREA = INSERIMENTO_EFF_PART_STAY + 1;
+                    DISARM_AREA = INSERIMENTO_EFF_PART_STAY + MAX_NUM_PARTIZIONI;
                     RESET_PARTIZIONE = DISARM_AREA + MAX_NUM_PARTIZIONI;
                     TEMPO_DI_USCITA_PARTIZIONE = RESET_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     TEMPO_DI_INGRESSO_PARTIZIONE = TEMPO_DI_USCITA_PARTIZIONE + MAX_NUM_PARTIZIONI;
@@ -1011,7 +1011,7 @@ namespace Centrale5
                     RICHIESTA_INS_PARTIZIONE_STAY = RICHIESTA_INS_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     INSERIMENTO_EFF_PART = RICHIESTA_INS_PARTIZIONE_STAY + MAX_NUM_PARTIZIONI;
                     INSERIMENTO_EFF_PART_STAY = INSERIMENTO_EFF_PART + MAX_NUM_PARTIZIONI;
-                    DISARM_AREA = INSERIMENTO_EFF_PART_STAY + 1;
+                    DISARM_AREA = INSERIMENTO_EFF_PART_STAY + MAX_NUM_PARTIZIONI;
                     RESET_PARTIZIONE = DISARM_AREA + MAX_NUM_PARTIZIONI;
                     TEMPO_DI_USCITA_PARTIZIONE = RESET_PARTIZIONE + MAX_NUM_PARTIZIONI;
                     TEMPO_DI_INGRESSO_PARTIZIONE = TEMPO_DI_USCITA_PARTIZIONE + MAX_NUM_PARTIZIONI;
@@ -1055,8 +1055,8 @@ namespace Centrale5
                     SCO_SL_BUS = SCOMPARSA_SIRENA + 1;
                     SCOMPARSA_V_MONITOR = SCO_SL_BUS + 1;
 
-                    // Here the radio group is again chained from SCO_SL_BUS.
-                    OSCURAMENTO_RADIO = SCO_SL_BUS + 1;
+                    // Here the radio group is again chained from SCOMPARSA_V_MONITOR.
+                    OSCURAMENTO_RADIO = SCOMPARSA_V_MONITOR + 1;
                     BATTERIA_BASSA_ZONA_WIRELESS = OSCURAMENTO_RADIO + 1;
                     SCOMPARSA_ZONA_WIRELESS = BATTERIA_BASSA_ZONA_WIRELESS + 1;
 
@@ -1265,9 +1265,9 @@ namespace Centrale5
             ID_EVENTO_CHIAVE_FALSA = ID_EVENTO_CODICE_FALSO + 1;
             ID_EVENTO_GUASTO_GSM = ID_EVENTO_CHIAVE_FALSA + 1;
             ID_EVENTO_GUASTO_LINEA_TELEFONICA = ID_EVENTO_GUASTO_GSM + 1;
-            // No ID is assigned for the periodic test event between the telephone line fault and
-            // the clock loss. PERDITA_DATARIO follows GUASTO_LINEA_TELEFONICA directly.
-            ID_EVENTO_PERDITA_DATARIO = ID_EVENTO_GUASTO_LINEA_TELEFONICA + 1;
+            // The periodic test event keeps its slot between the telephone line fault and the
+            // clock loss, so PERDITA_DATARIO sits two after GUASTO_LINEA_TELEFONICA.
+            ID_EVENTO_PERDITA_DATARIO = ID_EVENTO_GUASTO_LINEA_TELEFONICA + 2;
             ID_EVENTO_LOGGER_70 = ID_EVENTO_PERDITA_DATARIO + 1;
             ID_EVENTO_TELEFONATA_OK = ID_EVENTO_LOGGER_70 + 1;
             ID_EVENTO_INGRESSO_IN_PROGRAMMAZIONE = ID_EVENTO_TELEFONATA_OK + 1;

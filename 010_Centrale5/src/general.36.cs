@@ -381,7 +381,7 @@ namespace Centrale5
 				{
 					// The four DataOraEP_4 entries are passed separately, so the array must hold
 					// at least four elements or an IndexOutOfRangeException is raised. That
-					// exception is caught below and the export carries on to the partitions.
+					// exception is passed on to the caller.
 					if (m.ScriviEP51(ref _RamGlobaleSOURCE, _RamGlobaleSOURCE.Centrale.DataOraEP_4[0].ev_per_in_min, 
                         _RamGlobaleSOURCE.Centrale.DataOraEP_4[1].ev_per_in_min, _RamGlobaleSOURCE.Centrale.DataOraEP_4[2].ev_per_in_min, 
                         _RamGlobaleSOURCE.Centrale.DataOraEP_4[3].ev_per_in_min) == false)
@@ -407,6 +407,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			//SCRITTURA PARTIZIONI
@@ -552,6 +553,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
             //NUMERI DI TELEFONO

@@ -413,8 +413,8 @@ namespace Centrale5
                     eep_exp_clonati = 0x0cf0;
 
                     // The reader blocks step by only 4 bytes: 0x0cfa, 0x0cfe, 0x0d02. The matching
-                    // MAX_NUM_STRUCT_PROXI_* sizes below are 6, so a full-size read from one block
-                    // runs into the next.
+                    // MAX_NUM_STRUCT_PROXI_* sizes below are 4, so a full-size read stays within
+                    // its block.
                     eep_lett_scomparsi = 0x0cfa;
                     eep_lett_sabotati = 0x0cfe;
                     eep_lett_clonati = 0x0d02;
@@ -732,9 +732,9 @@ namespace Centrale5
             MAX_NUM_STRUCT_TASTIERE_ATTIVATI = 2;
             MAX_NUM_STRUCT_PROXI = general.MAX_NUM_PROXI * general.MAX_NUM_DATI_PROXI;
             MAX_NUM_STRUCT_PROXI_PRESENTI = 6;
-            MAX_NUM_STRUCT_PROXI_SCOMPARSI = 6;
-            MAX_NUM_STRUCT_PROXI_SABOTATI = 6;
-            MAX_NUM_STRUCT_PROXI_CLONATI = 6;
+            MAX_NUM_STRUCT_PROXI_SCOMPARSI = 4;
+            MAX_NUM_STRUCT_PROXI_SABOTATI = 4;
+            MAX_NUM_STRUCT_PROXI_CLONATI = 4;
             MAX_NUM_STRUCT_PROXI_ATTIVATI = 6;
             MAX_NUM_STRUCT_EXPANDER_PRESENTI = 6;
             MAX_NUM_STRUCT_EXPANDER_SCOMPARSI = 6;

@@ -20,17 +20,19 @@ namespace Centrale5
                 try
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    // Operations are disabled while headers are written to the panel. Any
-                    // exception is swallowed by the catch below, so the cursor and operation state
-                    // are reset only when the write completes.
+                    // Operations are disabled while headers are written to the panel. If the
+                    // write throws, the catch below resets the cursor and operation state and
+                    // shows the error.
                     AbilitaDisabilitaOperazioni(1);
                     res = com.ScriviIntestazioniMessaggi(ref _ram, ref toolStripProgressBar1);
                     this.Cursor = Cursors.Default;
                     AbilitaDisabilitaOperazioni(0);
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    this.Cursor = Cursors.Default;
+                    AbilitaDisabilitaOperazioni(0);
+                    MessageBox.Show(ex.Message, "0x0727", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 com.ChiudiConnessione();
             }

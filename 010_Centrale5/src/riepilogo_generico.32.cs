@@ -22,6 +22,7 @@ namespace Centrale5
         private void CreaRiepilogoTelefono40()
         {
             this.ultraDataSource1.Rows.Clear();
+            this.ultraDataSource1.Band.Columns.Clear();
             this.panel4.Visible = false;
 
             // The column keys added here are the same keys the grid layout code below looks up by

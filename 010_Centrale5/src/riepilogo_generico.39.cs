@@ -178,17 +178,10 @@ namespace Centrale5
                         general.ImpostaNibble(1, ref _ram.ModoIns[i].modo[1], Convert.ToByte(ultraGrid1.Rows[i].Cells[4].Value));
                         general.ImpostaNibble(0, ref _ram.ModoIns[i].modo[2], Convert.ToByte(ultraGrid1.Rows[i].Cells[5].Value));
                         _ram.ModoIns[i].icona = Convert.ToByte(ultraGrid1.Rows[i].Cells[6].Value);
-                        // The output is copied only for these firmware prefixes. For "1.0" or any
-                        // other prefix, uscita in memory keeps its previous value, and cell 7 is
-                        // never read. Substring(0, 3) throws if Firmware is shorter than three
-                        // characters.
-                        if (_Cliente.Firmware.Substring(0, 3) == "2.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "2.1" ||
-                            _Cliente.Firmware.Substring(0, 3)== "3.0" || 
-                            _Cliente.Firmware.Substring(0, 3) == "4.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "5.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "5.1"||
-                            _Cliente.Firmware.Substring(0, 3) == "6.0")
+                        // The output is copied for every firmware prefix but "1.0", whose layout
+                        // has no output column, as StructToFormModiInserimento picks the layouts.
+                        // Substring(0, 3) throws if Firmware is shorter than three characters.
+                        if (_Cliente.Firmware.Substring(0, 3) != "1.0")
                             _ram.ModoIns[i].uscita = Convert.ToByte(ultraGrid1.Rows[i].Cells[7].Value);
                     }
                     break;
@@ -202,13 +195,7 @@ namespace Centrale5
                         general.ImpostaNibble(1, ref _ram.ModoIns[i].modo[1], Convert.ToByte(ultraGrid1.Rows[i].Cells[4].Value));
                         general.ImpostaNibble(0, ref _ram.ModoIns[i].modo[2], Convert.ToByte(ultraGrid1.Rows[i].Cells[5].Value));
                         _ram.ModoIns[i].icona = Convert.ToByte(ultraGrid1.Rows[i].Cells[6].Value);
-                        if (_Cliente.Firmware.Substring(0, 3) == "2.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "2.1" ||
-                            _Cliente.Firmware.Substring(0, 3) == "3.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "4.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "5.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "5.1" ||
-                            _Cliente.Firmware.Substring(0, 3) == "6.0")
+                        if (_Cliente.Firmware.Substring(0, 3) != "1.0")
                             _ram.ModoIns[i].uscita = Convert.ToByte(ultraGrid1.Rows[i].Cells[7].Value);
                     }
                     break;
@@ -229,13 +216,7 @@ namespace Centrale5
                         general.ImpostaNibble(0, ref _ram.ModoIns[i].modo[4], Convert.ToByte(ultraGrid1.Rows[i].Cells[9].Value));
                         general.ImpostaNibble(1, ref _ram.ModoIns[i].modo[4], Convert.ToByte(ultraGrid1.Rows[i].Cells[10].Value));
                         _ram.ModoIns[i].icona = Convert.ToByte(ultraGrid1.Rows[i].Cells[11].Value);
-                        if (_Cliente.Firmware.Substring(0, 3) == "2.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "2.1" ||
-                            _Cliente.Firmware.Substring(0, 3) == "3.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "4.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "5.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "5.1" ||
-                            _Cliente.Firmware.Substring(0, 3) == "6.0")
+                        if (_Cliente.Firmware.Substring(0, 3) != "1.0")
                             _ram.ModoIns[i].uscita = Convert.ToByte(ultraGrid1.Rows[i].Cells[12].Value);
                     }
                     break;
@@ -261,13 +242,7 @@ namespace Centrale5
                         general.ImpostaNibble(1, ref _ram.ModoIns[i].modo[6], Convert.ToByte(ultraGrid1.Rows[i].Cells[14].Value));
                         general.ImpostaNibble(0, ref _ram.ModoIns[i].modo[7], Convert.ToByte(ultraGrid1.Rows[i].Cells[15].Value));
                         _ram.ModoIns[i].icona = Convert.ToByte(ultraGrid1.Rows[i].Cells[16].Value);
-                        if (_Cliente.Firmware.Substring(0, 3) == "2.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "2.1" ||
-                            _Cliente.Firmware.Substring(0, 3) == "3.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "4.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "5.0" ||
-                            _Cliente.Firmware.Substring(0, 3) == "5.1" ||
-                            _Cliente.Firmware.Substring(0, 3) == "6.0")
+                        if (_Cliente.Firmware.Substring(0, 3) != "1.0")
                             _ram.ModoIns[i].uscita = Convert.ToByte(ultraGrid1.Rows[i].Cells[17].Value);
                     }
                     break;

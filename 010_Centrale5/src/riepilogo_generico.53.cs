@@ -404,10 +404,9 @@ namespace Centrale5
                 iInizio = System.Convert.ToByte(general.MessaggioPartenza(System.Convert.ToByte(ultraGrid1.Rows[index].Cells["_MESSAGGI_TIPO"].Value), ref iNum, _Cliente.Firmware) - 1);
 
                        
-                // The byte counter cannot exceed 255, so if iInizio + iNum is above 255 the
-                // condition i < iInizio + iNum stays true and i wraps back to 0 instead of ending
-                // the loop.
-                for (byte i = iInizio; i < iInizio + iNum; i++)
+                // The counter is an int, so the loop ends even when iInizio + iNum is above
+                // 255.
+                for (int i = iInizio; i < iInizio + iNum; i++)
                 {
                     if ((i >= 0 && i <= 109) || (i >= 120 && i <= 218))
                     {
@@ -622,9 +621,9 @@ namespace Centrale5
 
                 iInizio = System.Convert.ToByte(general.MessaggioPartenza(System.Convert.ToByte(newIndex), ref iNum, _Cliente.Firmware) - 1);
 
-                // As in the row-based version, a byte counter wraps to 0 if the block ends above
-                // 255.
-                for (byte i = iInizio; i < iInizio + iNum; i++)
+                // As in the row-based version, an int counter lets the loop end even if the block
+                // ends above 255.
+                for (int i = iInizio; i < iInizio + iNum; i++)
                 {
                     if ((i >= 0 && i <= 109) || (i >= 120 && i <= 218))
                     {

@@ -80,10 +80,10 @@ namespace Centrale5
 				{
 					// The class code is shifted up three hex digits before being OR-ed into the
 					// word, so it lands above bits 0-9 that hold the ten "call on" phone flags.
-					// Example: text "A" becomes "A000", which is 40960 in decimal. It fits UInt16,
-					// but it is above Int16.MaxValue, so Convert.ToInt16 throws for any digit from
-					// 8 to F.
-					_ram.eventi[MyLowerBound + MyProg].numtelOn_classCode = Convert.ToUInt16(this._ram.eventi[MyLowerBound + MyProg].numtelOn_classCode | Convert.ToInt16(myLib.general.ConvertAny2Any(this.ultraGrid1.Rows[MyIndice].Cells[30].Text + "000", 16, 10)));
+					// Example: text "A" becomes "A000", which is 40960 in decimal. It is above
+					// Int16.MaxValue, so it is converted as UInt16 to accept any digit from
+					// 0 to F.
+					_ram.eventi[MyLowerBound + MyProg].numtelOn_classCode = Convert.ToUInt16(this._ram.eventi[MyLowerBound + MyProg].numtelOn_classCode | Convert.ToUInt16(myLib.general.ConvertAny2Any(this.ultraGrid1.Rows[MyIndice].Cells[30].Text + "000", 16, 10)));
 				}
 				if (this.ultraGrid1.Rows[MyIndice].Cells[31].Text != "")
 				{
@@ -164,9 +164,9 @@ namespace Centrale5
 
                 if (this.ultraGrid1.Rows[MyIndice].Cells[30].Text != "")
                 {
-                    // A class digit of 8 or higher overflows Convert.ToInt16, for example "8000"
+                    // A class digit of 8 or higher needs the UInt16 range, for example "8000"
                     // is 32768.
-                    _ram.eventi[MyLowerBound + MyProg].numtelOn_classCode = Convert.ToUInt16(this._ram.eventi[MyLowerBound + MyProg].numtelOn_classCode | Convert.ToInt16(myLib.general.ConvertAny2Any(this.ultraGrid1.Rows[MyIndice].Cells[30].Text + "000", 16, 10)));
+                    _ram.eventi[MyLowerBound + MyProg].numtelOn_classCode = Convert.ToUInt16(this._ram.eventi[MyLowerBound + MyProg].numtelOn_classCode | Convert.ToUInt16(myLib.general.ConvertAny2Any(this.ultraGrid1.Rows[MyIndice].Cells[30].Text + "000", 16, 10)));
                 }
                 if (this.ultraGrid1.Rows[MyIndice].Cells[31].Text != "")
                 {

@@ -23,7 +23,7 @@ namespace Centrale5
         /// </summary>
         private void formToStructZone()
         {
-            // Any exception ends the copy silently. Rows already handled keep their new values and
+            // Any exception ends the copy and its message is shown. Rows already handled keep their new values and
             // later rows keep the old ones, so the memory image can be left half updated. Causes
             // include an "_ID" above 255 or past the end of Zone or logici, DBNull in a converted
             // cell, and a null Firmware or one shorter than three characters.
@@ -320,7 +320,7 @@ namespace Centrale5
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(this, ex.Message); }
 
         }
     }

@@ -228,6 +228,7 @@ namespace Centrale5
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }

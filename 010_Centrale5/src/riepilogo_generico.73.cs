@@ -311,9 +311,9 @@ namespace Centrale5
 						this._ram.Descrizioni.uscitefisse[i].descrizione = Convert.ToString(this.ultraGrid1.Rows[i].Cells[0].Value);
 						// Bit 7 is taken from column 3 of ultraDataSource1, not from the grid
 						// cell, and overwrites whatever bit 7 of the edited time held.
-						// Convert.ToByte throws on a time above 255. The empty catch then ends the
-						// save, so rows already processed stay written and later rows are left as
-						// they were.
+						// Convert.ToByte throws on a time above 255. The catch then ends the save
+						// and shows the message, so rows already processed stay written and later
+						// rows are left as they were.
 						this._ram.Uscite[i].tempo_mono = Convert.ToByte(this.ultraGrid1.Rows[i].Cells[2].Value);
 						if (Convert.ToByte(this.ultraDataSource1.Rows[i].GetCellValue(3)) == 0)
 						{
@@ -354,8 +354,9 @@ namespace Centrale5
 					}
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(this, ex.Message);
 			}
 		}
 
@@ -437,8 +438,9 @@ namespace Centrale5
 					}
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(this, ex.Message);
 			}
 		}
 

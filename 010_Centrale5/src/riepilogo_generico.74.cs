@@ -286,6 +286,7 @@ public partial class riepilogo_generico
                 // are re-enabled before returning.
                 if (!myComm.VerificaPresenzaVox())
                 {
+                    myComm.ChiudiConnessione();
                     this.Cursor = Cursors.Default;
                     AbilitaDisabilitaOperazioni(0);
                     return;
@@ -743,8 +744,8 @@ public partial class riepilogo_generico
                     return;
                 }
                 myComm.bVerificaAreeInserite = oldflag;
-                // Unlike the write path, this failure closes the connection itself and re-enables
-                // through AbilitaDisabilitaOperazioniCom.
+                // Like the write path, this failure closes the connection itself; unlike it, it
+                // re-enables through AbilitaDisabilitaOperazioniCom.
                 if (!myComm.VerificaPresenzaVox())
                 {
                     myComm.ChiudiConnessione();

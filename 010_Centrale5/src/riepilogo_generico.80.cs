@@ -300,7 +300,7 @@ namespace Centrale5
 										{
 											bCode = true;
 											sDescrizione = sEvento + " - " + CodificaDescrizioneEventi(x, k + general.MAX_NUM_ZONE_DOUBLING);
-											ultraDataSource2.Rows.Add(myLib.StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 102), sDescrizione, "", k + iIndice + general.MAX_NUM_ZONE, IDTelefono, "off", "telefono");
+											ultraDataSource2.Rows.Add(myLib.StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103), sDescrizione, "", k + iIndice + general.MAX_NUM_ZONE, IDTelefono, "off", "telefono");
 										}
 									}
 								}
@@ -365,7 +365,7 @@ namespace Centrale5
 										{
 											bCode = true;
 											sDescrizione = sEvento + " - " + CodificaDescrizioneEventi(x, k + general.MAX_NUM_ZONE_DOUBLING);
-											ultraDataSource2.Rows.Add(myLib.StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 102), sDescrizione, "", k + iIndice + general.MAX_NUM_ZONE, IDTelefono, "off", "telefono");
+											ultraDataSource2.Rows.Add(myLib.StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103), sDescrizione, "", k + iIndice + general.MAX_NUM_ZONE, IDTelefono, "off", "telefono");
 										}
 									}
 								}

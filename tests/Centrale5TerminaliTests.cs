@@ -156,6 +156,31 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The zones' summary: "select all" of an area column (its header's menu) while the first zone's description
+        /// is the active cell ticks the column and leaves that zone's description as it was.
+        /// </summary>
+        [Fact]
+        public void RiepilogoZone_SelezionaTuttiConDescrizioneAttiva_DescrizioneIntatta()
+        {
+            c.NuovaSoluzione(4, 1);
+            riepilogo_generico pagina = c.Apri<riepilogo_generico>(c.form.chiavi[14]);
+            UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+            DataGridView vista = Tutti(griglia).OfType<DataGridView>().First();
+            for (int k = 0; k < vista.ColumnCount && griglia.ActiveCell?.Column.Key != "_DESCRIZIONE"; k++)
+                vista.CurrentCell = vista[k, 0];
+            Assert.Equal("_DESCRIZIONE", griglia.ActiveCell.Column.Key);
+            int id = Convert.ToInt32(griglia.Rows[0].Cells["_ID"].Value);
+            string prima = c.ram.Descrizioni.logici[id].descrizione;
+            typeof(riepilogo_generico).GetField("indicecolonna", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(pagina, griglia.DisplayLayout.Bands[0].Columns["_AREA1"].Index);
+            typeof(riepilogo_generico).GetMethod("SelectAll", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(pagina, new object[] { null, EventArgs.Empty });
+            Assert.True(Convert.ToBoolean(griglia.Rows[0].Cells["_AREA1"].Value));
+            Assert.Equal(prima, c.ram.Descrizioni.logici[id].descrizione);
+            Assert.Empty(c.errori);
+        }
+
+        /// <summary>
         /// The RF field analysis of a wireless zone (terminal 1 of a wireless expansion, receiver 0 on the bus):
         /// from its zone dialog's button the analysis reads from the receiver, through the panel stand-in, its map of
         /// enrolled devices and the levels it last measured, and charts the zone's signal and the field's noise.

@@ -479,11 +479,11 @@ namespace Centrale5
                 #region logici
                 if (_pagina == 12)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
                         // On page 12 the description is stored at the _ID index, while other pages
                         // below use the row position.
-                        byte index = Convert.ToByte(ultraGrid1.Rows[ultraGrid1.ActiveCell.Row.Index].Cells["_ID"].Value);
+                        byte index = Convert.ToByte(ultraGrid1.Rows[e.Cell.Row.Index].Cells["_ID"].Value);
                         _ram.Descrizioni.logici[index].descrizione = Convert.ToString(e.Cell.Value);
                         _myMainForm.ModificaDescrizioneEventiZone(index, Convert.ToString(e.Cell.Value));
                     }
@@ -493,11 +493,11 @@ namespace Centrale5
                 #region aree
                 if (_pagina == 1)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
                         // Convert.ToByte limits the row index to 0-255; a larger index throws
                         // OverflowException.
-                        byte index = Convert.ToByte(ultraGrid1.ActiveCell.Row.Index);
+                        byte index = Convert.ToByte(e.Cell.Row.Index);
                         _ram.Descrizioni.aree[index].descrizione = Convert.ToString(e.Cell.Value);
                         _myMainForm.ModificaEventiAree(index);
                         // The tree branch is updated too, so the new name shows in the main form;
@@ -509,9 +509,9 @@ namespace Centrale5
                 #region moden/inseritori
                 if (_pagina == 2)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
-                        byte index = Convert.ToByte(ultraGrid1.ActiveCell.Row.Index);
+                        byte index = Convert.ToByte(e.Cell.Row.Index);
                         _ram.Descrizioni.modins[index].descrizione = Convert.ToString(e.Cell.Value);
                         _myMainForm.ModificaEventiModIns(index);
                         _myMainForm.ModificaDescrizioniRamo(2, index, Convert.ToString(e.Cell.Value));
@@ -521,9 +521,9 @@ namespace Centrale5
                 #region codici 
                 if (_pagina == 5)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
-                        byte index = Convert.ToByte(ultraGrid1.ActiveCell.Row.Index);
+                        byte index = Convert.ToByte(e.Cell.Row.Index);
                         _ram.Descrizioni.codici[index].descrizione = Convert.ToString(e.Cell.Value);
                         _myMainForm.ModificaEventiCodici(index);
                         // Codes and keys share branch 4; the second argument, 0 for codes and 1
@@ -535,9 +535,9 @@ namespace Centrale5
                 #region chiavi 
                 if (_pagina == 6)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
-                        byte index = Convert.ToByte(ultraGrid1.ActiveCell.Row.Index);
+                        byte index = Convert.ToByte(e.Cell.Row.Index);
                         _ram.Descrizioni.chiavi[index].descrizione = Convert.ToString(e.Cell.Value);
                         _myMainForm.ModificaEventiChiavi(index);
                         _myMainForm.ModificaDescrizioniRamo(4, 1, index, Convert.ToString(e.Cell.Value));
@@ -547,9 +547,9 @@ namespace Centrale5
                 #region telefono
                 if (_pagina == 9)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
-                        byte index = Convert.ToByte(ultraGrid1.ActiveCell.Row.Index);
+                        byte index = Convert.ToByte(e.Cell.Row.Index);
                         _ram.Descrizioni.telefono[index].descrizione = Convert.ToString(e.Cell.Value);
                         _myMainForm.ModificaEventiTelefoni(index);
                         _myMainForm.ModificaDescrizioniRamo(5, index, Convert.ToString(e.Cell.Value));

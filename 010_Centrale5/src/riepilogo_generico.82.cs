@@ -153,9 +153,10 @@ namespace Centrale5
                 // columns, which identify the output the panel was opened for.
                 ImpostaPannelloListaEventi(Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells["_or_index"].Value), Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells["_or_iduscita"].Value));
             }
-            // Restores a nearby row after the rebuild; this assumes the grid still has at least i
-            // + 1 rows.
-            GridListaOggetti.ActiveRow = GridListaOggetti.Rows[i];
+            // Restores a nearby row after the rebuild when the grid still has at least i + 1
+            // rows.
+            if (GridListaOggetti.Rows.Count > i)
+                GridListaOggetti.ActiveRow = GridListaOggetti.Rows[i];
         }
 
         /// <summary>
@@ -395,9 +396,9 @@ namespace Centrale5
                         }
                         menu.X = e.X;
                         menu.Y = e.Y;
-                        // ActiveRow is not null-checked here, so this throws when no row is
-                        // active.
-                        sKeyPaste = Convert.ToString(ultraGrid1.ActiveRow.Index);
+                        // The paste key is only taken when a row is active.
+                        if (ultraGrid1.ActiveRow != null)
+                            sKeyPaste = Convert.ToString(ultraGrid1.ActiveRow.Index);
                         ConfiguraContextMenuChk(ref menuselezione);
                         menuselezione.Show(ultraGrid1, menu);
                     }

@@ -363,6 +363,53 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The phone numbers' summary: a phone's list of events that holds one assignment, emptied with "delete all"
+        /// (answered Yes), leaves the phone on no event; "delete all" on the empty list (its placeholder row) asks
+        /// nothing.
+        /// </summary>
+        [Fact]
+        public void RiepilogoTelefono_EliminaTuttiUnaSolaAssegnazione_Cancellata()
+        {
+            NuovaSoluzione(4, 1);
+            riepilogo_generico pagina = Apri<riepilogo_generico>(form.chiavi[8]);
+            Infragistics.Win.UltraWinGrid.UltraGrid lista = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "GridListaOggetti");
+            MethodInfo elenca = typeof(riepilogo_generico).GetMethod("ImpostaPannelloListaEventiTelefono", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo eliminaTutti = typeof(riepilogo_generico).GetMethod("lntEliminaTutti_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+            // the stand-in's grid keeps the band name it was first bound with; Infragistics' follows the data source's "RIGHE"
+            lista.DisplayLayout.Bands[0].Key = "RIGHE";
+            // phone 2 on every event, then on the first one its list shows only
+            for (int k = 0; k < ram.evento4.Length; k++)
+                ram.evento4[k].numtel_off.num = myLib.general.SetBit16(ram.evento4[k].numtel_off.num, 2, false);
+            for (int k = 0; k < ram.evento4.Length; k++)
+                ram.evento4[k].numtel_on.num = myLib.general.SetBit16(ram.evento4[k].numtel_on.num, 2, true);
+            elenca.Invoke(pagina, new object[] { (byte)2 });
+            int evento = Convert.ToInt32(lista.Rows[0].Cells[3].Value);
+            for (int k = 0; k < ram.evento4.Length; k++)
+                ram.evento4[k].numtel_on.num = myLib.general.SetBit16(ram.evento4[k].numtel_on.num, 2, k == evento);
+            elenca.Invoke(pagina, new object[] { (byte)2 });
+            Assert.Equal(1, lista.Rows.Count);
+            chiudi.Stop();
+            EventHandler si = null;
+            si = (s, e) =>
+            {
+                Button b = Application.OpenForms.Cast<Form>().SelectMany(Centrale2Tests.Tutti).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes");
+                if (b == null) return;
+                Application.Idle -= si;
+                b.PerformClick();
+            };
+            Application.Idle += si;
+            eliminaTutti.Invoke(pagina, new object[] { null, null });
+            Application.Idle -= si;
+            chiudi.Start();
+            Assert.False(myLib.general.IsBitSet16(ram.evento4[evento].numtel_on.num, 2));
+            Assert.Equal("", Convert.ToString(lista.Rows[0].Cells[5].Value));
+            eliminaTutti.Invoke(pagina, new object[] { null, null });
+            Application.DoEvents();
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
         /// The programmable events: the equation written on the page (node of the programmable events) is saved
         /// and read back; the events of counter 1 and timer 1, shown in the page's combos, are kept.
         /// </summary>

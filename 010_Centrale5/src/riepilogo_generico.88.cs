@@ -798,11 +798,11 @@ namespace Centrale5
                                  else testo = _ram.Descrizioni.aree[8].descrizione;
                                  break;
                               }
-                           // Column 12 is read as aree[9] only for models 0 and 3. For the other
+                           // Column 12 is read as aree[9] only for models 1 and 2. For the other
                            // models it stays blank.
                            case 12:
                               {
-                                 if (_tipo == 0 || _tipo == 3)
+                                 if (_tipo == 1 || _tipo == 2)
                                     testo = _ram.Descrizioni.aree[9].descrizione;
                                  break;
                               }

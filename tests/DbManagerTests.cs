@@ -259,6 +259,43 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void MenuDatabase_EsportaSulCloud_InvioFallitoAvvisato()
+        {
+            var cloud = new Stubs.ServerCloud(0);
+            cloud.Avvia();
+            cloud.AggiungiUtente("installatore", "segreta");
+            var reg = new myLib.MyRegistry { SubKey = "SOFTWARE\\TalmenexSoftware\\" };
+            reg.Write("Url_Api_Cloud", cloud.Url);
+            reg.Write("Url_Data_Cloud", cloud.Url);
+            try
+            {
+                Avvia(cartella);
+                NuovaSoluzione("Blu");
+                var esporta = Menu<DbManager.frmEsportaSoluzioni>("_export");
+                Trova<TabControl>(esporta, "tabControl1").SelectedIndex = 1;
+                Trova<UltraGrid>(esporta, "ugClienti_Cloud").Rows.Cast<UltraGridRow>().Single(r => r.Cells["nome"].Value.ToString() == "Blu").Cells["sel"].Value = true;
+                Centrale2PageTests.Quando<DbManager.frmLoginCloud>(d =>
+                {
+                    Trova<TextBox>(d, "txtUtente").Text = "installatore";
+                    Trova<TextBox>(d, "txtPassword").Text = "segreta";
+                    Trova<Button>(d, "btnOK").PerformClick();
+                });
+                Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
+                // the cloud goes away after the sign-in: the solution's upload fails, and the user is told
+                cloud.Ferma();
+                Rispondi("OK");
+                Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
+                Assert.NotNull(messaggio);
+                Assert.Empty(cloud.Configurazioni("installatore"));
+            }
+            finally
+            {
+                reg.DeleteKey("Url_Api_Cloud");
+                reg.DeleteKey("Url_Data_Cloud");
+            }
+        }
+
+        [Fact]
         public void MenuDatabase_ImportaUnFileSenzaUnaTabella_LaNomina()
         {
             Avvia(cartella);

@@ -925,6 +925,14 @@ namespace DbManager
                             Application.DoEvents();
                             Thread.Sleep(1); // Evita che gli scheduler occupino troppa cpu
                         }
+
+                        if (taskA.IsFaulted || bres != 0)
+                        {
+                            lblProgressUpload.Visible = false;
+                            pb2.Visible = false;
+                            MessageBox.Show(taskA.IsFaulted ? taskA.Exception.GetBaseException().Message : myLib.StringheFunct.CercaStringa(9901, _DatiGlobali.StringheGlobali, 150));
+                            break;
+                        }
                     }
                     else
                     {

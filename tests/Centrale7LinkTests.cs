@@ -92,15 +92,15 @@ namespace IxraVex.Tests
 
         /// <summary>IxraVex's tool _carica / _invia (FormMain.CaricaInviaProgrammazione): the dialog with only the areas
         /// checked (or every section but the GSM module's, whose write waits 20 s for the module's reset), its button
-        /// pressed (seen on screen, not covered).</summary>
-        private void LeggiScrivi(general.Tag_RAM_Globale ram, string tool, bool tutto = false)
+        /// pressed (seen on screen, not covered); nodo checks another section instead of the areas.</summary>
+        private void LeggiScrivi(general.Tag_RAM_Globale ram, string tool, bool tutto = false, int nodo = 1)
         {
             using (Living_read_write dialogo = new Living_read_write(ref dati, ref ram, form, tool, cliente, tool))
             {
                 dialogo.Show();
                 UltraTree albero = Campo<UltraTree>(dialogo, "ultraTree1");
                 for (int i = 0; i < albero.Nodes.Count; i++)
-                    albero.Nodes[i].CheckedState = i == 1 || (tutto && i != 17) ? CheckState.Checked : CheckState.Unchecked;
+                    albero.Nodes[i].CheckedState = i == nodo || (tutto && i != 17) ? CheckState.Checked : CheckState.Unchecked;
                 Assert.Same(Campo<Button>(dialogo, "button1"), Centrale5Tests.ControlloAlCentro(dialogo, Campo<Button>(dialogo, "button1")));
                 Campo<Button>(dialogo, "button1").PerformClick();
             }
@@ -120,6 +120,26 @@ namespace IxraVex.Tests
             LeggiScrivi(letta, "_carica");
             Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
             Assert.Equal("MAGAZZINO", letta.Descrizioni.aree[2].descrizione.Trim());
+        }
+
+        /// <summary>A Contact ID phone number (tipo 8) whose customer code has two digits, sent with all the numbers
+        /// (the phone numbers' section, node 8): the code is padded on the left as for one number sent alone, and
+        /// reads back as 000012.</summary>
+        [Fact]
+        public void CodiceClienteContactIdInviatoConTuttiINumeriSiRilegge()
+        {
+            dati.CommSettings[7].TipoComm = 0;
+            general.Tag_RAM_Globale ram = NuovaSoluzione();
+            CentraleComeCliente();
+            ram.NumeriTel[0].numero = "0123456789";
+            ram.NumeriTel[0].data.tipo = 8;
+            ram.NumeriTel[0].data.codice_cliente = "12";
+            LeggiScrivi(ram, "_invia", nodo: 8);
+
+            general.Tag_RAM_Globale letta = NuovaRam();
+            LeggiScrivi(letta, "_carica", nodo: 8);
+            Assert.Equal(8, letta.NumeriTel[0].data.tipo);
+            Assert.Equal("000012", letta.NumeriTel[0].data.codice_cliente);
         }
 
         /// <summary>The message boxes the program shows from now on, each closed as it shows (their text: Mono's

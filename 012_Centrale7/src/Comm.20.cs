@@ -501,9 +501,12 @@ namespace Centrale7
                         buf[i * general.MAX_NUM_DATI_TELEFONO + j] = Convert.ToByte(_ram.NumeriTel[i].numero[j]);
                     buf[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[i].data.tipo;
                     buf[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[i].data.listen_time;
-                    // In the all-records path, codes are always right-padded. "12" becomes
-                    // "120000", which reads back as six digits.
-                    _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadRight(6, '0');
+                    // As in the single-record path, tipo 8 or 11 codes are left-padded and other
+                    // codes right-padded. "12" becomes "120000", which reads back as six digits.
+                    if ((_ram.NumeriTel[i].data.tipo == 8) || (_ram.NumeriTel[i].data.tipo == 11))
+                        _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadLeft(6, '0');
+                    else
+                        _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadRight(6, '0');
                     for (byte j = 0; j < 6; j++)
                         buf[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + j] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[i].data.codice_cliente[j].ToString(), 16, 10));
                     buf[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8] = 0;

@@ -144,9 +144,9 @@ namespace Centrale7
                         // offsets 0 to 4.
                         for (byte part = 0; part < (general.MAX_NUM_PARTIZIONI / 2) + 1; part++) _ram.ModoIns[ins].modo[part] = buf[ins * general.MAX_NUM_DATI_MODI_INS + part];
 
-                        // In this layout the icon is read from the second-to-last byte of each
-                        // record.
-                        _ram.ModoIns[ins].icona = buf[(ins + 1) * general.MAX_NUM_DATI_MODI_INS - 2];
+                        // In this layout the icon is read from the last byte of each record,
+                        // where ScriviModiInserimento10 writes it.
+                        _ram.ModoIns[ins].icona = buf[(ins + 1) * general.MAX_NUM_DATI_MODI_INS - 1];
                     }
                 }
                 else
@@ -166,7 +166,7 @@ namespace Centrale7
                     // MAX_NUM_DATI_MODI_INS, so buf offsets here are relative to that record.
                     for (byte part = 0; part < (general.MAX_NUM_PARTIZIONI / 2) + 1; part++) _ram.ModoIns[quale].modo[part] = buf[part];
 
-                    _ram.ModoIns[quale].icona = buf[general.MAX_NUM_DATI_MODI_INS - 2];
+                    _ram.ModoIns[quale].icona = buf[general.MAX_NUM_DATI_MODI_INS - 1];
                 }
                 else
                 {

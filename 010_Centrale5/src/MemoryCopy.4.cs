@@ -281,9 +281,10 @@ namespace Centrale5
 
             temp11 = BitConverter.GetBytes(_ram.Centrale.t_ev_periodico);
 
-            // The options are written a second time with only the first 2 bytes of the same
-            // buffer, and this result replaces the earlier one in ret.
-            ret = write_d_d(temp2, 2, mappaRam.eep_options, 2);
+            // When the first write succeeded, the options are written a second time with only the
+            // first 2 bytes of the same buffer, and this result replaces the earlier one in ret.
+            if (ret == 0)
+                ret = write_d_d(temp2, 2, mappaRam.eep_options, 2);
 
             ret2 = write_d_d(temp3, 1, mappaRam.eep_bus_baudrate, 1);
 
@@ -397,7 +398,8 @@ namespace Centrale5
 
             temp19[0] = _ram.Centrale.ritardo_batt_bassa;
 
-            ret = write_d_d(temp2, 2, mappaRam.eep_options, 2);
+            if (ret == 0)
+                ret = write_d_d(temp2, 2, mappaRam.eep_options, 2);
             ret2 = write_d_d(temp3, 1, mappaRam.eep_bus_baudrate, 1);
             ret5 = write_d_d(temp8, 1, mappaRam.eep_delay_fault_ac, 1);
             ret6 = write_d_d(temp10, 4, mappaRam.eep_evt_periodico, 4);
@@ -610,7 +612,8 @@ namespace Centrale5
             temp17[0] = _ram.Centrale.ritardo_batt_bassa;
 
 
-            ret = write_d_d(temp2, 2, mappaRam.eep_options, 2);
+            if (ret == 0)
+                ret = write_d_d(temp2, 2, mappaRam.eep_options, 2);
             ret2 = write_d_d(temp3, 1, mappaRam.eep_bus_baudrate, 1);
             ret5 = write_d_d(temp8, 1, mappaRam.eep_delay_fault_ac, 1);
             ret7 = write_d_d(temp11, 8, mappaRam.eep_periodicita, 8);
@@ -659,7 +662,7 @@ namespace Centrale5
             {
                 byte[] _temp32 = new byte[15];
                 _temp32 = MyGetBytes(_ram.Centrale.TestConnessioneIP.IPAddress);
-                for (int i = 0; i < Math.Min(15, _temp32.Length); i++)
+                for (int i = 0; i < Math.Min(100, _temp32.Length); i++)
                     temp31[6 + i] = _temp32[i];
             }
             ret20 = write_d_d(temp31, 106, mappaRam.eep_internet_verify, 106);

@@ -282,15 +282,15 @@ namespace Centrale7
 
         /// <summary>
         /// Converts 1.x programming to 4.0 through the 2.x and 3.x intermediate layouts. The
-        /// settings are staged with CopiaProgrammazioneSuBuffer40 and read with
-        /// LeggiProgrammazioneDaBuffer_40.
+        /// settings are staged in the 1.0-3.0 layout with CopiaProgrammazioneSuBuffer10_30, as in
+        /// the other 1.0 converters, and read with LeggiProgrammazioneDaBuffer_40.
         /// </summary>
         private byte EseguiConversioneSoluzione_10to40()
         {
             Encoding ascii;
             byte ret = 0;
 
-            CopiaProgrammazioneSuBuffer40();
+            CopiaProgrammazioneSuBuffer10_30();
 
             TrasformaBuffer("1.0", "4.0");
             _RamGlobaleDEST = new general.Tag_RAM_Globale(_TipoCentraleDEST, _DatiGlobali, "4.0x");

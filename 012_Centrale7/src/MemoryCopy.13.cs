@@ -210,10 +210,11 @@ namespace Centrale7
                 for (int c = 0; c < general.MAX_NUM_PROGRAMMABILE; c++)
                 {
 
-                    // The result of each equation_to_eeprom call is overwritten by the next call,
-                    // so in the full write an encoding failure does not stop the write. Only the
-                    // write_d_d result decides the return value.
+                    // As in the single-equation path, an encoding failure returns false before
+                    // anything is written.
                     e = equazione_to_eeprom(_ram.eventoprogr[c].evprog, vettore1);
+                    if (e != 0)
+                        return false;
                     for (int t = 0; t < 48; t++)
                         vettore[(c * 48) + t] = vettore1[t];
                 }

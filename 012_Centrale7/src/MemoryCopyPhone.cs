@@ -127,8 +127,8 @@ namespace Centrale7
                         _ram.NumeriTel[entry].data.tipo = buffer[entry * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO];
                         _ram.NumeriTel[entry].data.listen_time = buffer[entry * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1];
                         _ram.NumeriTel[entry].data.codice_cliente = "";
-                        // The whole-table read builds the customer code from 6 bytes, while the
-                        // single-entry read below uses 4 bytes and pads to 4.
+                        // The whole-table read builds the customer code from 6 bytes, as does the
+                        // single-entry read below.
                         for (byte j = 0; j < 6; j++)
                         {
                             _ram.NumeriTel[entry].data.codice_cliente += myLib.general.ConvertAny2Any(buffer[entry * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + j].ToString(), 10, 16);
@@ -165,7 +165,7 @@ namespace Centrale7
                     _ram.NumeriTel[quale].data.tipo = buffer[general.MAX_NUM_CIFRE_TELEFONO];
                     _ram.NumeriTel[quale].data.listen_time = buffer[general.MAX_NUM_CIFRE_TELEFONO + 1];
                     _ram.NumeriTel[quale].data.codice_cliente = "";
-                    for (byte j = 0; j < 4; j++)
+                    for (byte j = 0; j < 6; j++)
                         _ram.NumeriTel[quale].data.codice_cliente += myLib.general.ConvertAny2Any(buffer[general.MAX_NUM_CIFRE_TELEFONO + 2 + j].ToString(), 10, 16);
 
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadLeft(4, '0');

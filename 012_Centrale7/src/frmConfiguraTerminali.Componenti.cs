@@ -828,7 +828,7 @@ namespace Centrale7
 			// instead of keeping their old value.
 			for (byte i = 0; i < this.GrpOpzioniOutIO.Controls.Count; i++)
 			{
-				if (this.GrpOpzioniOutIO.Controls[i] is UltraCheckEditor && this.GrpOpzioniOutIO.Controls[i].Visible && this.GrpOpzioniOut.Controls[i].Tag.ToString() != "")
+				if (this.GrpOpzioniOutIO.Controls[i] is UltraCheckEditor && this.GrpOpzioniOutIO.Controls[i].Visible && this.GrpOpzioniOutIO.Controls[i].Tag.ToString() != "")
 					this._ram.Terminali[this._IndiceLogico].opt_out.opzioni = general.SetBit(this._ram.Terminali[this._IndiceLogico].opt_out.opzioni, Convert.ToByte(this.GrpOpzioniOutIO.Controls[i].Tag), ((UltraCheckEditor)this.GrpOpzioniOutIO.Controls[i]).Checked);
 			}
 

@@ -1307,7 +1307,7 @@ namespace Centrale7
                 {
                     if (GrpOpzioniIO.Controls[count] is UltraCheckEditor)
                     {
-                        if (Convert.ToByte(GrpOpzioniZona.Controls[count].Tag) >= 5)
+                        if (Convert.ToByte(GrpOpzioniIO.Controls[count].Tag) >= 5)
                         {
                             ((UltraCheckEditor)GrpOpzioniIO.Controls[count]).Checked = myLib.general.IsBitSet(_ram.Zone[_IndiceLogico].opzioni1, Convert.ToByte(Convert.ToByte(((UltraCheckEditor)GrpOpzioniIO.Controls[count]).Tag) - 5));
                         }

@@ -238,6 +238,30 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// A wireless zone (terminal 1 of a wireless expansion) set as a double terminal on the 4.0x panel: its
+        /// dialog opens, the radio type list holding no entry for that terminal type and firmware.
+        /// </summary>
+        [Fact]
+        public void ZonaViaRadio_TerminaleDoppio_DialogoAperto()
+        {
+            c.NuovaSoluzione(4, 1);
+            c.ram.expander.presenti = 1;
+            c.ram.exp_wireless.abilitati = 1;
+            c.SalvaERiapri(true);
+            c.ram.Terminali[c.ram.VettoreTerminaliFisici[11]].tipo_term = 3;
+            Living_Terminali pagina = c.Apri<Living_Terminali>(c.form.chiavi[2]);
+            bool aperto = false;
+            Quando<frmConfiguraTerminali>(d =>
+            {
+                aperto = true;
+                Trova<Button>(d, "btnChiudi").PerformClick();
+            });
+            Mouse(pagina, MouseButtons.Left, 405, 60, true);
+            Assert.True(aperto);
+            Assert.Empty(c.errori);
+        }
+
+        /// <summary>
         /// The wireless enrolment of a zone's sensor (terminal 1 of a wireless expansion) from its zone dialog: the
         /// panel stand-in (the customer's panel, receiver 0 on its bus) is told to enrol the sensor, its receiver
         /// reports it learnt (what the sensor's own transmission makes it report), the dialog writes the expander's

@@ -328,7 +328,7 @@ namespace Centrale5
                         ultraComboEditor6.Items.Add(0, myLib.StringheFunct.CercaStringa(9425, _DatiGlobali.StringheGlobali, 100));
                         break;
                 }
-                ultraComboEditor6.SelectedIndex = 0;
+                if (ultraComboEditor6.Items.Count > 0) ultraComboEditor6.SelectedIndex = 0;
                 ultraButton5.Text = myLib.StringheFunct.CercaStringa(9424, _DatiGlobali.StringheGlobali);
                 ultraGroupBox4.Text = myLib.StringheFunct.CercaStringa(9045, _DatiGlobali.StringheGlobali);
                 uceSabRele.Text = myLib.StringheFunct.CercaStringa(9426, _DatiGlobali.StringheGlobali, 100);

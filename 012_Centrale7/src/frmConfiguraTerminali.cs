@@ -428,8 +428,7 @@ namespace Centrale7
                         }
                         break;
                     // Type 3 adds items only for firmware 5.0, 5.1 or 6.0. On older firmware the
-                    // combo stays empty, and the SelectedIndex = 0 below then points to an index
-                    // that does not exist.
+                    // combo stays empty, and nothing is selected below.
                     case 3://c7r
                         {
                             if (_cliente.Firmware.Substring(0, 3) == "5.0" || _cliente.Firmware.Substring(0, 3) == "5.1" || _cliente.Firmware.Substring(0, 3) == "6.0")
@@ -462,7 +461,7 @@ namespace Centrale7
 
 
                 // Selects the first item added, which is value 0 in every branch that adds items.
-                ultraComboEditor6.SelectedIndex = 0;
+                if (ultraComboEditor6.Items.Count > 0) ultraComboEditor6.SelectedIndex = 0;
                 ultraButton5.Text = myLib.StringheFunct.CercaStringa((ushort)9424, _DatiGlobali.StringheGlobali);
                 ultraGroupBox4.Text = myLib.StringheFunct.CercaStringa((ushort)9045, _DatiGlobali.StringheGlobali);
                 uceSabRele.Text = myLib.StringheFunct.CercaStringa((ushort)9426, _DatiGlobali.StringheGlobali, 100);

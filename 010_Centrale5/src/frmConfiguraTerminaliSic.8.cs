@@ -245,7 +245,7 @@ namespace Centrale5
         /// </summary>
         private void ultraButton2_Click(object sender, System.EventArgs e)
         {
-            if (cmbBilanciamentoD1.SelectedIndex == -1) return;
+            if (cmbBilanciamentoD1.SelectedIndex == -1 || cmbTappD1.SelectedIndex == -1) return;
            
             // The first argument picks the dual variant of the balancing dialog; the zone button
             // passes 0.

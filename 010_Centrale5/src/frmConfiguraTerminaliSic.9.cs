@@ -239,6 +239,7 @@ namespace Centrale5
         {
             // Both combos need a selection, because a SelectedIndex of -1 makes Convert.ToByte
             // throw. The window is opened modeless.
+            if (cmbBilanciamentoIO.SelectedIndex == -1 || cmbTappIO.SelectedIndex == -1) return;
             frmBilanciamento myBilanciamento = new frmBilanciamento(0, System.Convert.ToByte(cmbBilanciamentoIO.SelectedIndex), System.Convert.ToByte(cmbTappIO.SelectedIndex));
             myBilanciamento.Show();
         }

@@ -484,6 +484,7 @@ namespace Centrale5
             if (MessageBox.Show(myLib.StringheFunct.CercaStringa(9859, _DatiGlobali.StringheGlobali, 101, true), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 this.Cursor = Cursors.WaitCursor;
+                Comm comm = null;
                 try
                 {
                     // All real-time views are switched off before the connection is opened.
@@ -491,7 +492,7 @@ namespace Centrale5
                     chkRTOut.Checked = false;
                     chkRTIO.Checked = false;
                     chkRTDouble.Checked = false;
-                    Comm comm = new Comm(_ram, _DatiGlobali, ref _cliente, 0, true);
+                    comm = new Comm(_ram, _DatiGlobali, ref _cliente, 0, true);
                     // If the firmware cannot be read, the connection is closed without a bus reset
                     // and nothing is removed.
                     if (!comm.LeggiRevisioneFirmware(_cliente.Firmware, ref _cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab))
@@ -541,10 +542,11 @@ namespace Centrale5
                     comm.ChiudiConnessione();
                     this.Cursor = Cursors.Default;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    // Any exception only restores the cursor. No message is shown.
                     this.Cursor = Cursors.Default;
+                    MessageBox.Show(ex.Message);
+                    if (comm != null) comm.ChiudiConnessione();
                 }
             }
         }

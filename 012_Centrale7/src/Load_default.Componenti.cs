@@ -1696,7 +1696,7 @@ namespace Centrale7
                 // ==========================================
 
 
-                for (index = 0; index < general.MAX_NUM_EVENTI; index++)
+                for (index = 0; index < general.MAX_NUM_EVENTI && index < dataSet.Tables["LIVING_EVENTO"].Rows.Count; index++)
                 {
                     DataRow row = dataSet.Tables["LIVING_EVENTO"].Rows[index];
 
@@ -1869,7 +1869,7 @@ namespace Centrale7
                 // ==========================================
 
 
-                for (index = 0; index < general.MAX_NUM_EVENTI; index++)
+                for (index = 0; index < general.MAX_NUM_EVENTI && index < dataSet.Tables["LIVING_EVENTO"].Rows.Count; index++)
                 {
                     DataRow row = dataSet.Tables["LIVING_EVENTO"].Rows[index];
 
@@ -1925,7 +1925,7 @@ namespace Centrale7
                 // ==========================================
 
 
-                for (index = 0; index < general.MAX_NUM_EVENTI; index++)
+                for (index = 0; index < general.MAX_NUM_EVENTI && index < dataSet.Tables["LIVING_EVENTO"].Rows.Count; index++)
                 {
                     DataRow row = dataSet.Tables["LIVING_EVENTO"].Rows[index];
 
@@ -2085,7 +2085,7 @@ namespace Centrale7
                 // ==========================================
 
 
-                for (index = 0; index < general.MAX_NUM_EVENTI; index++)
+                for (index = 0; index < general.MAX_NUM_EVENTI && index < dataSet.Tables["LIVING_EVENTO"].Rows.Count; index++)
                 {
                     DataRow row = dataSet.Tables["LIVING_EVENTO"].Rows[index];
 
@@ -2128,7 +2128,7 @@ namespace Centrale7
                 // ==========================================
 
 
-                for (index = 0; index < general.MAX_NUM_EVENTI; index++)
+                for (index = 0; index < general.MAX_NUM_EVENTI && index < dataSet.Tables["LIVING_EVENTO"].Rows.Count; index++)
                 {
                     DataRow row = dataSet.Tables["LIVING_EVENTO"].Rows[index];
 

@@ -352,7 +352,7 @@ namespace Centrale7
                 // i goes from 0 to _nDev - 1 and is passed as the index to write, not the entry of
                 // _EVENTO.
                 for (byte i = 0; i < _nDev; i++)
-                    formTostruct(i);
+                    formTostruct(_EVENTO[i]);
             }
             else
                 formTostruct(_EVENTO[0]);

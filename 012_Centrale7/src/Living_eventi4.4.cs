@@ -269,7 +269,7 @@ namespace Centrale7
 		{
 			if (_nDev > 1) {
 				for(byte x=0; x<_nDev; x++)
-					formTostruct(x);
+					formTostruct(_EVENTO[x]);
 			} else {
 				formTostruct(_EVENTO[0]);
 			}

@@ -115,7 +115,7 @@ namespace Centrale7
 				if (_nDev > 1)
 				{
 					for (byte i=0; i < _nDev; i++)
-						formTostruct(i);
+						formTostruct(_EVENTO[i]);
 				}
 				else
 				{

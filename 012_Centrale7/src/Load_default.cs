@@ -229,10 +229,11 @@ namespace Centrale7
             DataSet oDs = new DataSet();
             FbDataAdapter myDataAdapter = null;
             FbCommandBuilder myCb = null;
+            FbTransaction myT = null;
             try
             {
-                FbTransaction myT = miaConn.BeginTransaction();
-                myFbCommand = new FbCommand("DELETE FROM LIVING_LOGGER WHERE PROGRESSIVO = @centrale AND NUMEROSERIE = @seriale AND (EVENT_TIME >= @datainizio AND EVENT_TIME <= @datafine)", miaConn,myT);
+                myT = miaConn.BeginTransaction();
+                myFbCommand = new FbCommand("DELETE FROM LIVING_LOGGER WHERE NUMEROSERIE = @seriale AND (EVENT_TIME >= @datainizio AND EVENT_TIME <= @datafine)", miaConn,myT);
                 myFbCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale;
                 myFbCommand.Parameters.Add("@datainizio", FbDbType.Integer).Value = myLib.general.DateTimeToSeconds(1, datainizio);
                 myFbCommand.Parameters.Add("@datafine", FbDbType.Integer).Value = myLib.general.DateTimeToSeconds(1, datafine);
@@ -251,6 +252,7 @@ namespace Centrale7
             }
             catch (Exception ex)
             {
+                if (myT != null) myT.Rollback();
                 MessageBox.Show(ex.Message, "0x0696");
             }
         }
@@ -265,11 +267,11 @@ namespace Centrale7
             DataSet oDs = new DataSet();
             FbDataAdapter myDataAdapter = null;
             FbCommandBuilder myCb = null;
-           
+            FbTransaction myT = null;
             try
             {
-                FbTransaction myT = miaConn.BeginTransaction();
-                myFbCommand = new FbCommand("DELETE FROM LIVING_LOGGER WHERE PROGRESSIVO = @centrale AND NUMEROSERIE = @seriale", miaConn, myT);
+                myT = miaConn.BeginTransaction();
+                myFbCommand = new FbCommand("DELETE FROM LIVING_LOGGER WHERE NUMEROSERIE = @seriale", miaConn, myT);
                 myFbCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale;
                 myFbCommand.ExecuteNonQuery();
                 // The image is cleared only after the delete has committed.
@@ -279,6 +281,7 @@ namespace Centrale7
             }
             catch (System.Exception ex)
             {
+                if (myT != null) myT.Rollback();
                 MessageBox.Show(ex.Message, "0x0697");
             }
         }

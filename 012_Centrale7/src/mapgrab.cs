@@ -55,7 +55,7 @@ namespace Centrale7
             // The address is the last space-separated token, which is non-empty because trailing
             // blanks were trimmed.
             str_a = Convert.ToString(stringacaricata.Split(' ')[stringacaricata.Split(' ').Length - 1]);
-            outputstr = general.ConvertAny2Any(str_a.Substring(str_a.IndexOf("$") + 1, str_a.Length - 3), 16, 10);
+            outputstr = general.ConvertAny2Any(str_a.Substring(str_a.IndexOf("$") + 1), 16, 10);
             address = Convert.ToUInt32(outputstr);
 
 

@@ -138,10 +138,11 @@ namespace Centrale5
             System.Data.DataSet mioDataSet = new DataSet();
             FirebirdSql.Data.FirebirdClient.FbDataAdapter fireAdapter = null;
             FirebirdSql.Data.FirebirdClient.FbCommandBuilder fireBuilder = null;
+            FirebirdSql.Data.FirebirdClient.FbTransaction myTrans = null;
 
             try
             {
-                FirebirdSql.Data.FirebirdClient.FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
 
                 sqlComm = new FirebirdSql.Data.FirebirdClient.FbCommand("DELETE FROM LIVING_SERV_P WHERE NUMEROSERIALE = @seriale", miaConn, myTrans);
                 sqlComm.Parameters.Add("@seriale", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt).Value = seriale;
@@ -151,6 +152,7 @@ namespace Centrale5
             }
             catch (Exception ex)
             {
+                if (myTrans != null) myTrans.Rollback();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -164,10 +166,11 @@ namespace Centrale5
             System.Data.DataSet mioDataSet = new DataSet();
             FirebirdSql.Data.FirebirdClient.FbDataAdapter fireAdapter = null;
             FirebirdSql.Data.FirebirdClient.FbCommandBuilder fireBuilder = null;
+            FirebirdSql.Data.FirebirdClient.FbTransaction myTrans = null;
 
             try
             {
-                FirebirdSql.Data.FirebirdClient.FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
 
                 sqlComm = new FirebirdSql.Data.FirebirdClient.FbCommand("DELETE FROM LIVING_SERV_K WHERE NUMEROSERIE = @seriale", miaConn, myTrans);
                 sqlComm.Parameters.Add("@seriale", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt).Value = seriale;
@@ -177,6 +180,7 @@ namespace Centrale5
             }
             catch (Exception ex)
             {
+                if (myTrans != null) myTrans.Rollback();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -300,13 +304,13 @@ namespace Centrale5
                         if (myRow["NEW_FIELD1"] != DBNull.Value)
                         {
                             bool myValue = Convert.ToBoolean(myRow["NEW_FIELD1"]);
-                            _ram.User_Key_Enable[i / 8] = myLib.general.SetBit(_ram.User_Key_Enable[i / 8], Convert.ToByte(i % 8), myValue);
+                            _ram.User_Key_Enable[myRow_PROGRESSIVO / 8] = myLib.general.SetBit(_ram.User_Key_Enable[myRow_PROGRESSIVO / 8], Convert.ToByte(myRow_PROGRESSIVO % 8), myValue);
                         }
 
                         if (myRow["NEW_FIELD2"] != DBNull.Value)
                         {
                             bool myValue = Convert.ToBoolean(myRow["NEW_FIELD2"]);
-                            _ram.User_Key_Acquisite[i / 8] = myLib.general.SetBit(_ram.User_Key_Acquisite[i / 8], Convert.ToByte(i % 8), myValue);
+                            _ram.User_Key_Acquisite[myRow_PROGRESSIVO / 8] = myLib.general.SetBit(_ram.User_Key_Acquisite[myRow_PROGRESSIVO / 8], Convert.ToByte(myRow_PROGRESSIVO % 8), myValue);
                         }
                     }
                     catch
@@ -428,7 +432,7 @@ namespace Centrale5
                         if (myRow["NEW_FIELD1"] != DBNull.Value)
                         {
                             bool myValue = Convert.ToBoolean(myRow["NEW_FIELD1"]);
-                            _ram.User_Code_Enable[i / 8] = myLib.general.SetBit(_ram.User_Code_Enable[i / 8], Convert.ToByte(i % 8), myValue);
+                            _ram.User_Code_Enable[myRow_PROGRESSIVO / 8] = myLib.general.SetBit(_ram.User_Code_Enable[myRow_PROGRESSIVO / 8], Convert.ToByte(myRow_PROGRESSIVO % 8), myValue);
                         }
 
                     }
@@ -541,10 +545,11 @@ namespace Centrale5
             System.Data.DataSet mioDataSet = new DataSet();
             FirebirdSql.Data.FirebirdClient.FbDataAdapter fireAdapter = null;
             FirebirdSql.Data.FirebirdClient.FbCommandBuilder fireBuilder = null;
+            FirebirdSql.Data.FirebirdClient.FbTransaction myTrans = null;
             try
             {
 
-                FirebirdSql.Data.FirebirdClient.FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
 
                 sqlComm = new FirebirdSql.Data.FirebirdClient.FbCommand("SELECT * FROM LIVING_LOGGER WHERE NUMEROSERIE = @seriale AND (EVENT_TIME >= @datainizio AND EVENT_TIME <= @datafine) ORDER BY EVENT_TIME", miaConn, myTrans);
                 sqlComm.Parameters.Add("@seriale", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt).Value = seriale;
@@ -589,6 +594,7 @@ namespace Centrale5
             }
             catch (Exception ex)
             {
+                if (myTrans != null) myTrans.Rollback();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -604,10 +610,11 @@ namespace Centrale5
             System.Data.DataSet mioDataSet = new DataSet();
             FirebirdSql.Data.FirebirdClient.FbDataAdapter fireAdapter = null;
             FirebirdSql.Data.FirebirdClient.FbCommandBuilder fireBuilder = null;
+            FirebirdSql.Data.FirebirdClient.FbTransaction myTrans = null;
             try
             {
 
-                FirebirdSql.Data.FirebirdClient.FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
 
                 sqlComm = new FirebirdSql.Data.FirebirdClient.FbCommand("SELECT * FROM LIVING_LOGGER WHERE NUMEROSERIE = @seriale ORDER BY EVENT_TIME", miaConn, myTrans);
                 sqlComm.Parameters.Add("@seriale", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt).Value = seriale;
@@ -644,6 +651,7 @@ namespace Centrale5
             }
             catch (Exception ex)
             {
+                if (myTrans != null) myTrans.Rollback();
                 MessageBox.Show(ex.Message);
             }
         }

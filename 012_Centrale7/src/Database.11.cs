@@ -342,10 +342,11 @@ namespace Centrale7
             DataSet dtIdentita = new DataSet();
             FbDataAdapter daIdentita = null;
             FbCommandBuilder cmdbIdentita = null;
+            FbTransaction miaTran = null;
 
             try
             {
-                FbTransaction miaTran = miaConn.BeginTransaction();
+                miaTran = miaConn.BeginTransaction();
 
                 cmdIdentita = new FbCommand("DELETE FROM LIVING_SERV_P WHERE NUMEROSERIALE = @seriale", miaConn, miaTran);
                 cmdIdentita.Parameters.Add("@seriale", FbDbType.BigInt).Value = seriale;
@@ -355,6 +356,7 @@ namespace Centrale7
             }
             catch (Exception err)
             {
+                if (miaTran != null) miaTran.Rollback();
                 MessageBox.Show(err.Message);
             }
         }
@@ -365,10 +367,11 @@ namespace Centrale7
             DataSet dtIdentita = new DataSet();
             FbDataAdapter daIdentita = null;
             FbCommandBuilder cmdbIdentita = null;
+            FbTransaction miaTran = null;
 
             try
             {
-                FbTransaction miaTran = miaConn.BeginTransaction();
+                miaTran = miaConn.BeginTransaction();
 
                 cmdIdentita = new FbCommand("DELETE FROM LIVING_SERV_K WHERE NUMEROSERIE = @seriale", miaConn, miaTran);
                 cmdIdentita.Parameters.Add("@seriale", FbDbType.BigInt).Value = seriale;
@@ -378,6 +381,7 @@ namespace Centrale7
             }
             catch (Exception err)
             {
+                if (miaTran != null) miaTran.Rollback();
                 MessageBox.Show(err.Message);
             }
         }//EliminaKey

@@ -19,6 +19,7 @@ namespace Centrale7
             DataSet ds = new DataSet();
             FbDataAdapter myAdapter = null;
             FbCommandBuilder myBuilder = null;
+            FbTransaction myTrans = null;
 
             try
             {
@@ -26,7 +27,7 @@ namespace Centrale7
 
                 // The same connection carries the transaction, and both the command and the
                 // adapter must be bound to it, or Firebird rejects the statement.
-                FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
 
 
                 // Both ends of the range are inclusive. EVENT_TIME is compared as a number, so
@@ -88,6 +89,7 @@ namespace Centrale7
             {
                 // Errors are only shown to the user and never rethrown. The caller cannot tell
                 // whether the load succeeded, and _ram may be only partly filled.
+                if (myTrans != null) myTrans.Rollback();
                 MessageBox.Show(e.Message);
             }
 
@@ -102,12 +104,13 @@ namespace Centrale7
             DataSet ds = new DataSet();
             FbDataAdapter myAdapter = null;
             FbCommandBuilder myBuilder = null;
+            FbTransaction myTrans = null;
 
             try
             {
 
 
-                FbTransaction myTrans = miaConn.BeginTransaction();
+                myTrans = miaConn.BeginTransaction();
 
 
                 // This overload has no date filter and loads every logged event for the serial,
@@ -158,6 +161,7 @@ namespace Centrale7
             }
             catch (Exception e)
             {
+                if (myTrans != null) myTrans.Rollback();
                 MessageBox.Show(e.Message);
             }
 

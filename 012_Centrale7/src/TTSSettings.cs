@@ -42,9 +42,10 @@ namespace Centrale7
                     rbSAPI5.Checked = true;
                     ImpostaEngineSelezionata51();
                     break;
-                // For any stored value other than 1 or 2, neither radio button is ticked. The list
+                // For any stored value other than 1 or 2, the SAPI 4 radio button is ticked. The list
                 // is still filled with the SAPI 4 engines.
                 default: 
+                    rbSAPI4.Checked = true;
                     CaricaComboVociSAPI4();
                 break;
             }
@@ -212,7 +213,7 @@ namespace Centrale7
         {
             try
             {
-                SpVoice voce = new SpVoice();
+                SpVoice voce = null;
                 if (rbSAPI4.Checked)
                 {
                     ImpostaVoceSelezionata4();
@@ -220,6 +221,7 @@ namespace Centrale7
                 }
                 else
                 { 
+                    voce = new SpVoice();
                     ImpostaVoceSelezionata51(ref voce);
                     // A null output stream sends speech to the default audio device.
                     voce.AudioOutputStream = null;
@@ -247,13 +249,13 @@ namespace Centrale7
 
             if (PersSettings.isLorvivo)
                 myRegistry.SubKey = "SOFTWARE\\LorvivoSoftware";
-            if (PersSettings.isNess)
+            else if (PersSettings.isNess)
                 myRegistry.SubKey = "SOFTWARE\\NessSoftware";
-            if (PersSettings.isBrirolix)
+            else if (PersSettings.isBrirolix)
                 myRegistry.SubKey = "SOFTWARE\\Ralvalix";
-            if (PersSettings.isBrirolix2)
+            else if (PersSettings.isBrirolix2)
                 myRegistry.SubKey = "SOFTWARE\\RalvalixRadio";
-            if (PersSettings.isValrotra)
+            else if (PersSettings.isValrotra)
                 myRegistry.SubKey = "SOFTWARE\\ValrotraSoftware";
             else
                 myRegistry.SubKey = "SOFTWARE\\TalmenexSoftware";

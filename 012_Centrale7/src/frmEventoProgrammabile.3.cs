@@ -332,7 +332,7 @@ namespace Centrale7
                 {
                     // The button with Tag 12 appends XOR with the constant V0001, which works as
                     // negation of the preceding term.
-                    if (ControllaTestoNot(txtEquazione.Text)) txtEquazione.Text = txtEquazione.Text + "XOR V0001";
+                    if (ControllaTestoNot(txtEquazione.Text)) txtEquazione.Text = txtEquazione.Text + "XOR V0001 ";
                 }
                 else if (((Button)sender).Tag.ToString() == "2")
                 {

@@ -228,10 +228,8 @@ namespace Centrale7
                     SCO_SL_BUS = SCOMPARSA_SIRENA + 1;
                     SCOMPARSA_V_MONITOR = SCO_SL_BUS + 1;
 
-                    // Radio jamming follows SCO_SL_BUS + 1 in this model. That gives it the same
-                    // address as SCOMPARSA_V_MONITOR. Diamond chains it from SCOMPARSA_V_MONITOR
-                    // instead.
-                    OSCURAMENTO_RADIO = SCO_SL_BUS + 1;
+                    // Radio jamming follows SCOMPARSA_V_MONITOR, as in Diamond.
+                    OSCURAMENTO_RADIO = SCOMPARSA_V_MONITOR + 1;
                     // The existing note says the panel has no batteries. This slot concerns
                     // wireless zones.
                     BATTERIA_BASSA_ZONA_WIRELESS = OSCURAMENTO_RADIO + 1;                // non ci sono batterie centrale
@@ -556,9 +554,8 @@ namespace Centrale7
                     SCO_SL_BUS = SCOMPARSA_SIRENA + 1;
                     SCOMPARSA_V_MONITOR = SCO_SL_BUS + 1;
 
-                    // As in LARGE, radio jamming here is chained from SCO_SL_BUS and shares the
-                    // SCOMPARSA_V_MONITOR address.
-                    OSCURAMENTO_RADIO = SCO_SL_BUS + 1;
+                    // As in LARGE, radio jamming here is chained from SCOMPARSA_V_MONITOR.
+                    OSCURAMENTO_RADIO = SCOMPARSA_V_MONITOR + 1;
                     BATTERIA_BASSA_ZONA_WIRELESS = OSCURAMENTO_RADIO + 1;                // non ci sono batterie centrale
                     SCOMPARSA_ZONA_WIRELESS = BATTERIA_BASSA_ZONA_WIRELESS + 1;
                     RICONOSCIMENTO = SCOMPARSA_ZONA_WIRELESS + 1;
@@ -1166,9 +1163,9 @@ namespace Centrale7
                     SCO_SL_BUS = SCOMPARSA_SIRENA + 1;
                     SCOMPARSA_V_MONITOR = SCO_SL_BUS + 1;
 
-                    // Chained from SCO_SL_BUS (2333), so radio jamming is 2334, the same as
-                    // SCOMPARSA_V_MONITOR. The rest run 2335 up to CREDITO_SCARSO at 2350.
-                    OSCURAMENTO_RADIO = SCO_SL_BUS + 1;
+                    // Chained from SCOMPARSA_V_MONITOR (2334), so radio jamming is 2335. The rest
+                    // run 2336 up to CREDITO_SCARSO at 2351.
+                    OSCURAMENTO_RADIO = SCOMPARSA_V_MONITOR + 1;
                     BATTERIA_BASSA_ZONA_WIRELESS = OSCURAMENTO_RADIO + 1;                // non ci sono batterie centrale
                     SCOMPARSA_ZONA_WIRELESS = BATTERIA_BASSA_ZONA_WIRELESS + 1;
                     RICONOSCIMENTO = SCOMPARSA_ZONA_WIRELESS + 1;

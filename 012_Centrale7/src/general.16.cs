@@ -161,10 +161,9 @@ namespace Centrale7
                         RICHIESTA_INS_PARTIZIONE_STAY = RICHIESTA_INS_PARTIZIONE + MAX_NUM_PARTIZIONI;
                         INSERIMENTO_EFF_PART = RICHIESTA_INS_PARTIZIONE_STAY + MAX_NUM_PARTIZIONI;
                         INSERIMENTO_EFF_PART_STAY = INSERIMENTO_EFF_PART + MAX_NUM_PARTIZIONI;
-                        // This group advances by one slot, not by MAX_NUM_PARTIZIONI like its
-                        // neighbours. In case 0 it is 175 + 1 = 176, and RESET_PARTIZIONE then
-                        // starts at 181.
-                        DISARM_AREA = INSERIMENTO_EFF_PART_STAY + 1;
+                        // This group advances by MAX_NUM_PARTIZIONI like its neighbours. In case 0
+                        // it is 175 + 5 = 180, and RESET_PARTIZIONE then starts at 185.
+                        DISARM_AREA = INSERIMENTO_EFF_PART_STAY + MAX_NUM_PARTIZIONI;
                         RESET_PARTIZIONE = DISARM_AREA + MAX_NUM_PARTIZIONI;
                         TEMPO_DI_USCITA_PARTIZIONE = RESET_PARTIZIONE + MAX_NUM_PARTIZIONI;
                         TEMPO_DI_INGRESSO_PARTIZIONE = TEMPO_DI_USCITA_PARTIZIONE + MAX_NUM_PARTIZIONI;
@@ -177,8 +176,8 @@ namespace Centrale7
                         // keypads, readers, then partitions twice. Changing MAX_NUM_CODICI alone
                         // moves every event from key recognition onward.
                         RICONOSCIMENTO_CODICE_UTENTE = MANCATO_INS_AREA + MAX_NUM_PARTIZIONI;
-                        // In case 0 user-code recognition starts at 221 and spans 30 codes, so
-                        // this base is 251. The keypad base that follows is 251 + 50 keys = 301.
+                        // In case 0 user-code recognition starts at 225 and spans 30 codes, so
+                        // this base is 255. The keypad base that follows is 255 + 50 keys = 305.
                         RICONOSCIMENTO_CHIAVE_VALIDA = RICONOSCIMENTO_CODICE_UTENTE + MAX_NUM_CODICI;
                         RICONOSCIMENTO_CODICE_SU_TASTIERA = RICONOSCIMENTO_CHIAVE_VALIDA + MAX_NUM_CHIAVI;
                         RICONOSCIMENTO_CHIAVE_SU_LETTORE = RICONOSCIMENTO_CODICE_SU_TASTIERA + MAX_NUM_TASTIERE;
@@ -218,9 +217,7 @@ namespace Centrale7
                         SCOMPARSA_SIRENA = SCOMPARSA_LETTORE + 1;
                         SCO_SL_BUS = SCOMPARSA_SIRENA + 1;
                         SCOMPARSA_V_MONITOR = SCO_SL_BUS + 1;
-                        // Two names share the value SCO_SL_BUS + 1 in this case. Anything after
-                        // this line is numbered from that shared value.
-                        OSCURAMENTO_RADIO = SCO_SL_BUS + 1;
+                        OSCURAMENTO_RADIO = SCOMPARSA_V_MONITOR + 1;
                         BATTERIA_BASSA_ZONA_WIRELESS = OSCURAMENTO_RADIO + 1;
                         SCOMPARSA_ZONA_WIRELESS = BATTERIA_BASSA_ZONA_WIRELESS + 1;
                         RICONOSCIMENTO = SCOMPARSA_ZONA_WIRELESS + 1;
@@ -496,7 +493,7 @@ namespace Centrale7
                         RICHIESTA_INS_PARTIZIONE_STAY = RICHIESTA_INS_PARTIZIONE + MAX_NUM_PARTIZIONI;
                         INSERIMENTO_EFF_PART = RICHIESTA_INS_PARTIZIONE_STAY + MAX_NUM_PARTIZIONI;
                         INSERIMENTO_EFF_PART_STAY = INSERIMENTO_EFF_PART + MAX_NUM_PARTIZIONI;
-                        DISARM_AREA = INSERIMENTO_EFF_PART_STAY + 1;
+                        DISARM_AREA = INSERIMENTO_EFF_PART_STAY + MAX_NUM_PARTIZIONI;
                         RESET_PARTIZIONE = DISARM_AREA + MAX_NUM_PARTIZIONI;
                         TEMPO_DI_USCITA_PARTIZIONE = RESET_PARTIZIONE + MAX_NUM_PARTIZIONI;
                         TEMPO_DI_INGRESSO_PARTIZIONE = TEMPO_DI_USCITA_PARTIZIONE + MAX_NUM_PARTIZIONI;
@@ -538,9 +535,7 @@ namespace Centrale7
                         SCOMPARSA_SIRENA = SCOMPARSA_LETTORE + 1;
                         SCO_SL_BUS = SCOMPARSA_SIRENA + 1;
                         SCOMPARSA_V_MONITOR = SCO_SL_BUS + 1;
-                        // In case 0 the same two names also share SCO_SL_BUS + 1. Case 1 is the
-                        // only case that chains through SCOMPARSA_V_MONITOR instead.
-                        OSCURAMENTO_RADIO = SCO_SL_BUS + 1;
+                        OSCURAMENTO_RADIO = SCOMPARSA_V_MONITOR + 1;
                         BATTERIA_BASSA_ZONA_WIRELESS = OSCURAMENTO_RADIO + 1;
                         SCOMPARSA_ZONA_WIRELESS = BATTERIA_BASSA_ZONA_WIRELESS + 1;
                         RICONOSCIMENTO = SCOMPARSA_ZONA_WIRELESS + 1;
@@ -791,7 +786,7 @@ namespace Centrale7
                         RICHIESTA_INS_PARTIZIONE_STAY = RICHIESTA_INS_PARTIZIONE + MAX_NUM_PARTIZIONI;
                         INSERIMENTO_EFF_PART = RICHIESTA_INS_PARTIZIONE_STAY + MAX_NUM_PARTIZIONI;
                         INSERIMENTO_EFF_PART_STAY = INSERIMENTO_EFF_PART + MAX_NUM_PARTIZIONI;
-                        DISARM_AREA = INSERIMENTO_EFF_PART_STAY + 1;
+                        DISARM_AREA = INSERIMENTO_EFF_PART_STAY + MAX_NUM_PARTIZIONI;
                         RESET_PARTIZIONE = DISARM_AREA + MAX_NUM_PARTIZIONI;
                         TEMPO_DI_USCITA_PARTIZIONE = RESET_PARTIZIONE + MAX_NUM_PARTIZIONI;
                         TEMPO_DI_INGRESSO_PARTIZIONE = TEMPO_DI_USCITA_PARTIZIONE + MAX_NUM_PARTIZIONI;
@@ -833,9 +828,7 @@ namespace Centrale7
                         SCOMPARSA_SIRENA = SCOMPARSA_LETTORE + 1;
                         SCO_SL_BUS = SCOMPARSA_SIRENA + 1;
                         SCOMPARSA_V_MONITOR = SCO_SL_BUS + 1;
-                        // Here the radio event follows SCOMPARSA_V_MONITOR. From this point on,
-                        // case 1 numbers are one higher than a chain going through SCO_SL_BUS
-                        // would give.
+                        // Here the radio event follows SCOMPARSA_V_MONITOR, as in the other cases.
                         OSCURAMENTO_RADIO = SCOMPARSA_V_MONITOR + 1;
                         BATTERIA_BASSA_ZONA_WIRELESS = OSCURAMENTO_RADIO + 1;
                         SCOMPARSA_ZONA_WIRELESS = BATTERIA_BASSA_ZONA_WIRELESS + 1;
@@ -1090,7 +1083,7 @@ namespace Centrale7
                         RICHIESTA_INS_PARTIZIONE_STAY = RICHIESTA_INS_PARTIZIONE + MAX_NUM_PARTIZIONI;
                         INSERIMENTO_EFF_PART = RICHIESTA_INS_PARTIZIONE_STAY + MAX_NUM_PARTIZIONI;
                         INSERIMENTO_EFF_PART_STAY = INSERIMENTO_EFF_PART + MAX_NUM_PARTIZIONI;
-                        DISARM_AREA = INSERIMENTO_EFF_PART_STAY + 1;
+                        DISARM_AREA = INSERIMENTO_EFF_PART_STAY + MAX_NUM_PARTIZIONI;
                         RESET_PARTIZIONE = DISARM_AREA + MAX_NUM_PARTIZIONI;
                         TEMPO_DI_USCITA_PARTIZIONE = RESET_PARTIZIONE + MAX_NUM_PARTIZIONI;
                         TEMPO_DI_INGRESSO_PARTIZIONE = TEMPO_DI_USCITA_PARTIZIONE + MAX_NUM_PARTIZIONI;
@@ -1138,7 +1131,7 @@ namespace Centrale7
                         SCOMPARSA_SIRENA = SCOMPARSA_LETTORE + 1;
                         SCO_SL_BUS = SCOMPARSA_SIRENA + 1;
                         SCOMPARSA_V_MONITOR = SCO_SL_BUS + 1;
-                        OSCURAMENTO_RADIO = SCO_SL_BUS + 1;
+                        OSCURAMENTO_RADIO = SCOMPARSA_V_MONITOR + 1;
                         BATTERIA_BASSA_ZONA_WIRELESS = OSCURAMENTO_RADIO + 1;
                         SCOMPARSA_ZONA_WIRELESS = BATTERIA_BASSA_ZONA_WIRELESS + 1;
                         RICONOSCIMENTO = SCOMPARSA_ZONA_WIRELESS + 1;

@@ -429,6 +429,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
             //SCRITTURA MODI INSERIMENTO
@@ -449,6 +450,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
             //MACRO
@@ -461,6 +463,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
             
             //SCRITTURA ELENCO CODICI
@@ -480,6 +483,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			//CHIAVI
@@ -499,6 +503,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			//TIMERS 
@@ -518,6 +523,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
             //EVENTI NORMALI, DIMMER E EVENTI PROGRAMMABILI
@@ -573,6 +579,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
             //SCRITTURA DEI TERMINALI
@@ -585,6 +592,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
             //ICONE DI MAPPE
@@ -597,6 +605,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			//TASTIERE
@@ -628,6 +637,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			//PROXIMITY
@@ -656,6 +666,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			//RAM EXPANSIONS
@@ -677,6 +688,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			//SCHEDE WIRELESS
@@ -689,6 +701,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			//CONFIGURAZIONE WIRELESS EXPANSIONS
@@ -701,6 +714,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 
@@ -723,6 +737,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
             //LEDS SIRENE
@@ -738,6 +753,7 @@ namespace Centrale5
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			//(!PATCH GESTIONE PATTERNS IN SIRENE)
@@ -752,6 +768,7 @@ namespace Centrale5
             }
             catch (Exception)
             {
+                throw;
             }
             // Clearing m releases the writer only when every section ran to the end; any early
             // return skips this line.

@@ -477,6 +477,7 @@ namespace Centrale5
                 }
                 String msg_path = "";
                 String module_name = "";
+                Boolean skinCaricate = true;
 
                 // Skin images are loaded only for firmware starting with "5.0", "5.1" or "6.0".
                 // The folder depends on the personal settings, and both Brirolix flags share
@@ -671,6 +672,11 @@ namespace Centrale5
                     {
                         MessageBox.Show(e.Message);
                     }
+                    // An image that could not be read stays null, and the keypads' copies below
+                    // need every JPG image.
+                    foreach (System.Reflection.FieldInfo campo in typeof(general.t_grafica_alien).GetFields())
+                        if (campo.Name.EndsWith("_JPG") && campo.GetValue(GraficaAlien) == null)
+                            skinCaricate = false;
                 }
                 this.tastiere = new general.t_prg_tastiere[MAX_NUM_TASTIERE];
                 for (Byte k9 = 0; k9 < MAX_NUM_TASTIERE; k9 = (byte)(((byte)(k9)) + 1))
@@ -696,7 +702,7 @@ namespace Centrale5
                     // read the arrays loaded there. Each keypad gets its own copy of the bytes, so
                     // changing one keypad's image does not touch GraficaAlien or the other
                     // keypads.
-                    if (Firmware.Substring(0, 3) == "5.0" || Firmware.Substring(0, 3) == "5.1" || Firmware.Substring(0, 3) == "6.0")
+                    if (skinCaricate && (Firmware.Substring(0, 3) == "5.0" || Firmware.Substring(0, 3) == "5.1" || Firmware.Substring(0, 3) == "6.0"))
                     {
                         // Only the JPG images are copied into the keypads. The GIF arrays stay in
                         // GraficaAlien only.

@@ -471,6 +471,7 @@ namespace Centrale7
 
                 string indstr = "";
                 string strpath = "";
+                bool skinCaricate = true;
 
                 // The keypad skins are loaded only for firmware starting with "5.0", "5.1" or
                 // "6.0". For any other firmware, GraficaAlien keeps no images and the per-keypad
@@ -614,6 +615,11 @@ namespace Centrale7
                     {
                         System.Windows.Forms.MessageBox.Show(a.Message);
                     }
+                    // An image that could not be read stays null, and the keypads' copies below
+                    // need every JPG image.
+                    foreach (System.Reflection.FieldInfo campo in typeof(t_grafica_alien).GetFields())
+                        if (campo.Name.EndsWith("_JPG") && campo.GetValue(GraficaAlien) == null)
+                            skinCaricate = false;
                 }
 
                 tastiere = new t_prg_tastiere[MAX_NUM_TASTIERE];
@@ -639,7 +645,7 @@ namespace Centrale7
                     // image does not change another keypad or the shared GraficaAlien copy. This
                     // block reads .Length on every Skin*_JPG array, so it depends on the loading
                     // block above having filled all of them.
-                    if (((Firmware.Substring(0, 3) == "5.0") || (Firmware.Substring(0, 3) == "5.1") || (Firmware.Substring(0, 3) == "6.0")))             //Solo per vers.05.00* e superiori
+                    if (skinCaricate && ((Firmware.Substring(0, 3) == "5.0") || (Firmware.Substring(0, 3) == "5.1") || (Firmware.Substring(0, 3) == "6.0")))             //Solo per vers.05.00* e superiori
                     {
                         tastiere[indi].img_alien_S_1[0].img = new byte[GraficaAlien.Skin1_0_S_JPG.Length];
                         GraficaAlien.Skin1_0_S_JPG.CopyTo(tastiere[indi].img_alien_S_1[0].img, 0);

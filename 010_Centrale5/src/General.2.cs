@@ -39,7 +39,7 @@ namespace Centrale5
             byte[] buffer = null;
             try
             {
-                System.IO.FileStream fs = System.IO.File.Open(sPath, System.IO.FileMode.Open);
+                System.IO.FileStream fs = System.IO.File.Open(sPath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 System.IO.FileStream fS = fs;
 
                 // The file must stay open until the image has been converted, and only then is it

@@ -642,7 +642,7 @@ namespace Centrale7
                 // FileMode.Open throws if the file does not exist, and that exception lands in the
                 // empty catch. The stream is closed only on success. If Image.FromStream throws,
                 // the close is skipped.
-                System.IO.FileStream fStream = System.IO.File.Open(sPath, System.IO.FileMode.Open); // leggo file
+                System.IO.FileStream fStream = System.IO.File.Open(sPath, System.IO.FileMode.Open, System.IO.FileAccess.Read); // leggo file
                 System.IO.Stream st = fStream;
 
                 // stream Image

@@ -58,10 +58,11 @@ namespace Centrale7
             }
             catch (System.Exception Ex)
             {
-                // The exception is discarded. The cursor goes back to default, but the groups that
-                // follow still run, so later sections can be written after an earlier one threw.
-                // The same holds for every catch in these methods.
+                // The cursor goes back to default and the exception is passed on, as in the first
+                // catch of every method here. The later catches discard it, so the groups that
+                // follow still run after one of them threw.
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -408,6 +409,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -732,6 +734,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -1011,6 +1014,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 

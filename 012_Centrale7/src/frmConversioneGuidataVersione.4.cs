@@ -34,8 +34,9 @@ using System.IO;
 
             try
             {
-                // Each group sits in its own try block. An exception in one group only resets the
-                // cursor, and reading goes on with the next group. A false return from any reader
+                // Each group sits in its own try block. An exception in this first group resets the
+                // cursor and is passed on; in a later group it only resets the cursor, and reading
+                // goes on with the next group. A false return from any reader
                 // instead leaves the whole method at once, and the groups after it are not read.
                 if (!mc.LeggiParametriCentrale(ref _RamGlobaleDEST)) return;   //0x2800  109 bytes x 1
                 if (!mc.LeggiInfoTelefono(ref _RamGlobaleDEST)) return;        //0x2920  201 bytes x 1
@@ -51,6 +52,7 @@ using System.IO;
             catch (Exception error)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -342,6 +344,7 @@ using System.IO;
             catch (Exception error)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -617,6 +620,7 @@ using System.IO;
             catch (Exception error)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 

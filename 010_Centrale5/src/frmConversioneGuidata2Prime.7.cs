@@ -294,7 +294,7 @@ namespace Centrale5
             ris = transfer_message_fm_4_to_5(_RamGlobaleSOURCE.MessaggiVocali.buffmsg, BuffMsgDEST, ascii.GetBytes(NomePathFile_5));
 
 
-            return 0;
+            return ris;
         }
 
         /// <summary>

@@ -151,10 +151,10 @@ namespace Centrale7
 				case "COM":
 					if (port.IsOpen)
 					{
-						// Scrambles the caller's array in place, so after sending the caller holds
-						// the XORed bytes, not the originals.
-						CodificaXOR(ref SendBuffer);
-						port.Write(SendBuffer, 0, SendBuffer.Length);
+						// Scrambles a copy, so the caller's array keeps the original bytes.
+						byte[] Inviati = (byte[])SendBuffer.Clone();
+						CodificaXOR(ref Inviati);
+						port.Write(Inviati, 0, Inviati.Length);
 					}
 					break;
 				case "CUS":

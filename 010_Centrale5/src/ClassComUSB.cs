@@ -172,9 +172,10 @@ namespace Centrale5
                 case ("COM"):
                     if (port.IsOpen)
                     {
-                        // Masks the caller's array in place before sending.
-                        CodificaXOR(ref SendBuffer);
-                        port.Write(SendBuffer, 0, SendBuffer.Length);
+                        // Masks a copy, so the caller's array keeps the original bytes.
+                        Byte[] Inviati = (Byte[])SendBuffer.Clone();
+                        CodificaXOR(ref Inviati);
+                        port.Write(Inviati, 0, Inviati.Length);
                     }
                     break;
                 case ("CUS"):

@@ -36,10 +36,10 @@ namespace Centrale7
 
                 // in questo modo aggiungo come default il caso x.0, lasciando identico il codice
                 default:
-                    // Unknown versions get the 6.0 slice layout. The read and write dispatchers
-                    // send unknown versions to the 3.0 routines instead, so adding a version means
+                    // Unknown versions get the 3.0 slice layout, as the read and write
+                    // dispatchers send them to the 3.0 routines, so adding a version means
                     // updating all three switches together.
-                    DeterminaLUBound_6(dettaglio, ref LBound, ref UBound);
+                    DeterminaLUBound_3(dettaglio, ref LBound, ref UBound);
                     break;
             }
         }

@@ -70,7 +70,7 @@ namespace Centrale7
                     // For button types the keys start at 1, so a sel of zero falls back to the
                     // first entry, the same one key 1 would give.
                     if (sel > 0) cmb.Value = sel;
-                    else cmb.SelectedIndex = 0;
+                    else if (cmb.Items.Count > 0) cmb.SelectedIndex = 0;
                     break;
                 case ("AREE"):
                     //INIZIALIZZO COMBO CON LE AREE
@@ -282,7 +282,8 @@ namespace Centrale7
             // nothing to the caller.
             if (File.Exists(image))
             {
-                FileStream SourceFile = new FileStream(image, FileMode.Open, FileAccess.Read);
+                using (FileStream SourceFile = new FileStream(image, FileMode.Open, FileAccess.Read))
+                {
                 // Index "0" and index "1" both write state slot 0; from "2" to "10" the slot is
                 // the index minus one, so "10" fills stati[9]. Any other string stores nothing.
                 switch (IndiceImmagine)
@@ -376,6 +377,7 @@ namespace Centrale7
                             _RamGlobale.tastiere[_Tastiera].MapObjectAlien[_index].stati[9].img_type = ImgType;
                         }
                         break;
+                }
                 }
             }
         }

@@ -269,14 +269,15 @@ namespace Centrale7
                                     {
                                         // The target map comes from Par.par_0. A value of -1 falls
                                         // back to map 0.
-                                        CurrentMaps = Convert.ToInt32(_RamGlobale.tastiere[_Tastiera].MapObjectAlien[Indice].Par.par_0);
-                                        if (CurrentMaps == -1)
-                                            CurrentMaps = 0;
+                                        int MappaDest = Convert.ToInt32(_RamGlobale.tastiere[_Tastiera].MapObjectAlien[Indice].Par.par_0);
+                                        if (MappaDest == -1)
+                                            MappaDest = 0;
                                         // The screen is reloaded only if the target slot holds a
-                                        // map. Otherwise CurrentMaps changes but the display stays
-                                        // as it was.
-                                        if (_RamGlobale.tastiere[_Tastiera].MapAlien[CurrentMaps].Presente)
+                                        // map. Otherwise CurrentMaps and the display stay
+                                        // as they were.
+                                        if (_RamGlobale.tastiere[_Tastiera].MapAlien[MappaDest].Presente)
                                         {
+                                            CurrentMaps = MappaDest;
                                             pbMonitor.Controls.Clear();
                                             StructMapToForm(_RamGlobale.tastiere[_Tastiera].MapAlien[CurrentMaps], _RamGlobale.tastiere[_Tastiera].MapObjectAlien);
                                             if (CurrentMaps >= 0)

@@ -423,8 +423,8 @@ namespace Centrale7
                     this._RamGlobale.tastiere[this._Tastiera].MapObjectAlien[freeIndex].stati[j].img_type = BitConverter.ToUInt32(dst, (0x68 * j) + 80);
                     this._RamGlobale.tastiere[this._Tastiera].MapObjectAlien[freeIndex].stati[j].numeratore = BitConverter.ToUInt32(dst, ((0x68 * j) + 80) + 4);
                     this._RamGlobale.tastiere[this._Tastiera].MapObjectAlien[freeIndex].stati[j].denominatore = BitConverter.ToUInt32(dst, ((0x68 * j) + 80) + 8);
-                    this._RamGlobale.tastiere[this._Tastiera].MapObjectAlien[freeIndex].stati[j].numeratore = BitConverter.ToUInt32(dst, ((0x68 * j) + 80) + 12);
-                    this._RamGlobale.tastiere[this._Tastiera].MapObjectAlien[freeIndex].stati[j].denominatore = BitConverter.ToUInt32(dst, ((0x68 * j) + 80) + 16);
+                    this._RamGlobale.tastiere[this._Tastiera].MapObjectAlien[freeIndex].stati[j].st_x = BitConverter.ToUInt32(dst, ((0x68 * j) + 80) + 12);
+                    this._RamGlobale.tastiere[this._Tastiera].MapObjectAlien[freeIndex].stati[j].st_y = BitConverter.ToUInt32(dst, ((0x68 * j) + 80) + 16);
                     this._RamGlobale.tastiere[this._Tastiera].MapObjectAlien[freeIndex].stati[j].color_string = BitConverter.ToUInt32(dst, ((0x68 * j) + 80) + 20);
                 }
                 this._RamGlobale.tastiere[this._Tastiera].MapObjectAlien[freeIndex].Presente = true;

@@ -304,9 +304,13 @@ namespace Centrale7
 
                             ris = TrasformaFile(this.Path_Save_Info + "\\" + _RamGlobale.tastiere[_Tastiera].MapAlien[i].FileName);
 
-                            // The first failed conversion stops converting the remaining
-                            // backgrounds.
-                            if (ris > 0) break;
+                            // The first failed conversion stops the upload, and nothing is sent
+                            // to the keypad.
+                            if (ris > 0)
+                            {
+                                this.Cursor = System.Windows.Forms.Cursors.Default;
+                                return;
+                            }
                         }
                     }
                 }
@@ -482,6 +486,7 @@ namespace Centrale7
             {
                 this.toolStripProgressBar1.Visible = false;
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                MessageBox.Show(ex.Message);
             }
         }
 

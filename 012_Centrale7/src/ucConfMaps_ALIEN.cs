@@ -96,8 +96,8 @@ namespace Centrale7
 
             for (i = 0; i < general.MAX_MAP_OBJECTS_ALIEN; i++)
             {
-                // This counts every slot whose IDMap matches, without checking Presente.
-                if (MapObject[i].IDMap == currentMaps)
+                // This counts every present slot whose IDMap matches.
+                if (MapObject[i].Presente && MapObject[i].IDMap == currentMaps)
                     dummy++;
                 if (dummy > 18)
                 {

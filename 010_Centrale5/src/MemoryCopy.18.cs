@@ -43,10 +43,14 @@ namespace Centrale5
                     buffer[j * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[j].data.tipo;
                     buffer[j * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[j].data.listen_time;
 
-                    // In this bulk path the code is always padded on the right, whatever the type.
-                    // PadRight never shortens, so only the first 6 characters of a longer code are
-                    // written. The padded value is also stored back into _ram.
-                    _ram.NumeriTel[j].data.codice_cliente = _ram.NumeriTel[j].data.codice_cliente.PadRight(6, '0');
+                    // As in the single-entry path, tipo 8 or 11 codes are padded on the left and
+                    // other codes on the right. Padding never shortens, so only the first 6
+                    // characters of a longer code are written. The padded value is also stored
+                    // back into _ram.
+                    if (_ram.NumeriTel[j].data.tipo == 0x08 || _ram.NumeriTel[j].data.tipo == 0x0B)
+                        _ram.NumeriTel[j].data.codice_cliente = _ram.NumeriTel[j].data.codice_cliente.PadLeft(6, '0');
+                    else
+                        _ram.NumeriTel[j].data.codice_cliente = _ram.NumeriTel[j].data.codice_cliente.PadRight(6, '0');
                     // Each character is converted on its own from base 16 to base 10, one byte per
                     // character. For example, "12" becomes "120000" and is written as 1,2,0,0,0,0.
                     for (byte p = 0; p < 6; p++)
@@ -127,9 +131,8 @@ namespace Centrale5
                 buffer[general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[quale].data.tipo;
                 buffer[general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[quale].data.listen_time;
 
-                // Only here do types 0x08 and 0x0B get their customer code padded on the left
-                // ("12" becomes "000012"). All other types are padded on the right, as in the bulk
-                // path.
+                // Types 0x08 and 0x0B get their customer code padded on the left ("12" becomes
+                // "000012"). All other types are padded on the right, as in the bulk path.
                 if (_ram.NumeriTel[quale].data.tipo == 0x08 || _ram.NumeriTel[quale].data.tipo == 0x0B)
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadLeft(6, '0');
                 else
@@ -226,8 +229,11 @@ namespace Centrale5
                     buffer[j * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[j].data.tipo;
                     buffer[j * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[j].data.listen_time;
 
-                    // As in _51, the bulk path always pads the code on the right.
-                    _ram.NumeriTel[j].data.codice_cliente = _ram.NumeriTel[j].data.codice_cliente.PadRight(6, '0');
+                    // As in _51, tipo 8 or 11 codes are padded on the left, others on the right.
+                    if (_ram.NumeriTel[j].data.tipo == 0x08 || _ram.NumeriTel[j].data.tipo == 0x0B)
+                        _ram.NumeriTel[j].data.codice_cliente = _ram.NumeriTel[j].data.codice_cliente.PadLeft(6, '0');
+                    else
+                        _ram.NumeriTel[j].data.codice_cliente = _ram.NumeriTel[j].data.codice_cliente.PadRight(6, '0');
                     for (int p = 0; p < 6; p++)
                         buffer[j * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + p] = System.Convert.ToByte(myLib.general.ConvertAny2Any((_ram.NumeriTel[j].data.codice_cliente[p]).ToString(), 16, 10));
 
@@ -304,8 +310,7 @@ namespace Centrale5
                 buffer[general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[quale].data.tipo;
                 buffer[general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[quale].data.listen_time;
 
-                // Types 0x08 and 0x0B are padded on the left, and the rest on the right. This
-                // applies to the single-entry path only.
+                // Types 0x08 and 0x0B are padded on the left, and the rest on the right.
                 if (_ram.NumeriTel[quale].data.tipo == 0x08 || _ram.NumeriTel[quale].data.tipo == 0x0B)
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadLeft(6, '0');
                 else

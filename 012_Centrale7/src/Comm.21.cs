@@ -71,10 +71,13 @@ namespace Centrale7
                     for (byte l = 0; l < _ram.NumeriTel[k].numero.Length; l++) pagina_dati[k * general.MAX_NUM_DATI_TELEFONO + l] = Convert.ToByte(_ram.NumeriTel[k].numero[l]);
                     pagina_dati[k * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[k].data.tipo;
                     pagina_dati[k * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[k].data.listen_time;
-                    // Write-all always pads on the right, whatever the call type, and the padded
-                    // string is stored back into _ram, so the caller's data is changed by the
-                    // write.
-                    _ram.NumeriTel[k].data.codice_cliente = _ram.NumeriTel[k].data.codice_cliente.PadRight(6, '0');
+                    // As in the single-record path, tipo 8 or 11 codes are padded on the left and
+                    // other codes on the right, and the padded string is stored back into _ram, so
+                    // the caller's data is changed by the write.
+                    if (_ram.NumeriTel[k].data.tipo == 8 || _ram.NumeriTel[k].data.tipo == 11)
+                        _ram.NumeriTel[k].data.codice_cliente = _ram.NumeriTel[k].data.codice_cliente.PadLeft(6, '0');
+                    else
+                        _ram.NumeriTel[k].data.codice_cliente = _ram.NumeriTel[k].data.codice_cliente.PadRight(6, '0');
                     // Each of the six characters is read as one hex digit and stored as its
                     // numeric value in its own byte, so "1A0000" gives 1, 10, 0, 0, 0, 0. A code
                     // longer than six characters keeps only its first six here.
@@ -126,9 +129,8 @@ namespace Centrale7
                 for (byte l = 0; l < _ram.NumeriTel[quale].numero.Length; l++) pagina_dati[l] = Convert.ToByte(_ram.NumeriTel[quale].numero[l]);
                 pagina_dati[general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[quale].data.tipo;
                 pagina_dati[general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[quale].data.listen_time;
-                // Only in single-entry mode are type 8 and 11 codes padded on the left, so "123"
-                // becomes "000123"; every other type, and every entry in write-all mode, is padded
-                // on the right, giving "123000".
+                // Type 8 and 11 codes are padded on the left, so "123" becomes "000123"; every
+                // other type is padded on the right, giving "123000".
                 if (_ram.NumeriTel[quale].data.tipo == 8 || _ram.NumeriTel[quale].data.tipo == 11)
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadLeft(6, '0');
                 else
@@ -214,7 +216,10 @@ namespace Centrale7
                     for (byte l = 0; l < _ram.NumeriTel[k].numero.Length; l++) pagina_dati[k * general.MAX_NUM_DATI_TELEFONO + l] = Convert.ToByte(_ram.NumeriTel[k].numero[l]);
                     pagina_dati[k * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[k].data.tipo;
                     pagina_dati[k * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[k].data.listen_time;
-                    _ram.NumeriTel[k].data.codice_cliente = _ram.NumeriTel[k].data.codice_cliente.PadRight(6, '0');
+                    if (_ram.NumeriTel[k].data.tipo == 8 || _ram.NumeriTel[k].data.tipo == 11)
+                        _ram.NumeriTel[k].data.codice_cliente = _ram.NumeriTel[k].data.codice_cliente.PadLeft(6, '0');
+                    else
+                        _ram.NumeriTel[k].data.codice_cliente = _ram.NumeriTel[k].data.codice_cliente.PadRight(6, '0');
                     for (byte j = 0; j < 6; j++) pagina_dati[k * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + j] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[k].data.codice_cliente[j].ToString(), 16, 10));
                     pagina_dati[k * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8] = 0;
                     pagina_dati[k * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8] = myLib.general.SetBit(pagina_dati[k * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8], 0, Convert.ToBoolean(_ram.NumeriTel[k].data.opzioni.ascolto));

@@ -75,7 +75,10 @@ namespace Centrale7
                     // The customer code is padded to exactly six characters. Each character is
                     // then converted from hex to its numeric value, one byte per digit, so for
                     // example "12A" padded to "12A000" becomes 1,2,10,0,0,0.
-                    _ram.NumeriTel[j].data.codice_cliente = _ram.NumeriTel[j].data.codice_cliente.PadRight(6, '0');
+                    if ((_ram.NumeriTel[j].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.ContactID) || (_ram.NumeriTel[j].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.SiaIP))
+                        _ram.NumeriTel[j].data.codice_cliente = _ram.NumeriTel[j].data.codice_cliente.PadLeft(6, '0');
+                    else
+                        _ram.NumeriTel[j].data.codice_cliente = _ram.NumeriTel[j].data.codice_cliente.PadRight(6, '0');
                     for (int i = 0; i < 6; i++) dati[j * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + i] =
                         Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[j].data.codice_cliente[i].ToString(), 16, 10));
 

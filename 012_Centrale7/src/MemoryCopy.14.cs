@@ -133,10 +133,9 @@ namespace Centrale7
                         buffer[i * general.MAX_NUM_DATI_TELEFONO + x] = Convert.ToByte(_ram.NumeriTel[i].numero[x]);
                     buffer[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[i].data.tipo;
                     buffer[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[i].data.listen_time;
-                    // As in the single-entry branch, ContactID and SiaIP numbers pad the code on
-                    // the left and every other type on the right, so "12" becomes "120000".
-                    if ((_ram.NumeriTel[i].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.ContactID) ||
-                        (_ram.NumeriTel[i].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.SiaIP))
+                    // As in the single-entry branch, tipo 8 or 11 codes are padded on the left
+                    // ("12" becomes "000012") and other codes on the right ("120000").
+                    if ((_ram.NumeriTel[i].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.ContactID) || (_ram.NumeriTel[i].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.SiaIP))
                         _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadLeft(6, '0');
                     else
                         _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadRight(6, '0');
@@ -257,7 +256,10 @@ namespace Centrale7
                     buffer[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[i].data.tipo;
                     buffer[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[i].data.listen_time;
 
-                    _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadRight(6, '0');
+                    if ((_ram.NumeriTel[i].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.ContactID) || (_ram.NumeriTel[i].data.tipo == (byte)globaldef.globaldatatype.TipoTelefono.SiaIP))
+                        _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadLeft(6, '0');
+                    else
+                        _ram.NumeriTel[i].data.codice_cliente = _ram.NumeriTel[i].data.codice_cliente.PadRight(6, '0');
                     for (byte x = 0; x < 6; x++)
                         buffer[i * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + x] =
                             Convert.ToByte(general.ConvertAny2Any(_ram.NumeriTel[i].data.codice_cliente[x].ToString(), 16, 10));

@@ -47,7 +47,7 @@ namespace Centrale5
                 // px for the image column.
                 w = 42;
 
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawContattoMC100_lseriale" + top);
                 lseriale.Font = myfont;
                 lseriale.AutoSize = true;
                 lseriale.Left = (System.Int16)(w + 35);
@@ -81,12 +81,11 @@ namespace Centrale5
                 }
                 // The serial label has to be configured before the description label, because the
                 // description's Top is computed from this label's Height.
-                panel.Controls.Add(lseriale);
 
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawContattoMC100_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 // The description is placed directly under the serial label, top +
                 // lseriale.Height.
@@ -122,7 +121,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 
@@ -162,7 +160,7 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawContattoMC300_lseriale" + top);
                 lseriale.Font = myfont;
                 lseriale.AutoSize = true;
                 lseriale.Left = (System.Int16)(w + 35);
@@ -192,12 +190,11 @@ namespace Centrale5
 
                 }
 
-                panel.Controls.Add(lseriale);
 
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawContattoMC300_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Font = myfont;
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
@@ -223,7 +220,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
                 e.Graphics.DrawImage(pbContattomagnetico300.Image, (int)w, (int)top, pbContattomagnetico300.Width, pbContattomagnetico300.Height);
@@ -263,17 +259,16 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawSounder_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 lseriale.Font = myfont;
                 lseriale.Text = seriale;
                 lseriale.AutoSize = true;
-                panel.Controls.Add(lseriale);
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawSounder_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Font = myfont;
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
@@ -296,7 +291,6 @@ namespace Centrale5
                     lmessaggio.Text = "---";
 
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
                 // The sounder picture depends on MyPers.isLorvivo, while the label layout is the
                 // same in both cases.
@@ -337,17 +331,16 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawTastiera_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 lseriale.Font = myfont;
                 lseriale.Text = seriale;
                 lseriale.AutoSize = true;
-                panel.Controls.Add(lseriale);
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawTastiera_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Font = myfont;
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
@@ -370,7 +363,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 
@@ -411,17 +403,16 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawPir_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 lseriale.Font = myfont;
                 lseriale.Text = seriale;
                 lseriale.AutoSize = true;
-                panel.Controls.Add(lseriale);
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawPir_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Font = myfont;
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
@@ -444,7 +435,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 
@@ -484,17 +474,16 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawSmoke_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 lseriale.Text = seriale;
                 lseriale.Font = myfont;
                 lseriale.AutoSize = true;
-                panel.Controls.Add(lseriale);
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawSmoke_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
                 lmessaggio.Font = myfont;
@@ -517,7 +506,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 
@@ -554,19 +542,18 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawMC200_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 lseriale.Text = seriale;
                 lseriale.Font = myfont;
                 lseriale.AutoSize = true;
-                panel.Controls.Add(lseriale);
 
 
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawMC200_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
                 lmessaggio.Font = myfont;
@@ -587,7 +574,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 
@@ -624,7 +610,7 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawMC200_S_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 // The string id passed as the third argument is the only thing that differs
@@ -632,13 +618,12 @@ namespace Centrale5
                 lseriale.Text = seriale + " " + myLib.StringheFunct.CercaStringa(25007, _DatiGlobali.StringheGlobali, 109, true);
                 lseriale.Font = myfont;
                 lseriale.AutoSize = true;
-                panel.Controls.Add(lseriale);
 
 
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawMC200_S_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
                 lmessaggio.Font = myfont;
@@ -667,7 +652,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 
@@ -705,19 +689,18 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawQDT600W_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 lseriale.Text = seriale + " " + myLib.StringheFunct.CercaStringa(25007, _DatiGlobali.StringheGlobali, 102, true);
                 lseriale.Font = myfont;
                 lseriale.AutoSize = true;
-                panel.Controls.Add(lseriale);
 
 
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawQDT600W_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
                 lmessaggio.Font = myfont;
@@ -743,7 +726,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 
@@ -782,19 +764,18 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawDT200_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 lseriale.Text = seriale + " " + myLib.StringheFunct.CercaStringa(25007, _DatiGlobali.StringheGlobali, 103, true);
                 lseriale.Font = myfont;
                 lseriale.AutoSize = true;
-                panel.Controls.Add(lseriale);
 
 
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawDT200_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
                 lmessaggio.Font = myfont;
@@ -816,7 +797,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 
@@ -856,19 +836,18 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawQDT200_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 lseriale.Text = seriale + " " + myLib.StringheFunct.CercaStringa(25007, _DatiGlobali.StringheGlobali, 111, true);
                 lseriale.Font = myfont;
                 lseriale.AutoSize = true;
-                panel.Controls.Add(lseriale);
 
 
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawQDT200_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
                 lmessaggio.Font = myfont;
@@ -891,7 +870,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 
@@ -925,19 +903,18 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawXDT200_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 lseriale.Font = myfont;
                 lseriale.AutoSize = true;
                 lseriale.Text = seriale;
-                panel.Controls.Add(lseriale);
 
 
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawXDT200_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
                 lmessaggio.Font = myfont;
@@ -959,7 +936,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 
@@ -994,19 +970,18 @@ namespace Centrale5
                 l = 0;
 
                 w = 42;
-                Label lseriale = new Label();
+                Label lseriale = EtichettaRiga(panel, "DrawQIR200_lseriale" + top);
                 lseriale.Left = (System.Int16)(w + 35);
                 lseriale.Top = (System.Int16)top;
                 lseriale.Text = seriale + " " + myLib.StringheFunct.CercaStringa(25007, _DatiGlobali.StringheGlobali, 105, true);
                 lseriale.Font = myfont;
                 lseriale.AutoSize = true;
-                panel.Controls.Add(lseriale);
 
 
 
 
 
-                Label lmessaggio = new Label();
+                Label lmessaggio = EtichettaRiga(panel, "DrawQIR200_lmessaggio" + top);
                 lmessaggio.Left = (System.Int16)(w + 35);
                 lmessaggio.Top = (System.Int16)(top + lseriale.Height);
                 lmessaggio.Font = myfont;
@@ -1030,7 +1005,6 @@ namespace Centrale5
                 else
                     lmessaggio.Text = "---";
                 lmessaggio.AutoSize = true;
-                panel.Controls.Add(lmessaggio);
 
 
 

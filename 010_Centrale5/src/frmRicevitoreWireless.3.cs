@@ -105,16 +105,15 @@ namespace Centrale5
 
                 short x = 42;
 
-                Label label19 = new Label();
+                Label label19 = EtichettaRiga(panel, "DrawUT100S_label19" + top);
                 label19.Left = (x + 35);
                 label19.Top = top;
                 // This model's serial label also carries an extra localized suffix.
                 label19.Text = seriale + " " + myLib.StringheFunct.CercaStringa(25007, _DatiGlobali.StringheGlobali, 107, true);
                 label19.Font = myfont;
                 label19.AutoSize = true;
-                panel.Controls.Add(label19);
 
-                Label label23 = new Label();
+                Label label23 = EtichettaRiga(panel, "DrawUT100S_label23" + top);
                 label23.Left = (x + 35);
                 label23.Top = top + label19.Height;
                 label23.Font = myfont;
@@ -138,7 +137,6 @@ namespace Centrale5
                     label23.Text = "---";
 
                 label23.AutoSize = true;
-                panel.Controls.Add(label23);
 
                 e.Graphics.DrawImage((Image)pbUT100S.Image, x, top, pbUT100S.Width, pbUT100S.Height);
             }
@@ -164,15 +162,14 @@ namespace Centrale5
 
                 short x = 42;
 
-                Label label19 = new Label();
+                Label label19 = EtichettaRiga(panel, "DrawOTT100_label19" + top);
                 label19.Left = (x + 35);
                 label19.Top = top;
                 label19.Text = seriale;
                 label19.Font = myfont;
                 label19.AutoSize = true;
-                panel.Controls.Add(label19);
 
-                Label label23 = new Label();
+                Label label23 = EtichettaRiga(panel, "DrawOTT100_label23" + top);
                 label23.Left = (x + 35);
                 label23.Top = top + label19.Height;
                 label23.Font = myfont;
@@ -193,7 +190,6 @@ namespace Centrale5
                     label23.Text = "---";
 
                 label23.AutoSize = true;
-                panel.Controls.Add(label23);
 
                 e.Graphics.DrawImage((Image)pbOTT100W.Image, x, top, pbOTT100W.Width, pbOTT100W.Height);
             }

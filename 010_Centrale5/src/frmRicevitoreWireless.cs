@@ -650,7 +650,7 @@ namespace Centrale5
 
                 y = 25;
 
-                Label l = new Label();
+                Label l = EtichettaRiga(panel, "DrawCentrale_l");
                 l.Left = x + 35;
                 l.Top = y;
                 l.Font = myfont;
@@ -659,7 +659,6 @@ namespace Centrale5
                 l.Text = myLib.StringheFunct.CercaStringa(9440, _DatiGlobali.StringheGlobali) + " " + _ram.RadioReleases[centrale];
                 l.AutoSize = true;
 
-                panel.Controls.Add(l);
 
                 e.Graphics.DrawImage(pbRicevitore.Image, x, y, pbRicevitore.Width, pbRicevitore.Height);
             }
@@ -677,7 +676,7 @@ namespace Centrale5
 
             try
             {
-                Label l = new Label();
+                Label l = EtichettaRiga(panel, "Draw_tenda_l" + top);
                 l.Left = x + 35;
                 l.Top = top;
                 l.Font = myfont;
@@ -703,7 +702,6 @@ namespace Centrale5
                     l.Text = "---";
                 l.AutoSize = true;
 
-                panel.Controls.Add(l);
 
                 // The image is pbDT200, but it is sized with pbterminale's width and height.
                 e.Graphics.DrawImage(pbDT200.Image, x, top, pbterminale.Width, pbterminale.Height);
@@ -721,7 +719,7 @@ namespace Centrale5
 
             try
             {
-                Label l = new Label();
+                Label l = EtichettaRiga(panel, "Draw_tenda_QDT600W_l" + top);
                 l.Left = x + 35;
                 l.Top = top;
                 l.Font = myfont;
@@ -741,7 +739,6 @@ namespace Centrale5
                     l.Text = "---";
                 l.AutoSize = true;
 
-                panel.Controls.Add(l);
 
                 e.Graphics.DrawImage(pbQDT600.Image, x, top, pbQDT600.Width, pbQDT600.Height);
             }
@@ -760,7 +757,7 @@ namespace Centrale5
             try
             {
                
-                Label l = new Label();
+                Label l = EtichettaRiga(panel, "DrawContatto_terminale1_l" + top);
                 l.Left = x + 35;
                 l.Top = top;
                 l.Font = myfont;
@@ -781,7 +778,6 @@ namespace Centrale5
 
                 l.AutoSize = true;
 
-                panel.Controls.Add(l);
 
                 e.Graphics.DrawImage(pbterminale.Image, x, top, pbterminale.Width, pbterminale.Height);
             }
@@ -802,7 +798,7 @@ namespace Centrale5
 
             try
             {
-                Label l = new Label();
+                Label l = EtichettaRiga(panel, "DrawContatto_terminale2_l" + top);
                 l.Left = x + 35;
                 l.Top = top;
                 l.Font = myfont;
@@ -823,7 +819,6 @@ namespace Centrale5
 
                 l.AutoSize = true;
 
-                panel.Controls.Add(l);
 
                 e.Graphics.DrawImage(pbterminale.Image, x, top, pbterminale.Width, pbterminale.Height);
             }

@@ -349,6 +349,22 @@ namespace Centrale7
         }
 
         /// <summary>
+        /// Returns the label that an earlier paint added to the panel under this name, or a new one
+        /// added now, so that each repaint of a row sets its labels again instead of adding more.
+        /// </summary>
+        private Label EtichettaRiga(Panel panel, string nome)
+        {
+            Label l = panel.Controls[nome] as Label;
+            if (l == null)
+            {
+                l = new Label();
+                l.Name = nome;
+                panel.Controls.Add(l);
+            }
+            return l;
+        }
+
+        /// <summary>
         /// Draws the receiver icon at (10, 25) with its radio release label to the right of it.
         /// </summary>
         private void DrawCentrale(System.Windows.Forms.PaintEventArgs e, byte centrale, Panel panel)
@@ -358,13 +374,12 @@ namespace Centrale7
             left1 = 10;
             top1 = 25;
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawCentrale_l2");
             l2.Left = left1 + 35;
             l2.Top = top1;
             l2.Font = myfont;
             l2.Text = myLib.StringheFunct.CercaStringa(9440, _DatiGlobali.StringheGlobali, 0, true) + " " +_ram.RadioReleases[centrale];
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbRicevitore.Image, left1, top1, pbRicevitore.Width, pbRicevitore.Height);
         }
@@ -378,7 +393,7 @@ namespace Centrale7
 
             left1 = 192;
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "Draw_tenda_l2" + top);
             l2.Left = left1 + 35;
             l2.Top = top1 = top;
             l2.Font = myfont;
@@ -402,7 +417,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbDT200.Image, left1, top, pbterminale.Width, pbterminale.Height);
 
@@ -416,7 +430,7 @@ namespace Centrale7
 
             left1 = 192;
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawContatto_terminale1_l2" + top);
             l2.Left = left1 + 35;
             l2.Top = top1 = top;
             l2.Font = myfont;
@@ -435,7 +449,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbterminale.Image, left1, top, pbterminale.Width, pbterminale.Height);
 
@@ -449,7 +462,7 @@ namespace Centrale7
 
             left1 = 324;
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawContatto_terminale2_l2" + top);
             l2.Left = left1 + 35;
             l2.Top = top1 = top;
             l2.Font = myfont;
@@ -468,7 +481,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbterminale.Image, left1, top, pbterminale.Width, pbterminale.Height);
 
@@ -491,15 +503,14 @@ namespace Centrale7
 
             left1 = 42;
 
-            Label l1 = new Label();
+            Label l1 = EtichettaRiga(panel, "DrawContatto_l1" + top);
             l1.Left = left1 + 35;
             l1.Top = top1 = top;
             l1.Font = myfont;
             l1.Text = seriale;
             l1.AutoSize = true;
-            panel.Controls.Add(l1);
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawContatto_l2" + top);
             l2.Left = left1 + 35;
             // The zone label sits directly below the serial label, so it depends on l1's height at
             // the current font.
@@ -521,7 +532,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbContattomagnetico.Image, left1, top, pbContattomagnetico.Width, pbContattomagnetico.Height);
 
@@ -542,15 +552,14 @@ namespace Centrale7
             left1 = 42;
 
 
-            Label l1 = new Label();
+            Label l1 = EtichettaRiga(panel, "DrawPir_l1" + top);
             l1.Left = left1 + 35;
             l1.Top = top1 = top;
             l1.Font = myfont;
             l1.Text = seriale;
             l1.AutoSize = true;
-            panel.Controls.Add(l1);
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawPir_l2" + top);
             l2.Left = left1 + 35;
             l2.Top = top + l1.Height;
             l2.Font = myfont;
@@ -569,7 +578,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbPir.Image, left1, top, pbPir.Width, pbPir.Height);
         }
@@ -586,15 +594,14 @@ namespace Centrale7
 
             left1 = 42;
             
-            Label l1 = new Label();
+            Label l1 = EtichettaRiga(panel, "DrawSmoke_l1" + top);
             l1.Left = left1 + 35;
             l1.Top = top1 = top;
             l1.Text = seriale;
             l1.Font = myfont;
             l1.AutoSize = true;
-            panel.Controls.Add(l1);
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawSmoke_l2" + top);
             l2.Left = left1 + 35;
             l2.Top = top + l1.Height;
             l2.Font = myfont;
@@ -614,7 +621,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
 
             e.Graphics.DrawImage(pbSensfumo.Image, left1, top, pbSensfumo.Width, pbSensfumo.Height);
@@ -633,15 +639,14 @@ namespace Centrale7
 
             left1 = 42;
             
-            Label l1 = new Label();
+            Label l1 = EtichettaRiga(panel, "DrawMC200_l1" + top);
             l1.Left = left1 + 35;
             l1.Top = top1 = top;
             l1.Text = seriale;
             l1.Font = myfont;
             l1.AutoSize = true;
-            panel.Controls.Add(l1);
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawMC200_l2" + top);
             l2.Left = left1 + 35;
             l2.Top = top + l1.Height;
             l2.Font = myfont;
@@ -661,7 +666,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbMC200.Image, left1, top, pbMC200.Width, pbMC200.Height);
         }
@@ -683,15 +687,14 @@ namespace Centrale7
 
             left1 = 42;
             
-            Label l1 = new Label();
+            Label l1 = EtichettaRiga(panel, "DrawDT200_l1" + top);
             l1.Left = left1 + 35;
             l1.Top = top1 = top;
             l1.Text = seriale;
             l1.Font = myfont;
             l1.AutoSize = true;
-            panel.Controls.Add(l1);
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawDT200_l2" + top);
             l2.Left = left1 + 35;
             l2.Top = top + l1.Height;
             l2.Font = myfont;
@@ -711,7 +714,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbDT200.Image, left1, top, pbDT200.Width, pbDT200.Height);
 
@@ -730,15 +732,14 @@ namespace Centrale7
 
             left1 = 42;
             
-            Label l1 = new Label();
+            Label l1 = EtichettaRiga(panel, "DrawXDT200_l1" + top);
             l1.Left = left1 + 35;
             l1.Top = top1 = top;
             l1.Text = seriale;
             l1.Font = myfont;
             l1.AutoSize = true;
-            panel.Controls.Add(l1);
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawXDT200_l2" + top);
             l2.Left = left1 + 35;
             l2.Top = top + l1.Height;
             l2.Font = myfont;
@@ -758,7 +759,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbXDT200.Image, left1, top, pbXDT200.Width, pbXDT200.Height);
         }
@@ -775,15 +775,14 @@ namespace Centrale7
 
             left1 = 42;
             
-            Label l1 = new Label();
+            Label l1 = EtichettaRiga(panel, "DrawXIR200_l1" + top);
             l1.Left = left1 + 35;
             l1.Top = top1 = top;
             l1.Text = seriale;
             l1.Font = myfont;
             l1.AutoSize = true;
-            panel.Controls.Add(l1);
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawXIR200_l2" + top);
             l2.Left = left1 + 35;
             l2.Top = top + l1.Height;
             l2.Font = myfont;
@@ -803,7 +802,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbXIR200W.Image, left1, top, pbXIR200W.Width, pbXIR200W.Height);
         }
@@ -820,15 +818,14 @@ namespace Centrale7
 
             left1 = 42;
             
-            Label l1 = new Label();
+            Label l1 = EtichettaRiga(panel, "DrawOTT100_l1" + top);
             l1.Left = left1 + 35;
             l1.Top = top1 = top;
             l1.Text = seriale;
             l1.Font = myfont;
             l1.AutoSize = true;
-            panel.Controls.Add(l1);
 
-            Label l2 = new Label();
+            Label l2 = EtichettaRiga(panel, "DrawOTT100_l2" + top);
             l2.Left = left1 + 35;
             l2.Top = top + l1.Height;
             l2.Font = myfont;
@@ -848,7 +845,6 @@ namespace Centrale7
             else
                 l2.Text = "---";
             l2.AutoSize = true;
-            panel.Controls.Add(l2);
 
             e.Graphics.DrawImage(pbOTT100W.Image, left1, top, pbOTT100W.Width, pbOTT100W.Height);
 

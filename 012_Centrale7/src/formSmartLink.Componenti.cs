@@ -438,8 +438,10 @@ namespace Centrale7
                                     if (tbNomeconn.Text.Length > 0 && tbNomeconn.Text.Length < 4)
                                     {
                                         MessageBox.Show(StringheFunct.CercaStringa(9710, _DatiGlobali.StringheGlobali, 105, true));
-                                        // This early return leaves the progress bar visible and
-                                        // the connection open.
+                                        // This early return hides the progress bar and closes
+                                        // the connection.
+                                        toolStripProgressBar1.Visible = false;
+                                        myComm.ChiudiConnessione();
                                         AbilitaDisabilitaOperazioni(0);
                                         this.Cursor = Cursors.Default;
                                         return;

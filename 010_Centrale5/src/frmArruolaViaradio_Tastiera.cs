@@ -49,6 +49,7 @@ namespace Centrale5
                 // Value -1 is the placeholder entry. btnArruola_Click refuses to start while it is
                 // selected.
                 cmbListaRicevitori.Items.Add((int)-1, StringheFunct.CercaStringa(eStringheSetup.strSuperuser, _DatiGlobali.StringheGlobali, 100));
+                cmbListaRicevitori.Value = -1;
 
                 // creo oggetto Comm
                 Comm appComm = new Comm(_ram, _DatiGlobali, ref _cliente, 0, true);

@@ -581,6 +581,7 @@ namespace Centrale5
 			// new polling loop straight away. iniziata is not cleared here.
 			stop = false;
 			annulla = false;
+			this.btnArruola.Enabled = false;
 			try
 			{
 
@@ -634,6 +635,10 @@ namespace Centrale5
 			{
 				this.ultraLabel1.Text = myLib.StringheFunct.CercaStringa(9449,_DatiGlobali.StringheGlobali,0,true);
 				this.Cursor = Cursors.Default;
+			}
+			finally
+			{
+				this.btnArruola.Enabled = true;
 			}
 		}
 		#endregion

@@ -297,6 +297,7 @@ namespace Centrale5
                 // polling loop immediately.
                 stop = false;
                 annulla = false;
+                btnArruola.Enabled = false;
 
                 try
                 {
@@ -328,6 +329,10 @@ namespace Centrale5
                 {
                     ultraLabel1.Text = "";
                     this.Cursor = Cursors.Default;
+                }
+                finally
+                {
+                    btnArruola.Enabled = true;
                 }
             }
             else

@@ -254,6 +254,7 @@ namespace Centrale5
                 // Both flags are cleared before every attempt. Otherwise a previous cancel would
                 // end the new polling loop at once.
                 annulla = false;
+                btnArruola.Enabled = false;
 
                 try
                 {
@@ -284,6 +285,10 @@ namespace Centrale5
                 {
                     ultraLabel1.Text = "";
                     this.Cursor = Cursors.Default;
+                }
+                finally
+                {
+                    btnArruola.Enabled = true;
                 }
             }
             else MessageBox.Show(StringheFunct.CercaStringa(eStringheSetup.strSuperuser, _DatiGlobali.StringheGlobali, 100));

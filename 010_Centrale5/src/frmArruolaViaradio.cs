@@ -605,7 +605,7 @@ namespace Centrale5
 
             catch (Exception)
             {
-                ultraLabel1.Text = "";
+                ultraLabel1.Text = StringheFunct.CercaStringa(9449, _DatiGlobali.StringheGlobali);
                 Cursor = Cursors.Default;
             }
             finally

@@ -327,7 +327,7 @@ namespace Centrale5
                 }
                 catch (Exception)
                 {
-                    ultraLabel1.Text = "";
+                    ultraLabel1.Text = myLib.StringheFunct.CercaStringa(9449, _DatiGlobali.StringheGlobali, 0, true);
                     this.Cursor = Cursors.Default;
                 }
                 finally

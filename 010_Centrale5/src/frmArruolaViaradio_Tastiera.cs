@@ -283,7 +283,7 @@ namespace Centrale5
                 }
                 catch (Exception)
                 {
-                    ultraLabel1.Text = "";
+                    ultraLabel1.Text = StringheFunct.CercaStringa(eStringheSetup.strSuperuser, _DatiGlobali.StringheGlobali, 108);
                     this.Cursor = Cursors.Default;
                 }
                 finally

@@ -316,9 +316,12 @@ namespace Centrale7
       uint MaskA = 0;
       FormToStruct();
 
-      _ram.SmartLan.EMailA[_SelIndex].IDWebCam = "";
-      _ram.SmartLan.EMailA[_SelIndex].Preset1 = "";
-      _ram.SmartLan.EMailA[_SelIndex].Preset2 = "";
+      if (_AttRip == "0")
+      {
+        _ram.SmartLan.EMailA[_SelIndex].IDWebCam = "";
+        _ram.SmartLan.EMailA[_SelIndex].Preset1 = "";
+        _ram.SmartLan.EMailA[_SelIndex].Preset2 = "";
+      }
 
       if (_AttRip == "0")
       {

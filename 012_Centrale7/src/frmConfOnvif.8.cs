@@ -458,7 +458,7 @@ namespace Centrale7
     #region ONVIF
     private static bool AcceptAllCertifications(object sender, System.Security.Cryptography.X509Certificates.X509Certificate certification, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors)
     {
-      return true;
+      return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
     }
     public static void IgnoreBadCertificates()
     {

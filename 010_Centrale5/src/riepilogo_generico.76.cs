@@ -676,11 +676,11 @@ namespace Centrale5
                     // While the icon cell is being edited, the list selection is used so the
                     // preview follows the dropdown before the value is committed. Otherwise the
                     // stored cell value is used.
-                    if (ultraGrid1.ActiveCell.Column.Index == numCol)
-                        if (ultraGrid1.ActiveCell.ValueListResolved.SelectedItemIndex >= 0)
-                            val = Convert.ToByte(ultraGrid1.ActiveCell.ValueListResolved.SelectedItemIndex);
-                        else
-                            val = Convert.ToByte(ultraGrid1.Rows[ultraGrid1.ActiveRow.Index].Cells[numCol].Value);
+                    if (ultraGrid1.ActiveCell.Column.Index == numCol &&
+                        ultraGrid1.ActiveCell.ValueListResolved.SelectedItemIndex >= 0)
+                        val = Convert.ToByte(ultraGrid1.ActiveCell.ValueListResolved.SelectedItemIndex);
+                    else
+                        val = Convert.ToByte(ultraGrid1.Rows[ultraGrid1.ActiveRow.Index].Cells[numCol].Value);
                 }
                 else
                 {

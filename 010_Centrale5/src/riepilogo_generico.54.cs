@@ -38,12 +38,12 @@ namespace Centrale5
                 // throws an OverflowException if the start is 0, because the result is -1, and
                 // also if it is above 256.
                 bprimo = Convert.ToByte(general.MessaggioPartenza(Convert.ToByte(newIndex), ref bnmsg,_Cliente.Firmware) - 1);
-                // bprimo + bnmsg is computed as an int, but k is a byte. If that sum is above 255,
-                // k wraps to 0 and the loop never ends. A count of 0 adds no messages.
-                for (byte k = bprimo; k < bprimo + bnmsg; k++)
+                // k is an int, so the loop ends even when bprimo + bnmsg is above 255. A count of
+                // 0 adds no messages.
+                for (int k = bprimo; k < bprimo + bnmsg; k++)
                 {
 
-                    // The byte counter cannot be negative, so the k < 0 test never fails; only
+                    // The counter starts at bprimo, never negative, so the k < 0 test never fails; only
                     // indexes 0-109 and 120-218 are listed, and indexes 110-119 are skipped. The
                     // item value is k + 1, so value 0 stays free for the first entry.
                     if ((!(k < 0)) && (!(k > 109))) vl.ValueListItems.Add((Object)(k + 1), _ram.MessaggiVocali.messaggi[k].Descrizione);

@@ -79,11 +79,10 @@ namespace Centrale7
                 this._ram.eventi[lowerbound1 + progressivo].messaggio_b = this.DecodificaMessaggioB(Convert.ToInt32(this.ultraGrid1.Rows[i].Cells[25].Value), ref this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto);
                 // The text is read as hex, and appending "000" moves a single digit into bits 12
                 // to 15. For example, "3" becomes "3000", which is 0x3000 or 12288, and sets bits
-                // 12 and 13. Convert.ToInt16 accepts at most 32767, so a digit from 8 to F throws
-                // OverflowException.
+                // 12 and 13. It is converted as UInt16, so a digit from 8 to F fits as well.
                 if (this.ultraGrid1.Rows[i].Cells[30].Text != "")
                 {
-                    this._ram.eventi[lowerbound1 + progressivo].numtelOn_classCode = Convert.ToUInt16(this._ram.eventi[lowerbound1 + progressivo].numtelOn_classCode | Convert.ToInt16(myLib.general.ConvertAny2Any(this.ultraGrid1.Rows[i].Cells[30].Text + "000", 0x10, 10)));
+                    this._ram.eventi[lowerbound1 + progressivo].numtelOn_classCode = Convert.ToUInt16(this._ram.eventi[lowerbound1 + progressivo].numtelOn_classCode | Convert.ToUInt16(myLib.general.ConvertAny2Any(this.ultraGrid1.Rows[i].Cells[30].Text + "000", 0x10, 10)));
                 }
                 // An empty cell, or a conversion result of "-", leaves event_code_att as it
                 // already was in _ram. For example, "1A" converts to "26" and stores 26. Anything
@@ -170,10 +169,10 @@ namespace Centrale7
                 this._ram.eventi[lowerbound1 + progressivo].messaggio_a = this.DecodificaMessaggioA( Convert.ToInt32(this.ultraGrid1.Rows[i].Cells[0x18].Value), ref this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto);
                 this._ram.eventi[lowerbound1 + progressivo].messaggio_b = this.DecodificaMessaggioB( Convert.ToInt32(this.ultraGrid1.Rows[i].Cells[0x19].Value), ref this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto);
                 // A single hex digit moves into bits 12 to 15. For example, "5" gives 0x5000,
-                // which is 20480. Digits 8 to F exceed Int16 and throw.
+                // which is 20480. Digits 8 to F need the UInt16 range.
                 if (this.ultraGrid1.Rows[i].Cells[30].Text != "")
                 {
-                    this._ram.eventi[lowerbound1 + progressivo].numtelOn_classCode = Convert.ToUInt16(this._ram.eventi[lowerbound1 + progressivo].numtelOn_classCode | Convert.ToInt16(myLib.general.ConvertAny2Any(this.ultraGrid1.Rows[i].Cells[30].Text + "000", 0x10, 10)));
+                    this._ram.eventi[lowerbound1 + progressivo].numtelOn_classCode = Convert.ToUInt16(this._ram.eventi[lowerbound1 + progressivo].numtelOn_classCode | Convert.ToUInt16(myLib.general.ConvertAny2Any(this.ultraGrid1.Rows[i].Cells[30].Text + "000", 0x10, 10)));
                 }
                 // A blank cell or a "-" result keeps the stored activation code.
                 if (this.ultraGrid1.Rows[i].Cells[0x1f].Text != "")

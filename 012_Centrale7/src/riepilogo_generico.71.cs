@@ -230,6 +230,7 @@ namespace Centrale7
                     //messaggi vocali
                     if (!comm.VerificaPresenzaVox())
                     {
+                        comm.ChiudiConnessione();
                         this.Cursor = Cursors.Default;
                         AbilitaDisabilitaOperazioni(0);
                         return;

@@ -9,8 +9,8 @@ namespace Centrale7
     {
         private void formToStructUscite()
         {
-            // A failed conversion stops the copy at that row. Rows already copied stay in _ram and
-            // the error is swallowed.
+            // A failed conversion stops the copy at that row and its message is shown. Rows
+            // already copied stay in _ram.
             try
             {
                 // The counter is a byte, so the grid is expected to hold at most 255 rows.
@@ -49,8 +49,9 @@ namespace Centrale7
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message);
             }
         }
 

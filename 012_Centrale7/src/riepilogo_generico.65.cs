@@ -28,7 +28,7 @@ namespace Centrale7
 		private void formToStructZone()
 		{
 			// Any exception from a conversion or from the firmware lookup ends the whole copy
-			// without a message. Rows already processed keep their new values. The failing row may
+			// and its message is shown. Rows already processed keep their new values. The failing row may
 			// be half written, and later rows are not copied at all.
 			try
 			{
@@ -375,7 +375,7 @@ namespace Centrale7
 				}
 				
 			}
-			catch { }
+			catch (Exception ex) { MessageBox.Show(this, ex.Message); }
 		}
 
 	}

@@ -345,16 +345,13 @@ namespace Centrale7
                 }
                 if (ultraGrid1.ActiveCell != null)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Index == index)
-                    {
-                        // While the icon cell is being edited, the dropdown's selected index
-                        // reflects the choice before it is committed to the cell value. With
-                        // nothing selected (-1), the stored cell value is used instead.
-                        if (!(ultraGrid1.ActiveCell.ValueListResolved.SelectedItemIndex < 0))
-                            idIcona = Convert.ToByte(ultraGrid1.ActiveCell.ValueListResolved.SelectedItemIndex);
-                        else
-                            idIcona = Convert.ToByte(ultraGrid1.Rows[ultraGrid1.ActiveRow.Index].Cells[index].Value);
-                    }
+                    // While the icon cell is being edited, the dropdown's selected index
+                    // reflects the choice before it is committed to the cell value. With
+                    // nothing selected (-1), or another cell active, the stored cell value is used.
+                    if (ultraGrid1.ActiveCell.Column.Index == index && !(ultraGrid1.ActiveCell.ValueListResolved.SelectedItemIndex < 0))
+                        idIcona = Convert.ToByte(ultraGrid1.ActiveCell.ValueListResolved.SelectedItemIndex);
+                    else
+                        idIcona = Convert.ToByte(ultraGrid1.Rows[ultraGrid1.ActiveRow.Index].Cells[index].Value);
                 }
                 else
                 {

@@ -252,7 +252,7 @@ namespace Centrale7
 
                                             DescrizioneRiga = DescrizioneEvento + " - " + this.CodificaDescrizioneEventi(ievent, j + general.MAX_NUM_ZONE_DOUBLING);
 
-                                            ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), DescrizioneRiga, "", (int)(j + lKey + general.MAX_NUM_ZONE), IDUscita, "off_alta", "uscita", pannello, riga });
+                                            ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), DescrizioneRiga, "", (int)(j + lKey + general.MAX_NUM_ZONE), IDUscita, "off_altra", "uscita", pannello, riga });
                                         }
                                     }
                                 }

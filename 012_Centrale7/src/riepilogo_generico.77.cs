@@ -202,7 +202,7 @@ namespace Centrale7
                                         {
                                             trovato = true;
                                             label = label2 + " - " + CodificaDescrizioneEventi(o_evento, h + general.MAX_NUM_ZONE_DOUBLING);
-                                            ultraDataSource2.Rows.Add(StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), label, "", h + l_bound_out + general.MAX_NUM_ZONE, IDUscita, "off_alta", "uscita",from_i,from_o);
+                                            ultraDataSource2.Rows.Add(StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), label, "", h + l_bound_out + general.MAX_NUM_ZONE, IDUscita, "off_altra", "uscita",from_i,from_o);
                                         }
                                     }
                                 }

@@ -151,12 +151,12 @@ namespace Centrale7
 
                 if (_pagina == 12)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
                         // Zones are indexed by the row's _ID value, not its position, so the
                         // mapping still holds when the grid is sorted or filtered. Convert.ToByte
                         // throws above 255.
-                        byte iZona = Convert.ToByte(ultraGrid1.Rows[ultraGrid1.ActiveCell.Row.Index].Cells["_ID"].Value);
+                        byte iZona = Convert.ToByte(ultraGrid1.Rows[e.Cell.Row.Index].Cells["_ID"].Value);
 
                         _ram.Descrizioni.logici[iZona].descrizione = Convert.ToString(e.Cell.Value);
                         // Event texts that embed zone names are rebuilt after every description
@@ -167,11 +167,11 @@ namespace Centrale7
 
                 if (_pagina == 1)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
                         // Here the row position is the array index. This holds only while the grid
                         // rows stay in the same order as the areas array.
-                        byte iArea = Convert.ToByte(ultraGrid1.ActiveCell.Row.Index);
+                        byte iArea = Convert.ToByte(e.Cell.Row.Index);
 
                         _ram.Descrizioni.aree[iArea].descrizione = Convert.ToString(e.Cell.Value);
                         _myMainForm.ModificaEventiAree(iArea);
@@ -183,9 +183,9 @@ namespace Centrale7
 
                 if (_pagina == 2)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
-                        byte iModIns = Convert.ToByte(ultraGrid1.ActiveCell.Row.Index);
+                        byte iModIns = Convert.ToByte(e.Cell.Row.Index);
 
                         _ram.Descrizioni.modins[iModIns].descrizione = Convert.ToString(e.Cell.Value);
                         _myMainForm.ModificaEventiModIns(iModIns);
@@ -207,9 +207,9 @@ namespace Centrale7
 
                 if (_pagina == 6)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
-                        byte iChiave = Convert.ToByte(ultraGrid1.ActiveCell.Row.Index);
+                        byte iChiave = Convert.ToByte(e.Cell.Row.Index);
 
                         _ram.Descrizioni.chiavi[iChiave].descrizione = Convert.ToString(e.Cell.Value);
                         _myMainForm.ModificaEventiChiavi(iChiave);
@@ -219,9 +219,9 @@ namespace Centrale7
 
                 if (_pagina == 9)
                 {
-                    if (ultraGrid1.ActiveCell.Column.Key == "_DESCRIZIONE")
+                    if (e.Cell.Column.Key == "_DESCRIZIONE")
                     {
-                        byte iTelefono = Convert.ToByte(ultraGrid1.ActiveCell.Row.Index);
+                        byte iTelefono = Convert.ToByte(e.Cell.Row.Index);
 
                         _ram.Descrizioni.telefono[iTelefono].descrizione = Convert.ToString(e.Cell.Value);
                         _myMainForm.ModificaEventiTelefoni(iTelefono);

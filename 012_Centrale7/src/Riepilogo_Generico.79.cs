@@ -372,8 +372,9 @@ namespace Centrale7
             }
 
             // The grid may have been repopulated by the refresh above, so the row is looked up
-            // again by index.
-            GridListaOggetti.ActiveRow = GridListaOggetti.Rows[iSelezioneIndex];
+            // again by index, when the grid still has it.
+            if (GridListaOggetti.Rows.Count > iSelezioneIndex)
+                GridListaOggetti.ActiveRow = GridListaOggetti.Rows[iSelezioneIndex];
 
         }
 
@@ -581,7 +582,8 @@ namespace Centrale7
                         point.X = e.X;
                         point.Y = e.Y;
 
-                        sKeyPaste = Convert.ToString(ultraGrid1.ActiveRow.Index);
+                        if (ultraGrid1.ActiveRow != null)
+                            sKeyPaste = Convert.ToString(ultraGrid1.ActiveRow.Index);
 
                         ConfiguraContextMenuChk(ref menuselezione);
                         menuselezione.Show(ultraGrid1, point);

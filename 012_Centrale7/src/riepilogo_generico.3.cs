@@ -304,7 +304,7 @@ namespace Centrale7
             {
                 bool b = false;
                 // The connection is always closed, even if writing the headers throws. The catch
-                // is empty, so on an exception the cursor and the UI stay in their disabled state.
+                // resets the cursor and the UI and shows the error.
                 Comm comm = new Comm(_ram, _datiglob, ref _Cliente, 0, true);
                 try
                 {
@@ -314,8 +314,11 @@ namespace Centrale7
                     this.Cursor = Cursors.Default;
                     AbilitaDisabilitaOperazioni(0);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    this.Cursor = Cursors.Default;
+                    AbilitaDisabilitaOperazioni(0);
+                    MessageBox.Show(ex.Message, "0x0727", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 comm.ChiudiConnessione();
             }

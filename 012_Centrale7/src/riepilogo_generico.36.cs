@@ -219,10 +219,9 @@ namespace Centrale7
                             // INT_K and 16 for INT_KX. The output cell follows it.
                             _ram.ModoIns[i].icona = Convert.ToByte(ultraGrid1.Rows[i].Cells[6].Value);
                             // Substring(0, 3) needs a firmware string of at least three
-                            // characters. Only the listed versions get the output written and read
-                            // cell 7. Version 1.0 and any other prefix leave uscita as it already
-                            // was in the image.
-                            if ((_Cliente.Firmware.Substring(0, 3) == "2.0") || (_Cliente.Firmware.Substring(0, 3) == "2.1") || (_Cliente.Firmware.Substring(0, 3) == "3.0") || (_Cliente.Firmware.Substring(0, 3) == "4.0") || (_Cliente.Firmware.Substring(0, 3) == "5.0") || (_Cliente.Firmware.Substring(0, 3) == "5.1") || (_Cliente.Firmware.Substring(0, 3) == "6.0"))
+                            // characters. Every version but 1.0, whose layout has no output column,
+                            // gets the output written from cell 7.
+                            if (_Cliente.Firmware.Substring(0, 3) != "1.0")
                                 _ram.ModoIns[i].uscita = Convert.ToByte(ultraGrid1.Rows[i].Cells[7].Value);
                         }
                         break;
@@ -239,7 +238,7 @@ namespace Centrale7
                             general.ImpostaNibble(1, ref _ram.ModoIns[i].modo[1], Convert.ToByte(ultraGrid1.Rows[i].Cells[4].Value));
                             general.ImpostaNibble(0, ref _ram.ModoIns[i].modo[2], Convert.ToByte(ultraGrid1.Rows[i].Cells[5].Value));
                             _ram.ModoIns[i].icona = Convert.ToByte(ultraGrid1.Rows[i].Cells[6].Value);
-                            if ((_Cliente.Firmware.Substring(0, 3) == "2.0") || (_Cliente.Firmware.Substring(0, 3) == "2.1") || (_Cliente.Firmware.Substring(0, 3) == "3.0") || (_Cliente.Firmware.Substring(0, 3) == "4.0") || (_Cliente.Firmware.Substring(0, 3) == "5.0") || (_Cliente.Firmware.Substring(0, 3) == "5.1") || (_Cliente.Firmware.Substring(0, 3) == "6.0"))
+                            if (_Cliente.Firmware.Substring(0, 3) != "1.0")
                                 _ram.ModoIns[i].uscita = Convert.ToByte(ultraGrid1.Rows[i].Cells[7].Value);
                         }
                         break;
@@ -263,7 +262,7 @@ namespace Centrale7
                             general.ImpostaNibble(0, ref _ram.ModoIns[i].modo[4], Convert.ToByte(ultraGrid1.Rows[i].Cells[9].Value));
                             general.ImpostaNibble(1, ref _ram.ModoIns[i].modo[4], Convert.ToByte(ultraGrid1.Rows[i].Cells[10].Value));
                             _ram.ModoIns[i].icona = Convert.ToByte(ultraGrid1.Rows[i].Cells[11].Value);
-                            if ((_Cliente.Firmware.Substring(0, 3) == "2.0") || (_Cliente.Firmware.Substring(0, 3) == "2.1") || (_Cliente.Firmware.Substring(0, 3) == "3.0") || (_Cliente.Firmware.Substring(0, 3) == "4.0") || (_Cliente.Firmware.Substring(0, 3) == "5.0") || (_Cliente.Firmware.Substring(0, 3) == "5.1") || (_Cliente.Firmware.Substring(0, 3) == "6.0"))
+                            if (_Cliente.Firmware.Substring(0, 3) != "1.0")
                                 _ram.ModoIns[i].uscita = Convert.ToByte(ultraGrid1.Rows[i].Cells[12].Value);
                         }
                         break;
@@ -293,7 +292,7 @@ namespace Centrale7
                             // nibble 1 is left as it was.
                             general.ImpostaNibble(0, ref _ram.ModoIns[i].modo[7], Convert.ToByte(ultraGrid1.Rows[i].Cells[15].Value));
                             _ram.ModoIns[i].icona = Convert.ToByte(ultraGrid1.Rows[i].Cells[16].Value);
-                            if ((_Cliente.Firmware.Substring(0, 3) == "2.0") || (_Cliente.Firmware.Substring(0, 3) == "2.1") || (_Cliente.Firmware.Substring(0, 3) == "3.0") || (_Cliente.Firmware.Substring(0, 3) == "4.0") || (_Cliente.Firmware.Substring(0, 3) == "5.0") || (_Cliente.Firmware.Substring(0, 3) == "5.1") || (_Cliente.Firmware.Substring(0, 3) == "6.0"))
+                            if (_Cliente.Firmware.Substring(0, 3) != "1.0")
                                 _ram.ModoIns[i].uscita = Convert.ToByte(ultraGrid1.Rows[i].Cells[17].Value);
                         }
                         break;

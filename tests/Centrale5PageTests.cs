@@ -373,21 +373,20 @@ namespace IxraVex.Tests
             NuovaSoluzione(4, 1);
             riepilogo_generico pagina = Apri<riepilogo_generico>(form.chiavi[8]);
             Infragistics.Win.UltraWinGrid.UltraGrid lista = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "GridListaOggetti");
-            MethodInfo elenca = typeof(riepilogo_generico).GetMethod("ImpostaPannelloListaEventiTelefono", BindingFlags.NonPublic | BindingFlags.Instance);
+            Infragistics.Win.UltraWinGrid.UltraGrid telefoni = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ultraGrid1");
             MethodInfo eliminaTutti = typeof(riepilogo_generico).GetMethod("lntEliminaTutti_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
-            // the stand-in's grid keeps the band name it was first bound with; Infragistics' follows the data source's "RIGHE"
-            lista.DisplayLayout.Bands[0].Key = "RIGHE";
             // phone 2 on every event, then on the first one its list shows only
             for (int k = 0; k < ram.evento4.Length; k++)
                 ram.evento4[k].numtel_off.num = myLib.general.SetBit16(ram.evento4[k].numtel_off.num, 2, false);
             for (int k = 0; k < ram.evento4.Length; k++)
                 ram.evento4[k].numtel_on.num = myLib.general.SetBit16(ram.evento4[k].numtel_on.num, 2, true);
-            elenca.Invoke(pagina, new object[] { (byte)2 });
+            SchedaLanTests.Premi(telefoni, telefoni.Rows[2].Cells[7]);
             int evento = Convert.ToInt32(lista.Rows[0].Cells[3].Value);
             for (int k = 0; k < ram.evento4.Length; k++)
                 ram.evento4[k].numtel_on.num = myLib.general.SetBit16(ram.evento4[k].numtel_on.num, 2, k == evento);
-            elenca.Invoke(pagina, new object[] { (byte)2 });
+            SchedaLanTests.Premi(telefoni, telefoni.Rows[2].Cells[7]);
             Assert.Equal(1, lista.Rows.Count);
+            Assert.True(lista.Visible && Campo<LinkLabel>(pagina, "lntEliminaTutti").Visible);
             chiudi.Stop();
             EventHandler si = null;
             si = (s, e) =>

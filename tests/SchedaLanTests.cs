@@ -53,7 +53,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>The button of a grid's cell pressed, as a click on it in the grid's view does.</summary>
-        private static void Premi(UltraGrid griglia, UltraGridCell cella)
+        internal static void Premi(UltraGrid griglia, UltraGridCell cella)
         {
             Application.DoEvents();
             int colonna = ((List<UltraGridColumn>)typeof(UltraGridBase).GetField("colonneVisibili", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(griglia)).IndexOf(cella.Column);

@@ -149,6 +149,8 @@ namespace Infragistics.Win.UltraWinGrid
 			if (fonte == null) { rows.Imposta(new List<UltraGridRow>()); return; }
 			if (layout.Bands.Count == 0) layout.BandsSerializer.Add(new UltraGridBand(fonte.Nome, -1));
 			UltraGridBand band = layout.Bands[0];
+			// as in Infragistics, band 0 takes its key from the data it shows (a data source's band renamed after binding)
+			band.Key = fonte.Nome;
 
 			List<UltraGridColumn> colonne = new List<UltraGridColumn>();
 			foreach (string k in fonte.Chiavi)

@@ -23,14 +23,21 @@ namespace IxraVex.Tests
             return ram;
         }
 
-        [Fact]
-        public void ImmagineRamScrittaNelBufferSiRilegge()
+        /// <summary>The global data and a new customer of this panel type, model 1, on the release given.</summary>
+        private static globaldatatype.DatiAnagrafici NuovoCliente(int release, out globaldatatype dati)
         {
-            globaldatatype dati = new globaldatatype();
+            dati = new globaldatatype();
             dati.Inizializza_Global_Data(ref dati);
             new general(0, dati, "");
             globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
-            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[3, 0]);
+            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[release, 0]);
+            return cliente;
+        }
+
+        [Fact]
+        public void ImmagineRamScrittaNelBufferSiRilegge()
+        {
+            globaldatatype.DatiAnagrafici cliente = NuovoCliente(3, out globaldatatype dati);
 
             general.Tag_RAM_Globale ram = NuovaRam(dati, ref cliente);
             ram.Aree[1].tempo_ingresso = 45;
@@ -53,11 +60,7 @@ namespace IxraVex.Tests
         [Fact]
         public void TelefonoContactIdFirmware50_CodiceClienteSiRilegge()
         {
-            globaldatatype dati = new globaldatatype();
-            dati.Inizializza_Global_Data(ref dati);
-            new general(0, dati, "");
-            globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
-            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[5, 0]);
+            globaldatatype.DatiAnagrafici cliente = NuovoCliente(5, out globaldatatype dati);
 
             general.Tag_RAM_Globale ram = NuovaRam(dati, ref cliente);
             ram.NumeriTel[1].numero = "0612345";
@@ -76,11 +79,7 @@ namespace IxraVex.Tests
         [Fact]
         public void ModiInserimentoFirmware10_IconaEModoSiRileggono()
         {
-            globaldatatype dati = new globaldatatype();
-            dati.Inizializza_Global_Data(ref dati);
-            new general(0, dati, "");
-            globaldatatype.DatiAnagrafici cliente = new globaldatatype.DatiAnagrafici();
-            dati.InizializzaCliente(ref cliente, 4, 1, general.Release[0, 0]);
+            globaldatatype.DatiAnagrafici cliente = NuovoCliente(0, out globaldatatype dati);
 
             general.Tag_RAM_Globale ram = NuovaRam(dati, ref cliente);
             for (int b = 0; b < ram.ModoIns[2].modo.Length; b++)

@@ -207,6 +207,23 @@ namespace IxraVex.Tests
             Assert.Equal(righe, Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", Convert.ToInt64(importato["NUMEROSERIE"])));
         }
 
+        /// <summary>The menu's export on its cloud tab with the solution named ticked, its button's first click signing
+        /// in as the cloud's installer.</summary>
+        private DbManager.frmEsportaSoluzioni EsportazioneCloudFirmata(string nome)
+        {
+            var esporta = Menu<DbManager.frmEsportaSoluzioni>("_export");
+            Trova<TabControl>(esporta, "tabControl1").SelectedIndex = 1;
+            Trova<UltraGrid>(esporta, "ugClienti_Cloud").Rows.Cast<UltraGridRow>().Single(r => r.Cells["nome"].Value.ToString() == nome).Cells["sel"].Value = true;
+            Centrale2PageTests.Quando<DbManager.frmLoginCloud>(d =>
+            {
+                Trova<TextBox>(d, "txtUtente").Text = "installatore";
+                Trova<TextBox>(d, "txtPassword").Text = "segreta";
+                Trova<Button>(d, "btnOK").PerformClick();
+            });
+            Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
+            return esporta;
+        }
+
         [Fact]
         public void MenuDatabase_EsportaEImportaDalCloud()
         {
@@ -223,16 +240,7 @@ namespace IxraVex.Tests
                 List<string> righe = Programmazione(main.DatiGlobali.path_data + "INIMDATA.FDB", seriale);
 
                 // the first click of the cloud export signs in, the second sends
-                var esporta = Menu<DbManager.frmEsportaSoluzioni>("_export");
-                Trova<TabControl>(esporta, "tabControl1").SelectedIndex = 1;
-                Trova<UltraGrid>(esporta, "ugClienti_Cloud").Rows.Cast<UltraGridRow>().Single(r => r.Cells["nome"].Value.ToString() == "Blu").Cells["sel"].Value = true;
-                Centrale2PageTests.Quando<DbManager.frmLoginCloud>(d =>
-                {
-                    Trova<TextBox>(d, "txtUtente").Text = "installatore";
-                    Trova<TextBox>(d, "txtPassword").Text = "segreta";
-                    Trova<Button>(d, "btnOK").PerformClick();
-                });
-                Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
+                var esporta = EsportazioneCloudFirmata("Blu");
                 Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
                 Assert.Equal("Blu", cloud.Configurazioni("installatore").Single().Nome);
                 esporta.Close();
@@ -271,16 +279,7 @@ namespace IxraVex.Tests
             {
                 Avvia(cartella);
                 NuovaSoluzione("Blu");
-                var esporta = Menu<DbManager.frmEsportaSoluzioni>("_export");
-                Trova<TabControl>(esporta, "tabControl1").SelectedIndex = 1;
-                Trova<UltraGrid>(esporta, "ugClienti_Cloud").Rows.Cast<UltraGridRow>().Single(r => r.Cells["nome"].Value.ToString() == "Blu").Cells["sel"].Value = true;
-                Centrale2PageTests.Quando<DbManager.frmLoginCloud>(d =>
-                {
-                    Trova<TextBox>(d, "txtUtente").Text = "installatore";
-                    Trova<TextBox>(d, "txtPassword").Text = "segreta";
-                    Trova<Button>(d, "btnOK").PerformClick();
-                });
-                Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
+                var esporta = EsportazioneCloudFirmata("Blu");
                 // the cloud goes away after the sign-in: the solution's upload fails, and the user is told
                 cloud.Ferma();
                 Rispondi("OK");

@@ -368,6 +368,8 @@ namespace Centrale5
                 // The image is changed only after the commit succeeds. If the database step
                 // throws, the image is left as it was.
                 myTransaction.Commit();
+                // committed: a later error has nothing to roll back
+                myTransaction = null;
 
                 #region Elimina su RAM
 
@@ -414,6 +416,8 @@ namespace Centrale5
                 myCommand.ExecuteNonQuery();
 
                 myTransaction.Commit();
+                // committed: a later error has nothing to roll back
+                myTransaction = null;
 
                 #region Elimina su RAM
 

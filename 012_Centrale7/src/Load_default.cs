@@ -241,6 +241,8 @@ namespace Centrale7
                 // The commit comes before the image is touched, so the in-memory log is cleared
                 // only when the database delete has succeeded.
                 myT.Commit();
+                // committed: a later error has nothing to roll back
+                myT = null;
                 for (int i = 0; i < general.MAX_NUM_LOGGER; i++)
                 {
                     // This uses the same inclusive bounds and conversion as the delete, so the
@@ -276,6 +278,8 @@ namespace Centrale7
                 myFbCommand.ExecuteNonQuery();
                 // The image is cleared only after the delete has committed.
                 myT.Commit();
+                // committed: a later error has nothing to roll back
+                myT = null;
                 for (int i = 0; i < general.MAX_NUM_LOGGER; i++)
                     _ram.logger[i].logger_type.data = 0xff;
             }

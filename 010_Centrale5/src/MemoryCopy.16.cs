@@ -92,9 +92,6 @@ namespace Centrale5
 					_ram.NumeriTel[quale].data.codice_cliente = "";
 					for (byte j = 0; j < 6; j++)
 						_ram.NumeriTel[quale].data.codice_cliente += myLib.general.ConvertAny2Any(b[general.MAX_NUM_CIFRE_TELEFONO+2+j].ToString(), 10, 16);
-					// The customer code is left-padded with zeros to four characters when a single
-					// record is read.
-					_ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadLeft(4, '0');
 					
 					_ram.NumeriTel[quale].data.opzioni.ascolto = Convert.ToByte(myLib.general.IsBitSet(b[general.MAX_NUM_CIFRE_TELEFONO + 8], 0));
 					_ram.NumeriTel[quale].data.opzioni.listening = Convert.ToByte(myLib.general.IsBitSet(b[general.MAX_NUM_CIFRE_TELEFONO + 8], 1));

@@ -543,8 +543,6 @@ namespace Centrale5
 
         private void btnArruola_Click(object sender, EventArgs e)
         {
-            if (!btnArruola.Enabled)
-                return;
             btnArruola.Enabled = false;
             // visualizza icona di attesa
             Cursor = Cursors.WaitCursor;

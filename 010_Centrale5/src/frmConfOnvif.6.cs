@@ -349,17 +349,14 @@ namespace Centrale5
 
             FormToStruct();
 
+            // A combo whose value is null leaves the activation list's field empty and the restore
+            // list's stored field as it was.
             if (_AttRip == "0")
             {
                 _ram.SmartLan.EMailA[_SelIndex].IDWebCam = "";
                 _ram.SmartLan.EMailA[_SelIndex].Preset1 = "";
                 _ram.SmartLan.EMailA[_SelIndex].Preset2 = "";
-            }
 
-
-            // A combo whose value is null leaves the stored field as it was.
-            if (_AttRip == "0")
-            {
                 if (cmbTelecamera.Value != null)
                     _ram.SmartLan.EMailA[_SelIndex].IDWebCam = cmbTelecamera.Value.ToString();
 

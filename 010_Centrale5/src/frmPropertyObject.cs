@@ -1318,9 +1318,6 @@ namespace Centrale5
             string percorso = general.Download(localPath, image, _RamGlobale.SmartLan.IP, _RamGlobale.SmartLan.NomeUtente, _RamGlobale.SmartLan.Password);
             if (percorso != "")
             {
-                // The local copy's Img is updated only when the download returned a file name,
-                // which means an empty result leaves the old image path in place.
-                _MapObject.Img = image;
                 // leggo il file immagine
                 try
                 {
@@ -1351,7 +1348,6 @@ namespace Centrale5
             string percorso = general.Download_Cloud(localPath, image.Replace("/img/maps/custom","/mnt/card/maps"), _DatiGlobali, _DatiGlobali.CommSettings[N_COMS_SD_CARD]);
             if (percorso != "")
             {
-                _MapObject.Img = image;
                 // leggo il file immagine
                 try
                 {

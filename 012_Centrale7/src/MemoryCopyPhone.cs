@@ -168,7 +168,6 @@ namespace Centrale7
                     for (byte j = 0; j < 6; j++)
                         _ram.NumeriTel[quale].data.codice_cliente += myLib.general.ConvertAny2Any(buffer[general.MAX_NUM_CIFRE_TELEFONO + 2 + j].ToString(), 10, 16);
 
-                    _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadLeft(4, '0');
                     _ram.NumeriTel[quale].data.opzioni.ascolto = Convert.ToByte(myLib.general.IsBitSet(buffer[general.MAX_NUM_CIFRE_TELEFONO + 8], 0));
                     _ram.NumeriTel[quale].data.opzioni.listening = Convert.ToByte(myLib.general.IsBitSet(buffer[general.MAX_NUM_CIFRE_TELEFONO + 8], 1));
                     _ram.NumeriTel[quale].aree = (ushort)(buffer[general.MAX_NUM_CIFRE_TELEFONO + 8 + 1] +

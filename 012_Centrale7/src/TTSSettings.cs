@@ -42,11 +42,10 @@ namespace Centrale7
                     rbSAPI5.Checked = true;
                     ImpostaEngineSelezionata51();
                     break;
-                // For any stored value other than 1 or 2, the SAPI 4 radio button is ticked. The list
-                // is still filled with the SAPI 4 engines.
+                // For any stored value other than 1 or 2, the SAPI 4 radio button is ticked, and its
+                // handler fills the list with the SAPI 4 engines.
                 default: 
                     rbSAPI4.Checked = true;
-                    CaricaComboVociSAPI4();
                 break;
             }
         }

@@ -321,10 +321,6 @@ namespace Centrale7
         _ram.SmartLan.EMailA[_SelIndex].IDWebCam = "";
         _ram.SmartLan.EMailA[_SelIndex].Preset1 = "";
         _ram.SmartLan.EMailA[_SelIndex].Preset2 = "";
-      }
-
-      if (_AttRip == "0")
-      {
         if (cmbTelecamera.Value != null)
           _ram.SmartLan.EMailA[_SelIndex].IDWebCam = cmbTelecamera.Value.ToString();
         if (cmbPreset1.Value != null)

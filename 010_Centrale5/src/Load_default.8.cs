@@ -188,8 +188,7 @@ namespace Centrale5
                 _ram.Centrale.TestConnessioneIP.Intervallo = myLib.general.ConvertiToUInt16(MioRecord["TESTCONNESSIONEIP_INTERVALLO"]);
                 _ram.Centrale.TestConnessioneIP.Tentativi = myLib.general.ConvertiToUInt16(MioRecord["TESTCONNESSIONEIP_TENTATIVI"], Convert.ToUInt16(2));
 
-                // NEW_FIELD2 is read into t_superv_viaradio, but SaveCentrale never writes it
-                // back.
+                // NEW_FIELD2 is read into t_superv_viaradio, and SaveCentrale writes it back.
                 _ram.Centrale.t_superv_viaradio = myLib.general.ConvertiToByte(MioRecord["NEW_FIELD2"]);
 
                 miaFbDataAdapter.Dispose();

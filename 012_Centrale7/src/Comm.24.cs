@@ -184,7 +184,7 @@ namespace Centrale7
             // The bar is hidden on both success and failure.
             pb1.Visible = false;
 
-            // Returns true only when the five gated writes listed here all returned 0.
+            // Returns true only when the six gated writes listed here all returned 0.
             if ((vris == 0) && (vris1 == 0) && (vris2 == 0) && (vris3 == 0) && (vris5 == 0) && (vris6 == 0))
             {
                 return (true);

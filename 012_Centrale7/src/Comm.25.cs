@@ -202,8 +202,8 @@ namespace Centrale7
             pb1.Visible = false;
 
             // Every step result starts at 0xFF, so a step skipped after an earlier failure also
-            // counts as failure. True is returned only when every write ran and returned 0. The
-            // pointer reads held in ris3 are not part of this test.
+            // counts as failure. True is returned only when every write ran and returned 0. A
+            // failed pointer read counts through returncode3 or ris2, the step it stops.
             if ((returncode1 == 0) & (returncode2 == 0) & (returncode3 == 0) & (returncode4 == 0) & (ris1 == 0) & (ris2 == 0) & (ris4 == 0) & (ris5 == 0) & (ris6 == 0) )
             {
                 return true;

@@ -245,7 +245,7 @@ namespace Centrale7
             if (_pagina == 9)
             {
                 // The grid must list at least one assignment. The placeholder row of an empty
-                // list has no column 5, so it is never cleared here.
+                // list has an empty column 5, so it is never cleared here.
                 if (GridListaOggetti.Rows.Count > 0 && Convert.ToString(GridListaOggetti.Rows[0].Cells[5].Value) != "")
                 {
                     if (MessageBox.Show(StringheFunct.CercaStringa(9905, _datiglob.StringheGlobali, 101, true), "", MessageBoxButtons.YesNo) == DialogResult.Yes)

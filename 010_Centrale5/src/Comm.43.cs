@@ -80,20 +80,13 @@ namespace Centrale5
 
             progress_bar.Value = progress_bar.Value + 1;
 
-            jhandle.close();
-            // The reset request is a small file holding "RESET" sent to /tmp. It is sent only when
-            // Resetta is set.
+            // The reset request is a small file holding "RESET" sent to /tmp, over the same
+            // session. It is sent only when Resetta is set.
             if (Resetta)
             {
                 StreamWriter FileReset = new StreamWriter(new FileStream(DatiGlobali.path_data + "reset", FileMode.Create, FileAccess.Write));
                 FileReset.Write("RESET" + Environment.NewLine);
                 FileReset.Close();
-                try
-                {
-                    jhandle.open();
-                }
-                catch (Exception eee)
-                { MessageBox.Show(eee.ToString()); }
                 jhandle.sendfile(DatiGlobali.path_data + "reset", "/tmp", 0);
             }
 

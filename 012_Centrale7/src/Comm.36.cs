@@ -426,9 +426,7 @@ namespace Centrale7
           }
           progress_bar.Value = progress_bar.Value + 1;
 
-          // The session is closed here; the optional reset upload below opens it again, as in
-          // ScriviXmlCamera.
-          janus_ftp.close();
+          // The optional reset upload below goes over this same session.
 
           #region Resetta
 
@@ -437,7 +435,6 @@ namespace Centrale7
               StreamWriter sw = new StreamWriter(new FileStream(DatiGlobali.path_data + "reset", FileMode.Create, FileAccess.Write));
               sw.Write("RESET" + Environment.NewLine);
               sw.Close();
-              janus_ftp.open();
               janus_ftp.sendfile(DatiGlobali.path_data + "reset", "/var/tmp", 0);
           }
 
@@ -509,8 +506,6 @@ namespace Centrale7
           }
           progress_bar.Value = progress_bar.Value + 1;
 
-          janus_ftp.close();
-
           #region Resetta
 
           if (Resetta)
@@ -518,7 +513,6 @@ namespace Centrale7
               StreamWriter sw = new StreamWriter(new FileStream(DatiGlobali.path_data + "reset", FileMode.Create, FileAccess.Write));
               sw.Write("RESET" + Environment.NewLine);
               sw.Close();
-              janus_ftp.open();
               janus_ftp.sendfile(DatiGlobali.path_data + "reset", "/var/tmp", 0);
           }
 

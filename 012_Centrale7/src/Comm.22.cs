@@ -220,8 +220,8 @@ namespace Centrale7
                 // sized by the padding.
                 dati_crit = encoding.GetBytes(chiave.PadRight((int)general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
 
-                // Only the first four records have a URL slot. For higher indices iptmp keeps its
-                // zero-initialised contents, yet it is still written at quale * 100.
+                // Only the first four records have a URL slot. For higher indices no URL is
+                // written.
                 if (quale < 4)
                 {
                     byte[] a = encoding.GetBytes(_ram.sia_ip_url[quale]);
@@ -237,7 +237,10 @@ namespace Centrale7
                 // record size, and the same applies to the key and URL areas.
                 stato = write_d_d(dati, general.MAX_NUM_DATI_TELEFONO, mappaRam.eep_phone_number + quale * general.MAX_NUM_DATI_TELEFONO, general.MAX_NUM_DATI_TELEFONO, 0xff, 0, PortaSeriale, 0);
                 stato_cripted = write_d_d(dati_crit, general.MAX_NUM_DATI_CHIAVI_CRIPT, mappaRam.eep_encrypted_key + quale * general.MAX_NUM_DATI_CHIAVI_CRIPT, general.MAX_NUM_DATI_CHIAVI_CRIPT, 0xff, 0, PortaSeriale, 0);
-                stato_siaip = write_d_d(iptmp, 100, mappaRam.eep_sia_ip_url + quale * 100, 100, 0xff, 0, PortaSeriale, 0);
+                if (quale < 4)
+                    stato_siaip = write_d_d(iptmp, 100, mappaRam.eep_sia_ip_url + quale * 100, 100, 0xff, 0, PortaSeriale, 0);
+                else
+                    stato_siaip = 0;
                 pb1.Value = 2;
 
                 pb1.Visible = false;

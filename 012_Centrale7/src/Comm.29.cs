@@ -634,9 +634,9 @@ namespace Centrale7
                 byte[] temp = new byte[mappaRam.MAX_NUM_DESCRIZIONI_ZONE];
                 pb1.Visible = true;
                 pb1.Minimum = 0;
-                // The bar starts at 1 and rises once per zone, so its Value ends one above the
-                // last step.
-                pb1.Maximum = (int)general.MAX_NUM_TERMINALI;
+                // The bar starts at 1 and rises once per zone, so one step stands for the
+                // pointer read.
+                pb1.Maximum = (int)general.MAX_NUM_TERMINALI + 1;
                 pb1.Value = 1;
                 byte[] temp1 = new byte[2];
                 e = read_d_d(temp1,
@@ -759,7 +759,7 @@ namespace Centrale7
                 byte[] temp = new byte[mappaRam.MAX_NUM_DESCRIZIONI_ZONE];
                 pb1.Visible = true;
                 pb1.Minimum = 0;
-                pb1.Maximum = (int)general.MAX_NUM_TERMINALI;
+                pb1.Maximum = (int)general.MAX_NUM_TERMINALI + 2;
                 pb1.Value = 1;
 
                 for (byte j = 0; j < general.MAX_NUM_TERMINALI; j++)

@@ -135,7 +135,8 @@ namespace Centrale7
                 // above.
                 Answer = read_d_d(Display, 384, d_frame_disp_ptr, 384, 2, TTY, PortaSeriale, 0x00);
 
-                Answer = read_d_d(Led, 1, 0x0758, 1, 2, TTY, PortaSeriale, 0x00);
+                if (Answer == 0)
+                    Answer = read_d_d(Led, 1, 0x0758, 1, 2, TTY, PortaSeriale, 0x00);
             }
             else
                 Answer = 0x01;
@@ -709,7 +710,7 @@ namespace Centrale7
 
             string pattern_period = "update_period_sec ([0-9]+)";
             string pattern_username = "username ([\\w\\d:#@%/;$()~_?\\+-=\\\\\\.,&]+)";
-            string pattern_password = "password ([a-zA-Z0-9]+)";
+            string pattern_password = "password (\\S+)";
             string pattern_type = "dyndns_system ([a-zA-Z0-9\\@\\.-_\\-]+)";
             string pattern_alias = "alias ([\\w\\d:#@%/;$()~_?\\+-=\\\\\\.,&]+)";
 

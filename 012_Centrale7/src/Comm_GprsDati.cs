@@ -702,15 +702,16 @@ namespace Centrale7
                     // end   fill the byte array
                     esito = write_d_sl(Mybyte, Size, mappaRam.eep_sl_param_req_credit, Size, 255, 0, PortaSeriale, 0);
                 }
-                // Offset still holds the value from the last step that ran. After the credit loop
-                // that is 61; if that loop was skipped it is 2. The byte is written into whichever
-                // buffer Mybyte refers to at this point.
-                Mybyte[Offset] = _ram.altripar.LimiteCredito;
-                pb1.Value ++;
-
-                // This writes Size bytes back to eep_sl_TEMP_REQ_CREDIT, and Size may have been
-                // changed to MAX_NUM_PAR_REQ_CREDITO above.
-                esito = write_d_sl(Mybyte, Size, mappaRam.eep_sl_TEMP_REQ_CREDIT, Size, 255, 0, PortaSeriale, 0);
+                // The credit limit is a single byte with its own address, so it is written on its
+                // own, and only when the previous writes succeeded.
+                // The progress bar is already at its maximum after the credit loop, so it is not
+                // advanced for this byte.
+                if (esito == OK)
+                {
+                    Mybyte = new byte[1];
+                    Mybyte[0] = _ram.altripar.LimiteCredito;
+                    esito = write_d_sl(Mybyte, 1, mappaRam.eep_sl_LIMITE_CREDITO, 1, 255, 0, PortaSeriale, 0);
+                }
                 if (esito == OK)
                 {
                     pb1.Visible = false;

@@ -145,6 +145,21 @@ namespace IxraVex.Tests
             }
         }
 
+        /// <summary>
+        /// The panel page (its node) of a solution whose mains-off and low-battery delays hold 255, as an
+        /// unprogrammed panel's bytes read into it: the page opens, its editors at their maximum, 250.
+        /// </summary>
+        [Fact]
+        public void PaginaCentraleConRitardiA255SiApre()
+        {
+            c7.NuovaSoluzione(4);
+            c7.ram.Centrale.ritardo_rete_OFF = 255;
+            c7.ram.Centrale.ritardo_batt_bassa = 255;
+            Living_Centrale pagina = c7.Apri<Living_Centrale>(c7.frm.chiavi[1]);
+            Assert.Equal(250, Campo<NumericUpDown>(pagina, "nudRitRete").Value);
+            Assert.Equal(250, Campo<NumericUpDown>(pagina, "nudRitBatteriaBassa").Value);
+        }
+
         /// <summary>The next date dialog: from and to chosen, confirmed.</summary>
         private static void Date(DateTime da, DateTime a) => Quando<Centrale7.FormLimitiDate>(d =>
         {

@@ -843,10 +843,9 @@ namespace Centrale7
                     rbBusRate1.Checked = true;
                     break;
             }
-            // These two assignments have no catch, so a stored value above 250 or below 0 throws
-            // out of the loader.
-            nudRitRete.Value = _ram.Centrale.ritardo_rete_OFF;
-            nudRitBatteriaBassa.Value = _ram.Centrale.ritardo_batt_bassa;
+            // A stored value above the editor maximum of 250 is shown as that maximum.
+            nudRitRete.Value = Math.Min(_ram.Centrale.ritardo_rete_OFF, nudRitRete.Maximum);
+            nudRitBatteriaBassa.Value = Math.Min(_ram.Centrale.ritardo_batt_bassa, nudRitBatteriaBassa.Maximum);
             dataora.DateTime = _ram.Centrale.DataOra;
             // A failure on any of the four dates skips the ones after it, which keep their
             // previous values.
@@ -993,8 +992,8 @@ namespace Centrale7
                     rbBusRate1.Checked = true;
                     break;
             }
-            nudRitRete.Value = _ram.Centrale.ritardo_rete_OFF;
-            nudRitBatteriaBassa.Value = _ram.Centrale.ritardo_batt_bassa;
+            nudRitRete.Value = Math.Min(_ram.Centrale.ritardo_rete_OFF, nudRitRete.Maximum);
+            nudRitBatteriaBassa.Value = Math.Min(_ram.Centrale.ritardo_batt_bassa, nudRitBatteriaBassa.Maximum);
             dataora.DateTime = _ram.Centrale.DataOra;
             evento.DateTime = _ram.Centrale.DataOraEP;
             try

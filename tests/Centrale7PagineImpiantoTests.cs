@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Centrale7;
@@ -111,17 +112,9 @@ namespace IxraVex.Tests
         [Fact]
         public void OrologioEdEventoPeriodicoScrittiNellaCentraleERiletti()
         {
-            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0) { TipoCentraleLink = Stubs.SimulatoreCentrale.CENTRALE7 };
-            centrale.Avvia();
+            Stubs.SimulatoreCentrale centrale = CentraleSuSeriale();
             try
             {
-                Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
-                c7.dati.CommSettings[7].TipoComm = 0;
-                c7.dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
-                c7.NuovaSoluzione(4);
-                // the solution's tab selected, as in FormMain: the link writes the panel's firmware in its title
-                c7.schede.SelectedTab = c7.schede.Tabs[0];
-                Stubs.IdentitaCentrale.Imposta(centrale, c7.cliente.TipoCentrale, c7.cliente.Modello, c7.cliente.Firmware);
                 Living_Centrale pagina = c7.Apri<Living_Centrale>(c7.frm.chiavi[1]);
                 DateTime ora = new DateTime(2026, 5, 4, 10, 30, 0), evento = new DateTime(2026, 6, 1, 12, 0, 0);
                 Campo<UltraDateTimeEditor>(pagina, "dataora").DateTime = ora;
@@ -158,6 +151,47 @@ namespace IxraVex.Tests
             Living_Centrale pagina = c7.Apri<Living_Centrale>(c7.frm.chiavi[1]);
             Assert.Equal(250, Campo<NumericUpDown>(pagina, "nudRitRete").Value);
             Assert.Equal(250, Campo<NumericUpDown>(pagina, "nudRitBatteriaBassa").Value);
+        }
+
+        /// <summary>
+        /// The voice message functions page (its node), against the panel stand-in on the serial port: a voice
+        /// board whose version is not one the page knows (none written) holds message 200; formatted keeping its
+        /// messages, nothing is converted for it, and the message stays on the board.
+        /// </summary>
+        [Fact]
+        public void SchedaVocaleDiVersioneIgnotaFormattataTieneIMessaggi()
+        {
+            Stubs.SimulatoreCentrale centrale = CentraleSuSeriale();
+            try
+            {
+                // on the board (device 254): message 200's entry (start, end, coding)
+                int inizio = (int)general.SIZE_DATA_FLASH - 1000;
+                byte[] messaggio = BitConverter.GetBytes(inizio).Concat(BitConverter.GetBytes(inizio + 64)).Concat(new byte[] { 1, 0 }).ToArray();
+                centrale.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE7, 254, 0, 2000, messaggio);
+                Living_FunzioniMessaggi pagina = c7.Apri<Living_FunzioniMessaggi>("_SL_FUNZMESSAGGI");
+                Campo<Button>(pagina, "btnFormatta").PerformClick();
+                Assert.Equal(messaggio, centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE7, 254, 0, 2000, 10));
+            }
+            finally
+            {
+                centrale.Ferma();
+            }
+        }
+
+        /// <summary>A new solution (firmware 4.0) whose link is the serial port, reaching the panel stand-in started
+        /// here, which holds what that panel holds of itself.</summary>
+        private Stubs.SimulatoreCentrale CentraleSuSeriale()
+        {
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0) { TipoCentraleLink = Stubs.SimulatoreCentrale.CENTRALE7 };
+            centrale.Avvia();
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", centrale.Porta.ToString());
+            c7.dati.CommSettings[7].TipoComm = 0;
+            c7.dati.CommSettings[7].SerialeLocale.NumPorta = "COM1";
+            c7.NuovaSoluzione(4);
+            // the solution's tab selected, as in FormMain: the link writes the panel's firmware in its title
+            c7.schede.SelectedTab = c7.schede.Tabs[0];
+            Stubs.IdentitaCentrale.Imposta(centrale, c7.cliente.TipoCentrale, c7.cliente.Modello, c7.cliente.Firmware);
+            return centrale;
         }
 
         /// <summary>The next date dialog: from and to chosen, confirmed.</summary>

@@ -779,7 +779,7 @@ namespace Centrale7
                         Err2 = transfer_message_fm_2_to_3(Buffer1, Buffer1, MyPathBytes);
                         Err3 = transfer_message_fm_3_to_4(Buffer1, Buffer1, MyPathBytes);
 						Err4 = transfer_message_fm_4_to_5(Buffer1, BuffMsgDST, MyPathBytes);
-						if(Err1==0 & Err2==0 & Err4==0)
+						if(Err1==0 & Err2==0 & Err3==0 & Err4==0)
                             return 0;
                         else
                             return 1;
@@ -808,8 +808,8 @@ namespace Centrale7
                     case "2-5":
                         Err1 = transfer_message_fm_2_to_3(BuffMsgSRC, Buffer1, MyPathBytes);
                         Err2 = transfer_message_fm_3_to_4(Buffer1, Buffer1, MyPathBytes);
-						Err2 = transfer_message_fm_4_to_5(Buffer1, BuffMsgDST, MyPathBytes);
-						if (Err1 == 0 & Err2 == 0)
+						Err3 = transfer_message_fm_4_to_5(Buffer1, BuffMsgDST, MyPathBytes);
+						if (Err1 == 0 & Err2 == 0 & Err3 == 0)
                             return 0;
                         else
                             return 1;
@@ -834,7 +834,7 @@ namespace Centrale7
                         break;
                     case "3-5":
                         Err1 = transfer_message_fm_3_to_4(BuffMsgSRC, Buffer1, MyPathBytes);
-                        Err1 = transfer_message_fm_4_to_5(Buffer1, BuffMsgDST, MyPathBytes);
+                        Err1 |= transfer_message_fm_4_to_5(Buffer1, BuffMsgDST, MyPathBytes);
 						break;
                     case "4-1":
                         if (CaricaMessaggiDefault(ref BuffMsgDST, 1))
@@ -886,10 +886,12 @@ namespace Centrale7
                             BuffMsgDST[i] = BuffMsgSRC[i];
                         }
                         return 0;
+                    default:
+                        return 1;
                 }
                 // Only the single-step cases ("1-2", "2-3", "3-4", "4-5", "3-5") reach this point,
-                // and they return the last converter's code. A pair with no case, such as a target
-                // of 6, also ends here and returns 0 with BuffMsgDST unchanged.
+                // and they return the converter's code ("3-5" combines both steps' codes). A pair
+                // with no case, such as a target of 6, returns 1 above.
                 return Err1;
             }
             catch

@@ -238,6 +238,7 @@ namespace Centrale7
             // The second pass repeats the same firmware choice, because the category colour table
             // differs per version just as the text readers do. Here too, 6.0 shares the 5.1
             // colours.
+            int riga = 0;
             if (_Cliente.Firmware.Substring(0, 3) == "6.0")
             {
                 for (int j = 0; j < general.MAX_NUM_LOGGER; j++)
@@ -246,7 +247,7 @@ namespace Centrale7
                     {
                         // Any sort the user applied on the band is removed before a cell is
                         // coloured. This keeps grid rows in the order they were added to the data
-                        // source, so Rows[j] addresses the row built from slot j.
+                        // source, so the rows follow the filled slots in their order.
                         if (ultraGrid1.Rows[0].Band.SortedColumns.Count > 0)
                         {
                             // The sorted columns are removed from the end backwards, so each
@@ -261,7 +262,7 @@ namespace Centrale7
                         tipo_logger = (byte)(_ram.logger[j].logger_type.data & 127);
                         // Only the foreground of the category cell is set. The other cells keep
                         // the grid's default appearance.
-                        ultraGrid1.Rows[j].Cells[6].Appearance.ForeColor = ColoraCategoria51(tipo_logger);
+                        ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor = ColoraCategoria51(tipo_logger);
                     }
                 }
             }
@@ -279,7 +280,7 @@ namespace Centrale7
                             }
                         }
                         tipo_logger = (byte)(_ram.logger[j].logger_type.data & 127);
-                        ultraGrid1.Rows[j].Cells[6].Appearance.ForeColor = ColoraCategoria51(tipo_logger);
+                        ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor = ColoraCategoria51(tipo_logger);
                     }
                 }
             }
@@ -299,7 +300,7 @@ namespace Centrale7
                         tipo_logger = (byte)(_ram.logger[j].logger_type.data & 127);
                         // Firmware 5.0 takes its colours from the 50 table, matching the 50 text
                         // readers used above.
-                        ultraGrid1.Rows[j].Cells[6].Appearance.ForeColor = ColoraCategoria50(tipo_logger);
+                        ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor = ColoraCategoria50(tipo_logger);
                     }
                 }
             }
@@ -318,7 +319,7 @@ namespace Centrale7
                         }
                         tipo_logger = (byte)(_ram.logger[j].logger_type.data & 127);
                         // Firmware 4.0 takes its colours from the 40 table.
-                        ultraGrid1.Rows[j].Cells[6].Appearance.ForeColor = ColoraCategoria40(tipo_logger);
+                        ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor = ColoraCategoria40(tipo_logger);
                     }
                 }
             }
@@ -337,7 +338,7 @@ namespace Centrale7
                         }
                         tipo_logger = (byte)(_ram.logger[j].logger_type.data & 127);
                         // Firmware 3.0 takes its colours from the 30 table.
-                        ultraGrid1.Rows[j].Cells[6].Appearance.ForeColor = ColoraCategoria30(tipo_logger);
+                        ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor = ColoraCategoria30(tipo_logger);
                     }
                 }
             }
@@ -357,7 +358,7 @@ namespace Centrale7
                         tipo_logger = (byte)(_ram.logger[j].logger_type.data & 127);
                         // Unlisted firmware prefixes use the unversioned colour table, matching
                         // the readers chosen for them in the fill pass.
-                        ultraGrid1.Rows[j].Cells[6].Appearance.ForeColor = ColoraCategoria(tipo_logger);
+                        ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor = ColoraCategoria(tipo_logger);
                     }
                 }
             }

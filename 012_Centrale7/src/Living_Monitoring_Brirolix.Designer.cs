@@ -343,6 +343,7 @@ namespace Centrale7
 				{//esiste
 					p = (PictureBox)sTmp[0];
 					GrpSirene.Controls.RemoveByKey(p.Name);
+					p.Dispose();
 				}
 			}
 		}

@@ -104,6 +104,28 @@ namespace IxraVex.Tests
             Assert.Equal(0, messaggi);
         }
 
+        /// <summary>The first video sensor's page over a RAM image whose first event slot holds an event of the
+        /// panel (as a read from the panel leaves it): its event combo has that event's item selected, and the event
+        /// is still in the RAM image when the tree tab is back.</summary>
+        [Fact]
+        public void SensoreVideoEventoMemorizzatoMostratoEConservato()
+        {
+            NuovaSoluzione(7, 0x0001);
+            string categoria = "";
+            int evento = 1;
+            while (general.CompilaDettaglioEventi(ram, dati, (byte)cliente.Modello, evento, ref categoria, cliente.Firmware) == "")
+                evento++;
+            ram.SensoriVideo[0].video_events[0].num_evento = (ushort)evento;
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Apri(frm.chiavi[frm.idSENSORIVIDEO] + "$0"));
+            Infragistics.Win.ValueListItem scelto = Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(pagina, "cmbEventi_E1").SelectedItem;
+            Assert.NotNull(scelto);
+            Assert.Equal(evento, Convert.ToInt32(scelto.DataValue));
+            frm.tabControl1.Tabs[0].Selected = true;
+            Application.DoEvents();
+            Assert.Equal(evento, ram.SensoriVideo[0].video_events[0].num_evento);
+            Assert.Equal(0, messaggi);
+        }
+
         /// <summary>The test window of the first video sensor's page, over the LAN link: the image the sensor takes,
         /// sent by the panel page by page after its JPEG header, is the one the window shows; the shooting options
         /// chosen there are in the sensor's settings.</summary>

@@ -285,9 +285,9 @@ namespace Centrale7
                         descEvento = ueeventi.Rows[i].GetCellValue(1).ToString();
                     }
 
-                    // Event keys are added as the trimmed strings taken from the grid, not as
-                    // numbers.
-                    uceTarget.Items.Add(numEvento, descEvento);
+                    // Event keys are added as numbers parsed from the trimmed strings taken from
+                    // the grid.
+                    uceTarget.Items.Add(Convert.ToInt32(numEvento), descEvento);
                 }
             }
             else
@@ -443,7 +443,7 @@ namespace Centrale7
                     if (catEvento >= 0) uceTargetCat.Value = catEvento;
                     else uceTargetCat.SelectedIndex = 0;
 
-                    uceTarget.Value = _ram.SensoriVideo[_NSensore].video_events[i].num_evento;
+                    uceTarget.Value = Convert.ToInt32(_ram.SensoriVideo[_NSensore].video_events[i].num_evento);
                     // If the stored event number matches no item in the refilled list, Value reads
                     // back null and the slot is shown as "none".
                     if (uceTarget.Value == null) uceTargetCat.Value = 65535;

@@ -1419,8 +1419,8 @@ namespace Centrale7
                     display3.RefreshDisplay();
 
                     this.LinearTamper.RefreshValue(TR.Tamper);
-                    this.LinearFoamSX.RefreshValue(TR.FoamDX);
-                    this.LinearFoamDX.RefreshValue(TR.FoamSX);
+                    this.LinearFoamSX.RefreshValue(TR.FoamSX);
+                    this.LinearFoamDX.RefreshValue(TR.FoamDX);
                     if (!fine) timer1.Start();
                     else
                     {

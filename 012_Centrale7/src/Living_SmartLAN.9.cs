@@ -313,7 +313,7 @@ namespace Centrale7
                                                                 _ram.SmartLan.EMailR[i + LiB].Body, _ram.SmartLan.EMailR[i + LiB].Attachment,
                                                                 _ram.SmartLan.EMailR[i + LiB].IDWebCam, _ram.SmartLan.EMailR[i + LiB].Preset1, _ram.SmartLan.EMailR[i + LiB].Preset2,
                                                                 CodificaDescrizioneTelecamera(_ram.SmartLan.EMailR[i + LiB].IDWebCam),
-                                                                CodificaStrToBool(_ram.SmartLan.EMailA[i + LiB].Store));
+                                                                CodificaStrToBool(_ram.SmartLan.EMailR[i + LiB].Store));
                         }
                         else
                         {
@@ -343,7 +343,7 @@ namespace Centrale7
                                                                 _ram.SmartLan.EMailR[i + LiB + general.MAX_NUM_ZONE].IDWebCam, _ram.SmartLan.EMailR[i + LiB + general.MAX_NUM_ZONE].Preset1,
                                                                 _ram.SmartLan.EMailR[i + LiB + general.MAX_NUM_ZONE].Preset2,
                                                                 CodificaDescrizioneTelecamera(_ram.SmartLan.EMailR[i + LiB + general.MAX_NUM_ZONE].IDWebCam),
-                                                                CodificaStrToBool(_ram.SmartLan.EMailA[i + LiB + general.MAX_NUM_ZONE].Store));
+                                                                CodificaStrToBool(_ram.SmartLan.EMailR[i + LiB + general.MAX_NUM_ZONE].Store));
                             }
                             else
                             {

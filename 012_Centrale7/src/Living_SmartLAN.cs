@@ -615,14 +615,20 @@ namespace Centrale7
                 _ram.SmartLan.bSchedaLetta = true;
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception )
+            catch (Exception ex)
             {
-                // Any exception is swallowed here. The progress bar and controls are reset so that
+                // Any exception is reported here. The progress bar and controls are reset so that
                 // the form does not stay locked with a wait cursor.
                 this.toolStripProgressBar1.Value = 0;
                 this.toolStripProgressBar1.Visible = false;
                 AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
+                StructToForm();
+                StructToFormEMAIL(Convert.ToInt32(this.cmbTipoEventi.Value));
+                StructToFormAddressBook();
+                StructToFormDynDNS();
+                StructToFormNTP();
+                MessageBox.Show(ex.Message);
             }
             Comunicazione.ChiudiConnessione();
         }

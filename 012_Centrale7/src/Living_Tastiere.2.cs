@@ -125,7 +125,7 @@ namespace Centrale7
             if (_nDev > 1)
             {
                 for (byte i = 0; i < _nDev; i++)
-                    formToStruct(i);
+                    formToStruct(this._TASTIERE[i]);
             }
             else
                 formToStruct(_TASTIERE[0]);

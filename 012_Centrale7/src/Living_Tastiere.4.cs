@@ -607,12 +607,12 @@ namespace Centrale7
 									// is sent. BuffRes receives the reply data.
 									resTmp = VerificaRisposta(pd, Contesto, ref BuffRes);
 
-									// The loop stops on a failed reply only when messages are
-									// enabled. With bMessage false it keeps sending, and the
-									// result then reflects only the last reply.
-									if (!resTmp && bMessage)
+									// The loop stops at the first failed reply whether or not
+									// messages are enabled.
+									if (!resTmp)
 									{
-										MessageBox.Show("Communication failure.");
+										if (bMessage)
+											MessageBox.Show("Communication failure.");
 										break;
 									}
 									// Pause between packets, so the panel gets Sleep_Blocchi

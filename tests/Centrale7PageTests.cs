@@ -397,5 +397,21 @@ namespace IxraVex.Tests
             Assert.Equal(3, letta.tastiere[0].tasti_funzione[0].tipo);
             Assert.Empty(messaggi);
         }
+
+        /// <summary>
+        /// The keypad page of firmware 5.0 of a keypad stored as the green built-in touch keypad (shown as the plain
+        /// keypad, index 0): the saved solution reads its type back unchanged.
+        /// </summary>
+        [Fact]
+        public void Tastiera50TouchIntegrataSalvataERiletta()
+        {
+            NuovaSoluzione(5);
+            ram.tastiere[0].TipoTastiera = (byte)Tastiera.TipoTastiera.touch_builtIn_verde;
+            Living_Tastiere tastiera = Apri<Living_Tastiere>(frm.chiavi[frm.idTASTIERE] + "$0");
+            Assert.Equal(0, Convert.ToInt32(Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(tastiera, "ucTipoTastiera").Value));
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal((byte)Tastiera.TipoTastiera.touch_builtIn_verde, letta.tastiere[0].TipoTastiera);
+        }
     }
 }

@@ -22,8 +22,8 @@ namespace Centrale7
                 _Cliente.Firmware.Substring(0, 3) == "6.0")
                 switch (_ram.tastiere[_TASTIERE[0]].TipoTastiera)
                 {
-                    // These three stored types all show as index 0. On saving, index 0 is always
-                    // written back as tastiera_STD.
+                    // These three stored types all show as index 0. On saving, index 0 keeps a
+                    // stored built-in touch type and otherwise writes tastiera_STD.
                     case (byte)Tastiera.TipoTastiera.tastiera_STD:
                     case (byte)Tastiera.TipoTastiera.touch_builtIn_verde:
                     case (byte)Tastiera.TipoTastiera.touch_builtIn_bianca:
@@ -239,7 +239,9 @@ namespace Centrale7
                 switch (Convert.ToInt32(ucTipoTastiera.Value))
                 {
                     case 0:
-                        _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)Tastiera.TipoTastiera.tastiera_STD;
+                        if (_ram.tastiere[_TASTIERE[0]].TipoTastiera != (byte)Tastiera.TipoTastiera.touch_builtIn_verde &&
+                            _ram.tastiere[_TASTIERE[0]].TipoTastiera != (byte)Tastiera.TipoTastiera.touch_builtIn_bianca)
+                            _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)Tastiera.TipoTastiera.tastiera_STD;
                         break;
                     case 1:
                         if (cmbModello.SelectedIndex == 0) _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)Tastiera.TipoTastiera.touchscreen_2_6__Talmenex105TSB;

@@ -433,7 +433,7 @@ namespace Centrale7
             // A zero message is shown as 0 with no flag. Otherwise bit 8 of the combo value is
             // rebuilt from the stored attribute, so stored 5 with the flag set shows as 0x105, the
             // same key the save path splits.
-            if (_ram.evento4[_EVENTO[0]].mess_tipo != 0)
+            if (_ram.eventi[_EVENTO[0]].messaggio_tipo != 0)
             {
                 tipo = Convert.ToUInt32(_ram.eventi[_EVENTO[0]].messaggio_tipo);
                 attr = myLib.general.IsBitSet32((uint)_ram.eventi[_EVENTO[0]].mess_att_rip_auto, 5);
@@ -442,7 +442,7 @@ namespace Centrale7
             }
             else ultraComboEditor3.Value = 0;
             //messaggio_a
-            if (_ram.evento4[_EVENTO[0]].mess_a != 0)
+            if (_ram.eventi[_EVENTO[0]].messaggio_a != 0)
             {
                 a = Convert.ToUInt32(_ram.eventi[_EVENTO[0]].messaggio_a);
                 attra = myLib.general.IsBitSet32((uint)_ram.eventi[_EVENTO[0]].mess_att_rip_auto, 6);
@@ -451,7 +451,7 @@ namespace Centrale7
             }
             else ultraComboEditor2.Value = 0;
             //messaggio_b
-            if (_ram.evento4[_EVENTO[0]].mess_b != 0)
+            if (_ram.eventi[_EVENTO[0]].messaggio_b != 0)
             {
                 b = Convert.ToUInt32(_ram.eventi[_EVENTO[0]].messaggio_b);
                 attrb = myLib.general.IsBitSet32((uint)_ram.eventi[_EVENTO[0]].mess_att_rip_auto, 7);

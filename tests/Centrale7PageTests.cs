@@ -282,6 +282,26 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// An event's page (firmware 4.0 layout, from the event's node): its automatic dialer box ticked lists the
+        /// event messages of the group after the "none" entry and selects the event's own; the box is kept through
+        /// save and open.
+        /// </summary>
+        [Fact]
+        public void EventoDialerAutomaticoDaAlberoSalvatoERiletto()
+        {
+            NuovaSoluzione(4);
+            Living_eventi4 pagina = Apri<Living_eventi4>(frm.chiavi[9] + "$0$0");
+            Campo<CheckBox>(pagina, "checkBox21").Checked = true;
+            Infragistics.Win.UltraWinEditors.UltraComboEditor tipo = Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(pagina, "ultraComboEditor3");
+            Assert.Equal(general.MESS_EVENTO + 1, tipo.Items.Count);
+            Assert.Equal(1, tipo.SelectedIndex);
+
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.True(myLib.general.IsBitSet16(letta.evento4[0].ev_opt.opzioni, 8));
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
         /// A timer's page (firmware 4.0 layout, from the timer's node): its name and Monday's start edited there go
         /// into the RAM image when the page closes, and are kept through save and open.
         /// </summary>

@@ -23,7 +23,7 @@ namespace Centrale7
 				for(int t=0; t<general.MESS_EVENTO; t++) {
 					// Indices inside these ranges are skipped. Each index is zero-based, while the
 					// value stored in the list is one-based.
-					if (!(((t >= 0) && (t <= 230))
+					if (!(((t >= 165) && (t <= 230))
 					    || ((t >= 240) && (t <= 264))
 					    || ((t >= 270) && (t <= 417))
 					    || ((t >= 419) && (t <= 476)))) {

@@ -34,7 +34,7 @@ namespace Centrale7
 					
 					// The extra offset of 5 applies only to Modello 0 or 3 when this condition
 					// holds. Every other case adds nothing.
-					if( ( (_Cliente.Modello == 0 || _Cliente.Modello == 3) && _EVENTO[0] - min - min > 4) ) 
+					if( ( (_Cliente.Modello == 0 || _Cliente.Modello == 3) && _EVENTO[0] - min > 4) ) 
 						ts = 5;
 					else
 						ts = 0;

@@ -438,6 +438,8 @@ namespace Centrale7
                 {
                     tastiere = (UInt16)(((UInt16)VetTastPresenti[0]) + (((UInt16)VetTastPresenti[1]) << 8));
                 }
+                else
+                    return false;
                 // Only sets the bit. Nothing here clears a keypad from the mask.
                 tastiere = myLib.general.SetBit16(tastiere, (byte)(quale), true);
                 VetTastPresenti[0] = (byte)(tastiere & 0x00FF);
@@ -674,6 +676,8 @@ namespace Centrale7
                     appoggio[7] = 0;
                     proxi = BitConverter.ToUInt64(appoggio, 0);
                 }
+                else
+                    return false;
                 // SetBit64 sets bit quale, so quale is expected below 64.
                 proxi = myLib.general.SetBit64(proxi, (byte)(quale), true);
                 appoggio = System.BitConverter.GetBytes(proxi);

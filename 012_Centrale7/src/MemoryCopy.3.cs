@@ -819,9 +819,10 @@ namespace Centrale7
             _dataEP[0] = (Byte)(uint)ts.TotalSeconds;
             _tev = BitConverter.GetBytes(_ram.Centrale.t_ev_periodico);
 
-            // This second write covers only the first two option bytes. If the earlier read
-            // failed, _opz is still the three-byte read buffer, and this write sends its contents.
-            iRis0 = write_d_d(_opz, 2, mappaRam.eep_options, 2, 0xFF);
+            // This second write covers only the first two option bytes. It runs only when the
+            // earlier read and write of the option bytes succeeded.
+            if (iRis0 == 0)
+                iRis0 = write_d_d(_opz, 2, mappaRam.eep_options, 2, 0xFF);
             iRis1 = write_d_d(_ibus_baud, 1, mappaRam.eep_bus_baudrate, 1, 0xFF);
             iRis2 = write_d_d(_rit, 1, mappaRam.eep_delay_fault_ac, 1, 0xFF);
             // iRis3 and iRis4 are not part of the final check. A failed write of the

@@ -68,7 +68,10 @@ namespace Centrale7
             tempVarByte1d[0] = _ram.Centrale.VolumeINTelefono;
             tempVarByte1c[0] = _ram.Centrale.t_superv_viaradio;
             tempVarByte1e[0] = _ram.Centrale.ritardo_batt_bassa;
-            test = write_d_d(tempVarByte4, 2, mappaRam.eep_options, 2, 0xFF);				//opzioni
+            if (test == 0)
+            {
+                test = write_d_d(tempVarByte4, 2, mappaRam.eep_options, 2, 0xFF);				//opzioni
+            }
             test1 = write_d_d(tempVarByte1, 1, mappaRam.eep_bus_baudrate, 1, 0xFF);				//IBUS baud rate
             test2 = write_d_d(tempVarByte1a, 1, mappaRam.eep_delay_fault_ac, 1, 0xFF);		//Ritardo OFF rete per visualizzare guasto
             test4 = write_d_d(tempVarByte4b, 4, mappaRam.eep_evt_periodico, 4, 0xFF);		//Intervallo di tempo per l'invio periodico
@@ -85,7 +88,7 @@ namespace Centrale7
 			// The single & evaluates every term, but all the writes have already run above. A
 			// failed write therefore does not stop the ones after it, and a false result can leave
 			// the panel with some new values and some old ones.
-			if (test == 0 & test1 == 0 & test2 == 0 & test5 == 0 & test8 == 0 & test9 == 0 & test10 == 0 & test11 == 0 & test3==0)
+			if (test == 0 & test1 == 0 & test2 == 0 & test4 == 0 & test5 == 0 & test8 == 0 & test9 == 0 & test10 == 0 & test11 == 0 & test3==0)
 			{
 				return true;
 			}
@@ -166,7 +169,7 @@ namespace Centrale7
             tempVarByte50 = MyGetBytes(_ram.Centrale.Descrizione.PadRight(50, ' '));
             test12 = write_d_d(tempVarByte50, 50, mappaRam.eep_peppe_data, 50, 0xFF);                         //descrizione impianto
 
-            if (test == 0 & test1 == 0 & test2 == 0 & test5 == 0 & test8 == 0 & test9 == 0 & test10 == 0 & test11 == 0 & test3 == 0 & test12 == 0)
+            if (test == 0 & test1 == 0 & test2 == 0 & test4 == 0 & test5 == 0 & test8 == 0 & test9 == 0 & test10 == 0 & test11 == 0 & test3 == 0 & test12 == 0)
 			{
 				return (true);
 			}

@@ -212,7 +212,7 @@ namespace Centrale7
 							AddressPROXI = 0x2870;
 							AddressTASTIERE = 0x2910;
 							AddressEXPANDER = 0x2960;
-							AddressCHIAVI = 0x39A0;
+							AddressCHIAVI = 0x29A0;
 							AddressNUMTEL = 0x2CC0;
 							AddressMODINS = 0x2D60;
 							AddressTIMERS = 0x2F40;

@@ -239,8 +239,7 @@ namespace Centrale7
                         // The byte after the option byte selects the key length: 0 no key, 1 16, 2
                         // 24, 3 32 characters.
                         _ram.NumeriTel[entry].data.criptazione = buffer[entry * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8 + 1];
-                        // Any other value falls through the switch and len keeps the length set
-                        // for the previous entry, or 0 for the first.
+                        // Any other value reads no key.
                         switch (_ram.NumeriTel[entry].data.criptazione)
                         {
                             case 0:
@@ -254,6 +253,9 @@ namespace Centrale7
                                 break;
                             case 3:
                                 len = 32;
+                                break;
+                            default:
+                                len = 0;
                                 break;
                         }
                         // Keys are laid out in 32-byte slots in the key block, so entry n starts

@@ -159,6 +159,8 @@ namespace Centrale7
                     MessaggioErrore("{0x0223}", nRetZone, 0);
                 else if (nRetUscFisse != (byte)ERRORE.COMM_ERR_OK)
                     MessaggioErrore("{0x0224}", nRetUscFisse, 0);
+                else if (nRetUscDescr != (byte)ERRORE.COMM_ERR_OK)
+                    MessaggioErrore("{0x0736}", nRetUscDescr, 0);
 
                 pb1.Visible = false;
                 // Returns false only after the error has been shown, so the caller does not need
@@ -330,6 +332,8 @@ namespace Centrale7
                     MessaggioErrore("{0x0228}", nRetZone, 0);
                 else if (nRetUscFisse != (byte)ERRORE.COMM_ERR_OK)
                     MessaggioErrore("{0x0229}", nRetUscFisse, 0);
+                else if (nRetUscDescr != (byte)ERRORE.COMM_ERR_OK)
+                    MessaggioErrore("{0x0736}", nRetUscDescr, 0);
 
                 pb1.Visible = false;
                 return false;

@@ -584,7 +584,7 @@ namespace Centrale7
             // cmbIcona
             // 
             this.cmbIcona.AutoSize = true;
-            this.cmbIcona.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.cmbIcona.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             this.cmbIcona.Location = new System.Drawing.Point(12, 29);
             this.cmbIcona.Name = "cmbIcona";
             this.cmbIcona.Size = new System.Drawing.Size(257, 21);

@@ -416,5 +416,27 @@ namespace IxraVex.Tests
             Assert.Equal(0x0105, letta.Codici[300].aree);
             Assert.Empty(messaggi);
         }
+
+        /// <summary>
+        /// Centrale7's guided firmware conversion of a stored solution of firmware 6.0 and model 2, whose own model
+        /// is not offered at 6.0: the wizard opens with no model to choose, the only target shown (6.0x) chosen,
+        /// and Next off.
+        /// </summary>
+        [Fact]
+        public void ConversioneGuidataCentrale7_Da60Modello2_SiApreSenzaModelli()
+        {
+            globaldatatype.DatiAnagrafici cliente7 = new globaldatatype.DatiAnagrafici();
+            using (Centrale7.formMain form7 = Centrale7PageTests.NuovaSoluzione(dati, ref cliente7, out Centrale7.general.Tag_RAM_Globale ram7, tabs, host, 7))
+                new Centrale7.Database(form7, dati.StringheGlobali).SaveProgrammazione(cliente7, ref cliente7.Seriale, dati.path_data + "INIMDATA.FDB", ram7);
+            using (Centrale7.frmConversioneGuidataVersione c = new Centrale7.frmConversioneGuidataVersione(dati, Cliente(dati, cliente7.Seriale)))
+            {
+                c.Show();
+                Application.DoEvents();
+                Assert.Equal(0, Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(c, "cmbModelli").Items.Count);
+                Assert.True(Campo<RadioButton>(c, "rbVDest7").Checked);
+                Assert.False(Campo<Button>(c, "btnNext").Enabled);
+                c.Close();
+            }
+        }
     }
 }

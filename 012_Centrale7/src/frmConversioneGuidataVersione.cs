@@ -294,8 +294,11 @@ namespace Centrale7
                         break;
             }
 
-            // 5.1x is the default selection whichever buttons the switch above left visible.
-            this.rbVDest6.Checked = true;
+            // 5.1x is the default selection, or 6.0x when only that button is visible.
+            if (SoloCentrali675_715)
+                this.rbVDest7.Checked = true;
+            else
+                this.rbVDest6.Checked = true;
             this.lblMsg_1_4.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,103, true);
 
             // operations
@@ -340,7 +343,8 @@ namespace Centrale7
                 case TIPO_10100:
                     if (!SoloCentrali675_715)
                         cmbModelli.Items.Add(TIPO_10100, PersonalSettings.nomecentrale5 + " " + PersonalSettings.nomecentrale5_mod3);
-                    cmbModelli.SelectedIndex = 0;
+                    if (cmbModelli.Items.Count > 0)
+                        cmbModelli.SelectedIndex = 0;
                     break;
 
                 case TIPO_505:

@@ -460,14 +460,14 @@ namespace Centrale7
             // edge selection from the combo in bits 14-15. For example, event 5 with edge index 2
             // gives 5 | (2 << 14) = 32773. An edge index of -1 (nothing selected) would set both
             // high bits after the shift.
-            _ram.temporizzatori[tempo].evento_di_start[0].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbontemp1.SelectedValue) & 16383 | (fronteontem1.SelectedIndex << 14));
-            _ram.temporizzatori[tempo].evento_di_start[1].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbontemp2.SelectedValue) & 16383 | (fronteontem2.SelectedIndex << 14));
-            _ram.temporizzatori[tempo].evento_di_start[2].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbontemp3.SelectedValue) & 16383 | (fronteontem3.SelectedIndex << 14));
-            _ram.temporizzatori[tempo].evento_di_start[3].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbontemp4.SelectedValue) & 16383 | (fronteontem4.SelectedIndex << 14));
-            _ram.temporizzatori[tempo].evento_reset[0].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbrestemp1.SelectedValue) & 16383 | (fronterestem1.SelectedIndex << 14));
-            _ram.temporizzatori[tempo].evento_reset[1].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbrestemp2.SelectedValue) & 16383 | (fronterestem2.SelectedIndex << 14));
-            _ram.temporizzatori[tempo].evento_reset[2].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbrestemp3.SelectedValue) & 16383 | (fronterestem3.SelectedIndex << 14));
-            _ram.temporizzatori[tempo].evento_reset[3].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbrestemp4.SelectedValue) & 16383 | (fronterestem4.SelectedIndex << 14));
+            _ram.temporizzatori[tempo].evento_di_start[0].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbontemp1.SelectedValue) & 16383 | ((fronteontem1.SelectedIndex << 14) & 49152));
+            _ram.temporizzatori[tempo].evento_di_start[1].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbontemp2.SelectedValue) & 16383 | ((fronteontem2.SelectedIndex << 14) & 49152));
+            _ram.temporizzatori[tempo].evento_di_start[2].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbontemp3.SelectedValue) & 16383 | ((fronteontem3.SelectedIndex << 14) & 49152));
+            _ram.temporizzatori[tempo].evento_di_start[3].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbontemp4.SelectedValue) & 16383 | ((fronteontem4.SelectedIndex << 14) & 49152));
+            _ram.temporizzatori[tempo].evento_reset[0].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbrestemp1.SelectedValue) & 16383 | ((fronterestem1.SelectedIndex << 14) & 49152));
+            _ram.temporizzatori[tempo].evento_reset[1].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbrestemp2.SelectedValue) & 16383 | ((fronterestem2.SelectedIndex << 14) & 49152));
+            _ram.temporizzatori[tempo].evento_reset[2].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbrestemp3.SelectedValue) & 16383 | ((fronterestem3.SelectedIndex << 14) & 49152));
+            _ram.temporizzatori[tempo].evento_reset[3].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(cbrestemp4.SelectedValue) & 16383 | ((fronterestem4.SelectedIndex << 14) & 49152));
             // Only bit 0 of the options byte is changed, and the other bits keep their values.
             // radioButton1 being checked sets the bit.
             _ram.temporizzatori[tempo].opzioni.on_su_conteggio = myLib.general.SetBit(_ram.temporizzatori[tempo].opzioni.on_su_conteggio, 0, radioButton1.Checked);

@@ -344,6 +344,7 @@ namespace Centrale7
 
                 frmScriviLeggiViaradio f = new frmScriviLeggiViaradio(ref _ram, ref _DatiGlobali, ref _Cliente, false, ref toolStripProgressBar1);
                 f.ShowDialog();
+                comm.ChiudiConnessione();
             }
             AbilitaDisabilitaOperazioni(0);
         }
@@ -872,8 +873,8 @@ namespace Centrale7
         }
 
         /// <summary>
-        /// Paint handler shared by all receiver panels. It adds new Label controls on every
-        /// repaint, so the labels pile up on the panel.
+        /// Paint handler shared by all receiver panels. Each row's labels are made by the first
+        /// paint (EtichettaRiga) and set again by later repaints.
         /// </summary>
         private void disegnatab(object sender, PaintEventArgs e)
         {

@@ -438,9 +438,9 @@ namespace Centrale7
                 }
                 else if (categoria == IDX_RICONOSCIMENTO_CODICE_UTENTE)
                 {
-                    // User codes are counted by MAX_NUM_CODICI, which is wider than the byte loop
-                    // counter.
-                    for (byte idterm = 0; idterm < MAX_NUM_CODICI; idterm++)
+                    // User codes are counted by MAX_NUM_CODICI, which is wider than a byte, so the
+                    // loop counter is an int.
+                    for (int idterm = 0; idterm < MAX_NUM_CODICI; idterm++)
                     {
                         DeterminaLUBound(Firmware, categoria, ref loBound, ref loDomini);
                         appoggio = loBound + idterm;

@@ -28,13 +28,13 @@ namespace Centrale7
                         if (i >=0 && i < 5)
                             descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >= 5 && i< MAX_NUM_TERMINALI_LOGICI) 
-                            descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 101, true) + " " + ((i - 10) / 5 + 1).ToString("00") + " T" + ((i - 5) % 5 + 1).ToString("00");
+                            descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 101, true) + " " + ((i - 5) / 5 + 1).ToString("00") + " T" + ((i - 5) % 5 + 1).ToString("00");
                         break;
                     case (byte)CTIPO.CTIPO_IPZERO320:
                         if (i >=0 && i < 5)
                             descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 100, true) + " T" + (i + 1).ToString("00");
                         else if (i >=5 && i< MAX_NUM_TERMINALI_LOGICI)
-                            descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 101, true) + " " + ((i - 10) / 5 + 1).ToString("00") + " T" + ((i - 5) % 5 + 1).ToString("00");
+                            descr.logici[i].descrizione = StringheFunct.CercaStringa(9301, datiglob.StringheGlobali, 101, true) + " " + ((i - 5) / 5 + 1).ToString("00") + " T" + ((i - 5) % 5 + 1).ToString("00");
                         break;
                     // From 10 up, each keypad holds five terminals. For i = 17, (17-10)/5+1 = 2
                     // and (17-10)%5+1 = 3, so the name ends " 02 T03".

@@ -427,7 +427,7 @@ namespace Centrale7
                         Indice = Terminale;
                     if (suddivisore >= 1 && suddivisore < 41)
                         Indice = (short)(10 + ((suddivisore - 1) * 5) + Terminale);
-                    if (suddivisore >= 41 && suddivisore < 55)
+                    if (suddivisore >= 41 && suddivisore < 56)
                         Indice = (short)(210 + ((suddivisore - 41) * 2) + Terminale);
                     break;
             }
@@ -447,7 +447,7 @@ namespace Centrale7
             {
                 // Only the icon column (index 9) starts playback, and only when the cell has a
                 // value. Rows with no recording hold null there.
-                if (e.Cell.Value.ToString() != "" && e.Cell.Column.Index == 9)
+                if (Convert.ToString(e.Cell.Value) != "" && e.Cell.Column.Index == 9)
                 {
                     this.Cursor = System.Windows.Forms.Cursors.Arrow;
 

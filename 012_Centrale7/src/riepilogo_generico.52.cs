@@ -542,13 +542,13 @@ namespace Centrale7
                 else
                     iEndIndex = iStartIndex + iNumRegisModuliTelef;
                 for (int i = iStartIndex; i < iEndIndex  ; i++)
-                    if ((i >= 0 && i <= 230) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 476))
+                    if ((i >= 0 && i <= 231) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 482))
                         retVal.ValueListItems.Add(i + 1, _ram.MessaggiVocali.messaggi[i].Descrizione);
             }
             else
             {
                 for (int i = 0; i < general.MAX_NUM_MESSAGGI ; i++)
-                    if ((i >= 0 && i <= 230) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 476))
+                    if ((i >= 0 && i <= 231) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 482))
                         retVal.ValueListItems.Add(i + 1, _ram.MessaggiVocali.messaggi[i].Descrizione);
 
             }
@@ -556,8 +556,8 @@ namespace Centrale7
         }
 
         /// <summary>
-        /// For an explicit type, 3.0 shares the 2.x builder, unlike the row-based dispatcher, which
-        /// uses TipoB_3. Versions 4.0 to 6.0 and unknown versions follow the same split as in the
+        /// For an explicit type, 3.0 uses TipoB_3, as in the row-based dispatcher. Versions 4.0 to
+        /// 6.0 and unknown versions follow the same split as in the
         /// auto-flag dispatcher.
         /// </summary>
         private Infragistics.Win.ValueList GetMessaggiTipoB(int index, int newIndex)
@@ -568,8 +568,9 @@ namespace Centrale7
                     return GetMessaggiTipoB_1(index, newIndex);
                 case "2.0":
                 case "2.1":
-                case "3.0":
                     return GetMessaggiTipoB_2(index, newIndex);
+                case "3.0":
+                    return GetMessaggiTipoB_3(index, newIndex);
                 case "4.0":
                     return GetMessaggiTipoB_4(index, newIndex);
                 case "5.0":
@@ -648,8 +649,8 @@ namespace Centrale7
         }
 
         /// <summary>
-        /// Builds the 3.0 call list. No dispatcher here routes to this overload, because the
-        /// auto-flag dispatcher sends 3.0 to TipoB_2.
+        /// Builds the 3.0 call list. The auto-flag dispatcher routes firmware 3.0 to this
+        /// overload.
         /// </summary>
         private Infragistics.Win.ValueList GetMessaggiTipoB_3(int index, bool bAuto)
         {Infragistics.Win.ValueList retVal = new Infragistics.Win.ValueList();
@@ -700,21 +701,21 @@ namespace Centrale7
                 else
                     iEndIndex = iStartIndex + iNumRegisModuliTelef;
                 for (int i = iStartIndex; i < iEndIndex; i++)
-                     if ((i >= 0 && i <= 230) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 476))
+                     if ((i >= 0 && i <= 231) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 482))
                         retVal.ValueListItems.Add(i + 1, _ram.MessaggiVocali.messaggi[i].Descrizione);
             }
             else
             {
                 for (int i = 0; i < general.MAX_NUM_MESSAGGI ; i++)
-                    if ((i >= 0 && i <= 230) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 476))
+                    if ((i >= 0 && i <= 231) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 482))
                         retVal.ValueListItems.Add(i + 1, _ram.MessaggiVocali.messaggi[i].Descrizione);
             }
             return retVal;
         }
 
         /// <summary>
-        /// Firmware 3.0 and unknown versions use the 2.x call list. Versions 4.0 to 6.0 use
-        /// TipoB_4.
+        /// Firmware 3.0 uses TipoB_3 and unknown versions use the 2.x call list. Versions 4.0 to
+        /// 6.0 use TipoB_4.
         /// </summary>
         private Infragistics.Win.ValueList GetMessaggiTipoB(int index, bool bAuto)
         {
@@ -724,8 +725,9 @@ namespace Centrale7
                     return GetMessaggiTipoB_1(index, bAuto);
                 case "2.0":
                 case "2.1":
-                case "3.0":
                     return GetMessaggiTipoB_2(index, bAuto);
+                case "3.0":
+                    return GetMessaggiTipoB_3(index, bAuto);
                 case "4.0":
                     return GetMessaggiTipoB_4(index, bAuto);
                 case "5.0":

@@ -332,6 +332,7 @@ namespace Centrale7
                                     if (!ComVoxVocali.LeggiMessaggi(ref _ram, Convert.ToInt32(dr.Cells[2].Value) - 1, ref toolStripProgressBar1))
                                     {
                                         app1.CopyTo(_ram.MessaggiVocali.buffmsg, 0);
+                                        ComVoxVocali.ChiudiConnessione();
                                         this.Cursor = Cursors.Default;
                                         toolStripProgressBar1.Visible = false;
                                         return;
@@ -760,7 +761,7 @@ namespace Centrale7
                             // On models 0 and 3, rows past the offset limit start 5 messages
                             // later.
                             if ((_Cliente.Modello == 0 || _Cliente.Modello == 3) &
-                                Convert.ToInt16(ultraGrid1.Rows[e.Cell.Row.Index].Cells["_Progressivo"].Value) - Low_Bound - Low_Bound > 4) MessaggioPartenza = 5;
+                                Convert.ToInt16(ultraGrid1.Rows[e.Cell.Row.Index].Cells["_Progressivo"].Value) - Low_Bound > 4) MessaggioPartenza = 5;
                             else MessaggioPartenza = 0;
 
                             // Message number = first message for the type - 1 + position in group

@@ -525,8 +525,8 @@ namespace Centrale7
         private bool ControllaUscitaAttivazioneDestinazione(string UscitaD, ref int IndiceAtreUsciteAttD)
         {
             bool trovata = false;
-            // sKeyPaste may still be empty when this runs, because the check happens before the
-            // paste guard. Convert.ToInt32 on an empty string throws.
+            // Callers skip this check while sKeyPaste is empty, because Convert.ToInt32 on an
+            // empty string throws.
             int Zona = Convert.ToInt32(UscitaD);
 
             if (Zona < 0) Zona = general.MAX_NUM_ZONE + (Zona * -1);
@@ -550,7 +550,7 @@ namespace Centrale7
 
             // The destination must already have an activation address slot. If it has none, the
             // message is shown and nothing is copied.
-            if (ControllaUscitaAttivazioneDestinazione(sKeyPaste, ref IndiceAtreUsciteAttD))
+            if (sKeyPaste == "" || ControllaUscitaAttivazioneDestinazione(sKeyPaste, ref IndiceAtreUsciteAttD))
             {
                 if (sKeyCopy != "" && sKeyPaste != "" && sKeyCopy != sKeyPaste)
                 {
@@ -596,7 +596,7 @@ namespace Centrale7
 
             // The destination must already have a restore address slot. If it has none, the
             // message is shown and nothing is copied.
-            if (ControllaUscitaRipristinoDestinazione(sKeyPaste, ref IndiceAtreUsciteRipD))
+            if (sKeyPaste == "" || ControllaUscitaRipristinoDestinazione(sKeyPaste, ref IndiceAtreUsciteRipD))
             {
                 if (sKeyCopy != "" && sKeyPaste != "" && sKeyCopy != sKeyPaste)
                 {

@@ -127,10 +127,9 @@ namespace Centrale7
                                 // blank.
                                 String testo = "";
 
-                                // Layout for _tipo 0 or 3: columns 3 to 7 show areas 0 to 4,
-                                // columns 8 to 11 show four labels, and column 12 shows area 9.
-                                // For _tipo 1: columns 3 to 11 show areas 0 to 8, column 12 is
-                                // blank, and columns 13 to 16 show the labels. For _tipo 2:
+                                // Layout for _tipo 0 or 3: columns 3 to 7 show areas 0 to 4 and
+                                // columns 8 to 11 show four labels. For _tipo 1: columns 3 to 12
+                                // show areas 0 to 9 and columns 13 to 16 show the labels. For _tipo 2:
                                 // columns 3 to 17 show areas 0 to 14 and columns 18 to 21 show the
                                 // labels. The label block moves five columns per page.
                                 switch (column.Index)
@@ -171,8 +170,8 @@ namespace Centrale7
                                         else testo = _ram.Descrizioni.aree[8].descrizione;
                                         break;
                                     case 12:
-                                        // For any _tipo other than 0 or 3 this column stays blank.
-                                        if (_tipo == 0 || _tipo == 3) testo = _ram.Descrizioni.aree[9].descrizione;
+                                        // _tipo 0 and 3 have no column 12.
+                                        if (_tipo == 1 || _tipo == 2) testo = _ram.Descrizioni.aree[9].descrizione;
                                         break;
                                     case 13:
                                         // Pages 0 and 3 leave columns 13 and above blank.

@@ -187,6 +187,7 @@ namespace Centrale7
 
                     onvif10_device.DeviceClient My_Device_Client         = null;
                     My_Device_Client                                     = new onvif10_device.DeviceClient(MyBind, MyEndPointAddress_DEVICE);
+                    My_Device_Client.Endpoint.Behaviors.Add(new PasswordDigestBehavior(this.txtNomeUtente.Text, this.txtNomePassword.Text));
 
                     onvif10_device.GetCapabilitiesRequest req            = new onvif10_device.GetCapabilitiesRequest();
                     onvif10_device.GetCapabilitiesResponse response      = My_Device_Client.GetCapabilities(req);
@@ -304,6 +305,12 @@ namespace Centrale7
             // The toolbar is re-enabled before any parsing, since tsBrowse_Click disabled it and
             // the search result may fail to parse.
             this.toolStrip2.Enabled = true;
+            // A search that failed or was cancelled has no result: the camera list is kept.
+            if (e.Error != null || e.Cancelled)
+            {
+                this.Cursor = System.Windows.Forms.Cursors.Default;
+                return;
+            }
             // Sized to the number of endpoints and filled by endpoint index i. Skipped or
             // duplicate endpoints leave null slots, which the second loop ignores.
             vetListaOnvifDevices                                               = new string[ e.Result.Endpoints.Count ];
@@ -523,9 +530,9 @@ namespace Centrale7
                     System.Net.WebClient MyWebClient                    = new System.Net.WebClient();
                     System.Net.CredentialCache MyCredCache              = new System.Net.CredentialCache();
 
+                    this.OldIDTelecamera                                    = this.txtID.Text;
                     if (NomeUtente != "" && Password != "")
                     {
-                        this.OldIDTelecamera                                = this.txtID.Text;
                         // The cache holds the same credentials under several schemes, and
                         // WebClient answers with whichever scheme the camera's challenge asks for.
                         MyCredCache.Add(new Uri(url), "Digest", new System.Net.NetworkCredential(NomeUtente, Password));
@@ -1380,6 +1387,8 @@ namespace Centrale7
             {
                 this.Cursor = System.Windows.Forms.Cursors.Default;
             }
+
+            MyComm.ChiudiConnessione();
         }
 
         /// <summary>
@@ -1400,11 +1409,12 @@ namespace Centrale7
             try
             {
                 // invio richiesta di lettura delle telecamere ONVIF
+                iPredSel                                                       = -1;
                 if( !MyComm.LeggiXmlCamera( ref _RamGlobale, _DatiGlobali, ref this.toolStripProgressBar1 ))
                 {
                     this.toolStripProgressBar1.Visible                         = false;
-                    // iPredSel is not reset here, so the next selection change writes the editor
-                    // into whatever now sits at that index, as long as the index is within range.
+                    // iPredSel was reset before the read, so the next selection change never writes
+                    // the editor into whatever now sits at that index.
                     StructToForm();
                     System.Windows.Forms.MessageBox.Show(myLib.StringheFunct.CercaStringa(9421, _DatiGlobali.StringheGlobali, 105, true));
                     this.Cursor = System.Windows.Forms.Cursors.Default;

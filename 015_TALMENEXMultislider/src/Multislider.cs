@@ -464,12 +464,12 @@ namespace TALMENEX.Multislider
                     switch (i)
                     {
                         // Case 1 is tested before the NumeroIndici case. When only one marker is
-                        // in use, box 1 therefore takes nud2 as its upper limit, not MAX.
+                        // in use, case 1 therefore applies MAX as the upper limit itself.
                         case 1:
                             {
                                 numericUpDown1.Minimum = (decimal)0.0d;
                                 var NUDSucc = (NumericUpDown)(this.Controls.Find("nud" + Conversions.ToString(checked(i + 1)), true)[0]);
-                                numericUpDown1.Maximum = NUDSucc.Value;
+                                numericUpDown1.Maximum = NumeroIndici == 1 ? (decimal)MAX : NUDSucc.Value;
                                 break;
                             }
                         case var @case when @case == NumeroIndici:
@@ -544,7 +544,7 @@ namespace TALMENEX.Multislider
                 case var @case when @case == NumeroIndici:
                     {
                         Indice = (PictureBox)(this.Controls.Find("Indice" + Conversions.ToString(iIndice), true)[0]);
-                        var IndicePrec = (PictureBox)(this.Controls.Find("Indice" + Conversions.ToString(checked(iIndice - 1)), true)[0]);
+                        var IndicePrec = iIndice == 1 ? null : (PictureBox)(this.Controls.Find("Indice" + Conversions.ToString(checked(iIndice - 1)), true)[0]);
                         Barra = (Panel)(this.Controls.Find("Bar" + Conversions.ToString(iIndice), true)[0]);
                         BarSucc = (Panel)(this.Controls.Find("Bar" + Conversions.ToString(checked(iIndice + 1)), true)[0]);
                         loc.X = 77;
@@ -556,7 +556,7 @@ namespace TALMENEX.Multislider
                         loc.X = 77;
                         loc.Y = checked(Indice.Location.Y + (Indice.Height / 2));
                         Barra.Location = loc;
-                        Barra.Height = checked(IndicePrec.Location.Y - Indice.Location.Y);
+                        Barra.Height = checked((iIndice == 1 ? PictureBox1.Top + PictureBox1.Height - Indice.Height : IndicePrec.Location.Y) - Indice.Location.Y);
                         break;
                     }
 
@@ -651,14 +651,14 @@ namespace TALMENEX.Multislider
                 {
                     txt.Text = d.ToString("#.0");
                     // Assigning a value outside nud.Minimum..nud.Maximum throws. The catch then
-                    // falls back to the box's Minimum and shows that value instead.
+                    // clamps the value into the box's limits and shows that value instead.
                     nud.Value = (decimal)d;
                     BoundNud();
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    nud.Value = nud.Minimum;
+                    nud.Value = Math.Min(Math.Max((decimal)d, nud.Minimum), nud.Maximum);
                     txt.Text = nud.Value.ToString("#.0");
                     BoundNud();
                     ProjectData.ClearProjectError();
@@ -864,7 +864,7 @@ namespace TALMENEX.Multislider
             {
                 // Set before MuoviCursore writes nud.Value. The resulting nud_ValueChanged then
                 // sees the flag and does not move the marker a second time from the rounded value.
-                // nud_ValueChanged clears the flag again.
+                // The flag is cleared again after the call.
                 ScorriIndice = true;
                 int OFF = TrovaOffset(this);
                 Multislider M = this;
@@ -872,6 +872,7 @@ namespace TALMENEX.Multislider
                 // Panel1, which sits at 0,0 in this control. The same coordinate space is used by
                 // the marker Locations.
                 M.MuoviCursore((PictureBox)sender, checked(Control.MousePosition.Y - (OFF + Offset)), true);
+                ScorriIndice = false;
             }
         }
 

@@ -267,17 +267,17 @@ namespace Centrale7
                 pb1.Value = 1;
                 ret_err = write_d_d(pagina_dati, mappaRam.MAX_NUM_STRUCT_TELEFONO, mappaRam.eep_phone_number, mappaRam.MAX_NUM_STRUCT_TELEFONO, 255, 0, PortaSeriale, 0);
                 // The key page goes to its own address range after the phone page; its result
-                // lands in ret_err1 and does not affect what the method returns.
+                // lands in ret_err1 and both writes must succeed for the method to return true.
                 ret_err1 = write_d_d(pagina_dati_chiavi_cript, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT, mappaRam.eep_encrypted_key, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT, 255, 0, PortaSeriale, 0);
                 pb1.Value = 2;
                 pb1.Visible = false;
-                if (ret_err == 0)
+                if (ret_err == 0 && ret_err1 == 0)
                 {
                     return true;
                 }
                 else
                 {
-                    MessaggioErrore("{0x0213}", ret_err, 1);
+                    MessaggioErrore("{0x0213}", ret_err != 0 ? ret_err : ret_err1, 1);
                     return false;
                 }
             }
@@ -334,18 +334,18 @@ namespace Centrale7
 
                 pb1.Value = 1;
                 ret_err = write_d_d(pagina_dati, general.MAX_NUM_DATI_TELEFONO, mappaRam.eep_phone_number + quale * general.MAX_NUM_DATI_TELEFONO, general.MAX_NUM_DATI_TELEFONO, 255, 0, PortaSeriale, 0);
-                // The key write result is stored but never decides the return value or the error
-                // message; only the phone-entry write at the line above does.
+                // The key write result is checked together with the phone-entry write at the line
+                // above; both decide the return value and the error message.
                 ret_err1 = write_d_d(pagina_dati_chiavi_cript, general.MAX_NUM_DATI_CHIAVI_CRIPT, mappaRam.eep_encrypted_key + quale * general.MAX_NUM_DATI_CHIAVI_CRIPT, general.MAX_NUM_DATI_CHIAVI_CRIPT, 255, 0, PortaSeriale, 0);
                 pb1.Value = 2;
                 pb1.Visible = false;
-                if (ret_err == 0)
+                if (ret_err == 0 && ret_err1 == 0)
                 {
                     return true;
                 }
                 else
                 {
-                    MessaggioErrore("{0x0214}", ret_err, 1);
+                    MessaggioErrore("{0x0214}", ret_err != 0 ? ret_err : ret_err1, 1);
                     return false;
                 }
             }

@@ -293,14 +293,14 @@ namespace Centrale5
                 j = write_d_d(buffCrypt, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT, mappaRam.eep_encrypted_key, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT, 255, 0, PortaSeriale, 0);
                 pb1.Value = 2;
                 pb1.Visible = false;
-                // The outcome and the error message come from the phone-number write alone.
-                if (i == 0)
+                // Both writes decide the outcome; the message shows the first error.
+                if (i == 0 && j == 0)
                 {
                     fun_ret = true;
                 }
                 else
                 {
-                    MessaggioErrore("{0x0213}", i, 1);
+                    MessaggioErrore("{0x0213}", i != 0 ? i : j, 1);
                     fun_ret = false;
                 }
             }
@@ -365,13 +365,13 @@ namespace Centrale5
                 j = write_d_d(buffCrypt, general.MAX_NUM_DATI_CHIAVI_CRIPT, mappaRam.eep_encrypted_key + quale * general.MAX_NUM_DATI_CHIAVI_CRIPT, general.MAX_NUM_DATI_CHIAVI_CRIPT, 255, 0, PortaSeriale, 0);
                 pb1.Value = 2;
                 pb1.Visible = false;
-                if (i == 0)
+                if (i == 0 && j == 0)
                 {
                     fun_ret = true;
                 }
                 else
                 {
-                    MessaggioErrore("{0x0214}", i, 1);
+                    MessaggioErrore("{0x0214}", i != 0 ? i : j, 1);
                     fun_ret = false;
                 }
             }

@@ -609,7 +609,8 @@ namespace Centrale5
 	    {
 		indirizzoDisplay = dati[1] * 256 + dati[0];
 		ret = read_d_d(ref Display, 384, indirizzoDisplay, 384, 2, TTY, PortaSeriale, 0);
-		ret = read_d_d(ref Led, 1, 0x0758, 1, 2, TTY, PortaSeriale, 0);
+		if (ret == 0)
+		    ret = read_d_d(ref Led, 1, 0x0758, 1, 2, TTY, PortaSeriale, 0);
 	    }
 	    else
 		ret = 1;

@@ -26,7 +26,7 @@ namespace Centrale5
             // quotes are then stripped from the whole match rather than read from the group.
             string updatetimer = "update_period_sec ([0-9]+)";
             string username = @"username ([\w\d:#@%/;$()~_?\+-=\\\.,&]+)";
-            string password = @"password ([\w\d:#@%/;$()~_?\+-=\\\.,&]+)";
+            string password = @"password (\S+)";
             string dyndns_method = @"dyndns_system ([a-zA-Z0-9\@\.-_\-]+)";
             string domainname = @"alias ([\w\d:#@%/;$()~_?\+-=\\\.,&]+)";
             string server_name = @"server-name ([\w\d:#@%/;$()~_?\+-=\\\.,&]+)";

@@ -441,5 +441,45 @@ namespace IxraVex.Tests
             Assert.Equal("3600", letta.SmartLan.DynDNSRefresh.Trim());
             Assert.Empty(c7.messaggi);
         }
+
+        /// <summary>
+        /// Centrale7's LAN board written from its page (the write button, the board already read) over TCP/IP to
+        /// the board's FTP server (a stand-in on 127.0.0.1), then read back with the read button: the write ends
+        /// with no message and the DynDNS password, with symbols in it, shows again as written.
+        /// </summary>
+        [Fact]
+        public void Centrale7_SchedaScrittaERiletta()
+        {
+            string scheda = Scheda("attach/ingresso.jpg", "foto");
+            Directory.CreateDirectory(scheda + "/etc/httpd/conf");
+            File.WriteAllText(scheda + "/etc/httpd/conf/boa.conf", "Port 80\n");
+            Centrale7PageTests c7 = NuovaCentrale7();
+            c7.dati.CommSettings[7].TipoComm = 1;
+            c7.dati.CommSettings[7].IPAddress = "127.0.0.1";
+            c7.dati.CommSettings[7].UserNameTCP = "";
+            c7.dati.CommSettings[7].PasswordTCP = "prova";
+            c7.frm.IsReadSmartLan = true;
+            C7.Living_SmartLAN lan = c7.Apri<C7.Living_SmartLAN>("_SL_SMARTLAN");
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(lan, "txtIP").Text = "192.168.1.50";
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(lan, "txtSUBNET").Text = "255.255.255.0";
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(lan, "txtGATEWAY").Text = "192.168.1.1";
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(lan, "txtDNS").Text = "192.168.1.1";
+            Campo<TextBox>(lan, "txtNomeUtente").Text = "admin";
+            Campo<TextBox>(lan, "txtPassword").Text = "admin";
+            Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lan, "cmbTipoD1").Value = (byte)2;
+            Campo<TextBox>(lan, "txtDNSDominio").Text = "casa.prova.local";
+            Campo<TextBox>(lan, "txtDNSNomeUtente").Text = "anna";
+            Campo<TextBox>(lan, "txtDNSPassword").Text = "se$greta!";
+            Campo<NumericUpDown>(lan, "nudUpdateDNS").Value = 3600;
+            Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lan, "cmbTimeZone").SelectedIndex = 0;
+
+            Campo<ToolStripButton>(lan, "toolStripButton2").PerformClick();
+            Assert.Empty(c7.messaggi);
+            Assert.True(File.Exists(scheda + "/etc/inadyn.conf"));
+            Campo<TextBox>(lan, "txtDNSPassword").Text = "";
+            Campo<ToolStripButton>(lan, "toolStripButton1").PerformClick();
+            Assert.Empty(c7.messaggi);
+            Assert.Equal("se$greta!", Campo<TextBox>(lan, "txtDNSPassword").Text);
+        }
     }
 }

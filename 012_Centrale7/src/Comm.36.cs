@@ -44,8 +44,8 @@ namespace Centrale7
 
           progress_bar.Visible = true;
           progress_bar.Minimum = 0;
-          // Eleven steps match the increments below up to the final one after the reset.
-          progress_bar.Maximum = 11;
+          // Twelve steps match the increments below up to the final one after the reset.
+          progress_bar.Maximum = 12;
           progress_bar.Value = 0;
 
           #region DNS

@@ -104,7 +104,7 @@ namespace Centrale2
                 // becomes "".
                 string strupdate_period_sec = "update_period_sec ([0-9]+)";
                 string strusername = "username ([\\w\\d:#@%/;$()~_?\\+-=\\\\\\.,&]+)";
-                string strpassword = "password ([a-zA-Z0-9]+)";
+                string strpassword = "password (\\S+)";
                 string strtype = "dyndns_system ([a-zA-Z0-9\\@\\.-]+)";
                 string straliasname = "alias ([\\w\\d:#@%/;$()~_?\\+-=\\\\\\.,&]+)";
                 string strserver_name = "server-name ([\\w\\d:#@%/;$()~_?\\+-=\\\\\\.,&]+)";

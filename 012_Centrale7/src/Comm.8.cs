@@ -193,7 +193,7 @@ namespace Centrale7
             pb1.Value = 0;
 
             pb1.Value = 1;
-            r1 = read_d_d(buffer_opt, 6, mappaRam.eep_options, 5, 0xFF, 0, PortaSeriale, 0);
+            r1 = read_d_d(buffer_opt, 6, mappaRam.eep_options, 6, 0xFF, 0, PortaSeriale, 0);
             if (r1 == 0)
             {
                 // Same bit mapping as the 5.0 routine, plus bits 38 and 39 in byte 4 and bit 44 in

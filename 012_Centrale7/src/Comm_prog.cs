@@ -365,8 +365,8 @@ namespace Centrale7
 			pb1.Maximum = 2;
 			pb1.Value = 0;
 			pb1.Value = 1;
-			// Unlike the telephone methods, a failed read here only skips the bit updates. The
-			// writes after the update block are still sent.
+			// Unlike the telephone methods, a failed read here only skips the option writes. The
+			// other writes after the update block are still sent.
 			esitoOpzioni = read_d_d(opzioni, 3, mappaRam.eep_options, 3, 255, 0, PortaSeriale, 0);
 			if (esitoOpzioni == 0)
 			{
@@ -476,8 +476,8 @@ namespace Centrale7
 			pb1.Maximum = 2;
 			pb1.Value = 0;
 			pb1.Value = 1;
-			// The read result only decides whether the bits are updated. The other settings below
-			// are written either way.
+			// The read result only decides whether the option bytes are written. The other settings
+			// below are written either way.
 			esitoOpzioni = read_d_d(opzioni, 5, mappaRam.eep_options, 5, 255, 0, PortaSeriale, 0);
 			if (esitoOpzioni == 0)
 			{

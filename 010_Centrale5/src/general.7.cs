@@ -48,13 +48,13 @@ namespace Centrale5
 						if (i>=0 && i<5)												// primi 5 terminali del cs
 							descr.logici[i].descrizione = myLib.StringheFunct.CercaStringa(9301,datiglob.StringheGlobali,100,true) + " T" + (Convert.ToInt32(i+1)).ToString("00");
 						else if (i>=5 && i<MAX_NUM_TERMINALI_LOGICI)					// terminali espansione espansione 
-							descr.logici[i].descrizione = myLib.StringheFunct.CercaStringa(9301,datiglob.StringheGlobali,101,true) + " " + (Convert.ToInt32((i- SIZE_DATAMESS)/ 5 + 1)).ToString("00") + " T" + (Convert.ToInt32((i -5)% 5 + 1)).ToString("00");						
+							descr.logici[i].descrizione = myLib.StringheFunct.CercaStringa(9301,datiglob.StringheGlobali,101,true) + " " + (Convert.ToInt32((i -5)/ 5 + 1)).ToString("00") + " T" + (Convert.ToInt32((i -5)% 5 + 1)).ToString("00");						
 						break;
 					case 0:// THINCLASS
 						if (i>=0 && i<5)												// primi 5 terminali del cs
 							descr.logici[i].descrizione = myLib.StringheFunct.CercaStringa(9301,datiglob.StringheGlobali,100,true) + " T" + (Convert.ToInt32(i+1)).ToString("00");
 						else if (i>=5 && i<MAX_NUM_TERMINALI_LOGICI)					// terminali espansione
-							descr.logici[i].descrizione = myLib.StringheFunct.CercaStringa(9301,datiglob.StringheGlobali,101,true) + " " + (Convert.ToInt32((i- SIZE_DATAMESS)/ 5 + 1)).ToString("00") + " T" + (Convert.ToInt32((i -5)% 5 + 1)).ToString("00");
+							descr.logici[i].descrizione = myLib.StringheFunct.CercaStringa(9301,datiglob.StringheGlobali,101,true) + " " + (Convert.ToInt32((i -5)/ 5 + 1)).ToString("00") + " T" + (Convert.ToInt32((i -5)% 5 + 1)).ToString("00");
 						break;
 					// For example, i=10 gives module 01 T01, i=14 gives 01 T05 and i=15 gives 02
 					// T01, because each expansion module carries five terminals.

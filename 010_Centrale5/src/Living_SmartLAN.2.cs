@@ -193,6 +193,8 @@ namespace Centrale5
                 AbilitaDisabilitaOperazioni(Operazione.SbloccaOperazioni);
 
                 Cursor = Cursors.Default;
+
+                MessageBox.Show(StringheFunct.CercaStringa(9421, _DatiGlobali.StringheGlobali, 105));
             }
 
             // Reached after both success and a caught exception, so the connection is always

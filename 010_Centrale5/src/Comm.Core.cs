@@ -668,9 +668,9 @@ namespace Centrale5
                 ts = DateTime.Now - d1;
 
                 // The loop ends either when the read of 0x4000 returns 0 or when this elapsed-time
-                // check triggers. The check uses the Seconds component of the TimeSpan and
-                // compares it with 50.
-                if (ts.Seconds >= 50)
+                // check triggers. The check uses the total elapsed seconds of the TimeSpan and
+                // compares them with 50.
+                if (ts.TotalSeconds >= 50)
                 {
                     ciclo = true;
                 }

@@ -183,10 +183,12 @@ namespace Centrale5
                     Nak = write_d_sl(ref arr, pag, mappaRam.eep_sl_param_req_credit, pag, 255, 0, PortaSeriale, 0);
                 }
 
-                arr[x] = _ram.altripar.LimiteCredito;
-                pb1.Value++;
-
-                Nak = write_d_sl(ref arr, pag, mappaRam.eep_sl_TEMP_REQ_CREDIT, pag, 255, 0, PortaSeriale, 0);
+                if (Nak == 0)
+                {
+                    arr = new byte[1];
+                    arr[0] = _ram.altripar.LimiteCredito;
+                    Nak = write_d_sl(ref arr, 1, mappaRam.eep_sl_LIMITE_CREDITO, 1, 255, 0, PortaSeriale, 0);
+                }
                 if (Nak == 0)
                 {
                     pb1.Visible = false;

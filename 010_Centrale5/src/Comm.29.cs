@@ -136,6 +136,7 @@ namespace Centrale5
                 else if (errore_ter_descr != (byte)Result.LETTURA_OK) MessaggioErrore("{0x0222}", errore_ter_descr, 0);
                 else if (errore_zone != (byte)Result.LETTURA_OK) MessaggioErrore("{0x0223}", errore_zone, 0);
                 else if (errore_uscite_fisse != (byte)Result.LETTURA_OK) MessaggioErrore("{0x0224}", errore_uscite_fisse, 0);
+                else if (errore_uscite_descr != (byte)Result.LETTURA_OK) MessaggioErrore("{0x0736}", errore_uscite_descr, 0);
                 pb1.Visible = false;
                 return false;
             }
@@ -257,6 +258,7 @@ namespace Centrale5
                 else if (errore_ter_descr != (byte)Result.LETTURA_OK) MessaggioErrore("{0x0227}", errore_ter_descr, 0);
                 else if (errore_zone != (byte)Result.LETTURA_OK) MessaggioErrore("{0x0228}", errore_zone, 0);
                 else if (errore_uscite_fisse != (byte)Result.LETTURA_OK) MessaggioErrore("{0x0229}", errore_uscite_fisse, 0);
+                else if (errore_uscite_descr != (byte)Result.LETTURA_OK) MessaggioErrore("{0x0736}", errore_uscite_descr, 0);
                 pb1.Visible = false;
                 return false;
             }

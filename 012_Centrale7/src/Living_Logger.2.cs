@@ -155,13 +155,13 @@ namespace Centrale7
 			tbLoad.Enabled = _Cliente.Seriale>0;
 			tbElimina.Enabled = _Cliente.Seriale>0;
 			
+				int riga=0;
 				if (_Cliente.Firmware.Substring(0,3)=="6.0") 
 				{
-					// The loop runs over grid rows but indexes _ram.logger with the same i, so row
-					// i must still be the row built from logger entry i; this holds only because
-					// sorting was cleared before the rows were added and is cleared again here,
-					// and it assumes every skipped 0xFF entry lies after the used ones.
-					for (int i=0;i<ultraGrid1.Rows.Count; i++) 
+					// The loop runs over the logger entries as the fill did, and riga counts the
+					// rows, so each used entry colours the row built from it; this holds because
+					// sorting was cleared before the rows were added and is cleared again here.
+					for (int i=0;i<_ram.logger.Length; i++) 
 					{
 						if(_ram.logger[i].logger_type.data!=0xFF)
 						{
@@ -176,13 +176,13 @@ namespace Centrale7
 	
 							stat=(byte)(((byte)_ram.logger[i].logger_type.data)&0x7F);
 							//Recupero la riga dall'evento estratto dall'Index
-							ultraGrid1.Rows[i].Cells[6].Appearance.ForeColor=ColoraCategoria51((byte)stat);
+							ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor=ColoraCategoria51((byte)stat);
 						}
 					}
 				}
 				else if (_Cliente.Firmware.Substring(0,3)=="5.1") 
 				{
-					for (int i=0;i<ultraGrid1.Rows.Count; i++) 
+					for (int i=0;i<_ram.logger.Length; i++) 
 					{
 						if(_ram.logger[i].logger_type.data!=0xFF)
 						{
@@ -194,13 +194,13 @@ namespace Centrale7
 	
 							stat=(byte)(((byte)_ram.logger[i].logger_type.data)&0x7F);
 							//Recupero la riga dall'evento estratto dall'Index
-							ultraGrid1.Rows[i].Cells[6].Appearance.ForeColor=ColoraCategoria51((byte)stat);
+							ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor=ColoraCategoria51((byte)stat);
 						}
 					}
 				}
 				else if (_Cliente.Firmware.Substring(0,3)=="5.0") 
 				{
-					for (int i=0;i<ultraGrid1.Rows.Count; i++) 
+					for (int i=0;i<_ram.logger.Length; i++) 
 					{
 						if(_ram.logger[i].logger_type.data!=0xFF)
 						{
@@ -212,13 +212,13 @@ namespace Centrale7
 	
 							stat=(byte)(((byte)_ram.logger[i].logger_type.data)&0x7F);
 							//Recupero la riga dall'evento estratto dall'Index
-							ultraGrid1.Rows[i].Cells[6].Appearance.ForeColor=ColoraCategoria50((byte)stat);
+							ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor=ColoraCategoria50((byte)stat);
 						}
 					}
 				}
 				else if (_Cliente.Firmware.Substring(0,3)=="4.0") 
 				{
-					for (int i=0;i<ultraGrid1.Rows.Count; i++) 
+					for (int i=0;i<_ram.logger.Length; i++) 
 					{
 						if(_ram.logger[i].logger_type.data!=0xFF)
 						{
@@ -230,13 +230,13 @@ namespace Centrale7
 	
 							stat=(byte)(((byte)_ram.logger[i].logger_type.data)&0x7F);
 							//Recupero la riga dall'evento estratto dall'Index
-							ultraGrid1.Rows[i].Cells[6].Appearance.ForeColor=ColoraCategoria40((byte)stat);
+							ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor=ColoraCategoria40((byte)stat);
 						}
 					}
 				}
 				else if (_Cliente.Firmware.Substring(0,3)=="3.0") 
 				{
-					for (int i=0;i<ultraGrid1.Rows.Count; i++) 
+					for (int i=0;i<_ram.logger.Length; i++) 
 					{
 						if(_ram.logger[i].logger_type.data!=0xFF)
 						{
@@ -248,13 +248,13 @@ namespace Centrale7
 	
 							stat=(byte)(((byte)_ram.logger[i].logger_type.data)&0x7F);
 							//Recupero la riga dall'evento estratto dall'Index
-							ultraGrid1.Rows[i].Cells[6].Appearance.ForeColor=ColoraCategoria30((byte)stat);
+							ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor=ColoraCategoria30((byte)stat);
 						}
 					}
 				}
 				else
 				{
-					for (int i=0;i<ultraGrid1.Rows.Count; i++) 
+					for (int i=0;i<_ram.logger.Length; i++) 
 					{
 						if(_ram.logger[i].logger_type.data!=0xFF)
 						{
@@ -266,12 +266,12 @@ namespace Centrale7
 	
 							stat=(byte)(((byte)_ram.logger[i].logger_type.data)&0x7F);
 							//Recupero la riga dall'evento estratto dall'Index
-							ultraGrid1.Rows[i].Cells[6].Appearance.ForeColor=ColoraCategoria((byte)stat);
+							ultraGrid1.Rows[riga++].Cells[6].Appearance.ForeColor=ColoraCategoria((byte)stat);
 						}
 					}
 				}
 					// Sorting by "num" is added only after the colours are set, because while any
-					// sort is active Rows[i] would no longer match logger entry i.
+					// sort is active the rows would no longer follow the logger entries.
 					ultraGrid1.DisplayLayout.Bands[0].SortedColumns.Add("num",true);	//sempre in ordine crescente	
 		}
 

@@ -1268,7 +1268,8 @@ return true;
                     var = BitConverter.ToUInt64(work, 0);
                 }
                 else
-                
+                    return false;
+
                 // Sets, never clears, the bit for this expander. quale is cast to byte, so it must
                 // be below 64 to map to a mask bit.
                 var = general.SetBit64(var, (byte)quale, true);

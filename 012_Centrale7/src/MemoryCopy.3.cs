@@ -825,8 +825,6 @@ namespace Centrale7
                 iRis0 = write_d_d(_opz, 2, mappaRam.eep_options, 2, 0xFF);
             iRis1 = write_d_d(_ibus_baud, 1, mappaRam.eep_bus_baudrate, 1, 0xFF);
             iRis2 = write_d_d(_rit, 1, mappaRam.eep_delay_fault_ac, 1, 0xFF);
-            // iRis3 and iRis4 are not part of the final check. A failed write of the
-            // periodic-event time therefore does not make the result false.
             iRis4 = write_d_d(_dataEP, 4, mappaRam.eep_evt_periodico, 4, 0xFF);
             iRis5 = write_d_d(_tev, 2, mappaRam.eep_periodicita, 2, 0xFF);
             _vol_tele[0] = _ram.Centrale.VolumeTelefono;
@@ -864,7 +862,7 @@ namespace Centrale7
                     { break; }
             }
 
-            if (iRis0 == 0 && iRis1 == 0 && iRis2 == 0 && iRis5 == 0 && iRis6 == 0 && iRis7 == 0 && iRis8 == 0)
+            if (iRis0 == 0 && iRis1 == 0 && iRis2 == 0 && iRis4 == 0 && iRis5 == 0 && iRis6 == 0 && iRis7 == 0 && iRis8 == 0)
             {
                 return true;
             }

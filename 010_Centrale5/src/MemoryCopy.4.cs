@@ -322,7 +322,7 @@ namespace Centrale5
 
             // A single & evaluates every term, and any write that did not return 0 makes the whole
             // method return false.
-            if (ret == 0 & ret2 == 0 & ret5 == 0 & ret7 == 0 & ret12 == 0 & ret14 == 0 & ret15 == 0)
+            if (ret == 0 & ret2 == 0 & ret5 == 0 & ret6 == 0 & ret7 == 0 & ret12 == 0 & ret14 == 0 & ret15 == 0)
             {
                 return true;
             }
@@ -414,7 +414,7 @@ namespace Centrale5
             temp21 = BitConverter.GetBytes(_ram.Centrale.guasti_non_pronto);
             ret17 = write_d_d(temp21, 2, mappaRam.eep_guasti_non_pronto, 2);
 
-            if (ret == 0 & ret2 == 0 & ret5 == 0 & ret7 == 0 & ret12 == 0 & ret14 == 0 & ret15 == 0 & ret16 == 0 & ret17 == 0)
+            if (ret == 0 & ret2 == 0 & ret5 == 0 & ret6 == 0 & ret7 == 0 & ret12 == 0 & ret14 == 0 & ret15 == 0 & ret16 == 0 & ret17 == 0)
             {
                 return true;
             }
@@ -517,7 +517,7 @@ namespace Centrale5
             
 
 
-            if (ret == 0 & ret2 == 0 & ret5 == 0 & ret7 == 0 & ret12 == 0 & ret14 == 0 & ret15 == 0 & ret16 == 0 & ret17 == 0 & ret18 == 0)
+            if (ret == 0 & ret2 == 0 & ret5 == 0 & ret6 == 0 & ret7 == 0 & ret12 == 0 & ret14 == 0 & ret15 == 0 & ret16 == 0 & ret17 == 0 & ret18 == 0)
             {
                 return true;
             }

@@ -239,6 +239,7 @@ namespace Centrale7
                             case 1: len = 16; break;
                             case 2: len = 24; break;
                             case 3: len = 32; break;
+                            default: len = 0; break;
                         }
                         // Key slots are 32 bytes apart whatever the level, so entry 3 starts at
                         // byte 96. At level 2 its key takes bytes 96..119 and the rest of the slot

@@ -359,8 +359,7 @@ namespace Centrale5
 						// Criptazione
 						_ram.NumeriTel[t].data.criptazione = buf[t * MAX_NUM_DATI_TELEFONO + MAX_NUM_CIFRE_TELEFONO + 8 + 1];
 
-						// Key length follows the encryption type. Any other value keeps keyLength
-						// from the previous entry, and it starts at 0.
+						// Key length follows the encryption type. Any other value reads no key.
 						switch (_ram.NumeriTel[t].data.criptazione)
                         {
 							case (byte)Enums.SIA_Type_Of_Crypt.NO:
@@ -374,6 +373,9 @@ namespace Centrale5
 								break;
 							case (byte)Enums.SIA_Type_Of_Crypt.AES_256:
 								keyLength = 32;
+								break;
+							default:
+								keyLength = 0;
 								break;
 						}
 						// Keys sit in 32-byte slots, one per entry. Only the first keyLength bytes

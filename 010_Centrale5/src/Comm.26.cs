@@ -268,9 +268,8 @@ namespace Centrale5 {
             byte ea = 0xFF;
             // The key is decoded as ASCII text from the raw key bytes.
             System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
-            // ri is the key length in characters for the stored encryption type. It is declared
-            // once for the whole method, so a type outside 0 to 3 leaves the value set by an
-            // earlier entry.
+            // ri is the key length in characters for the stored encryption type. A type outside
+            // 0 to 3 reads no key.
             int ri = 0;
 
             // PORTA Valida?
@@ -332,6 +331,9 @@ namespace Centrale5 {
                                 break;
                             case 3:
                                 ri = 32;
+                                break;
+                            default:
+                                ri = 0;
                                 break;
                         }
                         // In bulk mode the key for entry i starts at i * 32. For example, entry 2

@@ -199,6 +199,9 @@ namespace Centrale5
 							case 3:
 								chrs = 32;
 								break;
+							default:
+								chrs = 0;
+								break;
 						}
 						// Each record owns a 32-byte slot in the key table; for example, record
 						// 2's key starts at byte 64, and only the first chrs bytes are decoded as
@@ -393,6 +396,9 @@ namespace Centrale5
 								break;
 							case 3:
 								chrs = 32;
+								break;
+							default:
+								chrs = 0;
 								break;
 						}
 						_ram.NumeriTel[j].data.chiave = qq.GetString(brr, j * 32, chrs);

@@ -75,8 +75,8 @@ namespace Centrale5
                     break;
             }
 
-            nudRitRete.Value = _ram.Centrale.ritardo_rete_OFF;
-            nudRitBatteriaBassa.Value = _ram.Centrale.ritardo_batt_bassa;
+            nudRitRete.Value = Math.Min(_ram.Centrale.ritardo_rete_OFF, nudRitRete.Maximum);
+            nudRitBatteriaBassa.Value = Math.Min(_ram.Centrale.ritardo_batt_bassa, nudRitBatteriaBassa.Maximum);
             dataora.DateTime = _ram.Centrale.DataOra;
 
             // The combo always starts at this PC's local zone, not the zone stored in the panel,
@@ -242,8 +242,8 @@ namespace Centrale5
                     break;
             }
 
-            nudRitRete.Value = _ram.Centrale.ritardo_rete_OFF;
-            nudRitBatteriaBassa.Value = _ram.Centrale.ritardo_batt_bassa;
+            nudRitRete.Value = Math.Min(_ram.Centrale.ritardo_rete_OFF, nudRitRete.Maximum);
+            nudRitBatteriaBassa.Value = Math.Min(_ram.Centrale.ritardo_batt_bassa, nudRitBatteriaBassa.Maximum);
             dataora.DateTime = _ram.Centrale.DataOra;
 
             cmbTimeZone.Value = TimeZoneInfo.Local.Id;
@@ -384,8 +384,8 @@ namespace Centrale5
                     break;
             }
 
-            nudRitRete.Value = _ram.Centrale.ritardo_rete_OFF;
-            nudRitBatteriaBassa.Value = _ram.Centrale.ritardo_batt_bassa;
+            nudRitRete.Value = Math.Min(_ram.Centrale.ritardo_rete_OFF, nudRitRete.Maximum);
+            nudRitBatteriaBassa.Value = Math.Min(_ram.Centrale.ritardo_batt_bassa, nudRitBatteriaBassa.Maximum);
             dataora.DateTime = _ram.Centrale.DataOra;
             // Firmware up to 5.0 has a single periodic event, read from DataOraEP and
             // t_ev_periodico, not from the four-entry arrays.

@@ -812,8 +812,7 @@ namespace Centrale5
             try
             {
                 // The key is "start-end", for example Inizio 2 and Fine 4 give "2-4". A pair with
-                // no case, such as one with a 0 or a 6, leaves BuffMsgDST untouched and returns 0.
-                // A managed exception returns 1.
+                // no case, such as one with a 0 or a 6, returns 1. A managed exception returns 1.
                 switch (sConta)
                 {
                     case "1-1":
@@ -855,9 +854,8 @@ namespace Centrale5
                         ris1 = transfer_message_fm_1_to_2(BuffMsgSRC, tmp, MyPathBytes);
                         ris2 = transfer_message_fm_2_to_3(tmp, tmp, MyPathBytes);
                         ris3 = transfer_message_fm_3_to_4(tmp, tmp, MyPathBytes);
-                        // The 4-to-5 result overwrites the 3-to-4 result in ris3. Only the last
-                        // two stages' codes, together with ris1 and ris2, decide the outcome.
-                        ris3 = transfer_message_fm_4_to_5(tmp, BuffMsgDST, MyPathBytes);
+                        // The 4-to-5 result is combined with the 3-to-4 result in ris3.
+                        ris3 |= transfer_message_fm_4_to_5(tmp, BuffMsgDST, MyPathBytes);
                         if (ris1 == 0 & ris2 == 0 & ris3 == 0)
                             res = 0;
                         else
@@ -895,8 +893,8 @@ namespace Centrale5
                         //Da 2.00 a 5.00
                         ris1 = transfer_message_fm_2_to_3(BuffMsgSRC, tmp, MyPathBytes);
                         ris2 = transfer_message_fm_3_to_4(tmp, tmp, MyPathBytes);
-                        ris2 = transfer_message_fm_4_to_5(tmp, BuffMsgDST, MyPathBytes);
-                        if (ris1 == 0 & ris2 == 0)
+                        ris3 = transfer_message_fm_4_to_5(tmp, BuffMsgDST, MyPathBytes);
+                        if (ris1 == 0 & ris2 == 0 & ris3 == 0)
                             res = 0;
                         else
                             res = 1;
@@ -928,9 +926,7 @@ namespace Centrale5
                     case "3-5":
                         //Da 3.00 a 5.00
                         res = transfer_message_fm_3_to_4(BuffMsgSRC, tmp, MyPathBytes);
-                        // res is overwritten, so only the 4-to-5 stage's return code is reported
-                        // for a 3-to-5 conversion.
-                        res = transfer_message_fm_4_to_5(tmp, BuffMsgDST, MyPathBytes);
+                        res |= transfer_message_fm_4_to_5(tmp, BuffMsgDST, MyPathBytes);
                         break;
                     case "4-1":
                         //Da 4.00 a 1.00 = Azzera scheda
@@ -996,6 +992,9 @@ namespace Centrale5
                         for (int i = 0; i < BuffMsgSRC.Length; i++)
                             BuffMsgDST[i] = BuffMsgSRC[i];
                         res = 0;
+                        break;
+                    default:
+                        res = 1;
                         break;
                 }
 

@@ -778,6 +778,7 @@ namespace Centrale5
             catch
             {
                 this.Cursor = Cursors.Default;
+                tabPages.Enabled = true;
             }
         }
 

@@ -779,6 +779,7 @@ namespace Centrale7
             catch
             {
                 this.Cursor = Cursors.Default;
+                tabPages.Enabled = true;
             }
         }
 

@@ -567,10 +567,11 @@ namespace Centrale5
 					if (!myComm.LeggiRevisioneFirmwareNoMsg(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore))
 					{
 						Cursor = System.Windows.Forms.Cursors.Default;
+						tabPages.Enabled = true;
 						return;
 					}
-					// tabPages stays disabled if LeggiDisplay throws, because the catch only
-					// restores the cursor.
+					// If LeggiDisplay throws, the catch restores the cursor and re-enables
+					// tabPages.
 					Byte Res = myComm.LeggiDisplay(ref Display, ref Led, TTY);
 					Cursor = System.Windows.Forms.Cursors.Default;
 					// Redraw only on result 0, so a failed read leaves the previous picture in
@@ -583,6 +584,7 @@ namespace Centrale5
 			catch
 			{
 				Cursor = System.Windows.Forms.Cursors.Default;
+				tabPages.Enabled = true;
 			}
         }
         /// <summary>
@@ -1068,14 +1070,14 @@ namespace Centrale5
 							if (pbBuffer.Value > 0)
 							pbBuffer.Value -= 1;
 
-							// The next-to-last slot is never refilled by the shift: with a
-							// 100-byte temp, BufferTasti[Length-2] keeps its old value and the
-							// last slot is not touched, so a full buffer can replay a key.
+							// The shift refills every slot from the one after it and the last
+							// slot is set to 255, so no queued key is sent twice.
 							BufferTasti.CopyTo(temp, 0);
 							// Dequeue by shifting left one place; the front slot was already set
 							// to 255 so an empty queue stays 255 throughout.
-							for (int i = 0; i < BufferTasti.Length - 2; i++)
+							for (int i = 0; i < BufferTasti.Length - 1; i++)
 								BufferTasti[i] = temp[i + 1];
+							BufferTasti[BufferTasti.Length - 1] = 255;
 
 
 						}

@@ -758,6 +758,7 @@ namespace Centrale5
                     if (!(myComm.LeggiRevisioneFirmwareNoMsg(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore)))
                     {
                         this.Cursor = Cursors.Default;
+                        tabPages.Enabled = true;
                         return;
                     }
 
@@ -1284,12 +1285,12 @@ namespace Centrale5
                                 pbBuffer.Value -= 1;
 
                             // The queue shifts left by copying through TmpBuff. TmpBuff has 100
-                            // slots, so BufferTasti must not be longer than 100. The loop stops at
-                            // Length-2, so the last slot keeps its old value and is not reset to
-                            // 255.
+                            // slots, so BufferTasti must not be longer than 100. Every slot moves
+                            // down one place, and the last slot is reset to 255.
                             BufferTasti.CopyTo(TmpBuff, 0);
-                            for (int k = 0; k < (BufferTasti.Length - 2); k++)
+                            for (int k = 0; k < (BufferTasti.Length - 1); k++)
                                 BufferTasti[k] = TmpBuff[k + 1];
+                            BufferTasti[BufferTasti.Length - 1] = 255;
                         }
 
                         // The semaphore is released even when the firmware check fails. In that

@@ -403,7 +403,7 @@ namespace Centrale5
                         pbField.Image = imageList8.Images[0];
                     else if (Info.Campo >= 1 & Info.Campo <= 20)
                         pbField.Image = imageList8.Images[1];
-                    else if (Info.Campo >= 21 & Info.Campo <= MAX_NUM_EXPANDER)
+                    else if (Info.Campo >= 21 & Info.Campo <= 40)
                         pbField.Image = imageList8.Images[2];
                     else if (Info.Campo >= 41 & Info.Campo <= 60)
                         pbField.Image = imageList8.Images[3];

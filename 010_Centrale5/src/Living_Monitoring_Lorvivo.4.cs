@@ -306,7 +306,7 @@ namespace Centrale5
                         pbField.Image = imageList8.Images[0];
                     else if (_infoDevice.Campo >= 1 & _infoDevice.Campo <= 20)
                             pbField.Image = imageList8.Images[1];
-                    else if (_infoDevice.Campo >= 21 & _infoDevice.Campo <= MAX_NUM_EXPANDER)
+                    else if (_infoDevice.Campo >= 21 & _infoDevice.Campo <= 40)
                         pbField.Image = imageList8.Images[2];
                     else if (_infoDevice.Campo >= 41 & _infoDevice.Campo <= 60)
                         pbField.Image = imageList8.Images[3];

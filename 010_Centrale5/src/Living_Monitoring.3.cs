@@ -85,6 +85,7 @@ namespace Centrale5
                     // RemoveByKey removes the first child with this name. The cast above throws if
                     // a control of another type carries the same name.
                     this.GrpSirene.Controls.RemoveByKey(pictureBox.Name);
+                    pictureBox.Dispose();
                 }
             }
         }

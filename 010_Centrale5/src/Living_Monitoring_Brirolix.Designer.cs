@@ -343,6 +343,7 @@ namespace Centrale5
 				{//esiste
 					p = (PictureBox)sTmp[0];
 					GrpSirene.Controls.RemoveByKey(p.Name);
+					p.Dispose();
 				}
 			}
 		}

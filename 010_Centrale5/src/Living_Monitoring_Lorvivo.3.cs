@@ -86,6 +86,7 @@ namespace Centrale5
                     // Only the first match is removed, by its name. If no such image exists,
                     // nothing happens, so the call can be repeated safely.
                     GrpSirene.Controls.RemoveByKey(img.Name);
+                    img.Dispose();
                 }
             }
         }

@@ -85,6 +85,7 @@ namespace Centrale7
                     // RemoveByKey removes the first child with this name. The cast above throws if
                     // a control of another type carries the same name.
                     this.GrpSirene.Controls.RemoveByKey(pictureBox.Name);
+                    pictureBox.Dispose();
                 }
             }
         }

@@ -57,7 +57,7 @@ namespace Centrale5
                 {
                     strDevErrors = myLib.StringheFunct.CercaStringa(9373, _DatiGlobali.StringheGlobali, 144);
                     // Se il device è scomparso
-                    if (myLib.general.IsBitSet16(_ram.DevScomparsi.Tastiere, System.Convert.ToByte(i)))
+                    if (myLib.general.IsBitSet16(_ram.DevScomparsi.Sirene, System.Convert.ToByte(i)))
                     {
                         _pbIS.Image = imageList6.Images[26];
                         _lblIS_2.ForeColor = Color.Red;

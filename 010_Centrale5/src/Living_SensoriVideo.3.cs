@@ -239,7 +239,7 @@ namespace Centrale5
                         // without a closing ")" still loses its last character: "Allarme (zona 3)"
                         // gives "zona 3".
                         text3 = ((array.Length <= 1) ? ueeventi.Rows[i].GetCellValue(1).ToString() : ((array[array.Length - 1].Substring(array[array.Length - 1].Length - 1, 1) != ")") ? array[array.Length - 1].Substring(0, array[array.Length - 1].Length - 1).Trim() : array[array.Length - 1].Substring(0, array[array.Length - 1].Length - 1).Trim()));
-                        obj.Items.Add(text2, text3);
+                        obj.Items.Add(Convert.ToInt32(text2), text3);
                     }
                 }
             }
@@ -462,7 +462,7 @@ namespace Centrale5
                         // firmware, so the "no category" entry at index 0 is used.
                         ultraComboEditor.SelectedIndex = 0;
                     }
-                    ultraComboEditor2.Value = _ram.SensoriVideo[_NSensore].video_events[i].num_evento;
+                    ultraComboEditor2.Value = Convert.ToInt32(_ram.SensoriVideo[_NSensore].video_events[i].num_evento);
                     // If the stored event is not in the filled list, the category falls back to
                     // 65535, which repopulates the event combo with the single "none" entry.
                     if (ultraComboEditor2.Value == null)

@@ -622,9 +622,8 @@ namespace Centrale5
                     display3.RefreshDisplay();
 
                     LinearTamper.RefreshValue(TRSirena.Tamper);
-                    // The SX bar receives the DX reading and the DX bar the SX reading.
-                    LinearFoamSX.RefreshValue(TRSirena.FoamDX);
-                    LinearFoamDX.RefreshValue(TRSirena.FoamSX);
+                    LinearFoamSX.RefreshValue(TRSirena.FoamSX);
+                    LinearFoamDX.RefreshValue(TRSirena.FoamDX);
 
 
                     if (!disable) timer1.Start();       // Fa partire il timer..

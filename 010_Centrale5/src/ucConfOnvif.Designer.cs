@@ -257,9 +257,9 @@ namespace Centrale5
                 {
                     System.Net.WebClient Client = new System.Net.WebClient();
                     System.Net.CredentialCache myCache = new System.Net.CredentialCache();
+                    OldIDTelecamera = txtID.Text;
                     if (NomeUtente != "" && Password != "")
                     {
-                        OldIDTelecamera = txtID.Text;
                         myCache.Add(new Uri(url), "Digest", new System.Net.NetworkCredential(NomeUtente, Password));
                         myCache.Add(new Uri(url), "Basic", new System.Net.NetworkCredential(NomeUtente, Password));
                         myCache.Add(new Uri(url), "NTLM", new System.Net.NetworkCredential(NomeUtente, Password));
@@ -736,6 +736,11 @@ namespace Centrale5
             string sChiave = "";
             System.ServiceModel.Channels.CustomBinding MyBind = null;
             toolStrip2.Enabled = true;
+            if (e.Error != null || e.Cancelled)
+            {
+                this.Cursor = Cursors.Default;
+                return;
+            }
             ListaEndpoint = new string[e.Result.Endpoints.Count];
             general.t_telecamere_onvif[] Telecamere_Onvif_Sorg;
             try
@@ -1793,7 +1798,7 @@ namespace Centrale5
             {
                 this.Cursor = Cursors.Default;
             }
-
+            hhhComm.ChiudiConnessione();
         }
 
         private void tsRicevi_Click(object sender, EventArgs e)
@@ -1803,6 +1808,7 @@ namespace Centrale5
             Comm hhhComm = new Comm(_RamGlobale, _DatiGlobali, _Cliente);
             try
             {
+                 iPredSel = -1;
                  if (hhhComm.LeggiXmlCamera(ref _RamGlobale, _DatiGlobali, ref toolStripProgressBar1) != true)
                 {
                     toolStripProgressBar1.Visible = false;

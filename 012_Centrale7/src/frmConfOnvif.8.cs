@@ -516,6 +516,7 @@ namespace Centrale7
           int VelZoom;
 
           MyOnvifDeviceClient = new onvif10_device.DeviceClient(MyBind, MyEndPointAddress_DEVICE);
+          MyOnvifDeviceClient.Endpoint.Behaviors.Add(My_PTZ_Client.Endpoint.Behaviors.Find<PasswordDigestBehavior>());
           onvif10_device.GetCapabilitiesRequest CapabilitiesRequest = new onvif10_device.GetCapabilitiesRequest();
           onvif10_device.GetCapabilitiesResponse CapabilitiesResponse = MyOnvifDeviceClient.GetCapabilities(CapabilitiesRequest);
           onvif.services.PTZCapabilities PTZCapabilities = CapabilitiesResponse.Capabilities.ptz;

@@ -631,7 +631,10 @@ namespace Centrale7
 		                switch (Convert.ToInt32(ucTipoTastiera.Value))
 		                {
 		                    case (int) TipoTastierePerMappe.VIKINGCOM:
-		                        _ram.tastiere[_TASTIERE[0]].TipoTastiera = (int) TipoTastierePerMappe.VIKINGCOM;
+		                        // A stored built-in touch type also shows as 0 and is kept.
+		                        if (_ram.tastiere[_TASTIERE[0]].TipoTastiera != (byte)Tastiera.TipoTastiera.touch_builtIn_verde &&
+		                            _ram.tastiere[_TASTIERE[0]].TipoTastiera != (byte)Tastiera.TipoTastiera.touch_builtIn_bianca)
+		                            _ram.tastiere[_TASTIERE[0]].TipoTastiera = (int) TipoTastierePerMappe.VIKINGCOM;
 		                        break;
 		                    case (int) TipoTastierePerMappe.ALIENCS:
 		                        // For this type, the model combo picks S or G. Any other index

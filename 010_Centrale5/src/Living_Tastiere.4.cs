@@ -128,7 +128,9 @@ private void formToStruct(byte tast)
         {
             case 0:
                 //msti
-                _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)EnumTipoTastiera.MAPPE;
+                // Stored types 1, 2 and 6 also show as type 0 and are kept.
+                if (_ram.tastiere[_TASTIERE[0]].TipoTastiera != 1 && _ram.tastiere[_TASTIERE[0]].TipoTastiera != 2 && _ram.tastiere[_TASTIERE[0]].TipoTastiera != 6)
+                    _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)EnumTipoTastiera.MAPPE;
                 break;
             case 1:
                 //alien                

@@ -700,13 +700,15 @@ namespace Centrale5
                     if (TabMappeAlien.Controls.Count > 0)
                     {
                         formToStruct(_TASTIERE[0]);
-                        // The stored type is derived from the UI as follows. UI type 0 stores 0.
+                        // The stored type is derived from the UI as follows. UI type 0 stores 0,
+                        // except that stored types 1, 2 and 6, which also show as 0, are kept.
                         // UI type 1 with model 0 stores 3, and with model 1 stores 4. Any other
                         // model index leaves the stored type unchanged.
                         switch (Convert.ToInt32(ucTipoTastiera.Value))
                         {
                             case 0:
-                                _ram.tastiere[_TASTIERE[0]].TipoTastiera = 0;
+                                if (_ram.tastiere[_TASTIERE[0]].TipoTastiera != 1 && _ram.tastiere[_TASTIERE[0]].TipoTastiera != 2 && _ram.tastiere[_TASTIERE[0]].TipoTastiera != 6)
+                                    _ram.tastiere[_TASTIERE[0]].TipoTastiera = 0;
                                 break;
                             case 1:
                                 if (cmbModello.SelectedIndex == 0)

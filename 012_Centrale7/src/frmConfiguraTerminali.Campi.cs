@@ -523,10 +523,12 @@ namespace Centrale7
             this.cmbBilanciamentoZona.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.cmbBilanciamentoZona);
             this.cmbIconaIO.Name = "cmbIconaIO";
+            this.cmbIconaIO.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             this.cmbIconaIO.Location = new System.Drawing.Point(528, 36);
             this.cmbIconaIO.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.cmbIconaIO);
             this.cmbIconaOUT.Name = "cmbIconaOUT";
+            this.cmbIconaOUT.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             this.cmbIconaOUT.Location = new System.Drawing.Point(658, 36);
             this.cmbIconaOUT.Size = new System.Drawing.Size(120, 22);
             this.Controls.Add(this.cmbIconaOUT);

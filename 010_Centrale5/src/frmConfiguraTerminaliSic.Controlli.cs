@@ -552,6 +552,7 @@ namespace Centrale5
             this.cmbBilanciamentoZona.Name = "cmbBilanciamentoZona";
             pannello.Controls.Add(this.cmbBilanciamentoZona);
             this.cmbIconaIO.Name = "cmbIconaIO";
+            this.cmbIconaIO.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             pannello.Controls.Add(this.cmbIconaIO);
             this.cmbTappD1.Name = "cmbTappD1";
             pannello.Controls.Add(this.cmbTappD1);

@@ -462,7 +462,7 @@ namespace Centrale5
             if (_pagina == 25 | _pagina == 26 | _pagina == 27 | _pagina == 28 | _pagina == 29 | _pagina == 30 | _pagina == 31 | _pagina == 32 | _pagina == 33 | _pagina == 34 | _pagina == 35 | _pagina == 36 | _pagina == 37 | _pagina == 38 | _pagina == 39 | _pagina == 40)
             {
                 // An empty cell, such as the icon column of a message with no audio, does nothing.
-                if (e.Cell.Value.ToString() != "")
+                if (Convert.ToString(e.Cell.Value) != "")
                 {
                     // Column 9 holds the icon image, which is only set for messages that already
                     // have audio, so the icon column is the play target.

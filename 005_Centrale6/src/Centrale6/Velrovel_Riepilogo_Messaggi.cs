@@ -621,7 +621,7 @@ namespace Centrale6
         /// </summary>
         private void ugMessaggi_DoubleClickCell(object sender, DoubleClickCellEventArgs e)
         {
-            if (e.Cell.Value.ToString() != "" & e.Cell.Column.Index == 7)
+            if (Convert.ToString(e.Cell.Value) != "" & e.Cell.Column.Index == 7)
             {
                 this.Cursor = Cursors.Arrow;
                 try { play_message(_ram.MessaggiVocali.buffmsg, Convert.ToUInt16(Convert.ToUInt16(e.Cell.Row.Cells["_Numero1"].Value.ToString()) - 1), _datiglob.path_msg); }

@@ -97,9 +97,9 @@ namespace Centrale5
 
                                 DeterminaLUBound(_dettaglio, ref LBOUND, ref UBOUND);
                                 // check adds 5 to the message index only for models 0 and 3 when
-                                // ID - 2*LBOUND exceeds 4. For example, LBOUND 2 and ID 9 give 5,
-                                // so check is 5.
-                                if (((_Cliente.Modello == 0) || (_Cliente.Modello == 3)) && (ID - LBOUND - LBOUND > 4))
+                                // the row's position in its group, ID - LBOUND, exceeds 4. For
+                                // example, LBOUND 2 and ID 7 give 5, so check is 5.
+                                if (((_Cliente.Modello == 0) || (_Cliente.Modello == 3)) && (ID - LBOUND > 4))
                                     check = 5;
                                 else
                                     check = 0;

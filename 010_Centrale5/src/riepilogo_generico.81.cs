@@ -99,10 +99,9 @@ namespace Centrale5
         {
             int IndiceAtreUsciteAttD = -1;
 
-            // The destination is checked before the copy/paste keys, so an empty sKeyPaste reaches
-            // Convert.ToInt32 here; Convert.ToInt32 on an empty string throws FormatException, not
-            // false.
-            if (ControllaUscitaAttivazioneDestinazione(sKeyPaste, ref IndiceAtreUsciteAttD))
+            // An empty sKeyPaste skips the destination check, because Convert.ToInt32 on an empty
+            // string throws FormatException, not false.
+            if (sKeyPaste == "" || ControllaUscitaAttivazioneDestinazione(sKeyPaste, ref IndiceAtreUsciteAttD))
             {
                 if ((sKeyCopy != "") & (sKeyPaste != "") & (sKeyCopy != sKeyPaste))
                 {
@@ -263,9 +262,8 @@ namespace Centrale5
         {
             int IndiceAtreUsciteRipD = -1;
 
-            // As with activation, the destination lookup runs before the key checks, so an empty
-            // sKeyPaste throws in Convert.ToInt32 rather than showing the message.
-            if (ControllaUscitaRipristinoDestinazione(sKeyPaste, ref IndiceAtreUsciteRipD))
+            // As with activation, an empty sKeyPaste skips the destination lookup.
+            if (sKeyPaste == "" || ControllaUscitaRipristinoDestinazione(sKeyPaste, ref IndiceAtreUsciteRipD))
             {
                 if ((sKeyCopy != "") & (sKeyPaste != "") & (sKeyCopy != sKeyPaste))
                 {

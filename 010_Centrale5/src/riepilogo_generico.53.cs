@@ -688,8 +688,8 @@ namespace Centrale5
 
         }
         /// <summary>
-        /// Explicit-type list for firmware 4.0 and later. Its ranges end at 476, while the
-        /// row-based 4.0 list reaches 482.
+        /// Explicit-type list for firmware 4.0 and later, with the same ranges as the row-based
+        /// 4.0 list.
         /// </summary>
         private ValueList GetMessaggiTipoB_4(int index, int newIndex)
         {
@@ -708,7 +708,7 @@ namespace Centrale5
                 if (iNum == 255) iFine = general.MAX_NUM_MESSAGGI; else iFine = iInizio + iNum;
                 for (int i = iInizio; i < iFine; i++)
                 {
-                    if ((i >= 0 && i <= 230) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 476))
+                    if ((i >= 0 && i <= 231) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 482))
                     {
                         getMessaggiTipiEvento_1.ValueListItems.Add(i + 1, _ram.MessaggiVocali.messaggi[i].Descrizione);
                     }
@@ -718,7 +718,7 @@ namespace Centrale5
             {
                 for (int i = 0; i < general.MAX_NUM_MESSAGGI; i++)
                 {
-                    if ((i >= 0 && i <= 230) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 476))
+                    if ((i >= 0 && i <= 231) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 482))
                     {
                         getMessaggiTipiEvento_1.ValueListItems.Add(i + 1, _ram.MessaggiVocali.messaggi[i].Descrizione);
                     }
@@ -864,7 +864,7 @@ namespace Centrale5
                 if (iNum == 255) iFine = general.MAX_NUM_MESSAGGI; else iFine = iInizio + iNum;
                 for (int i = iInizio; i < iFine; i++)
                 {
-                    if ((i >= 0 && i <= 230) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 476))
+                    if ((i >= 0 && i <= 231) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 482))
                     {
                         getMessaggiTipiEvento_1.ValueListItems.Add(i + 1, _ram.MessaggiVocali.messaggi[i].Descrizione);
                     }
@@ -874,7 +874,7 @@ namespace Centrale5
             {
                 for (int i = 0; i < general.MAX_NUM_MESSAGGI; i++)
                 {
-                    if ((i >= 0 && i <= 230) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 476))
+                    if ((i >= 0 && i <= 231) || (i >= 240 && i <= 264) || (i >= 270 && i <= 417) || (i >= 419 && i <= 482))
                     {
                         getMessaggiTipiEvento_1.ValueListItems.Add(i + 1, _ram.MessaggiVocali.messaggi[i].Descrizione);
                     }

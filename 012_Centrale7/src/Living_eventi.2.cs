@@ -349,8 +349,8 @@ namespace Centrale7
             // first.
             if (_nDev > 1)
             {
-                // i goes from 0 to _nDev - 1 and is passed as the index to write, not the entry of
-                // _EVENTO.
+                // i goes from 0 to _nDev - 1 and picks the entry of _EVENTO whose index is
+                // written.
                 for (byte i = 0; i < _nDev; i++)
                     formTostruct(_EVENTO[i]);
             }

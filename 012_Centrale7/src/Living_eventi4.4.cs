@@ -262,8 +262,8 @@ namespace Centrale7
 
 		/// <summary>
 		/// Saves the form into the stored structure before the window closes. With more than one
-		/// device, every device index from 0 to _nDev - 1 is written. Otherwise the single device
-		/// number held in _EVENTO[0] is used.
+		/// device, every event held in _EVENTO[0] to _EVENTO[_nDev - 1] is written. Otherwise the
+		/// single event number held in _EVENTO[0] is used.
 		/// </summary>
 		private void frmTest_FormClosing(object sender, FormClosingEventArgs e)
 		{

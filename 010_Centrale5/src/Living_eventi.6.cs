@@ -246,9 +246,9 @@ namespace Centrale5
                 try
                 {
                     DeterminaLUBound(_Dettaglio[0], ref lb, ref ub);
-                    // Adds 5 only for models 0 and 3, and only when _EVENTO[0] minus twice lb is
-                    // above 4. For example, lb = 1 and _EVENTO[0] = 8 give 6, so minutidef is 5.
-                    if ((_Cliente.Modello == 0 | _Cliente.Modello == 3) & (_EVENTO[0] - lb - lb) > 4) minutidef = 5; else minutidef = 0;
+                    // Adds 5 only for models 0 and 3, and only when _EVENTO[0] minus lb is
+                    // above 4. For example, lb = 1 and _EVENTO[0] = 8 give 7, so minutidef is 5.
+                    if ((_Cliente.Modello == 0 | _Cliente.Modello == 3) & (_EVENTO[0] - lb) > 4) minutidef = 5; else minutidef = 0;
                     int M2H = Convert.ToInt32(general.MessaggioPartenza(Convert.ToInt32(ultraComboEditor3.Value), ref minPuro, _Cliente.Firmware) - 1);
                     // For the failed-call and timer details Minuti stays 0. Otherwise it is M2H +
                     // (_EVENTO[0] - lb) + minutidef + 1.

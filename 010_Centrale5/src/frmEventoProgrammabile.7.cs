@@ -507,31 +507,31 @@ namespace Centrale5
             //parte temporizzatori
             _ram.temporizzatori[tempo].evento_di_start[0].evento_fronte =
                 Convert.ToUInt16(Convert.ToUInt16(cbontemp1.SelectedValue) & 0x3FFF |
-                                 fronteontem1.SelectedIndex << 14);
+                                 ((fronteontem1.SelectedIndex << 14) & 0xC000));
             // Same packing as slot 0; the combo/edge pairs must stay matched by their digit, or a
             // start event is stored with another slot's edge.
             _ram.temporizzatori[tempo].evento_di_start[1].evento_fronte =
                 Convert.ToUInt16(Convert.ToUInt16(cbontemp2.SelectedValue) & 0x3FFF |
-                                 fronteontem2.SelectedIndex << 14);
+                                 ((fronteontem2.SelectedIndex << 14) & 0xC000));
             _ram.temporizzatori[tempo].evento_di_start[2].evento_fronte =
                 Convert.ToUInt16(Convert.ToUInt16(cbontemp3.SelectedValue) & 0x3FFF |
-                                 fronteontem3.SelectedIndex << 14);
+                                 ((fronteontem3.SelectedIndex << 14) & 0xC000));
             _ram.temporizzatori[tempo].evento_di_start[3].evento_fronte =
                 Convert.ToUInt16(Convert.ToUInt16(cbontemp4.SelectedValue) & 0x3FFF |
-                                 fronteontem4.SelectedIndex << 14);
+                                 ((fronteontem4.SelectedIndex << 14) & 0xC000));
             // Reset slots use the same 14-bit event plus 2-bit edge layout as the start slots.
             _ram.temporizzatori[tempo].evento_reset[0].evento_fronte =
                 Convert.ToUInt16(Convert.ToUInt16(cbrestemp1.SelectedValue) & 0x3FFF |
-                                 fronterestem1.SelectedIndex << 14);
+                                 ((fronterestem1.SelectedIndex << 14) & 0xC000));
             _ram.temporizzatori[tempo].evento_reset[1].evento_fronte =
                 Convert.ToUInt16(Convert.ToUInt16(cbrestemp2.SelectedValue) & 0x3FFF |
-                                 fronterestem2.SelectedIndex << 14);
+                                 ((fronterestem2.SelectedIndex << 14) & 0xC000));
             _ram.temporizzatori[tempo].evento_reset[2].evento_fronte =
                 Convert.ToUInt16(Convert.ToUInt16(cbrestemp3.SelectedValue) & 0x3FFF |
-                                 fronterestem3.SelectedIndex << 14);
+                                 ((fronterestem3.SelectedIndex << 14) & 0xC000));
             _ram.temporizzatori[tempo].evento_reset[3].evento_fronte =
                 Convert.ToUInt16(Convert.ToUInt16(cbrestemp4.SelectedValue) & 0x3FFF |
-                                 fronterestem4.SelectedIndex << 14);
+                                 ((fronterestem4.SelectedIndex << 14) & 0xC000));
             // parte comportamenti
             _ram.temporizzatori[tempo].opzioni.on_su_conteggio =
                 myLib.general.SetBit(_ram.temporizzatori[tempo].opzioni.on_su_conteggio, 0, radioButton1.Checked);

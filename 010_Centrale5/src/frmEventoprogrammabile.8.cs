@@ -86,17 +86,17 @@ namespace Centrale5
         _ram.contatori[contat].tempo_autoreset = 65535;
       }
       // Repacks the trigger word as event & 0x3FFF | edge << 14. For example, event 5 with edge
-      // index 2 gives 0x8005. An edge index above 3 would push the result past 0xFFFF, and
-      // Convert.ToUInt16 would throw.
-      _ram.contatori[contat].evento_di_start[0].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cboncont1.SelectedValue) & 0x3FFF | (this.fronteconon1.SelectedIndex << 14));
-      _ram.contatori[contat].evento_di_start[1].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cboncont2.SelectedValue) & 0x3FFF | (this.fronteconon2.SelectedIndex << 14));
-      _ram.contatori[contat].evento_di_start[2].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cboncont3.SelectedValue) & 0x3FFF | (this.fronteconon3.SelectedIndex << 14));
-      _ram.contatori[contat].evento_di_start[3].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cboncont4.SelectedValue) & 0x3FFF | (this.fronteconon4.SelectedIndex << 14));
+      // index 2 gives 0x8005. The edge is kept to bits 14-15, so an edge index of -1 (nothing
+      // selected) sets both of them.
+      _ram.contatori[contat].evento_di_start[0].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cboncont1.SelectedValue) & 0x3FFF | ((this.fronteconon1.SelectedIndex << 14) & 0xC000));
+      _ram.contatori[contat].evento_di_start[1].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cboncont2.SelectedValue) & 0x3FFF | ((this.fronteconon2.SelectedIndex << 14) & 0xC000));
+      _ram.contatori[contat].evento_di_start[2].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cboncont3.SelectedValue) & 0x3FFF | ((this.fronteconon3.SelectedIndex << 14) & 0xC000));
+      _ram.contatori[contat].evento_di_start[3].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cboncont4.SelectedValue) & 0x3FFF | ((this.fronteconon4.SelectedIndex << 14) & 0xC000));
 
-      _ram.contatori[contat].evento_reset[0].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cbrescon1.SelectedValue) & 0x3FFF | (this.fronteconres1.SelectedIndex << 14));
-      _ram.contatori[contat].evento_reset[1].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cbrescon2.SelectedValue) & 0x3FFF | (this.fronteconres2.SelectedIndex << 14));
-      _ram.contatori[contat].evento_reset[2].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cbrescon3.SelectedValue) & 0x3FFF | (this.fronteconres3.SelectedIndex << 14));
-      _ram.contatori[contat].evento_reset[3].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cbrescon4.SelectedValue) & 0x3FFF | (this.fronteconres4.SelectedIndex << 14));
+      _ram.contatori[contat].evento_reset[0].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cbrescon1.SelectedValue) & 0x3FFF | ((this.fronteconres1.SelectedIndex << 14) & 0xC000));
+      _ram.contatori[contat].evento_reset[1].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cbrescon2.SelectedValue) & 0x3FFF | ((this.fronteconres2.SelectedIndex << 14) & 0xC000));
+      _ram.contatori[contat].evento_reset[2].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cbrescon3.SelectedValue) & 0x3FFF | ((this.fronteconres3.SelectedIndex << 14) & 0xC000));
+      _ram.contatori[contat].evento_reset[3].evento_fronte = Convert.ToUInt16(Convert.ToUInt16(this.cbrescon4.SelectedValue) & 0x3FFF | ((this.fronteconres4.SelectedIndex << 14) & 0xC000));
     }
 
 

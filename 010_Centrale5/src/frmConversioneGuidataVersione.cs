@@ -341,7 +341,7 @@ namespace Centrale5
 
                 case TIPO_10100:
                     if (!VersioneOld) cmbModelli.Items.Add(TIPO_10100, _Settings.nomecentrale5 + " " + _Settings.nomecentrale5_mod3);  //SPRINT 3 <=2.0.x
-                    cmbModelli.SelectedIndex = 0;
+                    if (cmbModelli.Items.Count > 0) cmbModelli.SelectedIndex = 0;
                     break;
 
                 case TIPO_505:

@@ -544,7 +544,6 @@ namespace TALMENEX.Multislider
                 case var @case when @case == NumeroIndici:
                     {
                         Indice = (PictureBox)(this.Controls.Find("Indice" + Conversions.ToString(iIndice), true)[0]);
-                        var IndicePrec = iIndice == 1 ? null : (PictureBox)(this.Controls.Find("Indice" + Conversions.ToString(checked(iIndice - 1)), true)[0]);
                         Barra = (Panel)(this.Controls.Find("Bar" + Conversions.ToString(iIndice), true)[0]);
                         BarSucc = (Panel)(this.Controls.Find("Bar" + Conversions.ToString(checked(iIndice + 1)), true)[0]);
                         loc.X = 77;
@@ -556,7 +555,7 @@ namespace TALMENEX.Multislider
                         loc.X = 77;
                         loc.Y = checked(Indice.Location.Y + (Indice.Height / 2));
                         Barra.Location = loc;
-                        Barra.Height = checked((iIndice == 1 ? PictureBox1.Top + PictureBox1.Height - Indice.Height : IndicePrec.Location.Y) - Indice.Location.Y);
+                        Barra.Height = checked(UB(iIndice) - Indice.Location.Y);
                         break;
                     }
 

@@ -187,7 +187,7 @@ namespace Centrale7
 
                     onvif10_device.DeviceClient My_Device_Client         = null;
                     My_Device_Client                                     = new onvif10_device.DeviceClient(MyBind, MyEndPointAddress_DEVICE);
-                    My_Device_Client.Endpoint.Behaviors.Add(new PasswordDigestBehavior(this.txtNomeUtente.Text, this.txtNomePassword.Text));
+                    My_Device_Client.Endpoint.Behaviors.Add(My_PTZ_Client.Endpoint.Behaviors.Find<PasswordDigestBehavior>());
 
                     onvif10_device.GetCapabilitiesRequest req            = new onvif10_device.GetCapabilitiesRequest();
                     onvif10_device.GetCapabilitiesResponse response      = My_Device_Client.GetCapabilities(req);

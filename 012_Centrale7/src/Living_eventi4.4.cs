@@ -20,18 +20,13 @@ namespace Centrale7
 			ultraComboEditor3.Items.Clear();
 			ultraComboEditor3.Items.Add(0, StringheFunct.CercaStringa(9038, _DatiGlobali.StringheGlobali, 0, true));
 			if (checkBox21.Checked) {
+				// Every event message of the group is listed: t is its position in the group.
 				for(int t=0; t<general.MESS_EVENTO; t++) {
-					// Indices inside these ranges are skipped. Each index is zero-based, while the
-					// value stored in the list is one-based.
-					if (!(((t >= 165) && (t <= 230))
-					    || ((t >= 240) && (t <= 264))
-					    || ((t >= 270) && (t <= 417))
-					    || ((t >= 419) && (t <= 476)))) {
-						// The item value is t plus the firmware's starting offset, and the
-						// description is read at that value minus 1. For example, with an offset
-						// of 300, t = 5 stores value 305 and reads messaggi[304].
-						ultraComboEditor3.Items.Add(t + general.MessaggioPartenza('E', _Cliente.Firmware), _ram.MessaggiVocali.messaggi[t + general.MessaggioPartenza('E', _Cliente.Firmware) - 1].Descrizione);
-				}}
+					// The item value is t plus the firmware's starting offset, and the
+					// description is read at that value minus 1. For example, with an offset
+					// of 300, t = 5 stores value 305 and reads messaggi[304].
+					ultraComboEditor3.Items.Add(t + general.MessaggioPartenza('E', _Cliente.Firmware), _ram.MessaggiVocali.messaggi[t + general.MessaggioPartenza('E', _Cliente.Firmware) - 1].Descrizione);
+				}
 				// The offset of +1 accounts for the "none" entry at position 0. The index must
 				// stay below Items.Count, or SelectedIndex throws.
 				ultraComboEditor3.SelectedIndex = _Dettaglio[0] + 1;

@@ -80,14 +80,6 @@ namespace Centrale5
 
 
 
-						// When conversion fails, nothing is written and the equation error is
-						// shown, as in single mode.
-						if (ret != 0)
-						{
-							pb1.Visible = false;
-							MessaggioErroreEquazione("{0x0299}", ret);
-							return false;
-						}
 						if (ret == 0)
 
 						{
@@ -96,6 +88,14 @@ namespace Centrale5
 
 								blocco_temp[(i * 48) + g] = vettore[g];
 
+						}
+						// When conversion fails, nothing is written and the equation error is
+						// shown, as in single mode.
+						else
+						{
+							pb1.Visible = false;
+							MessaggioErroreEquazione("{0x0299}", ret);
+							return false;
 						}
 
 					}

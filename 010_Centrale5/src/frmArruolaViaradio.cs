@@ -568,8 +568,8 @@ namespace Centrale5
 
                 // Only the first three characters of the firmware string pick the enrollment path,
                 // so "5.1x" counts as "5.1". A string shorter than three characters throws here,
-                // and the catch below then clears the label. A version not listed does nothing;
-                // the connection is still closed afterwards.
+                // and the catch below then shows the communication error. A version not listed does
+                // nothing; the connection is still closed afterwards.
                 switch (_cliente.Firmware.Substring(0, 3))
                 {
                     case "1.0":

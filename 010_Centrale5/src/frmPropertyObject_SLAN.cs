@@ -102,7 +102,6 @@ namespace Centrale5
         private string _sPassword = "";
         private string _DescrizioneOggetto = "";
         public int _index = -1;
-        private string _ImgOriginale = null;
         private IContainer components = null;
 
         /// <summary>
@@ -123,14 +122,6 @@ namespace Centrale5
             this._sNomeUtente = sNomeUtente;
             this._sPassword = sPassword;
             this._DescrizioneOggetto = DescrizioneOggetto;
-            this._ImgOriginale = RamGlobale.MapObject[index].Img;
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            if (this.DialogResult != DialogResult.OK)
-                _RamGlobale.MapObject[_index].Img = _ImgOriginale;
-            base.OnFormClosing(e);
         }
 
         /// <summary>
@@ -1553,8 +1544,6 @@ namespace Centrale5
                 txtImg.Text = this.openFileDialog.SafeFileName;
 
                 FileStream fStream = new FileStream(this.openFileDialog.FileName, FileMode.Open, FileAccess.Read);
-                // This Img value is temporary. OK rebuilds Img from all the state boxes.
-                _RamGlobale.MapObject[_index].Img = txtImg.Text;                
 
                 // For types 1, 3, 8 and 9, states from 4 onward are stored one File field higher
                 // (state 4 goes to File5), matching the extra fourth field in their Img layout.

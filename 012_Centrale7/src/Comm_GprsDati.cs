@@ -663,10 +663,8 @@ namespace Centrale7
                 int Size = mappaRam.MAX_NUM_REQ_CREDITO + mappaRam.MAX_NUM_OPT_REQ_CREDITO;
                 int Offset = 0;
                 Mybyte[0] = _ram.altripar.intervallorichcre;
-                Offset++;
                 pb1.Value ++;
                 Mybyte[1] = _ram.smartlinkopzioni.option_req_credit;
-                Offset++;
                 pb1.Value ++;
                 esito = write_d_sl(Mybyte, Size, mappaRam.eep_sl_TEMP_REQ_CREDIT, Size, 255, 0, PortaSeriale, 0);
                 if (esito == OK)

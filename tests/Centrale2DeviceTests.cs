@@ -36,7 +36,7 @@ namespace IxraVex.Tests
         }
 
         /// <summary>Answers Yes to the next question box.</summary>
-        private static void RispondiSi()
+        internal static void RispondiSi()
         {
             EventHandler h = null;
             h = (s, e) =>

@@ -388,17 +388,8 @@ namespace IxraVex.Tests
             Assert.Equal(1, lista.Rows.Count);
             Assert.True(lista.Visible && Campo<LinkLabel>(pagina, "lntEliminaTutti").Visible);
             chiudi.Stop();
-            EventHandler si = null;
-            si = (s, e) =>
-            {
-                Button b = Application.OpenForms.Cast<Form>().SelectMany(Centrale2Tests.Tutti).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes");
-                if (b == null) return;
-                Application.Idle -= si;
-                b.PerformClick();
-            };
-            Application.Idle += si;
+            Centrale2DeviceTests.RispondiSi();
             eliminaTutti.Invoke(pagina, new object[] { null, null });
-            Application.Idle -= si;
             chiudi.Start();
             Assert.False(myLib.general.IsBitSet16(ram.evento4[evento].numtel_on.num, 2));
             Assert.Equal("", Convert.ToString(lista.Rows[0].Cells[5].Value));

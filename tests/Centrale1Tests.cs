@@ -208,7 +208,7 @@ namespace IxraVex.Tests
             return r;
         }
 
-        /// <summary>A new INIMDATA.FDB as 002_IxraVex/db/setup.sh makes it and UpdateDatabase upgrades it.</summary>
+        /// <summary>A new INIMDATA.FDB as IxraVex/db/setup.sh makes it and UpdateDatabase upgrades it.</summary>
         internal static string NuovoDatabase() => DatabaseTests.Database("INIMDATA.FDB");
     }
 }

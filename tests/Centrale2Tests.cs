@@ -364,7 +364,7 @@ namespace IxraVex.Tests
             return c;
         }
 
-        /// <summary>A database of the data folder made by 002_IxraVex/db/setup.sh and upgraded by UpdateDatabase.</summary>
+        /// <summary>A database of the data folder made by IxraVex/db/setup.sh and upgraded by UpdateDatabase.</summary>
         internal static string NuovoDatabase(string nome = "INIMDATA.FDB") => DatabaseTests.Database(nome);
 
         [Fact]

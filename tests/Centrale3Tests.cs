@@ -606,7 +606,7 @@ namespace IxraVex.Tests
             }
         }
 
-        /// <summary>A data folder made by 002_IxraVex/db/setup.sh and upgraded by the program's UpdateDatabase.</summary>
+        /// <summary>A data folder made by IxraVex/db/setup.sh and upgraded by the program's UpdateDatabase.</summary>
         private string CreaCartellaDati()
         {
             dg.path_data = DatabaseTests.CartellaDati() + "\\";

@@ -32,7 +32,7 @@ namespace IxraVex.Tests
                 while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
                     radice = Path.GetDirectoryName(radice.TrimEnd('/'));
                 Cartella = Path.Combine(Path.GetTempPath(), "c6db" + Guid.NewGuid().ToString("N"));
-                Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + Cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+                Process.Start(new ProcessStartInfo("sh", radice + "/IxraVex/db/setup.sh " + Cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
                 globaldatatype dg = new globaldatatype();
                 dg.Inizializza_Global_Data(ref dg);
                 dg.path_data = Cartella + "\\";

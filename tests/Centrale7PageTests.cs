@@ -31,7 +31,7 @@ namespace IxraVex.Tests
                 string radice = Path.GetDirectoryName(typeof(Centrale7PageTests).Assembly.Location);
                 while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
                     radice = Path.GetDirectoryName(radice.TrimEnd('/'));
-                Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+                Process.Start(new ProcessStartInfo("sh", radice + "/IxraVex/db/setup.sh " + cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
                 globaldatatype dati = new globaldatatype();
                 dati.Inizializza_Global_Data(ref dati);
                 dati.path_data = cartella + "\\";

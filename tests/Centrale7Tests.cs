@@ -77,7 +77,7 @@ namespace IxraVex.Tests
             while (!File.Exists(Path.Combine(radice, "IxraVex.csproj")))
                 radice = Path.GetDirectoryName(radice.TrimEnd('/'));
             string cartella = Path.Combine(Path.GetTempPath(), "c7db" + Guid.NewGuid().ToString("N"));
-            Process.Start(new ProcessStartInfo("sh", radice + "/002_IxraVex/db/setup.sh " + cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+            Process.Start(new ProcessStartInfo("sh", radice + "/IxraVex/db/setup.sh " + cartella) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
             dati.path_data = cartella + "\\";
             new UpdateDatabase(dati).VerificaDatabase(229);
             Form host = new Form();

@@ -21,14 +21,14 @@ namespace IxraVex.Tests
 
         string NuovaCartellaDati() => (dir = CartellaDatiDaSetup()) + "\\";
 
-        // A new data folder made by 002_IxraVex/db/setup.sh.
+        // A new data folder made by IxraVex/db/setup.sh.
         internal static string CartellaDatiDaSetup()
         {
             string root = System.IO.Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(root, "002_IxraVex/db/setup.sh")))
+            while (!File.Exists(Path.Combine(root, "IxraVex/db/setup.sh")))
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             string dir = Path.Combine(Path.GetTempPath(), "ixravex-" + Guid.NewGuid().ToString("N"));
-            var p = Process.Start(new ProcessStartInfo("sh", "\"" + root + "/002_IxraVex/db/setup.sh\" \"" + dir + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            var p = Process.Start(new ProcessStartInfo("sh", "\"" + root + "/IxraVex/db/setup.sh\" \"" + dir + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);

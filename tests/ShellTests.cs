@@ -11,7 +11,7 @@ using Xunit;
 
 namespace IxraVex.Tests
 {
-    /// <summary>The program's own dialogs (002_IxraVex) as FormMain and the settings use them.</summary>
+    /// <summary>The program's own dialogs (IxraVex) as FormMain and the settings use them.</summary>
     public class ShellTests
     {
         private static Control Trova(Control f, string nome) => f.Controls.Find(nome, true)[0];

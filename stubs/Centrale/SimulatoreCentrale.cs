@@ -1,6 +1,6 @@
 // Stand-in for the alarm panel itself (the device at the other end of Channel): a plain TCP server on 127.0.0.1
 // that keeps each panel's memory (per panel family and panel byte) and answers the frames Channel sends
-// (frame and commands: 006_Centrale2/src/Channel.Protocollo.cs, compiled here as a link). What is written
+// (frame and commands: Centrale2/src/Channel.Protocollo.cs, compiled here as a link). What is written
 // reads back the same; a loop command of Centrale3 completes at once, its result being what the memory
 // holds. The hardware signature it reports is that of a panel of the installed brand
 // (the defaults of Personal.personalSettings: BR_Centrale2/BR_Centrale3 "Talmenex", BR_Centrale4 0,

@@ -1,7 +1,7 @@
 // Stand-in for the SAPI 4 DirectSS speech control (ACTIVEVOICEPROJECTLib.DirectSS) of Centrale5, Centrale6 and
 // Centrale7: its engines are espeak-ng's voices (numbered from 1), Speak writes the text spoken into FileName as a
 // WAV file (or aloud when no file is set) and then raises AudioStop, as the control does when its audio ends.
-// The AudioStop delegate is the parts' own (005_Centrale6/src/ACTIVEVOICEPROJECTLib); this file is compiled with
+// The AudioStop delegate is the parts' own (Centrale6/src/ACTIVEVOICEPROJECTLib); this file is compiled with
 // it into the program's assembly (IxraVex.csproj).
 using SpeechLib;
 

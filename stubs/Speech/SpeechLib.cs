@@ -2,7 +2,7 @@
 // Centrale5, Centrale6 and Centrale7 use to turn a voice message's text into a WAV file. The synthesis is handed
 // to Debian's espeak-ng: the voices are espeak-ng's, a file stream receives the spoken samples in the format it is
 // set to and writes them as a WAV file on Close. The interop interfaces the parts already hold
-// (005_Centrale6/src/SpeechLib: ISpeechObjectToken, ISpeechObjectTokens, ISpeechFileStream, SpeechStreamFileMode,
+// (Centrale6/src/SpeechLib: ISpeechObjectToken, ISpeechObjectTokens, ISpeechFileStream, SpeechStreamFileMode,
 // SpeechAudioFormatType) are not repeated here; this file is compiled with them into the program's assembly
 // (IxraVex.csproj), since these classes implement and return those interfaces.
 using System;

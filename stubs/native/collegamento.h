@@ -1,6 +1,6 @@
 /* Shared part of the native link stand-ins (transfer.c, panel_com.c, rete.c, mut_api.c): the link to the panel
  * stand-in (stubs/Centrale/SimulatoreCentrale.cs and SimulatoreCentrale.Link.cs) over TCP, with the frames of
- * 006_Centrale2/src/Channel.Protocollo.cs (STX, family, command, panel, address (4), length (2), data, sum) and
+ * Centrale2/src/Channel.Protocollo.cs (STX, family, command, panel, address (4), length (2), data, sum) and
  * the link commands of SimulatoreCentrale.Link.cs. A serial port, a modem or the Wi-Fi/GSM module the program
  * names reaches the panel stand-in on 127.0.0.1 at the port of the environment variable IXRAVEX_PORTA_CENTRALE
  * (default 10001); a network link goes to the address and port the program's settings give. The link's packet

@@ -1,4 +1,4 @@
-/* Programming of the TalmenexGSM panels, type 0 models 0-2 (008_Centrale1, Centrale1.database), by NUMEROSERIE
+/* Programming of the TalmenexGSM panels, type 0 models 0-2 (Centrale1, Centrale1.database), by NUMEROSERIE
    of CLIENTI. UpdateDatabase never creates these tables: run once on INIMDATA.FDB (and on any other solutions
    database) after inimdata.sql. */
 

@@ -10,7 +10,7 @@ using Personal;
 namespace Centrale5
 {
     // Parte centrale di Comm: campi, costruttori, messaggi d'errore, porta seriale e funzioni delle DLL di collegamento
-    // (stessa forma della Comm di Centrale7, 012_Centrale7/src/Comm.cs).
+    // (stessa forma della Comm di Centrale7, Centrale7/src/Comm.cs).
     partial class Comm
     {
         const string REV_109 = "1.09";

@@ -36,7 +36,7 @@ namespace myLib
     }
 
     /// <summary>
-    /// Constants of the Centrale4 (panel type 3) pages; partial, so that 009_Centrale4 can hold
+    /// Constants of the Centrale4 (panel type 3) pages; partial, so that Centrale4 can hold
     /// the rest of them beside its pages.
     /// </summary>
     public static partial class Multilingua

@@ -7,7 +7,7 @@ namespace Centrale1
 {
     /// <summary>
     /// Programmazione delle centrali TalmenexGSM (modelli 0-2) nel database delle soluzioni:
-    /// tabelle CEN1_PARAMETRI, CEN1_USCITE e CEN1_EVENTI (002_IxraVex/db/centrale1.sql), per NUMEROSERIE.
+    /// tabelle CEN1_PARAMETRI, CEN1_USCITE e CEN1_EVENTI (IxraVex/db/centrale1.sql), per NUMEROSERIE.
     /// </summary>
     public class database
     {

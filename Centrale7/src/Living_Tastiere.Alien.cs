@@ -1,4 +1,4 @@
-// The members of Living_Tastiere that only the Centrale5 twin (010_Centrale5) held: its designer fields,
+// The members of Living_Tastiere that only the Centrale5 twin (Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
 using aejw;
 using Centrale7;

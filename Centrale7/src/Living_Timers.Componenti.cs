@@ -1,71 +1,67 @@
-// The members of Living_Timers5 that only the Centrale5 twin (010_Centrale5) held: its designer fields,
+// The members of Living_Timers that only the Centrale5 twin (Centrale5) held: its designer fields,
 // InitializeComponent and constructor, adapted to Centrale7.
-using DbManager;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinChart;
+using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
-using Infragistics.Win.UltraWinMaskedEdit.GlobalLocalization;
 using Infragistics.Win.UltraWinProgressBar;
+using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
+using MicrosoftVisualBasic = global::Microsoft.VisualBasic;
 using globaldef;
 using myLib;
-using System;
-using System.ComponentModel;
-using System.Resources;
-using System.Windows.Forms;
 using static Centrale7.general;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.Odbc;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
 
 namespace Centrale7
 {
-    partial class Living_Timers5
+    partial class Living_Timers
     {
         private void impostaLingua()
         {
-            toolStripButton1.ToolTipText = myLib.StringheFunct.CercaStringa(9092, _DatiGlobali.StringheGlobali, 0, true);
-            toolStripButton2.ToolTipText = myLib.StringheFunct.CercaStringa(9093, _DatiGlobali.StringheGlobali, 0, true);
-            toolStripButton3.ToolTipText = myLib.StringheFunct.CercaStringa(9100, _DatiGlobali.StringheGlobali, 0, true);
-            gbDomenica.Text = myLib.StringheFunct.CercaStringa(9014, _DatiGlobali.StringheGlobali, 0, true);
-            gbLunedi.Text = myLib.StringheFunct.CercaStringa(9015, _DatiGlobali.StringheGlobali, 0, true);
-            gbMartedi.Text = myLib.StringheFunct.CercaStringa(9016, _DatiGlobali.StringheGlobali, 0, true);
-            gbMercoledi.Text = myLib.StringheFunct.CercaStringa(9017, _DatiGlobali.StringheGlobali, 0, true);
-            gbGiovedi.Text = myLib.StringheFunct.CercaStringa(9018, _DatiGlobali.StringheGlobali, 0, true);
-            gbVenerdi.Text = myLib.StringheFunct.CercaStringa(9019, _DatiGlobali.StringheGlobali, 0, true);
-            gbSabato.Text = myLib.StringheFunct.CercaStringa(9020, _DatiGlobali.StringheGlobali, 0, true);
-            lbllunOff1.Text = myLib.StringheFunct.CercaStringa(9022, _DatiGlobali.StringheGlobali, 0, true);
-            lblmarOff1.Text = lbllunOff1.Text;
-            lblmerOff1.Text = lbllunOff1.Text;
-            lblgioOff1.Text = lbllunOff1.Text;
-            lblvenOff1.Text = lbllunOff1.Text;
-            lblsabOff1.Text = lbllunOff1.Text;
-            lbldomOff1.Text = lbllunOff1.Text;
-            lbllunOff2.Text = lbllunOff1.Text;
-            lblmarOff2.Text = lbllunOff1.Text;
-            lblmerOff2.Text = lbllunOff1.Text;
-            lblgioOff2.Text = lbllunOff1.Text;
-            lblvenOff2.Text = lbllunOff1.Text;
-            lblsabOff2.Text = lbllunOff1.Text;
-            lbldomOff2.Text = lbllunOff1.Text;
-            lbllunOn1.Text = myLib.StringheFunct.CercaStringa(9021, _DatiGlobali.StringheGlobali, 0, true);
-            lblmarOn1.Text = lbllunOn1.Text;
-            lblmerOn1.Text = lbllunOn1.Text;
-            lblgioOn1.Text = lbllunOn1.Text;
-            lblvenOn1.Text = lbllunOn1.Text;
-            lblsabOn1.Text = lbllunOn1.Text;
-            lbldomOn1.Text = lbllunOn1.Text;
-            lbllunOn2.Text = lbllunOn1.Text;
-            lblmarOn2.Text = lbllunOn1.Text;
-            lblmerOn2.Text = lbllunOn1.Text;
-            lblgioOn2.Text = lbllunOn1.Text;
-            lblvenOn2.Text = lbllunOn1.Text;
-            lblsabOn2.Text = lbllunOn1.Text;
-            lbldomOn2.Text = lbllunOn1.Text;
-            // The exception period labels share string 9345 and differ only in the third argument
-            // (100 "from", 101 "to", 102 hour on, 103 hour off); all fifteen copies are taken from
-            // the first, so changing one lookup changes all of them.
-            lblPeriodoDa1.Text = myLib.StringheFunct.CercaStringa(9345, _DatiGlobali.StringheGlobali, 100, true);
+            toolStripButton1.ToolTipText = StringheFunct.CercaStringa(9092, _DatiGlobali.StringheGlobali, 0, true);
+            toolStripButton2.ToolTipText = StringheFunct.CercaStringa(9093, _DatiGlobali.StringheGlobali, 0, true);
+            toolStripButton3.ToolTipText = StringheFunct.CercaStringa(9100, _DatiGlobali.StringheGlobali, 0, true);
+            gbDomenica.Text = StringheFunct.CercaStringa(9014, _DatiGlobali.StringheGlobali, 0, true);
+            gbLunedi.Text = StringheFunct.CercaStringa(9015, _DatiGlobali.StringheGlobali, 0, true);
+            gbMartedi.Text = StringheFunct.CercaStringa(9016, _DatiGlobali.StringheGlobali, 0, true);
+            gbMercoledi.Text = StringheFunct.CercaStringa(9017, _DatiGlobali.StringheGlobali, 0, true);
+            gbGiovedi.Text = StringheFunct.CercaStringa(9018, _DatiGlobali.StringheGlobali, 0, true);
+            gbVenerdi.Text = StringheFunct.CercaStringa(9019, _DatiGlobali.StringheGlobali, 0, true);
+            gbSabato.Text = StringheFunct.CercaStringa(9020, _DatiGlobali.StringheGlobali, 0, true);
+            label1.Text = StringheFunct.CercaStringa(9022, _DatiGlobali.StringheGlobali, 0, true);
+            // The seven day groups share one label text each, copied down the chain instead of
+            // looked up again.
+            label3.Text = label1.Text;
+            label5.Text = label3.Text;
+            label7.Text = label5.Text;
+            label9.Text = label7.Text;
+            label11.Text = label9.Text;
+            label13.Text = label11.Text;
+            label2.Text = StringheFunct.CercaStringa(9021, _DatiGlobali.StringheGlobali, 0, true);
+            label4.Text = label2.Text;
+            label6.Text = label4.Text;
+            label8.Text = label6.Text;
+            bl.Text = label8.Text;
+            label12.Text = bl.Text;
+            label14.Text = label12.Text;
+            // Period, on and off labels use one string 9345 with entries 100 to 103; each label is
+            // copied from the one before it, so a single lookup serves all fifteen.
+            lblPeriodoDa1.Text = StringheFunct.CercaStringa(9345, _DatiGlobali.StringheGlobali, 100, true);
             lblPeriodoDa2.Text = lblPeriodoDa1.Text;
             lblPeriodoDa3.Text = lblPeriodoDa2.Text;
             lblPeriodoDa4.Text = lblPeriodoDa3.Text;
@@ -80,7 +76,7 @@ namespace Centrale7
             lblPeriodoDa13.Text = lblPeriodoDa12.Text;
             lblPeriodoDa14.Text = lblPeriodoDa13.Text;
             lblPeriodoDa15.Text = lblPeriodoDa14.Text;
-            lblPeriodoA1.Text = myLib.StringheFunct.CercaStringa(9345, _DatiGlobali.StringheGlobali, 101, true);
+            lblPeriodoA1.Text = StringheFunct.CercaStringa(9345, _DatiGlobali.StringheGlobali, 101, true);
             lblPeriodoA2.Text = lblPeriodoA1.Text;
             lblPeriodoA3.Text = lblPeriodoA2.Text;
             lblPeriodoA4.Text = lblPeriodoA3.Text;
@@ -95,7 +91,7 @@ namespace Centrale7
             lblPeriodoA13.Text = lblPeriodoA12.Text;
             lblPeriodoA14.Text = lblPeriodoA13.Text;
             lblPeriodoA15.Text = lblPeriodoA14.Text;
-            lblOraOn1.Text = myLib.StringheFunct.CercaStringa(9345, _DatiGlobali.StringheGlobali, 102, true);
+            lblOraOn1.Text = StringheFunct.CercaStringa(9345, _DatiGlobali.StringheGlobali, 102, true);
             lblOraOn2.Text = lblOraOn1.Text;
             lblOraOn3.Text = lblOraOn2.Text;
             lblOraOn4.Text = lblOraOn3.Text;
@@ -110,7 +106,7 @@ namespace Centrale7
             lblOraOn13.Text = lblOraOn12.Text;
             lblOraOn14.Text = lblOraOn13.Text;
             lblOraOn15.Text = lblOraOn14.Text;
-            lblOraOff1.Text = myLib.StringheFunct.CercaStringa(9345, _DatiGlobali.StringheGlobali, 103, true);
+            lblOraOff1.Text = StringheFunct.CercaStringa(9345, _DatiGlobali.StringheGlobali, 103, true);
             lblOraOff2.Text = lblOraOff1.Text;
             lblOraOff3.Text = lblOraOff2.Text;
             lblOraOff4.Text = lblOraOff3.Text;
@@ -125,141 +121,50 @@ namespace Centrale7
             lblOraOff13.Text = lblOraOff12.Text;
             lblOraOff14.Text = lblOraOff13.Text;
             lblOraOff15.Text = lblOraOff14.Text;
-            ultraExpandableGroupBox1.Text = myLib.StringheFunct.CercaStringa(9891, _DatiGlobali.StringheGlobali, 0, true);
-            // Each exception box gets the same localized caption followed by its own number, 1 to
-            // 15.
-            gbExc1.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 1";
-            gbExc2.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 2";
-            gbExc3.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 3";
-            gbExc4.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 4";
-            gbExc5.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 5";
-            gbExc6.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 6";
-            gbExc7.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 7";
-            gbExc8.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 8";
-            gbExc9.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 9";
-            gbExc10.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 10";
-            gbExc11.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 11";
-            gbExc12.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 12";
-            gbExc13.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 13";
-            gbExc14.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 14";
-            gbExc15.Text = myLib.StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 15";
-            lbDescr.Text = myLib.StringheFunct.CercaStringa(9005, _DatiGlobali.StringheGlobali, 0, true);
-            UltraGroupBox ultraGroupBox = null;
-            // Firmware 1.0, 2.0 and 2.1 show only exception periods 1 to 5; any other firmware
-            // also shows 6 to 15. Only the first three characters of the firmware string are
-            // compared, so it must hold at least three characters or Substring throws.
+            //EXC
+            ultraExpandableGroupBox1.Text = StringheFunct.CercaStringa(9891, _DatiGlobali.StringheGlobali, 0, true);
+            // Exception group titles are string 9025 plus their 1-based number, for example "… 7"
+            // for gbExc7.
+            gbExc1.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 1";
+            gbExc2.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 2";
+            gbExc3.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 3";
+            gbExc4.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 4";
+            gbExc5.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 5";
+            gbExc6.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 6";
+            gbExc7.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 7";
+            gbExc8.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 8";
+            gbExc9.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 9";
+            gbExc10.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 10";
+            gbExc11.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 11";
+            gbExc12.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 12";
+            gbExc13.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 13";
+            gbExc14.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 14";
+            gbExc15.Text = StringheFunct.CercaStringa(9025, _DatiGlobali.StringheGlobali, 0, true) + " 15";
+            lbDescr.Text = StringheFunct.CercaStringa(9005, _DatiGlobali.StringheGlobali, 0, true);
+            Infragistics.Win.Misc.UltraGroupBox _control = null;
+            // Only the first three characters of Firmware are compared, so it must be at least
+            // three characters long or Substring throws; versions starting "1.0", "2.0" or "2.1"
+            // hide exception periods 6 to 15, every other version shows them.
             if (_Cliente.Firmware.Substring(0, 3) != "1.0" && _Cliente.Firmware.Substring(0, 3) != "2.0" && _Cliente.Firmware.Substring(0, 3) != "2.1")
             {
-                for (byte b = 6; b <= 15; b = (byte)(b + 1))
+                for (byte x = 6; x <= 15; x++)
                 {
-                    // Find is not recursive, so gbExc6 to gbExc15 must be direct children of
-                    // ultraExpandableGroupBoxPanel1; a missing name leaves an empty array and [0]
-                    // throws.
-                    ultraGroupBox = (UltraGroupBox)ultraExpandableGroupBoxPanel1.Controls.Find("gbExc" + b.ToString(), false)[0];
-                    ultraGroupBox.Visible = true;
-                    ultraGroupBox = null;
+                    // Find searches only the panel's direct children and takes element [0], so
+                    // each of gbExc6 to gbExc15 must sit directly on ultraExpandableGroupBoxPanel1
+                    // or the index throws.
+                    _control = (Infragistics.Win.Misc.UltraGroupBox)ultraExpandableGroupBoxPanel1.Controls.Find("gbExc" + x.ToString(), false)[0];
+                    _control.Visible = true;
+                    _control = null;
                 }
             }
             else
             {
-                // The hidden exception boxes keep whatever values they hold; only their visibility
-                // changes here.
-                for (byte b2 = 6; b2 <= 15; b2 = (byte)(b2 + 1))
+                for (byte x = 6; x <= 15; x++)
                 {
-                    ultraGroupBox = (UltraGroupBox)ultraExpandableGroupBoxPanel1.Controls.Find("gbExc" + b2.ToString(), false)[0];
-                    ultraGroupBox.Visible = false;
-                    ultraGroupBox = null;
+                    _control = (Infragistics.Win.Misc.UltraGroupBox)ultraExpandableGroupBoxPanel1.Controls.Find("gbExc" + x.ToString(), false)[0];
+                    _control.Visible = false;
+                    _control = null;
                 }
-            }
-            gbAree.Text = myLib.StringheFunct.CercaStringa(9898, _DatiGlobali.StringheGlobali, 0, true);
-            // The partition selector exists only on firmware newer than the listed releases (1.0
-            // through 5.1); on those older releases the whole group is hidden.
-            if (_Cliente.Firmware.Substring(0, 3) != "1.0" && _Cliente.Firmware.Substring(0, 3) != "2.0" && _Cliente.Firmware.Substring(0, 3) != "2.1" && _Cliente.Firmware.Substring(0, 3) != "3.0" && _Cliente.Firmware.Substring(0, 3) != "4.0" && _Cliente.Firmware.Substring(0, 3) != "5.0" && _Cliente.Firmware.Substring(0, 3) != "5.1")
-            {
-                // The model decides how many partitions are labelled: models 0 and 3 show 5, model
-                // 1 shows 10, model 2 shows 15. For any other model no case matches, so the labels
-                // keep their designer text and all fifteen stay visible while gbAree is still
-                // shown.
-                switch (_Cliente.Modello)
-                {
-                    case 3:
-                        // aree must hold at least as many entries as the model uses (5, 10 or 15),
-                        // since each index is read directly.
-                        uceArea1.Text = _ram.Descrizioni.aree[0].descrizione;
-                        uceArea2.Text = _ram.Descrizioni.aree[1].descrizione;
-                        uceArea3.Text = _ram.Descrizioni.aree[2].descrizione;
-                        uceArea4.Text = _ram.Descrizioni.aree[3].descrizione;
-                        uceArea5.Text = _ram.Descrizioni.aree[4].descrizione;
-                        uceArea6.Visible = false;
-                        uceArea7.Visible = false;
-                        uceArea8.Visible = false;
-                        uceArea9.Visible = false;
-                        uceArea10.Visible = false;
-                        uceArea11.Visible = false;
-                        uceArea12.Visible = false;
-                        uceArea13.Visible = false;
-                        uceArea14.Visible = false;
-                        uceArea15.Visible = false;
-                        break;
-                    case 0:
-                        uceArea1.Text = _ram.Descrizioni.aree[0].descrizione;
-                        uceArea2.Text = _ram.Descrizioni.aree[1].descrizione;
-                        uceArea3.Text = _ram.Descrizioni.aree[2].descrizione;
-                        uceArea4.Text = _ram.Descrizioni.aree[3].descrizione;
-                        uceArea5.Text = _ram.Descrizioni.aree[4].descrizione;
-                        uceArea6.Visible = false;
-                        uceArea7.Visible = false;
-                        uceArea8.Visible = false;
-                        uceArea9.Visible = false;
-                        uceArea10.Visible = false;
-                        uceArea11.Visible = false;
-                        uceArea12.Visible = false;
-                        uceArea13.Visible = false;
-                        uceArea14.Visible = false;
-                        uceArea15.Visible = false;
-                        break;
-                    case 1:
-                        uceArea1.Text = _ram.Descrizioni.aree[0].descrizione;
-                        uceArea2.Text = _ram.Descrizioni.aree[1].descrizione;
-                        uceArea3.Text = _ram.Descrizioni.aree[2].descrizione;
-                        uceArea4.Text = _ram.Descrizioni.aree[3].descrizione;
-                        uceArea5.Text = _ram.Descrizioni.aree[4].descrizione;
-                        uceArea6.Text = _ram.Descrizioni.aree[5].descrizione;
-                        uceArea7.Text = _ram.Descrizioni.aree[6].descrizione;
-                        uceArea8.Text = _ram.Descrizioni.aree[7].descrizione;
-                        uceArea9.Text = _ram.Descrizioni.aree[8].descrizione;
-                        uceArea10.Text = _ram.Descrizioni.aree[9].descrizione;
-                        // Boxes hidden for a smaller model are never shown again here, so a later
-                        // call for a larger model would not restore them.
-                        uceArea11.Visible = false;
-                        uceArea12.Visible = false;
-                        uceArea13.Visible = false;
-                        uceArea14.Visible = false;
-                        uceArea15.Visible = false;
-                        break;
-                    case 2:
-                        uceArea1.Text = _ram.Descrizioni.aree[0].descrizione;
-                        uceArea2.Text = _ram.Descrizioni.aree[1].descrizione;
-                        uceArea3.Text = _ram.Descrizioni.aree[2].descrizione;
-                        uceArea4.Text = _ram.Descrizioni.aree[3].descrizione;
-                        uceArea5.Text = _ram.Descrizioni.aree[4].descrizione;
-                        uceArea6.Text = _ram.Descrizioni.aree[5].descrizione;
-                        uceArea7.Text = _ram.Descrizioni.aree[6].descrizione;
-                        uceArea8.Text = _ram.Descrizioni.aree[7].descrizione;
-                        uceArea9.Text = _ram.Descrizioni.aree[8].descrizione;
-                        uceArea10.Text = _ram.Descrizioni.aree[9].descrizione;
-                        uceArea11.Text = _ram.Descrizioni.aree[10].descrizione;
-                        uceArea12.Text = _ram.Descrizioni.aree[11].descrizione;
-                        uceArea13.Text = _ram.Descrizioni.aree[12].descrizione;
-                        uceArea14.Text = _ram.Descrizioni.aree[13].descrizione;
-                        uceArea15.Text = _ram.Descrizioni.aree[14].descrizione;
-                        break;
-                }
-                gbAree.Visible = true;
-            }
-            else
-            {
-                gbAree.Visible = false;
             }
         }
 
@@ -271,9 +176,258 @@ namespace Centrale7
             }
             base.Dispose(disposing);
         }
+
+        /// <summary>
+        /// These are the shared data passed in by the caller. The Controlla and Controllo methods
+        /// read timer settings from _ram.Timers.
+        /// </summary>
+        public globaldatatype _DatiGlobali;
+        public Tag_RAM_Globale _ram;
+        /// <summary>
+        /// This holds the indexes into _ram.Timers of the selected timers. Only the first _nDev
+        /// entries are meant to be read.
+        /// </summary>
+        public Byte[] _TIMER;
+        /// <summary>
+        /// This is the number of selected timers, counted as entries of _TIMER. Values of 0 or 1
+        /// mean no comparison takes place.
+        /// </summary>
+        public byte _nDev;
+        formMain _myForm;
+        public UltraTree _myTree;
+        UltraProgressBar _pb;
+        globaldatatype.DatiAnagrafici _Cliente;
+
+        /// <summary>
+        /// Weekday indexes run from Sunday as 0 to Saturday as 6. This is the same numbering as
+        /// .NET's DayOfWeek.
+        /// </summary>
+        const byte DOMENICA = 0;
+        const byte LUNEDI = 1;
+        const byte MARTEDI = 2;
+        const byte MERCOLEDI = 3;
+        const byte GIOVEDI = 4;
+        const byte VENERDI = 5;
+        const byte SABATO = 6;
+
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel2;
+        private UltraExpandableGroupBox ultraExpandableGroupBox1;
+        private UltraExpandableGroupBoxPanel ultraExpandableGroupBoxPanel1;
+        private UltraGroupBox gbExc5;
+        private UltraGroupBox gbExc4;
+        private UltraGroupBox gbExc3;
+        private UltraGroupBox gbExc2;
+        private UltraGroupBox gbExc1;
+        private UltraGroupBox gbSabato;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label14;
+        private UltraGroupBox gbMercoledi;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label12;
+        private UltraGroupBox gbVenerdi;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private UltraGroupBox gbGiovedi;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private UltraGroupBox gbMartedi;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private UltraGroupBox gbLunedi;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private UltraGroupBox gbDomenica;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label bl;
+        private System.Windows.Forms.Label lblPeriodoDa5;
+        private System.Windows.Forms.Label lblPeriodoDa4;
+        private System.Windows.Forms.Label lblPeriodoDa3;
+        private System.Windows.Forms.Label lblPeriodoDa2;
+        private System.Windows.Forms.Label lblOraOn1;
+        private System.Windows.Forms.Label lblPeriodoDa1;
+        private UltraMaskedEdit domOn;
+        private UltraMaskedEdit sabOff;
+        private UltraMaskedEdit sabOn;
+        private UltraMaskedEdit merOff;
+        private UltraMaskedEdit merOn;
+        private UltraMaskedEdit venOff;
+        private UltraMaskedEdit venOn;
+        private UltraMaskedEdit gioOff;
+        private UltraMaskedEdit gioOn;
+        private UltraMaskedEdit marOff;
+        private UltraMaskedEdit marOn;
+        private UltraMaskedEdit lunOff;
+        private UltraMaskedEdit lunOn;
+        private UltraMaskedEdit domOff;
+        /// <summary>
+        /// Each of the fifteen exception periods has a start field and an end field. The DATA and
+        /// ORA controls belong to the same period number.
+        /// </summary>
+        private UltraMaskedEdit exc1attDATA;
+        private UltraMaskedEdit exc5disDATA;
+        private UltraMaskedEdit exc5attDATA;
+        private UltraMaskedEdit exc4disDATA;
+        private UltraMaskedEdit exc4attDATA;
+        private UltraMaskedEdit exc3disDATA;
+        private UltraMaskedEdit exc3attDATA;
+        private UltraMaskedEdit exc2disDATA;
+        private UltraMaskedEdit exc2attDATA;
+        private UltraMaskedEdit exc1disDATA;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton toolStripButton3;
+        private UltraMaskedEdit exc1disORA;
+        private UltraMaskedEdit exc1attORA;
+        private System.Windows.Forms.Label lblOraOff1;
+        private System.Windows.Forms.Label lblPeriodoA4;
+        private UltraMaskedEdit exc3disORA;
+        private UltraMaskedEdit exc3attORA;
+        private System.Windows.Forms.Label lblOraOff3;
+        private System.Windows.Forms.Label lblOraOn3;
+        private System.Windows.Forms.Label lblPeriodoA3;
+        private UltraMaskedEdit exc2disORA;
+        private UltraMaskedEdit exc2attORA;
+        private System.Windows.Forms.Label lblOraOff2;
+        private System.Windows.Forms.Label lblOraOn2;
+        private System.Windows.Forms.Label lblPeriodoA2;
+        private System.Windows.Forms.Label lblPeriodoA1;
+        private UltraMaskedEdit exc5disORA;
+        private UltraMaskedEdit exc5attORA;
+        private System.Windows.Forms.Label lblOraOff5;
+        private System.Windows.Forms.Label lblOraOn5;
+        private System.Windows.Forms.Label lblPeriodoA5;
+        private UltraMaskedEdit exc4disORA;
+        private UltraMaskedEdit exc4attORA;
+        private System.Windows.Forms.Label lblOraOff4;
+        private System.Windows.Forms.Label lblOraOn4;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
+        private UltraTextEditor tbDescr;
+        private System.Windows.Forms.Label lbDescr;
+        private UltraGroupBox gbExc15;
+        private UltraMaskedEdit exc15disORA;
+        private UltraMaskedEdit exc15attORA;
+        private System.Windows.Forms.Label lblOraOff15;
+        private System.Windows.Forms.Label lblOraOn15;
+        private System.Windows.Forms.Label lblPeriodoA15;
+        private UltraMaskedEdit exc15disDATA;
+        private UltraMaskedEdit exc15attDATA;
+        private System.Windows.Forms.Label lblPeriodoDa15;
+        private UltraGroupBox gbExc14;
+        private UltraMaskedEdit exc14disORA;
+        private UltraMaskedEdit exc14attORA;
+        private System.Windows.Forms.Label lblOraOff14;
+        private System.Windows.Forms.Label lblOraOn14;
+        private System.Windows.Forms.Label lblPeriodoA14;
+        private UltraMaskedEdit exc14disDATA;
+        private UltraMaskedEdit exc14attDATA;
+        private System.Windows.Forms.Label lblPeriodoDa14;
+        private UltraGroupBox gbExc13;
+        private UltraMaskedEdit exc13disORA;
+        private UltraMaskedEdit exc13attORA;
+        private System.Windows.Forms.Label lblOraOff13;
+        private System.Windows.Forms.Label lblOraOn13;
+        private System.Windows.Forms.Label lblPeriodoA13;
+        private UltraMaskedEdit exc13disDATA;
+        private UltraMaskedEdit exc13attDATA;
+        private System.Windows.Forms.Label lblPeriodoDa13;
+        private UltraGroupBox gbExc12;
+        private UltraMaskedEdit exc12disORA;
+        private UltraMaskedEdit exc12attORA;
+        private System.Windows.Forms.Label lblOraOff12;
+        private System.Windows.Forms.Label lblOraOn12;
+        private System.Windows.Forms.Label lblPeriodoA12;
+        private UltraMaskedEdit exc12disDATA;
+        private UltraMaskedEdit exc12attDATA;
+        private System.Windows.Forms.Label lblPeriodoDa12;
+        private UltraGroupBox gbExc11;
+        private UltraMaskedEdit exc11disORA;
+        private UltraMaskedEdit exc11attORA;
+        private System.Windows.Forms.Label lblOraOff11;
+        private System.Windows.Forms.Label lblOraOn11;
+        private System.Windows.Forms.Label lblPeriodoA11;
+        private UltraMaskedEdit exc11disDATA;
+        private UltraMaskedEdit exc11attDATA;
+        private System.Windows.Forms.Label lblPeriodoDa11;
+        private UltraGroupBox gbExc10;
+        private UltraMaskedEdit exc10disORA;
+        private UltraMaskedEdit exc10attORA;
+        private System.Windows.Forms.Label lblOraOff10;
+        private System.Windows.Forms.Label lblOraOn10;
+        private System.Windows.Forms.Label lblPeriodoA10;
+        private UltraMaskedEdit exc10disDATA;
+        private UltraMaskedEdit exc10attDATA;
+        private System.Windows.Forms.Label lblPeriodoDa10;
+        private UltraGroupBox gbExc9;
+        private UltraMaskedEdit exc9disORA;
+        private UltraMaskedEdit exc9attORA;
+        private System.Windows.Forms.Label lblOraOff9;
+        private System.Windows.Forms.Label lblOraOn9;
+        private System.Windows.Forms.Label lblPeriodoA9;
+        private UltraMaskedEdit exc9disDATA;
+        private UltraMaskedEdit exc9attDATA;
+        private System.Windows.Forms.Label lblPeriodoDa9;
+        private UltraGroupBox gbExc8;
+        private UltraMaskedEdit exc8disORA;
+        private UltraMaskedEdit exc8attORA;
+        private System.Windows.Forms.Label lblOraOff8;
+        private System.Windows.Forms.Label lblOraOn8;
+        private System.Windows.Forms.Label lblPeriodoA8;
+        private UltraMaskedEdit exc8disDATA;
+        private UltraMaskedEdit exc8attDATA;
+        private System.Windows.Forms.Label lblPeriodoDa8;
+        private UltraGroupBox gbExc7;
+        private UltraMaskedEdit exc7disORA;
+        private UltraMaskedEdit exc7attORA;
+        private System.Windows.Forms.Label lblOraOff7;
+        private System.Windows.Forms.Label lblOraOn7;
+        private System.Windows.Forms.Label lblPeriodoA7;
+        private UltraMaskedEdit exc7disDATA;
+        private UltraMaskedEdit exc7attDATA;
+        private System.Windows.Forms.Label lblPeriodoDa7;
+        private UltraGroupBox gbExc6;
+        private UltraMaskedEdit exc6disORA;
+        private UltraMaskedEdit exc6attORA;
+        private System.Windows.Forms.Label lblOraOff6;
+        private System.Windows.Forms.Label lblOraOn6;
+        private System.Windows.Forms.Label lblPeriodoA6;
+        private UltraMaskedEdit exc6disDATA;
+        private UltraMaskedEdit exc6attDATA;
+        private System.Windows.Forms.Label lblPeriodoDa6;
+
+        private System.Windows.Forms.Panel pnlMain;
+
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// The data objects are kept as references in fields. The ref parameters are only copied
+        /// into those fields here and are never assigned back.
+        /// </summary>
+        public Living_Timers(ref Tag_RAM_Globale ram, ref globaldatatype DatiGlobali, Byte[] TIMER, UltraTree myTree, byte nDev, UltraProgressBar pb, ref globaldatatype.DatiAnagrafici cliente, formMain myForm)
+        {
+            InitializeComponent();
+            _DatiGlobali = DatiGlobali;
+            _ram = ram;
+            _TIMER = TIMER;
+            _nDev = nDev;
+            _myTree = myTree;
+            _pb = pb;
+            _Cliente = cliente;
+            _myForm = myForm;
+            // impostaLingua runs after InitializeComponent, so every control it may touch already
+            // exists.
+            impostaLingua();
+        }
+
         private void InitializeComponent()
         {
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
@@ -287,94 +441,48 @@ namespace Centrale7
             Infragistics.Win.Appearance appearance14 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance15 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance16 = new Infragistics.Win.Appearance();
-            Infragistics.Win.Appearance appearance17 = new Infragistics.Win.Appearance();
-            Infragistics.Win.Appearance appearance18 = new Infragistics.Win.Appearance();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Living_Timers5));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Living_Timers));
             this.panel1 = new System.Windows.Forms.Panel();
-            this.gbGiovedi = new Infragistics.Win.Misc.UltraGroupBox();
-            this.gioOff2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblgioOff2 = new System.Windows.Forms.Label();
-            this.gioOn2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblgioOn2 = new System.Windows.Forms.Label();
-            this.gioOff1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.gioOn1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblgioOff1 = new System.Windows.Forms.Label();
-            this.lblgioOn1 = new System.Windows.Forms.Label();
-            this.gbMercoledi = new Infragistics.Win.Misc.UltraGroupBox();
-            this.merOff2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblmerOff2 = new System.Windows.Forms.Label();
-            this.merOn2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblmerOn2 = new System.Windows.Forms.Label();
-            this.merOff1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.merOn1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblmerOff1 = new System.Windows.Forms.Label();
-            this.lblmerOn1 = new System.Windows.Forms.Label();
-            this.gbMartedi = new Infragistics.Win.Misc.UltraGroupBox();
-            this.marOff2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblmarOff2 = new System.Windows.Forms.Label();
-            this.marOn2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblmarOn2 = new System.Windows.Forms.Label();
-            this.marOff1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.marOn1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblmarOff1 = new System.Windows.Forms.Label();
-            this.lblmarOn1 = new System.Windows.Forms.Label();
-            this.gbLunedi = new Infragistics.Win.Misc.UltraGroupBox();
-            this.lunOff2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lbllunOff2 = new System.Windows.Forms.Label();
-            this.lunOn2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lbllunOn2 = new System.Windows.Forms.Label();
-            this.lunOff1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lunOn1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lbllunOff1 = new System.Windows.Forms.Label();
-            this.lbllunOn1 = new System.Windows.Forms.Label();
-            this.gbVenerdi = new Infragistics.Win.Misc.UltraGroupBox();
-            this.venOff2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblvenOff2 = new System.Windows.Forms.Label();
-            this.venOn2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblvenOn2 = new System.Windows.Forms.Label();
-            this.venOff1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.venOn1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblvenOff1 = new System.Windows.Forms.Label();
-            this.lblvenOn1 = new System.Windows.Forms.Label();
             this.tbDescr = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lbDescr = new System.Windows.Forms.Label();
             this.gbSabato = new Infragistics.Win.Misc.UltraGroupBox();
-            this.sabOff2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblsabOff2 = new System.Windows.Forms.Label();
-            this.sabOn2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblsabOn2 = new System.Windows.Forms.Label();
-            this.sabOff1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.sabOn1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lblsabOff1 = new System.Windows.Forms.Label();
-            this.lblsabOn1 = new System.Windows.Forms.Label();
+            this.sabOff = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.sabOn = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.gbMercoledi = new Infragistics.Win.Misc.UltraGroupBox();
+            this.merOff = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.merOn = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.gbVenerdi = new Infragistics.Win.Misc.UltraGroupBox();
+            this.venOff = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.venOn = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.gbGiovedi = new Infragistics.Win.Misc.UltraGroupBox();
+            this.gioOff = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.gioOn = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.gbMartedi = new Infragistics.Win.Misc.UltraGroupBox();
+            this.marOff = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.marOn = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.gbLunedi = new Infragistics.Win.Misc.UltraGroupBox();
+            this.lunOff = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.lunOn = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
             this.gbDomenica = new Infragistics.Win.Misc.UltraGroupBox();
-            this.domOff2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lbldomOff2 = new System.Windows.Forms.Label();
-            this.domOn2 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lbldomOn2 = new System.Windows.Forms.Label();
-            this.domOff1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.domOn1 = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
-            this.lbldomOff1 = new System.Windows.Forms.Label();
-            this.lbldomOn1 = new System.Windows.Forms.Label();
+            this.domOff = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.domOn = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.label9 = new System.Windows.Forms.Label();
+            this.bl = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.ultraExpandableGroupBox1 = new Infragistics.Win.Misc.UltraExpandableGroupBox();
             this.ultraExpandableGroupBoxPanel1 = new Infragistics.Win.Misc.UltraExpandableGroupBoxPanel();
-            this.gbAree = new Infragistics.Win.Misc.UltraGroupBox();
-            this.uceArea15 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea14 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea11 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea12 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea13 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea10 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea9 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea8 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea7 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea6 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea5 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea4 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea3 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea2 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.uceArea1 = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.gbExc15 = new Infragistics.Win.Misc.UltraGroupBox();
             this.exc15disDATA = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
             this.exc15attDATA = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
@@ -520,27 +628,25 @@ namespace Centrale7
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.pnlMain = new System.Windows.Forms.Panel();
             this.panel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gbGiovedi)).BeginInit();
-            this.gbGiovedi.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tbDescr)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gbSabato)).BeginInit();
+            this.gbSabato.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbMercoledi)).BeginInit();
             this.gbMercoledi.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gbVenerdi)).BeginInit();
+            this.gbVenerdi.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gbGiovedi)).BeginInit();
+            this.gbGiovedi.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbMartedi)).BeginInit();
             this.gbMartedi.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbLunedi)).BeginInit();
             this.gbLunedi.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gbVenerdi)).BeginInit();
-            this.gbVenerdi.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.tbDescr)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gbSabato)).BeginInit();
-            this.gbSabato.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbDomenica)).BeginInit();
             this.gbDomenica.SuspendLayout();
             this.panel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraExpandableGroupBox1)).BeginInit();
             this.ultraExpandableGroupBox1.SuspendLayout();
             this.ultraExpandableGroupBoxPanel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gbAree)).BeginInit();
-            this.gbAree.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbExc15)).BeginInit();
             this.gbExc15.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbExc14)).BeginInit();
@@ -577,484 +683,19 @@ namespace Centrale7
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.gbGiovedi);
-            this.panel1.Controls.Add(this.gbMercoledi);
-            this.panel1.Controls.Add(this.gbMartedi);
-            this.panel1.Controls.Add(this.gbLunedi);
-            this.panel1.Controls.Add(this.gbVenerdi);
             this.panel1.Controls.Add(this.tbDescr);
             this.panel1.Controls.Add(this.lbDescr);
             this.panel1.Controls.Add(this.gbSabato);
+            this.panel1.Controls.Add(this.gbMercoledi);
+            this.panel1.Controls.Add(this.gbVenerdi);
+            this.panel1.Controls.Add(this.gbGiovedi);
+            this.panel1.Controls.Add(this.gbMartedi);
+            this.panel1.Controls.Add(this.gbLunedi);
             this.panel1.Controls.Add(this.gbDomenica);
             this.panel1.Location = new System.Drawing.Point(0, 25);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(655, 245);
+            this.panel1.Size = new System.Drawing.Size(655, 226);
             this.panel1.TabIndex = 1;
-            // 
-            // gbGiovedi
-            // 
-            this.gbGiovedi.Controls.Add(this.gioOff2);
-            this.gbGiovedi.Controls.Add(this.lblgioOff2);
-            this.gbGiovedi.Controls.Add(this.gioOn2);
-            this.gbGiovedi.Controls.Add(this.lblgioOn2);
-            this.gbGiovedi.Controls.Add(this.gioOff1);
-            this.gbGiovedi.Controls.Add(this.gioOn1);
-            this.gbGiovedi.Controls.Add(this.lblgioOff1);
-            this.gbGiovedi.Controls.Add(this.lblgioOn1);
-            this.gbGiovedi.Location = new System.Drawing.Point(486, 36);
-            this.gbGiovedi.Name = "gbGiovedi";
-            this.gbGiovedi.Size = new System.Drawing.Size(150, 100);
-            this.gbGiovedi.SupportThemes = false;
-            this.gbGiovedi.TabIndex = 4;
-            this.gbGiovedi.Text = "_Giovedì";
-            // 
-            // gioOff2
-            // 
-            this.gioOff2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.gioOff2.InputMask = "hh.mm";
-            this.gioOff2.Location = new System.Drawing.Point(104, 70);
-            this.gioOff2.Name = "gioOff2";
-            this.gioOff2.Size = new System.Drawing.Size(35, 20);
-            this.gioOff2.TabIndex = 4;
-            this.gioOff2.Text = "ultraMaskedEdit1";
-            // 
-            // lblgioOff2
-            // 
-            this.lblgioOff2.AutoSize = true;
-            this.lblgioOff2.Location = new System.Drawing.Point(74, 56);
-            this.lblgioOff2.Name = "lblgioOff2";
-            this.lblgioOff2.Size = new System.Drawing.Size(45, 13);
-            this.lblgioOff2.TabIndex = 8;
-            this.lblgioOff2.Text = "_Ora off";
-            // 
-            // gioOn2
-            // 
-            this.gioOn2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.gioOn2.InputMask = "hh.mm";
-            this.gioOn2.Location = new System.Drawing.Point(31, 70);
-            this.gioOn2.Name = "gioOn2";
-            this.gioOn2.Size = new System.Drawing.Size(35, 20);
-            this.gioOn2.TabIndex = 3;
-            this.gioOn2.Text = "ultraMaskedEdit10";
-            // 
-            // lblgioOn2
-            // 
-            this.lblgioOn2.AutoSize = true;
-            this.lblgioOn2.Location = new System.Drawing.Point(5, 56);
-            this.lblgioOn2.Name = "lblgioOn2";
-            this.lblgioOn2.Size = new System.Drawing.Size(45, 13);
-            this.lblgioOn2.TabIndex = 7;
-            this.lblgioOn2.Text = "_Ora on";
-            // 
-            // gioOff1
-            // 
-            this.gioOff1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.gioOff1.InputMask = "hh.mm";
-            this.gioOff1.Location = new System.Drawing.Point(104, 33);
-            this.gioOff1.Name = "gioOff1";
-            this.gioOff1.Size = new System.Drawing.Size(35, 20);
-            this.gioOff1.TabIndex = 2;
-            this.gioOff1.Text = "ultraMaskedEdit1";
-            // 
-            // gioOn1
-            // 
-            this.gioOn1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.gioOn1.InputMask = "hh.mm";
-            this.gioOn1.Location = new System.Drawing.Point(32, 33);
-            this.gioOn1.Name = "gioOn1";
-            this.gioOn1.Size = new System.Drawing.Size(35, 20);
-            this.gioOn1.TabIndex = 1;
-            this.gioOn1.Text = "ultraMaskedEdit1";
-            // 
-            // lblgioOff1
-            // 
-            this.lblgioOff1.AutoSize = true;
-            this.lblgioOff1.Location = new System.Drawing.Point(74, 19);
-            this.lblgioOff1.Name = "lblgioOff1";
-            this.lblgioOff1.Size = new System.Drawing.Size(45, 13);
-            this.lblgioOff1.TabIndex = 6;
-            this.lblgioOff1.Text = "_Ora off";
-            // 
-            // lblgioOn1
-            // 
-            this.lblgioOn1.AutoSize = true;
-            this.lblgioOn1.Location = new System.Drawing.Point(5, 19);
-            this.lblgioOn1.Name = "lblgioOn1";
-            this.lblgioOn1.Size = new System.Drawing.Size(45, 13);
-            this.lblgioOn1.TabIndex = 5;
-            this.lblgioOn1.Text = "_Ora on";
-            // 
-            // gbMercoledi
-            // 
-            this.gbMercoledi.Controls.Add(this.merOff2);
-            this.gbMercoledi.Controls.Add(this.lblmerOff2);
-            this.gbMercoledi.Controls.Add(this.merOn2);
-            this.gbMercoledi.Controls.Add(this.lblmerOn2);
-            this.gbMercoledi.Controls.Add(this.merOff1);
-            this.gbMercoledi.Controls.Add(this.merOn1);
-            this.gbMercoledi.Controls.Add(this.lblmerOff1);
-            this.gbMercoledi.Controls.Add(this.lblmerOn1);
-            this.gbMercoledi.Location = new System.Drawing.Point(328, 36);
-            this.gbMercoledi.Name = "gbMercoledi";
-            this.gbMercoledi.Size = new System.Drawing.Size(150, 100);
-            this.gbMercoledi.SupportThemes = false;
-            this.gbMercoledi.TabIndex = 3;
-            this.gbMercoledi.Text = "_Mercoledì";
-            // 
-            // merOff2
-            // 
-            this.merOff2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.merOff2.InputMask = "hh.mm";
-            this.merOff2.Location = new System.Drawing.Point(104, 70);
-            this.merOff2.Name = "merOff2";
-            this.merOff2.Size = new System.Drawing.Size(35, 20);
-            this.merOff2.TabIndex = 4;
-            this.merOff2.Text = "ultraMaskedEdit1";
-            // 
-            // lblmerOff2
-            // 
-            this.lblmerOff2.AutoSize = true;
-            this.lblmerOff2.Location = new System.Drawing.Point(74, 56);
-            this.lblmerOff2.Name = "lblmerOff2";
-            this.lblmerOff2.Size = new System.Drawing.Size(45, 13);
-            this.lblmerOff2.TabIndex = 8;
-            this.lblmerOff2.Text = "_Ora off";
-            // 
-            // merOn2
-            // 
-            this.merOn2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.merOn2.InputMask = "hh.mm";
-            this.merOn2.Location = new System.Drawing.Point(31, 70);
-            this.merOn2.Name = "merOn2";
-            this.merOn2.Size = new System.Drawing.Size(35, 20);
-            this.merOn2.TabIndex = 3;
-            this.merOn2.Text = "ultraMaskedEdit8";
-            // 
-            // lblmerOn2
-            // 
-            this.lblmerOn2.AutoSize = true;
-            this.lblmerOn2.Location = new System.Drawing.Point(5, 56);
-            this.lblmerOn2.Name = "lblmerOn2";
-            this.lblmerOn2.Size = new System.Drawing.Size(45, 13);
-            this.lblmerOn2.TabIndex = 7;
-            this.lblmerOn2.Text = "_Ora on";
-            // 
-            // merOff1
-            // 
-            this.merOff1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.merOff1.InputMask = "hh.mm";
-            this.merOff1.Location = new System.Drawing.Point(104, 33);
-            this.merOff1.Name = "merOff1";
-            this.merOff1.Size = new System.Drawing.Size(35, 20);
-            this.merOff1.TabIndex = 2;
-            this.merOff1.Text = "ultraMaskedEdit1";
-            // 
-            // merOn1
-            // 
-            this.merOn1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.merOn1.InputMask = "hh.mm";
-            this.merOn1.Location = new System.Drawing.Point(32, 33);
-            this.merOn1.Name = "merOn1";
-            this.merOn1.Size = new System.Drawing.Size(35, 20);
-            this.merOn1.TabIndex = 1;
-            this.merOn1.Text = "ultraMaskedEdit1";
-            // 
-            // lblmerOff1
-            // 
-            this.lblmerOff1.AutoSize = true;
-            this.lblmerOff1.Location = new System.Drawing.Point(74, 19);
-            this.lblmerOff1.Name = "lblmerOff1";
-            this.lblmerOff1.Size = new System.Drawing.Size(45, 13);
-            this.lblmerOff1.TabIndex = 6;
-            this.lblmerOff1.Text = "_Ora off";
-            // 
-            // lblmerOn1
-            // 
-            this.lblmerOn1.AutoSize = true;
-            this.lblmerOn1.Location = new System.Drawing.Point(5, 19);
-            this.lblmerOn1.Name = "lblmerOn1";
-            this.lblmerOn1.Size = new System.Drawing.Size(45, 13);
-            this.lblmerOn1.TabIndex = 5;
-            this.lblmerOn1.Text = "_Ora on";
-            // 
-            // gbMartedi
-            // 
-            this.gbMartedi.Controls.Add(this.marOff2);
-            this.gbMartedi.Controls.Add(this.lblmarOff2);
-            this.gbMartedi.Controls.Add(this.marOn2);
-            this.gbMartedi.Controls.Add(this.lblmarOn2);
-            this.gbMartedi.Controls.Add(this.marOff1);
-            this.gbMartedi.Controls.Add(this.marOn1);
-            this.gbMartedi.Controls.Add(this.lblmarOff1);
-            this.gbMartedi.Controls.Add(this.lblmarOn1);
-            this.gbMartedi.Location = new System.Drawing.Point(170, 36);
-            this.gbMartedi.Name = "gbMartedi";
-            this.gbMartedi.Size = new System.Drawing.Size(150, 100);
-            this.gbMartedi.SupportThemes = false;
-            this.gbMartedi.TabIndex = 2;
-            this.gbMartedi.Text = "_Martedì";
-            // 
-            // marOff2
-            // 
-            this.marOff2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.marOff2.InputMask = "hh.mm";
-            this.marOff2.Location = new System.Drawing.Point(104, 70);
-            this.marOff2.Name = "marOff2";
-            this.marOff2.Size = new System.Drawing.Size(35, 20);
-            this.marOff2.TabIndex = 4;
-            this.marOff2.Text = "ultraMaskedEdit1";
-            // 
-            // lblmarOff2
-            // 
-            this.lblmarOff2.AutoSize = true;
-            this.lblmarOff2.Location = new System.Drawing.Point(74, 56);
-            this.lblmarOff2.Name = "lblmarOff2";
-            this.lblmarOff2.Size = new System.Drawing.Size(45, 13);
-            this.lblmarOff2.TabIndex = 8;
-            this.lblmarOff2.Text = "_Ora off";
-            // 
-            // marOn2
-            // 
-            this.marOn2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.marOn2.InputMask = "hh.mm";
-            this.marOn2.Location = new System.Drawing.Point(31, 70);
-            this.marOn2.Name = "marOn2";
-            this.marOn2.Size = new System.Drawing.Size(35, 20);
-            this.marOn2.TabIndex = 3;
-            this.marOn2.Text = "ultraMaskedEdit6";
-            // 
-            // lblmarOn2
-            // 
-            this.lblmarOn2.AutoSize = true;
-            this.lblmarOn2.Location = new System.Drawing.Point(5, 56);
-            this.lblmarOn2.Name = "lblmarOn2";
-            this.lblmarOn2.Size = new System.Drawing.Size(45, 13);
-            this.lblmarOn2.TabIndex = 7;
-            this.lblmarOn2.Text = "_Ora on";
-            // 
-            // marOff1
-            // 
-            this.marOff1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.marOff1.InputMask = "hh.mm";
-            this.marOff1.Location = new System.Drawing.Point(104, 33);
-            this.marOff1.Name = "marOff1";
-            this.marOff1.Size = new System.Drawing.Size(35, 20);
-            this.marOff1.TabIndex = 2;
-            this.marOff1.Text = "ultraMaskedEdit1";
-            // 
-            // marOn1
-            // 
-            this.marOn1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.marOn1.InputMask = "hh.mm";
-            this.marOn1.Location = new System.Drawing.Point(32, 33);
-            this.marOn1.Name = "marOn1";
-            this.marOn1.Size = new System.Drawing.Size(35, 20);
-            this.marOn1.TabIndex = 1;
-            this.marOn1.Text = "ultraMaskedEdit1";
-            // 
-            // lblmarOff1
-            // 
-            this.lblmarOff1.AutoSize = true;
-            this.lblmarOff1.Location = new System.Drawing.Point(74, 19);
-            this.lblmarOff1.Name = "lblmarOff1";
-            this.lblmarOff1.Size = new System.Drawing.Size(45, 13);
-            this.lblmarOff1.TabIndex = 6;
-            this.lblmarOff1.Text = "_Ora off";
-            // 
-            // lblmarOn1
-            // 
-            this.lblmarOn1.AutoSize = true;
-            this.lblmarOn1.Location = new System.Drawing.Point(5, 19);
-            this.lblmarOn1.Name = "lblmarOn1";
-            this.lblmarOn1.Size = new System.Drawing.Size(45, 13);
-            this.lblmarOn1.TabIndex = 5;
-            this.lblmarOn1.Text = "_Ora on";
-            // 
-            // gbLunedi
-            // 
-            this.gbLunedi.Controls.Add(this.lunOff2);
-            this.gbLunedi.Controls.Add(this.lbllunOff2);
-            this.gbLunedi.Controls.Add(this.lunOn2);
-            this.gbLunedi.Controls.Add(this.lbllunOn2);
-            this.gbLunedi.Controls.Add(this.lunOff1);
-            this.gbLunedi.Controls.Add(this.lunOn1);
-            this.gbLunedi.Controls.Add(this.lbllunOff1);
-            this.gbLunedi.Controls.Add(this.lbllunOn1);
-            this.gbLunedi.Location = new System.Drawing.Point(12, 36);
-            this.gbLunedi.Name = "gbLunedi";
-            this.gbLunedi.Size = new System.Drawing.Size(150, 100);
-            this.gbLunedi.SupportThemes = false;
-            this.gbLunedi.TabIndex = 1;
-            this.gbLunedi.Text = "_Lunedì";
-            // 
-            // lunOff2
-            // 
-            this.lunOff2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.lunOff2.InputMask = "hh.mm";
-            this.lunOff2.Location = new System.Drawing.Point(104, 70);
-            this.lunOff2.Name = "lunOff2";
-            this.lunOff2.Size = new System.Drawing.Size(35, 20);
-            this.lunOff2.TabIndex = 4;
-            this.lunOff2.Text = "ultraMaskedEdit1";
-            // 
-            // lbllunOff2
-            // 
-            this.lbllunOff2.AutoSize = true;
-            this.lbllunOff2.Location = new System.Drawing.Point(74, 56);
-            this.lbllunOff2.Name = "lbllunOff2";
-            this.lbllunOff2.Size = new System.Drawing.Size(45, 13);
-            this.lbllunOff2.TabIndex = 8;
-            this.lbllunOff2.Text = "_Ora off";
-            // 
-            // lunOn2
-            // 
-            this.lunOn2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.lunOn2.InputMask = "hh.mm";
-            this.lunOn2.Location = new System.Drawing.Point(31, 70);
-            this.lunOn2.Name = "lunOn2";
-            this.lunOn2.Size = new System.Drawing.Size(35, 20);
-            this.lunOn2.TabIndex = 3;
-            this.lunOn2.Text = "ultraMaskedEdit4";
-            // 
-            // lbllunOn2
-            // 
-            this.lbllunOn2.AutoSize = true;
-            this.lbllunOn2.Location = new System.Drawing.Point(5, 56);
-            this.lbllunOn2.Name = "lbllunOn2";
-            this.lbllunOn2.Size = new System.Drawing.Size(45, 13);
-            this.lbllunOn2.TabIndex = 7;
-            this.lbllunOn2.Text = "_Ora on";
-            // 
-            // lunOff1
-            // 
-            this.lunOff1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.lunOff1.InputMask = "hh.mm";
-            this.lunOff1.Location = new System.Drawing.Point(104, 35);
-            this.lunOff1.Name = "lunOff1";
-            this.lunOff1.Size = new System.Drawing.Size(35, 20);
-            this.lunOff1.TabIndex = 2;
-            this.lunOff1.Text = "ultraMaskedEdit1";
-            // 
-            // lunOn1
-            // 
-            this.lunOn1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.lunOn1.InputMask = "hh.mm";
-            this.lunOn1.Location = new System.Drawing.Point(32, 33);
-            this.lunOn1.Name = "lunOn1";
-            this.lunOn1.Size = new System.Drawing.Size(35, 20);
-            this.lunOn1.TabIndex = 1;
-            this.lunOn1.Text = "ultraMaskedEdit1";
-            // 
-            // lbllunOff1
-            // 
-            this.lbllunOff1.AutoSize = true;
-            this.lbllunOff1.Location = new System.Drawing.Point(74, 19);
-            this.lbllunOff1.Name = "lbllunOff1";
-            this.lbllunOff1.Size = new System.Drawing.Size(45, 13);
-            this.lbllunOff1.TabIndex = 6;
-            this.lbllunOff1.Text = "_Ora off";
-            // 
-            // lbllunOn1
-            // 
-            this.lbllunOn1.AutoSize = true;
-            this.lbllunOn1.Location = new System.Drawing.Point(5, 19);
-            this.lbllunOn1.Name = "lbllunOn1";
-            this.lbllunOn1.Size = new System.Drawing.Size(45, 13);
-            this.lbllunOn1.TabIndex = 5;
-            this.lbllunOn1.Text = "_Ora on";
-            // 
-            // gbVenerdi
-            // 
-            this.gbVenerdi.Controls.Add(this.venOff2);
-            this.gbVenerdi.Controls.Add(this.lblvenOff2);
-            this.gbVenerdi.Controls.Add(this.venOn2);
-            this.gbVenerdi.Controls.Add(this.lblvenOn2);
-            this.gbVenerdi.Controls.Add(this.venOff1);
-            this.gbVenerdi.Controls.Add(this.venOn1);
-            this.gbVenerdi.Controls.Add(this.lblvenOff1);
-            this.gbVenerdi.Controls.Add(this.lblvenOn1);
-            this.gbVenerdi.Location = new System.Drawing.Point(12, 138);
-            this.gbVenerdi.Name = "gbVenerdi";
-            this.gbVenerdi.Size = new System.Drawing.Size(150, 100);
-            this.gbVenerdi.SupportThemes = false;
-            this.gbVenerdi.TabIndex = 5;
-            this.gbVenerdi.Text = "_Venerdì";
-            // 
-            // venOff2
-            // 
-            this.venOff2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.venOff2.InputMask = "hh.mm";
-            this.venOff2.Location = new System.Drawing.Point(104, 70);
-            this.venOff2.Name = "venOff2";
-            this.venOff2.Size = new System.Drawing.Size(35, 20);
-            this.venOff2.TabIndex = 4;
-            this.venOff2.Text = "ultraMaskedEdit1";
-            // 
-            // lblvenOff2
-            // 
-            this.lblvenOff2.AutoSize = true;
-            this.lblvenOff2.Location = new System.Drawing.Point(74, 56);
-            this.lblvenOff2.Name = "lblvenOff2";
-            this.lblvenOff2.Size = new System.Drawing.Size(45, 13);
-            this.lblvenOff2.TabIndex = 8;
-            this.lblvenOff2.Text = "_Ora off";
-            // 
-            // venOn2
-            // 
-            this.venOn2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.venOn2.InputMask = "hh.mm";
-            this.venOn2.Location = new System.Drawing.Point(31, 70);
-            this.venOn2.Name = "venOn2";
-            this.venOn2.Size = new System.Drawing.Size(35, 20);
-            this.venOn2.TabIndex = 3;
-            this.venOn2.Text = "ultraMaskedEdit1";
-            // 
-            // lblvenOn2
-            // 
-            this.lblvenOn2.AutoSize = true;
-            this.lblvenOn2.Location = new System.Drawing.Point(5, 56);
-            this.lblvenOn2.Name = "lblvenOn2";
-            this.lblvenOn2.Size = new System.Drawing.Size(45, 13);
-            this.lblvenOn2.TabIndex = 7;
-            this.lblvenOn2.Text = "_Ora on";
-            // 
-            // venOff1
-            // 
-            this.venOff1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.venOff1.InputMask = "hh.mm";
-            this.venOff1.Location = new System.Drawing.Point(104, 33);
-            this.venOff1.Name = "venOff1";
-            this.venOff1.Size = new System.Drawing.Size(35, 20);
-            this.venOff1.TabIndex = 2;
-            this.venOff1.Text = "ultraMaskedEdit1";
-            // 
-            // venOn1
-            // 
-            this.venOn1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.venOn1.InputMask = "hh.mm";
-            this.venOn1.Location = new System.Drawing.Point(32, 33);
-            this.venOn1.Name = "venOn1";
-            this.venOn1.Size = new System.Drawing.Size(35, 20);
-            this.venOn1.TabIndex = 1;
-            this.venOn1.Text = "ultraMaskedEdit1";
-            // 
-            // lblvenOff1
-            // 
-            this.lblvenOff1.AutoSize = true;
-            this.lblvenOff1.Location = new System.Drawing.Point(74, 19);
-            this.lblvenOff1.Name = "lblvenOff1";
-            this.lblvenOff1.Size = new System.Drawing.Size(45, 13);
-            this.lblvenOff1.TabIndex = 6;
-            this.lblvenOff1.Text = "_Ora off";
-            // 
-            // lblvenOn1
-            // 
-            this.lblvenOn1.AutoSize = true;
-            this.lblvenOn1.Location = new System.Drawing.Point(5, 19);
-            this.lblvenOn1.Name = "lblvenOn1";
-            this.lblvenOn1.Size = new System.Drawing.Size(45, 13);
-            this.lblvenOn1.TabIndex = 5;
-            this.lblvenOn1.Text = "_Ora on";
             // 
             // tbDescr
             // 
@@ -1072,200 +713,371 @@ namespace Centrale7
             this.lbDescr.Name = "lbDescr";
             this.lbDescr.Size = new System.Drawing.Size(119, 18);
             this.lbDescr.TabIndex = 43;
-            this.lbDescr.Text = "_Descrizione";
+            this.lbDescr.Text = "lbDescr";
             // 
             // gbSabato
             // 
-            this.gbSabato.Controls.Add(this.sabOff2);
-            this.gbSabato.Controls.Add(this.lblsabOff2);
-            this.gbSabato.Controls.Add(this.sabOn2);
-            this.gbSabato.Controls.Add(this.lblsabOn2);
-            this.gbSabato.Controls.Add(this.sabOff1);
-            this.gbSabato.Controls.Add(this.sabOn1);
-            this.gbSabato.Controls.Add(this.lblsabOff1);
-            this.gbSabato.Controls.Add(this.lblsabOn1);
-            this.gbSabato.Location = new System.Drawing.Point(170, 138);
+            this.gbSabato.Controls.Add(this.sabOff);
+            this.gbSabato.Controls.Add(this.sabOn);
+            this.gbSabato.Controls.Add(this.label13);
+            this.gbSabato.Controls.Add(this.label14);
+            this.gbSabato.Location = new System.Drawing.Point(147, 131);
             this.gbSabato.Name = "gbSabato";
-            this.gbSabato.Size = new System.Drawing.Size(150, 100);
+            this.gbSabato.Size = new System.Drawing.Size(129, 89);
             this.gbSabato.SupportThemes = false;
             this.gbSabato.TabIndex = 6;
-            this.gbSabato.Text = "_Sabato";
+            this.gbSabato.Text = "ultraGroupBox12";
             // 
-            // sabOff2
+            // sabOff
             // 
-            this.sabOff2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.sabOff2.InputMask = "hh.mm";
-            this.sabOff2.Location = new System.Drawing.Point(104, 70);
-            this.sabOff2.Name = "sabOff2";
-            this.sabOff2.Size = new System.Drawing.Size(35, 20);
-            this.sabOff2.TabIndex = 4;
-            this.sabOff2.Text = "ultraMaskedEdit1";
+            this.sabOff.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.sabOff.InputMask = "hh.mm";
+            this.sabOff.Location = new System.Drawing.Point(84, 58);
+            this.sabOff.Name = "sabOff";
+            this.sabOff.Size = new System.Drawing.Size(35, 20);
+            this.sabOff.TabIndex = 12;
+            this.sabOff.Text = "ultraMaskedEdit1";
             // 
-            // lblsabOff2
+            // sabOn
             // 
-            this.lblsabOff2.AutoSize = true;
-            this.lblsabOff2.Location = new System.Drawing.Point(74, 56);
-            this.lblsabOff2.Name = "lblsabOff2";
-            this.lblsabOff2.Size = new System.Drawing.Size(45, 13);
-            this.lblsabOff2.TabIndex = 8;
-            this.lblsabOff2.Text = "_Ora off";
+            this.sabOn.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.sabOn.InputMask = "hh.mm";
+            this.sabOn.Location = new System.Drawing.Point(84, 32);
+            this.sabOn.Name = "sabOn";
+            this.sabOn.Size = new System.Drawing.Size(35, 20);
+            this.sabOn.TabIndex = 11;
+            this.sabOn.Text = "ultraMaskedEdit1";
             // 
-            // sabOn2
+            // label13
             // 
-            this.sabOn2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.sabOn2.InputMask = "hh.mm";
-            this.sabOn2.Location = new System.Drawing.Point(31, 70);
-            this.sabOn2.Name = "sabOn2";
-            this.sabOn2.Size = new System.Drawing.Size(35, 20);
-            this.sabOn2.TabIndex = 3;
-            this.sabOn2.Text = "ultraMaskedEdit12";
+            this.label13.AutoSize = true;
+            this.label13.Location = new System.Drawing.Point(2, 61);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(41, 13);
+            this.label13.TabIndex = 17;
+            this.label13.Text = "label13";
             // 
-            // lblsabOn2
+            // label14
             // 
-            this.lblsabOn2.AutoSize = true;
-            this.lblsabOn2.Location = new System.Drawing.Point(5, 56);
-            this.lblsabOn2.Name = "lblsabOn2";
-            this.lblsabOn2.Size = new System.Drawing.Size(45, 13);
-            this.lblsabOn2.TabIndex = 7;
-            this.lblsabOn2.Text = "_Ora on";
+            this.label14.AutoSize = true;
+            this.label14.Location = new System.Drawing.Point(2, 35);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(41, 13);
+            this.label14.TabIndex = 16;
+            this.label14.Text = "label14";
             // 
-            // sabOff1
+            // gbMercoledi
             // 
-            this.sabOff1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.sabOff1.InputMask = "hh.mm";
-            this.sabOff1.Location = new System.Drawing.Point(104, 33);
-            this.sabOff1.Name = "sabOff1";
-            this.sabOff1.Size = new System.Drawing.Size(35, 20);
-            this.sabOff1.TabIndex = 2;
-            this.sabOff1.Text = "ultraMaskedEdit1";
+            this.gbMercoledi.Controls.Add(this.merOff);
+            this.gbMercoledi.Controls.Add(this.merOn);
+            this.gbMercoledi.Controls.Add(this.label11);
+            this.gbMercoledi.Controls.Add(this.label12);
+            this.gbMercoledi.Location = new System.Drawing.Point(281, 36);
+            this.gbMercoledi.Name = "gbMercoledi";
+            this.gbMercoledi.Size = new System.Drawing.Size(129, 89);
+            this.gbMercoledi.SupportThemes = false;
+            this.gbMercoledi.TabIndex = 3;
+            this.gbMercoledi.Text = "ultraGroupBox12";
             // 
-            // sabOn1
+            // merOff
             // 
-            this.sabOn1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.sabOn1.InputMask = "hh.mm";
-            this.sabOn1.Location = new System.Drawing.Point(32, 33);
-            this.sabOn1.Name = "sabOn1";
-            this.sabOn1.Size = new System.Drawing.Size(35, 20);
-            this.sabOn1.TabIndex = 1;
-            this.sabOn1.Text = "ultraMaskedEdit1";
+            this.merOff.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.merOff.InputMask = "hh.mm";
+            this.merOff.Location = new System.Drawing.Point(84, 58);
+            this.merOff.Name = "merOff";
+            this.merOff.Size = new System.Drawing.Size(35, 20);
+            this.merOff.TabIndex = 6;
+            this.merOff.Text = "ultraMaskedEdit1";
             // 
-            // lblsabOff1
+            // merOn
             // 
-            this.lblsabOff1.AutoSize = true;
-            this.lblsabOff1.Location = new System.Drawing.Point(74, 19);
-            this.lblsabOff1.Name = "lblsabOff1";
-            this.lblsabOff1.Size = new System.Drawing.Size(45, 13);
-            this.lblsabOff1.TabIndex = 6;
-            this.lblsabOff1.Text = "_Ora off";
+            this.merOn.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.merOn.InputMask = "hh.mm";
+            this.merOn.Location = new System.Drawing.Point(84, 32);
+            this.merOn.Name = "merOn";
+            this.merOn.Size = new System.Drawing.Size(35, 20);
+            this.merOn.TabIndex = 5;
+            this.merOn.Text = "ultraMaskedEdit1";
             // 
-            // lblsabOn1
+            // label11
             // 
-            this.lblsabOn1.AutoSize = true;
-            this.lblsabOn1.Location = new System.Drawing.Point(5, 19);
-            this.lblsabOn1.Name = "lblsabOn1";
-            this.lblsabOn1.Size = new System.Drawing.Size(45, 13);
-            this.lblsabOn1.TabIndex = 5;
-            this.lblsabOn1.Text = "_Ora on";
+            this.label11.AutoSize = true;
+            this.label11.Location = new System.Drawing.Point(2, 61);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(41, 13);
+            this.label11.TabIndex = 17;
+            this.label11.Text = "label11";
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Location = new System.Drawing.Point(2, 35);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(41, 13);
+            this.label12.TabIndex = 16;
+            this.label12.Text = "label12";
+            // 
+            // gbVenerdi
+            // 
+            this.gbVenerdi.Controls.Add(this.venOff);
+            this.gbVenerdi.Controls.Add(this.venOn);
+            this.gbVenerdi.Controls.Add(this.label1);
+            this.gbVenerdi.Controls.Add(this.label2);
+            this.gbVenerdi.Location = new System.Drawing.Point(12, 131);
+            this.gbVenerdi.Name = "gbVenerdi";
+            this.gbVenerdi.Size = new System.Drawing.Size(129, 89);
+            this.gbVenerdi.SupportThemes = false;
+            this.gbVenerdi.TabIndex = 5;
+            this.gbVenerdi.Text = "ultraGroupBox12";
+            // 
+            // venOff
+            // 
+            this.venOff.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.venOff.InputMask = "hh.mm";
+            this.venOff.Location = new System.Drawing.Point(84, 58);
+            this.venOff.Name = "venOff";
+            this.venOff.Size = new System.Drawing.Size(35, 20);
+            this.venOff.TabIndex = 10;
+            this.venOff.Text = "ultraMaskedEdit1";
+            // 
+            // venOn
+            // 
+            this.venOn.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.venOn.InputMask = "hh.mm";
+            this.venOn.Location = new System.Drawing.Point(84, 32);
+            this.venOn.Name = "venOn";
+            this.venOn.Size = new System.Drawing.Size(35, 20);
+            this.venOn.TabIndex = 9;
+            this.venOn.Text = "ultraMaskedEdit1";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(2, 61);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(35, 13);
+            this.label1.TabIndex = 17;
+            this.label1.Text = "label1";
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(2, 35);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(35, 13);
+            this.label2.TabIndex = 16;
+            this.label2.Text = "label2";
+            // 
+            // gbGiovedi
+            // 
+            this.gbGiovedi.Controls.Add(this.gioOff);
+            this.gbGiovedi.Controls.Add(this.gioOn);
+            this.gbGiovedi.Controls.Add(this.label3);
+            this.gbGiovedi.Controls.Add(this.label4);
+            this.gbGiovedi.Location = new System.Drawing.Point(416, 36);
+            this.gbGiovedi.Name = "gbGiovedi";
+            this.gbGiovedi.Size = new System.Drawing.Size(129, 89);
+            this.gbGiovedi.SupportThemes = false;
+            this.gbGiovedi.TabIndex = 4;
+            this.gbGiovedi.Text = "ultraGroupBox11";
+            // 
+            // gioOff
+            // 
+            this.gioOff.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.gioOff.InputMask = "hh.mm";
+            this.gioOff.Location = new System.Drawing.Point(84, 58);
+            this.gioOff.Name = "gioOff";
+            this.gioOff.Size = new System.Drawing.Size(35, 20);
+            this.gioOff.TabIndex = 8;
+            this.gioOff.Text = "ultraMaskedEdit1";
+            // 
+            // gioOn
+            // 
+            this.gioOn.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.gioOn.InputMask = "hh.mm";
+            this.gioOn.Location = new System.Drawing.Point(84, 32);
+            this.gioOn.Name = "gioOn";
+            this.gioOn.Size = new System.Drawing.Size(35, 20);
+            this.gioOn.TabIndex = 7;
+            this.gioOn.Text = "ultraMaskedEdit1";
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(2, 61);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(35, 13);
+            this.label3.TabIndex = 17;
+            this.label3.Text = "label3";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(2, 35);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(35, 13);
+            this.label4.TabIndex = 16;
+            this.label4.Text = "label4";
+            // 
+            // gbMartedi
+            // 
+            this.gbMartedi.Controls.Add(this.marOff);
+            this.gbMartedi.Controls.Add(this.marOn);
+            this.gbMartedi.Controls.Add(this.label5);
+            this.gbMartedi.Controls.Add(this.label6);
+            this.gbMartedi.Location = new System.Drawing.Point(147, 36);
+            this.gbMartedi.Name = "gbMartedi";
+            this.gbMartedi.Size = new System.Drawing.Size(129, 89);
+            this.gbMartedi.SupportThemes = false;
+            this.gbMartedi.TabIndex = 2;
+            this.gbMartedi.Text = "ultraGroupBox10";
+            // 
+            // marOff
+            // 
+            this.marOff.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.marOff.InputMask = "hh.mm";
+            this.marOff.Location = new System.Drawing.Point(84, 58);
+            this.marOff.Name = "marOff";
+            this.marOff.Size = new System.Drawing.Size(35, 20);
+            this.marOff.TabIndex = 4;
+            this.marOff.Text = "ultraMaskedEdit1";
+            // 
+            // marOn
+            // 
+            this.marOn.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.marOn.InputMask = "hh.mm";
+            this.marOn.Location = new System.Drawing.Point(84, 32);
+            this.marOn.Name = "marOn";
+            this.marOn.Size = new System.Drawing.Size(35, 20);
+            this.marOn.TabIndex = 3;
+            this.marOn.Text = "ultraMaskedEdit1";
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(2, 61);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(35, 13);
+            this.label5.TabIndex = 17;
+            this.label5.Text = "label5";
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(2, 35);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(35, 13);
+            this.label6.TabIndex = 16;
+            this.label6.Text = "label6";
+            // 
+            // gbLunedi
+            // 
+            this.gbLunedi.Controls.Add(this.lunOff);
+            this.gbLunedi.Controls.Add(this.lunOn);
+            this.gbLunedi.Controls.Add(this.label7);
+            this.gbLunedi.Controls.Add(this.label8);
+            this.gbLunedi.Location = new System.Drawing.Point(12, 36);
+            this.gbLunedi.Name = "gbLunedi";
+            this.gbLunedi.Size = new System.Drawing.Size(129, 89);
+            this.gbLunedi.SupportThemes = false;
+            this.gbLunedi.TabIndex = 1;
+            this.gbLunedi.Text = "ultraGroupBox9";
+            // 
+            // lunOff
+            // 
+            this.lunOff.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.lunOff.InputMask = "hh.mm";
+            this.lunOff.Location = new System.Drawing.Point(84, 58);
+            this.lunOff.Name = "lunOff";
+            this.lunOff.Size = new System.Drawing.Size(35, 20);
+            this.lunOff.TabIndex = 2;
+            this.lunOff.Text = "ultraMaskedEdit1";
+            // 
+            // lunOn
+            // 
+            this.lunOn.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.lunOn.InputMask = "hh.mm";
+            this.lunOn.Location = new System.Drawing.Point(84, 32);
+            this.lunOn.Name = "lunOn";
+            this.lunOn.Size = new System.Drawing.Size(35, 20);
+            this.lunOn.TabIndex = 1;
+            this.lunOn.Text = "ultraMaskedEdit1";
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(2, 61);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(35, 13);
+            this.label7.TabIndex = 17;
+            this.label7.Text = "label7";
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(2, 35);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(35, 13);
+            this.label8.TabIndex = 16;
+            this.label8.Text = "label8";
             // 
             // gbDomenica
             // 
-            this.gbDomenica.Controls.Add(this.domOff2);
-            this.gbDomenica.Controls.Add(this.lbldomOff2);
-            this.gbDomenica.Controls.Add(this.domOn2);
-            this.gbDomenica.Controls.Add(this.lbldomOn2);
-            this.gbDomenica.Controls.Add(this.domOff1);
-            this.gbDomenica.Controls.Add(this.domOn1);
-            this.gbDomenica.Controls.Add(this.lbldomOff1);
-            this.gbDomenica.Controls.Add(this.lbldomOn1);
-            this.gbDomenica.Location = new System.Drawing.Point(328, 138);
+            this.gbDomenica.Controls.Add(this.domOff);
+            this.gbDomenica.Controls.Add(this.domOn);
+            this.gbDomenica.Controls.Add(this.label9);
+            this.gbDomenica.Controls.Add(this.bl);
+            this.gbDomenica.Location = new System.Drawing.Point(281, 131);
             this.gbDomenica.Name = "gbDomenica";
-            this.gbDomenica.Size = new System.Drawing.Size(150, 100);
+            this.gbDomenica.Size = new System.Drawing.Size(129, 89);
             this.gbDomenica.SupportThemes = false;
             this.gbDomenica.TabIndex = 7;
-            this.gbDomenica.Text = "_Domenica";
+            this.gbDomenica.Text = "ultraGroupBox8";
             // 
-            // domOff2
+            // domOff
             // 
-            this.domOff2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.domOff2.InputMask = "hh.mm";
-            this.domOff2.Location = new System.Drawing.Point(104, 70);
-            this.domOff2.Name = "domOff2";
-            this.domOff2.Size = new System.Drawing.Size(35, 20);
-            this.domOff2.TabIndex = 4;
-            this.domOff2.Text = "ultraMaskedEdit1";
+            this.domOff.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.domOff.InputMask = "hh.mm";
+            this.domOff.Location = new System.Drawing.Point(84, 58);
+            this.domOff.Name = "domOff";
+            this.domOff.Size = new System.Drawing.Size(35, 20);
+            this.domOff.TabIndex = 14;
+            this.domOff.Text = "ultraMaskedEdit1";
             // 
-            // lbldomOff2
+            // domOn
             // 
-            this.lbldomOff2.AutoSize = true;
-            this.lbldomOff2.Location = new System.Drawing.Point(74, 56);
-            this.lbldomOff2.Name = "lbldomOff2";
-            this.lbldomOff2.Size = new System.Drawing.Size(45, 13);
-            this.lbldomOff2.TabIndex = 8;
-            this.lbldomOff2.Text = "_Ora off";
+            this.domOn.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
+            this.domOn.InputMask = "hh.mm";
+            this.domOn.Location = new System.Drawing.Point(84, 32);
+            this.domOn.Name = "domOn";
+            this.domOn.Size = new System.Drawing.Size(35, 20);
+            this.domOn.TabIndex = 13;
+            this.domOn.Text = "ultraMaskedEdit1";
             // 
-            // domOn2
+            // label9
             // 
-            this.domOn2.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.domOn2.InputMask = "hh.mm";
-            this.domOn2.Location = new System.Drawing.Point(31, 70);
-            this.domOn2.Name = "domOn2";
-            this.domOn2.Size = new System.Drawing.Size(35, 20);
-            this.domOn2.TabIndex = 3;
-            this.domOn2.Text = "ultraMaskedEdit14";
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(2, 61);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(35, 13);
+            this.label9.TabIndex = 15;
+            this.label9.Text = "label9";
             // 
-            // lbldomOn2
+            // bl
             // 
-            this.lbldomOn2.AutoSize = true;
-            this.lbldomOn2.Location = new System.Drawing.Point(5, 56);
-            this.lbldomOn2.Name = "lbldomOn2";
-            this.lbldomOn2.Size = new System.Drawing.Size(45, 13);
-            this.lbldomOn2.TabIndex = 7;
-            this.lbldomOn2.Text = "_Ora on";
-            // 
-            // domOff1
-            // 
-            this.domOff1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.domOff1.InputMask = "hh.mm";
-            this.domOff1.Location = new System.Drawing.Point(104, 33);
-            this.domOff1.Name = "domOff1";
-            this.domOff1.Size = new System.Drawing.Size(35, 20);
-            this.domOff1.TabIndex = 2;
-            this.domOff1.Text = "ultraMaskedEdit1";
-            // 
-            // domOn1
-            // 
-            this.domOn1.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
-            this.domOn1.InputMask = "hh.mm";
-            this.domOn1.Location = new System.Drawing.Point(32, 33);
-            this.domOn1.Name = "domOn1";
-            this.domOn1.Size = new System.Drawing.Size(35, 20);
-            this.domOn1.TabIndex = 1;
-            this.domOn1.Text = "ultraMaskedEdit1";
-            // 
-            // lbldomOff1
-            // 
-            this.lbldomOff1.AutoSize = true;
-            this.lbldomOff1.Location = new System.Drawing.Point(74, 19);
-            this.lbldomOff1.Name = "lbldomOff1";
-            this.lbldomOff1.Size = new System.Drawing.Size(45, 13);
-            this.lbldomOff1.TabIndex = 6;
-            this.lbldomOff1.Text = "_Ora off";
-            // 
-            // lbldomOn1
-            // 
-            this.lbldomOn1.AutoSize = true;
-            this.lbldomOn1.Location = new System.Drawing.Point(5, 19);
-            this.lbldomOn1.Name = "lbldomOn1";
-            this.lbldomOn1.Size = new System.Drawing.Size(45, 13);
-            this.lbldomOn1.TabIndex = 5;
-            this.lbldomOn1.Text = "_Ora on";
+            this.bl.AutoSize = true;
+            this.bl.Location = new System.Drawing.Point(2, 35);
+            this.bl.Name = "bl";
+            this.bl.Size = new System.Drawing.Size(41, 13);
+            this.bl.TabIndex = 14;
+            this.bl.Text = "label10";
             // 
             // panel2
             // 
             this.panel2.Controls.Add(this.ultraExpandableGroupBox1);
-            this.panel2.Location = new System.Drawing.Point(0, 271);
+            this.panel2.Location = new System.Drawing.Point(0, 251);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(655, 643);
+            this.panel2.Size = new System.Drawing.Size(655, 499);
             this.panel2.TabIndex = 2;
             // 
             // ultraExpandableGroupBox1
@@ -1275,11 +1087,11 @@ namespace Centrale7
             this.ultraExpandableGroupBox1.Appearance = appearance1;
             this.ultraExpandableGroupBox1.Controls.Add(this.ultraExpandableGroupBoxPanel1);
             this.ultraExpandableGroupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ultraExpandableGroupBox1.ExpandedSize = new System.Drawing.Size(655, 643);
+            this.ultraExpandableGroupBox1.ExpandedSize = new System.Drawing.Size(655, 499);
             this.ultraExpandableGroupBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ultraExpandableGroupBox1.Location = new System.Drawing.Point(0, 0);
             this.ultraExpandableGroupBox1.Name = "ultraExpandableGroupBox1";
-            this.ultraExpandableGroupBox1.Size = new System.Drawing.Size(655, 643);
+            this.ultraExpandableGroupBox1.Size = new System.Drawing.Size(655, 499);
             this.ultraExpandableGroupBox1.SupportThemes = false;
             this.ultraExpandableGroupBox1.TabIndex = 30;
             this.ultraExpandableGroupBox1.Text = "ultraExpandableGroupBox1";
@@ -1287,7 +1099,6 @@ namespace Centrale7
             // ultraExpandableGroupBoxPanel1
             // 
             this.ultraExpandableGroupBoxPanel1.AutoScroll = true;
-            this.ultraExpandableGroupBoxPanel1.Controls.Add(this.gbAree);
             this.ultraExpandableGroupBoxPanel1.Controls.Add(this.gbExc15);
             this.ultraExpandableGroupBoxPanel1.Controls.Add(this.gbExc14);
             this.ultraExpandableGroupBoxPanel1.Controls.Add(this.gbExc13);
@@ -1306,175 +1117,14 @@ namespace Centrale7
             this.ultraExpandableGroupBoxPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ultraExpandableGroupBoxPanel1.Location = new System.Drawing.Point(3, 19);
             this.ultraExpandableGroupBoxPanel1.Name = "ultraExpandableGroupBoxPanel1";
-            this.ultraExpandableGroupBoxPanel1.Size = new System.Drawing.Size(649, 621);
+            this.ultraExpandableGroupBoxPanel1.Size = new System.Drawing.Size(649, 477);
             this.ultraExpandableGroupBoxPanel1.TabIndex = 0;
-            // 
-            // gbAree
-            // 
-            this.gbAree.Controls.Add(this.uceArea15);
-            this.gbAree.Controls.Add(this.uceArea14);
-            this.gbAree.Controls.Add(this.uceArea11);
-            this.gbAree.Controls.Add(this.uceArea12);
-            this.gbAree.Controls.Add(this.uceArea13);
-            this.gbAree.Controls.Add(this.uceArea10);
-            this.gbAree.Controls.Add(this.uceArea9);
-            this.gbAree.Controls.Add(this.uceArea8);
-            this.gbAree.Controls.Add(this.uceArea7);
-            this.gbAree.Controls.Add(this.uceArea6);
-            this.gbAree.Controls.Add(this.uceArea5);
-            this.gbAree.Controls.Add(this.uceArea4);
-            this.gbAree.Controls.Add(this.uceArea3);
-            this.gbAree.Controls.Add(this.uceArea2);
-            this.gbAree.Controls.Add(this.uceArea1);
-            this.gbAree.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.gbAree.Location = new System.Drawing.Point(14, 477);
-            this.gbAree.Name = "gbAree";
-            this.gbAree.Size = new System.Drawing.Size(626, 140);
-            this.gbAree.SupportThemes = false;
-            this.gbAree.TabIndex = 23;
-            this.gbAree.Text = "_Aree";
-            this.gbAree.Visible = false;
-            // 
-            // uceArea15
-            // 
-            this.uceArea15.Location = new System.Drawing.Point(422, 111);
-            this.uceArea15.Name = "uceArea15";
-            this.uceArea15.Size = new System.Drawing.Size(191, 20);
-            this.uceArea15.TabIndex = 19;
-            this.uceArea15.Tag = "14";
-            this.uceArea15.Text = "_Area 15";
-            // 
-            // uceArea14
-            // 
-            this.uceArea14.Location = new System.Drawing.Point(422, 88);
-            this.uceArea14.Name = "uceArea14";
-            this.uceArea14.Size = new System.Drawing.Size(191, 20);
-            this.uceArea14.TabIndex = 18;
-            this.uceArea14.Tag = "13";
-            this.uceArea14.Text = "_Area 14";
-            // 
-            // uceArea11
-            // 
-            this.uceArea11.Location = new System.Drawing.Point(422, 19);
-            this.uceArea11.Name = "uceArea11";
-            this.uceArea11.Size = new System.Drawing.Size(191, 20);
-            this.uceArea11.TabIndex = 15;
-            this.uceArea11.Tag = "10";
-            this.uceArea11.Text = "_Area 11";
-            // 
-            // uceArea12
-            // 
-            this.uceArea12.Location = new System.Drawing.Point(422, 42);
-            this.uceArea12.Name = "uceArea12";
-            this.uceArea12.Size = new System.Drawing.Size(191, 20);
-            this.uceArea12.TabIndex = 16;
-            this.uceArea12.Tag = "11";
-            this.uceArea12.Text = "_Area 12";
-            // 
-            // uceArea13
-            // 
-            this.uceArea13.Location = new System.Drawing.Point(422, 65);
-            this.uceArea13.Name = "uceArea13";
-            this.uceArea13.Size = new System.Drawing.Size(191, 20);
-            this.uceArea13.TabIndex = 17;
-            this.uceArea13.Tag = "12";
-            this.uceArea13.Text = "_Area 13";
-            // 
-            // uceArea10
-            // 
-            this.uceArea10.Location = new System.Drawing.Point(213, 111);
-            this.uceArea10.Name = "uceArea10";
-            this.uceArea10.Size = new System.Drawing.Size(191, 20);
-            this.uceArea10.TabIndex = 14;
-            this.uceArea10.Tag = "9";
-            this.uceArea10.Text = "_Area 10";
-            // 
-            // uceArea9
-            // 
-            this.uceArea9.Location = new System.Drawing.Point(213, 88);
-            this.uceArea9.Name = "uceArea9";
-            this.uceArea9.Size = new System.Drawing.Size(191, 20);
-            this.uceArea9.TabIndex = 13;
-            this.uceArea9.Tag = "8";
-            this.uceArea9.Text = "_Area 9";
-            // 
-            // uceArea8
-            // 
-            this.uceArea8.Location = new System.Drawing.Point(213, 65);
-            this.uceArea8.Name = "uceArea8";
-            this.uceArea8.Size = new System.Drawing.Size(191, 20);
-            this.uceArea8.TabIndex = 12;
-            this.uceArea8.Tag = "7";
-            this.uceArea8.Text = "_Area 8";
-            // 
-            // uceArea7
-            // 
-            this.uceArea7.Location = new System.Drawing.Point(213, 42);
-            this.uceArea7.Name = "uceArea7";
-            this.uceArea7.Size = new System.Drawing.Size(191, 20);
-            this.uceArea7.TabIndex = 11;
-            this.uceArea7.Tag = "6";
-            this.uceArea7.Text = "_Area 7";
-            // 
-            // uceArea6
-            // 
-            this.uceArea6.Location = new System.Drawing.Point(213, 19);
-            this.uceArea6.Name = "uceArea6";
-            this.uceArea6.Size = new System.Drawing.Size(191, 20);
-            this.uceArea6.TabIndex = 10;
-            this.uceArea6.Tag = "5";
-            this.uceArea6.Text = "_Area 6";
-            // 
-            // uceArea5
-            // 
-            this.uceArea5.Location = new System.Drawing.Point(6, 111);
-            this.uceArea5.Name = "uceArea5";
-            this.uceArea5.Size = new System.Drawing.Size(191, 20);
-            this.uceArea5.TabIndex = 9;
-            this.uceArea5.Tag = "4";
-            this.uceArea5.Text = "_Area 5";
-            // 
-            // uceArea4
-            // 
-            this.uceArea4.Location = new System.Drawing.Point(6, 88);
-            this.uceArea4.Name = "uceArea4";
-            this.uceArea4.Size = new System.Drawing.Size(191, 20);
-            this.uceArea4.TabIndex = 8;
-            this.uceArea4.Tag = "3";
-            this.uceArea4.Text = "_Area 4";
-            // 
-            // uceArea3
-            // 
-            this.uceArea3.Location = new System.Drawing.Point(6, 65);
-            this.uceArea3.Name = "uceArea3";
-            this.uceArea3.Size = new System.Drawing.Size(191, 20);
-            this.uceArea3.TabIndex = 7;
-            this.uceArea3.Tag = "2";
-            this.uceArea3.Text = "_Area 3";
-            // 
-            // uceArea2
-            // 
-            this.uceArea2.Location = new System.Drawing.Point(6, 42);
-            this.uceArea2.Name = "uceArea2";
-            this.uceArea2.Size = new System.Drawing.Size(191, 20);
-            this.uceArea2.TabIndex = 6;
-            this.uceArea2.Tag = "1";
-            this.uceArea2.Text = "_Area 2";
-            // 
-            // uceArea1
-            // 
-            this.uceArea1.Location = new System.Drawing.Point(6, 19);
-            this.uceArea1.Name = "uceArea1";
-            this.uceArea1.Size = new System.Drawing.Size(191, 20);
-            this.uceArea1.TabIndex = 5;
-            this.uceArea1.Tag = "0";
-            this.uceArea1.Text = "_Area 1";
             // 
             // gbExc15
             // 
-            appearance4.BackColor = System.Drawing.SystemColors.Control;
-            appearance4.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc15.Appearance = appearance4;
+            appearance2.BackColor = System.Drawing.SystemColors.Control;
+            appearance2.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc15.Appearance = appearance2;
             this.gbExc15.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc15.Controls.Add(this.exc15disDATA);
             this.gbExc15.Controls.Add(this.exc15attDATA);
@@ -1494,7 +1144,7 @@ namespace Centrale7
             // 
             // exc15disDATA
             // 
-            this.exc15disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc15disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc15disDATA.InputMask = "dd/mm";
             this.exc15disDATA.Location = new System.Drawing.Point(161, 19);
             this.exc15disDATA.Name = "exc15disDATA";
@@ -1504,7 +1154,7 @@ namespace Centrale7
             // 
             // exc15attDATA
             // 
-            this.exc15attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc15attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc15attDATA.InputMask = "dd/mm";
             this.exc15attDATA.Location = new System.Drawing.Point(103, 19);
             this.exc15attDATA.Name = "exc15attDATA";
@@ -1514,7 +1164,7 @@ namespace Centrale7
             // 
             // exc15disORA
             // 
-            this.exc15disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc15disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc15disORA.InputMask = "hh.mm";
             this.exc15disORA.Location = new System.Drawing.Point(103, 65);
             this.exc15disORA.Name = "exc15disORA";
@@ -1524,7 +1174,7 @@ namespace Centrale7
             // 
             // exc15attORA
             // 
-            this.exc15attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc15attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc15attORA.InputMask = "hh.mm";
             this.exc15attORA.Location = new System.Drawing.Point(103, 42);
             this.exc15attORA.Name = "exc15attORA";
@@ -1536,7 +1186,7 @@ namespace Centrale7
             // 
             this.lblOraOff15.AutoSize = true;
             this.lblOraOff15.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff15.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff15.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff15.Name = "lblOraOff15";
             this.lblOraOff15.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff15.TabIndex = 34;
@@ -1546,7 +1196,7 @@ namespace Centrale7
             // 
             this.lblOraOn15.AutoSize = true;
             this.lblOraOn15.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn15.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn15.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn15.Name = "lblOraOn15";
             this.lblOraOn15.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn15.TabIndex = 33;
@@ -1574,9 +1224,9 @@ namespace Centrale7
             // 
             // gbExc14
             // 
-            appearance5.BackColor = System.Drawing.SystemColors.Control;
-            appearance5.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc14.Appearance = appearance5;
+            appearance3.BackColor = System.Drawing.SystemColors.Control;
+            appearance3.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc14.Appearance = appearance3;
             this.gbExc14.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc14.Controls.Add(this.exc14disDATA);
             this.gbExc14.Controls.Add(this.exc14attDATA);
@@ -1596,7 +1246,7 @@ namespace Centrale7
             // 
             // exc14disDATA
             // 
-            this.exc14disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc14disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc14disDATA.InputMask = "dd/mm";
             this.exc14disDATA.Location = new System.Drawing.Point(161, 19);
             this.exc14disDATA.Name = "exc14disDATA";
@@ -1606,7 +1256,7 @@ namespace Centrale7
             // 
             // exc14attDATA
             // 
-            this.exc14attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc14attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc14attDATA.InputMask = "dd/mm";
             this.exc14attDATA.Location = new System.Drawing.Point(103, 19);
             this.exc14attDATA.Name = "exc14attDATA";
@@ -1616,7 +1266,7 @@ namespace Centrale7
             // 
             // exc14disORA
             // 
-            this.exc14disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc14disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc14disORA.InputMask = "hh.mm";
             this.exc14disORA.Location = new System.Drawing.Point(103, 65);
             this.exc14disORA.Name = "exc14disORA";
@@ -1626,7 +1276,7 @@ namespace Centrale7
             // 
             // exc14attORA
             // 
-            this.exc14attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc14attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc14attORA.InputMask = "hh.mm";
             this.exc14attORA.Location = new System.Drawing.Point(103, 42);
             this.exc14attORA.Name = "exc14attORA";
@@ -1638,7 +1288,7 @@ namespace Centrale7
             // 
             this.lblOraOff14.AutoSize = true;
             this.lblOraOff14.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff14.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff14.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff14.Name = "lblOraOff14";
             this.lblOraOff14.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff14.TabIndex = 34;
@@ -1648,7 +1298,7 @@ namespace Centrale7
             // 
             this.lblOraOn14.AutoSize = true;
             this.lblOraOn14.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn14.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn14.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn14.Name = "lblOraOn14";
             this.lblOraOn14.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn14.TabIndex = 33;
@@ -1676,9 +1326,9 @@ namespace Centrale7
             // 
             // gbExc13
             // 
-            appearance6.BackColor = System.Drawing.SystemColors.Control;
-            appearance6.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc13.Appearance = appearance6;
+            appearance4.BackColor = System.Drawing.SystemColors.Control;
+            appearance4.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc13.Appearance = appearance4;
             this.gbExc13.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc13.Controls.Add(this.exc13disDATA);
             this.gbExc13.Controls.Add(this.exc13attDATA);
@@ -1698,7 +1348,7 @@ namespace Centrale7
             // 
             // exc13disDATA
             // 
-            this.exc13disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc13disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc13disDATA.InputMask = "dd/mm";
             this.exc13disDATA.Location = new System.Drawing.Point(163, 20);
             this.exc13disDATA.Name = "exc13disDATA";
@@ -1708,7 +1358,7 @@ namespace Centrale7
             // 
             // exc13attDATA
             // 
-            this.exc13attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc13attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc13attDATA.InputMask = "dd/mm";
             this.exc13attDATA.Location = new System.Drawing.Point(101, 20);
             this.exc13attDATA.Name = "exc13attDATA";
@@ -1718,7 +1368,7 @@ namespace Centrale7
             // 
             // exc13disORA
             // 
-            this.exc13disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc13disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc13disORA.InputMask = "hh.mm";
             this.exc13disORA.Location = new System.Drawing.Point(101, 65);
             this.exc13disORA.Name = "exc13disORA";
@@ -1728,7 +1378,7 @@ namespace Centrale7
             // 
             // exc13attORA
             // 
-            this.exc13attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc13attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc13attORA.InputMask = "hh.mm";
             this.exc13attORA.Location = new System.Drawing.Point(101, 42);
             this.exc13attORA.Name = "exc13attORA";
@@ -1740,7 +1390,7 @@ namespace Centrale7
             // 
             this.lblOraOff13.AutoSize = true;
             this.lblOraOff13.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff13.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff13.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff13.Name = "lblOraOff13";
             this.lblOraOff13.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff13.TabIndex = 30;
@@ -1750,7 +1400,7 @@ namespace Centrale7
             // 
             this.lblOraOn13.AutoSize = true;
             this.lblOraOn13.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn13.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn13.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn13.Name = "lblOraOn13";
             this.lblOraOn13.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn13.TabIndex = 29;
@@ -1778,9 +1428,9 @@ namespace Centrale7
             // 
             // gbExc12
             // 
-            appearance7.BackColor = System.Drawing.SystemColors.Control;
-            appearance7.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc12.Appearance = appearance7;
+            appearance5.BackColor = System.Drawing.SystemColors.Control;
+            appearance5.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc12.Appearance = appearance5;
             this.gbExc12.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc12.Controls.Add(this.exc12disDATA);
             this.gbExc12.Controls.Add(this.exc12attDATA);
@@ -1800,7 +1450,7 @@ namespace Centrale7
             // 
             // exc12disDATA
             // 
-            this.exc12disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc12disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc12disDATA.InputMask = "dd/mm";
             this.exc12disDATA.Location = new System.Drawing.Point(161, 19);
             this.exc12disDATA.Name = "exc12disDATA";
@@ -1810,7 +1460,7 @@ namespace Centrale7
             // 
             // exc12attDATA
             // 
-            this.exc12attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc12attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc12attDATA.InputMask = "dd/mm";
             this.exc12attDATA.Location = new System.Drawing.Point(103, 19);
             this.exc12attDATA.Name = "exc12attDATA";
@@ -1820,7 +1470,7 @@ namespace Centrale7
             // 
             // exc12disORA
             // 
-            this.exc12disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc12disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc12disORA.InputMask = "hh.mm";
             this.exc12disORA.Location = new System.Drawing.Point(103, 65);
             this.exc12disORA.Name = "exc12disORA";
@@ -1830,7 +1480,7 @@ namespace Centrale7
             // 
             // exc12attORA
             // 
-            this.exc12attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc12attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc12attORA.InputMask = "hh.mm";
             this.exc12attORA.Location = new System.Drawing.Point(103, 42);
             this.exc12attORA.Name = "exc12attORA";
@@ -1842,7 +1492,7 @@ namespace Centrale7
             // 
             this.lblOraOff12.AutoSize = true;
             this.lblOraOff12.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff12.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff12.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff12.Name = "lblOraOff12";
             this.lblOraOff12.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff12.TabIndex = 34;
@@ -1852,7 +1502,7 @@ namespace Centrale7
             // 
             this.lblOraOn12.AutoSize = true;
             this.lblOraOn12.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn12.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn12.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn12.Name = "lblOraOn12";
             this.lblOraOn12.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn12.TabIndex = 33;
@@ -1880,9 +1530,9 @@ namespace Centrale7
             // 
             // gbExc11
             // 
-            appearance8.BackColor = System.Drawing.SystemColors.Control;
-            appearance8.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc11.Appearance = appearance8;
+            appearance6.BackColor = System.Drawing.SystemColors.Control;
+            appearance6.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc11.Appearance = appearance6;
             this.gbExc11.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc11.Controls.Add(this.exc11disDATA);
             this.gbExc11.Controls.Add(this.exc11attDATA);
@@ -1902,7 +1552,7 @@ namespace Centrale7
             // 
             // exc11disDATA
             // 
-            this.exc11disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc11disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc11disDATA.InputMask = "dd/mm";
             this.exc11disDATA.Location = new System.Drawing.Point(161, 19);
             this.exc11disDATA.Name = "exc11disDATA";
@@ -1912,7 +1562,7 @@ namespace Centrale7
             // 
             // exc11attDATA
             // 
-            this.exc11attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc11attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc11attDATA.InputMask = "dd/mm";
             this.exc11attDATA.Location = new System.Drawing.Point(103, 19);
             this.exc11attDATA.Name = "exc11attDATA";
@@ -1922,7 +1572,7 @@ namespace Centrale7
             // 
             // exc11disORA
             // 
-            this.exc11disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc11disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc11disORA.InputMask = "hh.mm";
             this.exc11disORA.Location = new System.Drawing.Point(103, 65);
             this.exc11disORA.Name = "exc11disORA";
@@ -1932,7 +1582,7 @@ namespace Centrale7
             // 
             // exc11attORA
             // 
-            this.exc11attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc11attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc11attORA.InputMask = "hh.mm";
             this.exc11attORA.Location = new System.Drawing.Point(103, 42);
             this.exc11attORA.Name = "exc11attORA";
@@ -1944,7 +1594,7 @@ namespace Centrale7
             // 
             this.lblOraOff11.AutoSize = true;
             this.lblOraOff11.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff11.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff11.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff11.Name = "lblOraOff11";
             this.lblOraOff11.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff11.TabIndex = 34;
@@ -1954,7 +1604,7 @@ namespace Centrale7
             // 
             this.lblOraOn11.AutoSize = true;
             this.lblOraOn11.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn11.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn11.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn11.Name = "lblOraOn11";
             this.lblOraOn11.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn11.TabIndex = 33;
@@ -1982,9 +1632,9 @@ namespace Centrale7
             // 
             // gbExc10
             // 
-            appearance9.BackColor = System.Drawing.SystemColors.Control;
-            appearance9.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc10.Appearance = appearance9;
+            appearance7.BackColor = System.Drawing.SystemColors.Control;
+            appearance7.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc10.Appearance = appearance7;
             this.gbExc10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc10.Controls.Add(this.exc10disDATA);
             this.gbExc10.Controls.Add(this.exc10attDATA);
@@ -2004,7 +1654,7 @@ namespace Centrale7
             // 
             // exc10disDATA
             // 
-            this.exc10disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc10disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc10disDATA.InputMask = "dd/mm";
             this.exc10disDATA.Location = new System.Drawing.Point(163, 20);
             this.exc10disDATA.Name = "exc10disDATA";
@@ -2014,7 +1664,7 @@ namespace Centrale7
             // 
             // exc10attDATA
             // 
-            this.exc10attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc10attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc10attDATA.InputMask = "dd/mm";
             this.exc10attDATA.Location = new System.Drawing.Point(101, 20);
             this.exc10attDATA.Name = "exc10attDATA";
@@ -2024,7 +1674,7 @@ namespace Centrale7
             // 
             // exc10disORA
             // 
-            this.exc10disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc10disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc10disORA.InputMask = "hh.mm";
             this.exc10disORA.Location = new System.Drawing.Point(101, 65);
             this.exc10disORA.Name = "exc10disORA";
@@ -2034,7 +1684,7 @@ namespace Centrale7
             // 
             // exc10attORA
             // 
-            this.exc10attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc10attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc10attORA.InputMask = "hh.mm";
             this.exc10attORA.Location = new System.Drawing.Point(101, 42);
             this.exc10attORA.Name = "exc10attORA";
@@ -2046,7 +1696,7 @@ namespace Centrale7
             // 
             this.lblOraOff10.AutoSize = true;
             this.lblOraOff10.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff10.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff10.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff10.Name = "lblOraOff10";
             this.lblOraOff10.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff10.TabIndex = 30;
@@ -2056,7 +1706,7 @@ namespace Centrale7
             // 
             this.lblOraOn10.AutoSize = true;
             this.lblOraOn10.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn10.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn10.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn10.Name = "lblOraOn10";
             this.lblOraOn10.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn10.TabIndex = 29;
@@ -2084,9 +1734,9 @@ namespace Centrale7
             // 
             // gbExc9
             // 
-            appearance10.BackColor = System.Drawing.SystemColors.Control;
-            appearance10.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc9.Appearance = appearance10;
+            appearance8.BackColor = System.Drawing.SystemColors.Control;
+            appearance8.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc9.Appearance = appearance8;
             this.gbExc9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc9.Controls.Add(this.exc9disDATA);
             this.gbExc9.Controls.Add(this.exc9attDATA);
@@ -2106,7 +1756,7 @@ namespace Centrale7
             // 
             // exc9disDATA
             // 
-            this.exc9disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc9disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc9disDATA.InputMask = "dd/mm";
             this.exc9disDATA.Location = new System.Drawing.Point(161, 19);
             this.exc9disDATA.Name = "exc9disDATA";
@@ -2116,7 +1766,7 @@ namespace Centrale7
             // 
             // exc9attDATA
             // 
-            this.exc9attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc9attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc9attDATA.InputMask = "dd/mm";
             this.exc9attDATA.Location = new System.Drawing.Point(103, 19);
             this.exc9attDATA.Name = "exc9attDATA";
@@ -2126,7 +1776,7 @@ namespace Centrale7
             // 
             // exc9disORA
             // 
-            this.exc9disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc9disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc9disORA.InputMask = "hh.mm";
             this.exc9disORA.Location = new System.Drawing.Point(103, 65);
             this.exc9disORA.Name = "exc9disORA";
@@ -2136,7 +1786,7 @@ namespace Centrale7
             // 
             // exc9attORA
             // 
-            this.exc9attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc9attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc9attORA.InputMask = "hh.mm";
             this.exc9attORA.Location = new System.Drawing.Point(103, 42);
             this.exc9attORA.Name = "exc9attORA";
@@ -2148,7 +1798,7 @@ namespace Centrale7
             // 
             this.lblOraOff9.AutoSize = true;
             this.lblOraOff9.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff9.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff9.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff9.Name = "lblOraOff9";
             this.lblOraOff9.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff9.TabIndex = 34;
@@ -2158,7 +1808,7 @@ namespace Centrale7
             // 
             this.lblOraOn9.AutoSize = true;
             this.lblOraOn9.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn9.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn9.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn9.Name = "lblOraOn9";
             this.lblOraOn9.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn9.TabIndex = 33;
@@ -2186,9 +1836,9 @@ namespace Centrale7
             // 
             // gbExc8
             // 
-            appearance11.BackColor = System.Drawing.SystemColors.Control;
-            appearance11.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc8.Appearance = appearance11;
+            appearance9.BackColor = System.Drawing.SystemColors.Control;
+            appearance9.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc8.Appearance = appearance9;
             this.gbExc8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc8.Controls.Add(this.exc8disDATA);
             this.gbExc8.Controls.Add(this.exc8attDATA);
@@ -2208,7 +1858,7 @@ namespace Centrale7
             // 
             // exc8disDATA
             // 
-            this.exc8disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc8disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc8disDATA.InputMask = "dd/mm";
             this.exc8disDATA.Location = new System.Drawing.Point(161, 19);
             this.exc8disDATA.Name = "exc8disDATA";
@@ -2218,7 +1868,7 @@ namespace Centrale7
             // 
             // exc8attDATA
             // 
-            this.exc8attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc8attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc8attDATA.InputMask = "dd/mm";
             this.exc8attDATA.Location = new System.Drawing.Point(103, 19);
             this.exc8attDATA.Name = "exc8attDATA";
@@ -2228,7 +1878,7 @@ namespace Centrale7
             // 
             // exc8disORA
             // 
-            this.exc8disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc8disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc8disORA.InputMask = "hh.mm";
             this.exc8disORA.Location = new System.Drawing.Point(103, 65);
             this.exc8disORA.Name = "exc8disORA";
@@ -2238,7 +1888,7 @@ namespace Centrale7
             // 
             // exc8attORA
             // 
-            this.exc8attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc8attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc8attORA.InputMask = "hh.mm";
             this.exc8attORA.Location = new System.Drawing.Point(103, 42);
             this.exc8attORA.Name = "exc8attORA";
@@ -2250,7 +1900,7 @@ namespace Centrale7
             // 
             this.lblOraOff8.AutoSize = true;
             this.lblOraOff8.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff8.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff8.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff8.Name = "lblOraOff8";
             this.lblOraOff8.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff8.TabIndex = 34;
@@ -2260,7 +1910,7 @@ namespace Centrale7
             // 
             this.lblOraOn8.AutoSize = true;
             this.lblOraOn8.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn8.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn8.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn8.Name = "lblOraOn8";
             this.lblOraOn8.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn8.TabIndex = 33;
@@ -2288,9 +1938,9 @@ namespace Centrale7
             // 
             // gbExc7
             // 
-            appearance12.BackColor = System.Drawing.SystemColors.Control;
-            appearance12.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc7.Appearance = appearance12;
+            appearance10.BackColor = System.Drawing.SystemColors.Control;
+            appearance10.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc7.Appearance = appearance10;
             this.gbExc7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc7.Controls.Add(this.exc7disDATA);
             this.gbExc7.Controls.Add(this.exc7attDATA);
@@ -2310,7 +1960,7 @@ namespace Centrale7
             // 
             // exc7disDATA
             // 
-            this.exc7disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc7disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc7disDATA.InputMask = "dd/mm";
             this.exc7disDATA.Location = new System.Drawing.Point(163, 20);
             this.exc7disDATA.Name = "exc7disDATA";
@@ -2320,7 +1970,7 @@ namespace Centrale7
             // 
             // exc7attDATA
             // 
-            this.exc7attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc7attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc7attDATA.InputMask = "dd/mm";
             this.exc7attDATA.Location = new System.Drawing.Point(101, 20);
             this.exc7attDATA.Name = "exc7attDATA";
@@ -2330,7 +1980,7 @@ namespace Centrale7
             // 
             // exc7disORA
             // 
-            this.exc7disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc7disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc7disORA.InputMask = "hh.mm";
             this.exc7disORA.Location = new System.Drawing.Point(101, 65);
             this.exc7disORA.Name = "exc7disORA";
@@ -2340,7 +1990,7 @@ namespace Centrale7
             // 
             // exc7attORA
             // 
-            this.exc7attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc7attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc7attORA.InputMask = "hh.mm";
             this.exc7attORA.Location = new System.Drawing.Point(101, 42);
             this.exc7attORA.Name = "exc7attORA";
@@ -2352,7 +2002,7 @@ namespace Centrale7
             // 
             this.lblOraOff7.AutoSize = true;
             this.lblOraOff7.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff7.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff7.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff7.Name = "lblOraOff7";
             this.lblOraOff7.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff7.TabIndex = 30;
@@ -2362,7 +2012,7 @@ namespace Centrale7
             // 
             this.lblOraOn7.AutoSize = true;
             this.lblOraOn7.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn7.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn7.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn7.Name = "lblOraOn7";
             this.lblOraOn7.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn7.TabIndex = 29;
@@ -2390,9 +2040,9 @@ namespace Centrale7
             // 
             // gbExc6
             // 
-            appearance13.BackColor = System.Drawing.SystemColors.Control;
-            appearance13.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc6.Appearance = appearance13;
+            appearance11.BackColor = System.Drawing.SystemColors.Control;
+            appearance11.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc6.Appearance = appearance11;
             this.gbExc6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc6.Controls.Add(this.exc6disDATA);
             this.gbExc6.Controls.Add(this.exc6attDATA);
@@ -2412,7 +2062,7 @@ namespace Centrale7
             // 
             // exc6disDATA
             // 
-            this.exc6disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc6disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc6disDATA.InputMask = "dd/mm";
             this.exc6disDATA.Location = new System.Drawing.Point(161, 19);
             this.exc6disDATA.Name = "exc6disDATA";
@@ -2422,7 +2072,7 @@ namespace Centrale7
             // 
             // exc6attDATA
             // 
-            this.exc6attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc6attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc6attDATA.InputMask = "dd/mm";
             this.exc6attDATA.Location = new System.Drawing.Point(103, 19);
             this.exc6attDATA.Name = "exc6attDATA";
@@ -2432,7 +2082,7 @@ namespace Centrale7
             // 
             // exc6disORA
             // 
-            this.exc6disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc6disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc6disORA.InputMask = "hh.mm";
             this.exc6disORA.Location = new System.Drawing.Point(103, 65);
             this.exc6disORA.Name = "exc6disORA";
@@ -2442,7 +2092,7 @@ namespace Centrale7
             // 
             // exc6attORA
             // 
-            this.exc6attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc6attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc6attORA.InputMask = "hh.mm";
             this.exc6attORA.Location = new System.Drawing.Point(103, 42);
             this.exc6attORA.Name = "exc6attORA";
@@ -2454,7 +2104,7 @@ namespace Centrale7
             // 
             this.lblOraOff6.AutoSize = true;
             this.lblOraOff6.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff6.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff6.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff6.Name = "lblOraOff6";
             this.lblOraOff6.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff6.TabIndex = 34;
@@ -2464,7 +2114,7 @@ namespace Centrale7
             // 
             this.lblOraOn6.AutoSize = true;
             this.lblOraOn6.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn6.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn6.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn6.Name = "lblOraOn6";
             this.lblOraOn6.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn6.TabIndex = 33;
@@ -2492,9 +2142,9 @@ namespace Centrale7
             // 
             // gbExc5
             // 
-            appearance14.BackColor = System.Drawing.SystemColors.Control;
-            appearance14.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc5.Appearance = appearance14;
+            appearance12.BackColor = System.Drawing.SystemColors.Control;
+            appearance12.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc5.Appearance = appearance12;
             this.gbExc5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc5.Controls.Add(this.exc5disDATA);
             this.gbExc5.Controls.Add(this.exc5attDATA);
@@ -2514,7 +2164,7 @@ namespace Centrale7
             // 
             // exc5disDATA
             // 
-            this.exc5disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc5disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc5disDATA.InputMask = "dd/mm";
             this.exc5disDATA.Location = new System.Drawing.Point(161, 19);
             this.exc5disDATA.Name = "exc5disDATA";
@@ -2524,7 +2174,7 @@ namespace Centrale7
             // 
             // exc5attDATA
             // 
-            this.exc5attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc5attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc5attDATA.InputMask = "dd/mm";
             this.exc5attDATA.Location = new System.Drawing.Point(103, 19);
             this.exc5attDATA.Name = "exc5attDATA";
@@ -2534,7 +2184,7 @@ namespace Centrale7
             // 
             // exc5disORA
             // 
-            this.exc5disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc5disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc5disORA.InputMask = "hh.mm";
             this.exc5disORA.Location = new System.Drawing.Point(103, 65);
             this.exc5disORA.Name = "exc5disORA";
@@ -2544,7 +2194,7 @@ namespace Centrale7
             // 
             // exc5attORA
             // 
-            this.exc5attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc5attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc5attORA.InputMask = "hh.mm";
             this.exc5attORA.Location = new System.Drawing.Point(103, 42);
             this.exc5attORA.Name = "exc5attORA";
@@ -2556,7 +2206,7 @@ namespace Centrale7
             // 
             this.lblOraOff5.AutoSize = true;
             this.lblOraOff5.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff5.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff5.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff5.Name = "lblOraOff5";
             this.lblOraOff5.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff5.TabIndex = 34;
@@ -2566,7 +2216,7 @@ namespace Centrale7
             // 
             this.lblOraOn5.AutoSize = true;
             this.lblOraOn5.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn5.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn5.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn5.Name = "lblOraOn5";
             this.lblOraOn5.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn5.TabIndex = 33;
@@ -2594,9 +2244,9 @@ namespace Centrale7
             // 
             // gbExc4
             // 
-            appearance15.BackColor = System.Drawing.SystemColors.Control;
-            appearance15.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc4.Appearance = appearance15;
+            appearance13.BackColor = System.Drawing.SystemColors.Control;
+            appearance13.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc4.Appearance = appearance13;
             this.gbExc4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc4.Controls.Add(this.exc4disDATA);
             this.gbExc4.Controls.Add(this.exc4attDATA);
@@ -2616,7 +2266,7 @@ namespace Centrale7
             // 
             // exc4disDATA
             // 
-            this.exc4disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc4disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc4disDATA.InputMask = "dd/mm";
             this.exc4disDATA.Location = new System.Drawing.Point(163, 20);
             this.exc4disDATA.Name = "exc4disDATA";
@@ -2626,7 +2276,7 @@ namespace Centrale7
             // 
             // exc4attDATA
             // 
-            this.exc4attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc4attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc4attDATA.InputMask = "dd/mm";
             this.exc4attDATA.Location = new System.Drawing.Point(101, 20);
             this.exc4attDATA.Name = "exc4attDATA";
@@ -2636,7 +2286,7 @@ namespace Centrale7
             // 
             // exc4disORA
             // 
-            this.exc4disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc4disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc4disORA.InputMask = "hh.mm";
             this.exc4disORA.Location = new System.Drawing.Point(101, 65);
             this.exc4disORA.Name = "exc4disORA";
@@ -2646,7 +2296,7 @@ namespace Centrale7
             // 
             // exc4attORA
             // 
-            this.exc4attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc4attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc4attORA.InputMask = "hh.mm";
             this.exc4attORA.Location = new System.Drawing.Point(101, 42);
             this.exc4attORA.Name = "exc4attORA";
@@ -2658,7 +2308,7 @@ namespace Centrale7
             // 
             this.lblOraOff4.AutoSize = true;
             this.lblOraOff4.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff4.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff4.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff4.Name = "lblOraOff4";
             this.lblOraOff4.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff4.TabIndex = 30;
@@ -2668,7 +2318,7 @@ namespace Centrale7
             // 
             this.lblOraOn4.AutoSize = true;
             this.lblOraOn4.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn4.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn4.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn4.Name = "lblOraOn4";
             this.lblOraOn4.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn4.TabIndex = 29;
@@ -2696,9 +2346,9 @@ namespace Centrale7
             // 
             // gbExc3
             // 
-            appearance16.BackColor = System.Drawing.SystemColors.Control;
-            appearance16.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc3.Appearance = appearance16;
+            appearance14.BackColor = System.Drawing.SystemColors.Control;
+            appearance14.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc3.Appearance = appearance14;
             this.gbExc3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc3.Controls.Add(this.exc3disDATA);
             this.gbExc3.Controls.Add(this.exc3attDATA);
@@ -2718,7 +2368,7 @@ namespace Centrale7
             // 
             // exc3disDATA
             // 
-            this.exc3disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc3disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc3disDATA.InputMask = "dd/mm";
             this.exc3disDATA.Location = new System.Drawing.Point(162, 18);
             this.exc3disDATA.Name = "exc3disDATA";
@@ -2728,7 +2378,7 @@ namespace Centrale7
             // 
             // exc3attDATA
             // 
-            this.exc3attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc3attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc3attDATA.InputMask = "dd/mm";
             this.exc3attDATA.Location = new System.Drawing.Point(103, 18);
             this.exc3attDATA.Name = "exc3attDATA";
@@ -2738,7 +2388,7 @@ namespace Centrale7
             // 
             // exc3disORA
             // 
-            this.exc3disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc3disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc3disORA.InputMask = "hh.mm";
             this.exc3disORA.Location = new System.Drawing.Point(103, 64);
             this.exc3disORA.Name = "exc3disORA";
@@ -2748,7 +2398,7 @@ namespace Centrale7
             // 
             // exc3attORA
             // 
-            this.exc3attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc3attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc3attORA.InputMask = "hh.mm";
             this.exc3attORA.Location = new System.Drawing.Point(103, 41);
             this.exc3attORA.Name = "exc3attORA";
@@ -2760,7 +2410,7 @@ namespace Centrale7
             // 
             this.lblOraOff3.AutoSize = true;
             this.lblOraOff3.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff3.Location = new System.Drawing.Point(20, 69);
+            this.lblOraOff3.Location = new System.Drawing.Point(19, 69);
             this.lblOraOff3.Name = "lblOraOff3";
             this.lblOraOff3.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff3.TabIndex = 26;
@@ -2770,7 +2420,7 @@ namespace Centrale7
             // 
             this.lblOraOn3.AutoSize = true;
             this.lblOraOn3.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn3.Location = new System.Drawing.Point(20, 45);
+            this.lblOraOn3.Location = new System.Drawing.Point(19, 45);
             this.lblOraOn3.Name = "lblOraOn3";
             this.lblOraOn3.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn3.TabIndex = 25;
@@ -2798,9 +2448,9 @@ namespace Centrale7
             // 
             // gbExc2
             // 
-            appearance17.BackColor = System.Drawing.SystemColors.Control;
-            appearance17.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc2.Appearance = appearance17;
+            appearance15.BackColor = System.Drawing.SystemColors.Control;
+            appearance15.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc2.Appearance = appearance15;
             this.gbExc2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc2.Controls.Add(this.exc2disDATA);
             this.gbExc2.Controls.Add(this.exc2attDATA);
@@ -2820,7 +2470,7 @@ namespace Centrale7
             // 
             // exc2disDATA
             // 
-            this.exc2disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc2disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc2disDATA.InputMask = "dd/mm";
             this.exc2disDATA.Location = new System.Drawing.Point(161, 19);
             this.exc2disDATA.Name = "exc2disDATA";
@@ -2830,7 +2480,7 @@ namespace Centrale7
             // 
             // exc2attDATA
             // 
-            this.exc2attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc2attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc2attDATA.InputMask = "dd/mm";
             this.exc2attDATA.Location = new System.Drawing.Point(103, 19);
             this.exc2attDATA.Name = "exc2attDATA";
@@ -2840,7 +2490,7 @@ namespace Centrale7
             // 
             // exc2disORA
             // 
-            this.exc2disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc2disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc2disORA.InputMask = "hh.mm";
             this.exc2disORA.Location = new System.Drawing.Point(103, 65);
             this.exc2disORA.Name = "exc2disORA";
@@ -2850,7 +2500,7 @@ namespace Centrale7
             // 
             // exc2attORA
             // 
-            this.exc2attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc2attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc2attORA.InputMask = "hh.mm";
             this.exc2attORA.Location = new System.Drawing.Point(103, 42);
             this.exc2attORA.Name = "exc2attORA";
@@ -2862,7 +2512,7 @@ namespace Centrale7
             // 
             this.lblOraOff2.AutoSize = true;
             this.lblOraOff2.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff2.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff2.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff2.Name = "lblOraOff2";
             this.lblOraOff2.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff2.TabIndex = 22;
@@ -2872,7 +2522,7 @@ namespace Centrale7
             // 
             this.lblOraOn2.AutoSize = true;
             this.lblOraOn2.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn2.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn2.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn2.Name = "lblOraOn2";
             this.lblOraOn2.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn2.TabIndex = 21;
@@ -2900,9 +2550,9 @@ namespace Centrale7
             // 
             // gbExc1
             // 
-            appearance18.BackColor = System.Drawing.SystemColors.Control;
-            appearance18.BackColor2 = System.Drawing.SystemColors.Control;
-            this.gbExc1.Appearance = appearance18;
+            appearance16.BackColor = System.Drawing.SystemColors.Control;
+            appearance16.BackColor2 = System.Drawing.SystemColors.Control;
+            this.gbExc1.Appearance = appearance16;
             this.gbExc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.gbExc1.Controls.Add(this.exc1disDATA);
             this.gbExc1.Controls.Add(this.exc1attDATA);
@@ -2922,7 +2572,7 @@ namespace Centrale7
             // 
             // exc1disDATA
             // 
-            this.exc1disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc1disDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc1disDATA.InputMask = "dd/mm";
             this.exc1disDATA.Location = new System.Drawing.Point(162, 19);
             this.exc1disDATA.Name = "exc1disDATA";
@@ -2932,7 +2582,7 @@ namespace Centrale7
             // 
             // exc1attDATA
             // 
-            this.exc1attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Date;
+            this.exc1attDATA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.DateTime;
             this.exc1attDATA.InputMask = "dd/mm";
             this.exc1attDATA.Location = new System.Drawing.Point(101, 19);
             this.exc1attDATA.Name = "exc1attDATA";
@@ -2952,7 +2602,7 @@ namespace Centrale7
             // 
             // exc1disORA
             // 
-            this.exc1disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc1disORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc1disORA.InputMask = "hh.mm";
             this.exc1disORA.Location = new System.Drawing.Point(101, 65);
             this.exc1disORA.Name = "exc1disORA";
@@ -2962,7 +2612,7 @@ namespace Centrale7
             // 
             // exc1attORA
             // 
-            this.exc1attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.Time;
+            this.exc1attORA.EditAs = Infragistics.Win.UltraWinMaskedEdit.EditAsType.TimeOfDay;
             this.exc1attORA.InputMask = "hh.mm";
             this.exc1attORA.Location = new System.Drawing.Point(101, 42);
             this.exc1attORA.Name = "exc1attORA";
@@ -2974,7 +2624,7 @@ namespace Centrale7
             // 
             this.lblOraOff1.AutoSize = true;
             this.lblOraOff1.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOff1.Location = new System.Drawing.Point(20, 70);
+            this.lblOraOff1.Location = new System.Drawing.Point(19, 70);
             this.lblOraOff1.Name = "lblOraOff1";
             this.lblOraOff1.Size = new System.Drawing.Size(41, 13);
             this.lblOraOff1.TabIndex = 16;
@@ -2984,7 +2634,7 @@ namespace Centrale7
             // 
             this.lblOraOn1.AutoSize = true;
             this.lblOraOn1.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOraOn1.Location = new System.Drawing.Point(20, 46);
+            this.lblOraOn1.Location = new System.Drawing.Point(19, 46);
             this.lblOraOn1.Name = "lblOraOn1";
             this.lblOraOn1.Size = new System.Drawing.Size(41, 13);
             this.lblOraOn1.TabIndex = 15;
@@ -3073,39 +2723,39 @@ namespace Centrale7
             this.pnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlMain.Location = new System.Drawing.Point(0, 0);
             this.pnlMain.Name = "pnlMain";
-            this.pnlMain.Size = new System.Drawing.Size(663, 921);
-            this.pnlMain.TabIndex = 31;
+            this.pnlMain.Size = new System.Drawing.Size(663, 750);
+            this.pnlMain.TabIndex = 44;
             // 
-            // Living_Timers5
+            // Living_Timers
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(663, 921);
+            this.ClientSize = new System.Drawing.Size(663, 750);
             this.Controls.Add(this.pnlMain);
-            this.Name = "Living_Timers5";
-            this.Load += new System.EventHandler(this.Living_Timers5_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Living_Timers5_FormClosing);
+            this.Name = "Living_Timers";
+            this.Load += new System.EventHandler(this.Living_Timers_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Living_Timers_FormClosing);
             this.Text = " ";
             this.panel1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.gbGiovedi)).EndInit();
-            this.gbGiovedi.ResumeLayout(false);
-            this.gbGiovedi.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tbDescr)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gbSabato)).EndInit();
+            this.gbSabato.ResumeLayout(false);
+            this.gbSabato.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbMercoledi)).EndInit();
             this.gbMercoledi.ResumeLayout(false);
             this.gbMercoledi.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gbVenerdi)).EndInit();
+            this.gbVenerdi.ResumeLayout(false);
+            this.gbVenerdi.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gbGiovedi)).EndInit();
+            this.gbGiovedi.ResumeLayout(false);
+            this.gbGiovedi.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbMartedi)).EndInit();
             this.gbMartedi.ResumeLayout(false);
             this.gbMartedi.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbLunedi)).EndInit();
             this.gbLunedi.ResumeLayout(false);
             this.gbLunedi.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gbVenerdi)).EndInit();
-            this.gbVenerdi.ResumeLayout(false);
-            this.gbVenerdi.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.tbDescr)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gbSabato)).EndInit();
-            this.gbSabato.ResumeLayout(false);
-            this.gbSabato.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbDomenica)).EndInit();
             this.gbDomenica.ResumeLayout(false);
             this.gbDomenica.PerformLayout();
@@ -3113,8 +2763,6 @@ namespace Centrale7
             ((System.ComponentModel.ISupportInitialize)(this.ultraExpandableGroupBox1)).EndInit();
             this.ultraExpandableGroupBox1.ResumeLayout(false);
             this.ultraExpandableGroupBoxPanel1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.gbAree)).EndInit();
-            this.gbAree.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gbExc15)).EndInit();
             this.gbExc15.ResumeLayout(false);
             this.gbExc15.PerformLayout();
@@ -3167,347 +2815,6 @@ namespace Centrale7
             this.ResumeLayout(false);
 
         }
-		/// <summary>
-		/// Dati globali.
-		/// </summary>
-		public globaldef.globaldatatype _DatiGlobali;
-
-		/// <summary>
-		/// RAM della centrale.
-		/// </summary>
-		public general.Tag_RAM_Globale _ram;
-
-		/// <summary>
-		/// Array dei codici di sistema da impostare.
-		/// </summary>
-		public byte[] _TIMER;
-
-		/// <summary>
-		/// Numero dei Living Through Timers da visualizzare.
-		/// </summary>
-		public byte _nDev;
-
-		/// <summary>
-		/// Form principale.
-		/// </summary>
-		private formMain _myForm;
-
-		/// <summary>
-		/// Albero di sistema.
-		/// </summary>
-		public UltraTree _myTree;
-
-		/// <summary>
-		/// Barra di avanzamento del form principale.
-		/// </summary>
-		private UltraProgressBar _pb;
-
-		/// <summary>
-		/// Dati anagrafici.
-		/// </summary>
-		private globaldef.globaldatatype.DatiAnagrafici _Cliente;
-
-		/// <summary>
-		/// Costante per il giorno Domenica.
-		/// </summary>
-		private const byte DOMENICA = 0;
-
-		/// <summary>
-		/// Costante per il giorno Lunedì.
-		/// </summary>
-		private const byte LUNEDI = 1;
-
-		/// <summary>
-		/// Costante per il giorno Martedì.
-		/// </summary>
-		private const byte MARTEDI = 2;
-
-		/// <summary>
-		/// Costante per il giorno Mercoledì.
-		/// </summary>
-		private const byte MERCOLEDI = 3;
-
-		/// <summary>
-		/// Costante per il giorno Giovedì.
-		/// </summary>
-		private const byte GIOVEDI = 4;
-
-		/// <summary>
-		/// Costante per il giorno Venerdì.
-		/// </summary>
-		private const byte VENERDI = 5;
-
-		/// <summary>
-		/// Costante per il giorno Sabato.
-		/// </summary>
-		private const byte SABATO = 6;
-
-        private Panel panel1;
-        private Panel panel2;
-        private UltraExpandableGroupBox ultraExpandableGroupBox1;
-        private UltraExpandableGroupBoxPanel ultraExpandableGroupBoxPanel1;
-        private UltraGroupBox gbExc5;
-        private UltraGroupBox gbExc4;
-        private UltraGroupBox gbExc3;
-        private UltraGroupBox gbExc2;
-        private UltraGroupBox gbExc1;
-        private UltraGroupBox gbSabato;
-        private Label lblsabOff1;
-        private Label lblsabOn1;
-        private UltraGroupBox gbMercoledi;
-        private Label lblmerOff1;
-        private Label lblmerOn1;
-        private UltraGroupBox gbVenerdi;
-        private Label lblvenOff1;
-        private Label lblvenOn1;
-        private UltraGroupBox gbGiovedi;
-        private Label lblgioOff1;
-        private Label lblgioOn1;
-        private UltraGroupBox gbMartedi;
-        private Label lblmarOff1;
-        private Label lblmarOn1;
-        private UltraGroupBox gbLunedi;
-        private Label lbllunOff1;
-        private Label lbllunOn1;
-        private UltraGroupBox gbDomenica;
-        private Label lbldomOff1;
-        private Label lbldomOn1;
-        private Label lblPeriodoDa5;
-        private Label lblPeriodoDa4;
-        private Label lblPeriodoDa3;
-        private Label lblPeriodoDa2;
-        private Label lblOraOn1;
-        private Label lblPeriodoDa1;
-        private UltraMaskedEdit domOn1;
-        private UltraMaskedEdit sabOff1;
-        private UltraMaskedEdit sabOn1;
-        private UltraMaskedEdit merOff1;
-        private UltraMaskedEdit merOn1;
-        private UltraMaskedEdit venOff1;
-        private UltraMaskedEdit venOn1;
-        private UltraMaskedEdit gioOff1;
-        private UltraMaskedEdit gioOn1;
-        private UltraMaskedEdit marOff1;
-        private UltraMaskedEdit marOn1;
-        private UltraMaskedEdit lunOff1;
-        private UltraMaskedEdit lunOn1;
-        private UltraMaskedEdit domOff1;
-        private UltraMaskedEdit exc1attDATA;
-        private UltraMaskedEdit exc5disDATA;
-        private UltraMaskedEdit exc5attDATA;
-        private UltraMaskedEdit exc4disDATA;
-        private UltraMaskedEdit exc4attDATA;
-        private UltraMaskedEdit exc3disDATA;
-        private UltraMaskedEdit exc3attDATA;
-        private UltraMaskedEdit exc2disDATA;
-        private UltraMaskedEdit exc2attDATA;
-        private UltraMaskedEdit exc1disDATA;
-        private ToolStrip toolStrip1;
-        private ToolStripButton toolStripButton1;
-        private ToolStripSeparator toolStripSeparator1;
-        private ToolStripButton toolStripButton2;
-        private ToolStripSeparator toolStripSeparator2;
-        private ToolStripButton toolStripButton3;
-        private UltraMaskedEdit exc1disORA;
-        private UltraMaskedEdit exc1attORA;
-        private Label lblOraOff1;
-        private Label lblPeriodoA4;
-        private UltraMaskedEdit exc3disORA;
-        private UltraMaskedEdit exc3attORA;
-        private Label lblOraOff3;
-        private Label lblOraOn3;
-        private Label lblPeriodoA3;
-        private UltraMaskedEdit exc2disORA;
-        private UltraMaskedEdit exc2attORA;
-        private Label lblOraOff2;
-        private Label lblOraOn2;
-        private Label lblPeriodoA2;
-        private Label lblPeriodoA1;
-        private UltraMaskedEdit exc5disORA;
-        private UltraMaskedEdit exc5attORA;
-        private Label lblOraOff5;
-        private Label lblOraOn5;
-        private Label lblPeriodoA5;
-        private UltraMaskedEdit exc4disORA;
-        private UltraMaskedEdit exc4attORA;
-        private Label lblOraOff4;
-        private Label lblOraOn4;
-        private ToolStripSeparator toolStripSeparator3;
-        private ToolStripProgressBar toolStripProgressBar1;
-        private UltraTextEditor tbDescr;
-        private Label lbDescr;
-        private UltraGroupBox gbExc15;
-        private UltraMaskedEdit exc15disORA;
-        private UltraMaskedEdit exc15attORA;
-        private Label lblOraOff15;
-        private Label lblOraOn15;
-        private Label lblPeriodoA15;
-        private UltraMaskedEdit exc15disDATA;
-        private UltraMaskedEdit exc15attDATA;
-        private Label lblPeriodoDa15;
-        private UltraGroupBox gbExc14;
-        private UltraMaskedEdit exc14disORA;
-        private UltraMaskedEdit exc14attORA;
-        private Label lblOraOff14;
-        private Label lblOraOn14;
-        private Label lblPeriodoA14;
-        private UltraMaskedEdit exc14disDATA;
-        private UltraMaskedEdit exc14attDATA;
-        private Label lblPeriodoDa14;
-        private UltraGroupBox gbExc13;
-        private UltraMaskedEdit exc13disORA;
-        private UltraMaskedEdit exc13attORA;
-        private Label lblOraOff13;
-        private Label lblOraOn13;
-        private Label lblPeriodoA13;
-        private UltraMaskedEdit exc13disDATA;
-        private UltraMaskedEdit exc13attDATA;
-        private Label lblPeriodoDa13;
-        private UltraGroupBox gbExc12;
-        private UltraMaskedEdit exc12disORA;
-        private UltraMaskedEdit exc12attORA;
-        private Label lblOraOff12;
-        private Label lblOraOn12;
-        private Label lblPeriodoA12;
-        private UltraMaskedEdit exc12disDATA;
-        private UltraMaskedEdit exc12attDATA;
-        private Label lblPeriodoDa12;
-        private UltraGroupBox gbExc11;
-        private UltraMaskedEdit exc11disORA;
-        private UltraMaskedEdit exc11attORA;
-        private Label lblOraOff11;
-        private Label lblOraOn11;
-        private Label lblPeriodoA11;
-        private UltraMaskedEdit exc11disDATA;
-        private UltraMaskedEdit exc11attDATA;
-        private Label lblPeriodoDa11;
-        private UltraGroupBox gbExc10;
-        private UltraMaskedEdit exc10disORA;
-        private UltraMaskedEdit exc10attORA;
-        private Label lblOraOff10;
-        private Label lblOraOn10;
-        private Label lblPeriodoA10;
-        private UltraMaskedEdit exc10disDATA;
-        private UltraMaskedEdit exc10attDATA;
-        private Label lblPeriodoDa10;
-        private UltraGroupBox gbExc9;
-        private UltraMaskedEdit exc9disORA;
-        private UltraMaskedEdit exc9attORA;
-        private Label lblOraOff9;
-        private Label lblOraOn9;
-        private Label lblPeriodoA9;
-        private UltraMaskedEdit exc9disDATA;
-        private UltraMaskedEdit exc9attDATA;
-        private Label lblPeriodoDa9;
-        private UltraGroupBox gbExc8;
-        private UltraMaskedEdit exc8disORA;
-        private UltraMaskedEdit exc8attORA;
-        private Label lblOraOff8;
-        private Label lblOraOn8;
-        private Label lblPeriodoA8;
-        private UltraMaskedEdit exc8disDATA;
-        private UltraMaskedEdit exc8attDATA;
-        private Label lblPeriodoDa8;
-        private UltraGroupBox gbExc7;
-        private UltraMaskedEdit exc7disORA;
-        private UltraMaskedEdit exc7attORA;
-        private Label lblOraOff7;
-        private Label lblOraOn7;
-        private Label lblPeriodoA7;
-        private UltraMaskedEdit exc7disDATA;
-        private UltraMaskedEdit exc7attDATA;
-        private Label lblPeriodoDa7;
-        private UltraGroupBox gbExc6;
-        private UltraMaskedEdit exc6disORA;
-        private UltraMaskedEdit exc6attORA;
-        private Label lblOraOff6;
-        private Label lblOraOn6;
-        private Label lblPeriodoA6;
-        private UltraMaskedEdit exc6disDATA;
-        private UltraMaskedEdit exc6attDATA;
-        private Label lblPeriodoDa6;
-        private UltraMaskedEdit venOff2;
-        private UltraMaskedEdit venOn2;
-        private Label lblvenOn2;
-        private Label lblvenOff2;
-        private Label lblgioOff2;
-        private UltraMaskedEdit gioOff2;
-        private UltraMaskedEdit gioOn2;
-        private Label lblgioOn2;
-        private Label lblmerOff2;
-        private UltraMaskedEdit merOff2;
-        private UltraMaskedEdit merOn2;
-        private Label lblmerOn2;
-        private Label lblmarOff2;
-        private UltraMaskedEdit marOff2;
-        private UltraMaskedEdit marOn2;
-        private Label lblmarOn2;
-        private Label lbllunOff2;
-        private UltraMaskedEdit lunOff2;
-        private UltraMaskedEdit lunOn2;
-        private Label lbllunOn2;
-        private Label lblsabOff2;
-        private UltraMaskedEdit sabOff2;
-        private UltraMaskedEdit sabOn2;
-        private Label lblsabOn2;
-        private Label lbldomOff2;
-        private UltraMaskedEdit domOff2;
-        private UltraMaskedEdit domOn2;
-        private Label lbldomOn2;
-        private Panel pnlMain;
-        private UltraGroupBox gbAree;
-        private UltraCheckEditor uceArea15;
-        private UltraCheckEditor uceArea14;
-        private UltraCheckEditor uceArea11;
-        private UltraCheckEditor uceArea12;
-        private UltraCheckEditor uceArea13;
-        private UltraCheckEditor uceArea10;
-        private UltraCheckEditor uceArea9;
-        private UltraCheckEditor uceArea8;
-        private UltraCheckEditor uceArea7;
-        private UltraCheckEditor uceArea6;
-        private UltraCheckEditor uceArea5;
-        private UltraCheckEditor uceArea4;
-        private UltraCheckEditor uceArea3;
-        private UltraCheckEditor uceArea2;
-        private UltraCheckEditor uceArea1;
-
-		/// <summary>
-		/// Variabile necessaria per la gestione del Designer.
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
-
-		/// <summary>
-		/// Costruttore della classe.
-		/// </summary>
-		/// <param name="ram">RAM della centrale.</param>
-		/// <param name="DatiGlobali">Dati globali.</param>
-		/// <param name="TIMER">Array dei codici di sistema.</param>
-		/// <param name="myTree">Albero di sistema.</param>
-		/// <param name="nDev">Numero dei Living Through Timers.</param>
-		/// <param name="pb">Barra di avanzamento utilizzata dal form principale.</param>
-		/// <param name="cliente">Dati anagrafici.</param>
-		/// <param name="myForm">Form principale.</param>
-        public Living_Timers5(ref general.Tag_RAM_Globale ram, ref globaldef.globaldatatype DatiGlobali, byte[] TIMER, UltraTree myTree, byte nDev, 
-			UltraProgressBar pb, ref globaldef.globaldatatype.DatiAnagrafici cliente, formMain myForm)
-		{
-			// The controls must exist before the fields are set and before impostaLingua runs,
-			// since both work on the form's controls.
-			InitializeComponent();
-
-			// The ref arguments are only read here and stored in the fields. This constructor
-			// never assigns them back to the caller.
-			_DatiGlobali = DatiGlobali;
-			_ram = ram;
-			_TIMER = TIMER;
-			_nDev = nDev;
-			_myTree = myTree;
-			_pb = pb;
-			_Cliente = cliente;
-			_myForm = myForm;
-
-			impostaLingua();
-		}
 
     }
 }

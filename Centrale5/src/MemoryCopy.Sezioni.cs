@@ -504,7 +504,7 @@ namespace Centrale5
 			return write_d_d(new byte[] { ModalitaCloud }, 1, mappaRam.eep_pelvilin_data, 1, 0xff) == 0;
 		}
 
-		// Come Comm.FindRadioExpander (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.FindRadioExpander (Comm.SmartLinkRadio.cs), sul buffer di programmazione
 		public bool FindRadioExpander(ref general.Tag_RAM_Globale _ram)
 		{
             byte Nak = 255;
@@ -523,7 +523,7 @@ namespace Centrale5
             return true;
         }
 
-		// Come Comm.FindRadioExpander30 (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.FindRadioExpander30 (Comm.SmartLinkRadio.cs), sul buffer di programmazione
 		public bool FindRadioExpander30(ref general.Tag_RAM_Globale _ram)
 		{
             byte Nak = 255;
@@ -543,7 +543,7 @@ namespace Centrale5
 
         }
 
-		// Come Comm.LeggiExpanderConfigurati (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.LeggiExpanderConfigurati (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool LeggiExpanderConfigurati(ref general.Tag_RAM_Globale _ram)
 		{
             byte Errore = 0xff;
@@ -576,7 +576,7 @@ namespace Centrale5
            
         }
 
-		// Come Comm.LeggiLedSirena (Comm.33.cs), sul buffer di programmazione
+		// Come Comm.LeggiLedSirena (Comm.SensoriVideo.cs), sul buffer di programmazione
 		public bool LeggiLedSirena(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte err = 255;
@@ -661,7 +661,7 @@ namespace Centrale5
             return true;
         }
 
-		// Come Comm.LeggiPatternSirene (Comm.15.cs), sul buffer di programmazione
+		// Come Comm.LeggiPatternSirene (Comm.Codici.cs), sul buffer di programmazione
 		public bool LeggiPatternSirene(ref general.Tag_RAM_Globale _ram)
 		{
             byte e = 0xFF;
@@ -696,7 +696,7 @@ namespace Centrale5
             return true;
         }
 
-		// Come Comm.LeggiPrgSirena_VR (Comm.43.cs), sul buffer di programmazione
+		// Come Comm.LeggiPrgSirena_VR (Comm.PrgSirenaTermostato.cs), sul buffer di programmazione
 		public bool LeggiPrgSirena_VR(ref general.Tag_RAM_Globale _ram, int quale = 0xffff)
 		{
             byte ret;
@@ -758,7 +758,7 @@ namespace Centrale5
             return true;
         }
 
-		// Come Comm.LeggiProxi (Comm.31.cs), sul buffer di programmazione
+		// Come Comm.LeggiProxi (Comm.TastiereProxi.cs), sul buffer di programmazione
 		public bool LeggiProxi(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Errore = 0xFF;
@@ -820,7 +820,7 @@ namespace Centrale5
             return true;
         }
 
-		// Come Comm.LeggiProxiConfigurati (Comm.31.cs), sul buffer di programmazione
+		// Come Comm.LeggiProxiConfigurati (Comm.TastiereProxi.cs), sul buffer di programmazione
 		public bool LeggiProxiConfigurati(ref general.Tag_RAM_Globale _ram)
 		{
             byte scom_tastRet = 0xFF;
@@ -848,7 +848,7 @@ namespace Centrale5
             return true;
         }
 
-		// Come Comm.LeggiSireneConfigurate (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.LeggiSireneConfigurate (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool LeggiSireneConfigurate(ref general.Tag_RAM_Globale _ram)
 		{
             byte Errore = 0xff;
@@ -875,7 +875,7 @@ namespace Centrale5
             }
         }
 
-		// Come Comm.LeggiTastiere (Comm.31.cs), sul buffer di programmazione
+		// Come Comm.LeggiTastiere (Comm.TastiereProxi.cs), sul buffer di programmazione
 		public bool LeggiTastiere(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Errore = 0xFF;
@@ -960,7 +960,7 @@ namespace Centrale5
             return true;
         }
 
-		// Come Comm.LeggiTastiereConfigurate (Comm.31.cs), sul buffer di programmazione
+		// Come Comm.LeggiTastiereConfigurate (Comm.TastiereProxi.cs), sul buffer di programmazione
 		public bool LeggiTastiereConfigurate(ref general.Tag_RAM_Globale _ram)
 		{
             byte scom_tastRet = 0xFF;
@@ -983,7 +983,7 @@ namespace Centrale5
             return true;
         }
 
-		// Come Comm.LeggiUserKeyAcquisite (Comm.16.cs), sul buffer di programmazione
+		// Come Comm.LeggiUserKeyAcquisite (Comm.Chiavi.cs), sul buffer di programmazione
 		public bool LeggiUserKeyAcquisite(ref general.Tag_RAM_Globale _ram)
 		{
 
@@ -1013,7 +1013,7 @@ return false;
 return true;
 }
 
-		// Come Comm.LeggiVettoreIsteresi (comm.36.cs), sul buffer di programmazione
+		// Come Comm.LeggiVettoreIsteresi (Comm.DescrizioniSireneChiavi.cs), sul buffer di programmazione
 		public bool LeggiVettoreIsteresi(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte b1 = byte.MaxValue;
@@ -1061,7 +1061,7 @@ return true;
             return true;
         }
 
-		// Come Comm.LeggiVettoreOpzioniEspansioni (Comm.35.cs), sul buffer di programmazione
+		// Come Comm.LeggiVettoreOpzioniEspansioni (Comm.DescrizioniEspansioni.cs), sul buffer di programmazione
 		public bool LeggiVettoreOpzioniEspansioni(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte e = 0xff;
@@ -1122,7 +1122,7 @@ return true;
             return false;
         }
 
-		// Come Comm.LeggiWLSDevice_Sirene (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.LeggiWLSDevice_Sirene (Comm.SmartLinkRadio.cs), sul buffer di programmazione
 		public bool LeggiWLSDevice_Sirene(ref general.Tag_RAM_Globale _ram)
 		{
             byte Nak = 255;
@@ -1146,7 +1146,7 @@ return true;
             return true;
         }
 
-		// Come Comm.LeggiWLSDevice_Tastiere (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.LeggiWLSDevice_Tastiere (Comm.SmartLinkRadio.cs), sul buffer di programmazione
 		public bool LeggiWLSDevice_Tastiere(ref general.Tag_RAM_Globale _ram)
 		{
             byte Nak = 255;
@@ -1170,7 +1170,7 @@ return true;
             return true;
         }
 
-		// Come Comm.ReadWlsPgmData (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.ReadWlsPgmData (Comm.SmartLinkRadio.cs), sul buffer di programmazione
 		public bool ReadWlsPgmData(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Nak = 255;
@@ -1213,7 +1213,7 @@ return true;
             return true;
         }
 
-		// Come Comm.ScriviConfigurazioneExpander (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.ScriviConfigurazioneExpander (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool ScriviConfigurazioneExpander(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Errore = 0xff;
@@ -1290,7 +1290,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviConfigurazioneProxi (Comm.31.cs), sul buffer di programmazione
+		// Come Comm.ScriviConfigurazioneProxi (Comm.TastiereProxi.cs), sul buffer di programmazione
 		public bool ScriviConfigurazioneProxi(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte scom_tastRet = 0xFF;
@@ -1364,7 +1364,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviConfigurazioneSirene (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.ScriviConfigurazioneSirene (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool ScriviConfigurazioneSirene(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Errore = 0xff;
@@ -1398,7 +1398,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviConfigurazioneTastiere (Comm.31.cs), sul buffer di programmazione
+		// Come Comm.ScriviConfigurazioneTastiere (Comm.TastiereProxi.cs), sul buffer di programmazione
 		public bool ScriviConfigurazioneTastiere(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte scom_tastRet = 0xFF;
@@ -1424,7 +1424,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviIcone (Comm.31.cs), sul buffer di programmazione
+		// Come Comm.ScriviIcone (Comm.TastiereProxi.cs), sul buffer di programmazione
 		public bool ScriviIcone(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Errore = 0xFF;
@@ -1470,7 +1470,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviLedSirena (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.ScriviLedSirena (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool ScriviLedSirena(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Errore = 0xff;
@@ -1592,7 +1592,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviPatternSirene (Comm.15.cs), sul buffer di programmazione
+		// Come Comm.ScriviPatternSirene (Comm.Codici.cs), sul buffer di programmazione
 		public bool ScriviPatternSirene(general.Tag_RAM_Globale _ram)
 		{
             byte e = 0xFF;
@@ -1623,7 +1623,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviPrgSirena_VR (Comm.43.cs), sul buffer di programmazione
+		// Come Comm.ScriviPrgSirena_VR (Comm.PrgSirenaTermostato.cs), sul buffer di programmazione
 		public bool ScriviPrgSirena_VR(general.Tag_RAM_Globale _ram, int quale = 0xffff)
 		{
             byte ret = 255;
@@ -1681,7 +1681,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviProxi (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.ScriviProxi (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool ScriviProxi(ref general.Tag_RAM_Globale _ram, int quale)
 		{         
             byte Errore = 0xff;
@@ -1764,7 +1764,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviRadioExpander (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.ScriviRadioExpander (Comm.SmartLinkRadio.cs), sul buffer di programmazione
 		public bool ScriviRadioExpander(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Nak = 255;
@@ -1820,7 +1820,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviTastiere (Comm.31.cs), sul buffer di programmazione
+		// Come Comm.ScriviTastiere (Comm.TastiereProxi.cs), sul buffer di programmazione
 		public bool ScriviTastiere(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Errore = 0xFF;
@@ -1888,7 +1888,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviVettoreIsteresi (comm.36.cs), sul buffer di programmazione
+		// Come Comm.ScriviVettoreIsteresi (Comm.DescrizioniSireneChiavi.cs), sul buffer di programmazione
 		public bool ScriviVettoreIsteresi(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte b1 = byte.MaxValue;
@@ -1925,7 +1925,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviVettoreOpzioniEspansioni (Comm.35.cs), sul buffer di programmazione
+		// Come Comm.ScriviVettoreOpzioniEspansioni (Comm.DescrizioniEspansioni.cs), sul buffer di programmazione
 		public bool ScriviVettoreOpzioniEspansioni(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte e = 0xff;
@@ -1983,7 +1983,7 @@ return true;
             return false;
         }
 
-		// Come Comm.ScriviWLSDevice_SIRENE (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.ScriviWLSDevice_SIRENE (Comm.SmartLinkRadio.cs), sul buffer di programmazione
 		public bool ScriviWLSDevice_SIRENE(ref general.Tag_RAM_Globale _ram)
 		{
             byte Nak = 255;
@@ -2006,7 +2006,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviWLSDevice_TASTIERE (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.ScriviWLSDevice_TASTIERE (Comm.SmartLinkRadio.cs), sul buffer di programmazione
 		public bool ScriviWLSDevice_TASTIERE(ref general.Tag_RAM_Globale _ram)
 		{
             byte Nak = 255;
@@ -2027,7 +2027,7 @@ return true;
             }
         }
 
-		// Come Comm.ScriviWlsPgmData (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.ScriviWlsPgmData (Comm.SmartLinkRadio.cs), sul buffer di programmazione
 		public bool ScriviWlsPgmData(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Nak = 255;

@@ -3,7 +3,7 @@ namespace Centrale5
     // Codici di general che le pagine nominano e che nessun'altra parte dichiara; i valori seguono i confronti dei chiamanti.
     public partial class general
     {
-        /// <summary>Tipo di ricevitore via radio (Ricevitore_viaradio[].TipoRicevitore, come Comm.8: 0 e 1).</summary>
+        /// <summary>Tipo di ricevitore via radio (Ricevitore_viaradio[].TipoRicevitore, come Comm.RicevitoreBS: 0 e 1).</summary>
         public enum enTipoRicevitore : byte { BS100 = 0, BS200 = 1 }
 
         /// <summary>Tipi di terminale (Terminali[].tipo_term): 0, 2 e 3 sono zone (isZona), 3 il doppio.</summary>

@@ -4,7 +4,7 @@ namespace globaldef
 
     public partial class globaldatatype
     {
-        /// <summary>Collegamento con il pannello (SerialTCPSettings.TipoComm, come lo distinguono Comm.2 e Comm.42).</summary>
+        /// <summary>Collegamento con il pannello (SerialTCPSettings.TipoComm, come lo distinguono Comm.ReadWriteFast e Comm.ScriviSchedaLAN).</summary>
         public enum type_connessione { SERIALE = 0, FTP = 1, WIFI = 2, GPRS = 3, CLOUD = 4 }
     }
 
@@ -96,7 +96,7 @@ namespace globaldef
         Solo = 3
     }
 
-    /// <summary>Ricevitore via radio (Ricevitore_viaradio[].TipoRicevitore, Comm.8: 0 e 1).</summary>
+    /// <summary>Ricevitore via radio (Ricevitore_viaradio[].TipoRicevitore, Comm.RicevitoreBS: 0 e 1).</summary>
     public enum RicevitoreRadio : byte
     {
         BS100 = 0,

@@ -56,7 +56,7 @@ namespace Centrale5
         public enum TERMINALI : byte { RIDONDANTE = 0, RIPETITORE = 2, DOPPIO = 3 }
 
         // Comandi di inizio e fine programmazione degli indirizzi dei lettori: la base dei comandi al pannello più il
-        // numero del comando (gli stessi 16393 e 16394 che general.10 assegna direttamente).
+        // numero del comando (gli stessi 16393 e 16394 che general.InizializzaVariabili_2 assegna direttamente).
         public const int SP2CENT_SEND_SERIAL_PORT = 0x4000;
         public const int SKYTUNNEL_IND_PROXI_INIZIO_PROG = 9;
         public const int SKYTUNNEL_IND_PROXI_FINE_PROG = 10;

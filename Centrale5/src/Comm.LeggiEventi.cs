@@ -34,7 +34,7 @@ namespace Centrale5
 			// into records of MAX_NUM_DATI_EVENTI bytes each.
 			if (quale == 65535)
 			{
-				byte[] bh = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
+				byte[] buffer = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
 				
 				pb1.Visible = true;
 				pb1.Minimum = 0;
@@ -43,57 +43,57 @@ namespace Centrale5
 				
 				// All three reads must succeed (return 0) before anything is copied into _ram. On
 				// failure, _ram keeps its previous contents.
-				e = read_d_d(ref bh, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 255, 0, PortaSeriale, 0);
+				e = read_d_d(ref buffer, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 255, 0, PortaSeriale, 0);
 				i = read_d_d(ref s, 16, mappaRam.eep_out_add_on, 16, 255, 0, PortaSeriale, 0);
 				p = read_d_d(ref x, 8, mappaRam.eep_out_add_off, 8, 255, 0, PortaSeriale, 0);
 				
 				if ((e == 0) && (i == 0) && (p == 0))
 				{
-					for (int bj = 0; bj < 16; bj++)
+					for (int j = 0; j < 16; j++)
 					{
-						_ram.OutAddrOn[bj] = s[bj];
+						_ram.OutAddrOn[j] = s[j];
 					}
 					
-					for (int bl = 0; bl < 8; bl++)
+					for (int j = 0; j < 8; j++)
 					{
-						_ram.OutAddrOff[bl] = x[bl];
+						_ram.OutAddrOff[j] = x[j];
 					}
 					
-					// Record bn starts at bn * MAX_NUM_DATI_EVENTI in the block, and byte k of
+					// Record n starts at n * MAX_NUM_DATI_EVENTI in the block, and byte k of
 					// that record is at that offset + k.
-					for (int bn = 0; bn < general.MAX_NUM_EVENTI; bn++)
+					for (int n = 0; n < general.MAX_NUM_EVENTI; n++)
 					{
 						y = 0;
 						// Firmware 3.0 packs the siren pattern into spare bits: bits 2 and 3 of
 						// byte 1 become bits 0 and 1 of y, and bit 4 of byte 4 becomes bit 2. For
 						// example, byte 1 = 0x0C and byte 4 = 0x10 give y = 7.
-						y = g.SetBit(y, 0, g.IsBitSet(bh[bn * general.MAX_NUM_DATI_EVENTI + 1], 2));
-						y = g.SetBit(y, 1, g.IsBitSet(bh[bn * general.MAX_NUM_DATI_EVENTI + 1], 3));
-						y = g.SetBit(y, 2, g.IsBitSet(bh[bn * general.MAX_NUM_DATI_EVENTI + 4], 4));
+						y = g.SetBit(y, 0, g.IsBitSet(buffer[n * general.MAX_NUM_DATI_EVENTI + 1], 2));
+						y = g.SetBit(y, 1, g.IsBitSet(buffer[n * general.MAX_NUM_DATI_EVENTI + 1], 3));
+						y = g.SetBit(y, 2, g.IsBitSet(buffer[n * general.MAX_NUM_DATI_EVENTI + 4], 4));
 						
 						// These bits have to be cleared before the bytes are assembled into fields
 						// below. Otherwise the siren bits would leak into numtelOn_classCode and
 						// mess_att_rip_auto.
-						bh[bn * general.MAX_NUM_DATI_EVENTI + 1] = g.SetBit(bh[bn * general.MAX_NUM_DATI_EVENTI + 1], 2, false);
-						bh[bn * general.MAX_NUM_DATI_EVENTI + 1] = g.SetBit(bh[bn * general.MAX_NUM_DATI_EVENTI + 1], 3, false);
-						bh[bn * general.MAX_NUM_DATI_EVENTI + 4] = g.SetBit(bh[bn * general.MAX_NUM_DATI_EVENTI + 4], 4, false);
+						buffer[n * general.MAX_NUM_DATI_EVENTI + 1] = g.SetBit(buffer[n * general.MAX_NUM_DATI_EVENTI + 1], 2, false);
+						buffer[n * general.MAX_NUM_DATI_EVENTI + 1] = g.SetBit(buffer[n * general.MAX_NUM_DATI_EVENTI + 1], 3, false);
+						buffer[n * general.MAX_NUM_DATI_EVENTI + 4] = g.SetBit(buffer[n * general.MAX_NUM_DATI_EVENTI + 4], 4, false);
 						
 						// The two-byte fields are little-endian, low byte first. For example,
 						// bytes 0x34 and 0x12 give 0x1234.
-						_ram.eventi[bn].numtelOn_classCode = (ushort)(bh[bn * general.MAX_NUM_DATI_EVENTI] + (bh[bn * general.MAX_NUM_DATI_EVENTI + 1] << 8));
-						_ram.eventi[bn].numtelOff_loggable = (ushort)(bh[bn * general.MAX_NUM_DATI_EVENTI + 2] + (bh[bn * general.MAX_NUM_DATI_EVENTI + 3] << 8));
-						_ram.eventi[bn].mess_att_rip_auto = bh[bn * general.MAX_NUM_DATI_EVENTI + 4];
-						_ram.eventi[bn].messaggio_tipo = bh[bn * general.MAX_NUM_DATI_EVENTI + 5];
-						_ram.eventi[bn].messaggio_a = bh[bn * general.MAX_NUM_DATI_EVENTI + 6];
-						_ram.eventi[bn].messaggio_b = bh[bn * general.MAX_NUM_DATI_EVENTI + 7];
-						_ram.eventi[bn].uscita_on = bh[bn * general.MAX_NUM_DATI_EVENTI + 8];
-						_ram.eventi[bn].uscita_off = bh[bn * general.MAX_NUM_DATI_EVENTI + 9];
-						_ram.eventi[bn].event_code_att = bh[bn * general.MAX_NUM_DATI_EVENTI + 10];
-						_ram.eventi[bn].event_code_rip = bh[bn * general.MAX_NUM_DATI_EVENTI + 11];
-						_ram.eventi[bn].output_added_on = (ushort)(bh[bn * general.MAX_NUM_DATI_EVENTI + 12] + (bh[bn * general.MAX_NUM_DATI_EVENTI + 13] << 8));
-						_ram.eventi[bn].output_added_off = bh[bn * general.MAX_NUM_DATI_EVENTI + 14];
-						_ram.eventi[bn].scelta_sia = bh[bn * general.MAX_NUM_DATI_EVENTI + 15];
-						_ram.eventi[bn].pattern_sirena = y;
+						_ram.eventi[n].numtelOn_classCode = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 1] << 8));
+						_ram.eventi[n].numtelOff_loggable = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI + 2] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 3] << 8));
+						_ram.eventi[n].mess_att_rip_auto = buffer[n * general.MAX_NUM_DATI_EVENTI + 4];
+						_ram.eventi[n].messaggio_tipo = buffer[n * general.MAX_NUM_DATI_EVENTI + 5];
+						_ram.eventi[n].messaggio_a = buffer[n * general.MAX_NUM_DATI_EVENTI + 6];
+						_ram.eventi[n].messaggio_b = buffer[n * general.MAX_NUM_DATI_EVENTI + 7];
+						_ram.eventi[n].uscita_on = buffer[n * general.MAX_NUM_DATI_EVENTI + 8];
+						_ram.eventi[n].uscita_off = buffer[n * general.MAX_NUM_DATI_EVENTI + 9];
+						_ram.eventi[n].event_code_att = buffer[n * general.MAX_NUM_DATI_EVENTI + 10];
+						_ram.eventi[n].event_code_rip = buffer[n * general.MAX_NUM_DATI_EVENTI + 11];
+						_ram.eventi[n].output_added_on = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI + 12] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 13] << 8));
+						_ram.eventi[n].output_added_off = buffer[n * general.MAX_NUM_DATI_EVENTI + 14];
+						_ram.eventi[n].scelta_sia = buffer[n * general.MAX_NUM_DATI_EVENTI + 15];
+						_ram.eventi[n].pattern_sirena = y;
 						// The bar advances once per event, which matches the Maximum of
 						// MAX_NUM_EVENTI set above.
 						pb1.Value += 1;
@@ -109,7 +109,7 @@ namespace Centrale5
 			}
 			else
 			{
-				byte[] bq = new byte[general.MAX_NUM_DATI_EVENTI];
+				byte[] buffer = new byte[general.MAX_NUM_DATI_EVENTI];
 				
 				pb1.Visible = true;
 				pb1.Minimum = 0;
@@ -118,48 +118,48 @@ namespace Centrale5
 				
 				// A single record is read from its own address in the panel's memory, eep_eventi +
 				// quale * MAX_NUM_DATI_EVENTI, so only that slot is transferred.
-				e = read_d_d(ref bq, general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * general.MAX_NUM_DATI_EVENTI, general.MAX_NUM_DATI_EVENTI, 255, 0, PortaSeriale, 0);
+				e = read_d_d(ref buffer, general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * general.MAX_NUM_DATI_EVENTI, general.MAX_NUM_DATI_EVENTI, 255, 0, PortaSeriale, 0);
 				i = read_d_d(ref s, 16, mappaRam.eep_out_add_on, 16, 255, 0, PortaSeriale, 0);
 				p = read_d_d(ref x, 8, mappaRam.eep_out_add_off, 8, 255, 0, PortaSeriale, 0);
 				pb1.Value = 1;
 				if ((e == 0) && (i == 0) && (p == 0))
 				{
-					for (int bs = 0; bs < 16; bs++)
+					for (int j = 0; j < 16; j++)
 					{
-						_ram.OutAddrOn[bs] = s[bs];
+						_ram.OutAddrOn[j] = s[j];
 					}
 					
-					for (int bu = 0; bu < 8; bu++)
+					for (int j = 0; j < 8; j++)
 					{
-						_ram.OutAddrOff[bu] = x[bu];
+						_ram.OutAddrOff[j] = x[j];
 					}
 					
 					y = 0;
 					// This is the same siren-pattern extraction as in the full read, applied to
 					// one record. It must run before the bits are cleared on the next lines.
-					y = g.SetBit(y, 0, g.IsBitSet(bq[1], 2));
-					y = g.SetBit(y, 1, g.IsBitSet(bq[1], 3));
-					y = g.SetBit(y, 2, g.IsBitSet(bq[4], 4));
+					y = g.SetBit(y, 0, g.IsBitSet(buffer[1], 2));
+					y = g.SetBit(y, 1, g.IsBitSet(buffer[1], 3));
+					y = g.SetBit(y, 2, g.IsBitSet(buffer[4], 4));
 					
-					bq[1] = g.SetBit(bq[1], 2, false);
-					bq[1] = g.SetBit(bq[1], 3, false);
-					bq[4] = g.SetBit(bq[4], 4, false);
+					buffer[1] = g.SetBit(buffer[1], 2, false);
+					buffer[1] = g.SetBit(buffer[1], 3, false);
+					buffer[4] = g.SetBit(buffer[4], 4, false);
 					
 					// Byte 1 has already had bits 2 and 3 cleared, so the high byte here never
 					// carries the siren pattern.
-					_ram.eventi[quale].numtelOn_classCode = (ushort)(bq[0] + (bq[1] << 8));
-					_ram.eventi[quale].numtelOff_loggable = (ushort)(bq[2] + (bq[3] << 8));
-					_ram.eventi[quale].mess_att_rip_auto = bq[4];
-					_ram.eventi[quale].messaggio_tipo = bq[5];
-					_ram.eventi[quale].messaggio_a = bq[6];
-					_ram.eventi[quale].messaggio_b = bq[7];
-					_ram.eventi[quale].uscita_on = bq[8];
-					_ram.eventi[quale].uscita_off = bq[9];
-					_ram.eventi[quale].event_code_att = bq[10];
-					_ram.eventi[quale].event_code_rip = bq[11];
-					_ram.eventi[quale].output_added_on = (ushort)(bq[12] + (bq[13] << 8));
-					_ram.eventi[quale].output_added_off = bq[14];
-					_ram.eventi[quale].scelta_sia = bq[15];
+					_ram.eventi[quale].numtelOn_classCode = (ushort)(buffer[0] + (buffer[1] << 8));
+					_ram.eventi[quale].numtelOff_loggable = (ushort)(buffer[2] + (buffer[3] << 8));
+					_ram.eventi[quale].mess_att_rip_auto = buffer[4];
+					_ram.eventi[quale].messaggio_tipo = buffer[5];
+					_ram.eventi[quale].messaggio_a = buffer[6];
+					_ram.eventi[quale].messaggio_b = buffer[7];
+					_ram.eventi[quale].uscita_on = buffer[8];
+					_ram.eventi[quale].uscita_off = buffer[9];
+					_ram.eventi[quale].event_code_att = buffer[10];
+					_ram.eventi[quale].event_code_rip = buffer[11];
+					_ram.eventi[quale].output_added_on = (ushort)(buffer[12] + (buffer[13] << 8));
+					_ram.eventi[quale].output_added_off = buffer[14];
+					_ram.eventi[quale].scelta_sia = buffer[15];
 					_ram.eventi[quale].pattern_sirena = y;
 					pb1.Value = 2;
 				}
@@ -201,46 +201,46 @@ namespace Centrale5
 				{
 					// The buffer is sized for the whole structure block, while the loop below
 					// decodes only MAX_NUM_EVENTI records.
-					byte[] bi = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
+					byte[] buffer = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
 					
 					pb1.Visible = true;
 					pb1.Minimum = 0;
 					pb1.Maximum = (int)general.MAX_NUM_EVENTI;
 					pb1.Value = 0;
 					
-					e = read_d_d(ref bi, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 255, 0, PortaSeriale, 0);
+					e = read_d_d(ref buffer, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 255, 0, PortaSeriale, 0);
 					i = read_d_d(ref s, 16, mappaRam.eep_out_add_on, 16, 255, 0, PortaSeriale, 0);
 					p = read_d_d(ref x, 8, mappaRam.eep_out_add_off, 8, 255, 0, PortaSeriale, 0);
 					
 					if ((e == 0) && (i == 0) && (p == 0))
 					{
-						for (int bk = 0; bk < 16; bk++)
+						for (int j = 0; j < 16; j++)
 						{
-							_ram.OutAddrOn[bk] = s[bk];
+							_ram.OutAddrOn[j] = s[j];
 						}
 						
-						for (int bm = 0; bm < 8; bm++)
+						for (int j = 0; j < 8; j++)
 						{
-							_ram.OutAddrOff[bm] = x[bm];
+							_ram.OutAddrOff[j] = x[j];
 						}
 						
-						for (int bo = 0; bo < general.MAX_NUM_EVENTI; bo++)
+						for (int n = 0; n < general.MAX_NUM_EVENTI; n++)
 						{
-							_ram.evento4[bo].numtel_on.num = (ushort)(bi[bo * general.MAX_NUM_DATI_EVENTI] + (bi[bo * general.MAX_NUM_DATI_EVENTI + 1] << 8));
-							_ram.evento4[bo].numtel_off.num = (ushort)(bi[bo * general.MAX_NUM_DATI_EVENTI + 2] + (bi[bo * general.MAX_NUM_DATI_EVENTI + 3] << 8));
-							_ram.evento4[bo].ev_opt.opzioni = (ushort)(bi[bo * general.MAX_NUM_DATI_EVENTI + 4] + (bi[bo * general.MAX_NUM_DATI_EVENTI + 5] << 8));
-							_ram.evento4[bo].ev_data.data = bi[bo * general.MAX_NUM_DATI_EVENTI + 6];
-							_ram.evento4[bo].mess_tipo = bi[bo * general.MAX_NUM_DATI_EVENTI + 7];
-							_ram.evento4[bo].mess_a = bi[bo * general.MAX_NUM_DATI_EVENTI + 8];
-							_ram.evento4[bo].mess_b = bi[bo * general.MAX_NUM_DATI_EVENTI + 9];
-							_ram.evento4[bo].uscita_on = bi[bo * general.MAX_NUM_DATI_EVENTI + 10];
-							_ram.evento4[bo].uscita_off = bi[bo * general.MAX_NUM_DATI_EVENTI + 11];
-							_ram.evento4[bo].event_code_att = bi[bo * general.MAX_NUM_DATI_EVENTI + 12];
-							_ram.evento4[bo].event_code_rip = bi[bo * general.MAX_NUM_DATI_EVENTI + 13];
-							_ram.evento4[bo].output_added_on = (ushort)(bi[bo * general.MAX_NUM_DATI_EVENTI + 14] + (bi[bo * general.MAX_NUM_DATI_EVENTI + 15] << 8));
-							_ram.evento4[bo].output_added_off = bi[bo * general.MAX_NUM_DATI_EVENTI + 16];
-							_ram.evento4[bo].scelta_sia = bi[bo * general.MAX_NUM_DATI_EVENTI + 17];
-							_ram.evento4[bo].ev_sms.index = bi[bo * general.MAX_NUM_DATI_EVENTI + 18];
+							_ram.evento4[n].numtel_on.num = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 1] << 8));
+							_ram.evento4[n].numtel_off.num = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI + 2] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 3] << 8));
+							_ram.evento4[n].ev_opt.opzioni = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI + 4] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 5] << 8));
+							_ram.evento4[n].ev_data.data = buffer[n * general.MAX_NUM_DATI_EVENTI + 6];
+							_ram.evento4[n].mess_tipo = buffer[n * general.MAX_NUM_DATI_EVENTI + 7];
+							_ram.evento4[n].mess_a = buffer[n * general.MAX_NUM_DATI_EVENTI + 8];
+							_ram.evento4[n].mess_b = buffer[n * general.MAX_NUM_DATI_EVENTI + 9];
+							_ram.evento4[n].uscita_on = buffer[n * general.MAX_NUM_DATI_EVENTI + 10];
+							_ram.evento4[n].uscita_off = buffer[n * general.MAX_NUM_DATI_EVENTI + 11];
+							_ram.evento4[n].event_code_att = buffer[n * general.MAX_NUM_DATI_EVENTI + 12];
+							_ram.evento4[n].event_code_rip = buffer[n * general.MAX_NUM_DATI_EVENTI + 13];
+							_ram.evento4[n].output_added_on = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI + 14] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 15] << 8));
+							_ram.evento4[n].output_added_off = buffer[n * general.MAX_NUM_DATI_EVENTI + 16];
+							_ram.evento4[n].scelta_sia = buffer[n * general.MAX_NUM_DATI_EVENTI + 17];
+							_ram.evento4[n].ev_sms.index = buffer[n * general.MAX_NUM_DATI_EVENTI + 18];
 							pb1.Value += 1;
 						}
 					}
@@ -254,44 +254,44 @@ namespace Centrale5
 				}
 				else
 				{
-					byte[] br = new byte[general.MAX_NUM_DATI_EVENTI];
+					byte[] buffer = new byte[general.MAX_NUM_DATI_EVENTI];
 					
 					pb1.Visible = true;
 					pb1.Minimum = 0;
 					pb1.Maximum = 2;
 					pb1.Value = 0;
 					
-					e = read_d_d(ref br, general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * general.MAX_NUM_DATI_EVENTI, general.MAX_NUM_DATI_EVENTI, 255, 0, PortaSeriale, 0);
+					e = read_d_d(ref buffer, general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * general.MAX_NUM_DATI_EVENTI, general.MAX_NUM_DATI_EVENTI, 255, 0, PortaSeriale, 0);
 					i = read_d_d(ref s, 16, mappaRam.eep_out_add_on, 16, 255, 0, PortaSeriale, 0);
 					p = read_d_d(ref x, 8, mappaRam.eep_out_add_off, 8, 255, 0, PortaSeriale, 0);
 					pb1.Value = 1;
 					if ((e == 0) && (i == 0) && (p == 0))
 					{
-						for (int bt = 0; bt < 16; bt++)
+						for (int j = 0; j < 16; j++)
 						{
-							_ram.OutAddrOn[bt] = s[bt];
+							_ram.OutAddrOn[j] = s[j];
 						}
 						
-						for (int bv = 0; bv < 8; bv++)
+						for (int j = 0; j < 8; j++)
 						{
-							_ram.OutAddrOff[bv] = x[bv];
+							_ram.OutAddrOff[j] = x[j];
 						}
 						
-						_ram.evento4[quale].numtel_on.num = (ushort)(br[0] + (br[1] << 8));
-						_ram.evento4[quale].numtel_off.num = (ushort)(br[2] + (br[3] << 8));
-						_ram.evento4[quale].ev_opt.opzioni = (ushort)(br[4] + (br[5] << 8));
-						_ram.evento4[quale].ev_data.data = br[6];
-						_ram.evento4[quale].mess_tipo = br[7];
-						_ram.evento4[quale].mess_a = br[8];
-						_ram.evento4[quale].mess_b = br[9];
-						_ram.evento4[quale].uscita_on = br[10];
-						_ram.evento4[quale].uscita_off = br[11];
-						_ram.evento4[quale].event_code_att = br[12];
-						_ram.evento4[quale].event_code_rip = br[13];
-						_ram.evento4[quale].output_added_on = (ushort)(br[14] + (br[15] << 8));
-						_ram.evento4[quale].output_added_off = br[16];
-						_ram.evento4[quale].scelta_sia = br[17];
-						_ram.evento4[quale].ev_sms.index = br[18];
+						_ram.evento4[quale].numtel_on.num = (ushort)(buffer[0] + (buffer[1] << 8));
+						_ram.evento4[quale].numtel_off.num = (ushort)(buffer[2] + (buffer[3] << 8));
+						_ram.evento4[quale].ev_opt.opzioni = (ushort)(buffer[4] + (buffer[5] << 8));
+						_ram.evento4[quale].ev_data.data = buffer[6];
+						_ram.evento4[quale].mess_tipo = buffer[7];
+						_ram.evento4[quale].mess_a = buffer[8];
+						_ram.evento4[quale].mess_b = buffer[9];
+						_ram.evento4[quale].uscita_on = buffer[10];
+						_ram.evento4[quale].uscita_off = buffer[11];
+						_ram.evento4[quale].event_code_att = buffer[12];
+						_ram.evento4[quale].event_code_rip = buffer[13];
+						_ram.evento4[quale].output_added_on = (ushort)(buffer[14] + (buffer[15] << 8));
+						_ram.evento4[quale].output_added_off = buffer[16];
+						_ram.evento4[quale].scelta_sia = buffer[17];
+						_ram.evento4[quale].ev_sms.index = buffer[18];
 						pb1.Value = 2;
 					}
 					else
@@ -335,51 +335,51 @@ namespace Centrale5
 				
 				if (quale == 65535)
 				{
-					byte[] bi = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
+					byte[] buffer = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
 					
 					pb1.Visible = true;
 					pb1.Minimum = 0;
 					pb1.Maximum = (int)general.MAX_NUM_EVENTI;
 					pb1.Value = 0;
 					
-					e = read_d_d(ref bi, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 255, 0, PortaSeriale, 0);
+					e = read_d_d(ref buffer, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 255, 0, PortaSeriale, 0);
 					i = read_d_d(ref s, 16, mappaRam.eep_out_add_on, 16, 255, 0, PortaSeriale, 0);
 					p = read_d_d(ref x, 8, mappaRam.eep_out_add_off, 8, 255, 0, PortaSeriale, 0);
 					
 					if ((e == 0) && (i == 0) && (p == 0))
 					{
-						for (int bk = 0; bk < 16; bk++)
+						for (int j = 0; j < 16; j++)
 						{
-							_ram.OutAddrOn[bk] = s[bk];
+							_ram.OutAddrOn[j] = s[j];
 						}
 						
-						for (int bm = 0; bm < 8; bm++)
+						for (int j = 0; j < 8; j++)
 						{
-							_ram.OutAddrOff[bm] = x[bm];
+							_ram.OutAddrOff[j] = x[j];
 						}
 						
-						for (int bo = 0; bo < general.MAX_NUM_EVENTI; bo++)
+						for (int n = 0; n < general.MAX_NUM_EVENTI; n++)
 						{
-							_ram.evento4[bo].numtel_on.num = (ushort)(bi[bo * general.MAX_NUM_DATI_EVENTI] + (bi[bo * general.MAX_NUM_DATI_EVENTI + 1] << 8));
-							_ram.evento4[bo].numtel_off.num = (ushort)(bi[bo * general.MAX_NUM_DATI_EVENTI + 2] + (bi[bo * general.MAX_NUM_DATI_EVENTI + 3] << 8));
-							_ram.evento4[bo].ev_opt.opzioni = (ushort)(bi[bo * general.MAX_NUM_DATI_EVENTI + 4] + (bi[bo * general.MAX_NUM_DATI_EVENTI + 5] << 8));
-							_ram.evento4[bo].ev_data.data = bi[bo * general.MAX_NUM_DATI_EVENTI + 6];
-							_ram.evento4[bo].mess_tipo = bi[bo * general.MAX_NUM_DATI_EVENTI + 7];
-							_ram.evento4[bo].mess_a = bi[bo * general.MAX_NUM_DATI_EVENTI + 8];
-							_ram.evento4[bo].mess_b = bi[bo * general.MAX_NUM_DATI_EVENTI + 9];
-							_ram.evento4[bo].uscita_on = bi[bo * general.MAX_NUM_DATI_EVENTI + 10];
-							_ram.evento4[bo].uscita_off = bi[bo * general.MAX_NUM_DATI_EVENTI + 11];
-							_ram.evento4[bo].event_code_att = bi[bo * general.MAX_NUM_DATI_EVENTI + 12];
-							_ram.evento4[bo].event_code_rip = bi[bo * general.MAX_NUM_DATI_EVENTI + 13];
-							_ram.evento4[bo].output_added_on = (ushort)(bi[bo * general.MAX_NUM_DATI_EVENTI + 14] + (bi[bo * general.MAX_NUM_DATI_EVENTI + 15] << 8));
-							_ram.evento4[bo].output_added_off = bi[bo * general.MAX_NUM_DATI_EVENTI + 16];
-							_ram.evento4[bo].scelta_sia = bi[bo * general.MAX_NUM_DATI_EVENTI + 17];
-							_ram.evento4[bo].ev_sms.index = bi[bo * general.MAX_NUM_DATI_EVENTI + 18];
+							_ram.evento4[n].numtel_on.num = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 1] << 8));
+							_ram.evento4[n].numtel_off.num = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI + 2] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 3] << 8));
+							_ram.evento4[n].ev_opt.opzioni = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI + 4] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 5] << 8));
+							_ram.evento4[n].ev_data.data = buffer[n * general.MAX_NUM_DATI_EVENTI + 6];
+							_ram.evento4[n].mess_tipo = buffer[n * general.MAX_NUM_DATI_EVENTI + 7];
+							_ram.evento4[n].mess_a = buffer[n * general.MAX_NUM_DATI_EVENTI + 8];
+							_ram.evento4[n].mess_b = buffer[n * general.MAX_NUM_DATI_EVENTI + 9];
+							_ram.evento4[n].uscita_on = buffer[n * general.MAX_NUM_DATI_EVENTI + 10];
+							_ram.evento4[n].uscita_off = buffer[n * general.MAX_NUM_DATI_EVENTI + 11];
+							_ram.evento4[n].event_code_att = buffer[n * general.MAX_NUM_DATI_EVENTI + 12];
+							_ram.evento4[n].event_code_rip = buffer[n * general.MAX_NUM_DATI_EVENTI + 13];
+							_ram.evento4[n].output_added_on = (ushort)(buffer[n * general.MAX_NUM_DATI_EVENTI + 14] + (buffer[n * general.MAX_NUM_DATI_EVENTI + 15] << 8));
+							_ram.evento4[n].output_added_off = buffer[n * general.MAX_NUM_DATI_EVENTI + 16];
+							_ram.evento4[n].scelta_sia = buffer[n * general.MAX_NUM_DATI_EVENTI + 17];
+							_ram.evento4[n].ev_sms.index = buffer[n * general.MAX_NUM_DATI_EVENTI + 18];
 							//++ dimmer
-							_ram.evento4[bo].uscita_on_dimmer = bi[bo * general.MAX_NUM_DATI_EVENTI + 19];
-							_ram.evento4[bo].uscita_off_dimmer = bi[bo * general.MAX_NUM_DATI_EVENTI + 20];
-							_ram.evento4[bo].macro_type = bi[bo * general.MAX_NUM_DATI_EVENTI + 21];
-							_ram.evento4[bo].macro_param = bi[bo * general.MAX_NUM_DATI_EVENTI + 22];
+							_ram.evento4[n].uscita_on_dimmer = buffer[n * general.MAX_NUM_DATI_EVENTI + 19];
+							_ram.evento4[n].uscita_off_dimmer = buffer[n * general.MAX_NUM_DATI_EVENTI + 20];
+							_ram.evento4[n].macro_type = buffer[n * general.MAX_NUM_DATI_EVENTI + 21];
+							_ram.evento4[n].macro_param = buffer[n * general.MAX_NUM_DATI_EVENTI + 22];
 							pb1.Value += 1;
 						}
 					}
@@ -395,49 +395,49 @@ namespace Centrale5
 				}
 				else
 				{
-					byte[] br = new byte[general.MAX_NUM_DATI_EVENTI];
+					byte[] buffer = new byte[general.MAX_NUM_DATI_EVENTI];
 					
 					pb1.Visible = true;
 					pb1.Minimum = 0;
 					pb1.Maximum = 2;
 					pb1.Value = 0;
 					
-					e = read_d_d(ref br, general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * general.MAX_NUM_DATI_EVENTI, general.MAX_NUM_DATI_EVENTI, 255, 0, PortaSeriale, 0);
+					e = read_d_d(ref buffer, general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * general.MAX_NUM_DATI_EVENTI, general.MAX_NUM_DATI_EVENTI, 255, 0, PortaSeriale, 0);
 					i = read_d_d(ref s, 16, mappaRam.eep_out_add_on, 16, 255, 0, PortaSeriale, 0);
 					p = read_d_d(ref x, 8, mappaRam.eep_out_add_off, 8, 255, 0, PortaSeriale, 0);
 					pb1.Value = 1;
 					if ((e == 0) && (i == 0) && (p == 0))
 					{
-						for (int bt = 0; bt < 16; bt++)
+						for (int j = 0; j < 16; j++)
 						{
-							_ram.OutAddrOn[bt] = s[bt];
+							_ram.OutAddrOn[j] = s[j];
 						}
 						
-						for (int bv = 0; bv < 8; bv++)
+						for (int j = 0; j < 8; j++)
 						{
-							_ram.OutAddrOff[bv] = x[bv];
+							_ram.OutAddrOff[j] = x[j];
 						}
 						
-						_ram.evento4[quale].numtel_on.num = (ushort)(br[0] + (br[1] << 8));
-						_ram.evento4[quale].numtel_off.num = (ushort)(br[2] + (br[3] << 8));
-						_ram.evento4[quale].ev_opt.opzioni = (ushort)(br[4] + (br[5] << 8));
-						_ram.evento4[quale].ev_data.data = br[6];
-						_ram.evento4[quale].mess_tipo = br[7];
-						_ram.evento4[quale].mess_a = br[8];
-						_ram.evento4[quale].mess_b = br[9];
-						_ram.evento4[quale].uscita_on = br[10];
-						_ram.evento4[quale].uscita_off = br[11];
-						_ram.evento4[quale].event_code_att = br[12];
-						_ram.evento4[quale].event_code_rip = br[13];
-						_ram.evento4[quale].output_added_on = (ushort)(br[14] + (br[15] << 8));
-						_ram.evento4[quale].output_added_off = br[16];
-						_ram.evento4[quale].scelta_sia = br[17];
-						_ram.evento4[quale].ev_sms.index = br[18];
+						_ram.evento4[quale].numtel_on.num = (ushort)(buffer[0] + (buffer[1] << 8));
+						_ram.evento4[quale].numtel_off.num = (ushort)(buffer[2] + (buffer[3] << 8));
+						_ram.evento4[quale].ev_opt.opzioni = (ushort)(buffer[4] + (buffer[5] << 8));
+						_ram.evento4[quale].ev_data.data = buffer[6];
+						_ram.evento4[quale].mess_tipo = buffer[7];
+						_ram.evento4[quale].mess_a = buffer[8];
+						_ram.evento4[quale].mess_b = buffer[9];
+						_ram.evento4[quale].uscita_on = buffer[10];
+						_ram.evento4[quale].uscita_off = buffer[11];
+						_ram.evento4[quale].event_code_att = buffer[12];
+						_ram.evento4[quale].event_code_rip = buffer[13];
+						_ram.evento4[quale].output_added_on = (ushort)(buffer[14] + (buffer[15] << 8));
+						_ram.evento4[quale].output_added_off = buffer[16];
+						_ram.evento4[quale].scelta_sia = buffer[17];
+						_ram.evento4[quale].ev_sms.index = buffer[18];
 						//++ dimmer
-						_ram.evento4[quale].uscita_on_dimmer = br[19];
-						_ram.evento4[quale].uscita_off_dimmer = br[20];
-						_ram.evento4[quale].macro_type = br[21];
-						_ram.evento4[quale].macro_param = br[22];
+						_ram.evento4[quale].uscita_on_dimmer = buffer[19];
+						_ram.evento4[quale].uscita_off_dimmer = buffer[20];
+						_ram.evento4[quale].macro_type = buffer[21];
+						_ram.evento4[quale].macro_param = buffer[22];
 						pb1.Value = 2;
 					}
 					else
@@ -598,30 +598,30 @@ namespace Centrale5
 				}
 				else
 				{
-					byte[] bh = new byte[general.MAX_NUM_DATI_EVENTI];
+					byte[] buffer = new byte[general.MAX_NUM_DATI_EVENTI];
 					
 					pb1.Visible = true;
 					pb1.Minimum = 0;
 					pb1.Maximum = 2;
 					pb1.Value = 0;
 					
-					bh[0] = (byte)(_ram.eventi[quale].numtelOn_classCode & 0xFF);
-					bh[1] = (byte)((_ram.eventi[quale].numtelOn_classCode & 0xFF00) >> 8);
-					bh[2] = (byte)(_ram.eventi[quale].numtelOff_loggable & 0xFF);
-					bh[3] = (byte)((_ram.eventi[quale].numtelOff_loggable & 0xFF00) >> 8);
-					bh[4] = _ram.eventi[quale].mess_att_rip_auto;
-					bh[5] = _ram.eventi[quale].messaggio_tipo;
-					bh[6] = _ram.eventi[quale].messaggio_a;
-					bh[7] = _ram.eventi[quale].messaggio_b;
-					bh[8] = _ram.eventi[quale].uscita_on;
-					bh[9] = _ram.eventi[quale].uscita_off;
-					bh[10] = _ram.eventi[quale].event_code_att;
-					bh[11] = _ram.eventi[quale].event_code_rip;
+					buffer[0] = (byte)(_ram.eventi[quale].numtelOn_classCode & 0xFF);
+					buffer[1] = (byte)((_ram.eventi[quale].numtelOn_classCode & 0xFF00) >> 8);
+					buffer[2] = (byte)(_ram.eventi[quale].numtelOff_loggable & 0xFF);
+					buffer[3] = (byte)((_ram.eventi[quale].numtelOff_loggable & 0xFF00) >> 8);
+					buffer[4] = _ram.eventi[quale].mess_att_rip_auto;
+					buffer[5] = _ram.eventi[quale].messaggio_tipo;
+					buffer[6] = _ram.eventi[quale].messaggio_a;
+					buffer[7] = _ram.eventi[quale].messaggio_b;
+					buffer[8] = _ram.eventi[quale].uscita_on;
+					buffer[9] = _ram.eventi[quale].uscita_off;
+					buffer[10] = _ram.eventi[quale].event_code_att;
+					buffer[11] = _ram.eventi[quale].event_code_rip;
 					
 					pb1.Value = 1;
 					
 					// Only this one record's slot in the panel's memory is overwritten.
-					e = write_d_d(bh, general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * general.MAX_NUM_DATI_EVENTI, general.MAX_NUM_DATI_EVENTI, 255, 0, PortaSeriale, 0);
+					e = write_d_d(buffer, general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * general.MAX_NUM_DATI_EVENTI, general.MAX_NUM_DATI_EVENTI, 255, 0, PortaSeriale, 0);
 					
 					pb1.Value = 2;
 					pb1.Visible = false;

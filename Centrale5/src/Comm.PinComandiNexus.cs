@@ -198,26 +198,26 @@ namespace Centrale5
             {
                 stringa = "";
 
-                for (byte bastrg = 0; bastrg < general.MAX_NUM_CODICI; bastrg++)
+                for (byte i = 0; i < general.MAX_NUM_CODICI; i++)
                 {
-                    stringa = _ram.Codici[bastrg].pin;
+                    stringa = _ram.Codici[i].pin;
                     // PadRight(6) turns a short PIN into six characters; each trailing space
                     // becomes 0xFF, so "123" is stored as 1,2,3,FF,FF,FF. A PIN longer than 6
                     // keeps only its first 6 characters.
                     stringa = stringa.PadRight(6);
 
-                    for (byte ba1 = 0; ba1 < 6; ba1++)
+                    for (byte j = 0; j < 6; j++)
                     {
-                        if (stringa.Substring(ba1, 1) == " ") //quando il parametro Ã¨ effettivamente vuoto;
+                        if (stringa.Substring(j, 1) == " ") //quando il parametro Ã¨ effettivamente vuoto;
                         {
-                            DatiDaScrivere[bastrg * 6 + ba1] = 0xFF;
+                            DatiDaScrivere[i * 6 + j] = 0xFF;
                         }
                         else
                         {
                             // Convert.ToByte throws FormatException on any character other than a
                             // digit or the padding space, so the PIN must hold digits only; a null
                             // pin throws on PadRight before any write.
-                            DatiDaScrivere[bastrg * 6 + ba1] = Convert.ToByte(stringa.Substring(ba1, 1));
+                            DatiDaScrivere[i * 6 + j] = Convert.ToByte(stringa.Substring(j, 1));
                         }
                     }
                 }
@@ -239,15 +239,15 @@ namespace Centrale5
                 stringa = _ram.Codici[quale].pin;
                 stringa = stringa.PadRight(6);
 
-                for (byte ba1 = 0; ba1 < 6; ba1++)
+                for (byte j = 0; j < 6; j++)
                 {
-                    if (stringa.Substring(ba1, 1) == " ") //quando il parametro Ã¨ effettivamente vuoto;
+                    if (stringa.Substring(j, 1) == " ") //quando il parametro Ã¨ effettivamente vuoto;
                     {
-                        DatiDaScrivere[ba1] = 0xFF;
+                        DatiDaScrivere[j] = 0xFF;
                     }
                     else
                     {
-                        DatiDaScrivere[ba1] = Convert.ToByte(stringa.Substring(ba1, 1));
+                        DatiDaScrivere[j] = Convert.ToByte(stringa.Substring(j, 1));
                     }
                 }
                 // In single-slot mode only the first 6 bytes of the full-size buffer are sent, to

@@ -1030,14 +1030,14 @@ namespace Centrale5
                 for (byte k = 0; k < 7; k++)
                     buffer[27 + (j * 7) + k] = TastTerm.temp_settimanale[k, j];
             }
-            byte givarno = 0;
+            byte tipoDisp = 0;
 
             // The extra flag is set only for model 2 over link type 1 when the firmware does not
             // begin with "3.0". A firmware string shorter than 3 characters makes Substring throw.
             if (_cliente.Modello == 2 && _DatiSeriale.TipoComm == 1 && _cliente.Firmware.Substring(0, 3) != "3.0")
-                givarno = 1;
+                tipoDisp = 1;
 
-            ret = write_d_d(buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 253, givarno, PortaSeriale, 0);
+            ret = write_d_d(buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 253, tipoDisp, PortaSeriale, 0);
 
             if (ret == 0)
             {
@@ -1076,12 +1076,12 @@ namespace Centrale5
                 for (byte k = 0; k < 7; k++)
                     buffer[27 + (j * 7) + k] = TastTerm.temp_settimanale[k, j];
             }
-            byte givarno = 0;
+            byte tipoDisp = 0;
 
             if (_cliente.Modello == 2 && _DatiSeriale.TipoComm == 1 && _cliente.Firmware.Substring(0, 3) != "3.0")
-                givarno = 1;
+                tipoDisp = 1;
 
-            ret = write_d_d(buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 253, givarno, PortaSeriale, 0);
+            ret = write_d_d(buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 253, tipoDisp, PortaSeriale, 0);
 
             if (ret == 0)
             {
@@ -1120,12 +1120,12 @@ namespace Centrale5
                 for (byte k = 0; k < 7; k++)
                     buffer[27 + (j * 7) + k] = TastTerm.temp_settimanale[k, j];
             }
-            byte givarno = 0;
+            byte tipoDisp = 0;
 
             if (_cliente.Modello == 2 && _DatiSeriale.TipoComm == 1 && _cliente.Firmware.Substring(0, 3) != "3.0")
-                givarno = 1;
+                tipoDisp = 1;
 
-            ret = write_d_d(buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 253, givarno, PortaSeriale, 0);
+            ret = write_d_d(buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 253, tipoDisp, PortaSeriale, 0);
 
             if (ret == 0)
             {
@@ -1164,12 +1164,12 @@ namespace Centrale5
                 for (byte k = 0; k < 7; k++)
                     buffer[27 + (j * 7) + k] = TastTerm.temp_settimanale[k, j];
             }
-            byte givarno = 0;
+            byte tipoDisp = 0;
 
             if (_cliente.Modello == 2 && _DatiSeriale.TipoComm == 1 && _cliente.Firmware.Substring(0, 3) != "3.0")
-                givarno = 1;
+                tipoDisp = 1;
 
-            ret = write_d_d(buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 253, givarno, PortaSeriale, 0);
+            ret = write_d_d(buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 253, tipoDisp, PortaSeriale, 0);
 
             if (ret == 0)
             {

@@ -705,15 +705,15 @@ namespace Centrale5
         {
             byte ris = byte.MaxValue;
             int i = 0;
-            byte[] vut = new byte[3];
+            byte[] tmp = new byte[3];
             if (PortaSeriale == byte.MaxValue) return false;
 
-            ris = read_d_d(ref vut, 3, mappaRam.eep_n_squilli, 3, byte.MaxValue, 0, PortaSeriale, 0);
+            ris = read_d_d(ref tmp, 3, mappaRam.eep_n_squilli, 3, byte.MaxValue, 0, PortaSeriale, 0);
             if (ris == 0)
             {
-                _ram.Centrale.TelSquilli = vut[0];
-                _ram.Centrale.TelTentativi = (byte)vut[1];
-                _ram.Centrale.TelRipetizione = (byte)vut[2];
+                _ram.Centrale.TelSquilli = tmp[0];
+                _ram.Centrale.TelTentativi = tmp[1];
+                _ram.Centrale.TelRipetizione = tmp[2];
             }
             else
             {
@@ -734,37 +734,37 @@ namespace Centrale5
 
             byte ris2 = byte.MaxValue;
             int i = 0;
-            byte[] vut2 = new byte[1];
-            byte[] vut = new byte[8];
+            byte[] tmp = new byte[1];
+            byte[] periodi = new byte[8];
             if (PortaSeriale == byte.MaxValue) return false;
 
-            ris = read_d_d(ref vut2, 1, mappaRam.eep_n_squilli, 1, byte.MaxValue, 0, PortaSeriale, 0);
+            ris = read_d_d(ref tmp, 1, mappaRam.eep_n_squilli, 1, byte.MaxValue, 0, PortaSeriale, 0);
             // Both first reads run before either result is checked. The later reads run only when
             // both succeed, and the error path reports the first result code.
-            ris2 = read_d_d(ref vut, 8, mappaRam.eep_periodo_test_sia_ip, 8, byte.MaxValue, 0, PortaSeriale, 0);
+            ris2 = read_d_d(ref periodi, 8, mappaRam.eep_periodo_test_sia_ip, 8, byte.MaxValue, 0, PortaSeriale, 0);
 
             if (ris == 0 && ris2 == 0)
             {
-                _ram.Centrale.TelSquilli = vut2[0];
+                _ram.Centrale.TelSquilli = tmp[0];
 
                 // A fresh one-byte buffer is used for each separate read.
-                vut2 = new byte[1];
-                ris = read_d_d(ref vut2, 1, mappaRam.eep_n_attempts, 1, byte.MaxValue, 0, PortaSeriale, 0);
+                tmp = new byte[1];
+                ris = read_d_d(ref tmp, 1, mappaRam.eep_n_attempts, 1, byte.MaxValue, 0, PortaSeriale, 0);
                 if (ris == 0)
                 {
-                    _ram.Centrale.TelTentativi = vut2[0];
+                    _ram.Centrale.TelTentativi = tmp[0];
 
-                    vut2 = new byte[1];
-                    ris = read_d_d(ref vut2, 1, mappaRam.eep_n_messages, 1, byte.MaxValue, 0, PortaSeriale, 0);
+                    tmp = new byte[1];
+                    ris = read_d_d(ref tmp, 1, mappaRam.eep_n_messages, 1, byte.MaxValue, 0, PortaSeriale, 0);
                     if (ris == 0)
                     {
-                        _ram.Centrale.TelRipetizione = vut2[0];
+                        _ram.Centrale.TelRipetizione = tmp[0];
                         // The bytes are combined low byte first. For example, 10 0E 00 00 gives
                         // 0x0E10, which is 3600.
-                        _ram.Centrale.PeriodoTestSiaIP_1 = ((UInt32)vut[0] + (((UInt32)vut[1]) << 8) + (((UInt32)vut[2]) << 16) + (((UInt32)vut[3]) << 24));
+                        _ram.Centrale.PeriodoTestSiaIP_1 = ((UInt32)periodi[0] + (((UInt32)periodi[1]) << 8) + (((UInt32)periodi[2]) << 16) + (((UInt32)periodi[3]) << 24));
                         // An all-ones value, 0xFFFFFFFF, is shown as 0.
                         if (_ram.Centrale.PeriodoTestSiaIP_1 == UInt32.MaxValue) _ram.Centrale.PeriodoTestSiaIP_1 = 0;
-                        _ram.Centrale.PeriodoTestSiaIP_2 = ((UInt32)vut[4] + (((UInt32)vut[5]) << 8) + (((UInt32)vut[6]) << 16) + (((UInt32)vut[7]) << 24));
+                        _ram.Centrale.PeriodoTestSiaIP_2 = ((UInt32)periodi[4] + (((UInt32)periodi[5]) << 8) + (((UInt32)periodi[6]) << 16) + (((UInt32)periodi[7]) << 24));
                         if (_ram.Centrale.PeriodoTestSiaIP_2 == UInt32.MaxValue) _ram.Centrale.PeriodoTestSiaIP_2 = 0;
                     }
                     else

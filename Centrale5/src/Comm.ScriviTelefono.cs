@@ -51,8 +51,8 @@ namespace Centrale5
                     // number as unused slots rather than zeros.
                     for (byte y = 0; y < general.MAX_NUM_CIFRE_TELEFONO; y++)
                         s[x * general.MAX_NUM_DATI_TELEFONO + y] = 255;
-                    for (byte bg = 0; bg < _ram.NumeriTel[x].numero.Length; bg++)
-                        s[x * general.MAX_NUM_DATI_TELEFONO + bg] = Convert.ToByte(_ram.NumeriTel[x].numero[bg]);
+                    for (byte k = 0; k < _ram.NumeriTel[x].numero.Length; k++)
+                        s[x * general.MAX_NUM_DATI_TELEFONO + k] = Convert.ToByte(_ram.NumeriTel[x].numero[k]);
                     s[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[x].data.tipo;
                     s[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[x].data.listen_time;
                     // Types 8 and 11 pad the customer code on the left, and every other type pads
@@ -64,8 +64,8 @@ namespace Centrale5
                         _ram.NumeriTel[x].data.codice_cliente = _ram.NumeriTel[x].data.codice_cliente.PadRight(6, '0');
                     // Each code character is taken as one hex digit and stored as its value in its
                     // own byte. "1A0000" is sent as 1, 10, 0, 0, 0, 0.
-                    for (byte bj = 0; bj < 6; bj++)
-                        s[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + bj] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[x].data.codice_cliente[bj].ToString(), 16, 10));
+                    for (byte k = 0; k < 6; k++)
+                        s[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + k] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[x].data.codice_cliente[k].ToString(), 16, 10));
                     // The option byte is cleared first so each SetBit starts from 0. Bit 0 is
                     // ascolto, bit 1 is listening, and bits 2 to 7 are free1 to free6.
                     s[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8] = 0;
@@ -117,8 +117,8 @@ namespace Centrale5
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadLeft(6, '0');
                 else
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadRight(6, '0');
-                for (byte bo = 0; bo < 6; bo++)
-                    s[general.MAX_NUM_CIFRE_TELEFONO + 2 + bo] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[quale].data.codice_cliente[(int)bo].ToString(), 16, 10));
+                for (byte k = 0; k < 6; k++)
+                    s[general.MAX_NUM_CIFRE_TELEFONO + 2 + k] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[quale].data.codice_cliente[(int)k].ToString(), 16, 10));
                 s[general.MAX_NUM_CIFRE_TELEFONO + 8] = 0;
                 s[general.MAX_NUM_CIFRE_TELEFONO + 8] = myLib.general.SetBit(s[general.MAX_NUM_CIFRE_TELEFONO + 8], 0, Convert.ToBoolean(_ram.NumeriTel[quale].data.opzioni.ascolto));
                 s[general.MAX_NUM_CIFRE_TELEFONO + 8] = myLib.general.SetBit(s[general.MAX_NUM_CIFRE_TELEFONO + 8], 1, Convert.ToBoolean(_ram.NumeriTel[quale].data.opzioni.listening));
@@ -228,16 +228,16 @@ namespace Centrale5
                 {
                     for (byte y = 0; y < general.MAX_NUM_CIFRE_TELEFONO; y++)
                         buff[x * general.MAX_NUM_DATI_TELEFONO + y] = 255;
-                    for (byte bt = 0; bt < _ram.NumeriTel[x].numero.Length; bt++)
-                        buff[x * general.MAX_NUM_DATI_TELEFONO + bt] = Convert.ToByte(_ram.NumeriTel[x].numero[bt]);
+                    for (byte k = 0; k < _ram.NumeriTel[x].numero.Length; k++)
+                        buff[x * general.MAX_NUM_DATI_TELEFONO + k] = Convert.ToByte(_ram.NumeriTel[x].numero[k]);
                     buff[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO] = _ram.NumeriTel[x].data.tipo;
                     buff[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 1] = _ram.NumeriTel[x].data.listen_time;
                     if (_ram.NumeriTel[x].data.tipo == 8 || _ram.NumeriTel[x].data.tipo == 11)
                         _ram.NumeriTel[x].data.codice_cliente = _ram.NumeriTel[x].data.codice_cliente.PadLeft(6, '0');
                     else
                         _ram.NumeriTel[x].data.codice_cliente = _ram.NumeriTel[x].data.codice_cliente.PadRight(6, '0');
-                    for (byte bt = 0; bt < 6; bt++)
-                        buff[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + bt] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[x].data.codice_cliente[bt].ToString(), 16, 10));
+                    for (byte k = 0; k < 6; k++)
+                        buff[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 2 + k] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[x].data.codice_cliente[k].ToString(), 16, 10));
                     buff[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8] = 0;
                     buff[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8] = myLib.general.SetBit(buff[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8], 0, Convert.ToBoolean(_ram.NumeriTel[x].data.opzioni.ascolto));
                     buff[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8] = myLib.general.SetBit(buff[x * general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO + 8], 1, Convert.ToBoolean(_ram.NumeriTel[x].data.opzioni.listening));
@@ -282,8 +282,8 @@ namespace Centrale5
                     // only the first MAX_NUM_DATI_CHIAVI_CRIPT bytes, so a longer key is cut
                     // short.
                     buffkey = s.GetBytes(chiave.PadRight(general.MAX_NUM_DATI_CHIAVI_CRIPT, ' '));
-                    for (byte by = 0; by < general.MAX_NUM_DATI_CHIAVI_CRIPT; by++)
-                        buffCrypt[general.MAX_NUM_DATI_CHIAVI_CRIPT * x + by] = buffkey[by];
+                    for (byte k = 0; k < general.MAX_NUM_DATI_CHIAVI_CRIPT; k++)
+                        buffCrypt[general.MAX_NUM_DATI_CHIAVI_CRIPT * x + k] = buffkey[k];
                 }
 
                 pb1.Value = 1;
@@ -322,8 +322,8 @@ namespace Centrale5
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadLeft(6, '0');
                 else
                     _ram.NumeriTel[quale].data.codice_cliente = _ram.NumeriTel[quale].data.codice_cliente.PadRight(6, '0');
-                for (byte bm = 0; bm < 6; bm++)
-                    buff[general.MAX_NUM_CIFRE_TELEFONO + 2 + bm] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[quale].data.codice_cliente[bm].ToString(), 16, 10));
+                for (byte k = 0; k < 6; k++)
+                    buff[general.MAX_NUM_CIFRE_TELEFONO + 2 + k] = Convert.ToByte(myLib.general.ConvertAny2Any(_ram.NumeriTel[quale].data.codice_cliente[k].ToString(), 16, 10));
                 buff[general.MAX_NUM_CIFRE_TELEFONO + 8] = 0;
                 buff[general.MAX_NUM_CIFRE_TELEFONO + 8] = myLib.general.SetBit(buff[general.MAX_NUM_CIFRE_TELEFONO + 8], 0, Convert.ToBoolean(_ram.NumeriTel[quale].data.opzioni.ascolto));
                 buff[general.MAX_NUM_CIFRE_TELEFONO + 8] = myLib.general.SetBit(buff[general.MAX_NUM_CIFRE_TELEFONO + 8], 1, Convert.ToBoolean(_ram.NumeriTel[quale].data.opzioni.listening));

@@ -248,14 +248,14 @@ namespace Centrale5
 		{
 			DataSet DS1;
 			DS1 = new DataSet();
-			FirebirdSql.Data.FirebirdClient.FbDataAdapter KTTAdapter = null;
+			FirebirdSql.Data.FirebirdClient.FbDataAdapter myAdapter = null;
 
 			try
 			{
-				KTTAdapter = new FirebirdSql.Data.FirebirdClient.FbDataAdapter("SELECT * FROM LIVING_TASTIERE WHERE NUMEROSERIE = @seriale", miaConn);
-				KTTAdapter.SelectCommand.Parameters.Add("@seriale", seriale);
+				myAdapter = new FirebirdSql.Data.FirebirdClient.FbDataAdapter("SELECT * FROM LIVING_TASTIERE WHERE NUMEROSERIE = @seriale", miaConn);
+				myAdapter.SelectCommand.Parameters.Add("@seriale", seriale);
 
-				KTTAdapter.Fill(DS1, "LIVING_TASTIERE");
+				myAdapter.Fill(DS1, "LIVING_TASTIERE");
 				DataRow myRow;
 
 				// Only keypads that have a row are written. Entries in _ram with no matching row
@@ -370,7 +370,7 @@ namespace Centrale5
 
 				// This runs only when no exception is thrown, so after an error the adapter is not
 				// disposed here.
-				KTTAdapter.Dispose();
+				myAdapter.Dispose();
 			}
 			catch (Exception ex)
 			{

@@ -808,8 +808,8 @@ namespace Centrale5
         {
             FbCommand myCmd = null;
             DataSet baseDataSet = new DataSet();
-            FbDataAdapter adpTermina = null;
-            FbCommandBuilder cmdBldTermina = null;
+            FbDataAdapter da = null;
+            FbCommandBuilder cb = null;
             FbTransaction miaTrans = null;
 
             try
@@ -833,12 +833,12 @@ namespace Centrale5
                 myCmd = new FbCommand("SELECT * FROM LIVING_USCITE_DIMMER  WHERE NUMEROSERIE = @seriale", miaConn, miaTrans);
                 myCmd.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale2;
 
-                adpTermina = new FbDataAdapter(myCmd);
+                da = new FbDataAdapter(myCmd);
                 // The builder must exist before Update. Without it the adapter has no
                 // InsertCommand and the new rows would fail to save.
-                cmdBldTermina = new FbCommandBuilder(adpTermina);
+                cb = new FbCommandBuilder(da);
 
-                adpTermina.Fill(baseDataSet, "LIVING_USCITE_DIMMER");
+                da.Fill(baseDataSet, "LIVING_USCITE_DIMMER");
 
                 // One row per scenario, numbered 0 to N_DIMMER_STRUCTS-1.
                 // _ram.uscite_dimmer_eventi must hold at least that many entries.
@@ -879,7 +879,7 @@ namespace Centrale5
                 }
                 // Update sends only the rows added above, as inserts. Nothing reaches the database
                 // before this call.
-                adpTermina.Update(baseDataSet, "LIVING_USCITE_DIMMER");
+                da.Update(baseDataSet, "LIVING_USCITE_DIMMER");
 
                 miaTrans.Commit();
             }

@@ -115,7 +115,7 @@ namespace Centrale5
 			byte e = 0xff;
 			byte f = 0xff;
 			// ASCII decoding turns the key bytes into a string of exactly chrs characters.
-			System.Text.ASCIIEncoding qq = new System.Text.ASCIIEncoding();
+			System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
 			int chrs=0;
 			//leggo i numeri telefonici
 			if (quale == 0xffff)
@@ -123,10 +123,10 @@ namespace Centrale5
 				// The whole table is read at once, and record j starts at j *
 				// MAX_NUM_DATI_TELEFONO.
 				byte[] b = new byte[mappaRam.MAX_NUM_STRUCT_TELEFONO];
-				byte[] brr = new byte[mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT];
+				byte[] key = new byte[mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT];
 				
 				e = read_d_d(ref b, mappaRam.MAX_NUM_STRUCT_TELEFONO, mappaRam.eep_phone_number, mappaRam.MAX_NUM_STRUCT_TELEFONO, 0xff);
-				f = read_d_d(ref brr, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT, mappaRam.eep_encrypted_key, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT
+				f = read_d_d(ref key, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT, mappaRam.eep_encrypted_key, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT
 					, 0xff);
 				// Both the phone table and the key table must be read before decoding starts; if
 				// either read fails, the method returns false and _ram keeps its old contents.
@@ -206,7 +206,7 @@ namespace Centrale5
 						// Each record owns a 32-byte slot in the key table; for example, record
 						// 2's key starts at byte 64, and only the first chrs bytes are decoded as
 						// ASCII.
-						_ram.NumeriTel[j].data.chiave = qq.GetString(brr, j * 32, chrs);
+						_ram.NumeriTel[j].data.chiave = enc.GetString(key, j * 32, chrs);
 						// Esa is always cleared when a key is loaded from the panel memory.
 						_ram.NumeriTel[j].data.Esa = false;
 						
@@ -223,14 +223,14 @@ namespace Centrale5
 			else
 			{
 				byte[] b = new byte[general.MAX_NUM_DATI_TELEFONO];
-				byte[] bb = new byte[mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT];
+				byte[] key = new byte[mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT];
 				
 				e = read_d_d(ref b, general.MAX_NUM_DATI_TELEFONO, mappaRam.eep_phone_number + quale * general.MAX_NUM_DATI_TELEFONO
 					, general.MAX_NUM_DATI_TELEFONO, 0xff);
 				
 				// The key slot address is computed the same way as the phone record address, using
 				// the key record size as the stride.
-				f = read_d_d(ref bb, general.MAX_NUM_DATI_CHIAVI_CRIPT, mappaRam.eep_encrypted_key + quale * general.MAX_NUM_DATI_CHIAVI_CRIPT
+				f = read_d_d(ref key, general.MAX_NUM_DATI_CHIAVI_CRIPT, mappaRam.eep_encrypted_key + quale * general.MAX_NUM_DATI_CHIAVI_CRIPT
 					, general.MAX_NUM_DATI_CHIAVI_CRIPT, 0xff);
 				if (e == 0 && f==0)
 				{
@@ -292,7 +292,7 @@ namespace Centrale5
 					}
 					// The single-record read fetched only this record's key slot, so the key
 					// starts at offset 0 of the buffer.
-					_ram.NumeriTel[quale].data.chiave = qq.GetString(bb, 0, chrs);
+					_ram.NumeriTel[quale].data.chiave = enc.GetString(key, 0, chrs);
 					_ram.NumeriTel[quale].data.Esa = false;
 					
 					_ram.NumeriTel[quale].aree = (ushort)(b[general.MAX_NUM_CIFRE_TELEFONO + 8 + 2] 
@@ -314,19 +314,19 @@ namespace Centrale5
 			byte e = 0xff;
 			byte f = 0xff;
 			byte fl = 0xff;
-			System.Text.ASCIIEncoding qq = new System.Text.ASCIIEncoding();
+			System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
 			int chrs=0;
 			//leggo i numeri telefonici
 			if (quale == 0xffff)
 			{
 				byte[] b = new byte[mappaRam.MAX_NUM_STRUCT_TELEFONO];
-				byte[] brr = new byte[mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT];
+				byte[] key = new byte[mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT];
 				
 				// The port table holds two bytes per phone record.
 				byte[] bP = new byte[(2*general.MAX_NUM_TELEFONO)];
 				
 				e = read_d_d(ref b, mappaRam.MAX_NUM_STRUCT_TELEFONO, mappaRam.eep_phone_number, mappaRam.MAX_NUM_STRUCT_TELEFONO, 0xff);
-				f = read_d_d(ref brr, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT, mappaRam.eep_encrypted_key, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT
+				f = read_d_d(ref key, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT, mappaRam.eep_encrypted_key, mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT
 					, 0xff);
 				fl = read_d_d(ref bP, (2*general.MAX_NUM_TELEFONO), mappaRam.eep_porta_nexus_sia_ip, (2 * general.MAX_NUM_TELEFONO)
 					, 0xff);
@@ -401,7 +401,7 @@ namespace Centrale5
 								chrs = 0;
 								break;
 						}
-						_ram.NumeriTel[j].data.chiave = qq.GetString(brr, j * 32, chrs);
+						_ram.NumeriTel[j].data.chiave = enc.GetString(key, j * 32, chrs);
 						_ram.NumeriTel[j].data.Esa = false;
 						
 						_ram.NumeriTel[j].aree = (ushort)(b[j*general.MAX_NUM_DATI_TELEFONO + general.MAX_NUM_CIFRE_TELEFONO 
@@ -422,14 +422,14 @@ namespace Centrale5
 			else
 			{
 				byte[] b = new byte[general.MAX_NUM_DATI_TELEFONO];
-				byte[] bb = new byte[mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT];
+				byte[] key = new byte[mappaRam.MAX_NUM_STRUCT_CHIAVI_CRIPT];
 				
 				byte[] bP = new byte[100];
 				
 				e = read_d_d(ref b, general.MAX_NUM_DATI_TELEFONO, mappaRam.eep_phone_number + quale * general.MAX_NUM_DATI_TELEFONO
 					, general.MAX_NUM_DATI_TELEFONO, 0xff);
 				
-				f = read_d_d(ref bb, general.MAX_NUM_DATI_CHIAVI_CRIPT, mappaRam.eep_encrypted_key + quale * general.MAX_NUM_DATI_CHIAVI_CRIPT
+				f = read_d_d(ref key, general.MAX_NUM_DATI_CHIAVI_CRIPT, mappaRam.eep_encrypted_key + quale * general.MAX_NUM_DATI_CHIAVI_CRIPT
 					, general.MAX_NUM_DATI_CHIAVI_CRIPT, 0xff);
 				
 				// Only the two port bytes of this record are read; its address is computed from
@@ -497,7 +497,7 @@ namespace Centrale5
 							chrs = 32;
 							break;
 					}
-					_ram.NumeriTel[quale].data.chiave = qq.GetString(bb, 0, chrs);
+					_ram.NumeriTel[quale].data.chiave = enc.GetString(key, 0, chrs);
 					_ram.NumeriTel[quale].data.Esa = false;
 					
 					_ram.NumeriTel[quale].aree = (ushort)(b[general.MAX_NUM_CIFRE_TELEFONO + 8 + 2] 

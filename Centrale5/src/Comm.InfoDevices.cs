@@ -29,13 +29,13 @@ namespace Centrale5
             {
                 case "TX":
                     // Reads 7 bytes at address 8192 for the given device class and index.
-                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.TX, (byte)IndiceDevice, PortaSeriale, 0);
+                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.TX, IndiceDevice, PortaSeriale, 0);
                     break;
                 case "PR":
-                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.PR, (byte)IndiceDevice, PortaSeriale, 0);
+                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.PR, IndiceDevice, PortaSeriale, 0);
                     break;
                 case "EX":
-                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.EX, (byte)IndiceDevice, PortaSeriale, 0);
+                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.EX, IndiceDevice, PortaSeriale, 0);
                     break;
                 // An unknown Tipo sends no request. It takes the failure path below and returns
                 // false.
@@ -144,13 +144,13 @@ namespace Centrale5
             switch (Tipo)
             {
                 case "TX":
-                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.TX, (byte)IndiceDevice, PortaSeriale, 0);
+                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.TX, IndiceDevice, PortaSeriale, 0);
                     break;
                 case "PR":
-                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.PR, (byte)IndiceDevice, PortaSeriale, 0);
+                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.PR, IndiceDevice, PortaSeriale, 0);
                     break;
                 case "EX":
-                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.EX, (byte)IndiceDevice, PortaSeriale, 0);
+                    e = read_d_d(ref Byte, 7, 8192, 7, (byte)Master_Device.EX, IndiceDevice, PortaSeriale, 0);
                     break;
                 default:        //in caso di problemi riporta il valore dello stato=1
                     e = (byte)operation_state.op_PH;

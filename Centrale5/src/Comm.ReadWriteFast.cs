@@ -22,15 +22,15 @@ namespace Centrale5 {
             if (IsConnected()) {
                 switch (_ShowPopup) {
                     case 0: {
-                        iret = (byte)write_sl(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)ImpostaSeriale(_ram.Modem.SerialPort), (byte)(1), (int)(_ram.Modem.PktLen));
+                        iret = (byte)write_sl(Punt, AddrStart, Num, Device, num_dev, (byte)ImpostaSeriale(_ram.Modem.SerialPort), (byte)(1), (int)(_ram.Modem.PktLen));
                         break;
                     }
                     case 1: {
-                        iret = (byte)write_sl(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)ImpostaSeriale(_ram.Modem.SerialPort), (byte)(1), (int)(_ram.Modem.PktLen));
+                        iret = (byte)write_sl(Punt, AddrStart, Num, Device, num_dev, (byte)ImpostaSeriale(_ram.Modem.SerialPort), (byte)(1), (int)(_ram.Modem.PktLen));
                         break;
                     }
                     case 2: {
-                        iret = (byte)write_sl(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)ImpostaSeriale(_ram.Modem.SerialPort), (byte)(1), (int)(_ram.Modem.PktLen));
+                        iret = (byte)write_sl(Punt, AddrStart, Num, Device, num_dev, (byte)ImpostaSeriale(_ram.Modem.SerialPort), (byte)(1), (int)(_ram.Modem.PktLen));
                         break;
                     }
                 }
@@ -46,15 +46,15 @@ namespace Centrale5 {
                         //TX
                         switch (_ShowPopup) {
                             case 0: {
-                                iret = (byte)write_sl(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)seriale, (byte)modem, (int)(_ram.Modem.PktLen));
+                                iret = (byte)write_sl(Punt, AddrStart, Num, Device, num_dev, seriale, modem, (int)(_ram.Modem.PktLen));
                                 break;
                             }
                             case 1: {
-                                iret = (byte)write_sl(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)seriale, (byte)modem, (int)(_ram.Modem.PktLen));
+                                iret = (byte)write_sl(Punt, AddrStart, Num, Device, num_dev, seriale, modem, (int)(_ram.Modem.PktLen));
                                 break;
                             }
                             case 2: {
-                                iret = (byte)write_sl(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)seriale, (byte)modem, (int)(_ram.Modem.PktLen));
+                                iret = (byte)write_sl(Punt, AddrStart, Num, Device, num_dev, seriale, modem, (int)(_ram.Modem.PktLen));
                                 break;
                             }
                         }
@@ -68,8 +68,8 @@ namespace Centrale5 {
                             // chunks go to AddrStart, AddrStart+4000 and AddrStart+8000.
                             if (len > (4000)) {
                                 int max_size_pkt = 4000;
-                                int count = (int)len / max_size_pkt;
-                                int resto = (int)len % max_size_pkt;
+                                int count = len / max_size_pkt;
+                                int resto = len % max_size_pkt;
                                 //ogni 4000 bytes fa UNA TRANSAZIONE
                                 for (i = 0; i < count; i++) {
                                     appoggio = new byte[max_size_pkt];
@@ -232,8 +232,8 @@ namespace Centrale5 {
                         // write here.
                         if (len > MAX_SIZE_PKT_CLOUD) {
                             int max_size_pkt = MAX_SIZE_PKT_CLOUD;
-                            int count = (int)len / max_size_pkt;
-                            int resto = (int)len % max_size_pkt;
+                            int count = len / max_size_pkt;
+                            int resto = len % max_size_pkt;
                             for (i = 0; i < count; i++) {
                                 appoggio = new byte[max_size_pkt];
                                 for (int j = 0; j < max_size_pkt; j++) {
@@ -294,15 +294,15 @@ namespace Centrale5 {
             if (IsConnected()) {
                 switch (_ShowPopup) {
                     case 0: {
-                        iret = (byte)read_d(Punt, (int)len, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(100));
+                        iret = (byte)read_d(Punt, len, AddrStart, Num, Device, num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(100));
                         break;
                     }
                     case 1: {
-                        iret = (byte)read_d(Punt, (int)len, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(100));
+                        iret = (byte)read_d(Punt, len, AddrStart, Num, Device, num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(100));
                         break;
                     }
                     case 2: {
-                        iret = (byte)read_d(Punt, (int)len, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(len + 1));
+                        iret = (byte)read_d(Punt, len, AddrStart, Num, Device, num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(len + 1));
                         break;
                     }
                 }
@@ -319,15 +319,15 @@ namespace Centrale5 {
                             case 0: {
                                 // In serial mode, _ShowPopup 0 and 2 use len + 1 and 1 uses 100. 3
                                 // is passed as the retry count.
-                                iret = (byte)read_seriale(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)seriale, (byte)modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(len + 1));
+                                iret = (byte)read_seriale(Punt, AddrStart, Num, Device, num_dev, seriale, modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(len + 1));
                                 break;
                             }
                             case 1: {
-                                iret = (byte)read_seriale(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)seriale, (byte)modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(100));
+                                iret = (byte)read_seriale(Punt, AddrStart, Num, Device, num_dev, seriale, modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(100));
                                 break;
                             }
                             case 2: {
-                                iret = (byte)read_seriale(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)seriale, (byte)modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(len + 1));
+                                iret = (byte)read_seriale(Punt, AddrStart, Num, Device, num_dev, seriale, modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(len + 1));
                                 break;
                             }
                         }
@@ -341,8 +341,8 @@ namespace Centrale5 {
                             // tail read at AddrStart+4000.
                             if (len > (2000)) {
                                 int max_size_pkt = 2000;
-                                int count = (int)len / max_size_pkt;
-                                int resto = (int)len % max_size_pkt;
+                                int count = len / max_size_pkt;
+                                int resto = len % max_size_pkt;
                                 //ogni 2000 bytes fa UNA TRANSAZIONE
                                 for (i = 0; i < count; i++) {
                                     appoggio = new byte[max_size_pkt];
@@ -532,8 +532,8 @@ namespace Centrale5 {
                         if (TestCLOUD()) {
                             if (len > MAX_SIZE_PKT_CLOUD) {
                                 int max_size_pkt = MAX_SIZE_PKT_CLOUD;
-                                int count = (int)len / max_size_pkt;
-                                int resto = (int)len % max_size_pkt;
+                                int count = len / max_size_pkt;
+                                int resto = len % max_size_pkt;
                                 for (i = 0; i < count; i++) {
                                     appoggio = new byte[max_size_pkt];
                                     indice = AddrStart + i * max_size_pkt;
@@ -590,15 +590,15 @@ namespace Centrale5 {
             if (IsConnected()) {
                 switch (_ShowPopup) {
                     case 0: {
-                        iret = (byte)write_d(Punt, (int)len, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(100));
+                        iret = (byte)write_d(Punt, len, AddrStart, Num, Device, num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(100));
                         break;
                     }
                     case 1: {
-                        iret = (byte)write_d(Punt, (int)len, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(100));
+                        iret = (byte)write_d(Punt, len, AddrStart, Num, Device, num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(100));
                         break;
                     }
                     case 2: {
-                        iret = (byte)write_d(Punt, (int)len, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(len + 1));
+                        iret = (byte)write_d(Punt, len, AddrStart, Num, Device, num_dev, (byte)(ImpostaSeriale(_ram.Modem.SerialPort)), (byte)(1), (int)(_ram.Modem.PktLen), (byte)(_ram.Modem.Tentativi), (uint)(len + 1));
                         break;
                     }
                 }
@@ -610,15 +610,15 @@ namespace Centrale5 {
                         //TX
                         switch (_ShowPopup) {
                             case 0: {
-                                iret = (byte)write_seriale(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)seriale, (byte)modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(len + 1));
+                                iret = (byte)write_seriale(Punt, AddrStart, Num, Device, num_dev, seriale, modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(len + 1));
                                 break;
                             }
                             case 1: {
-                                iret = (byte)write_seriale(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)seriale, (byte)modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(100));
+                                iret = (byte)write_seriale(Punt, AddrStart, Num, Device, num_dev, seriale, modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(100));
                                 break;
                             }
                             case 2: {
-                                iret = (byte)write_seriale(Punt, (int)(AddrStart), (int)(Num), (byte)Device, (byte)num_dev, (byte)seriale, (byte)modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(len + 1));
+                                iret = (byte)write_seriale(Punt, AddrStart, Num, Device, num_dev, seriale, modem, (int)(_ram.Modem.PktLen), (byte)(3), (uint)(len + 1));
                                 break;
                             }
                         }
@@ -632,8 +632,8 @@ namespace Centrale5 {
                             // AddrStart+4000.
                             if (len > (2000)) {
                                 int max_size_pkt = 2000;
-                                int count = (int)len / max_size_pkt;
-                                int resto = (int)len % max_size_pkt;
+                                int count = len / max_size_pkt;
+                                int resto = len % max_size_pkt;
                                 //ogni 2000 bytes fa UNA TRANSAZIONE
                                 for (i = 0; i < count; i++) {
                                     appoggio = new byte[max_size_pkt];
@@ -768,8 +768,8 @@ namespace Centrale5 {
                         myLib.MyCloud _MyCloud = new myLib.MyCloud();
                         if (len > MAX_SIZE_PKT_CLOUD) {
                             int max_size_pkt = MAX_SIZE_PKT_CLOUD;
-                            int count = (int)len / max_size_pkt;
-                            int resto = (int)len % max_size_pkt;
+                            int count = len / max_size_pkt;
+                            int resto = len % max_size_pkt;
                             // Every cloud chunk is sent even after a failure, and iret holds the
                             // result of the last chunk sent.
                             for (i = 0; i < count; i++) {

@@ -84,7 +84,7 @@ namespace Centrale5
                     pb1.Visible = false;
                     // The code passed is risp1, so the message shows the option-write result even
                     // when only risp2 or risp3 was non-zero.
-                    MessaggioErrore("{0x0147}", (byte)risp1, 1);
+                    MessaggioErrore("{0x0147}", risp1, 1);
                     return false;
                 }
             }
@@ -93,7 +93,7 @@ namespace Centrale5
                 pb1.Visible = false;
                 // A different message code from the write-failure branch, so a failed read of the
                 // options can be told apart.
-                MessaggioErrore("{0x0148}", (byte)risp1, 1);
+                MessaggioErrore("{0x0148}", risp1, 1);
                 return false;
             }
         }
@@ -170,14 +170,14 @@ namespace Centrale5
                 else
                 {
                     pb1.Visible = false;
-                    MessaggioErrore("{0x0147}", (byte)risp1, 1);
+                    MessaggioErrore("{0x0147}", risp1, 1);
                     return false;
                 }
             }
             else
             {
                 pb1.Visible = false;
-                MessaggioErrore("{0x0148}", (byte)risp1, 1);
+                MessaggioErrore("{0x0148}", risp1, 1);
                 return false;
             }
         }
@@ -248,14 +248,14 @@ namespace Centrale5
                 else
                 {
                     pb1.Visible = false;
-                    MessaggioErrore("{0x0147}", (byte)risp1, 1);
+                    MessaggioErrore("{0x0147}", risp1, 1);
                     return false;
                 }
             }
             else
             {
                 pb1.Visible = false;
-                MessaggioErrore("{0x0148}", (byte)risp1, 1);
+                MessaggioErrore("{0x0148}", risp1, 1);
                 return false;
             }
         }

@@ -447,18 +447,18 @@ namespace Centrale5
                         // for example, starts at byte 240.
                         _ram.SensoriVideo[num_mi].aree = (ushort)(bufferDeposito[num_mi * 120] + (bufferDeposito[(num_mi * 120) + 1] << 8));
 
-                        _ram.SensoriVideo[num_mi].video_gen.exposure = (byte)bufferDeposito[num_mi * 120 + 2];
-                        _ram.SensoriVideo[num_mi].video_gen.ligth_frequency = (byte)bufferDeposito[num_mi * 120 + 3];
-                        _ram.SensoriVideo[num_mi].video_gen.saturation = (byte)bufferDeposito[num_mi * 120 + 4]; ;
-                        _ram.SensoriVideo[num_mi].video_gen.brightness = (byte)bufferDeposito[num_mi * 120 + 5];
-                        _ram.SensoriVideo[num_mi].video_gen.contrast = (byte)bufferDeposito[num_mi * 120 + 6];
-                        _ram.SensoriVideo[num_mi].video_gen.term_fisico = (byte)bufferDeposito[num_mi * 120 + 7];
-                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.n_frames = (byte)bufferDeposito[num_mi * 120 + 8];
-                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.frames_rate = (byte)bufferDeposito[num_mi * 120 + 9];
-                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.risoluzione = (byte)bufferDeposito[num_mi * 120 + 10];
-                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.qualita = (byte)bufferDeposito[num_mi * 120 + 11];
-                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.zoom = (byte)bufferDeposito[num_mi * 120 + 12];
-                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.audio = (byte)bufferDeposito[num_mi * 120 + 13];
+                        _ram.SensoriVideo[num_mi].video_gen.exposure = bufferDeposito[num_mi * 120 + 2];
+                        _ram.SensoriVideo[num_mi].video_gen.ligth_frequency = bufferDeposito[num_mi * 120 + 3];
+                        _ram.SensoriVideo[num_mi].video_gen.saturation = bufferDeposito[num_mi * 120 + 4]; ;
+                        _ram.SensoriVideo[num_mi].video_gen.brightness = bufferDeposito[num_mi * 120 + 5];
+                        _ram.SensoriVideo[num_mi].video_gen.contrast = bufferDeposito[num_mi * 120 + 6];
+                        _ram.SensoriVideo[num_mi].video_gen.term_fisico = bufferDeposito[num_mi * 120 + 7];
+                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.n_frames = bufferDeposito[num_mi * 120 + 8];
+                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.frames_rate = bufferDeposito[num_mi * 120 + 9];
+                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.risoluzione = bufferDeposito[num_mi * 120 + 10];
+                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.qualita = bufferDeposito[num_mi * 120 + 11];
+                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.zoom = bufferDeposito[num_mi * 120 + 12];
+                        _ram.SensoriVideo[num_mi].video_gen.pre_trigger.audio = bufferDeposito[num_mi * 120 + 13];
 
                         // Byte 14 packs the general options: bit 0 day/night auto, bit 1 light
                         // frequency flag, bit 2 flip, bit 3 mirror. Each flag is stored back as
@@ -468,8 +468,8 @@ namespace Centrale5
                         _ram.SensoriVideo[num_mi].video_gen.video_gen_options.flip = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[num_mi * 120 + 14], (byte)(2))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
                         _ram.SensoriVideo[num_mi].video_gen.video_gen_options.mirror = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[num_mi * 120 + 14], (byte)(3))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
 
-                        _ram.SensoriVideo[num_mi].video_gen.video_sensor_options.sensitivity = (byte)bufferDeposito[num_mi * 120 + 15];
-                        _ram.SensoriVideo[num_mi].video_gen.video_sensor_options.pulses_time = (byte)bufferDeposito[num_mi * 120 + 16];
+                        _ram.SensoriVideo[num_mi].video_gen.video_sensor_options.sensitivity = bufferDeposito[num_mi * 120 + 15];
+                        _ram.SensoriVideo[num_mi].video_gen.video_sensor_options.pulses_time = bufferDeposito[num_mi * 120 + 16];
 
                         for (byte num_evt = 0; num_evt < 10; num_evt++)
                         {
@@ -478,12 +478,12 @@ namespace Centrale5
                             // event number, low byte first.
                             _ram.SensoriVideo[num_mi].video_events[num_evt].num_evento = (UInt16)(bufferDeposito[num_mi * 120 + 20 + (num_evt * 10)] + (bufferDeposito[(num_mi * 120 + 20 + num_evt * 10) + 1] << 8));
 
-                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.n_frames = (byte)bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 2)];
-                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.frames_rate = (byte)bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 3)];
-                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.risoluzione = (byte)bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 4)];
-                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.qualita = (byte)bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 5)];
-                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.zoom = (byte)bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 6)];
-                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.audio = (byte)bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 7)];
+                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.n_frames = bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 2)];
+                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.frames_rate = bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 3)];
+                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.risoluzione = bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 4)];
+                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.qualita = bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 5)];
+                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.zoom = bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 6)];
+                            _ram.SensoriVideo[num_mi].video_events[num_evt].post_trigger.audio = bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 7)];
 
                             // Byte 8 of an event record packs four flags: bit 0 black and white,
                             // bit 1 illuminator, bit 2 pre-trigger, bit 3 post-trigger. The write
@@ -493,7 +493,7 @@ namespace Centrale5
                             _ram.SensoriVideo[num_mi].video_events[num_evt].event_options.pre_trigger = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[num_mi * 120 + 20 + num_evt * 10 + 8], (byte)(2))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
                             _ram.SensoriVideo[num_mi].video_events[num_evt].event_options.post_trigger = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[num_mi * 120 + 20 + num_evt * 10 + 8], (byte)(3))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
 
-                            _ram.SensoriVideo[num_mi].video_events[num_evt].intensita_illuminatore = (byte)bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 9)];
+                            _ram.SensoriVideo[num_mi].video_events[num_evt].intensita_illuminatore = bufferDeposito[num_mi * 120 + 20 + (num_evt * 10 + 9)];
                         }
 
 
@@ -527,44 +527,44 @@ namespace Centrale5
                 {
                     _ram.SensoriVideo[quale].aree = (ushort)(bufferDeposito[0] + (bufferDeposito[1] << 8));
 
-                    _ram.SensoriVideo[quale].video_gen.exposure = (byte)bufferDeposito[2];
-                    _ram.SensoriVideo[quale].video_gen.ligth_frequency = (byte)bufferDeposito[3];
-                    _ram.SensoriVideo[quale].video_gen.saturation = (byte)bufferDeposito[4]; ;
-                    _ram.SensoriVideo[quale].video_gen.brightness = (byte)bufferDeposito[5];
-                    _ram.SensoriVideo[quale].video_gen.contrast = (byte)bufferDeposito[6];
-                    _ram.SensoriVideo[quale].video_gen.term_fisico = (byte)bufferDeposito[7];
-                    _ram.SensoriVideo[quale].video_gen.pre_trigger.n_frames = (byte)bufferDeposito[8];
-                    _ram.SensoriVideo[quale].video_gen.pre_trigger.frames_rate = (byte)bufferDeposito[9];
-                    _ram.SensoriVideo[quale].video_gen.pre_trigger.risoluzione = (byte)bufferDeposito[10];
-                    _ram.SensoriVideo[quale].video_gen.pre_trigger.qualita = (byte)bufferDeposito[11];
-                    _ram.SensoriVideo[quale].video_gen.pre_trigger.zoom = (byte)bufferDeposito[12];
-                    _ram.SensoriVideo[quale].video_gen.pre_trigger.audio = (byte)bufferDeposito[13];
+                    _ram.SensoriVideo[quale].video_gen.exposure = bufferDeposito[2];
+                    _ram.SensoriVideo[quale].video_gen.ligth_frequency = bufferDeposito[3];
+                    _ram.SensoriVideo[quale].video_gen.saturation = bufferDeposito[4]; ;
+                    _ram.SensoriVideo[quale].video_gen.brightness = bufferDeposito[5];
+                    _ram.SensoriVideo[quale].video_gen.contrast = bufferDeposito[6];
+                    _ram.SensoriVideo[quale].video_gen.term_fisico = bufferDeposito[7];
+                    _ram.SensoriVideo[quale].video_gen.pre_trigger.n_frames = bufferDeposito[8];
+                    _ram.SensoriVideo[quale].video_gen.pre_trigger.frames_rate = bufferDeposito[9];
+                    _ram.SensoriVideo[quale].video_gen.pre_trigger.risoluzione = bufferDeposito[10];
+                    _ram.SensoriVideo[quale].video_gen.pre_trigger.qualita = bufferDeposito[11];
+                    _ram.SensoriVideo[quale].video_gen.pre_trigger.zoom = bufferDeposito[12];
+                    _ram.SensoriVideo[quale].video_gen.pre_trigger.audio = bufferDeposito[13];
 
                     _ram.SensoriVideo[quale].video_gen.video_gen_options.day_night_auto = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[14], (byte)(0))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
                     _ram.SensoriVideo[quale].video_gen.video_gen_options.ligth_frequency = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[14], (byte)(1))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
                     _ram.SensoriVideo[quale].video_gen.video_gen_options.flip = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[14], (byte)(2))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
                     _ram.SensoriVideo[quale].video_gen.video_gen_options.mirror = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[14], (byte)(3))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
 
-                    _ram.SensoriVideo[quale].video_gen.video_sensor_options.sensitivity = (byte)bufferDeposito[15];
-                    _ram.SensoriVideo[quale].video_gen.video_sensor_options.pulses_time = (byte)bufferDeposito[16];
+                    _ram.SensoriVideo[quale].video_gen.video_sensor_options.sensitivity = bufferDeposito[15];
+                    _ram.SensoriVideo[quale].video_gen.video_sensor_options.pulses_time = bufferDeposito[16];
 
                     for (byte num_evt = 0; num_evt < 10; num_evt++)
                     {
                         _ram.SensoriVideo[quale].video_events[num_evt].num_evento = (UInt16)(bufferDeposito[(20 + num_evt * 10)] + (bufferDeposito[20 + (num_evt * 10) + 1] << 8));
 
-                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.n_frames = (byte)bufferDeposito[(20 + num_evt * 10 + 2)];
-                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.frames_rate = (byte)bufferDeposito[(20 + num_evt * 10 + 3)];
-                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.risoluzione = (byte)bufferDeposito[(20 + num_evt * 10 + 4)];
-                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.qualita = (byte)bufferDeposito[(20 + num_evt * 10 + 5)];
-                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.zoom = (byte)bufferDeposito[(20 + num_evt * 10 + 6)];
-                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.audio = (byte)bufferDeposito[(20 + num_evt * 10 + 7)];
+                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.n_frames = bufferDeposito[(20 + num_evt * 10 + 2)];
+                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.frames_rate = bufferDeposito[(20 + num_evt * 10 + 3)];
+                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.risoluzione = bufferDeposito[(20 + num_evt * 10 + 4)];
+                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.qualita = bufferDeposito[(20 + num_evt * 10 + 5)];
+                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.zoom = bufferDeposito[(20 + num_evt * 10 + 6)];
+                        _ram.SensoriVideo[quale].video_events[num_evt].post_trigger.audio = bufferDeposito[(20 + num_evt * 10 + 7)];
 
                         _ram.SensoriVideo[quale].video_events[num_evt].event_options.bianco_nero = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[(20 + num_evt * 10 + 8)], (byte)(0))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
                         _ram.SensoriVideo[quale].video_events[num_evt].event_options.illuminatore = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[(20 + num_evt * 10 + 8)], (byte)(1))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
                         _ram.SensoriVideo[quale].video_events[num_evt].event_options.pre_trigger = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[(20 + num_evt * 10 + 8)], (byte)(2))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
                         _ram.SensoriVideo[quale].video_events[num_evt].event_options.post_trigger = (Convert.ToByte(myLib.general.IsBitSet(bufferDeposito[(20 + num_evt * 10 + 8)], (byte)(3))) == 1) ? Convert.ToByte(1) : Convert.ToByte(0);
 
-                        _ram.SensoriVideo[quale].video_events[num_evt].intensita_illuminatore = (byte)bufferDeposito[(20 + num_evt * 10 + 9)];
+                        _ram.SensoriVideo[quale].video_events[num_evt].intensita_illuminatore = bufferDeposito[(20 + num_evt * 10 + 9)];
                     }
 
                     pb1.Value++;

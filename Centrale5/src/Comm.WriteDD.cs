@@ -387,7 +387,7 @@ namespace Centrale5
                         // strArr stays empty.
                         if (Device == (int)DeviceType.DISPLAY_TASTIERA_TALMENEX)
                         {
-                            strArr = CalcolaCodiceDispositivo("W", (byte)num_dev, AddrStart);
+                            strArr = CalcolaCodiceDispositivo("W", num_dev, AddrStart);
                         }
 
 
@@ -414,7 +414,7 @@ namespace Centrale5
                                 j_cloud = 0;
 
                                 //ciclo di tentativi
-                                esito = MyCloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, d, indice, MAX_SIZE_PKT_CLOUD, Device, (byte)num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], strArr);
+                                esito = MyCloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, d, indice, MAX_SIZE_PKT_CLOUD, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], strArr);
                                 if (esito != 0)
                                     return esito;
                             }
@@ -434,7 +434,7 @@ namespace Centrale5
                                 j_cloud = 0;
 
                                 //ciclo di tentativi
-                                esito = MyCloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, d, indice, rest, Device, (byte)num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], strArr);
+                                esito = MyCloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, d, indice, rest, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], strArr);
                             }
                         }
                         else //pacchetto inferiore a 700 byte
@@ -443,7 +443,7 @@ namespace Centrale5
                             esito = 0;
                             // esito takes the value MyCloud.write_d returns, so cloud failure
                             // codes reach the caller unchanged.
-                            esito = MyCloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, Punt, AddrStart, len, Device, (byte)num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], strArr);
+                            esito = MyCloud.write_d(_MyPers.centrale5_Url_Api_Cloud, _MyPers.centrale5_Url_Data_Cloud, Punt, AddrStart, len, Device, num_dev, _DatiSeriale.IDCentraleCloud, ref _datiglob.CommSettings[4].HandleCloud, _datiglob.ClientIDCloud, _datiglob.TokenCloud[_DatiSeriale.UserNameCloud], strArr);
                         }
 
                         break;

@@ -67,7 +67,7 @@ namespace Centrale5
 					// it will clash with the flag.
 					msk = _ram.TastiereViaRadio[i].lettore;
 					msk = myLib.general.SetBit(msk, 7, _ram.TastiereViaRadio[i].is_wireless);
-					myRow["NEW_FIELD3"] = ((byte)msk);
+					myRow["NEW_FIELD3"] = msk;
 
 					myRow["SKIN"] = _ram.tastiere[i].skin;
 

@@ -283,12 +283,12 @@ namespace Centrale5
                 // Loop counters of type Byte only work while each bound stays at 255 or less. With
                 // a larger bound the counter wraps back to 0 and the loop never ends. The same
                 // holds for every Byte loop below.
-                for (Byte ii = 0; ii < MAX_NUM_PARTIZIONI; ii = (byte)(((byte)(ii)) + 1))
+                for (Byte ii = 0; ii < MAX_NUM_PARTIZIONI; ii = (byte)(ii + 1))
                 {
                     this.Aree[ii] = new general.T_prg_aree();
                 }
                 this.Timers = new general.t_prg_timers[MAX_NUM_TIMERS];
-                for (Byte jj = 0; jj < MAX_NUM_TIMERS; jj = (byte)(((byte)(jj)) + 1))
+                for (Byte jj = 0; jj < MAX_NUM_TIMERS; jj = (byte)(jj + 1))
                 {
                     Timers[jj] = new general.t_prg_timers();
 
@@ -298,12 +298,12 @@ namespace Centrale5
 
                     Timers[jj].week_days = new general.t_timerange[MAX_NUM_DAYSOFWEEK];
 
-                    for (Byte jj2 = 0; jj2 < MAX_NUM_EXCEPTIONS; jj2 = (byte)(((byte)(jj2)) + 1))
+                    for (Byte jj2 = 0; jj2 < MAX_NUM_EXCEPTIONS; jj2 = (byte)(jj2 + 1))
                     {
                         Timers[jj].exceptions[jj2] = new general.t_exception();
                     }
 
-                    for (Byte jj2 = 0; jj2 < MAX_NUM_DAYSOFWEEK; jj2 = (byte)(((byte)(jj2)) + 1))
+                    for (Byte jj2 = 0; jj2 < MAX_NUM_DAYSOFWEEK; jj2 = (byte)(jj2 + 1))
                     {
                         Timers[jj].week_days[jj2] = new general.t_timerange();
                     }
@@ -318,13 +318,13 @@ namespace Centrale5
                 for (Byte x = 0; x < sia_ip_url.Length; x++)
                     sia_ip_url[x] = "";
 
-                for (Byte kk = 0; kk < MAX_NUM_TELEFONO; kk = (byte)(((byte)(kk)) + 1))
+                for (Byte kk = 0; kk < MAX_NUM_TELEFONO; kk = (byte)(kk + 1))
                 {
                     NumeriTel[kk] = new general.t_numtel();
                 }
 
                 this.Icona = new general.t_icona[MAX_NUM_ICONE];
-                for (Byte k1 = 0; k1 < MAX_NUM_ICONE; k1 = (byte)(((byte)(k1)) + 1))
+                for (Byte k1 = 0; k1 < MAX_NUM_ICONE; k1 = (byte)(k1 + 1))
                 {
                     this.Icona[k1] = new general.t_icona();
                     // The icon data buffer is sized per icon here. Code that fills it must respect
@@ -335,7 +335,7 @@ namespace Centrale5
 
                 ModoIns = new general.t_prg_mod_ins[MAX_NUM_MODI_INS];
                 
-                for (Byte k2 = 0; k2 < MAX_NUM_MODI_INS; k2 = (byte)(((byte)(k2)) + 1))
+                for (Byte k2 = 0; k2 < MAX_NUM_MODI_INS; k2 = (byte)(k2 + 1))
                 {
                     ModoIns[k2] = new general.t_prg_mod_ins();
                     // The mode array is half the area count plus one. For example, 10 areas give
@@ -345,13 +345,13 @@ namespace Centrale5
 
 
                 Macro = new general.t_macro[MAX_NUM_MACRO];
-                for (Byte k3 = 0; k3 < MAX_NUM_MACRO; k3 = (byte)(((byte)(k3)) + 1))
+                for (Byte k3 = 0; k3 < MAX_NUM_MACRO; k3 = (byte)(k3 + 1))
                 {
                     Macro[k3] = new general.t_macro();
                 }
 
                 Chiavi = new general.t_prg_chiavi[MAX_NUM_CHIAVI];
-                for (Byte k4 = 0; k4 < MAX_NUM_CHIAVI; k4 = (byte)(((byte)(k4)) + 1))
+                for (Byte k4 = 0; k4 < MAX_NUM_CHIAVI; k4 = (byte)(k4 + 1))
                 {
                     Chiavi[k4] = new general.t_prg_chiavi();
                     Chiavi[k4].opzioni     = new general.t_opzioni_chiavi();
@@ -362,7 +362,7 @@ namespace Centrale5
                 }
 
                 Codici = new general.t_prg_codici[MAX_NUM_CODICI];
-                for (Byte k5 = 0; k5 < MAX_NUM_CODICI; k5 = (byte)(((byte)(k5)) + 1))
+                for (Byte k5 = 0; k5 < MAX_NUM_CODICI; k5 = (byte)(k5 + 1))
                 {
                     Codici[k5] = new general.t_prg_codici();
                     Codici[k5].tasti_funzione = new general.t_macro_code[MAX_TASTI_FUNZIONE];
@@ -377,7 +377,7 @@ namespace Centrale5
                     wls_pgm_data[tr] = new general.t_wls_pgm_data();
 
                 Terminali = new general.t_prg_terminals[MAX_NUM_TERMINALI];
-                for (Byte k6 = 0; k6 < MAX_NUM_TERMINALI; k6 = (byte)(((byte)(k6)) + 1))
+                for (Byte k6 = 0; k6 < MAX_NUM_TERMINALI; k6 = (byte)(k6 + 1))
                 {
                     Terminali[k6] = new general.t_prg_terminals();
                     Terminali[k6].soglie = new byte[MAX_NUM_SOGLIE];
@@ -434,7 +434,7 @@ namespace Centrale5
 
                 // Zones hold the normal zones followed by the doubling zones in one array.
                 this.Zone = new general.t_prg_zones[MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING];
-                for (Byte k8 = 0; k8 < (MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING); k8 = (byte)(((byte)(k8)) + 1))
+                for (Byte k8 = 0; k8 < (MAX_NUM_ZONE + MAX_NUM_ZONE_DOUBLING); k8 = (byte)(k8 + 1))
                 {
                     Zone[k8] = new general.t_prg_zones();
                 }
@@ -679,7 +679,7 @@ namespace Centrale5
                             skinCaricate = false;
                 }
                 this.tastiere = new general.t_prg_tastiere[MAX_NUM_TASTIERE];
-                for (Byte k9 = 0; k9 < MAX_NUM_TASTIERE; k9 = (byte)(((byte)(k9)) + 1))
+                for (Byte k9 = 0; k9 < MAX_NUM_TASTIERE; k9 = (byte)(k9 + 1))
                 {
                     tastiere[k9] = new general.t_prg_tastiere();
                     tastiere[k9].tasti_funzione = new general.t_macro_tast[MAX_NUM_F_TASTIERE];
@@ -876,7 +876,7 @@ namespace Centrale5
                 }
 
                 this.proxi = new general.t_prg_proxi[MAX_NUM_PROXI];
-                for (Byte k17 = 0; k17 < MAX_NUM_PROXI; k17 = (byte)(((byte)(k17)) + 1))
+                for (Byte k17 = 0; k17 < MAX_NUM_PROXI; k17 = (byte)(k17 + 1))
                 {
                     proxi[k17] = new general.t_prg_proxi();
                 }
@@ -907,29 +907,29 @@ namespace Centrale5
                 // with two 4-byte parameters, 50 SMS entries, 100 messages, and 4 credit checks.
                 // The 200 loop stays within the Byte counter limit.
                 NumTelSmartlink = new general.t_numtel_smartlink[200];
-                for (Byte k19 = 0; k19 < 200; k19 = (byte)(((byte)(k19)) + 1))
+                for (Byte k19 = 0; k19 < 200; k19 = (byte)(k19 + 1))
                 {
                     NumTelSmartlink[k19] = new general.t_numtel_smartlink();
                     NumTelSmartlink[k19].numero = new byte[20];
                     NumTelSmartlink[k19].opzioni = new general.t_numtel_smartlink_opz();
                 }
                 MacroSmartLink = new general.t_macro_smartlink[30];
-                for (Byte k20 = 0; k20 < 30; k20 = (byte)(((byte)(k20)) + 1))
+                for (Byte k20 = 0; k20 < 30; k20 = (byte)(k20 + 1))
                 {
                     MacroSmartLink[k20] = new general.t_macro_smartlink();
                     MacroSmartLink[k20].parametro = new byte[4];
                     MacroSmartLink[k20].paramtro2 = new byte[4];
                 }
                 smsSmartLink = new general.t_sms_smartlink[50];
-                for (Byte k21 = 0; k21 < 50; k21 = (byte)(((byte)(k21)) + 1))
+                for (Byte k21 = 0; k21 < 50; k21 = (byte)(k21 + 1))
                     smsSmartLink[k21] = new general.t_sms_smartlink();
 
                 messaggiSmartLink = new general.t_messaggi_smartlink[100];
-                for (Byte k22 = 0; k22 < 100; k22 = (byte)(((byte)(k22)) + 1))
+                for (Byte k22 = 0; k22 < 100; k22 = (byte)(k22 + 1))
                     messaggiSmartLink[k22] = new general.t_messaggi_smartlink();
 
                 controllocredito = new general.t_credit_check[4];
-                for (Byte k23 = 0; k23 < 4; k23 = (byte)(((byte)(k23)) + 1))
+                for (Byte k23 = 0; k23 < 4; k23 = (byte)(k23 + 1))
                 {
                     controllocredito[k23] = new general.t_credit_check();
                     // Credit-check buffers have fixed sizes: 40 bytes for the request, 20 for the
@@ -942,7 +942,7 @@ namespace Centrale5
                 smartlinkvolume = new general.t_smartlink_volume();
 
                 eventoprogr = new general.t_evento_programmabile[MAX_NUM_PROGRAMMABILE];
-                for (Byte k36 = 0; k36 < MAX_NUM_PROGRAMMABILE; k36 = (byte)(((byte)(k36)) + 1))
+                for (Byte k36 = 0; k36 < MAX_NUM_PROGRAMMABILE; k36 = (byte)(k36 + 1))
                 {
                     eventoprogr[k36] = new general.t_evento_programmabile();
                     eventoprogr[k36].evprog = "";
@@ -950,7 +950,7 @@ namespace Centrale5
                 }
 
                 temporizzatori = new general.t_prg_temporizz[MAX_NUM_TEMPORIZZATORI];
-                for (Byte k37 = 0; k37 < MAX_NUM_TEMPORIZZATORI; k37 = (byte)(((byte)(k37)) + 1))
+                for (Byte k37 = 0; k37 < MAX_NUM_TEMPORIZZATORI; k37 = (byte)(k37 + 1))
                 {
                     temporizzatori[k37] = new general.t_prg_temporizz();
 
@@ -962,7 +962,7 @@ namespace Centrale5
                 // The counter array is sized by SIZE_DATAMESS, like the options and siren
                 // patterns.
                 contatori = new general.t_prg_contatore[SIZE_DATAMESS];
-                for (Byte k49 = 0; k49 < SIZE_DATAMESS; k49 = (byte)(((byte)(k49)) + 1))
+                for (Byte k49 = 0; k49 < SIZE_DATAMESS; k49 = (byte)(k49 + 1))
                 {
                     contatori[k49] = new general.t_prg_contatore();
 
@@ -971,7 +971,7 @@ namespace Centrale5
                 }
 
                 sirenaled = new general.t_prg_sirena_led[MAX_NUM_SIRENE];
-                for (Byte k55 = 0; k55 < MAX_NUM_SIRENE; k55 = (byte)(((byte)(k55)) + 1))
+                for (Byte k55 = 0; k55 < MAX_NUM_SIRENE; k55 = (byte)(k55 + 1))
                 {
                     sirenaled[k55] = new general.t_prg_sirena_led();
                     sirenaled[k55].led_rosso = new general.t_att_led[5];
@@ -986,7 +986,7 @@ namespace Centrale5
                 this.PrgSirena_VR = new general.t_prgsirena_vr[MAX_NUM_SIRENE];
                 this.PrgSirenaBKP_VR = new general.t_prgsirena_vr[MAX_NUM_SIRENE];
                 this.SireneViaRadio = new general.t_wls_device[MAX_NUM_SIRENE];
-                for (Byte ii = 0; ii < MAX_NUM_SIRENE; ii = (byte)(((byte)(ii)) + 1))
+                for (Byte ii = 0; ii < MAX_NUM_SIRENE; ii = (byte)(ii + 1))
                 {
                     // These elements are written in place without a new, so this relies on
                     // t_wls_device, t_prgsirena_vr and t_sensvideo_arruolati being value types.
@@ -996,14 +996,14 @@ namespace Centrale5
                     PrgSirenaBKP_VR[ii].prgsirena = new byte[16];
                 }
                 this.TastiereViaRadio = new general.t_wls_device[MAX_NUM_TASTIERE];
-                for (Byte ii = 0; ii < MAX_NUM_TASTIERE; ii = (byte)(((byte)(ii)) + 1))
+                for (Byte ii = 0; ii < MAX_NUM_TASTIERE; ii = (byte)(ii + 1))
                 {
                     TastiereViaRadio[ii].is_wireless = false;
                     TastiereViaRadio[ii].lettore = 0;
                 }
 
                 this.SensoriVideoArruolati = new general.t_sensvideo_arruolati[MAX_NUM_SENSORIVIDEO];
-                for (Byte ii = 0; ii < MAX_NUM_SENSORIVIDEO; ii = (byte)(((byte)(ii)) + 1))
+                for (Byte ii = 0; ii < MAX_NUM_SENSORIVIDEO; ii = (byte)(ii + 1))
                 {
                     SensoriVideoArruolati[ii].is_arruolato = false;
                     SensoriVideoArruolati[ii].indirizzo = 0;
@@ -1017,7 +1017,7 @@ namespace Centrale5
                 this.RadioReleases = new String[MAX_NUM_PROXI];
 
                 keyserial = new general.t_chiavi_serial[MAX_NUM_CHIAVI];
-                for (Byte ii = 0; ii < MAX_NUM_CHIAVI; ii = (byte)(((byte)(ii)) + 1))
+                for (Byte ii = 0; ii < MAX_NUM_CHIAVI; ii = (byte)(ii + 1))
                     keyserial[ii] = new general.t_chiavi_serial();
 
                 gprs = new general.t_gprs();
@@ -1094,7 +1094,7 @@ namespace Centrale5
                 this.vettfisici_par = new byte[MAX_NUM_TERMINALI_FISICI];
                 this.vettdescrizioni_par = new byte[MAX_NUM_TERMINALI_FISICI];
 				
-                for (Byte k50 = 0; k50 < (Radiointerfaces.Length); k50 = (byte)(((byte)(k50)) + 1))
+                for (Byte k50 = 0; k50 < (Radiointerfaces.Length); k50 = (byte)(k50 + 1))
                 {
                     Radiointerfaces[k50] = 0;
                 }

@@ -18,7 +18,7 @@ ToolStripProgressBar pb1) {
 byte err = 0xFF;
 byte err2 = 0xFF;
 
-if(this.PortaSeriale == 0xFF) return false;
+if(this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 byte[] dat = null;
 byte[] dat1 = null;
@@ -271,7 +271,7 @@ byte err = 0xFF;
 byte err1 = 0xFF;
 byte err2 = 0xFF;
 
-if(this.PortaSeriale == 0xFF) return false;
+if(this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 if(quale == 65535) {
 
@@ -502,7 +502,7 @@ ToolStripProgressBar pb1) {
 byte err = 0xFF;
 byte err2 = 0xFF;
 
-if(this.PortaSeriale == 0xFF) return false;
+if(this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 byte[] dat = null;
 byte[] dat1 = null;
@@ -848,7 +848,7 @@ byte err1 = 0xFF;
 byte err2 = 0xFF;
 byte err3 = 0xFF;
 
-if(this.PortaSeriale == 0xFF) return false;
+if(this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 if(quale == 65535) {
 
@@ -1257,7 +1257,7 @@ byte[] data = new byte[_ram .
 
 User_Key_Enable.Length];
 
-if(this.PortaSeriale == 0xFF) return false;
+if(this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 for(int i = 0;i < _ram .
 
@@ -1285,7 +1285,7 @@ return false;
 
 byte err = 0xFF;
 
-if(this.PortaSeriale == 0xFF) return false;
+if(this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 byte[] dat = new byte[_ram .
 
@@ -1320,7 +1320,7 @@ return true;
 
 byte err = 0xFF;
 
-if(this.PortaSeriale == 0xFF) return false;
+if(this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 byte[] dat = new byte[_ram .
 
@@ -1416,7 +1416,7 @@ ToolStripProgressBar pb1) {
 byte err = 0xFF;
 byte err2 = 0xFF;
 
-if(this.PortaSeriale == 0xFF) return false;
+if(this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 byte[] dat = null;
 
@@ -1539,7 +1539,7 @@ ToolStripProgressBar pb1) {
 byte err = 0xFF;
 int j = 0;
 
-if(this.PortaSeriale == 0xFF) return false;
+if(this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 if(quale == 65535) {
 

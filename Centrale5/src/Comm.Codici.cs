@@ -21,7 +21,7 @@ namespace Centrale5
             byte e = 0xFF;
             byte[] temp1 = new byte[3];
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             pb1.Visible = true;
@@ -62,7 +62,7 @@ namespace Centrale5
             byte e = 0xFF;
             int y = 0;
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // A quale of 0xFFFF means every code in one block transfer. Any other value is taken
@@ -210,7 +210,7 @@ namespace Centrale5
             byte e = 0xFF;
             int y = 0;
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             if (quale == 0xFFFF)
@@ -371,7 +371,7 @@ namespace Centrale5
             byte e = 0xFF;
             byte[] TmpByte = new byte[3];
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             pb1.Visible = true;
@@ -407,7 +407,7 @@ namespace Centrale5
             byte e = 0xFF;
             byte[] TmpByte = new byte[3];
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             pb1.Visible = true;
@@ -446,7 +446,7 @@ namespace Centrale5
             byte e = 0xFF;
             int y = 0;
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             if (quale == 0xFFFF)
@@ -586,7 +586,7 @@ namespace Centrale5
             byte e = 0xFF;
             int y = 0;
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             if (quale == 0xFFFF)
@@ -752,7 +752,7 @@ namespace Centrale5
             // array.
             byte[] TmpArray = new byte[_ram.User_Code_Enable.Length];
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             for (int i = 0; i < _ram.User_Code_Enable.Length; i++)
@@ -779,7 +779,7 @@ namespace Centrale5
         {
             byte e = 0xFF;
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // The read length comes from the existing array, so User_Code_Enable must already be
@@ -810,7 +810,7 @@ namespace Centrale5
             byte e = 0xFF;
             byte[] TmpByte = new byte[mappaRam.MAX_NUM_STRUCT_PATTERN];
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             pb1.Visible = true;
@@ -857,7 +857,7 @@ namespace Centrale5
             byte e = 0xFF;
             byte[] temp1 = new byte[mappaRam.MAX_NUM_STRUCT_PATTERN];
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             pb1.Visible = true;

@@ -566,7 +566,7 @@ namespace Centrale5
         {
             byte errore = 0xff;
             byte[] buffer = new byte[1];
-            if (PortaSeriale != 0xff)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 errore = write_d_d(buffer, 1, 0x4007, 1, 0, 0, PortaSeriale, 0);
 
@@ -610,7 +610,7 @@ namespace Centrale5
             System.Threading.Thread.Sleep(3000);
             byte errore = 0xff;
             byte[] buffer = new byte[1];
-            if (PortaSeriale != 0xff)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
                 errore = write_d_d(buffer, 1, 0x4008, 1, 0, 0, PortaSeriale, 0);
 
 
@@ -629,7 +629,7 @@ namespace Centrale5
             // Two zero bytes are written to the reset address in the map for this firmware and
             // model. Nothing is done when the port is invalid, and the write result is ignored.
             byte[] buffer = new byte[2];
-            if (PortaSeriale != 0xff)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
                 errore = write_d_d(buffer, 2, mappaRam.kResetBus, 2, 0, 0, PortaSeriale, 0);
         }
 
@@ -641,7 +641,7 @@ namespace Centrale5
         {
             byte errore = 0xff;
             byte[] buffer = new byte[2];
-            if (PortaSeriale != 0xff)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
                 errore = write_d_d(buffer, 2, mappaRam.kResetBus, 2, 0, 0, PortaSeriale, 0);
 
             DateTime d1 = DateTime.Now;

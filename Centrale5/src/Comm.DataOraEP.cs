@@ -51,7 +51,7 @@ namespace Centrale5
 
 			// A PortaSeriale value of 255 means no port is selected. The method returns before
 			// touching the progress bar or the panel.
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 
@@ -335,7 +335,7 @@ namespace Centrale5
 			byte result = 255;
 			byte[] byWriteEEP_TIME_CNT = new byte[4];
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 
@@ -385,7 +385,7 @@ namespace Centrale5
 			byte result = 255;
 			byte[] byWriteEEP_FUSO_ORARIO = new byte[1];
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 
@@ -458,7 +458,7 @@ namespace Centrale5
 			// ATTENZIONE : ATTUALMENTE DEVE ESSERE 4!!!!!!!!!!!!!!!!
 			byte[] byWriteEEP_OPT_PER_EV = new byte[4];
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 
@@ -583,7 +583,7 @@ namespace Centrale5
 			byte[] byWriteEEP_PERIODICITA = new byte[2];
 			byte[] eep_options = new byte[5];
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 
@@ -651,7 +651,7 @@ namespace Centrale5
 			byte[] eep_options = new byte[3];
 			byte[] eep_sensib_squillo = new byte[1];
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 
@@ -737,7 +737,7 @@ namespace Centrale5
 			byte[] eep_sensib_squillo = new byte[1];
 			byte[] eep_ritardo_mancanza_linea = new byte[1];
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 

@@ -11,7 +11,7 @@ namespace Centrale5
         /// Reads the 16-byte text labels of user codes from the panel into _ram.Descrizioni.codici.
         /// quale == 65535 reads every label in one block; any other value reads only the label at
         /// that index. It returns false without any message when no serial port is selected
-        /// (PortaSeriale == 0xFF). On a link error it shows a message, hides the bar and returns
+        /// (PortaSeriale == PORTA_SERIALE_NULLA). On a link error it shows a message, hides the bar and returns
         /// false.
         /// </summary>
         public bool LeggiDescrizioniCodici(ref Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
@@ -19,7 +19,7 @@ namespace Centrale5
             byte e = 0xff;
             int extraOffset = 0;
 
-            if (PortaSeriale != 0xFF)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 // Firmware.Substring(0, 3) throws ArgumentOutOfRangeException if the firmware
                 // string is shorter than three characters, so Firmware must be set before this is
@@ -158,7 +158,7 @@ namespace Centrale5
             byte e = 0xff;
             int extraOffset = 0;
 
-            if (PortaSeriale != 0xFF)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 if (((_cliente.Firmware.Substring(0, 3) == "3.0" || _cliente.Firmware.Substring(0, 3) == "4.0" || _cliente.Firmware.Substring(0, 3) == "5.0" || _cliente.Firmware.Substring(0, 3) == "5.1") && _cliente.Modello == 2))
                     extraOffset = 0x010000;
@@ -285,7 +285,7 @@ namespace Centrale5
             byte e = 0xff;
             int extraOffset = 0;
 
-            if (PortaSeriale != 0xFF)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 if (((_cliente.Firmware.Substring(0, 3) == "3.0" || _cliente.Firmware.Substring(0, 3) == "4.0" || _cliente.Firmware.Substring(0, 3) == "5.0" || _cliente.Firmware.Substring(0, 3) == "5.1") && _cliente.Modello == 2))
                     extraOffset = 0x010000;
@@ -402,7 +402,7 @@ namespace Centrale5
             byte e = 0xff;
             int extraOffset = 0;
 
-            if (PortaSeriale != 0xFF)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 if (((_cliente.Firmware.Substring(0, 3) == "3.0" || _cliente.Firmware.Substring(0, 3) == "4.0" || _cliente.Firmware.Substring(0, 3) == "5.0" || _cliente.Firmware.Substring(0, 3) == "5.1") && _cliente.Modello == 2))
                     extraOffset = 0x010000;
@@ -525,7 +525,7 @@ namespace Centrale5
             byte e = 0xff;
             int extraOffset = 0;
 
-            if (PortaSeriale != 0xFF)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 if (((_cliente.Firmware.Substring(0, 3) == "3.0" || _cliente.Firmware.Substring(0, 3) == "4.0" || _cliente.Firmware.Substring(0, 3) == "5.0" || _cliente.Firmware.Substring(0, 3) == "5.1") && _cliente.Modello == 2))
                     extraOffset = 0x010000;
@@ -638,7 +638,7 @@ namespace Centrale5
             byte e = 0xff;
             int extraOffset = 0;
 
-            if (PortaSeriale != 0xFF)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 if (((_cliente.Firmware.Substring(0, 3) == "3.0" || _cliente.Firmware.Substring(0, 3) == "4.0" || _cliente.Firmware.Substring(0, 3) == "5.0" || _cliente.Firmware.Substring(0, 3) == "5.1") && _cliente.Modello == 2))
                     extraOffset = 0x010000;
@@ -754,7 +754,7 @@ namespace Centrale5
 
             int extraOffset = 0;
 
-            if (PortaSeriale != 0xFF)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 if (((_cliente.Firmware.Substring(0, 3) == "3.0" || _cliente.Firmware.Substring(0, 3) == "4.0" || _cliente.Firmware.Substring(0, 3) == "5.0" || _cliente.Firmware.Substring(0, 3) == "5.1") && _cliente.Modello == 2))
                     extraOffset = 0x010000;
@@ -867,7 +867,7 @@ namespace Centrale5
             byte e = 0xff;
             int extraOffset = 0;
 
-            if (PortaSeriale != 0xFF)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 if (((_cliente.Firmware.Substring(0, 3) == "3.0" || _cliente.Firmware.Substring(0, 3) == "4.0" || _cliente.Firmware.Substring(0, 3) == "5.0" || _cliente.Firmware.Substring(0, 3) == "5.1") && _cliente.Modello == 2))
                     extraOffset = 0x010000;
@@ -982,7 +982,7 @@ namespace Centrale5
         {
             byte e = 0xff;
 
-            if (PortaSeriale != 0xFF)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 if (quale == 65535)
                 {
@@ -1065,7 +1065,7 @@ namespace Centrale5
         {
             byte e = 0xff;
 
-            if (PortaSeriale != 0xFF)
+            if (PortaSeriale != PORTA_SERIALE_NULLA)
             {
                 if (quale == 65535)
                 {

@@ -24,7 +24,7 @@ namespace Centrale5
 			
 			// A port value of 255 means no port is open. The method returns before touching the
 			// progress bar or the panel.
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 			
 			
 			// Se C4 3.0 o superiore modello 5 e sistema in KSU il rispettivo Addr Delta
@@ -147,7 +147,7 @@ namespace Centrale5
 			System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
 			Int32 Shift = 0;
 			
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			// Se C4 3.0 o superiore modello 5 e sistema in KSU il rispettivo Addr Delta
 			if (((_cliente.Firmware.Substring(0,3)=="3.0") | (_cliente.Firmware.Substring(0,3)=="4.0") |
@@ -260,7 +260,7 @@ namespace Centrale5
 			Int32 Shift = 0;
 			System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
 			
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 						
 			// Se C4 3.0 o superiore modello 5 e sistema in KSU il rispettivo Addr Delta
 			if (((_cliente.Firmware.Substring(0,3)=="3.0") | (_cliente.Firmware.Substring(0,3)=="4.0") | 
@@ -361,7 +361,7 @@ namespace Centrale5
 			System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
 			Int32 Shift = 0;
 			
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 			
 			
 			// Se C4 3.0 o superiore modello 5 e sistema in KSU il rispettivo Addr Delta
@@ -468,7 +468,7 @@ namespace Centrale5
 
 			System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
 
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			if (quale == 0xFFFF)
 			{
@@ -536,7 +536,7 @@ namespace Centrale5
 			Byte errore = 255;
 			System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
 
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			if (quale == 0xFFFF)
 			{
@@ -610,7 +610,7 @@ namespace Centrale5
 			Int32 Shift = 0;
 			System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
 			
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			// Unlike the other tables, this uses short-circuit ||, so the first match stops the
 			// comparisons.
@@ -714,7 +714,7 @@ namespace Centrale5
 			System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
 			Int32 Shift = 0;
 			
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			if ((_cliente.Firmware.Substring(0, 3) == "1.0") || (_cliente.Firmware.Substring(0, 3) == "2.0") ||
 				(_cliente.Firmware.Substring(0, 3) == "2.1") || (_cliente.Firmware.Substring(0, 3) == "3.0") ||
@@ -826,7 +826,7 @@ namespace Centrale5
 			Buffer[2] = 0xFF;
 			Buffer[3] = 0xFF;
 
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			errore = write_d_d(Buffer, 4, COM_VIDEO_ADDR, 4, 0, 0, PortaSeriale, 0);
 			if (errore == 0)
@@ -852,7 +852,7 @@ namespace Centrale5
 			Buffer[2] = 0xFF;
 			Buffer[3] = 0xFF;
 
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			errore = write_d_d(Buffer, 4, COM_VIDEO_ADDR_END, 4, 0, 0, PortaSeriale, 0);
 			if (errore == 0)
@@ -876,7 +876,7 @@ namespace Centrale5
 			Byte errore = 255;
 			Byte[] Buffer = new Byte[mappaRam.MAX_NUM_STRUCT_SENSORIVIDEO_PRESENTI];
 
-			if (PortaSeriale == 255) return 1;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return 1;
 
 			errore = read_d_d(ref Buffer, mappaRam.MAX_NUM_STRUCT_SENSORIVIDEO_PRESENTI, mappaRam.eep_video_presenti, mappaRam.MAX_NUM_STRUCT_SENSORIVIDEO_PRESENTI, 0xFF, 0, PortaSeriale, 0);
 			if (errore == 0)
@@ -904,7 +904,7 @@ namespace Centrale5
 			Dati[0] = 0;
 			Dati[1] = 0;
 
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			errore = write_d_d(Dati, 2, quale, 2, 0, 0, PortaSeriale, 0);
 			if (errore == 0)
@@ -926,7 +926,7 @@ namespace Centrale5
 			Byte errore = 255;				// risposta colloquio
 			Byte[] Dati = null;			// dati
 			
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			switch (Device)
 			{
@@ -974,7 +974,7 @@ namespace Centrale5
 			Byte errore = 255;				// risposta colloquio
 			Byte[] Dati = null;					// dati
 			
-			if (PortaSeriale == 255) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			switch (Device)
 			{

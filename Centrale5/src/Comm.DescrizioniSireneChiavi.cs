@@ -21,7 +21,7 @@ namespace Centrale5
             System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
             // A PortaSeriale of 255 means no port is open. The method returns before the progress
             // bar is touched, so nothing is shown.
-            if (this.PortaSeriale == byte.MaxValue) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
             if (quale == UInt16.MaxValue)
             {
                 // One byte per keypad, so the block length equals general.MAX_NUM_TASTIERE.
@@ -86,7 +86,7 @@ namespace Centrale5
         public bool ScriviVettoreIsteresi(ref general.Tag_RAM_Globale _ram, int quale, ref System.Windows.Forms.ToolStripProgressBar pb1)
         {
             byte b1 = byte.MaxValue;
-            if (this.PortaSeriale == byte.MaxValue) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
             else if (quale == UInt16.MaxValue)
             {
                 byte[] buffer1 = new byte[general.MAX_NUM_TASTIERE];
@@ -155,7 +155,7 @@ namespace Centrale5
             System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
             int int1 = 0;
 
-            if (this.PortaSeriale == byte.MaxValue) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             // Firmware.Substring(0, 3) needs a non-null firmware string of at least three
             // characters, otherwise it throws. For the listed firmware and model pairs, the label
@@ -263,7 +263,7 @@ namespace Centrale5
             System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
             int int1 = 0;
 
-            if (this.PortaSeriale == 255) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             // Must match the offset rule in ScriviDescrizioniSirene, or reads and writes address
             // different tables.
@@ -366,7 +366,7 @@ namespace Centrale5
             // Firmware applies even when no port is open.
             if ((this._cliente.Firmware.Substring(0, 3) == "3.0" || this._cliente.Firmware.Substring(0, 3) == "4.0" || this._cliente.Firmware.Substring(0, 3) == "5.0" || this._cliente.Firmware.Substring(0, 3) == "5.1") && this._cliente.Modello == 2) int1 = 65536;
             if (this._cliente.Firmware.Substring(0, 3) == "6.0") if (this._cliente.Modello == 1 || this._cliente.Modello == 2) int1 = 65536;
-            if (this.PortaSeriale == 255) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
             if (quale == 65535)
             {
                 // Must be at least 16 * MAX_NUM_SENSORIVIDEO bytes for the packing loop.
@@ -452,7 +452,7 @@ namespace Centrale5
             // hold at least three characters even when no port is set.
             if ((this._cliente.Firmware.Substring(0, 3) == "3.0" || this._cliente.Firmware.Substring(0, 3) == "4.0" || this._cliente.Firmware.Substring(0, 3) == "5.0" || this._cliente.Firmware.Substring(0, 3) == "5.1") && this._cliente.Modello == 2) int1 = 65536;
             if (this._cliente.Firmware.Substring(0, 3) == "6.0") if (this._cliente.Modello == 1 || this._cliente.Modello == 2) int1 = 65536;
-            if (this.PortaSeriale == 255) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
             if (quale == 65535)
             {
                 byte[] buffer1 = new byte[mappaRam.MAX_NUM_DESCRIZIONI_SENSORIVIDEO];
@@ -541,7 +541,7 @@ namespace Centrale5
             int num1 = 0;
             System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
 
-            if (this.PortaSeriale == byte.MaxValue) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             if ((this._cliente.Firmware.Substring(0, 3) == "3.0" || this._cliente.Firmware.Substring(0, 3) == "4.0" || this._cliente.Firmware.Substring(0, 3) == "5.0" || this._cliente.Firmware.Substring(0, 3) == "5.1") && this._cliente.Modello == 2) num1 = 65536;
             if (this._cliente.Firmware.Substring(0, 3) == "6.0") if (this._cliente.Modello == 1 || this._cliente.Modello == 2) num1 = 65536;
@@ -635,7 +635,7 @@ namespace Centrale5
             int num1 = 0;
             System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
 
-            if (this.PortaSeriale == byte.MaxValue) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             if ((this._cliente.Firmware.Substring(0, 3) == "3.0" || this._cliente.Firmware.Substring(0, 3) == "4.0" || this._cliente.Firmware.Substring(0, 3) == "5.0" || this._cliente.Firmware.Substring(0, 3) == "5.1") && this._cliente.Modello == 2) num1 = 65536;
             if (this._cliente.Firmware.Substring(0, 3) == "6.0") if (this._cliente.Modello == 1 || this._cliente.Modello == 2) num1 = 65536;
@@ -721,7 +721,7 @@ namespace Centrale5
             int num1 = 0;
             System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
 
-            if (this.PortaSeriale == byte.MaxValue) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             if ((this._cliente.Firmware.Substring(0, 3) == "3.0" || this._cliente.Firmware.Substring(0, 3) == "4.0" || this._cliente.Firmware.Substring(0, 3) == "5.0" || this._cliente.Firmware.Substring(0, 3) == "5.1") && this._cliente.Modello == 2) num1 = 65536;
             if (this._cliente.Firmware.Substring(0, 3) == "6.0") if (this._cliente.Modello == 1 || this._cliente.Modello == 2) num1 = 65536;
@@ -811,7 +811,7 @@ namespace Centrale5
             byte b1 = byte.MaxValue;
             int num1 = 0;
             System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
-            if (this.PortaSeriale == byte.MaxValue) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
             // Same offset rule as every other label table in this class. Keep the methods in step,
             // or reads and writes will diverge.
             if ((this._cliente.Firmware.Substring(0, 3) == "3.0" ||

@@ -28,7 +28,7 @@ namespace Centrale5
 
 
 
-			if (PortaSeriale == 0xff)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 
 				return false;
 
@@ -255,7 +255,7 @@ namespace Centrale5
 
 				// The bar is already visible when this returns, and it is left shown because the
 				// exit skips the hide at the end.
-				if (PortaSeriale == 0xff)
+				if (PortaSeriale == PORTA_SERIALE_NULLA)
 
 					return false;
 
@@ -360,7 +360,7 @@ namespace Centrale5
 
 
 				// As in the bulk branch, this early exit leaves the bar visible.
-				if (PortaSeriale == 0xff)
+				if (PortaSeriale == PORTA_SERIALE_NULLA)
 
 					return false;
 
@@ -447,7 +447,7 @@ namespace Centrale5
 
 
 
-			if (PortaSeriale == 0xff)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 
 				return false;
 
@@ -566,7 +566,7 @@ namespace Centrale5
 
 
 
-			if (PortaSeriale == 0xff)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 
 				return false;
 
@@ -709,7 +709,7 @@ namespace Centrale5
 
 
 
-			if (PortaSeriale == 0xff)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 
 				return false;
 
@@ -845,7 +845,7 @@ namespace Centrale5
 
 
 
-			if (PortaSeriale == 0xff) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			byte[] blocco_temp = new byte[mappaRam.MAX_NUM_STRUCT_CONTATORI];
 
@@ -978,7 +978,7 @@ namespace Centrale5
 
 
 
-			if (PortaSeriale == 0xff) {return false;}
+			if (PortaSeriale == PORTA_SERIALE_NULLA) {return false;}
 
 
 
@@ -1190,7 +1190,7 @@ namespace Centrale5
 
 
 
-			if (PortaSeriale == 0xff)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 
 				return false;
 
@@ -1408,7 +1408,7 @@ namespace Centrale5
 
 
 
-			if (PortaSeriale == 0xff) {return false;}
+			if (PortaSeriale == PORTA_SERIALE_NULLA) {return false;}
 
 
 
@@ -1619,7 +1619,7 @@ namespace Centrale5
 
 
 
-			if (PortaSeriale == 0xff) return false;
+			if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 
 

@@ -17,7 +17,7 @@ namespace Centrale5
 
             // PortaSeriale 0xff means no port is selected. Every method here returns false before
             // any traffic in that case.
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -124,7 +124,7 @@ namespace Centrale5
             byte[] datiC = new byte[mappaRam.MAX_NUM_STRUCT_EXPANDER_CLONATI];  
             byte[] work = new byte[8];
 
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -179,7 +179,7 @@ namespace Centrale5
             byte[] work = new byte[8];           
          
 
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -214,7 +214,7 @@ namespace Centrale5
         {
             byte Errore = 0xff;
 
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -319,7 +319,7 @@ namespace Centrale5
             pb1.Minimum = 0;
             pb1.Maximum = 2;
             pb1.Value = 0;
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -417,7 +417,7 @@ namespace Centrale5
             pb1.Minimum = 0;
             pb1.Maximum = 2;
             pb1.Value = 0;
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -463,7 +463,7 @@ namespace Centrale5
             pb1.Minimum = 0;
             pb1.Maximum = 2;
             pb1.Value = 0;
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -501,7 +501,7 @@ namespace Centrale5
             byte[] dati = new byte[mappaRam.MAX_NUM_STRUCT_EXPANDER_SCOMPARSI];
             byte[] datiS = new byte[mappaRam.MAX_NUM_STRUCT_EXPANDER_SABOTATI];
             byte[] work = new byte[8];
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -536,7 +536,7 @@ namespace Centrale5
             byte Errore = 0xff;
             byte[] dati = new byte[mappaRam.MAX_NUM_STRUCT_SIRENE_PRESENTI];
             byte[] work = new byte[8];
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -569,7 +569,7 @@ namespace Centrale5
             byte i = 0xff;
             byte p = 0xff;
             byte[] dati = new byte[1];
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -626,7 +626,7 @@ namespace Centrale5
         {
             byte Errore = 0xff;
 
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -664,7 +664,7 @@ namespace Centrale5
         {
             byte Errore = 0xff;
 
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -761,7 +761,7 @@ namespace Centrale5
         {
             byte Errore = 0xff;
 
-            if (PortaSeriale == 0xff)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }

@@ -48,7 +48,7 @@ namespace Centrale5
             byte Errore = 255;
             byte[] buffer = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -109,7 +109,7 @@ namespace Centrale5
             byte[] BufferAddr2 = new byte[8];
             byte PatSir = 0;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -206,7 +206,7 @@ namespace Centrale5
             byte[] BufferAddr2 = new byte[8];
             byte PatSir = 0;
 
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             DeterminaLUBound(Gruppo, ref LI, ref UI);
 
@@ -327,7 +327,7 @@ namespace Centrale5
             int Lunghezza = 0;
             byte[] buffer = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -391,7 +391,7 @@ namespace Centrale5
             byte[] BufferAdd1 = new byte[16];
             byte[] BufferAdd2 = new byte[8];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -470,7 +470,7 @@ namespace Centrale5
             byte[] BufferAdd1 = new byte[16];
             byte[] BufferAdd2 = new byte[8];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -591,7 +591,7 @@ namespace Centrale5
 
             int punti = 0;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }

@@ -22,7 +22,7 @@ namespace Centrale5
             byte[] Byte = new byte[7];
             double Valore = 0.0;
             //comandi vari
-            if (PortaSeriale == 0xFF) return false;    //Verifica se il dispositivo è correttamente collegato
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;    //Verifica se il dispositivo è correttamente collegato
             System.Text.ASCIIEncoding MyEncoding = new System.Text.ASCIIEncoding();
             // definizione del tipo di byte in lettura ()
             switch (Tipo)
@@ -138,7 +138,7 @@ namespace Centrale5
             byte[] Byte = new byte[7];
             double Valore = 0.0;
             //comandi vari
-            if (PortaSeriale == 0xFF) return false;    //Verifica se il dispositivo è correttamente collegato
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;    //Verifica se il dispositivo è correttamente collegato
             System.Text.ASCIIEncoding MyEncoding = new System.Text.ASCIIEncoding();
             // definizione del tipo di byte in lettura ()
             switch (Tipo)
@@ -237,7 +237,7 @@ namespace Centrale5
             string MyManagementCloud = "";
             System.Text.ASCIIEncoding MyEncoding = new System.Text.ASCIIEncoding();
 
-            if (PortaSeriale == 0xFF) return false;    //Verifica se il dispositivo è correttamente collegato
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;    //Verifica se il dispositivo è correttamente collegato
             //
             //
             e = read_d_d(ref dati_write, 100, mappaRam.eep_cloud_url, 100, (byte)operation_type.irl, 0,  PortaSeriale, 0);
@@ -379,7 +379,7 @@ namespace Centrale5
             string temp="";
             System.Text.ASCIIEncoding MyEncoding = new System.Text.ASCIIEncoding();
 
-            if (PortaSeriale == 0xFF) return false;    //Verifica se il dispositivo è correttamente collegato
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;    //Verifica se il dispositivo è correttamente collegato
             //
             //
             e = read_d_d(ref dati_write, 100, mappaRam.eep_cloud_url, 100, (byte)operation_type.irl, 0,  PortaSeriale, 0);

@@ -23,7 +23,7 @@ namespace Centrale5
 
             // The value 255 in PortaSeriale means no port is selected. Info is left untouched in
             // that case.
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return(false);
             }
@@ -112,7 +112,7 @@ namespace Centrale5
             byte ret = 255;
             byte[] data = new byte[22];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -194,7 +194,7 @@ namespace Centrale5
 
             string[] IMEI_split;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -238,7 +238,7 @@ namespace Centrale5
             byte ret = 255;
             byte[] data = new byte[22];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -341,7 +341,7 @@ namespace Centrale5
             byte ret = 255;
             byte[] data = new byte[22];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -426,7 +426,7 @@ namespace Centrale5
 
             string[] splitString;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -493,7 +493,7 @@ namespace Centrale5
 
             string[] splitString;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -555,7 +555,7 @@ namespace Centrale5
 
             string[] splitString;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -617,7 +617,7 @@ namespace Centrale5
 
             string[] splitString;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -675,7 +675,7 @@ namespace Centrale5
             byte ret = 255;
             byte[] data = new byte[7];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -724,7 +724,7 @@ namespace Centrale5
             byte ret = 255;
             byte[] data = new byte[7];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -771,7 +771,7 @@ namespace Centrale5
             byte ret = 255;
             byte[] data = new byte[7];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -818,7 +818,7 @@ namespace Centrale5
             byte ret = 255;
             byte[] data = new byte[7];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -869,7 +869,7 @@ namespace Centrale5
             byte[] data2 = new byte[1];
             string Rev = "";
         
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -985,7 +985,7 @@ namespace Centrale5
             byte[] data2 = new byte[1];
             string Rev = "";
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -1089,7 +1089,7 @@ namespace Centrale5
             byte[] data2 = new byte[1];
             string Rev = "";
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -1173,7 +1173,7 @@ namespace Centrale5
             byte[] data2 = new byte[1];
             string Rev = "";
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -1276,7 +1276,7 @@ namespace Centrale5
             byte[] data = new byte[7];
             double tensione = 0;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }
@@ -1425,7 +1425,7 @@ namespace Centrale5
             byte[] data = new byte[7];
             double tensione = 0;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return (false);
             }

@@ -25,7 +25,7 @@ namespace Centrale5
 			byte y = 0;
 			
 			/* lettura Eventi */
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 			{
 				return false;
 			}
@@ -192,7 +192,7 @@ namespace Centrale5
 			try
 			{
 				/* lettura Eventi */
-				if (PortaSeriale == 255)
+				if (PortaSeriale == PORTA_SERIALE_NULLA)
 				{
 					return false;
 				}
@@ -328,7 +328,7 @@ namespace Centrale5
 			try
 			{
 				/* lettura Eventi */
-				if (PortaSeriale == 255)
+				if (PortaSeriale == PORTA_SERIALE_NULLA)
 				{
 					return false;
 				}
@@ -542,7 +542,7 @@ namespace Centrale5
 			int i = 0;
 			
 			/* Scrittura Eventi */
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 			{
 				return false;
 			}

@@ -32,7 +32,7 @@ namespace Centrale5
             Byte[] EPARBLR = new byte[1];
             Byte[] EGNPL = new byte[2];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
@@ -132,7 +132,7 @@ namespace Centrale5
             Byte[] EGNPL = new byte[2];
             Byte[] EN_DATA = new byte[50];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
@@ -245,7 +245,7 @@ namespace Centrale5
             Byte[] EE_SERIAL_NUMBER_PROD = new byte[16];
 
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
             pb1.Visible = true;
             pb1.Minimum = 0;

@@ -20,7 +20,7 @@ namespace Centrale5
             byte[] _OptDiffLyneMissing = new byte[1];
             // A port value of 0xFF means no serial port is selected. The method returns before the
             // progress bar is shown and reports no error, so the caller only sees false.
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             pb1.Visible = true;
             // The bar has three steps: 0 before the reads, 1 after them, and 2 once the model is
             // updated.
@@ -84,7 +84,7 @@ namespace Centrale5
             byte[] _optVal = new byte[4];
             byte[] _OptSensLine = new byte[1];
             byte[] _OptDiffLyneMissing = new byte[1];
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
             pb1.Maximum = 2;
@@ -137,7 +137,7 @@ namespace Centrale5
             byte[] _optVal = new byte[4];
             byte[] _OptSensLine = new byte[1];
             byte[] _OptDiffLyneMissing = new byte[1];
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
             pb1.Maximum = 2;
@@ -185,7 +185,7 @@ namespace Centrale5
             byte esito1 = 0xFF;
             byte[] _optVal = new byte[3];
             byte[] _OptSensLine = new byte[1];
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
             pb1.Maximum = 2;
@@ -278,7 +278,7 @@ namespace Centrale5
         {
             byte esito = 0xFF;
             byte[] _optVal = new byte[3];
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
             pb1.Maximum = 2;
@@ -309,7 +309,7 @@ namespace Centrale5
         {
             byte esito = 0xFF;
             byte[] _optVal = new byte[5];
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
             pb1.Maximum = 2;
@@ -369,7 +369,7 @@ namespace Centrale5
         {
             byte esito = 0xFF;
             byte[] _optVal = new byte[3];
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
             pb1.Maximum = 2;
@@ -399,7 +399,7 @@ namespace Centrale5
         {
             byte esito = 0xFF;
             byte[] _optTimeMess = new byte[1];
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
             pb1.Maximum = 2;
@@ -448,7 +448,7 @@ namespace Centrale5
             byte[] _optGain = new byte[1];
             byte[] esitoSuperviVie = new byte[1];
             byte[] _optVolTexts = new byte[1];
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
             pb1.Maximum = 2;

@@ -16,7 +16,7 @@ namespace Centrale5 {
             byte[] tmp = new byte[1];
 
             // PORTA Valida?
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             #region Numero squilli
             // 4.1  Leggiamo il NUMERO SQUILLI x TELEFONO
@@ -57,7 +57,7 @@ namespace Centrale5 {
             byte e = 0xFF;
 
             // PORTA Valida?
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             #region Telefoni
             // 0xFFFF means "all entries". It is the only value that selects the bulk path.
@@ -163,7 +163,7 @@ namespace Centrale5 {
             byte e = 0xFF;
 
             // PORTA Valida?
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             #region Telefoni
             if (quale == 0xFFFF) {
@@ -273,7 +273,7 @@ namespace Centrale5 {
             int ri = 0;
 
             // PORTA Valida?
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             #region Telefoni
             if (quale == 0xFFFF) {

@@ -43,7 +43,7 @@ namespace Centrale5
 
             Int32 offsetaggiunto = 0;
 
-            if (PortaSeriale == 255) return (false);
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return (false);
 
             if ((_cliente.Firmware.Substring(0, 3) == "3.0" || _cliente.Firmware.Substring(0, 3) == "4.0"
                  || _cliente.Firmware.Substring(0, 3) == "5.0" || _cliente.Firmware.Substring(0, 3) == "5.1")
@@ -247,7 +247,7 @@ namespace Centrale5
             byte risultato;
             string versione = "";
 
-            if (PortaSeriale == 255) return ("");
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return ("");
 
             risultato = read_d_d(ref dativersionelogos, 16, 0x41FFF0, 16, 254, 0,
                                   PortaSeriale, (byte)0);
@@ -278,7 +278,7 @@ namespace Centrale5
             byte risultato;
             string versione = "";
 
-            if (PortaSeriale == 255) return (false);
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return (false);
 
             risultato = read_d_d(ref dativersionelogos, 16, 0x41FFF0, 16, 254, 0,
                                   PortaSeriale, (byte)0);
@@ -333,7 +333,7 @@ namespace Centrale5
             Int32 iniz, fine, indice;
             byte risultato = 255;
 
-            if (PortaSeriale == 255) return (false);
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return (false);
 
             indice = quale * 10;
 
@@ -414,7 +414,7 @@ namespace Centrale5
             Int32 iniz, fine, indice;
             byte risultato = 255;
 
-            if (PortaSeriale == 255) return (false);
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return (false);
 
             byte[] messaggi = new byte[10];
             indice = quale * 10;
@@ -488,7 +488,7 @@ namespace Centrale5
             byte[] dativersionelogos = new byte[16];
             byte risultato = 255;
 
-            if (PortaSeriale == 255) return (false);
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return (false);
 
             encoding = new System.Text.ASCIIEncoding();
 
@@ -521,7 +521,7 @@ namespace Centrale5
             Int32 dimensione=0;
 
 
-            if (PortaSeriale == 255) return (false);
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return (false);
 
             if (!VerificaVersioneSchedaLogos()) 
                 return(false);
@@ -685,7 +685,7 @@ namespace Centrale5
             byte[] messaggi;
             Int32 dimensione = 0;
 
-            if (PortaSeriale == 255) return (false);
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return (false);
 
             if (!VerificaVersioneSchedaLogos()) return (false);
 
@@ -832,7 +832,7 @@ namespace Centrale5
             Int32 indice;
             byte risultato = 255;
 
-            if (PortaSeriale == 255) return (false);
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return (false);
 
             if (!VerificaVersioneSchedaLogos()) return (true);
 

@@ -887,7 +887,7 @@ namespace Centrale5
 	    byte ret = 0;
 
 	    // 0xFF marks no open port.
-	    if (PortaSeriale == 0xFF)
+	    if (PortaSeriale == PORTA_SERIALE_NULLA)
 		return false;
 
 	    switch (DevType)

@@ -17,7 +17,7 @@ namespace Centrale5
         public bool ScriviPartizioni_1_2(ref general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {
             byte e = 0xFF;
-            if (this.PortaSeriale == 0xFF)
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -122,7 +122,7 @@ namespace Centrale5
         public bool ScriviPartizioni_3(ref general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {
             byte e = 0xFF;
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -160,7 +160,7 @@ namespace Centrale5
                 pb1.Value = 1;
                 // The port is checked again right before the write. The progress bar has already
                 // been shown at this point, and this early return leaves it visible.
-                if (this.PortaSeriale == 0xFF)
+                if (this.PortaSeriale == PORTA_SERIALE_NULLA)
                 {
                     return false;
                 }
@@ -207,7 +207,7 @@ namespace Centrale5
                 s[6] = myLib.general.SetBit(s[6], general.PART_SELF_ARM, Convert.ToBoolean(_ram.Aree[quale].opzioni.self_arm));
                 s[6] = myLib.general.SetBit(s[6], general.PART_RESET_TEL, Convert.ToBoolean(_ram.Aree[quale].opzioni.reset_tel));
                 pb1.Value = 1;
-                if (this.PortaSeriale == 0xFF)
+                if (this.PortaSeriale == PORTA_SERIALE_NULLA)
                 {
                     return false;
                 }
@@ -286,7 +286,7 @@ namespace Centrale5
         public bool LeggiModiInserimento10(ref general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {
             byte e = 255;
-            if (this.PortaSeriale == 0xFF)
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -356,7 +356,7 @@ namespace Centrale5
         public bool ScriviModiInserimento10(ref general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {
             byte e = 0xFF;
-            if (this.PortaSeriale == 0xFF)
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -417,7 +417,7 @@ namespace Centrale5
         public bool LeggiModiInserimento20(ref general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {
             byte e = 255;
-            if (this.PortaSeriale == 0xFF)
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -483,7 +483,7 @@ namespace Centrale5
         public bool ScriviModiInserimento20(ref general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {
             byte e = 0xFF;
-            if (this.PortaSeriale == 0xFF)
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -548,7 +548,7 @@ namespace Centrale5
         public bool LeggiMacro(ref general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {
             byte e = 255;
-            if (this.PortaSeriale == 0xFF)
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -610,7 +610,7 @@ namespace Centrale5
         public bool ScriviMacro(ref general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {
             byte e = 0xFF;
-            if (this.PortaSeriale == 0xFF)
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA)
             {
                 return false;
             }
@@ -705,7 +705,7 @@ namespace Centrale5
             byte[] y = new byte[1];
             // The port is checked before the progress bar is shown, so nothing is left visible on
             // this early return.
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             pb1.Visible = true;
             pb1.Minimum = 0;
             pb1.Maximum = 2;

@@ -16,7 +16,7 @@ namespace Centrale5
 
             // Port value 255 means the transfer goes over the network, so nothing is read here and
             // the caller gets false without any message.
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);           //upload/download da rete
             else
             {
@@ -68,7 +68,7 @@ namespace Centrale5
         {
             byte[] DatiRicevuti = new byte[6];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);           //upload/download da rete
             else
             {
@@ -107,7 +107,7 @@ namespace Centrale5
             string CodiceInstallatore = "";
             byte Risultato;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);           //upload/download da rete
             else
             {
@@ -307,7 +307,7 @@ namespace Centrale5
         {
             byte Risultato = 0xFF;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);       //upload/download da rete
             else
             {
@@ -371,7 +371,7 @@ namespace Centrale5
         {
             byte Risultato = 0xFF;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);
             else
             {
@@ -408,7 +408,7 @@ namespace Centrale5
         {
             byte Risultato = 0xFF;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);         //upload/download da rete
             else
             {
@@ -477,7 +477,7 @@ namespace Centrale5
         {
             byte Risultato = 0xFF;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);         //upload/download da rete
             else
             {
@@ -597,7 +597,7 @@ namespace Centrale5
         {
             byte Risultato = 0xFF;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);         //upload/download da rete
             else
             {
@@ -692,7 +692,7 @@ namespace Centrale5
             byte Risultato = 0xFF;
             byte[] DatiRicevuti = new byte[6];
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);         //upload/download da rete
             else
             {
@@ -721,7 +721,7 @@ namespace Centrale5
         {
             byte Risultato = 0xFF;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);      //upload/download da rete
             else
             {
@@ -781,7 +781,7 @@ namespace Centrale5
         {
             byte Risultato = 0xFF;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);
             else
             {
@@ -823,7 +823,7 @@ namespace Centrale5
         {
             byte Risultato = 0xFF;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);        //upload/download da rete 
             else
             {
@@ -901,7 +901,7 @@ namespace Centrale5
         {
             byte Risultato = 0xFF;
 
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return (false);       //upload/download da rete
             else
             {

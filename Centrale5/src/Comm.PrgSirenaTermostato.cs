@@ -164,7 +164,7 @@ namespace Centrale5
         {
             byte ret = 0;
             //eventuale controllo che sia connesso
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // A return code of 0 means the exchange succeeded; any other value is passed to
@@ -191,7 +191,7 @@ namespace Centrale5
             pb1.Maximum = 2;
             pb1.Value = 0;
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // The program is 16 bytes read from 240 of the addressed siren, copied as-is into
@@ -230,7 +230,7 @@ namespace Centrale5
             pb1.Maximum = 2;
             pb1.Value = 0;
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             //CASO in cui chiedo tutte le sirene insieme nella finestra di configurazione
@@ -304,7 +304,7 @@ namespace Centrale5
             byte ret1 = 255;
             byte ret2 = 255;
             //eventuale controllo che sia connesso
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             //CASO in cui ho chiesto tutte le sirene insieme nella finestra di configurazione
@@ -382,7 +382,7 @@ namespace Centrale5
             byte[] _buffer1 = new byte[1];
             byte[] _buffer2 = new byte[1];
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             pb1.Visible = true;
@@ -576,7 +576,7 @@ namespace Centrale5
             Int32 val1 = 0;
             Int32 val2 = 0;
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             ret = read_d_d_Fast(ref buffer, 15, 262, 15, 5, quale, PortaSeriale, 0);
@@ -633,7 +633,7 @@ namespace Centrale5
             byte ret = 255;
             byte[] _buffer = new byte[16];
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             ret = read_d_d_Fast(ref _buffer, 16, 262, 16, 5, quale, PortaSeriale, 0);
@@ -698,7 +698,7 @@ namespace Centrale5
             double Val1;
             byte versione = 0;
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             ret = read_d_d_Fast(ref _buffer, 15, 262, 15, 5, quale, PortaSeriale, 0);
@@ -766,7 +766,7 @@ namespace Centrale5
             byte[] _buffer;
 
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // Only the first 10 sirens are polled. A siren is read only if its bit is set in
@@ -846,7 +846,7 @@ namespace Centrale5
 
             buffer = new byte[general.MAX_NUM_DATI_TERMOSTATO];
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // Each keypad has its own block of MAX_NUM_DATI_TERMOSTATO bytes, starting at
@@ -891,7 +891,7 @@ namespace Centrale5
 
             buffer = new byte[general.MAX_NUM_DATI_TERMOSTATO];
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             ret = read_d_d(ref buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 255, 0, PortaSeriale, 0);
@@ -931,7 +931,7 @@ namespace Centrale5
 
             buffer = new byte[general.MAX_NUM_DATI_TERMOSTATO];
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             ret = read_d_d(ref buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 255, 0, PortaSeriale, 0);
@@ -971,7 +971,7 @@ namespace Centrale5
 
             buffer = new byte[general.MAX_NUM_DATI_TERMOSTATO];
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             ret = read_d_d(ref buffer, general.MAX_NUM_DATI_TERMOSTATO, mappaRam.eep_prg_termostato + (general.MAX_NUM_DATI_TERMOSTATO * TTY), general.MAX_NUM_DATI_TERMOSTATO, 255, 0, PortaSeriale, 0);
@@ -1012,7 +1012,7 @@ namespace Centrale5
 
             buffer = new byte[general.MAX_NUM_DATI_TERMOSTATO];
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // The layout must match LeggiPRGTermostato byte for byte, or a read after a write will
@@ -1060,7 +1060,7 @@ namespace Centrale5
 
             buffer = new byte[general.MAX_NUM_DATI_TERMOSTATO];
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             buffer[0] = TastTerm.tipo_regolazione;
@@ -1104,7 +1104,7 @@ namespace Centrale5
 
             buffer = new byte[general.MAX_NUM_DATI_TERMOSTATO];
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             buffer[0] = TastTerm.tipo_regolazione;
@@ -1148,7 +1148,7 @@ namespace Centrale5
 
             buffer = new byte[general.MAX_NUM_DATI_TERMOSTATO];
 
-            if (PortaSeriale == byte.MaxValue)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             buffer[0] = TastTerm.tipo_regolazione;

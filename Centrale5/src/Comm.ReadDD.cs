@@ -15,7 +15,7 @@ namespace Centrale5
         {
             byte err = 0xFF;
 
-            if (this.PortaSeriale == 0xFF) return false;
+            if (this.PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             err = write_d_d(BufSet, 16, 0x0120, 16, 8, num_dev, PortaSeriale, 0);
 

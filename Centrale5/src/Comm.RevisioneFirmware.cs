@@ -32,7 +32,7 @@ namespace Centrale5
 			byte mytipo = 255, result, enableinst;
 			Boolean retval = true;
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 			try
@@ -169,7 +169,7 @@ namespace Centrale5
 
 					// The port is checked again after the earlier reads before any further access
 					// to the panel.
-					if (PortaSeriale == 255)
+					if (PortaSeriale == PORTA_SERIALE_NULLA)
 						return false;
 
 					retval = true;
@@ -261,7 +261,7 @@ namespace Centrale5
 			byte mytipo = 255, result, enableinst;
 			Boolean retval = true;
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 			try
@@ -367,7 +367,7 @@ namespace Centrale5
 						return false;
 					}
 
-					if (PortaSeriale == 255)
+					if (PortaSeriale == PORTA_SERIALE_NULLA)
 						return false;
 
 					retval = true;
@@ -448,7 +448,7 @@ namespace Centrale5
 			byte mytipo = 255, result, enableinst;
 			Boolean retval = true;
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 			try
@@ -550,7 +550,7 @@ namespace Centrale5
 						return false;
 					}
 
-					if (PortaSeriale == 255)
+					if (PortaSeriale == PORTA_SERIALE_NULLA)
 						return false;
 
 					result = read_d_d(ref mypin, 6, mappaRam.eep_pin_codici + 6 * general.MAX_NUM_CODICI, 6, 255, 0, PortaSeriale);
@@ -607,7 +607,7 @@ namespace Centrale5
 				if (IsConnected())
 					return true;
 
-				if (PortaSeriale == 255)
+				if (PortaSeriale == PORTA_SERIALE_NULLA)
 					return false;
 
 				result = read_d_d(ref tmpev, mappaRam.MAX_STRUCT_REVISION, mappaRam.k_revision, mappaRam.MAX_STRUCT_REVISION, 0, 0, PortaSeriale);
@@ -820,7 +820,7 @@ namespace Centrale5
 			Boolean filtrarel = false;
 			byte result = (byte)0;
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 			result = read_d_d(ref tmpev, general.MAX_NUM_DATI_CODICI, mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * Codice1, general.MAX_NUM_DATI_CODICI, 255, 0, PortaSeriale);
@@ -887,7 +887,7 @@ namespace Centrale5
 			Boolean filtrarel = false;
 			byte result = (byte)0;
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 			result = read_d_d(ref tmpev, general.MAX_NUM_DATI_CODICI, mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * Codice1, general.MAX_NUM_DATI_CODICI, 255, 0, PortaSeriale);
@@ -945,7 +945,7 @@ namespace Centrale5
 			int k = 0;
 			byte result = (byte)0;
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 			result = read_d_d(ref tmpev, general.MAX_NUM_DATI_CODICI, mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * Codice, general.MAX_NUM_DATI_CODICI, 255, 0, PortaSeriale);
@@ -975,7 +975,7 @@ namespace Centrale5
 			byte[] tmpev = new byte[6 * general.MAX_NUM_CODICI];
 			String pin = "";
 			byte result = (byte)0;
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 				return false;
 
 			pb1.Maximum = (int)general.MAX_NUM_CODICI;

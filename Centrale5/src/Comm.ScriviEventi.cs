@@ -38,7 +38,7 @@ namespace Centrale5
             byte[] out_off = new byte[8];
             int i = 0;
             
-            if (PortaSeriale == byte.MaxValue) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             //scrittura completa
             else if (quale == 65535)
@@ -182,7 +182,7 @@ namespace Centrale5
             byte[] out_off = new byte[8];
             int i = 0;
             
-            if (PortaSeriale == byte.MaxValue) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             //scrittura completa
             else if (quale == 65535)
@@ -312,7 +312,7 @@ namespace Centrale5
             byte[] out_off = new byte[8];
             int i = 0;
 
-            if (PortaSeriale == byte.MaxValue) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             //scrittura completa
             else if (quale == 65535)
@@ -516,7 +516,7 @@ namespace Centrale5
 
             try
             {
-                if (PortaSeriale == byte.MaxValue) return false;
+                if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
                 byte[] buffer;
 
@@ -596,7 +596,7 @@ namespace Centrale5
         public bool ScriviEventLim(general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {
             byte ris = byte.MaxValue;
-            if (PortaSeriale == byte.MaxValue) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             byte[] buffer;
             //scrittura completa
@@ -706,7 +706,7 @@ namespace Centrale5
             byte ris = byte.MaxValue;
             int i = 0;
             byte[] tmp = new byte[3];
-            if (PortaSeriale == byte.MaxValue) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             ris = read_d_d(ref tmp, 3, mappaRam.eep_n_squilli, 3, byte.MaxValue, 0, PortaSeriale, 0);
             if (ris == 0)
@@ -736,7 +736,7 @@ namespace Centrale5
             int i = 0;
             byte[] tmp = new byte[1];
             byte[] periodi = new byte[8];
-            if (PortaSeriale == byte.MaxValue) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             ris = read_d_d(ref tmp, 1, mappaRam.eep_n_squilli, 1, byte.MaxValue, 0, PortaSeriale, 0);
             // Both first reads run before either result is checked. The later reads run only when

@@ -35,7 +35,7 @@ namespace Centrale5
 
             // A port value of 255 means no port is open. The method returns false before touching
             // the progress bar or the panel.
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
             else
             {
@@ -182,7 +182,7 @@ namespace Centrale5
             byte[] descrizione = new byte[50];
             byte[] opzioniEventi = new byte[4];
             byte[] testConnessione = new byte[106];
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
             else
             {
@@ -362,7 +362,7 @@ namespace Centrale5
             byte[] opzioniEventi = new byte[4];
             byte[] testConnessione = new byte[106];
             byte[] cloud = new byte[1];
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
             else
             {
@@ -539,7 +539,7 @@ namespace Centrale5
         {
             byte ret = 255;
             byte[] opzioni = new byte[3];
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
             else
             {

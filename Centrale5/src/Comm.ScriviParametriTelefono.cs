@@ -24,7 +24,7 @@ namespace Centrale5
             byte[] SensibSquillo = new byte[1];
             byte[] RitMancLinea = new byte[1];
             //********************************************************
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             //********************************************************
 
             pb1.Visible = true;
@@ -111,7 +111,7 @@ namespace Centrale5
             byte[] SensibSquillo = new byte[1];
             byte[] RitMancLinea = new byte[1];
             //********************************************************
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             //********************************************************
 
             pb1.Visible = true;
@@ -194,7 +194,7 @@ namespace Centrale5
             byte[] SensibSquillo = new byte[1];
             byte[] RitMancLinea = new byte[1];
             //********************************************************
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             //********************************************************
 
             pb1.Visible = true;
@@ -332,7 +332,7 @@ namespace Centrale5
             byte risp = 255;
             byte[] sequenza = new byte[3];
             //********************************************************
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             //********************************************************
 
             pb1.Visible = true;
@@ -376,7 +376,7 @@ namespace Centrale5
             byte risp = 255;
             byte[] sequenza = new byte[5];
             //********************************************************
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             //********************************************************
 
             pb1.Visible = true;
@@ -420,7 +420,7 @@ namespace Centrale5
             byte risp = 255;
             byte[] sequenza = new byte[3];
             //********************************************************
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             //********************************************************
 
             pb1.Visible = true;
@@ -461,7 +461,7 @@ namespace Centrale5
             byte risp = 255;
             byte[] sequenza = new byte[1];
             //********************************************************
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             //********************************************************
 
             pb1.Visible = true;
@@ -516,7 +516,7 @@ namespace Centrale5
             byte[] t_superv_iv = new byte[1];       //t_superv_invia_radio
 
             //********************************************************
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             pb1.Visible = true;
             pb1.Minimum = 0;
@@ -662,7 +662,7 @@ namespace Centrale5
             byte[] ritardo_bassa = new byte[1];     //array dati ritardo batteria bassa
             byte[] guasti_non_pronto = new byte[2]; //array dati AM guasti non pronto
             //********************************************************
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             //********************************************************
             pb1.Visible = true;
             pb1.Minimum = 0;

@@ -34,7 +34,7 @@ namespace Centrale5
             r = 255;
             // A PortaSeriale of 255 is treated as having no port, so the method returns false
             // without touching the progress bar.
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return fun_ret;
             // The value 65535 selects a full rewrite. Any other value is used directly as the
             // index of a single record.
@@ -213,7 +213,7 @@ namespace Centrale5
             i = 255;
             j = 255;
             var s = new ASCIIEncoding();
-            if (PortaSeriale == 255)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return fun_ret;
             if (quale == 65535)
             {

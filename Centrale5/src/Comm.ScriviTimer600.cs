@@ -25,7 +25,7 @@ namespace Centrale5
 
             int i = 0;
 
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
 			if (quale == 0xffff)
 			{
@@ -202,7 +202,7 @@ namespace Centrale5
             // false result. If it happens while unpacking, _ram may already be partly overwritten.
             try
             {
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             pb1.Visible = true;
             pb1.Minimum = 0;
@@ -252,7 +252,7 @@ namespace Centrale5
 
             // The port check comes before the progress bar is shown, so nothing is left visible
             // when there is no port.
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
 
             pb1.Visible = true;
             pb1.Minimum = 0;

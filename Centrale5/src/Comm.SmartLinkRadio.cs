@@ -28,7 +28,7 @@ namespace Centrale5
             byte Nak = 255;
             // A port value of 255 means no serial port is open; nothing is sent and the call
             // reports failure.
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             // The buffer is always the full field size, so a string shorter than the field leaves
             // the remaining bytes at zero.
             byte[] arr = new byte[mappaRam.MAX_EEP_SL_APN_NAME];
@@ -106,7 +106,7 @@ namespace Centrale5
         public bool ScriviSmartLink(ref general.Tag_RAM_Globale _ram, int quale,ref ToolStripProgressBar pb1)
         {
             byte Nak = 255;
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             int num = 0;
             // Volume block layout: byte 0 balance, byte 1 input, byte 2 output.
             byte[] arr = new byte[mappaRam.MAX_NUM_VOLUME];
@@ -344,7 +344,7 @@ namespace Centrale5
             byte Nak = 255;
             byte[] tem = new byte[6];
 
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             Nak = read_d_d(ref tem, 6, mappaRam.eep_options, 6, 255, 0, PortaSeriale, 0);
             if (Nak == 0)
             {
@@ -707,7 +707,7 @@ namespace Centrale5
         {
             byte Nak = 255;
             byte[] arr = new byte[2];
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             Nak = read_d_d(ref arr, 2, mappaRam.eep_wls_pgm_data + 2 * quale, 2, 255, 0, PortaSeriale, 0);
             if (Nak == 0)
             {
@@ -731,7 +731,7 @@ namespace Centrale5
         {
             byte Nak = 255;
 
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             byte[] arr = new byte[general.MAX_NUM_SIRENE];
             Nak = read_d_d(ref arr, general.MAX_NUM_SIRENE, mappaRam.eep_wls_sirens, general.MAX_NUM_SIRENE, 255, 0, PortaSeriale, 0);
             if (Nak == 0)
@@ -756,7 +756,7 @@ namespace Centrale5
         {
             byte Nak = 255;
 
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             byte[] arr = new byte[general.MAX_NUM_TASTIERE];
             Nak = read_d_d(ref arr, general.MAX_NUM_TASTIERE, mappaRam.eep_wls_tastiere, general.MAX_NUM_TASTIERE, 255, 0, PortaSeriale, 0);
             if (Nak == 0)
@@ -780,7 +780,7 @@ namespace Centrale5
         public bool ScriviWLSDevice_SIRENE(ref general.Tag_RAM_Globale _ram)
         {
             byte Nak = 255;
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             byte[] arr = new byte[general.MAX_NUM_SIRENE];
             for (byte i = 0; i < general.MAX_NUM_SIRENE; i++)
             {
@@ -803,7 +803,7 @@ namespace Centrale5
         public bool ScriviWLSDevice_TASTIERE(ref general.Tag_RAM_Globale _ram)
         {
             byte Nak = 255;
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             byte[] arr = new byte[general.MAX_NUM_TASTIERE];
             for (byte i = 0; i < general.MAX_NUM_TASTIERE; i++)
             {
@@ -825,7 +825,7 @@ namespace Centrale5
         public bool ReadWlsPgmData(ref general.Tag_RAM_Globale _ram, int quale, ref ToolStripProgressBar pb1)
         {
             byte Nak = 255;
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             // When quale is 65535, the data for all logical terminals is read in one block. Any
             // other value reads only that terminal's 2 bytes.
             if (quale == 65535)
@@ -886,7 +886,7 @@ namespace Centrale5
         {
             byte Nak = 255;
 
-            if (PortaSeriale == 255) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             // When quale is 65535, the data for all terminals is written. The progress bar only
             // counts two steps, because the write is a single transfer.
             if (quale == 65535)
@@ -901,7 +901,7 @@ namespace Centrale5
                     arr[i * 2] = _ram.wls_pgm_data[i].sensitivity;
                     arr[(i * 2) + 1] = _ram.wls_pgm_data[i].type_amp;
                 }
-                if (PortaSeriale == 255) return false;
+                if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
                 Nak = write_d_d(arr, mappaRam.MAX_NUM_WLS_PGM_DATA, mappaRam.eep_wls_pgm_data, mappaRam.MAX_NUM_WLS_PGM_DATA, 255, 0, PortaSeriale, 0);
 
                 pb1.Value = 2;
@@ -919,7 +919,7 @@ namespace Centrale5
             else
             {
                 byte[] tempArr = new byte[2];
-                if (PortaSeriale == 255) return false;
+                if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
                 pb1.Visible = true;
                 pb1.Minimum = 0;
                 pb1.Maximum = 2;
@@ -927,7 +927,7 @@ namespace Centrale5
                 tempArr[0] = _ram.wls_pgm_data[quale].sensitivity;
                 tempArr[1] = _ram.wls_pgm_data[quale].type_amp;
                 pb1.Value = 1;
-                if (PortaSeriale == 255) return false;
+                if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
                 // Only this terminal's 2 bytes are sent, so the data of the other terminals on the
                 // panel stays as it is.
                 Nak = write_d_d(tempArr, 2, mappaRam.eep_wls_pgm_data + 2 * quale, 2, 255, 0, PortaSeriale, 0);

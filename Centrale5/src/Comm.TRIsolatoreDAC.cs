@@ -29,7 +29,7 @@ namespace Centrale5
 
 			// A port value of 255 means no serial port is selected, so the method returns false
 			// without touching StatoIsolatore.
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 			{
 				return false;
 			}
@@ -128,7 +128,7 @@ namespace Centrale5
 			bool res;
 			int n = 0;
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 			{ return false; }
 
 			try
@@ -256,7 +256,7 @@ namespace Centrale5
 			uint FaultFlags;
 			ushort status_reg;
 
-			if (PortaSeriale == 255)
+			if (PortaSeriale == PORTA_SERIALE_NULLA)
 			{ return false; }
 
 			try

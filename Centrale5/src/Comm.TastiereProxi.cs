@@ -28,7 +28,7 @@ namespace Centrale5
 
             // Se la seriale non è stata aperta esci
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // 0xFFFF is the "all icons" selector; every other value is taken as an icon index and
@@ -110,7 +110,7 @@ namespace Centrale5
         {
             byte Errore = 0xFF;
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             if (quale == 0xFFFF)
@@ -186,7 +186,7 @@ namespace Centrale5
             byte[] attivati = new byte[mappaRam.MAX_NUM_STRUCT_TASTIERE_ATTIVATI];
 
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // Lettura Scomparsi
@@ -233,7 +233,7 @@ namespace Centrale5
             byte[] configurate = new byte[mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI];
 
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // Lettura Configurati
@@ -268,7 +268,7 @@ namespace Centrale5
             byte[] configurato = new byte[1];
 
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // Lettura Configurati
@@ -306,7 +306,7 @@ namespace Centrale5
             byte[] configurate = new byte[mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI];
 
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // Lettura Configurati
@@ -334,7 +334,7 @@ namespace Centrale5
             byte scom_tastRet = 0xFF;
 
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // Salvataggio tastiere configurate in EEPROM
@@ -368,7 +368,7 @@ namespace Centrale5
             byte scom_tastRet = 0xFF;
 
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // 0xFFFF selects the whole mask; any other value is a keypad index and must be below
@@ -456,7 +456,7 @@ namespace Centrale5
         {
             byte Errore = 0xFF;
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             if (quale == 0xFFFF)
@@ -565,7 +565,7 @@ namespace Centrale5
         {
             byte Errore = 0xFF;
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             if (quale == 0xFFFF)
@@ -665,7 +665,7 @@ namespace Centrale5
             byte[] Prov = new byte[8];
 
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // Lettura Scomparsi
@@ -716,7 +716,7 @@ namespace Centrale5
             byte[] Prov = new byte[8];
 
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             // Lettura Configurati
@@ -756,7 +756,7 @@ namespace Centrale5
             byte scom_tastRet = 0xFF;
 
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             if (quale == 0xFFFF)
@@ -855,7 +855,7 @@ namespace Centrale5
         {
             byte Errore = 0xFF;
             // Se la seriale non è stata aperta esci
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
             if (quale == 0xFFFF)

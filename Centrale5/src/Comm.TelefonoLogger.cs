@@ -50,7 +50,7 @@ namespace Centrale5
             personalSettings _p = new personalSettings();
             byte Errore = 0xFF, Errore1 = 0xFF, Errore2 = 0xFF;
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
 
@@ -361,7 +361,7 @@ namespace Centrale5
             pb1.Maximum = 3;
             pb1.Value = 1;
 
-            if (PortaSeriale == 0xFF)
+            if (PortaSeriale == PORTA_SERIALE_NULLA)
                 return false;
 
 
@@ -438,7 +438,7 @@ namespace Centrale5
             arrayArrivoLocale = new byte[mappaRam.MAX_NUM_STRUCT_LOGGER];
             pb1.Value = 2;
 
-            if (PortaSeriale == 0xFF) return false;
+            if (PortaSeriale == PORTA_SERIALE_NULLA) return false;
             Errore = read_d_d(ref arrayArrivoLocale, mappaRam.MAX_NUM_STRUCT_LOGGER, mappaRam.eep_logger_ev, mappaRam.MAX_NUM_STRUCT_LOGGER, 0xFF, 0x00, PortaSeriale, 0x00);
 
             // Every entry is marked with type 0xFF before decoding, so slots that the branches

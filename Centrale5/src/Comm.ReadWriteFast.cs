@@ -811,8 +811,7 @@ namespace Centrale5 {
         bool TestCLOUD() {
             // This always reports the cloud as reachable, so the read path never takes the iret =
             // 1 branch.
-            bool bTest = true;
-            return bTest;
+            return true;
         }
         //verifica il PING
         bool TestPING(string IPAddress) {

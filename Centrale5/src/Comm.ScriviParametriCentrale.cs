@@ -137,15 +137,13 @@ namespace Centrale5
                 // been attempted whatever the earlier ones returned. The method returns true only
                 // when all ten codes are 0.
                 if (retOpzioni == 0 & retBaud == 0 & retRitardoRete == 0 & retPeriodicita == 0 & retVolume == 0 & retGuadagno == 0 & retSupervisione == 0 & retBatteria == 0 & retGuasti == 0 & retDescrizione == 0)
-                { bool result = true;
-                    return result; }
+                { return true; }
                 else
                 {
                     // The error message carries only the options result code, even when another
                     // step is the one that failed.
                     MessaggioErrore("{0x0155}", retOpzioni, 1);
-                    bool result = false;
-                    return result;
+                    return false;
                 }
             }
         }
@@ -318,13 +316,11 @@ namespace Centrale5
                 // All twelve codes must be 0. Every write has been attempted by this point,
                 // whatever the earlier ones returned.
                 if (retOpzioni == 0 & retBaud == 0 & retRitardoRete == 0 & retPeriodicita == 0 & retVolume == 0 & retGuadagno == 0 & retSupervisione == 0 & retBatteria == 0 & retGuasti == 0 & retDescrizione == 0 & retOpzioniEventi == 0 & retTestConnessione == 0)
-                { bool result = true;
-                    return result; }
+                { return true; }
                 else
                 {
                     MessaggioErrore("{0x0155}", retOpzioni, 1);
-                    bool result = false;
-                    return result;
+                    return false;
                 }
             }
         }
@@ -484,13 +480,11 @@ namespace Centrale5
                 pb1.Visible = false;
                 // Thirteen result codes must all be 0 for success.
                 if (retOpzioni == 0 & retBaud == 0 & retRitardoRete == 0 & retPeriodicita == 0 & retVolume == 0 & retGuadagno == 0 & retSupervisione == 0 & retBatteria == 0 & retGuasti == 0 & retDescrizione == 0 & retOpzioniEventi == 0 & retTestConnessione == 0 & retCloud == 0)
-                { bool result = true;
-                    return result; }
+                { return true; }
                 else
                 {
                     MessaggioErrore("{0x0155}", retOpzioni, 1);
-                    bool result = false;
-                    return result;
+                    return false;
                 }
             }
         }

@@ -334,7 +334,7 @@ namespace Centrale7
 			ultraGrid1.DisplayLayout.Bands["RIGHE"].Columns["_USCITA_OFF"].Style = ColumnStyle.DropDownList;
 
 			// Only _USCITA_ON is given a fixed width of 50 here.
-			ultraGrid1.DisplayLayout.Bands["RIGHE"].Columns["_USCITA_ON"].Width = (int)50;
+			ultraGrid1.DisplayLayout.Bands["RIGHE"].Columns["_USCITA_ON"].Width = 50;
 			ultraGrid1.DisplayLayout.Bands[0].Columns["_USCITA_OFF"].ValueList = GetUscite();
 			
 			// These three message columns are drop-down lists. Their lists are set per cell in the
@@ -347,11 +347,11 @@ namespace Centrale7
 			
 			
 			// The description is limited to 16 characters.
-			ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].MaxLength = (int)16;
+			ultraGrid1.DisplayLayout.Bands[0].Columns["_DESCRIZIONE"].MaxLength = 16;
 			// The event code columns accept at most two characters, which is two hex digits, 0 to
 			// FF.
-			ultraGrid1.DisplayLayout.Bands[0].Columns["_COD_EV_ON"].MaxLength = (int)2;
-			ultraGrid1.DisplayLayout.Bands[0].Columns["_COD_EV_OFF"].MaxLength = (int)2;
+			ultraGrid1.DisplayLayout.Bands[0].Columns["_COD_EV_ON"].MaxLength = 2;
+			ultraGrid1.DisplayLayout.Bands[0].Columns["_COD_EV_OFF"].MaxLength = 2;
 
 			// ri-dimensiona le colonne in modo da vederle tutte
 			RidimensionaColonneEventi20();

@@ -99,7 +99,7 @@ namespace Centrale7
         DeterminaLUBound1(_dettaglio, ref lowBound1, ref upBound1);
         // upBound is exclusive, so an event whose index equals upBound is never listed. When
         // lowBound equals upBound, the grid ends up with columns and no rows.
-        for (i = (short)lowBound; i < upBound; i++)
+        for (i = lowBound; i < upBound; i++)
         {
           // Only indices that pass isZona produce a row. Skipped indices leave no empty row, so a
           // grid row position does not equal i.

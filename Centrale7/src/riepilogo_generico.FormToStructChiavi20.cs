@@ -124,7 +124,7 @@ namespace Centrale7
 				// User_Key_Enable packs eight keys per byte, with key b at byte b/8 and bit b%8.
 				// For example, key 13 goes to byte 1, bit 5. This runs after the switch so it uses
 				// this row's flag.
-				_ram.User_Key_Enable[(int) (b / 8)] = general.SetBit(_ram.User_Key_Enable[(int) (b / 8)], Convert.ToByte(b % 8), flag);
+				_ram.User_Key_Enable[b / 8] = general.SetBit(_ram.User_Key_Enable[b / 8], Convert.ToByte(b % 8), flag);
 			}
 		}
 

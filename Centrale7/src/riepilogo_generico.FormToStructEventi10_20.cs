@@ -66,12 +66,12 @@ namespace Centrale7
                 this._ram.eventi[lowerbound1 + progressivo].uscita_off = Convert.ToByte(this.ultraGrid1.Rows[i].Cells[22].Value);
                 // This bit shares numtelOff_loggable with the number bits, so it must stay after
                 // the reset at the top of the loop.
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[26].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[26].Value));
                 // mess_att_rip_auto is never cleared here. A bit not set by these three calls or
                 // by the decoders keeps whatever value it already had.
-                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto = myLib.general.SetBit(this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, (byte)general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[27].Value));
-                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto = myLib.general.SetBit(this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, (byte)general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[28].Value));
-                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto = myLib.general.SetBit(this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, (byte)general.EVENTO_COMBINATORE_AUTOMATICO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[29].Value));
+                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto = myLib.general.SetBit(this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[27].Value));
+                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto = myLib.general.SetBit(this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[28].Value));
+                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto = myLib.general.SetBit(this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, general.EVENTO_COMBINATORE_AUTOMATICO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[29].Value));
                 // The decoders receive mess_att_rip_auto by ref and may change it. Running them
                 // after the three SetBit calls keeps their changes from being overwritten.
                 this._ram.eventi[lowerbound1 + progressivo].messaggio_tipo = this.DecodificaMessaggioTipo(Convert.ToInt32(this.ultraGrid1.Rows[i].Cells[23].Value), ref this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto);
@@ -106,11 +106,11 @@ namespace Centrale7
                 // These option bits live in numtelOff_loggable beside the bits from cells 11 to
                 // 20, at positions given by the general constants. They run last, so they win over
                 // any earlier write to the same positions.
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_OPT_LOGGABLE_ON, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x21].Value));
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_OPT_LOGGABLE_OFF, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x22].Value));
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_OPT_EVENTO_PERIODICO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x23].Value));
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_OPT_SILENZIOSO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x24].Value));
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_OPT_RESET_CODA_TELEFONICA, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x25].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_ON, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x21].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_OFF, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x22].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x23].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_OPT_SILENZIOSO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x24].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16(this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_OPT_RESET_CODA_TELEFONICA, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x25].Value));
             }
         }
 
@@ -157,12 +157,12 @@ namespace Centrale7
                 this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, 9, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[20].Value));
                 this._ram.eventi[lowerbound1 + progressivo].uscita_on = Convert.ToByte(this.ultraGrid1.Rows[i].Cells[0x15].Value);
                 this._ram.eventi[lowerbound1 + progressivo].uscita_off = Convert.ToByte(this.ultraGrid1.Rows[i].Cells[0x16].Value);
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x1a].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x1a].Value));
                 // Bits of mess_att_rip_auto not touched here or by the decoders carry over
                 // unchanged from before.
-                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto  = myLib.general.SetBit( this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, (byte)general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x1b].Value));
-                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto  = myLib.general.SetBit( this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, (byte)general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x1c].Value));
-                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto  = myLib.general.SetBit( this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, (byte)general.EVENTO_COMBINATORE_AUTOMATICO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x1d].Value));
+                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto  = myLib.general.SetBit( this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x1b].Value));
+                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto  = myLib.general.SetBit( this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x1c].Value));
+                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto  = myLib.general.SetBit( this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, general.EVENTO_COMBINATORE_AUTOMATICO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x1d].Value));
                 // The ref argument lets each decoder rewrite mess_att_rip_auto after the SetBit
                 // calls above.
                 this._ram.eventi[lowerbound1 + progressivo].messaggio_tipo = this.DecodificaMessaggioTipo( Convert.ToInt32(this.ultraGrid1.Rows[i].Cells[0x17].Value), ref this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto);
@@ -190,14 +190,14 @@ namespace Centrale7
                         this._ram.eventi[lowerbound1 + progressivo].event_code_rip = Convert.ToByte(myLib.general.ConvertAny2Any(this.ultraGrid1.Rows[i].Cells[0x20].Text, 0x10, 10));
                     }
                 }
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_OPT_LOGGABLE_ON, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x21].Value));
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_OPT_LOGGABLE_OFF, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x22].Value));
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_OPT_EVENTO_PERIODICO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x23].Value));
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_OPT_SILENZIOSO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x24].Value));
-                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, (byte)general.EVENTO_OPT_RESET_CODA_TELEFONICA, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x25].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_ON, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x21].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_OFF, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x22].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x23].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_OPT_SILENZIOSO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x24].Value));
+                this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable = myLib.general.SetBit16( this._ram.eventi[lowerbound1 + progressivo].numtelOff_loggable, general.EVENTO_OPT_RESET_CODA_TELEFONICA, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x25].Value));
                 // This write comes after the decoders, so the priority bit always follows cell 39
                 // even if a decoder changed it.
-                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto = myLib.general.SetBit( this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, (byte)general.EVENTO_PRIORITARIO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x27].Value));
+                this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto = myLib.general.SetBit( this._ram.eventi[lowerbound1 + progressivo].mess_att_rip_auto, general.EVENTO_PRIORITARIO, Convert.ToBoolean(this.ultraGrid1.Rows[i].Cells[0x27].Value));
             }
         }
     }

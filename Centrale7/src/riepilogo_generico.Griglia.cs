@@ -270,10 +270,10 @@ namespace Centrale7
                    _Cliente.Firmware.Substring(0, 3) == "5.1" || _Cliente.Firmware.Substring(0, 3) == "6.0")
                 {
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "on")
-                        _ram.evento4[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtel_on.num = myLib.general.SetBit16(_ram.evento4[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtel_on.num, Convert.ToByte(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[4].Value), false);
+                        _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtel_on.num = myLib.general.SetBit16(_ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtel_on.num, Convert.ToByte(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[4].Value), false);
 
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "off")
-                        _ram.evento4[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtel_off.num = myLib.general.SetBit16(_ram.evento4[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtel_off.num, Convert.ToByte(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[4].Value), false);
+                        _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtel_off.num = myLib.general.SetBit16(_ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtel_off.num, Convert.ToByte(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[4].Value), false);
 
                     // The panel is rebuilt from RAM, so it must run after the bit is cleared, or
                     // the removed link would still show.
@@ -282,10 +282,10 @@ namespace Centrale7
                 else 
                 {
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "on")
-                        _ram.eventi[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtelOn_classCode = myLib.general.SetBit16(_ram.eventi[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtelOn_classCode, Convert.ToByte(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[4].Value), false);
+                        _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtelOn_classCode = myLib.general.SetBit16(_ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtelOn_classCode, Convert.ToByte(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[4].Value), false);
 
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "off")
-                        _ram.eventi[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtelOff_loggable = myLib.general.SetBit16(_ram.eventi[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtelOff_loggable, Convert.ToByte(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[4].Value), false);
+                        _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtelOff_loggable = myLib.general.SetBit16(_ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].numtelOff_loggable, Convert.ToByte(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[4].Value), false);
 
                     ImpostaPannelloListaEventiTelefono(Convert.ToByte(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[4].Value));
                 }
@@ -303,7 +303,7 @@ namespace Centrale7
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "on")
                     {
                         // A zero primary output means the event drives no output.
-                        _ram.evento4[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].uscita_on = 0;
+                        _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].uscita_on = 0;
                     }
 
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "on_altra")
@@ -320,12 +320,12 @@ namespace Centrale7
                             }
                         }
 
-                        _ram.evento4[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_on = myLib.general.SetBit16(_ram.evento4[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_on, out_listaON , false);
+                        _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_on = myLib.general.SetBit16(_ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_on, out_listaON , false);
                     }
 
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "off")
                     {
-                        _ram.evento4[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].uscita_off = 0;
+                        _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].uscita_off = 0;
                     }
 
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "off_altra")
@@ -339,31 +339,31 @@ namespace Centrale7
                             }
                         }
 
-                       _ram.evento4[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_off = myLib.general.SetBit(_ram.evento4[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_off, out_listaOFF, false);
+                       _ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_off = myLib.general.SetBit(_ram.evento4[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_off, out_listaOFF, false);
                     }
                 }
                 else
                 {
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "on")
                     {
-                        _ram.eventi[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].uscita_on = 0;
+                        _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].uscita_on = 0;
                     }
 
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "on_altra")
                     {
                         // On older firmware, added outputs are a single value rather than a mask,
                         // so the whole field is reset.
-                        _ram.eventi[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_on = 0;
+                        _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_on = 0;
                     }
 
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "off")
                     {
-                        _ram.eventi[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].uscita_off = 0;
+                        _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].uscita_off = 0;
                     }
 
                     if (GridListaOggetti.Rows[e.Cell.Row.Index].Cells[5].Value.ToString() == "off_altra")
                     {
-                        _ram.eventi[(short)Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_off = 0;
+                        _ram.eventi[Convert.ToInt16(GridListaOggetti.Rows[e.Cell.Row.Index].Cells[3].Value)].output_added_off = 0;
                     }
                 }
                 // Refresh using the row's original event index and output id, read before the grid

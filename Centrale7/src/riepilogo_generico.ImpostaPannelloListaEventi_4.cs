@@ -164,7 +164,7 @@ namespace Centrale7
                                 // The slot index stored here is the evento4 position (j + lKey),
                                 // not iram. The hidden columns therefore point straight at the
                                 // record to edit.
-                                ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 102, true), DescrizioneRiga, "", (int)(j + lKey), IDUscita, "on", "uscita", pannello, riga });
+                                ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 102, true), DescrizioneRiga, "", j + lKey, IDUscita, "on", "uscita", pannello, riga });
                             }
                             else
                             {
@@ -174,7 +174,7 @@ namespace Centrale7
 
                                     DescrizioneRiga = DescrizioneEvento + " - " + this.CodificaDescrizioneEventi(ievent, j);
 
-                                    ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 102, true), DescrizioneRiga, "", (int)(j + lKey), IDUscita, "on_altra", "uscita", pannello, riga });
+                                    ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 102, true), DescrizioneRiga, "", j + lKey, IDUscita, "on_altra", "uscita", pannello, riga });
                                 }
                             }
 
@@ -196,7 +196,7 @@ namespace Centrale7
 
                                         // The slot index points at the doubled-zone record, not
                                         // the base zone.
-                                        ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 102, true), DescrizioneRiga, "", (int)(j + lKey + general.MAX_NUM_ZONE), IDUscita, "on", "uscita", pannello, riga });
+                                        ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 102, true), DescrizioneRiga, "", j + lKey + general.MAX_NUM_ZONE, IDUscita, "on", "uscita", pannello, riga });
                                     }
                                     else
                                     {
@@ -206,7 +206,7 @@ namespace Centrale7
 
                                             DescrizioneRiga = DescrizioneEvento + " - " + this.CodificaDescrizioneEventi(ievent, j + general.MAX_NUM_ZONE_DOUBLING);
 
-                                            ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 102, true), DescrizioneRiga, "", (int)(j + lKey + general.MAX_NUM_ZONE), IDUscita, "on_altra", "uscita", pannello, riga });
+                                            ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 102, true), DescrizioneRiga, "", j + lKey + general.MAX_NUM_ZONE, IDUscita, "on_altra", "uscita", pannello, riga });
                                         }
                                     }
                                 }
@@ -218,7 +218,7 @@ namespace Centrale7
 
                                 DescrizioneRiga = DescrizioneEvento + " - " + this.CodificaDescrizioneEventi(ievent, j);
 
-                                ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), DescrizioneRiga, "", (int)(j + lKey), IDUscita, "off", "uscita", pannello, riga });
+                                ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), DescrizioneRiga, "", j + lKey, IDUscita, "off", "uscita", pannello, riga });
                             }
                             else
                             {
@@ -228,7 +228,7 @@ namespace Centrale7
 
                                     DescrizioneRiga = DescrizioneEvento + " - " + this.CodificaDescrizioneEventi(ievent, j);
 
-                                    ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), DescrizioneRiga, "", (int)(j + lKey), IDUscita, "off_altra", "uscita", pannello, riga });
+                                    ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), DescrizioneRiga, "", j + lKey, IDUscita, "off_altra", "uscita", pannello, riga });
                                 }
                             }
 
@@ -242,7 +242,7 @@ namespace Centrale7
 
                                         DescrizioneRiga = DescrizioneEvento + " - " + this.CodificaDescrizioneEventi(ievent, j + general.MAX_NUM_ZONE_DOUBLING);
 
-                                        ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), DescrizioneRiga, "", (int)(j + lKey + general.MAX_NUM_ZONE), IDUscita, "off", "uscita", pannello, riga });
+                                        ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), DescrizioneRiga, "", j + lKey + general.MAX_NUM_ZONE, IDUscita, "off", "uscita", pannello, riga });
                                     }
                                     else
                                     {
@@ -252,7 +252,7 @@ namespace Centrale7
 
                                             DescrizioneRiga = DescrizioneEvento + " - " + this.CodificaDescrizioneEventi(ievent, j + general.MAX_NUM_ZONE_DOUBLING);
 
-                                            ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), DescrizioneRiga, "", (int)(j + lKey + general.MAX_NUM_ZONE), IDUscita, "off_altra", "uscita", pannello, riga });
+                                            ultraDataSource2.Rows.Add(new object[] { StringheFunct.CercaStringa(9395, _datiglob.StringheGlobali, 103, true), DescrizioneRiga, "", j + lKey + general.MAX_NUM_ZONE, IDUscita, "off_altra", "uscita", pannello, riga });
                                         }
                                     }
                                 }

@@ -294,7 +294,7 @@ namespace Centrale7
 
                     // Called only after every selected message is copied, so the rows show the new
                     // buffer.
-                    CaricaRigheMessaggi((byte)_pagina);
+                    CaricaRigheMessaggi(_pagina);
                 }
                 else
                 {

@@ -168,7 +168,7 @@ namespace Centrale7
                             else
                                 _ram.MessaggiVocali.messaggi[IDMsg - 1].TipoCodifica = (byte)1;
                             // ricodifico file
-                            esegui_speech(_ram.MessaggiVocali.buffmsg, (int)general.SIZE_DATA_FLASH, IDMsg - 1, _datiglob.path_msg, fileName);
+                            esegui_speech(_ram.MessaggiVocali.buffmsg, general.SIZE_DATA_FLASH, IDMsg - 1, _datiglob.path_msg, fileName);
                         }
                         Application.DoEvents();
                         return true;
@@ -354,7 +354,7 @@ namespace Centrale7
                     {
                         // Column 2 holds a message number that starts at 1, while the buffer
                         // routine expects an index that starts at 0.
-                        clean_selected_messages(_ram.MessaggiVocali.buffmsg, (int)general.SIZE_DATA_FLASH, Convert.ToInt32(row.Cells[2].Value) - 1);
+                        clean_selected_messages(_ram.MessaggiVocali.buffmsg, general.SIZE_DATA_FLASH, Convert.ToInt32(row.Cells[2].Value) - 1);
                         _pb.Value++;
                         _pb.Refresh();
                     }

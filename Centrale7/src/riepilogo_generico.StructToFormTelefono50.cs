@@ -125,7 +125,7 @@ namespace Centrale7
             #endregion
             // The low 7 bits hold the delay value (0-127); bit 7 selects the unit shown in the
             // combo. E.g. 0x85 gives 5 with unit index 1, 0x05 gives 5 with unit index 0.
-            nudRitManLineaTel.Value = ((byte)_ram.Centrale.ritardo_tel_OFF & 0x7F);
+            nudRitManLineaTel.Value = (_ram.Centrale.ritardo_tel_OFF & 0x7F);
             // Reset to the first unit before testing bit 7, so a value without bit 7 never keeps a
             // unit left over from an earlier load.
             cmbUdmRitManLineaTel.SelectedIndex = 0;

@@ -294,7 +294,7 @@ namespace Centrale7
                         // zero-based.
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -317,7 +317,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -340,7 +340,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -366,7 +366,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -391,7 +391,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -415,7 +415,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -438,7 +438,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -461,7 +461,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -484,7 +484,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -507,7 +507,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -530,7 +530,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -553,7 +553,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -576,7 +576,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -601,7 +601,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -625,7 +625,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -650,7 +650,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica
@@ -674,7 +674,7 @@ namespace Centrale7
 
                         this.ultraDataSource1.Rows.Add(
                             (i + ordin + 1),                                        // Passiamo numero messaggio
-                            (bool)false,                                            // Informa se può essere modificato
+                            false,                                            // Informa se può essere modificato
                             (i + ordin + 1),                                        // Passiamo indice messaggio
                             _ram.MessaggiVocali.messaggi[i + ordin].Descrizione,    // Passiamo Descrizione
                             _ram.MessaggiVocali.messaggi[i + ordin].TipoCodifica,   // Passiamo Tipo di Codifica

@@ -406,17 +406,17 @@ namespace Centrale7
                 _ram.Terminali[Dest].tempo_mono = _ram.Terminali[Sorg].tempo_mono;
             }
         }
-        private void CopiaEventiUsciteAtt(int Sorg, int Dest, int IndiceAtreUsciteAttD)
+        private void CopiaEventiUsciteAtt(int Sorg, int Dest, int IndiceAltreUsciteAttD)
         {
             string ListaOld = "";
             // trova gruppo di eventi di Sorg
-            CercaListaEventiUscitaAtt(Sorg, Dest, ref ListaOld, IndiceAtreUsciteAttD);
+            CercaListaEventiUscitaAtt(Sorg, Dest, ref ListaOld, IndiceAltreUsciteAttD);
         }
-        private void CopiaEventiUsciteRip(int Sorg, int Dest, int IndiceAtreUsciteRipD)
+        private void CopiaEventiUsciteRip(int Sorg, int Dest, int IndiceAltreUsciteRipD)
         {
             string ListaOld = "";
             // trova gruppo di eventi di Sorg
-            CercaListaEventiUscitaRip(Sorg, Dest, ref ListaOld, IndiceAtreUsciteRipD);
+            CercaListaEventiUscitaRip(Sorg, Dest, ref ListaOld, IndiceAltreUsciteRipD);
         }
         /// <summary>
         /// Merges the source phone's activation mask into the destination, bit by bit. Existing
@@ -473,13 +473,13 @@ namespace Centrale7
         {
             CopiaUscite(Convert.ToInt32(Sorg), Convert.ToInt32(Dest));
         }
-        private void DoCopyEventiUsciteAtt(string Sorg, string Dest, int IndiceAtreUsciteAttD)
+        private void DoCopyEventiUsciteAtt(string Sorg, string Dest, int IndiceAltreUsciteAttD)
         {
-            CopiaEventiUsciteAtt(Convert.ToInt32(Sorg), Convert.ToInt32(Dest), IndiceAtreUsciteAttD);
+            CopiaEventiUsciteAtt(Convert.ToInt32(Sorg), Convert.ToInt32(Dest), IndiceAltreUsciteAttD);
         }
-        private void DoCopyEventiUsciteRip(string Sorg, string Dest, int IndiceAtreUsciteRipD)
+        private void DoCopyEventiUsciteRip(string Sorg, string Dest, int IndiceAltreUsciteRipD)
         {
-            CopiaEventiUsciteRip(Convert.ToInt32(Sorg), Convert.ToInt32(Dest), IndiceAtreUsciteRipD);
+            CopiaEventiUsciteRip(Convert.ToInt32(Sorg), Convert.ToInt32(Dest), IndiceAltreUsciteRipD);
         }
         private void DoCopyEventiTelefonoAtt(string Sorg, string Dest)
         {
@@ -522,7 +522,7 @@ namespace Centrale7
         /// ids come after all zones: with MAX_NUM_ZONE zones, -2 becomes MAX_NUM_ZONE+2.
         /// Non-negative ids shift by one, so 0 becomes 1. Only the first match is used.
         /// </summary>
-        private bool ControllaUscitaAttivazioneDestinazione(string UscitaD, ref int IndiceAtreUsciteAttD)
+        private bool ControllaUscitaAttivazioneDestinazione(string UscitaD, ref int IndiceAltreUsciteAttD)
         {
             bool trovata = false;
             // Callers skip this check while sKeyPaste is empty, because Convert.ToInt32 on an
@@ -536,7 +536,7 @@ namespace Centrale7
             {
                 if (_ram.OutAddrOn[j] == Convert.ToByte(Zona))
                 {
-                    IndiceAtreUsciteAttD = j;
+                    IndiceAltreUsciteAttD = j;
                     trovata = true;
                     break;
                 }
@@ -546,15 +546,15 @@ namespace Centrale7
         }
         private void toolStripMenuItem6_Click(object sender, EventArgs e) // incolla_usc_att
         {
-            int IndiceAtreUsciteAttD = -1;
+            int IndiceAltreUsciteAttD = -1;
 
             // The destination must already have an activation address slot. If it has none, the
             // message is shown and nothing is copied.
-            if (sKeyPaste == "" || ControllaUscitaAttivazioneDestinazione(sKeyPaste, ref IndiceAtreUsciteAttD))
+            if (sKeyPaste == "" || ControllaUscitaAttivazioneDestinazione(sKeyPaste, ref IndiceAltreUsciteAttD))
             {
                 if (sKeyCopy != "" && sKeyPaste != "" && sKeyCopy != sKeyPaste)
                 {
-                    DoCopyEventiUsciteAtt(sKeyCopy, sKeyPaste, IndiceAtreUsciteAttD);
+                    DoCopyEventiUsciteAtt(sKeyCopy, sKeyPaste, IndiceAltreUsciteAttD);
                 }
             }
             else
@@ -570,7 +570,7 @@ namespace Centrale7
         /// <summary>
         /// Restore counterpart of ControllaUscitaAttivazioneDestinazione, searching OutAddrOff.
         /// </summary>
-        private bool ControllaUscitaRipristinoDestinazione(string UscitaD, ref int IndiceAtreUsciteRipD)
+        private bool ControllaUscitaRipristinoDestinazione(string UscitaD, ref int IndiceAltreUsciteRipD)
         {
             bool trovata = false;
             int Zona = Convert.ToInt32(UscitaD);
@@ -582,7 +582,7 @@ namespace Centrale7
             {
                 if (_ram.OutAddrOff[j] == Convert.ToByte(Zona))
                 {
-                    IndiceAtreUsciteRipD = j;
+                    IndiceAltreUsciteRipD = j;
                     trovata = true;
                     break;
                 }
@@ -592,15 +592,15 @@ namespace Centrale7
         }
         private void toolStripMenuItem8_Click(object sender, EventArgs e)  // incolla_usc_rip
         {
-            int IndiceAtreUsciteRipD = -1;
+            int IndiceAltreUsciteRipD = -1;
 
             // The destination must already have a restore address slot. If it has none, the
             // message is shown and nothing is copied.
-            if (sKeyPaste == "" || ControllaUscitaRipristinoDestinazione(sKeyPaste, ref IndiceAtreUsciteRipD))
+            if (sKeyPaste == "" || ControllaUscitaRipristinoDestinazione(sKeyPaste, ref IndiceAltreUsciteRipD))
             {
                 if (sKeyCopy != "" && sKeyPaste != "" && sKeyCopy != sKeyPaste)
                 {
-                    DoCopyEventiUsciteRip(sKeyCopy, sKeyPaste, IndiceAtreUsciteRipD);
+                    DoCopyEventiUsciteRip(sKeyCopy, sKeyPaste, IndiceAltreUsciteRipD);
                 }
             }
             else

@@ -391,15 +391,15 @@ namespace Centrale7
         // The draw filter is given the same global data and RAM image used to fill the rows, so it
         // paints headers that match this layout.
         ultraGrid1.DrawFilter = new HeaderDrawEventi40(_datiglob, _ram);
-        // K2 is the grid row position, not the event index. Because of the skipped zones and the
-        // inserted second rows, the row at position K2 is not necessarily evento4[K2 + lowBound1].
-        for (int K2 = 0; K2 < ultraGrid1.Rows.Count; K2++)
+        // riga is the grid row position, not the event index. Because of the skipped zones and the
+        // inserted second rows, the row at position riga is not necessarily evento4[riga + lowBound1].
+        for (int riga = 0; riga < ultraGrid1.Rows.Count; riga++)
         {
           // The message type list and the B message list depend on the row. The A message list is
           // the same for every row.
-          ultraGrid1.Rows[K2].Cells["_MESSAGGI_TIPO"].ValueList = GetMessaggiTipiEvento(K2);
-          ultraGrid1.Rows[K2].Cells["_MESSAGGIO_0"].ValueList = GetMessaggi();
-          ultraGrid1.Rows[K2].Cells["_MESSAGGIO_1"].ValueList = GetMessaggiTipoB(K2);
+          ultraGrid1.Rows[riga].Cells["_MESSAGGI_TIPO"].ValueList = GetMessaggiTipiEvento(riga);
+          ultraGrid1.Rows[riga].Cells["_MESSAGGIO_0"].ValueList = GetMessaggi();
+          ultraGrid1.Rows[riga].Cells["_MESSAGGIO_1"].ValueList = GetMessaggiTipoB(riga);
         }
         ultraGrid1.DisplayLayout.Bands["RIGHE"].Columns["_DESCRIZIONE"].CellAppearance.BackColor = Color.LightSteelBlue;
         // The two log columns are hidden when ISGUARDALSOFTWARE is set. They are still filled with

@@ -15,16 +15,16 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
     /// </summary>
     void CreaRiepilogoZone10_20()
     {
-        // II holds the logical index read from VettoreTerminaliFisici. It is also written to the
+        // logico holds the logical index read from VettoreTerminaliFisici. It is also written to the
         // hidden _ID column, which ties each row back to its entry in Zone.
-        int II = 0;
-        // durata, nsis, sens and mis are object rather than numeric because a cell holds either a
+        int logico = 0;
+        // durata, sensibilitaZona, impulsiZona and udmDurata are object rather than numeric because a cell holds either a
         // number or the "-" placeholder. The placeholder is used when the value does not apply to
         // the zone's TapparellaInerziale result.
         object durata = 0;
-        object nsis = 0;
-        object sens = 0;
-        object mis = 0;
+        object sensibilitaZona = 0;
+        object impulsiZona = 0;
+        object udmDurata = 0;
 
         // Only the rows are cleared here. The columns each branch adds below are not removed
         // first.
@@ -80,11 +80,11 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                 // _ID must stay the last column, because it receives the last value of every row
                 // array.
                 ultraDataSource1.Band.Columns.Add("_ID");
-                II = 0;
+                logico = 0;
                 // The same placeholders are set again for every listed terminal inside the loop.
                 durata = "-";
-                nsis = "-";
-                sens = "-";
+                sensibilitaZona = "-";
+                impulsiZona = "-";
                 // Walks every physical slot from 0 to MAX_NUM_TERMINALI_FISICI - 1, so rows appear
                 // in physical slot order.
                 for (int i = 0; i <= general.MAX_NUM_TERMINALI_FISICI - 1; i++)
@@ -96,123 +96,123 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                         // The slot value is the logical index used for Terminali, Zone and
                         // Descrizioni.logici. Descrizioni.fisici is still indexed by the physical
                         // slot i.
-                        II = _ram.VettoreTerminaliFisici[i];
+                        logico = _ram.VettoreTerminaliFisici[i];
                         // Only these three terminal types produce rows; every other type is
-                        // skipped. II must be a valid index into Terminali before this test.
-                        if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
+                        // skipped. logico must be a valid index into Terminali before this test.
+                        if (_ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             // Reset for each terminal so that a number from the previous zone is
                             // not carried into this row.
                             durata = "-";
-                            nsis = "-";
-                            sens = "-";
+                            sensibilitaZona = "-";
+                            impulsiZona = "-";
                             // Only results 0, 1 and 2 from TapparellaInerziale fill sensor values.
-                            // Any other result leaves durata, nsis and sens at "-".
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 0)
+                            // Any other result leaves durata, sensibilitaZona and impulsiZona at "-".
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 0)
                             {
                                 // When TapparellaInerziale gives 0, the low seven bits of durata
-                                // are the shown value and bit 7 becomes mis, the unit flag in
+                                // are the shown value and bit 7 becomes udmDurata, the unit flag in
                                 // _UDM_DURATA_SENS. For example, durata 0x85 (133) shows 5 with
-                                // mis 1, and 0x05 shows 5 with mis 0.
-                                durata = (_ram.Zone[II].durata & 127);
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = 0;
-                                if (myLib.general.IsBitSet(_ram.Zone[II].durata, 7))
-                                    mis = 1;
+                                // udmDurata 1, and 0x05 shows 5 with udmDurata 0.
+                                durata = (_ram.Zone[logico].durata & 127);
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = 0;
+                                if (myLib.general.IsBitSet(_ram.Zone[logico].durata, 7))
+                                    udmDurata = 1;
                             }
 
                             // When the result is 1 there is no duration: _DURATA_SENS stays "-"
                             // and the unit cell shows "-".
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 1)
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 1)
                             {
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = "-";
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = "-";
                             }
 
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 2)
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 2)
                             {
                                 // When the result is 2, the whole durata byte is shown, bit 7
                                 // included, and there is no unit flag. The same 0x85 that shows 5
                                 // under result 0 shows 133 here.
-                                durata = _ram.Zone[II].durata;
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = "-";
+                                durata = _ram.Zone[logico].durata;
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = "-";
                             }
 
-                            byte touchPad;
-                            touchPad = 0;
+                            byte udmTempo;
+                            udmTempo = 0;
                             // Bit 7 of sensibilita goes to _UDM_TEMPO as 0 or 1, and its low seven
-                            // bits go to _TEMPO. For example, sensibilita 200 gives nsis 72 and
-                            // touchPad 1. touchPad is computed for every zone, so _UDM_TEMPO shows
+                            // bits go to _TEMPO. For example, sensibilita 200 gives sensibilitaZona 72 and
+                            // udmTempo 1. udmTempo is computed for every zone, so _UDM_TEMPO shows
                             // 0 or 1 even when _TEMPO shows "-".
-                            if (myLib.general.IsBitSet(_ram.Zone[II].sensibilita, 7))
-                                touchPad = 1;
+                            if (myLib.general.IsBitSet(_ram.Zone[logico].sensibilita, 7))
+                                udmTempo = 1;
                             // Values are placed by position, not by key, so this array must follow
                             // the column order added above one for one. durata goes to
-                            // _DURATA_SENS, mis to _UDM_DURATA_SENS, nsis to _TEMPO, touchPad to
-                            // _UDM_TEMPO and sens to _IMPULSI. Adding or moving a column without
+                            // _DURATA_SENS, udmDurata to _UDM_DURATA_SENS, sensibilitaZona to _TEMPO, udmTempo to
+                            // _UDM_TEMPO and impulsiZona to _IMPULSI. Adding or moving a column without
                             // moving its value here shifts every later cell of the row.
                             ultraDataSource1.Rows.Add(new object[] {
-                                _ram.Descrizioni.logici[II].descrizione,
+                                _ram.Descrizioni.logici[logico].descrizione,
                                 _ram.Descrizioni.fisici[i].descrizione,
-                                _ram.Zone[II].tipo_zona,
-                                _ram.Terminali[II].bilanciamento,
-                                _ram.Zone[II].cicli,
-                                TapparellaInerziale(_ram.Terminali[II].livelli_1),
+                                _ram.Zone[logico].tipo_zona,
+                                _ram.Terminali[logico].bilanciamento,
+                                _ram.Zone[logico].cicli,
+                                TapparellaInerziale(_ram.Terminali[logico].livelli_1),
                                 durata,
-                                mis,
-                                nsis,
-                                touchPad,
-                                sens,
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 0),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 1),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 2),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 3),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 4),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 0),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 1),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 2),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 3),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 4),
-                                II
+                                udmDurata,
+                                sensibilitaZona,
+                                udmTempo,
+                                impulsiZona,
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 0),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 1),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 2),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 3),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 4),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 0),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 1),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 2),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 3),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 4),
+                                logico
                             });
                             // A ZonaTendaliniMassa terminal carries a second zone. It is stored
                             // MAX_NUM_TERMINALI_LOGICI entries after the first in Zone and in
-                            // Descrizioni.logici, so both arrays must reach index II +
+                            // Descrizioni.logici, so both arrays must reach index logico +
                             // MAX_NUM_TERMINALI_LOGICI. Its row is added right under the first
                             // one.
-                            if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
+                            if (_ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                             {
                                 // The second zone has no balancing or sensor values of its own in
                                 // this grid, so those seven cells hold "-". Its physical
                                 // description gets a "D" suffix, and its _ID is the offset index
-                                // rather than II.
+                                // rather than logico.
                                 ultraDataSource1.Rows.Add(new object[] {
-                                    _ram.Descrizioni.logici[II + general.MAX_NUM_TERMINALI_LOGICI].descrizione,
+                                    _ram.Descrizioni.logici[logico + general.MAX_NUM_TERMINALI_LOGICI].descrizione,
                                     _ram.Descrizioni.fisici[i].descrizione + "D",
-                                    _ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona,
+                                    _ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona,
                                     "-",
-                                    _ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].cicli,
-                                    "-",
-                                    "-",
+                                    _ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].cicli,
                                     "-",
                                     "-",
                                     "-",
                                     "-",
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
-                                    II + general.MAX_NUM_TERMINALI_LOGICI
+                                    "-",
+                                    "-",
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
+                                    logico + general.MAX_NUM_TERMINALI_LOGICI
                                 });
                             }
                         }
@@ -335,100 +335,100 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                 ultraDataSource1.Band.Columns.Add("_CAMPANELLO");
                 ultraDataSource1.Band.Columns.Add("_TEST");
                 ultraDataSource1.Band.Columns.Add("_ID");
-                II = 0;
+                logico = 0;
                 durata = "-";
-                nsis = "-";
-                sens = "-";
+                sensibilitaZona = "-";
+                impulsiZona = "-";
                 for (int i = 0; i <= general.MAX_NUM_TERMINALI_FISICI - 1; i++)
                 {
                     if (_ram.VettoreTerminaliFisici[i] != byte.MaxValue)
                     {
-                        II = _ram.VettoreTerminaliFisici[i];
+                        logico = _ram.VettoreTerminaliFisici[i];
                         // Same type filter as in the model-3 branch. ZonaTendaliniMassa again adds
                         // the second row below.
-                        if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
+                        if (_ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             durata = "-";
-                            nsis = "-";
-                            sens = "-";
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 0)
+                            sensibilitaZona = "-";
+                            impulsiZona = "-";
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 0)
                             {
-                                durata = (_ram.Zone[II].durata & 127);
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = 0;
-                                if (myLib.general.IsBitSet(_ram.Zone[II].durata, 7))
-                                    mis = 1;
+                                durata = (_ram.Zone[logico].durata & 127);
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = 0;
+                                if (myLib.general.IsBitSet(_ram.Zone[logico].durata, 7))
+                                    udmDurata = 1;
                             }
 
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 1)
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 1)
                             {
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = "-";
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = "-";
                             }
 
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 2)
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 2)
                             {
-                                durata = _ram.Zone[II].durata;
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = "-";
+                                durata = _ram.Zone[logico].durata;
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = "-";
                             }
 
-                            byte touchPad;
-                            touchPad = 0;
-                            if (myLib.general.IsBitSet(_ram.Zone[II].sensibilita, 7))
-                                touchPad = 1;
+                            byte udmTempo;
+                            udmTempo = 0;
+                            if (myLib.general.IsBitSet(_ram.Zone[logico].sensibilita, 7))
+                                udmTempo = 1;
                             ultraDataSource1.Rows.Add(new object[] {
-                                _ram.Descrizioni.logici[II].descrizione,
+                                _ram.Descrizioni.logici[logico].descrizione,
                                 _ram.Descrizioni.fisici[i].descrizione,
-                                _ram.Zone[II].tipo_zona,
-                                _ram.Terminali[II].bilanciamento,
-                                _ram.Zone[II].cicli,
-                                TapparellaInerziale(_ram.Terminali[II].livelli_1),
+                                _ram.Zone[logico].tipo_zona,
+                                _ram.Terminali[logico].bilanciamento,
+                                _ram.Zone[logico].cicli,
+                                TapparellaInerziale(_ram.Terminali[logico].livelli_1),
                                 durata,
-                                mis,
-                                nsis,
-                                touchPad,
-                                sens,
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 0),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 1),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 2),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 3),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 4),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 0),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 1),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 2),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 3),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 4),
-                                II
+                                udmDurata,
+                                sensibilitaZona,
+                                udmTempo,
+                                impulsiZona,
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 0),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 1),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 2),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 3),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 4),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 0),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 1),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 2),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 3),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 4),
+                                logico
                             });
-                            if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
+                            if (_ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                             {
                                 ultraDataSource1.Rows.Add(new object[] {
-                                    _ram.Descrizioni.logici[II + general.MAX_NUM_TERMINALI_LOGICI].descrizione,
+                                    _ram.Descrizioni.logici[logico + general.MAX_NUM_TERMINALI_LOGICI].descrizione,
                                     _ram.Descrizioni.fisici[i].descrizione + "D",
-                                    _ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona,
+                                    _ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona,
                                     "-",
-                                    _ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].cicli,
-                                    "-",
-                                    "-",
+                                    _ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].cicli,
                                     "-",
                                     "-",
                                     "-",
                                     "-",
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
-                                    II + general.MAX_NUM_TERMINALI_LOGICI
+                                    "-",
+                                    "-",
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
+                                    logico + general.MAX_NUM_TERMINALI_LOGICI
                                 });
                             }
                         }
@@ -538,112 +538,112 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                 ultraDataSource1.Band.Columns.Add("_CAMPANELLO");
                 ultraDataSource1.Band.Columns.Add("_TEST");
                 ultraDataSource1.Band.Columns.Add("_ID");
-                II = 0;
+                logico = 0;
                 durata = "-";
-                nsis = "-";
-                sens = "-";
+                sensibilitaZona = "-";
+                impulsiZona = "-";
                 for (int i = 0; i <= general.MAX_NUM_TERMINALI_FISICI - 1; i++)
                 {
                     if (_ram.VettoreTerminaliFisici[i] != byte.MaxValue)
                     {
-                        II = _ram.VettoreTerminaliFisici[i];
-                        if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
+                        logico = _ram.VettoreTerminaliFisici[i];
+                        if (_ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             durata = "-";
-                            nsis = "-";
-                            sens = "-";
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 0)
+                            sensibilitaZona = "-";
+                            impulsiZona = "-";
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 0)
                             {
-                                durata = (_ram.Zone[II].durata & 127);
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = 0;
-                                if (myLib.general.IsBitSet(_ram.Zone[II].durata, 7))
-                                    mis = 1;
+                                durata = (_ram.Zone[logico].durata & 127);
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = 0;
+                                if (myLib.general.IsBitSet(_ram.Zone[logico].durata, 7))
+                                    udmDurata = 1;
                             }
 
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 1)
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 1)
                             {
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = "-";
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = "-";
                             }
 
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 2)
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 2)
                             {
-                                durata = _ram.Zone[II].durata;
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = "-";
+                                durata = _ram.Zone[logico].durata;
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = "-";
                             }
 
-                            byte touchPad;
-                            touchPad = 0;
-                            if (myLib.general.IsBitSet(_ram.Zone[II].sensibilita, 7))
-                                touchPad = 1;
+                            byte udmTempo;
+                            udmTempo = 0;
+                            if (myLib.general.IsBitSet(_ram.Zone[logico].sensibilita, 7))
+                                udmTempo = 1;
                             // This row has five more area values than in the five-area branches,
-                            // while the option bits and II still come last.
+                            // while the option bits and logico still come last.
                             ultraDataSource1.Rows.Add(new object[] {
-                                _ram.Descrizioni.logici[II].descrizione,
+                                _ram.Descrizioni.logici[logico].descrizione,
                                 _ram.Descrizioni.fisici[i].descrizione,
-                                _ram.Zone[II].tipo_zona,
-                                _ram.Terminali[II].bilanciamento,
-                                _ram.Zone[II].cicli,
-                                TapparellaInerziale(_ram.Terminali[II].livelli_1),
+                                _ram.Zone[logico].tipo_zona,
+                                _ram.Terminali[logico].bilanciamento,
+                                _ram.Zone[logico].cicli,
+                                TapparellaInerziale(_ram.Terminali[logico].livelli_1),
                                 durata,
-                                mis,
-                                nsis,
-                                touchPad,
-                                sens,
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 0),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 1),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 2),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 3),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 4),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 5),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 6),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 7),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 8),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 9),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 0),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 1),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 2),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 3),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 4),
-                                II
+                                udmDurata,
+                                sensibilitaZona,
+                                udmTempo,
+                                impulsiZona,
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 0),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 1),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 2),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 3),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 4),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 5),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 6),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 7),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 8),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 9),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 0),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 1),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 2),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 3),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 4),
+                                logico
                             });
-                            if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
+                            if (_ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                             {
                                 // The second zone's row also carries ten area bits, read from the
                                 // offset Zone entry.
                                 ultraDataSource1.Rows.Add(new object[] {
-                                    _ram.Descrizioni.logici[II + general.MAX_NUM_TERMINALI_LOGICI].descrizione,
+                                    _ram.Descrizioni.logici[logico + general.MAX_NUM_TERMINALI_LOGICI].descrizione,
                                     _ram.Descrizioni.fisici[i].descrizione + "D",
-                                    _ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona,
+                                    _ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona,
                                     "-",
-                                    _ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].cicli,
-                                    "-",
-                                    "-",
+                                    _ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].cicli,
                                     "-",
                                     "-",
                                     "-",
                                     "-",
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 5),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 6),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 7),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 8),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 9),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
-                                    II + general.MAX_NUM_TERMINALI_LOGICI
+                                    "-",
+                                    "-",
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 5),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 6),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 7),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 8),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 9),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
+                                    logico + general.MAX_NUM_TERMINALI_LOGICI
                                 });
                             }
                         }
@@ -770,122 +770,122 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                 ultraDataSource1.Band.Columns.Add("_CAMPANELLO");
                 ultraDataSource1.Band.Columns.Add("_TEST");
                 ultraDataSource1.Band.Columns.Add("_ID");
-                II = 0;
+                logico = 0;
                 durata = "-";
-                nsis = "-";
-                sens = "-";
+                sensibilitaZona = "-";
+                impulsiZona = "-";
                 for (int i = 0; i <= general.MAX_NUM_TERMINALI_FISICI - 1; i++)
                 {
                     if (_ram.VettoreTerminaliFisici[i] != byte.MaxValue)
                     {
-                        II = _ram.VettoreTerminaliFisici[i];
-                        if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
+                        logico = _ram.VettoreTerminaliFisici[i];
+                        if (_ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.NORMAL | _ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN | _ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
                             durata = "-";
-                            nsis = "-";
-                            sens = "-";
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 0)
+                            sensibilitaZona = "-";
+                            impulsiZona = "-";
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 0)
                             {
-                                durata = (_ram.Zone[II].durata & 127);
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = 0;
-                                if (myLib.general.IsBitSet(_ram.Zone[II].durata, 7))
-                                    mis = 1;
+                                durata = (_ram.Zone[logico].durata & 127);
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = 0;
+                                if (myLib.general.IsBitSet(_ram.Zone[logico].durata, 7))
+                                    udmDurata = 1;
                             }
 
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 1)
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 1)
                             {
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = "-";
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = "-";
                             }
 
-                            if (TapparellaInerziale(_ram.Terminali[II].livelli_1) == 2)
+                            if (TapparellaInerziale(_ram.Terminali[logico].livelli_1) == 2)
                             {
-                                durata = _ram.Zone[II].durata;
-                                nsis = (_ram.Zone[II].sensibilita & 127);
-                                sens = (_ram.Zone[II].impulsi);
-                                mis = "-";
+                                durata = _ram.Zone[logico].durata;
+                                sensibilitaZona = (_ram.Zone[logico].sensibilita & 127);
+                                impulsiZona = (_ram.Zone[logico].impulsi);
+                                udmDurata = "-";
                             }
 
-                            byte touchPad;
-                            touchPad = 0;
-                            if (myLib.general.IsBitSet(_ram.Zone[II].sensibilita, 7))
-                                touchPad = 1;
+                            byte udmTempo;
+                            udmTempo = 0;
+                            if (myLib.general.IsBitSet(_ram.Zone[logico].sensibilita, 7))
+                                udmTempo = 1;
                             // This row carries fifteen area values, which are bits 0 to 14 of
-                            // Aree. The option bits and II follow them.
+                            // Aree. The option bits and logico follow them.
                             ultraDataSource1.Rows.Add(new object[] {
-                                _ram.Descrizioni.logici[II].descrizione,
+                                _ram.Descrizioni.logici[logico].descrizione,
                                 _ram.Descrizioni.fisici[i].descrizione,
-                                _ram.Zone[II].tipo_zona,
-                                _ram.Terminali[II].bilanciamento,
-                                _ram.Zone[II].cicli,
-                                TapparellaInerziale(_ram.Terminali[II].livelli_1),
+                                _ram.Zone[logico].tipo_zona,
+                                _ram.Terminali[logico].bilanciamento,
+                                _ram.Zone[logico].cicli,
+                                TapparellaInerziale(_ram.Terminali[logico].livelli_1),
                                 durata,
-                                mis,
-                                nsis,
-                                touchPad,
-                                sens,
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 0),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 1),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 2),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 3),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 4),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 5),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 6),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 7),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 8),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 9),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 10),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 11),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 12),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 13),
-                                myLib.general.IsBitSet16(_ram.Zone[II].Aree, 14),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 0),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 1),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 2),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 3),
-                                myLib.general.IsBitSet(_ram.Zone[II].opzioni, 4),
-                                II
+                                udmDurata,
+                                sensibilitaZona,
+                                udmTempo,
+                                impulsiZona,
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 0),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 1),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 2),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 3),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 4),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 5),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 6),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 7),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 8),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 9),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 10),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 11),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 12),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 13),
+                                myLib.general.IsBitSet16(_ram.Zone[logico].Aree, 14),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 0),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 1),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 2),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 3),
+                                myLib.general.IsBitSet(_ram.Zone[logico].opzioni, 4),
+                                logico
                             });
-                            if (_ram.Terminali[II].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
+                            if (_ram.Terminali[logico].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                             {
                                 // The second zone's row also carries fifteen area bits, taken from
-                                // the entry at II + MAX_NUM_TERMINALI_LOGICI.
+                                // the entry at logico + MAX_NUM_TERMINALI_LOGICI.
                                 ultraDataSource1.Rows.Add(new object[] {
-                                    _ram.Descrizioni.logici[II + general.MAX_NUM_TERMINALI_LOGICI].descrizione,
+                                    _ram.Descrizioni.logici[logico + general.MAX_NUM_TERMINALI_LOGICI].descrizione,
                                     _ram.Descrizioni.fisici[i].descrizione + "D",
-                                    _ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona,
+                                    _ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].tipo_zona,
                                     "-",
-                                    _ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].cicli,
-                                    "-",
-                                    "-",
+                                    _ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].cicli,
                                     "-",
                                     "-",
                                     "-",
                                     "-",
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 5),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 6),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 7),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 8),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 9),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 10),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 11),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 12),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 13),
-                                    myLib.general.IsBitSet16(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].Aree, 14),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
-                                    myLib.general.IsBitSet(_ram.Zone[II + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
-                                    II + general.MAX_NUM_TERMINALI_LOGICI
+                                    "-",
+                                    "-",
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 0),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 1),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 2),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 3),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 4),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 5),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 6),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 7),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 8),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 9),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 10),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 11),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 12),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 13),
+                                    myLib.general.IsBitSet16(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].Aree, 14),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 0),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 1),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 2),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 3),
+                                    myLib.general.IsBitSet(_ram.Zone[logico + general.MAX_NUM_TERMINALI_LOGICI].opzioni, 4),
+                                    logico + general.MAX_NUM_TERMINALI_LOGICI
                                 });
                             }
                         }

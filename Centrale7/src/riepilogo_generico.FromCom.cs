@@ -876,8 +876,8 @@ namespace Centrale7
                     // The chosen message type is read from the list rather than the cell text,
                     // since the cell may not be committed yet. The message 1 list is rebuilt for
                     // that type and reset to 0.
-                    int iiii = Convert.ToInt32(e.Cell.Row.Cells["_MESSAGGI_TIPO"].ValueList.GetValue(e.Cell.ValueList.SelectedItemIndex));
-                    e.Cell.Row.Cells["_MESSAGGIO_1"].ValueList = GetMessaggiTipoB(e.Cell.Row.Index, iiii);
+                    int tipoMessaggio = Convert.ToInt32(e.Cell.Row.Cells["_MESSAGGI_TIPO"].ValueList.GetValue(e.Cell.ValueList.SelectedItemIndex));
+                    e.Cell.Row.Cells["_MESSAGGIO_1"].ValueList = GetMessaggiTipoB(e.Cell.Row.Index, tipoMessaggio);
                     e.Cell.Row.Cells["_MESSAGGIO_1"].Value = 0;
                 }
             }
@@ -889,10 +889,10 @@ namespace Centrale7
             {
                 if (this.ultraGrid1.ActiveCell.Column.Key == "_Tipo Codifica")
                 {
-                    int iiii = Convert.ToInt32(e.Cell.Row.Cells["_Tipo Codifica"].ValueListResolved.GetValue(e.Cell.ValueListResolved.SelectedItemIndex));
-                    if (iiii == 1)
+                    int tipoCodifica = Convert.ToInt32(e.Cell.Row.Cells["_Tipo Codifica"].ValueListResolved.GetValue(e.Cell.ValueListResolved.SelectedItemIndex));
+                    if (tipoCodifica == 1)
                         e.Cell.Row.Cells["_Qualità"].Value = "Buona";
-                    else if (iiii == 2)
+                    else if (tipoCodifica == 2)
                         e.Cell.Row.Cells["_Qualità"].Value = "Media";
                     else
                         e.Cell.Row.Cells["_Qualità"].Value = "";

@@ -89,7 +89,7 @@ namespace Centrale7
         private void ultraGrid1_KeyPress(object sender, KeyPressEventArgs e)
         {
             char[] numero = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', ',', '#', '*' };
-            char[] HF = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'A', 'b', 'B', 'c', 'C', 'd', 'D', 'e', 'E', 'f', 'F' };
+            char[] cifreEsadecimali = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'A', 'b', 'B', 'c', 'C', 'd', 'D', 'e', 'E', 'f', 'F' };
 
             if (ultraGrid1.ActiveCell != null)
             {
@@ -117,9 +117,9 @@ namespace Centrale7
                         // characters.
                         if(_Cliente.Firmware.Substring(0, 3) != "1.0" && _Cliente.Firmware.Substring(0, 3) != "2.0" 
                                 && _Cliente.Firmware.Substring(0, 3) != "2.1")
-                            e.Handled = general.ControlloKeyPress(6, e, HF);
+                            e.Handled = general.ControlloKeyPress(6, e, cifreEsadecimali);
                         else
-                            e.Handled = general.ControlloKeyPress(4, e, HF);
+                            e.Handled = general.ControlloKeyPress(4, e, cifreEsadecimali);
                     }
                 }
 
@@ -129,7 +129,7 @@ namespace Centrale7
                     {
                         // Event codes are two hex digits. Other columns on this page keep the
                         // grid's default key handling.
-                        e.Handled = general.ControlloKeyPress(2, e, HF);
+                        e.Handled = general.ControlloKeyPress(2, e, cifreEsadecimali);
                     }
                     else
                     {

@@ -24,13 +24,13 @@ namespace Centrale7
             // adding a second copy of every row.
             this.ultraDataSource1.Rows.Clear();
             short j = 0, n = 0;
-            short j10 = 0, i = 0;
+            short baseEventi = 0, i = 0;
             // Rows are built for event indexes k from j up to but not including n, so if j equals
             // n the grid stays empty.
             DeterminaLUBound(_dettaglio, ref j, ref n);
-            // j10 is the offset from the event index k to its slot in _ram.eventi. Row k always
-            // reads eventi[k + j10].
-            DeterminaLUBound1(_dettaglio, ref j10, ref i);
+            // baseEventi is the offset from the event index k to its slot in _ram.eventi. Row k always
+            // reads eventi[k + baseEventi].
+            DeterminaLUBound1(_dettaglio, ref baseEventi, ref i);
             for (short k = j; k < n; k++)
             {
                 // Indexes for which isZona returns false are skipped, so a row's position in the
@@ -47,43 +47,43 @@ namespace Centrale7
                     // even when indexes were skipped.
                     this.ultraDataSource1.Rows.Add(
         this.CodificaDescrizioneEventi(_dettaglio, k),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 0),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 1),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 2),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 3),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 4),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 5),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 6),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 7),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 8),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 9),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 0),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 1),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 2),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 3),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 4),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 5),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 6),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 7),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 8),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 9),
-        this.VerificaUscita(_ram.eventi[k + j10].uscita_on),
-        this.VerificaUscita(_ram.eventi[k + j10].uscita_off),
-        this.CodificaMessaggioTipo(_ram.eventi[k + j10].messaggio_tipo, _ram.eventi[k + j10].mess_att_rip_auto),
-        this.CodificaMessaggioA(_ram.eventi[k + j10].messaggio_a, _ram.eventi[k + j10].mess_att_rip_auto),
-        this.CodificaMessaggioB(_ram.eventi[k + j10].messaggio_b, _ram.eventi[k + j10].mess_att_rip_auto),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO),
-        myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE),
-        myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE),
-        myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10].mess_att_rip_auto, general.EVENTO_COMBINATORE_AUTOMATICO),
-        (_ram.eventi[k + j10].numtelOn_classCode >> 12).ToString("000"),
-        myLib.general.ConvertAny2Any(_ram.eventi[k + j10].event_code_att.ToString(), 10, 16),
-        myLib.general.ConvertAny2Any(_ram.eventi[k + j10].event_code_rip.ToString(), 10, 16),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_ON),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_OFF),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_OPT_SILENZIOSO),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_OPT_RESET_CODA_TELEFONICA),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 0),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 1),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 2),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 3),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 4),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 5),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 6),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 7),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 8),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 9),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 0),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 1),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 2),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 3),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 4),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 5),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 6),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 7),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 8),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 9),
+        this.VerificaUscita(_ram.eventi[k + baseEventi].uscita_on),
+        this.VerificaUscita(_ram.eventi[k + baseEventi].uscita_off),
+        this.CodificaMessaggioTipo(_ram.eventi[k + baseEventi].messaggio_tipo, _ram.eventi[k + baseEventi].mess_att_rip_auto),
+        this.CodificaMessaggioA(_ram.eventi[k + baseEventi].messaggio_a, _ram.eventi[k + baseEventi].mess_att_rip_auto),
+        this.CodificaMessaggioB(_ram.eventi[k + baseEventi].messaggio_b, _ram.eventi[k + baseEventi].mess_att_rip_auto),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO),
+        myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE),
+        myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE),
+        myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi].mess_att_rip_auto, general.EVENTO_COMBINATORE_AUTOMATICO),
+        (_ram.eventi[k + baseEventi].numtelOn_classCode >> 12).ToString("000"),
+        myLib.general.ConvertAny2Any(_ram.eventi[k + baseEventi].event_code_att.ToString(), 10, 16),
+        myLib.general.ConvertAny2Any(_ram.eventi[k + baseEventi].event_code_rip.ToString(), 10, 16),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_ON),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_OFF),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_OPT_SILENZIOSO),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_OPT_RESET_CODA_TELEFONICA),
                         k.ToString()
   );
                     // Only zone alarm and zone exclusion details get a second row for the same
@@ -96,49 +96,49 @@ namespace Centrale7
                             if (this.isDouble(k))
                             {
                                 // The second half is stored MAX_NUM_ZONE slots after the first.
-                                // With j10 = 40 and MAX_NUM_ZONE = 64, zone k = 3 reads eventi[43]
+                                // With baseEventi = 40 and MAX_NUM_ZONE = 64, zone k = 3 reads eventi[43]
                                 // for its first row and eventi[107] for its second. The
                                 // description and the stored index use k + MAX_NUM_ZONE in the
                                 // same way, and the column order must match the first row's.
                                 this.ultraDataSource1.Rows.Add(
      this.CodificaDescrizioneEventi(_dettaglio, (short)(k + general.MAX_NUM_ZONE)),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 0),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 1),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 2),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 3),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 4),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 5),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 6),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 7),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 8),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 9),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 0),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 1),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 2),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 3),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 4),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 5),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 6),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 7),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 8),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 9),
-     this.VerificaUscita(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].uscita_on),
-     this.VerificaUscita(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].uscita_off),
-     this.CodificaMessaggioTipo(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].messaggio_tipo, _ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto),
-     this.CodificaMessaggioA(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].messaggio_a, _ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto),
-     this.CodificaMessaggioB(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].messaggio_b, _ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO),
-     myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE),
-     myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE),
-     myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_AUTOMATICO),
-     (_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode >> 12).ToString("000"),
-     myLib.general.ConvertAny2Any(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].event_code_att.ToString(), 10, 16),
-     myLib.general.ConvertAny2Any(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].event_code_rip.ToString(), 10, 16),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_ON),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_OFF),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_SILENZIOSO),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_RESET_CODA_TELEFONICA),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 0),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 1),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 2),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 3),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 4),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 5),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 6),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 7),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 8),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 9),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 0),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 1),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 2),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 3),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 4),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 5),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 6),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 7),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 8),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 9),
+     this.VerificaUscita(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].uscita_on),
+     this.VerificaUscita(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].uscita_off),
+     this.CodificaMessaggioTipo(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].messaggio_tipo, _ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto),
+     this.CodificaMessaggioA(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].messaggio_a, _ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto),
+     this.CodificaMessaggioB(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].messaggio_b, _ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO),
+     myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE),
+     myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE),
+     myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_AUTOMATICO),
+     (_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode >> 12).ToString("000"),
+     myLib.general.ConvertAny2Any(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].event_code_att.ToString(), 10, 16),
+     myLib.general.ConvertAny2Any(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].event_code_rip.ToString(), 10, 16),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_ON),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_OFF),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_SILENZIOSO),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_RESET_CODA_TELEFONICA),
                      (k + general.MAX_NUM_ZONE).ToString()
        );
 
@@ -150,17 +150,17 @@ namespace Centrale7
 
 
                 // Value lists are attached only after every row exists, because each row gets its
-                // own list. i43 is the position of the row in the grid, not the event index k, so
+                // own list. riga is the position of the row in the grid, not the event index k, so
                 // these lookups depend on the order in which rows were added above.
-                for (int i43 = 0; i43 < this.ultraGrid1.Rows.Count; i43 = i43 + 1)
+                for (int riga = 0; riga < this.ultraGrid1.Rows.Count; riga = riga + 1)
                 {
                     // The list for the message type depends on the row, so each cell gets its own
                     // list.
-                    this.ultraGrid1.Rows[i43].Cells["_MESSAGGI_TIPO"].ValueList = GetMessaggiTipiEvento(i43);
+                    this.ultraGrid1.Rows[riga].Cells["_MESSAGGI_TIPO"].ValueList = GetMessaggiTipiEvento(riga);
                     // Every row is offered the list from GetMessaggi for the first message.
-                    this.ultraGrid1.Rows[i43].Cells["_MESSAGGIO_0"].ValueList = GetMessaggi();
+                    this.ultraGrid1.Rows[riga].Cells["_MESSAGGIO_0"].ValueList = GetMessaggi();
                     // The list for the second message also depends on the row position.
-                    this.ultraGrid1.Rows[i43].Cells["_MESSAGGIO_1"].ValueList = GetMessaggiTipoB(i43);
+                    this.ultraGrid1.Rows[riga].Cells["_MESSAGGIO_1"].ValueList = GetMessaggiTipoB(riga);
                 }
 
 
@@ -176,13 +176,13 @@ namespace Centrale7
             // adding duplicate rows.
             this.ultraDataSource1.Rows.Clear();
             short j = 0, n = 0;
-            short j10 = 0, i = 0;
+            short baseEventi = 0, i = 0;
             // Rows are built for event indexes k from j up to but not including n, so if j equals
             // n the grid stays empty.
             DeterminaLUBound(_dettaglio, ref j, ref n);
-            // j10 is the offset from the event index k to its slot in _ram.eventi. Row k always
-            // reads eventi[k + j10].
-            DeterminaLUBound1(_dettaglio, ref j10, ref i);
+            // baseEventi is the offset from the event index k to its slot in _ram.eventi. Row k always
+            // reads eventi[k + baseEventi].
+            DeterminaLUBound1(_dettaglio, ref baseEventi, ref i);
             for (short k = j; k < n; k++)
             {
                 // Indexes for which isZona returns false are skipped, so a row's position in the
@@ -195,45 +195,45 @@ namespace Centrale7
                     // matched to columns by position.
                     this.ultraDataSource1.Rows.Add(
         this.CodificaDescrizioneEventi(_dettaglio, k),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 0),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 1),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 2),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 3),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 4),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 5),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 6),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 7),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 8),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOn_classCode, 9),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 0),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 1),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 2),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 3),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 4),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 5),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 6),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 7),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 8),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, 9),
-        this.VerificaUscita(_ram.eventi[k + j10].uscita_on),
-        this.VerificaUscita(_ram.eventi[k + j10].uscita_off),
-        this.CodificaMessaggioTipo(_ram.eventi[k + j10].messaggio_tipo, _ram.eventi[k + j10].mess_att_rip_auto),
-        this.CodificaMessaggioA(_ram.eventi[k + j10].messaggio_a, _ram.eventi[k + j10].mess_att_rip_auto),
-        this.CodificaMessaggioB(_ram.eventi[k + j10].messaggio_b, _ram.eventi[k + j10].mess_att_rip_auto),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO),
-        myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE),
-        myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE),
-        myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10].mess_att_rip_auto, general.EVENTO_COMBINATORE_AUTOMATICO),
-        (_ram.eventi[k + j10].numtelOn_classCode >> 12).ToString("000"),
-        myLib.general.ConvertAny2Any(_ram.eventi[k + j10].event_code_att.ToString(), 10, 16),
-        myLib.general.ConvertAny2Any(_ram.eventi[k + j10].event_code_rip.ToString(), 10, 16),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_ON),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_OFF),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_OPT_SILENZIOSO),
-        myLib.general.IsBitSet16(_ram.eventi[k + j10].numtelOff_loggable, general.EVENTO_OPT_RESET_CODA_TELEFONICA),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 0),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 1),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 2),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 3),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 4),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 5),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 6),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 7),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 8),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOn_classCode, 9),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 0),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 1),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 2),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 3),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 4),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 5),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 6),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 7),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 8),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, 9),
+        this.VerificaUscita(_ram.eventi[k + baseEventi].uscita_on),
+        this.VerificaUscita(_ram.eventi[k + baseEventi].uscita_off),
+        this.CodificaMessaggioTipo(_ram.eventi[k + baseEventi].messaggio_tipo, _ram.eventi[k + baseEventi].mess_att_rip_auto),
+        this.CodificaMessaggioA(_ram.eventi[k + baseEventi].messaggio_a, _ram.eventi[k + baseEventi].mess_att_rip_auto),
+        this.CodificaMessaggioB(_ram.eventi[k + baseEventi].messaggio_b, _ram.eventi[k + baseEventi].mess_att_rip_auto),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO),
+        myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE),
+        myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE),
+        myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi].mess_att_rip_auto, general.EVENTO_COMBINATORE_AUTOMATICO),
+        (_ram.eventi[k + baseEventi].numtelOn_classCode >> 12).ToString("000"),
+        myLib.general.ConvertAny2Any(_ram.eventi[k + baseEventi].event_code_att.ToString(), 10, 16),
+        myLib.general.ConvertAny2Any(_ram.eventi[k + baseEventi].event_code_rip.ToString(), 10, 16),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_ON),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_OFF),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_OPT_SILENZIOSO),
+        myLib.general.IsBitSet16(_ram.eventi[k + baseEventi].numtelOff_loggable, general.EVENTO_OPT_RESET_CODA_TELEFONICA),
                         k.ToString(),
-        myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10].mess_att_rip_auto, general.EVENTO_PRIORITARIO)
+        myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi].mess_att_rip_auto, general.EVENTO_PRIORITARIO)
   );
                     // In this version, real-time zone details also get a second row, as well as
                     // zone alarm and zone exclusion.
@@ -243,50 +243,50 @@ namespace Centrale7
                             // the first row of the same zone.
                             if (this.isDouble(k))
                             {
-                                // The second half is read from eventi[k + j10 + MAX_NUM_ZONE]. Its
+                                // The second half is read from eventi[k + baseEventi + MAX_NUM_ZONE]. Its
                                 // stored index is k + MAX_NUM_ZONE, and the priority flag stays
                                 // the last column, as in the first row.
                                 this.ultraDataSource1.Rows.Add(
      this.CodificaDescrizioneEventi(_dettaglio, (short)(k + general.MAX_NUM_ZONE)),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 0),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 1),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 2),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 3),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 4),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 5),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 6),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 7),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 8),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode, 9),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 0),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 1),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 2),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 3),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 4),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 5),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 6),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 7),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 8),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, 9),
-     this.VerificaUscita(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].uscita_on),
-     this.VerificaUscita(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].uscita_off),
-     this.CodificaMessaggioTipo(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].messaggio_tipo, _ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto),
-     this.CodificaMessaggioA(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].messaggio_a, _ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto),
-     this.CodificaMessaggioB(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].messaggio_b, _ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO),
-     myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE),
-     myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE),
-     myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_AUTOMATICO),
-     (_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOn_classCode >> 12).ToString("000"),
-     myLib.general.ConvertAny2Any(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].event_code_att.ToString(), 10, 16),
-     myLib.general.ConvertAny2Any(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].event_code_rip.ToString(), 10, 16),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_ON),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_OFF),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_SILENZIOSO),
-     myLib.general.IsBitSet16(_ram.eventi[k + j10 + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_RESET_CODA_TELEFONICA),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 0),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 1),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 2),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 3),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 4),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 5),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 6),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 7),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 8),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode, 9),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 0),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 1),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 2),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 3),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 4),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 5),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 6),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 7),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 8),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, 9),
+     this.VerificaUscita(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].uscita_on),
+     this.VerificaUscita(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].uscita_off),
+     this.CodificaMessaggioTipo(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].messaggio_tipo, _ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto),
+     this.CodificaMessaggioA(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].messaggio_a, _ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto),
+     this.CodificaMessaggioB(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].messaggio_b, _ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_COMBINATORE_MESSAGGIO_DI_INDIRIZZO),
+     myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_ATTIVAZIONE_LOCALE),
+     myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_MESSAGGIO_RIPRISTINO_LOCALE),
+     myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_COMBINATORE_AUTOMATICO),
+     (_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOn_classCode >> 12).ToString("000"),
+     myLib.general.ConvertAny2Any(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].event_code_att.ToString(), 10, 16),
+     myLib.general.ConvertAny2Any(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].event_code_rip.ToString(), 10, 16),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_ON),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_LOGGABLE_OFF),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_EVENTO_PERIODICO),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_SILENZIOSO),
+     myLib.general.IsBitSet16(_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].numtelOff_loggable, general.EVENTO_OPT_RESET_CODA_TELEFONICA),
                      (k + general.MAX_NUM_ZONE).ToString(),
-                 myLib.general.IsBitSet16((ushort)_ram.eventi[k + j10 + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_PRIORITARIO)
+                 myLib.general.IsBitSet16((ushort)_ram.eventi[k + baseEventi + general.MAX_NUM_ZONE].mess_att_rip_auto, general.EVENTO_PRIORITARIO)
        );
 
                             }
@@ -297,16 +297,16 @@ namespace Centrale7
 
 
                 // Value lists are attached after all rows are added. The lookups use the grid row
-                // position i43, not the event index k.
-                for (int i43 = 0; i43 < this.ultraGrid1.Rows.Count; i43 = i43 + 1)
+                // position riga, not the event index k.
+                for (int riga = 0; riga < this.ultraGrid1.Rows.Count; riga = riga + 1)
                 {
                     // The list for the message type depends on the row, so each cell gets its own
                     // list.
-                    this.ultraGrid1.Rows[i43].Cells["_MESSAGGI_TIPO"].ValueList = GetMessaggiTipiEvento(i43);
+                    this.ultraGrid1.Rows[riga].Cells["_MESSAGGI_TIPO"].ValueList = GetMessaggiTipiEvento(riga);
                     // Every row is offered the list from GetMessaggi for the first message.
-                    this.ultraGrid1.Rows[i43].Cells["_MESSAGGIO_0"].ValueList = GetMessaggi();
+                    this.ultraGrid1.Rows[riga].Cells["_MESSAGGIO_0"].ValueList = GetMessaggi();
                     // The list for the second message also depends on the row position.
-                    this.ultraGrid1.Rows[i43].Cells["_MESSAGGIO_1"].ValueList = GetMessaggiTipoB(i43);
+                    this.ultraGrid1.Rows[riga].Cells["_MESSAGGIO_1"].ValueList = GetMessaggiTipoB(riga);
                 }
 
 

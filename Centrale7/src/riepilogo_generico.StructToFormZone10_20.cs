@@ -17,18 +17,18 @@ namespace Centrale7
         {
             int i;
             // Holds the sensibilita bit 7 flag for the current row, as 0 or 1.
-            byte j = 0;
+            byte udmTempo = 0;
             // Shared across all branches. It holds 0 or 1 in mode 0 and "-" in modes 1 and 2, so
             // the same grid column takes either a number or a dash.
-            object msk = 0;
+            object udmDurata = 0;
             // Clearing first lets the method be called again without doubling the rows.
             ultraDataSource1.Rows.Clear();
             if(_Cliente.Modello == (byte)CTIPO.CTIPO_SP48)
             {
                 int indice = 0;
-                object d0 = "-";
-                object d1 = "-";
-                object d2 = "-";
+                object durataZona = "-";
+                object sensibilitaZona = "-";
+                object impulsiZona = "-";
                 for(i = 0;i < general.MAX_NUM_TERMINALI_FISICI;i++)
                 {
                     // A physical slot holding 255 is skipped and produces no row. Any other value
@@ -42,46 +42,46 @@ namespace Centrale7
                         {
                             // Reset on every terminal so a value from the previous row never
                             // reaches a column this mode does not fill.
-                            d0 = "-";
-                            d1 = "-";
-                            d2 = "-";
+                            durataZona = "-";
+                            sensibilitaZona = "-";
+                            impulsiZona = "-";
                             // The TapparellaInerziale mode decides how durata is split. In mode 0,
-                            // bit 7 goes to the msk column and the low seven bits go to d0.
-                            // Example: durata 0x85 gives d0 = 5 and msk = 1.
+                            // bit 7 goes to the udmDurata column and the low seven bits go to durataZona.
+                            // Example: durata 0x85 gives durataZona = 5 and udmDurata = 1.
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 0)
                             {
-                                d0 = _ram.Zone[indice].durata & 0x7F;
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = 0;
+                                durataZona = _ram.Zone[indice].durata & 0x7F;
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = 0;
                                 if (myLib.general.IsBitSet(_ram.Zone[indice].durata, 7))
-                                    msk = 1;                            //Evita errore con il DLSH_Toggle
+                                    udmDurata = 1;                            //Evita errore con il DLSH_Toggle
                             }
-                            // In mode 1, durata is not shown: d0 keeps "-".
+                            // In mode 1, durata is not shown: durataZona keeps "-".
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 1)
                             {
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = "-";                              //Evita errore con il DLSH_Toggle
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = "-";                              //Evita errore con il DLSH_Toggle
                             }
                             // In mode 2, the whole durata byte is shown without masking, so 0x85
-                            // appears as 133 and msk is "-".
+                            // appears as 133 and udmDurata is "-".
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 2)
                             {
-                                d0 = _ram.Zone[indice].durata;
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = "-";           //Evita errore con il DLSH_Toggle
+                                durataZona = _ram.Zone[indice].durata;
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = "-";           //Evita errore con il DLSH_Toggle
                             }
-                            // Bit 7 of sensibilita is shown as its own column, while d1 holds only
-                            // the low seven bits. Example: 0x8A gives d1 = 10 and j = 1.
-                            j = 0;
+                            // Bit 7 of sensibilita is shown as its own column, while sensibilitaZona holds only
+                            // the low seven bits. Example: 0x8A gives sensibilitaZona = 10 and udmTempo = 1.
+                            udmTempo = 0;
                             if (myLib.general.IsBitSet(_ram.Zone[indice].sensibilita, 7))
-                                j = 1;
+                                udmTempo = 1;
                             // Five area bits (0 to 4) are shown for this model, followed by option
                             // bits 0 to 4. The logical index goes last, so every row carries the
                             // zone it was built from.
-                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione,_ram.Descrizioni.fisici[i].descrizione,_ram.Zone[indice].tipo_zona,_ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione,_ram.Descrizioni.fisici[i].descrizione,_ram.Zone[indice].tipo_zona,_ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), durataZona, udmDurata, sensibilitaZona, udmTempo, impulsiZona, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
                         }
                         // The second half of a Dual is stored at indice +
                         // MAX_NUM_TERMINALI_LOGICI. Zone and Descrizioni.logici must therefore be
@@ -100,9 +100,9 @@ namespace Centrale7
             if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO320)
             {
                 int indice = 0;
-                object d0 = "-";
-                object d1 = "-";
-                object d2 = "-";
+                object durataZona = "-";
+                object sensibilitaZona = "-";
+                object impulsiZona = "-";
                 for (i = 0; i < general.MAX_NUM_TERMINALI_FISICI; i++)
                 {
                     if (_ram.VettoreTerminaliFisici[i] != 255)
@@ -110,37 +110,37 @@ namespace Centrale7
                         indice = _ram.VettoreTerminaliFisici[i];
                         if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.NORMAL || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
-                            d0 = "-";
-                            d1 = "-";
-                            d2 = "-";
+                            durataZona = "-";
+                            sensibilitaZona = "-";
+                            impulsiZona = "-";
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 0)
                             {
-                                d0 = _ram.Zone[indice].durata & 0x7F;
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = 0;
+                                durataZona = _ram.Zone[indice].durata & 0x7F;
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = 0;
                                 if (myLib.general.IsBitSet(_ram.Zone[indice].durata, 7))
-                                    msk = 1;                            //Evita errore con il DLSH_Toggle
+                                    udmDurata = 1;                            //Evita errore con il DLSH_Toggle
                             }
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 1)
                             {
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = "-";                              //Evita errore con il DLSH_Toggle
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = "-";                              //Evita errore con il DLSH_Toggle
                             }
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 2)
                             {
-                                d0 = _ram.Zone[indice].durata;
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = "-";           //Evita errore con il DLSH_Toggle
+                                durataZona = _ram.Zone[indice].durata;
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = "-";           //Evita errore con il DLSH_Toggle
                             }
-                            j = 0;
+                            udmTempo = 0;
                             if (myLib.general.IsBitSet(_ram.Zone[indice].sensibilita, 7))
-                                j = 1;
+                                udmTempo = 1;
                             // Same column layout as the i10 row: five area bits, then five option
                             // bits, then the index.
-                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), durataZona, udmDurata, sensibilitaZona, udmTempo, impulsiZona, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
                         }
                         if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
@@ -156,9 +156,9 @@ namespace Centrale7
             if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO640)
             {
                 int indice = 0;
-                object d0 = "-";
-                object d1 = "-";
-                object d2 = "-";
+                object durataZona = "-";
+                object sensibilitaZona = "-";
+                object impulsiZona = "-";
                 for (i = 0; i < general.MAX_NUM_TERMINALI_FISICI; i++)
                 {
                     if (_ram.VettoreTerminaliFisici[i] != 255)
@@ -166,37 +166,37 @@ namespace Centrale7
                         indice = _ram.VettoreTerminaliFisici[i];
                         if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.NORMAL || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
-                            d0 = "-";
-                            d1 = "-";
-                            d2 = "-";
+                            durataZona = "-";
+                            sensibilitaZona = "-";
+                            impulsiZona = "-";
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 0)
                             {
-                                d0 = _ram.Zone[indice].durata & 0x7F;
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = 0;
+                                durataZona = _ram.Zone[indice].durata & 0x7F;
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = 0;
                                 if (myLib.general.IsBitSet(_ram.Zone[indice].durata, 7))
-                                    msk = 1;                            //Evita errore con il DLSH_Toggle
+                                    udmDurata = 1;                            //Evita errore con il DLSH_Toggle
                             }
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 1)
                             {
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = "-";                              //Evita errore con il DLSH_Toggle
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = "-";                              //Evita errore con il DLSH_Toggle
                             }
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 2)
                             {
-                                d0 = _ram.Zone[indice].durata;
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = "-";           //Evita errore con il DLSH_Toggle
+                                durataZona = _ram.Zone[indice].durata;
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = "-";           //Evita errore con il DLSH_Toggle
                             }
-                            j = 0;
+                            udmTempo = 0;
                             if (myLib.general.IsBitSet(_ram.Zone[indice].sensibilita, 7))
-                                j = 1;
+                                udmTempo = 1;
                             // Area bits 0 to 9 are shown here, so this model's grid has five more
                             // area columns before the options than i10/i46.
-                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 5), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 6), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 7), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 8), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 9), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), durataZona, udmDurata, sensibilitaZona, udmTempo, impulsiZona, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 5), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 6), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 7), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 8), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 9), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
                         }
                         if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
@@ -211,9 +211,9 @@ namespace Centrale7
             if (_Cliente.Modello == (byte)CTIPO.CTIPO_IPZERO1280)
             {
                 int indice = 0;
-                object d0 = "-";
-                object d1 = "-";
-                object d2 = "-";
+                object durataZona = "-";
+                object sensibilitaZona = "-";
+                object impulsiZona = "-";
                 for (i = 0; i < general.MAX_NUM_TERMINALI_FISICI; i++)
                 {
                     if (_ram.VettoreTerminaliFisici[i] != 255)
@@ -221,37 +221,37 @@ namespace Centrale7
                         indice = _ram.VettoreTerminaliFisici[i];
                         if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.NORMAL || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.OPENDRAIN || _ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {
-                            d0 = "-";
-                            d1 = "-";
-                            d2 = "-";
+                            durataZona = "-";
+                            sensibilitaZona = "-";
+                            impulsiZona = "-";
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 0)
                             {
-                                d0 = _ram.Zone[indice].durata & 0x7F;
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = 0;
+                                durataZona = _ram.Zone[indice].durata & 0x7F;
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = 0;
                                 if (myLib.general.IsBitSet(_ram.Zone[indice].durata, 7))
-                                    msk = 1;                            //Evita errore con il DLSH_Toggle
+                                    udmDurata = 1;                            //Evita errore con il DLSH_Toggle
                             }
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 1)
                             {
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = "-";                              //Evita errore con il DLSH_Toggle
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = "-";                              //Evita errore con il DLSH_Toggle
                             }
                             if (TapparellaInerziale(_ram.Terminali[indice].livelli_1) == 2)
                             {
-                                d0 = _ram.Zone[indice].durata;
-                                d1 = _ram.Zone[indice].sensibilita & 0x7F;
-                                d2 = _ram.Zone[indice].impulsi;
-                                msk = "-";           //Evita errore con il DLSH_Toggle
+                                durataZona = _ram.Zone[indice].durata;
+                                sensibilitaZona = _ram.Zone[indice].sensibilita & 0x7F;
+                                impulsiZona = _ram.Zone[indice].impulsi;
+                                udmDurata = "-";           //Evita errore con il DLSH_Toggle
                             }
-                            j = 0;
+                            udmTempo = 0;
                             if (myLib.general.IsBitSet(_ram.Zone[indice].sensibilita, 7))
-                                j = 1;
+                                udmTempo = 1;
                             // Area bits 0 to 14 come before the option bits. The band for this
                             // model must have fifteen area columns in this order.
-                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), d0, msk, d1, j, d2, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 5), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 6), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 7), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 8), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 9), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 10), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 11), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 12), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 13), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 14), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
+                            ultraDataSource1.Rows.Add(_ram.Descrizioni.logici[indice].descrizione, _ram.Descrizioni.fisici[i].descrizione, _ram.Zone[indice].tipo_zona, _ram.Terminali[indice].bilanciamento, _ram.Zone[indice].cicli, TapparellaInerziale(_ram.Terminali[indice].livelli_1), durataZona, udmDurata, sensibilitaZona, udmTempo, impulsiZona, myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 0), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 1), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 2), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 3), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 4), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 5), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 6), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 7), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 8), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 9), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 10), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 11), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 12), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 13), myLib.general.IsBitSet16(_ram.Zone[indice].Aree, 14), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 0), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 1), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 2), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 3), myLib.general.IsBitSet(_ram.Zone[indice].opzioni, 4), indice);
                         }
                         if (_ram.Terminali[indice].tipo_term == (byte)myLib.TIPOTERM.TERMBILANCIATE)
                         {

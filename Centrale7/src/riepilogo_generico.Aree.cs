@@ -128,32 +128,32 @@ namespace Centrale7
         private void StructToFormPartizioni()
         {
             this.ultraDataSource1.Rows.Clear();
-            byte msbTempoUscita, msbTempoIngresso;
-            msbTempoUscita = 0;
+            byte udmTempoUscita, udmTempoIngresso;
+            udmTempoUscita = 0;
             for (byte i = 0; i < general.MAX_NUM_PARTIZIONI; i++)
             {
-                msbTempoUscita = 0;
+                udmTempoUscita = 0;
                 // Bit 7 of the stored time becomes its own column, and the time is shown with the
                 // bit masked off by & 127. For example, 0x85 shows as 5 and 1.
                 if (myLib.general.IsBitSet(_ram.Aree[i].tempo_uscita, 7))
                 {
-                    msbTempoUscita = 1;
+                    udmTempoUscita = 1;
                 }
 
-                msbTempoIngresso = 0;
+                udmTempoIngresso = 0;
                 if (myLib.general.IsBitSet(_ram.Aree[i].tempo_ingresso, 7))
                 {
-                    msbTempoIngresso = 1;
+                    udmTempoIngresso = 1;
                 }
                 switch(_Cliente.Firmware.Substring(0,3))
                 {
                     case "1.0":
-                        this.ultraDataSource1.Rows.Add(_ram.Descrizioni.aree[i].descrizione, _ram.Aree[i].tempo_uscita & 127, msbTempoUscita, _ram.Aree[i].tempo_ingresso & 127, msbTempoIngresso, _ram.Aree[i].tempo_ronda, Convert.ToBoolean(_ram.Aree[i].opzioni.autoreset), _ram.Aree[i].tempo_preavviso, _ram.Aree[i].opzioni.timer, Convert.ToBoolean(_ram.Aree[i].opzioni.self_arm));
+                        this.ultraDataSource1.Rows.Add(_ram.Descrizioni.aree[i].descrizione, _ram.Aree[i].tempo_uscita & 127, udmTempoUscita, _ram.Aree[i].tempo_ingresso & 127, udmTempoIngresso, _ram.Aree[i].tempo_ronda, Convert.ToBoolean(_ram.Aree[i].opzioni.autoreset), _ram.Aree[i].tempo_preavviso, _ram.Aree[i].opzioni.timer, Convert.ToBoolean(_ram.Aree[i].opzioni.self_arm));
                         break;
                     // Any version other than 1.0 gets the layout with the phone-reset column,
                     // including versions that formToStructAree does not handle.
                     default:
-                        this.ultraDataSource1.Rows.Add(_ram.Descrizioni.aree[i].descrizione, _ram.Aree[i].tempo_uscita & 127, msbTempoUscita, _ram.Aree[i].tempo_ingresso & 127, msbTempoIngresso, _ram.Aree[i].tempo_ronda, Convert.ToBoolean(_ram.Aree[i].opzioni.autoreset), Convert.ToBoolean(_ram.Aree[i].opzioni.reset_tel), _ram.Aree[i].tempo_preavviso, _ram.Aree[i].opzioni.timer, Convert.ToBoolean(_ram.Aree[i].opzioni.self_arm));
+                        this.ultraDataSource1.Rows.Add(_ram.Descrizioni.aree[i].descrizione, _ram.Aree[i].tempo_uscita & 127, udmTempoUscita, _ram.Aree[i].tempo_ingresso & 127, udmTempoIngresso, _ram.Aree[i].tempo_ronda, Convert.ToBoolean(_ram.Aree[i].opzioni.autoreset), Convert.ToBoolean(_ram.Aree[i].opzioni.reset_tel), _ram.Aree[i].tempo_preavviso, _ram.Aree[i].opzioni.timer, Convert.ToBoolean(_ram.Aree[i].opzioni.self_arm));
                         break;
                 }
             }

@@ -407,7 +407,7 @@ namespace Centrale7
             ultraDataSource1.Band.Columns.Add("_TEMPO_RONDA");
             ultraDataSource1.Band.Columns.Add("_AUTORESET");
 
-            byte u = 0, ing = 0;
+            byte udmTempoUscita = 0, udmTempoIngresso = 0;
 
             // The same seven firmware prefixes are checked here, in the grouping step and in
             // RidimensionaColonneAree. Any change to this list must be made in all three places.
@@ -431,20 +431,20 @@ namespace Centrale7
                 ultraDataSource1.Band.Columns.Add("_TIMERS");
                 ultraDataSource1.Band.Columns.Add("_AUTOINSERIMENTO");
 
-                u = 0;
-                ing = 0;
+                udmTempoUscita = 0;
+                udmTempoIngresso = 0;
                 for (byte i = 0; i < general.MAX_NUM_PARTIZIONI; i++)
                 {
-                    u = 0;
+                    udmTempoUscita = 0;
                     if (myLib.general.IsBitSet(_ram.Aree[i].tempo_uscita, 7))
-                        u = 1;
-                    ing = 0;
+                        udmTempoUscita = 1;
+                    udmTempoIngresso = 0;
                     if (myLib.general.IsBitSet(_ram.Aree[i].tempo_ingresso, 7))
-                        ing = 1;
+                        udmTempoIngresso = 1;
 
                     ultraDataSource1.Rows.Add(new object[] { _ram.Descrizioni.aree[i].descrizione,
-                        _ram.Aree[i].tempo_uscita & 0x7F, u,
-                        _ram.Aree[i].tempo_ingresso & 0x7F, ing,
+                        _ram.Aree[i].tempo_uscita & 0x7F, udmTempoUscita,
+                        _ram.Aree[i].tempo_ingresso & 0x7F, udmTempoIngresso,
                         _ram.Aree[i].tempo_ronda,
                         Convert.ToBoolean(_ram.Aree[i].opzioni.autoreset),
                         Convert.ToBoolean(_ram.Aree[i].opzioni.reset_tel),
@@ -461,20 +461,20 @@ namespace Centrale7
                 ultraDataSource1.Band.Columns.Add("_TIMERS");
                 ultraDataSource1.Band.Columns.Add("_AUTOINSERIMENTO");
 
-                u = 0;
-                ing = 0;
+                udmTempoUscita = 0;
+                udmTempoIngresso = 0;
                 for (byte i = 0; i < general.MAX_NUM_PARTIZIONI; i++)
                 {
-                    u = 0;
+                    udmTempoUscita = 0;
                     if (myLib.general.IsBitSet(_ram.Aree[i].tempo_uscita, 7))
-                        u = 1;
-                    ing = 0;
+                        udmTempoUscita = 1;
+                    udmTempoIngresso = 0;
                     if (myLib.general.IsBitSet(_ram.Aree[i].tempo_ingresso, 7))
-                        ing = 1;
+                        udmTempoIngresso = 1;
 
                     ultraDataSource1.Rows.Add(new object[] { _ram.Descrizioni.aree[i].descrizione,
-                        _ram.Aree[i].tempo_uscita & 0x7F, u,
-                        _ram.Aree[i].tempo_ingresso & 0x7F, ing,
+                        _ram.Aree[i].tempo_uscita & 0x7F, udmTempoUscita,
+                        _ram.Aree[i].tempo_ingresso & 0x7F, udmTempoIngresso,
                         _ram.Aree[i].tempo_ronda,
                         Convert.ToBoolean(_ram.Aree[i].opzioni.autoreset),
                         _ram.Aree[i].tempo_preavviso,

@@ -30,18 +30,18 @@ namespace Centrale7
             ultraDataSource1.Rows.Clear();
             //OCCHIO AL TIPO E MODALITA DI COMPOSIZIONE
             //i===numero indici cicli ripetitivi per zone
-            //g===numero indici cicli ripetitivi per uscite e pseudozone
+            //baseEventi===numero indici cicli ripetitivi per uscite e pseudozone
             short i = 0;
             short i_max = 0;
-            short g = 0;
-            short g_max = 0;
+            short baseEventi = 0;
+            short fineEventi = 0;
             // The start and end of the zone loop come from DeterminaLUBound, and the loop runs
             // from the returned i up to, but not including, i_max. Do not reset i to 0 after this
             // call.
             DeterminaLUBound(_dettaglio, ref i, ref i_max);
-            // g is the offset that turns a zone index into an evento4 index. The record read for
-            // zone i is always evento4[i + g].
-            DeterminaLUBound1(_dettaglio, ref g, ref g_max);
+            // baseEventi is the offset that turns a zone index into an evento4 index. The record read for
+            // zone i is always evento4[i + baseEventi].
+            DeterminaLUBound1(_dettaglio, ref baseEventi, ref fineEventi);
             //FORM TO GRID PER ZONE SINGOLE E DOPPIE
             for (i = i; i < i_max; i++)
             {
@@ -58,59 +58,59 @@ namespace Centrale7
                     // "1A". The hidden INDICE column stores the zone index as a string, and later
                     // code uses it to map the row back to its record.
                     ultraDataSource1.Rows.Add(new object[] { CodificaDescrizioneEventi(_dettaglio, i),
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 0),                                           //Telefona Inserimento.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 1),                                           //Calls number 2.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 2),                                           //Calls number 3.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 3),                                          //Calls number 4.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 4),                                           //Calls number 5.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 5),                                           //Calls number 6.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 6),                                          //Calls number 7.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 7),                                          //Calls number 8.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 8),                                          //Calls number 9.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 9),                                         //Calls number 10.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 10),                                        //Calls number 11.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 11),                                        //Calls number 12.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 12),                                        //Calls number 13.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 13),                                        //Calls number 14.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_on.num, 14),                                        //Calls number 15.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 0),                                          //Telefona Disinserimento.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 1),                                         //Calls number 2.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 2),                                         //Calls number 3.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 3),                                        //Calls number 4.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 4),                                        //Calls number 5.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 5),                                        //Calls number 6.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 6),                                         //Calls number 7.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 7),                                        //Calls number 8.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 8),                                        //Calls number 9.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 9),                                       //Calls number 10.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 10),                                      //Calls number 11.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 11),                                      //Calls number 12.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 12),                                      //Calls number 13.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 13),                                      //Calls number 14.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].numtel_off.num, 14),                                      //Calls number 15.
-                                              VerificaUscita(_ram.evento4[i + g].uscita_on),                                         //Attiva uscita. 
-                                              VerificaUscita(_ram.evento4[i + g].uscita_off),                                         //Disattiva uscita.
-                                              CodificaMessaggioTipo4(_ram.evento4[i + g].mess_tipo, _ram.evento4[i + g].ev_opt.opzioni),  //Types of Messages
-                                              CodificaMessaggioA_4(_ram.evento4[i + g].mess_a, _ram.evento4[i + g].ev_opt.opzioni),       //UDM A.
-                                              CodificaMessaggioB_4(_ram.evento4[i + g].mess_b, _ram.evento4[i + g].ev_opt.opzioni),       //BILANCIAMENTO
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 5),                                          //Read message.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 6),                                          //Cancel message.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 7),                                          //Ripresa evento.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 8),                                          //Inibisce audio.
-                                              (_ram.evento4[i + g].ev_data.data & 0x0F).ToString("000"),                                  //Tempo Memorizzazione
-                                              myLib.general.ConvertAny2Any(_ram.evento4[i + g].event_code_att.ToString(), 10, 16),        //CID ON.
-                                              myLib.general.ConvertAny2Any(_ram.evento4[i + g].event_code_rip.ToString(), 10, 16),        //CID OFF.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 0),                                          //Trasmette casualmente.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 1),                                          //Chiamate prioritarie.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 2),                                          //Visualizza su LCD.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 3),                                          //No chiamate ciclo 2.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 4),                                          //Invia a BUS.         
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 0),                                           //Telefona Inserimento.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 1),                                           //Calls number 2.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 2),                                           //Calls number 3.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 3),                                          //Calls number 4.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 4),                                           //Calls number 5.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 5),                                           //Calls number 6.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 6),                                          //Calls number 7.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 7),                                          //Calls number 8.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 8),                                          //Calls number 9.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 9),                                         //Calls number 10.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 10),                                        //Calls number 11.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 11),                                        //Calls number 12.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 12),                                        //Calls number 13.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 13),                                        //Calls number 14.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_on.num, 14),                                        //Calls number 15.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 0),                                          //Telefona Disinserimento.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 1),                                         //Calls number 2.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 2),                                         //Calls number 3.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 3),                                        //Calls number 4.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 4),                                        //Calls number 5.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 5),                                        //Calls number 6.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 6),                                         //Calls number 7.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 7),                                        //Calls number 8.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 8),                                        //Calls number 9.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 9),                                       //Calls number 10.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 10),                                      //Calls number 11.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 11),                                      //Calls number 12.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 12),                                      //Calls number 13.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 13),                                      //Calls number 14.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].numtel_off.num, 14),                                      //Calls number 15.
+                                              VerificaUscita(_ram.evento4[i + baseEventi].uscita_on),                                         //Attiva uscita. 
+                                              VerificaUscita(_ram.evento4[i + baseEventi].uscita_off),                                         //Disattiva uscita.
+                                              CodificaMessaggioTipo4(_ram.evento4[i + baseEventi].mess_tipo, _ram.evento4[i + baseEventi].ev_opt.opzioni),  //Types of Messages
+                                              CodificaMessaggioA_4(_ram.evento4[i + baseEventi].mess_a, _ram.evento4[i + baseEventi].ev_opt.opzioni),       //UDM A.
+                                              CodificaMessaggioB_4(_ram.evento4[i + baseEventi].mess_b, _ram.evento4[i + baseEventi].ev_opt.opzioni),       //BILANCIAMENTO
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 5),                                          //Read message.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 6),                                          //Cancel message.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 7),                                          //Ripresa evento.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 8),                                          //Inibisce audio.
+                                              (_ram.evento4[i + baseEventi].ev_data.data & 0x0F).ToString("000"),                                  //Tempo Memorizzazione
+                                              myLib.general.ConvertAny2Any(_ram.evento4[i + baseEventi].event_code_att.ToString(), 10, 16),        //CID ON.
+                                              myLib.general.ConvertAny2Any(_ram.evento4[i + baseEventi].event_code_rip.ToString(), 10, 16),        //CID OFF.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 0),                                          //Trasmette casualmente.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 1),                                          //Chiamate prioritarie.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 2),                                          //Visualizza su LCD.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 3),                                          //No chiamate ciclo 2.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 4),                                          //Invia a BUS.         
                                               i.ToString(),                                                                               //HIDDEN "INDICE"     
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 9),                                          //Invia SOLO SMS.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 10),                                          //Invia SMS.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 11),                                          //Invia SMS a livello.
-                                              myLib.general.IsBitSet16(_ram.evento4[i + g].ev_opt.opzioni, 12),                                          //Invia SMS a livello.
-                                              _ram.evento4[i + g].ev_sms.index });                                          //ID DEL RIPORTO SMS
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 9),                                          //Invia SOLO SMS.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 10),                                          //Invia SMS.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 11),                                          //Invia SMS a livello.
+                                              myLib.general.IsBitSet16(_ram.evento4[i + baseEventi].ev_opt.opzioni, 12),                                          //Invia SMS a livello.
+                                              _ram.evento4[i + baseEventi].ev_sms.index });                                          //ID DEL RIPORTO SMS
                     // Only these three event kinds have a second row for double zones. For every
                     // other kind, a double zone still shows a single row.
                     if (_dettaglio == general.IDX_ALLARME_ZONA || _dettaglio == general.IDX_ESCLUSIONE_ZONA || _dettaglio == general.IDX_TEMPOREALE_ZONE)
@@ -122,59 +122,59 @@ namespace Centrale7
                             // is i + MAX_NUM_ZONE, so both rows point at different records. The
                             // column order must stay identical to the single-zone row above.
                             ultraDataSource1.Rows.Add(new object[] { CodificaDescrizioneEventi(_dettaglio, i + general.MAX_NUM_ZONE),
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 0),                                           //Telefona Inserimento.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 1),                                           //Calls number 2.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 2),                                           //Calls number 3.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 3),                                           //Calls number 4.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 4),                                           //Calls number 5.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 5),                                           //Calls number 6.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 6),                                          //Calls number 7.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 7),                                          //Calls number 8.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 8),                                          //Calls number 9.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 9),                                         //Calls number 10.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 10),                                        //Calls number 11.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 11),                                        //Calls number 12.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 12),                                        //Calls number 13.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 13),                                        //Calls number 14.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_on.num, 14),                                        //Calls number 15.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 0),                                          //Telefona Disinserimento.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 1),                                         //Calls number 2.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 2),                                         //Calls number 3.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 3),                                        //Calls number 4.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 4),                                        //Calls number 5.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 5),                                        //Calls number 6.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 6),                                         //Calls number 7.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 7),                                        //Calls number 8.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 8),                                        //Calls number 9.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 9),                                       //Calls number 10.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 10),                                      //Calls number 11.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 11),                                      //Calls number 12.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 12),                                      //Calls number 13.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 13),                                      //Calls number 14.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].numtel_off.num, 14),                                      //Calls number 15.
-                                                      VerificaUscita(_ram.evento4[i + g + general.MAX_NUM_ZONE].uscita_on),                                         //Attiva uscita. 
-                                                      VerificaUscita(_ram.evento4[i + g + general.MAX_NUM_ZONE].uscita_off),                                         //Disattiva uscita.
-                                                      CodificaMessaggioTipo4(_ram.evento4[i + g + general.MAX_NUM_ZONE].mess_tipo, _ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni),  //Types of Messages
-                                                      CodificaMessaggioA_4(_ram.evento4[i + g + general.MAX_NUM_ZONE].mess_a, _ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni),       //UDM A.
-                                                      CodificaMessaggioB_4(_ram.evento4[i + g + general.MAX_NUM_ZONE].mess_b, _ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni),       //BILANCIAMENTO
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 5),                                          //Read message.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 6),                                          //Cancel message.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 7),                                          //Ripresa evento.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 8),                                          //Inibisce audio.
-                                                      (_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_data.data & 0x0F).ToString("000"),                                  //Tempo Memorizzazione
-                                                      myLib.general.ConvertAny2Any(_ram.evento4[i + g + general.MAX_NUM_ZONE].event_code_att.ToString(), 10, 16),        //CID ON.
-                                                      myLib.general.ConvertAny2Any(_ram.evento4[i + g + general.MAX_NUM_ZONE].event_code_rip.ToString(), 10, 16),        //CID OFF.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 0),                                          //Trasmette casualmente.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 1),                                          //Chiamate prioritarie.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 2),                                          //Visualizza su LCD.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 3),                                          //No chiamate ciclo 2.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 4),                                          //Invia a BUS.         
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 0),                                           //Telefona Inserimento.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 1),                                           //Calls number 2.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 2),                                           //Calls number 3.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 3),                                           //Calls number 4.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 4),                                           //Calls number 5.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 5),                                           //Calls number 6.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 6),                                          //Calls number 7.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 7),                                          //Calls number 8.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 8),                                          //Calls number 9.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 9),                                         //Calls number 10.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 10),                                        //Calls number 11.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 11),                                        //Calls number 12.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 12),                                        //Calls number 13.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 13),                                        //Calls number 14.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_on.num, 14),                                        //Calls number 15.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 0),                                          //Telefona Disinserimento.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 1),                                         //Calls number 2.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 2),                                         //Calls number 3.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 3),                                        //Calls number 4.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 4),                                        //Calls number 5.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 5),                                        //Calls number 6.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 6),                                         //Calls number 7.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 7),                                        //Calls number 8.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 8),                                        //Calls number 9.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 9),                                       //Calls number 10.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 10),                                      //Calls number 11.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 11),                                      //Calls number 12.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 12),                                      //Calls number 13.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 13),                                      //Calls number 14.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].numtel_off.num, 14),                                      //Calls number 15.
+                                                      VerificaUscita(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].uscita_on),                                         //Attiva uscita. 
+                                                      VerificaUscita(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].uscita_off),                                         //Disattiva uscita.
+                                                      CodificaMessaggioTipo4(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].mess_tipo, _ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni),  //Types of Messages
+                                                      CodificaMessaggioA_4(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].mess_a, _ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni),       //UDM A.
+                                                      CodificaMessaggioB_4(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].mess_b, _ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni),       //BILANCIAMENTO
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 5),                                          //Read message.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 6),                                          //Cancel message.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 7),                                          //Ripresa evento.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 8),                                          //Inibisce audio.
+                                                      (_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_data.data & 0x0F).ToString("000"),                                  //Tempo Memorizzazione
+                                                      myLib.general.ConvertAny2Any(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].event_code_att.ToString(), 10, 16),        //CID ON.
+                                                      myLib.general.ConvertAny2Any(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].event_code_rip.ToString(), 10, 16),        //CID OFF.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 0),                                          //Trasmette casualmente.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 1),                                          //Chiamate prioritarie.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 2),                                          //Visualizza su LCD.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 3),                                          //No chiamate ciclo 2.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 4),                                          //Invia a BUS.         
                                                       (i + general.MAX_NUM_ZONE).ToString(),                                                                               //HIDDEN "INDICE"     
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 9),                                          //Invia SOLO SMS.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 10),                                          //Invia SMS.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 11),                                          //Invia SMS a livello.
-                                                      myLib.general.IsBitSet16(_ram.evento4[i + g + general.MAX_NUM_ZONE].ev_opt.opzioni, 12),                                          //Invia SMS a livello.
-                                                      _ram.evento4[i + g + general.MAX_NUM_ZONE].ev_sms.index });                                          //ID DEL RIPORTO SMS
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 9),                                          //Invia SOLO SMS.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 10),                                          //Invia SMS.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 11),                                          //Invia SMS a livello.
+                                                      myLib.general.IsBitSet16(_ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_opt.opzioni, 12),                                          //Invia SMS a livello.
+                                                      _ram.evento4[i + baseEventi + general.MAX_NUM_ZONE].ev_sms.index });                                          //ID DEL RIPORTO SMS
                         }
                     }
                 }

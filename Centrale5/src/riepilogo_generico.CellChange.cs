@@ -70,11 +70,11 @@ namespace Centrale5
                             // For example, a start of 100 and a value of 3 give channel 102.
                             if (_Cliente.Firmware.Substring(0, 3) == "1.0")
                             {
-                                canale = calcolaMioValore(ID, _dettaglio);
+                                canale = calcolaMessaggioAutomatico(ID, _dettaglio);
                             }
                             else
                             {
-                                canale = IDmsgPartenza + calcolaMioValore(ID, _dettaglio) - 1;
+                                canale = IDmsgPartenza + calcolaMessaggioAutomatico(ID, _dettaglio) - 1;
                             }
 
                             // A value missing from the list would not display, so 0 is written

@@ -428,8 +428,8 @@ namespace Centrale5
         private void ultraGrid1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
 
-            char[] XXX = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', ',', '#', '*' };
-            char[] ZZZ = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'A', 'b', 'B', 'c', 'C', 'd', 'D', 'e', 'E', 'f', 'F' };
+            char[] caratteriTelefono = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', ',', '#', '*' };
+            char[] cifreEsadecimali = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'A', 'b', 'B', 'c', 'C', 'd', 'D', 'e', 'E', 'f', 'F' };
             if (ultraGrid1.ActiveCell != null)
             {
                 if (_pagina == 9) // telefono
@@ -438,15 +438,15 @@ namespace Centrale5
                     {
                         // Number cells are locked when column 2 holds type "11" or "12": every
                         // keystroke is swallowed.
-                        if (((Object)ultraGrid1.Rows[ultraGrid1.ActiveCell.Row.Index].Cells[2].Value).ToString() == "11" ||
-                            ((Object)ultraGrid1.Rows[ultraGrid1.ActiveCell.Row.Index].Cells[2].Value).ToString() == "12")
+                        if (ultraGrid1.Rows[ultraGrid1.ActiveCell.Row.Index].Cells[2].Value.ToString() == "11" ||
+                            ultraGrid1.Rows[ultraGrid1.ActiveCell.Row.Index].Cells[2].Value.ToString() == "12")
                         {
                             e.Handled = true;
                             return;
                         }
                         // Phone numbers accept at most 20 characters from digits, comma, '#' and
                         // '*'.
-                        e.Handled = general.ControlloKeyPress(20, e, XXX);
+                        e.Handled = general.ControlloKeyPress(20, e, caratteriTelefono);
                     }
                     else if (ultraGrid1.ActiveCell.Column.Key == "_CODICE_CLIENTE")
                     {
@@ -454,9 +454,9 @@ namespace Centrale5
                         // "2.1" allow 4 hex digits, any other firmware allows 6. Substring(0, 3)
                         // throws when the firmware string is shorter than three characters.
                         if (_Cliente.Firmware.Substring(0, 3) != "1.0" && _Cliente.Firmware.Substring(0, 3) != "2.0" && _Cliente.Firmware.Substring(0, 3) != "2.1")
-                            e.Handled = general.ControlloKeyPress(6, e, ZZZ);
+                            e.Handled = general.ControlloKeyPress(6, e, cifreEsadecimali);
                         else
-                            e.Handled = general.ControlloKeyPress(4, e, ZZZ);
+                            e.Handled = general.ControlloKeyPress(4, e, cifreEsadecimali);
                     }
                 }
                 else if (_pagina == 8) // modem
@@ -464,7 +464,7 @@ namespace Centrale5
                     if (ultraGrid1.ActiveCell.Column.Key == "_COD_EV_ON" || ultraGrid1.ActiveCell.Column.Key == "_COD_EV_OFF")
                     {
                         // Event code cells take exactly two hex digits, one byte.
-                        e.Handled = general.ControlloKeyPress(2, e, ZZZ);
+                        e.Handled = general.ControlloKeyPress(2, e, cifreEsadecimali);
                     }
                 }
 

@@ -38,23 +38,23 @@ namespace Centrale5
 					ultraDataSource1.Band.Columns.Add("_SERVIZIO");
 					ultraDataSource1.Band.Columns.Add("_TIMERS");
 					ultraDataSource1.Band.Columns.Add("_USER_KEY_ENABLE");
-					// bg is declared inside this case, but a variable declared in one switch
+					// via_user1 is declared inside this case, but a variable declared in one switch
 					// section is in scope for the whole switch block. The other cases reuse it
-					// without declaring it again. Each case assigns bg before reading it, which
+					// without declaring it again. Each case assigns via_user1 before reading it, which
 					// the compiler requires.
-					bool bg;
+					bool via_user1;
 
 					for (byte bi = 0; bi < general.MAX_NUM_CHIAVI; bi++)
 					{
 						// The user-enable flags are packed eight keys per byte, least significant
 						// bit first. Key index bi is bit bi % 8 of byte bi / 8. For example, bi =
 						// 10 (key 11) reads bit 2 of User_Key_Enable[1].
-						bg = myLib.general.IsBitSet(_ram.User_Key_Enable[bi / 8], (byte)(bi % 8));
+						via_user1 = myLib.general.IsBitSet(_ram.User_Key_Enable[bi / 8], (byte)(bi % 8));
 						// Rows.Add fills cells by position, so the values must follow the order
 						// the columns were added above. Area bit n goes to _A(n+1), option bit 0
 						// goes to _RONDA and option bit 1 goes to _SERVIZIO. The row number is
 						// 1-based while bi is 0-based.
-						ultraDataSource1.Rows.Add((bi + 1).ToString(), _ram.Chiavi[bi].abilitato, _ram.Descrizioni.chiavi[bi].descrizione, myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 0), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 1), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 2), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 3), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 4), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 0), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 1), _ram.Chiavi[bi].timer, bg);
+						ultraDataSource1.Rows.Add((bi + 1).ToString(), _ram.Chiavi[bi].abilitato, _ram.Descrizioni.chiavi[bi].descrizione, myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 0), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 1), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 2), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 3), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 4), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 0), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 1), _ram.Chiavi[bi].timer, via_user1);
 					}
 					// Seven header lines give the group and column captions room to wrap.
 					ultraGrid1.DisplayLayout.Bands[0].ColHeaderLines = 7;
@@ -121,10 +121,10 @@ namespace Centrale5
 
 					for (byte bi = 0; bi < general.MAX_NUM_CHIAVI; bi++)
 					{
-						// bg is the variable declared in the model 3 case. The assignment here is
+						// via_user1 is the variable declared in the model 3 case. The assignment here is
 						// needed because that declaration's assignment never runs for model 0.
-						bg = myLib.general.IsBitSet(_ram.User_Key_Enable[bi / 8], (byte)(bi % 8));
-						ultraDataSource1.Rows.Add((bi + 1).ToString(), _ram.Chiavi[bi].abilitato, _ram.Descrizioni.chiavi[bi].descrizione, myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 0), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 1), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 2), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 3), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 4), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 0), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 1), _ram.Chiavi[bi].timer, bg);
+						via_user1 = myLib.general.IsBitSet(_ram.User_Key_Enable[bi / 8], (byte)(bi % 8));
+						ultraDataSource1.Rows.Add((bi + 1).ToString(), _ram.Chiavi[bi].abilitato, _ram.Descrizioni.chiavi[bi].descrizione, myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 0), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 1), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 2), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 3), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 4), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 0), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 1), _ram.Chiavi[bi].timer, via_user1);
 					}
 					ultraGrid1.DisplayLayout.Bands[0].ColHeaderLines = 7;
 					// banda and the group variables are the ones declared in the model 3 case and
@@ -184,10 +184,10 @@ namespace Centrale5
 					ultraDataSource1.Band.Columns.Add("_USER_KEY_ENABLE");
 					for (byte bi = 0; bi < general.MAX_NUM_CHIAVI; bi++)
 					{
-						bg = myLib.general.IsBitSet(_ram.User_Key_Enable[bi / 8], (byte)(bi % 8));
+						via_user1 = myLib.general.IsBitSet(_ram.User_Key_Enable[bi / 8], (byte)(bi % 8));
 						// The ten area bits 0..9 fill _A1.._A10, in the same order as the columns
 						// added above.
-						ultraDataSource1.Rows.Add((bi + 1).ToString(), _ram.Chiavi[bi].abilitato, _ram.Descrizioni.chiavi[bi].descrizione, myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 0), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 1), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 2), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 3), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 4), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 5), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 6), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 7), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 8), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 9), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 0), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 1), _ram.Chiavi[bi].timer, bg);
+						ultraDataSource1.Rows.Add((bi + 1).ToString(), _ram.Chiavi[bi].abilitato, _ram.Descrizioni.chiavi[bi].descrizione, myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 0), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 1), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 2), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 3), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 4), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 5), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 6), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 7), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 8), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 9), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 0), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 1), _ram.Chiavi[bi].timer, via_user1);
 					}
 					ultraGrid1.DisplayLayout.Bands[0].ColHeaderLines = 7;
 					banda = ultraGrid1.DisplayLayout.Bands[0];
@@ -260,7 +260,7 @@ namespace Centrale5
 					ultraDataSource1.Band.Columns.Add("_USER_KEY_ENABLE");
 					for (byte bi = 0; bi < general.MAX_NUM_CHIAVI; bi++)
 					{
-						bg = myLib.general.IsBitSet(_ram.User_Key_Enable[bi / 8], (byte)(bi % 8));
+						via_user1 = myLib.general.IsBitSet(_ram.User_Key_Enable[bi / 8], (byte)(bi % 8));
 						// The fifteen area bits 0..14 fill _A1.._A15. aree is handled as a 16-bit
 						// value, so bit 15 is never shown.
 						ultraDataSource1.Rows.Add((bi + 1).ToString(),
@@ -271,7 +271,7 @@ namespace Centrale5
 							myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 10), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 11), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 12),
 							myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 13), myLib.general.IsBitSet16(_ram.Chiavi[bi].aree, 14),
 							myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 0), myLib.general.IsBitSet16((ushort)_ram.Chiavi[bi].opzioni.byte_opzioni, 1),
-							_ram.Chiavi[bi].timer, bg);
+							_ram.Chiavi[bi].timer, via_user1);
 					}
 					ultraGrid1.DisplayLayout.Bands[0].ColHeaderLines = 7;
 					banda = ultraGrid1.DisplayLayout.Bands[0];

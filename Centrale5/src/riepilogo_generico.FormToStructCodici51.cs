@@ -24,11 +24,11 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
         /// </summary>
         private void formToStructCodici51()
         {
-            // bb is declared outside the loop and each known model case sets it before the enable
+            // abil is declared outside the loop and each known model case sets it before the enable
             // bit is written. For a Modello value other than 0 to 3 no case runs. The enable bit
-            // is still written with bb, which is then false on the first row or the previous row's
+            // is still written with abil, which is then false on the first row or the previous row's
             // value on later rows.
-            bool bb = false;
+            bool abil = false;
 
             // The counter is a byte, so the loop can end only while the row count is at most 255.
             // At 256 or more rows, i wraps from 255 back to 0 and never reaches the count. The
@@ -150,7 +150,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
 
                         // The enable flag is only captured here. It is written into the shared
                         // bitmap after the switch, in one place for all models.
-                        bb = Convert.ToBoolean(ultraGrid1.Rows[i].Cells[30].Value);
+                        abil = Convert.ToBoolean(ultraGrid1.Rows[i].Cells[30].Value);
                         break;
                     case 0:
                         _ram.Descrizioni.codici[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[1].Value);
@@ -224,7 +224,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                         _ram.Codici[i].menu_abilitati = myLib.general.SetBit16(_ram.Codici[i].menu_abilitati, 13, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[28].Value));
                         _ram.Codici[i].menu_abilitati = myLib.general.SetBit16(_ram.Codici[i].menu_abilitati, 14, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[29].Value));
 
-                        bb = Convert.ToBoolean(ultraGrid1.Rows[i].Cells[30].Value);
+                        abil = Convert.ToBoolean(ultraGrid1.Rows[i].Cells[30].Value);
                         break;
                     case 1:
                         // Model 1 adds five area columns, so every field after the areas sits five
@@ -321,7 +321,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                         _ram.Codici[i].menu_abilitati = myLib.general.SetBit16(_ram.Codici[i].menu_abilitati, 13, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[33].Value));
                         _ram.Codici[i].menu_abilitati = myLib.general.SetBit16(_ram.Codici[i].menu_abilitati, 14, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[34].Value));
 
-                        bb = Convert.ToBoolean(ultraGrid1.Rows[i].Cells[35].Value);
+                        abil = Convert.ToBoolean(ultraGrid1.Rows[i].Cells[35].Value);
                         break;
                     case 2:
                         // Model 2 adds ten area columns compared with model 0, so every field
@@ -424,7 +424,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                         _ram.Codici[i].menu_abilitati = myLib.general.SetBit16(_ram.Codici[i].menu_abilitati, 13, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[38].Value));
                         _ram.Codici[i].menu_abilitati = myLib.general.SetBit16(_ram.Codici[i].menu_abilitati, 14, Convert.ToBoolean(ultraGrid1.Rows[i].Cells[39].Value));
 
-                        bb = Convert.ToBoolean(ultraGrid1.Rows[i].Cells[40].Value);
+                        abil = Convert.ToBoolean(ultraGrid1.Rows[i].Cells[40].Value);
                         break;
                 }
 
@@ -432,7 +432,7 @@ public partial class riepilogo_generico : System.Windows.Forms.Form
                 // Row i goes to byte i / 8, bit i % 8. For example, row 13 goes to byte 1, bit 5.
                 // User_Code_Enable therefore needs at least ceil(rowcount / 8) bytes. Other bits
                 // in the same byte keep their values, so rows can be written in any order.
-                _ram.User_Code_Enable[i / 8] = myLib.general.SetBit(_ram.User_Code_Enable[i / 8], Convert.ToByte(i % 8), bb);
+                _ram.User_Code_Enable[i / 8] = myLib.general.SetBit(_ram.User_Code_Enable[i / 8], Convert.ToByte(i % 8), abil);
             }
 
         }

@@ -43,7 +43,7 @@ namespace Centrale5
 
 		private void ImpostaPannelloListaCodici(int index, int IDUscita)
 		{
-			byte iiU = 0;
+			byte iByte = 0;
 			byte bBit = 0;
 
 			this.lntEliminaTutti.Visible = false;
@@ -68,7 +68,7 @@ namespace Centrale5
 				// A negative ID marks a panel output: -1 maps to bit 0 of byte 0, -2 to bit 1, and
 				// so on, so only -1 to -8 fit in that first byte.
 				IDUscita = IDUscita * -1 - 1;
-				iiU = 0;
+				iByte = 0;
 				bBit = Convert.ToByte(IDUscita);
 			}
 			else
@@ -81,12 +81,12 @@ namespace Centrale5
 				// from it would give bit -1 instead of bit 7.
 				if ((IDUscita % 8) == 0)
 				{
-					iiU = Convert.ToByte(IDUscita / 8);
+					iByte = Convert.ToByte(IDUscita / 8);
 					bBit = 7;
 				}
 				else
 				{
-					iiU = Convert.ToByte((IDUscita / 8) + 1);
+					iByte = Convert.ToByte((IDUscita / 8) + 1);
 					bBit = Convert.ToByte((IDUscita % 8) - 1);
 				}
 			}
@@ -94,7 +94,7 @@ namespace Centrale5
 			bool bCode = false;
 			for (int ii = 0; ii < general.MAX_NUM_CODICI; ii++)
 			{
-				if (myLib.general.IsBitSet(_ram.Codici[ii].out_enable[iiU], bBit))
+				if (myLib.general.IsBitSet(_ram.Codici[ii].out_enable[iByte], bBit))
 				{
 					bCode = true;
 					ultraDataSource2.Rows.Add(_ram.Descrizioni.codici[ii].descrizione);
@@ -108,7 +108,7 @@ namespace Centrale5
 
 		private void ImpostaPannelloListaScenari(int index, int IDUscita)
 		{
-			byte iiU = 0;
+			byte iByte = 0;
 			byte bBit = 0;
 
 			this.pnlListaOggetti.Left = this.ultraGrid1.Left;

@@ -56,7 +56,7 @@ namespace Centrale5
             // This value is the menu type shown in the grid: 0 when neither the user menu bit nor
             // the text menu bit is set, 1 for the text menu bit alone, and 2 for the user menu bit
             // alone.
-            Byte stestu = 0;
+            Byte opz_menu = 0;
 
             // The grid is rebuilt from scratch on every call. Without this clear, loading twice
             // would list every code twice.
@@ -69,13 +69,13 @@ namespace Centrale5
                 // different combination, so at most one of them assigns a value.
                 if (!myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_UTENTE) &&
                     !myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_TESTO))
-                    stestu = 0;
+                    opz_menu = 0;
                 if (!myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_UTENTE) &&
                      myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_TESTO))
-                    stestu = 1;
+                    opz_menu = 1;
                 if (myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_UTENTE) &&
                     !myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_TESTO))
-                    stestu = 2;
+                    opz_menu = 2;
 
                 // Each panel model has its own column set, and the values passed to Rows.Add are
                 // matched to the data source columns by position. When a column is added or
@@ -100,7 +100,7 @@ namespace Centrale5
                             general.CODICI_OPZ_UTENTE_PRIMARIO),                   //0x06,   //7     //64
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_FILTRO_CON_AREE),                   // 0x07,   //8     //128
-                            stestu,                                                //        //9     //256
+                            opz_menu,                                                //        //9     //256
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_VOICE_ON),                          //0x08 ,  //10    //512
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
@@ -148,7 +148,7 @@ namespace Centrale5
                             general.CODICI_OPZ_UTENTE_PRIMARIO),                   //0x06,   //7     //64
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_FILTRO_CON_AREE),                   // 0x07,   //8     //128
-                            stestu,                                                //        //9     //256
+                            opz_menu,                                                //        //9     //256
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_VOICE_ON),                          //0x08 ,  //10    //512
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
@@ -199,7 +199,7 @@ namespace Centrale5
                             general.CODICI_OPZ_UTENTE_PRIMARIO),
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_FILTRO_CON_AREE),
-                            stestu,
+                            opz_menu,
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_VOICE_ON),
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
@@ -255,7 +255,7 @@ namespace Centrale5
                             general.CODICI_OPZ_UTENTE_PRIMARIO),                  //0x06,   //17    //65536
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_FILTRO_CON_AREE),                  // 0x07,   //18    //131072
-                            stestu,                                               //        //19    //262144
+                            opz_menu,                                               //        //19    //262144
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_VOICE_ON),                         //0x08 ,  //20    //524288
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
@@ -296,7 +296,7 @@ namespace Centrale5
         private void StructToFormCodici30()
         {
             // This value follows the same 0/1/2 menu type rule as in the 1.0–2.1 routine.
-            Byte stestu = 0;
+            Byte opz_menu = 0;
 
             // The grid is cleared first so that repeated loads replace the rows instead of adding
             // to them.
@@ -308,13 +308,13 @@ namespace Centrale5
                 // as in the earlier routine.
                 if (!myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_UTENTE) &&
                     !myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_TESTO))
-                    stestu = 0;
+                    opz_menu = 0;
                 if (!myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_UTENTE) &&
                      myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_TESTO))
-                    stestu = 1;
+                    opz_menu = 1;
                 if (myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_UTENTE) &&
                     !myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni, general.CODICI_OPZ_MENU_TESTO))
-                    stestu = 2;
+                    opz_menu = 2;
 
                 // The firmware 3.0 layouts differ from 1.0–2.1 only in having two more
                 // enabled-menu flags at the end of each row. For example, N8 goes from 11 menu
@@ -338,7 +338,7 @@ namespace Centrale5
                             general.CODICI_OPZ_UTENTE_PRIMARIO),                   //0x06,   //7     //64
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_FILTRO_CON_AREE),                   // 0x07,   //8     //128
-                            stestu,                                                //        //9     //256
+                            opz_menu,                                                //        //9     //256
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_VOICE_ON),                          //0x08 ,  //10    //512
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
@@ -387,7 +387,7 @@ namespace Centrale5
                             general.CODICI_OPZ_UTENTE_PRIMARIO),                   //0x06,   //7     //64
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_FILTRO_CON_AREE),                   // 0x07,   //8     //128
-                            stestu,                                                //        //9     //256
+                            opz_menu,                                                //        //9     //256
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_VOICE_ON),                          //0x08 ,  //10    //512
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
@@ -442,7 +442,7 @@ namespace Centrale5
                             general.CODICI_OPZ_UTENTE_PRIMARIO),
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_FILTRO_CON_AREE),
-                            stestu,
+                            opz_menu,
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_VOICE_ON),
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
@@ -502,7 +502,7 @@ namespace Centrale5
                             general.CODICI_OPZ_UTENTE_PRIMARIO),                  //0x06,   //17    //65536
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_FILTRO_CON_AREE),                  // 0x07,   //18    //131072
-                            stestu,                                               //        //19    //262144
+                            opz_menu,                                               //        //19    //262144
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,
                             general.CODICI_OPZ_VOICE_ON),                         //0x08 ,  //20    //524288
                             myLib.general.IsBitSet(_ram.Codici[index].opzioni.byte_opzioni,

@@ -225,7 +225,7 @@ namespace Centrale5
 		/// means the event has no row on that firmware. Indice is used only for miscellany events;
 		/// the other events are mapped from TipoEvento alone.
 		/// </summary>
-		private int calcolaMioValore(int Indice, int TipoEvento)
+		private int calcolaMessaggioAutomatico(int Indice, int TipoEvento)
 		{
 			int result = 0;
 

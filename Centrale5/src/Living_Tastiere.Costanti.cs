@@ -5,10 +5,10 @@ namespace Centrale5
     // Costanti e tipi della tastiera touch per Living_Tastiere.
     public partial class Living_Tastiere
     {
-        // Contesti delle immagini, delle stringhe e delle letture della tastiera touch (Living_Tastiere.5 li traduce nei
+        // Contesti delle immagini, delle stringhe e delle letture della tastiera touch (Living_Tastiere.CodificaComando li traduce nei
         // comandi USBCOM_*): i pulsanti e lo sfondo sono gli slot 0-8 delle immagini (CaricaImmagine(0..8), img_alien_*[n],
         // i limiti di VerificaDimensioniFile: 0-7 pulsanti, 8 sfondo), le GIF seguono (InviaFile(i + 9, GIF i)); gli altri
-        // contesti sono numerati nell'ordine della traduzione; 27 e 28 sono contesti senza nome (Living_Tastiere.5).
+        // contesti sono numerati nell'ordine della traduzione; 27 e 28 sono contesti senza nome (Living_Tastiere.CodificaComando).
         private const int BTN_PROTEGGI_SEZIONI_0 = 0;
         private const int BTN_AREE_ALLARMATE_1 = 1;
         private const int BTN_FOTOGRAFA1 = 2;

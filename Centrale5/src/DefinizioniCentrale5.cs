@@ -28,7 +28,7 @@ namespace Centrale5
         public const string DEFAULT_EVENTI_6_3 = "DEFAULT_6_3.FDB";
 
         // Modelli 0 e 3 senza bilanciamenti sulla scheda (componente 0), 1 e 2 sugli analogici (componente 3), come
-        // Living_Terminali.6 li distingue.
+        // Living_Terminali.ConfiguraContextMenu li distingue.
         public const short MOD_COMBI = 0;
         public const short MOD_PROTEO = 1;
         public const short MOD_SMART24 = 2;

@@ -18,7 +18,7 @@ namespace globaldef
     }
 
     /// <summary>Stato di un terminale nella stringa terminali di un componente (una cifra per terminale):
-    /// 0 assente, 1 libero (Living_Terminali.8 conta come usati gli altri), le uscite NC tra i tipi in uso.</summary>
+    /// 0 assente, 1 libero (Living_Terminali.PulisciTerminale conta come usati gli altri), le uscite NC tra i tipi in uso.</summary>
     public enum tstatoterminale
     {
         NonPresente = 0,
@@ -35,7 +35,7 @@ namespace globaldef
         TechInt = 2
     }
 
-    /// <summary>Tipo di tastiera (tastiere[].TipoTastiera): 3 e 4 sono le touch (Living_Tastiere.8).</summary>
+    /// <summary>Tipo di tastiera (tastiere[].TipoTastiera): 3 e 4 sono le touch (Living_Tastiere.InviaAltreIcone).</summary>
     public enum ETipoTastiera
     {
         TTouch = 3,
@@ -48,7 +48,7 @@ namespace globaldef
         USC = 2
     }
 
-    /// <summary>Tipi di macro degli eventi (evento4[].macro_type); 4 e 5 portano un terminale in macro_param (Living_Terminali.11).</summary>
+    /// <summary>Tipi di macro degli eventi (evento4[].macro_type); 4 e 5 portano un terminale in macro_param (Living_Terminali.RicollocaTerminali).</summary>
     public enum Macro
     {
         MC_ZIONE = 0,
@@ -87,7 +87,7 @@ namespace globaldef
     }
 
     /// <summary>Modelli del pannello (DatiAnagrafici.Modello, come VERS): 0 e 3 nei confronti sul componente 0 (FSi, Solo),
-    /// 1 e 2 su quello 3 (ASi, CSi), come Living_Terminali.6 li distingue.</summary>
+    /// 1 e 2 su quello 3 (ASi, CSi), come Living_Terminali.ConfiguraContextMenu li distingue.</summary>
     public enum etipologiamodelli
     {
         FSi = 0,

@@ -209,14 +209,14 @@ namespace Centrale5
         private bool VerificaIPAddress(string IPAddress)
         {
             string[] AddrIP;
-            byte kKa;
+            byte i;
 
             // A null argument would throw here. Callers pass TextBox.Text.
             AddrIP = IPAddress.Split('.');
             if (AddrIP.Length != 4) return false;
 
-            for (kKa = 0; kKa < 4; kKa++)
-                if (AddrIP[kKa].Trim() == "")
+            for (i = 0; i < 4; i++)
+                if (AddrIP[i].Trim() == "")
                     return false;
 
             return true;
@@ -318,7 +318,7 @@ namespace Centrale5
         //Determina se, in base agli eventi selezionati, è richiesta l'SD card
         private byte NecessariaSDCard()
         {
-            byte Iretnecc = 0;
+            byte bReturn = 0;
 
             #region verifica se sono selezionati eventi con foto camera
             // Column 12 of both event grids is the photo flag. Any row with it set in either grid
@@ -326,14 +326,14 @@ namespace Centrale5
             foreach (UltraGridRow _tUgr in UGEventiA.Rows)
                 if (CodificaBoolToStr(Convert.ToBoolean(_tUgr.Cells[12].Value)) == "1")
                 {
-                    Iretnecc = 1;
+                    bReturn = 1;
                     break;
                 }
 
             foreach (UltraGridRow _tUgr in UGEventiR.Rows)
                 if (CodificaBoolToStr(Convert.ToBoolean(_tUgr.Cells[12].Value)) == "1")
                 {
-                    Iretnecc = 1;
+                    bReturn = 1;
                     break;
                 }
 
@@ -346,12 +346,12 @@ namespace Centrale5
                 for (int kIP = 0; kIP < _ram.TelecamereOnvif.Length; kIP++)
                     if ((_ram.TelecamereOnvif[kIP].pre > 0) || (_ram.TelecamereOnvif[kIP].post > 0))
                     {
-                        Iretnecc = 2;
+                        bReturn = 2;
                         break;
                     }
             #endregion
 
-            return Iretnecc;
+            return bReturn;
         }
         /// <summary>
         /// Checks run in a fixed order, and the first failing one shows its own message and stops.

@@ -174,10 +174,10 @@ namespace Centrale5
             // nothing at all.
             if (bDoTaglia)
             {
-                string sWF = sCut;
+                string sTagliato = sCut;
                 // The clipboard is emptied before parsing, so one cut can be pasted only once.
                 sCut = "";
-                string[] Arrayelements = sWF.Split('#');
+                string[] Arrayelements = sTagliato.Split('#');
                 iDevice = System.Convert.ToInt32(Arrayelements[0]);
                 iOrd = System.Convert.ToInt32(Arrayelements[1]);
                 iTerm = System.Convert.ToInt32(Arrayelements[2]);
@@ -444,14 +444,14 @@ namespace Centrale5
                         for (short j = 0; j < currimpianto.componenti[i].terminali.Length; j++)
                         {
                             currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + (int)globaldef.tstatoterminale.MemoryOut + currimpianto.componenti[i].terminali.Substring(j + 1);
-                            EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j));
+                            EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j));
                             Sort_Zones();
                         }
                         // A terminal is marked "2" only if InserisciTerminaleLogico succeeded. A
                         // failed insert leaves that terminal free.
                         for (short j = 0; j < currimpianto.componenti[i].terminali.Length; j++)
                         {
-                            if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j), (byte)globaldef.iomode.Normal))
+                            if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j), (byte)globaldef.iomode.Normal))
                             {
                                 currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + "2" + currimpianto.componenti[i].terminali.Substring(j + 1);
                                 Sort_Zones();
@@ -469,7 +469,7 @@ namespace Centrale5
                             if (currimpianto.componenti[i].terminali.Substring(j, 1) != ((int)globaldef.tstatoterminale.MemoryOut).ToString() && currimpianto.componenti[i].terminali.Substring(j, 1) != ((int)globaldef.tstatoterminale.NonPresente).ToString())
                                 iTerminaliRimanenti++; //Conto il numero dei PTA impostati
                             currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + (int)globaldef.tstatoterminale.MemoryOut + currimpianto.componenti[i].terminali.Substring(j + 1);
-                            EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j));
+                            EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j));
                             Sort_Zones();
                         }
 
@@ -484,7 +484,7 @@ namespace Centrale5
                         // filled, from index 0. The count is capped at the board length.
                         for (short j = 0; j < iTerminaliRimanenti; j++)
                         {
-                            if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j), (byte)globaldef.iomode.Normal))
+                            if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j), (byte)globaldef.iomode.Normal))
                             {
                                 currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + "2" + currimpianto.componenti[i].terminali.Substring(j + 1);
                                 Sort_Zones();
@@ -536,12 +536,12 @@ namespace Centrale5
                             for (short j = 0; j < currimpianto.componenti[i].terminali.Length; j++)
                             {
                                 currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + (int)globaldef.tstatoterminale.MemoryOut + currimpianto.componenti[i].terminali.Substring(j + 1);
-                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j));
+                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j));
                                 Sort_Zones();
                             }
                             for (short j = 0; j < currimpianto.componenti[i].terminali.Length; j++)
                             {
-                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j), (byte)globaldef.iomode.AlmInt))
+                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j), (byte)globaldef.iomode.AlmInt))
                                 {
                                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + "3" + currimpianto.componenti[i].terminali.Substring(j + 1);
                                     Sort_Zones();
@@ -556,7 +556,7 @@ namespace Centrale5
                                 if (currimpianto.componenti[i].terminali.Substring(j, 1) != ((int)globaldef.tstatoterminale.MemoryOut).ToString() && currimpianto.componenti[i].terminali.Substring(j, 1) != ((int)globaldef.tstatoterminale.NonPresente).ToString())
                                     iTerminaliRimanenti++; //Conto il numero dei PTA impostati
                                 currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + (int)globaldef.tstatoterminale.MemoryOut + currimpianto.componenti[i].terminali.Substring(j + 1);
-                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j));
+                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j));
                                 Sort_Zones();
                             }
                             /*
@@ -568,7 +568,7 @@ namespace Centrale5
                                 iTerminaliRimanenti = currimpianto.componenti[i].terminali.Length;
                             for (short j = 0; j < iTerminaliRimanenti; j++)
                             {
-                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j), (byte)globaldef.iomode.AlmInt))
+                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j), (byte)globaldef.iomode.AlmInt))
                                 {
                                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + "3" + currimpianto.componenti[i].terminali.Substring(j + 1);
                                     Sort_Zones();
@@ -586,12 +586,12 @@ namespace Centrale5
                             for (short j = 5; j < N_TTX; j++)
                             {
                                 currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + (int)globaldef.tstatoterminale.MemoryOut + currimpianto.componenti[i].terminali.Substring(j + 1);
-                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j));
+                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j));
                                 Sort_Zones();
                             }
                             for (short j = 5; j < N_TTX; j++)
                             {
-                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j), (byte)globaldef.iomode.AlmInt))
+                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j), (byte)globaldef.iomode.AlmInt))
                                 {
                                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + "3" + currimpianto.componenti[i].terminali.Substring(j + 1);
                                     Sort_Zones();
@@ -608,7 +608,7 @@ namespace Centrale5
                                 if (currimpianto.componenti[i].terminali.Substring(j, 1) != ((int)globaldef.tstatoterminale.MemoryOut).ToString() && currimpianto.componenti[i].terminali.Substring(j, 1) != ((int)globaldef.tstatoterminale.NonPresente).ToString())
                                     iTerminaliRimanenti++; //Conto il numero dei PTA impostati
                                 currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + (int)globaldef.tstatoterminale.MemoryOut + currimpianto.componenti[i].terminali.Substring(j + 1);
-                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j));
+                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j));
                                 Sort_Zones();
                             }
                             /*
@@ -620,7 +620,7 @@ namespace Centrale5
                                 iTerminaliRimanenti = 5;
                             for (short j = 5; j < 5 + iTerminaliRimanenti; j++)
                             {
-                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j), (byte)globaldef.iomode.AlmInt))
+                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j), (byte)globaldef.iomode.AlmInt))
                                 {
                                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + "3" + currimpianto.componenti[i].terminali.Substring(j + 1);
                                     Sort_Zones();
@@ -669,12 +669,12 @@ namespace Centrale5
                             for (short j = 0; j < currimpianto.componenti[i].terminali.Length; j++)
                             {
                                 currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + (int)globaldef.tstatoterminale.MemoryOut + currimpianto.componenti[i].terminali.Substring(j + 1);
-                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j));
+                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j));
                                 Sort_Zones();
                             }
                             for (short j = 0; j < currimpianto.componenti[i].terminali.Length; j++)
                             {
-                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j), (byte)globaldef.iomode.TechInt))
+                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j), (byte)globaldef.iomode.TechInt))
                                 {
                                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + "4" + currimpianto.componenti[i].terminali.Substring(j + 1);
                                     Sort_Zones();
@@ -689,7 +689,7 @@ namespace Centrale5
                                 if (currimpianto.componenti[i].terminali.Substring(j, 1) != ((int)globaldef.tstatoterminale.MemoryOut).ToString() && currimpianto.componenti[i].terminali.Substring(j, 1) != ((int)globaldef.tstatoterminale.NonPresente).ToString())
                                     iTerminaliRimanenti++; //Conto il numero dei PTA impostati
                                 currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + (int)globaldef.tstatoterminale.MemoryOut + currimpianto.componenti[i].terminali.Substring(j + 1);
-                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j));
+                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j));
                                 Sort_Zones();
                             }
                             /*
@@ -701,7 +701,7 @@ namespace Centrale5
                                 iTerminaliRimanenti = currimpianto.componenti[i].terminali.Length;
                             for (short j = 0; j < iTerminaliRimanenti; j++)
                             {
-                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j), (byte)globaldef.iomode.TechInt))
+                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j), (byte)globaldef.iomode.TechInt))
                                 {
                                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + "4" + currimpianto.componenti[i].terminali.Substring(j + 1);
                                     Sort_Zones();
@@ -719,12 +719,12 @@ namespace Centrale5
                             for (short j = 5; j < N_TTX; j++)
                             {
                                 currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + (int)globaldef.tstatoterminale.MemoryOut + currimpianto.componenti[i].terminali.Substring(j + 1);
-                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j));
+                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j));
                                 Sort_Zones();
                             }
                             for (short j = 5; j < N_TTX; j++)
                             {
-                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j), (byte)globaldef.iomode.TechInt))
+                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j), (byte)globaldef.iomode.TechInt))
                                 {
                                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + "4" + currimpianto.componenti[i].terminali.Substring(j + 1);
                                     Sort_Zones();
@@ -739,7 +739,7 @@ namespace Centrale5
                                 if (currimpianto.componenti[i].terminali.Substring(j, 1) != ((int)globaldef.tstatoterminale.MemoryOut).ToString() && currimpianto.componenti[i].terminali.Substring(j, 1) != ((int)globaldef.tstatoterminale.NonPresente).ToString())
                                     iTerminaliRimanenti++; //Conto il numero dei PTA impostati
                                 currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + (int)globaldef.tstatoterminale.MemoryOut + currimpianto.componenti[i].terminali.Substring(j + 1);
-                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j));
+                                EliminaTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j));
                                 Sort_Zones();
                             }
                             /*
@@ -752,7 +752,7 @@ namespace Centrale5
                             // Filling starts at terminal 5 and covers at most 5 terminals.
                             for (short j = 5; j < 5 + iTerminaliRimanenti; j++)
                             {
-                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, (short)j), (byte)globaldef.iomode.TechInt))
+                                if (InserisciTerminaleLogico(myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_cliente.Modello), (short)SelDevice, (short)SelOrdDevice, j), (byte)globaldef.iomode.TechInt))
                                 {
                                     currimpianto.componenti[i].terminali = currimpianto.componenti[i].terminali.Substring(0, j) + "4" + currimpianto.componenti[i].terminali.Substring(j + 1);
                                     Sort_Zones();

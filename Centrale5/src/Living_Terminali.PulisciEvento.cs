@@ -445,7 +445,7 @@ namespace Centrale5
                 termsrc = -1;
             string[] aMyString;
             bool bValido = true;
-            bool ValidTtz = true;
+            bool bDestinazioneValida = true;
 
             if (bDoDragDrop)
             {
@@ -486,10 +486,10 @@ namespace Centrale5
                 {
                     if (IsViaRadio(ord))
                     {
-                        ValidTtz = false;
+                        bDestinazioneValida = false;
                     }
                 }
-                if (ValidTtz)
+                if (bDestinazioneValida)
                 {
                     // Only terminal positions 0 to 10 are accepted. Anything else, including the
                     // -1 left by ElaboraSelezione on a miss, just writes the source state back.
@@ -497,9 +497,9 @@ namespace Centrale5
                     {
                         // Only target states 0 and 1 trigger an exchange. Other states leave the
                         // target alone.
-                        int estatt = VerificaStatoterminale(dev, ord, term);
+                        int statoDestinazione = VerificaStatoterminale(dev, ord, term);
                         // controlli sullo stato del terminale (Attivo, terminale logico)
-                        if ((estatt == 0) || (estatt == 1))// attivo
+                        if ((statoDestinazione == 0) || (statoDestinazione == 1))// attivo
                         {
                             // controlli sulla linea terminali
                             if (!((dev == 0) && ((_cliente.Modello == DefinizioniCentrale5.MOD_COMBI) || (_cliente.Modello == DefinizioniCentrale5.MOD_PROTEO_PLUS)) && (termsrc != 2) && (termsrc != 5)) &&
@@ -522,7 +522,7 @@ namespace Centrale5
                                         }
                                         if ((currimpianto.componenti[conta].device == devdrag) && (currimpianto.componenti[conta].ord == ordDrag) && (termDrag != -1))
                                         {
-                                            currimpianto.componenti[conta].terminali = currimpianto.componenti[conta].terminali.Substring(0, termDrag) + estatt.ToString() + currimpianto.componenti[conta].terminali.Substring(termDrag + 1);
+                                            currimpianto.componenti[conta].terminali = currimpianto.componenti[conta].terminali.Substring(0, termDrag) + statoDestinazione.ToString() + currimpianto.componenti[conta].terminali.Substring(termDrag + 1);
                                         }
                                     }
                                 }

@@ -264,27 +264,26 @@ namespace Centrale5
         /// </summary>
         private void pnlDrawing_MouseDown(object sender, MouseEventArgs e)
         {
-            int cedwX;
-            int cedwY;
+            int posX;
+            int posY;
             int device = -1;
             int ord = -1;
             int terminale = -1;
-            MouseEventArgs mevent = e;
-            var blank = true;
-            if (mevent.Button == MouseButtons.Left & e.Clicks == 1)
+            var trascinabile = true;
+            if (e.Button == MouseButtons.Left & e.Clicks == 1)
             {
                 // The cursor's screen position is turned into panel coordinates. The fixed 5 and
                 // 30 add to the panel offset, and the hit test in ElaboraSelezione relies on this
                 // same shift.
-                cedwX = Cursor.Position.X - TrovaOffsetX(pnlDrawing) - 5;
-                cedwY = Cursor.Position.Y - TrovaOffsetY(pnlDrawing) - 30;
-                ElaboraSelezione(cedwX, cedwY, ref device, ref ord, ref terminale);
+                posX = Cursor.Position.X - TrovaOffsetX(pnlDrawing) - 5;
+                posY = Cursor.Position.Y - TrovaOffsetY(pnlDrawing) - 30;
+                ElaboraSelezione(posX, posY, ref device, ref ord, ref terminale);
                 if (terminale > -1 & terminale < 11)
                 {
                     int status = VerificaStatoterminale(device, ord, terminale);
                     // Inputs of a radio expander (device 2) cannot be dragged.
-                    if (device == 2) if (IsViaRadio(ord)) blank = false;
-                    if (blank)
+                    if (device == 2) if (IsViaRadio(ord)) trascinabile = false;
+                    if (trascinabile)
                     {
                         // States 0 and 1 have no logical terminal to move, so no drag starts from
                         // them.

@@ -25,7 +25,7 @@ namespace Centrale5
             T_TRSirenaVR SrnVR = new T_TRSirenaVR();
             bool bStatoComunicazione = false;
 
-            int iva;
+            int fasciaBatteria;
 
             Comm myComm1 = new Comm(_ram, _DatiGlobali, ref _Cliente, 0);
             try
@@ -59,23 +59,23 @@ namespace Centrale5
 
                     // Tensione batteria
 
-                    if (SrnVR.VBatt >= 0 && SrnVR.VBatt <= 10) { iva = 1; }
-                    else if (SrnVR.VBatt >= 11 && SrnVR.VBatt <= 20) { iva = 2; }
-                    else if (SrnVR.VBatt >= 21 && SrnVR.VBatt <= 30) { iva = 3; }
-                    else if (SrnVR.VBatt >= 31 && SrnVR.VBatt <= 40) { iva = 4; }
-                    else if (SrnVR.VBatt >= 41 && SrnVR.VBatt <= 50) { iva = 5; }
-                    else if (SrnVR.VBatt >= 51 && SrnVR.VBatt <= 60) { iva = 6; }
-                    else if (SrnVR.VBatt >= 61 && SrnVR.VBatt <= 70) { iva = 7; }
-                    else if (SrnVR.VBatt >= 71 && SrnVR.VBatt <= 80) { iva = 8; }
-                    else if (SrnVR.VBatt >= 81 && SrnVR.VBatt <= 90) { iva = 9; }
-                    else if (SrnVR.VBatt >= 91 && SrnVR.VBatt <= 100) { iva = 10; }
-                    else { iva = 10; }
+                    if (SrnVR.VBatt >= 0 && SrnVR.VBatt <= 10) { fasciaBatteria = 1; }
+                    else if (SrnVR.VBatt >= 11 && SrnVR.VBatt <= 20) { fasciaBatteria = 2; }
+                    else if (SrnVR.VBatt >= 21 && SrnVR.VBatt <= 30) { fasciaBatteria = 3; }
+                    else if (SrnVR.VBatt >= 31 && SrnVR.VBatt <= 40) { fasciaBatteria = 4; }
+                    else if (SrnVR.VBatt >= 41 && SrnVR.VBatt <= 50) { fasciaBatteria = 5; }
+                    else if (SrnVR.VBatt >= 51 && SrnVR.VBatt <= 60) { fasciaBatteria = 6; }
+                    else if (SrnVR.VBatt >= 61 && SrnVR.VBatt <= 70) { fasciaBatteria = 7; }
+                    else if (SrnVR.VBatt >= 71 && SrnVR.VBatt <= 80) { fasciaBatteria = 8; }
+                    else if (SrnVR.VBatt >= 81 && SrnVR.VBatt <= 90) { fasciaBatteria = 9; }
+                    else if (SrnVR.VBatt >= 91 && SrnVR.VBatt <= 100) { fasciaBatteria = 10; }
+                    else { fasciaBatteria = 10; }
 
                     pbTRBatteryVR.Visible = true;
                     // The image index is one above the band, so it runs from 2 to 11. For example,
                     // VBatt 45 gives band 5 and image 6. Values above 100, including 255, take the
                     // top band, image 11.
-                    pbTRBatteryVR.ImageIndex = iva + 1;
+                    pbTRBatteryVR.ImageIndex = fasciaBatteria + 1;
 
                     // 255 means no battery reading. The battery picture still shows, but the
                     // percentage label is hidden.

@@ -249,10 +249,10 @@ namespace Centrale5
                     // Adds 5 only for models 0 and 3, and only when _EVENTO[0] minus lb is
                     // above 4. For example, lb = 1 and _EVENTO[0] = 8 give 7, so minutidef is 5.
                     if ((_Cliente.Modello == 0 | _Cliente.Modello == 3) & (_EVENTO[0] - lb) > 4) minutidef = 5; else minutidef = 0;
-                    int M2H = Convert.ToInt32(general.MessaggioPartenza(Convert.ToInt32(ultraComboEditor3.Value), ref minPuro, _Cliente.Firmware) - 1);
-                    // For the failed-call and timer details Minuti stays 0. Otherwise it is M2H +
+                    int partenza = Convert.ToInt32(general.MessaggioPartenza(Convert.ToInt32(ultraComboEditor3.Value), ref minPuro, _Cliente.Firmware) - 1);
+                    // For the failed-call and timer details Minuti stays 0. Otherwise it is partenza +
                     // (_EVENTO[0] - lb) + minutidef + 1.
-                    if (_Dettaglio[0] != general.IDX_TELEFONATA_FALLITA & !(_Dettaglio[0] == general.IDX_TIMER)) Minuti = Convert.ToInt32(M2H + (_EVENTO[0] - lb) + minutidef + 1);
+                    if (_Dettaglio[0] != general.IDX_TELEFONATA_FALLITA & !(_Dettaglio[0] == general.IDX_TIMER)) Minuti = Convert.ToInt32(partenza + (_EVENTO[0] - lb) + minutidef + 1);
                 }
                 catch
                 {
@@ -297,7 +297,7 @@ namespace Centrale5
         void toolStripButton2_Click(object sender, EventArgs e)
         {
 
-            Comm tx3d = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
+            Comm myComm = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
             Cursor = Cursors.WaitCursor;
 
             try
@@ -316,10 +316,10 @@ namespace Centrale5
 
                 // If the firmware revision cannot be read, the connection is closed and nothing is
                 // written.
-                if (!(tx3d.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab)))
+                if (!(myComm.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab)))
                 {
                     Cursor = Cursors.Default;
-                    tx3d.ChiudiConnessione();
+                    myComm.ChiudiConnessione();
                     AbilitaDisabilitaOperazioni(0);
                     return;
                 }
@@ -334,18 +334,18 @@ namespace Centrale5
                     {
                         for (byte n_dev = 0; n_dev < _nDev; n_dev++)
                         {
-                            tx3d.ScriviEventi(ref _ram, _EVENTO[n_dev], ref toolStripProgressBar1);
+                            myComm.ScriviEventi(ref _ram, _EVENTO[n_dev], ref toolStripProgressBar1);
                         }
                     }
                 }
                 else
                 {
-                    tx3d.ScriviEventi(ref _ram, _EVENTO[0], ref toolStripProgressBar1);
+                    myComm.ScriviEventi(ref _ram, _EVENTO[0], ref toolStripProgressBar1);
                 }
 
                 AbilitaDisabilitaOperazioni(0);
                 Cursor = Cursors.Default;
-                tx3d.ResetBus();
+                myComm.ResetBus();
             }
             catch
             {
@@ -354,12 +354,12 @@ namespace Centrale5
             }
             // Runs after both the normal path and an exception, so the connection is closed in
             // every case.
-            tx3d.ChiudiConnessione();
+            myComm.ChiudiConnessione();
         }
 
         void toolStripButton1_Click(object sender, EventArgs e)
         {
-            Comm tx3d = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
+            Comm myComm = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
             Cursor = Cursors.WaitCursor;
 
             try
@@ -367,34 +367,34 @@ namespace Centrale5
                 AbilitaDisabilitaOperazioni(1);
                 // The area check is turned off only for the firmware read and is restored on both
                 // the failure and the success path.
-                bool SavebVerificaAreeInserite = tx3d.bVerificaAreeInserite;
-                tx3d.bVerificaAreeInserite = false;
+                bool SavebVerificaAreeInserite = myComm.bVerificaAreeInserite;
+                myComm.bVerificaAreeInserite = false;
 
-                if (!(tx3d.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab)))
+                if (!(myComm.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab)))
                 {
-                    tx3d.bVerificaAreeInserite = SavebVerificaAreeInserite;
-                    tx3d.ChiudiConnessione();
+                    myComm.bVerificaAreeInserite = SavebVerificaAreeInserite;
+                    myComm.ChiudiConnessione();
                     AbilitaDisabilitaOperazioni(0);
                     Cursor = Cursors.Default;
                     return;
                 }
 
-                tx3d.bVerificaAreeInserite = SavebVerificaAreeInserite;
+                myComm.bVerificaAreeInserite = SavebVerificaAreeInserite;
 
                 if (_nDev > 1)
                 {
                     for (byte n_dev = 0; n_dev < _nDev; n_dev++)
-                        tx3d.LeggiEventi(ref _ram, _EVENTO[n_dev], ref toolStripProgressBar1);
+                        myComm.LeggiEventi(ref _ram, _EVENTO[n_dev], ref toolStripProgressBar1);
                 }
                 else
                 {
-                    tx3d.LeggiEventi(ref _ram, _EVENTO[0], ref toolStripProgressBar1);
+                    myComm.LeggiEventi(ref _ram, _EVENTO[0], ref toolStripProgressBar1);
                 }
 
                 // The form is refreshed once, after every device has been read.
                 structToForm();
 
-                tx3d.ChiudiConnessione();
+                myComm.ChiudiConnessione();
                 AbilitaDisabilitaOperazioni(0);
                 Cursor = Cursors.Default;
             }
@@ -403,7 +403,7 @@ namespace Centrale5
                 AbilitaDisabilitaOperazioni(0);
                 Cursor = Cursors.Default;
             }
-            tx3d.ChiudiConnessione();
+            myComm.ChiudiConnessione();
         }
 
         private void AscoltaMessaggio(int NMsg)

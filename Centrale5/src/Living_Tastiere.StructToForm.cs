@@ -33,18 +33,18 @@ namespace Centrale5
 
             // Runs after all the type combos are set, because the parameter list loaded into each
             // ucparN depends on the macro type just selected.
-            caricaComboParametriMacro(ref ucpar1, (int)ucmacro1.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[0].parametro);
-            caricaComboParametriMacro(ref ucpar2, (int)ucmacro2.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[1].parametro);
-            caricaComboParametriMacro(ref ucpar3, (int)ucmacro3.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[2].parametro);
-            caricaComboParametriMacro(ref ucpar4, (int)ucmacro4.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[3].parametro);
-            caricaComboParametriMacro(ref ucpar5, (int)ucmacro5.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[4].parametro);
-            caricaComboParametriMacro(ref ucpar6, (int)ucmacro6.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[5].parametro);
-            caricaComboParametriMacro(ref ucpar7, (int)ucmacro7.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[6].parametro);
-            caricaComboParametriMacro(ref ucpar8, (int)ucmacro8.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[7].parametro);
-            caricaComboParametriMacro(ref ucpar9, (int)ucmacro9.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[8].parametro);
-            caricaComboParametriMacro(ref ucpar10, (int)ucmacro10.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[9].parametro);
-            caricaComboParametriMacro(ref ucpar11, (int)ucmacro11.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[(USBCOM_WRITE_DESKTOP_SKIN_0)].parametro);
-            caricaComboParametriMacro(ref ucpar12, (int)ucmacro12.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[(USBCOM_WRITE_GIF_BUTTON_0_SKIN_0)].parametro);
+            caricaComboParametriMacro(ref ucpar1, ucmacro1.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[0].parametro);
+            caricaComboParametriMacro(ref ucpar2, ucmacro2.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[1].parametro);
+            caricaComboParametriMacro(ref ucpar3, ucmacro3.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[2].parametro);
+            caricaComboParametriMacro(ref ucpar4, ucmacro4.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[3].parametro);
+            caricaComboParametriMacro(ref ucpar5, ucmacro5.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[4].parametro);
+            caricaComboParametriMacro(ref ucpar6, ucmacro6.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[5].parametro);
+            caricaComboParametriMacro(ref ucpar7, ucmacro7.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[6].parametro);
+            caricaComboParametriMacro(ref ucpar8, ucmacro8.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[7].parametro);
+            caricaComboParametriMacro(ref ucpar9, ucmacro9.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[8].parametro);
+            caricaComboParametriMacro(ref ucpar10, ucmacro10.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[9].parametro);
+            caricaComboParametriMacro(ref ucpar11, ucmacro11.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[(USBCOM_WRITE_DESKTOP_SKIN_0)].parametro);
+            caricaComboParametriMacro(ref ucpar12, ucmacro12.SelectedIndex, _ram.tastiere[_TASTIERE[0]].tasti_funzione[(USBCOM_WRITE_GIF_BUTTON_0_SKIN_0)].parametro);
 
             UltraComboEditor ctrl;
             byte i;

@@ -199,7 +199,7 @@ namespace Centrale5
         {
             byte[] BuffTemp = null;
             int Codice = 0;
-            int NotUsed = 0;
+            int nLetti = 0;
             bool retval = false;
 
 
@@ -210,11 +210,11 @@ namespace Centrale5
 
                 case 0:
                     BuffTemp = new byte[6];
-                    if (ClassUsb.Read(300, 6, ref BuffTemp, ref NotUsed) == true)
+                    if (ClassUsb.Read(300, 6, ref BuffTemp, ref nLetti) == true)
                     {
                         // Only a full 6-byte reply is parsed; on a short read iFileSize keeps the
                         // caller's value.
-                        if (NotUsed == 6)
+                        if (nLetti == 6)
                         {
                             // The length comes big-endian from bytes 0-3, e.g. 00 00 30 00 gives
                             // 12288. BuffTemp[0] is shifted into the sign bit, so a first byte of
@@ -237,13 +237,13 @@ namespace Centrale5
 
                 case 1:
                     BuffTemp = new byte[pktLen];
-                    if (ClassUsb.Read(300, pktLen, ref BuffTemp, ref NotUsed) == true)
+                    if (ClassUsb.Read(300, pktLen, ref BuffTemp, ref nLetti) == true)
                     {
                         // BuffRes is sized to the bytes actually received, so the caller sees the
                         // packet length as BuffRes.Length rather than pktLen. If nothing was
                         // received it is an empty array.
-                        BuffRes = new byte[NotUsed];
-                        for (int iNData = 0; iNData < NotUsed; iNData++) BuffRes[iNData] = BuffTemp[iNData];
+                        BuffRes = new byte[nLetti];
+                        for (int iNData = 0; iNData < nLetti; iNData++) BuffRes[iNData] = BuffTemp[iNData];
 
                         retval = true;
 
@@ -267,7 +267,7 @@ namespace Centrale5
         {
             byte[] BuffTemp = new byte[pktLen];
             int Codice = 0;
-            int NotUsed = 0;
+            int nLetti = 0;
             bool retval = false;
 
 
@@ -278,20 +278,20 @@ namespace Centrale5
                 case USBCOM_WRITE_GIF_TALMENEX_SKIN_2:  //gif
                     //scarico immagine
                     BuffRes = new byte[242];
-                    if (ClassUsb.Read(500, 242, ref BuffRes, ref NotUsed) == true)
+                    if (ClassUsb.Read(500, 242, ref BuffRes, ref nLetti) == true)
                     {
                         // A partial block counts as a failure even though the read call itself
                         // succeeded.
-                        if (NotUsed == 242) retval = true;
+                        if (nLetti == 242) retval = true;
                         else retval = false;
                     }
                     break;
                 default:
                     // Both this read and the GIF read allow 500, where the file-read replies above
                     // allow 300.
-                    if (ClassUsb.Read(500, 2, ref BuffTemp, ref NotUsed) == true)
+                    if (ClassUsb.Read(500, 2, ref BuffTemp, ref nLetti) == true)
                     {
-                        if (NotUsed == 2)
+                        if (nLetti == 2)
                         {
                             // Same little-endian layout as the file-read header: FB FF gives
                             // 65531, which is USBCOM_ACK. Any other code, or a reply that is not

@@ -39,7 +39,7 @@ namespace Centrale5
                 {
                     img.Cursor = System.Windows.Forms.Cursors.Hand;
 
-                    img.Image = (Image)this.imageList3.Images[0];
+                    img.Image = this.imageList3.Images[0];
                     strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 144, true);
 
                 }
@@ -56,20 +56,20 @@ namespace Centrale5
                         // 167.
                         if (this.TTXPresenti.Substring(Convert.ToInt32(num), 1) == "0")
                         {
-                            img.Image = (Image)this.imageList3.Images[1];
+                            img.Image = this.imageList3.Images[1];
                             strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 145, true);
                         }
                         else
                         {
                             strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 167, true);
-                            img.Image = (Image)this.imageList3.Images[5];
+                            img.Image = this.imageList3.Images[5];
                         }
 
                     }
                     else
                     {
                         strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 145, true);
-                        img.Image = (Image)this.imageList3.Images[1];
+                        img.Image = this.imageList3.Images[1];
                     }
 
                 }
@@ -126,7 +126,7 @@ namespace Centrale5
 
                     img2.Cursor = System.Windows.Forms.Cursors.Hand;
 
-                    img2.Image = (Image)this.imageList4.Images[0];
+                    img2.Image = this.imageList4.Images[0];
                     strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 144, true);
                 }
                 else
@@ -139,18 +139,18 @@ namespace Centrale5
                     {
                         if (this.PROPresenti.Substring(Convert.ToInt32(num2), 1) == "0")
                         {
-                            img2.Image = (Image)this.imageList4.Images[1];
+                            img2.Image = this.imageList4.Images[1];
                             strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 145, true);
                         }
                         else
                         {
-                            img2.Image = (Image)this.imageList4.Images[2];
+                            img2.Image = this.imageList4.Images[2];
                             strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 167, true);
                         }
                     }
                     else
                     {
-                        img2.Image = (Image)this.imageList4.Images[1];
+                        img2.Image = this.imageList4.Images[1];
 
                         strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 145, true);
                     }
@@ -208,7 +208,7 @@ namespace Centrale5
 
                     img3.Cursor = System.Windows.Forms.Cursors.Hand;
 
-                    img3.Image = (Image)this.imageList3.Images[2];
+                    img3.Image = this.imageList3.Images[2];
                     strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 144, true);
                 }
                 else
@@ -221,18 +221,18 @@ namespace Centrale5
                     {
                         if (this.EXPPresenti.Substring(Convert.ToInt32(num2), 1) == "0")
                         {
-                            img3.Image = (Image)this.imageList3.Images[3];
+                            img3.Image = this.imageList3.Images[3];
                             strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 145, true);
                         }
                         else
                         {
-                            img3.Image = (Image)this.imageList3.Images[4];
+                            img3.Image = this.imageList3.Images[4];
                             strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 167, true);
                         }
                     }
                     else
                     {
-                        img3.Image = (Image)this.imageList3.Images[3];
+                        img3.Image = this.imageList3.Images[3];
                         strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 145, true);
                     }
                 }
@@ -388,7 +388,7 @@ namespace Centrale5
                     // voltage is read for it.
                     if (general.IsBitSet16(this._ram.DevScomparsi.Tastiere, Convert.ToByte(num)))
                     {
-                        img.Image = (Image)this.imageList6.Images[19];
+                        img.Image = this.imageList6.Images[19];
                         lbl2.ForeColor = Color.Red;
                         lbl2.Text = StringheFunct.CercaStringa(Convert.ToInt64(9802), this._DatiGlobali.StringheGlobali, 147, true);
                         lbl2.Visible = true;
@@ -405,7 +405,7 @@ namespace Centrale5
                         // into imageList6, so the order of images in that list must follow the
                         // type codes; 19, 20 and 21 are also taken by the fixed keypad, proximity
                         // and expander placeholders.
-                        img.Image = (Image)this.imageList6.Images[devIR.TipoDispositivo];
+                        img.Image = this.imageList6.Images[devIR.TipoDispositivo];
                         img.Refresh();
                         lbl2.ForeColor = Color.Black;
                         lbl2.Text = StringheFunct.CercaStringa(Convert.ToInt64(9802), this._DatiGlobali.StringheGlobali, 148, true) + " " + devIR.FW.ToString();
@@ -422,7 +422,7 @@ namespace Centrale5
                 }
                 else
                 {
-                    img.Image = (Image)this.imageList6.Images[19];
+                    img.Image = this.imageList6.Images[19];
                     strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 145, true);
                     img.Refresh();
                     
@@ -450,7 +450,7 @@ namespace Centrale5
                     // same as keypads.
                     if (general.IsBitSet64(this._ram.DevScomparsi.Proxi, Convert.ToByte(num2)))
                     {
-                        img2.Image = (Image)this.imageList6.Images[20];
+                        img2.Image = this.imageList6.Images[20];
                         lbl5.ForeColor = Color.Red;
                         lbl5.Text = StringheFunct.CercaStringa(Convert.ToInt64(9802), this._DatiGlobali.StringheGlobali, 147, true);
                         lbl5.Visible = true;
@@ -464,7 +464,7 @@ namespace Centrale5
                         // "PR" chooses the device class for LeggiInfoDevices; keypads use "TX" and
                         // expanders use "EX".
                         this.myComm.LeggiInfoDevices("PR", Convert.ToByte(num2), ref devIR);
-                        img2.Image = (Image)this.imageList6.Images[devIR.TipoDispositivo];
+                        img2.Image = this.imageList6.Images[devIR.TipoDispositivo];
                         img2.Refresh();
                         lbl5.ForeColor = Color.Black;
                         lbl5.Text = StringheFunct.CercaStringa(Convert.ToInt64(9802), this._DatiGlobali.StringheGlobali, 148, true) + " " + devIR.FW.ToString();
@@ -481,7 +481,7 @@ namespace Centrale5
                 else
                 {
 
-                    img2.Image = (Image)this.imageList6.Images[20];
+                    img2.Image = this.imageList6.Images[20];
                     strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 145, true);
                     img2.Refresh();
 
@@ -508,7 +508,7 @@ namespace Centrale5
                     // Disappeared expanders use image 21 and string 147 and skip the info read.
                     if (general.IsBitSet64(this._ram.DevScomparsi.Expander, Convert.ToByte(num2)))
                     {
-                        img3.Image = (Image)this.imageList6.Images[21];
+                        img3.Image = this.imageList6.Images[21];
                         lbl8.ForeColor = Color.Red;
                         lbl8.Text = StringheFunct.CercaStringa(Convert.ToInt64(9802), this._DatiGlobali.StringheGlobali, 147, true);
                         lbl8.Visible = true;
@@ -520,7 +520,7 @@ namespace Centrale5
                     {
                         devIR = new Living_Monitoring.InfoDevices();
                         this.myComm.LeggiInfoDevices("EX", Convert.ToByte(num2), ref devIR);
-                        img3.Image = (Image)this.imageList6.Images[devIR.TipoDispositivo];
+                        img3.Image = this.imageList6.Images[devIR.TipoDispositivo];
                         img3.Refresh();
                         lbl8.ForeColor = Color.Black;
                         lbl8.Text = StringheFunct.CercaStringa(Convert.ToInt64(9802), this._DatiGlobali.StringheGlobali, 148, true) + " " + devIR.FW.ToString();
@@ -537,7 +537,7 @@ namespace Centrale5
                 else
                 {
 
-                    img3.Image = (Image)this.imageList6.Images[21];
+                    img3.Image = this.imageList6.Images[21];
                     strDevice = StringheFunct.CercaStringa(Convert.ToInt64(9373), this._DatiGlobali.StringheGlobali, 145, true);
                     img3.Refresh();
 

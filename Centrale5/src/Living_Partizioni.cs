@@ -427,17 +427,17 @@ namespace Centrale5
                 AbilitaDisabilitaOperazioni(1);
                 // The check of armed areas is turned off only while the firmware revision is read,
                 // then the previous setting is put back on every path.
-                bool bTC = cm.bVerificaAreeInserite;
+                bool bStatoVerifica = cm.bVerificaAreeInserite;
                 cm.bVerificaAreeInserite = false;
                 if (!cm.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab))
                 {
-                    cm.bVerificaAreeInserite = bTC;
+                    cm.bVerificaAreeInserite = bStatoVerifica;
                     cm.ChiudiConnessione();
                     AbilitaDisabilitaOperazioni(0);
                     this.Cursor = Cursors.Default;
                     return;
                 }
-                cm.bVerificaAreeInserite = bTC;
+                cm.bVerificaAreeInserite = bStatoVerifica;
 
                 // With one area only _AREA[0] is read. Otherwise every selected area is read.
                 // Descriptions are read only when the area read succeeds.

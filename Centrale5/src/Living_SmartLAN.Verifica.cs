@@ -323,15 +323,15 @@ namespace Centrale5
             #region verifica se sono selezionati eventi con foto camera
             // Column 12 of both event grids is the photo flag. Any row with it set in either grid
             // is enough.
-            foreach (UltraGridRow _tUgr in UGEventiA.Rows)
-                if (CodificaBoolToStr(Convert.ToBoolean(_tUgr.Cells[12].Value)) == "1")
+            foreach (UltraGridRow row in UGEventiA.Rows)
+                if (CodificaBoolToStr(Convert.ToBoolean(row.Cells[12].Value)) == "1")
                 {
                     bReturn = 1;
                     break;
                 }
 
-            foreach (UltraGridRow _tUgr in UGEventiR.Rows)
-                if (CodificaBoolToStr(Convert.ToBoolean(_tUgr.Cells[12].Value)) == "1")
+            foreach (UltraGridRow row in UGEventiR.Rows)
+                if (CodificaBoolToStr(Convert.ToBoolean(row.Cells[12].Value)) == "1")
                 {
                     bReturn = 1;
                     break;

@@ -479,11 +479,11 @@ namespace Centrale5
 
 			// The address book is assumed to hold at least 20 entries. Their IDs are renumbered 1
 			// to 20, one-based, while the array index stays zero-based.
-			for (short nix = 0; nix < 20; nix++) 
+			for (short i = 0; i < general.MAX_NUM_ADDRESSBOOK; i++) 
 			{
-				this._ram.SmartLan.AddressBook[nix].ID = (short)(nix+1);
-				this._ram.SmartLan.AddressBook[nix].Nome = "";
-				this._ram.SmartLan.AddressBook[nix].EMail = "";
+				this._ram.SmartLan.AddressBook[i].ID = (short)(i+1);
+				this._ram.SmartLan.AddressBook[i].Nome = "";
+				this._ram.SmartLan.AddressBook[i].EMail = "";
 			}
 
 			// EMailA and EMailR must both be at least MAX_NUM_EVENTI long. Activation entries get

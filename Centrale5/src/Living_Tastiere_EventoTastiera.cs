@@ -307,7 +307,7 @@ namespace Centrale5
 		private bool InviaSkin_S()
         {
             bool fatto = false;
-            bool feat = false;
+            bool fattoGif = false;
             bool ret = true;
             byte[] dummyBuf = null;
             byte[] fileToSend = null;
@@ -327,15 +327,15 @@ namespace Centrale5
                     fatto = InviaFile(i, ArrayImmagine(i, Convert.ToInt32(cmbSkin.Value) + 1, "S"), ref progressBar1, true, ref dummyBuf);
                     Thread.Sleep(Sleep_File);
 
-                    // The GIF is sent only if its image went through. Otherwise feat keeps its
+                    // The GIF is sent only if its image went through. Otherwise fattoGif keeps its
                     // earlier value, but the check below breaks anyway because fatto is false.
                     if (fatto)
-                        feat = InviaFile(i + 9, ArrayImmagine_GIF(i, Convert.ToInt32(cmbSkin.Value) + 1), ref progressBar1, true, ref dummyBuf);
+                        fattoGif = InviaFile(i + 9, ArrayImmagine_GIF(i, Convert.ToInt32(cmbSkin.Value) + 1), ref progressBar1, true, ref dummyBuf);
                     // This pause runs even when the GIF was not sent, so every sent section costs
                     // two Sleep_File waits.
                     Thread.Sleep(Sleep_File);
 
-                    if (!fatto || !feat)
+                    if (!fatto || !fattoGif)
                     {
                         progressBar2.Visible = false;
                         ret = false;
@@ -376,7 +376,7 @@ namespace Centrale5
         private bool InviaSkin_G()
         {
             bool fatto = false;
-            bool feat = false;
+            bool fattoGif = false;
             bool ret = true;
             byte[] dummyBuf = null;
             byte[] fileToSend = null;
@@ -395,10 +395,10 @@ namespace Centrale5
                     Thread.Sleep(Sleep_File);
 
                     if (fatto)
-                        feat = InviaFile(i + 9, ArrayImmagine_GIF_G(i, Convert.ToInt32(cmbSkin.Value) + 1), ref progressBar1, true, ref dummyBuf);
+                        fattoGif = InviaFile(i + 9, ArrayImmagine_GIF_G(i, Convert.ToInt32(cmbSkin.Value) + 1), ref progressBar1, true, ref dummyBuf);
                     Thread.Sleep(Sleep_File);
 
-                    if (!fatto || !feat)
+                    if (!fatto || !fattoGif)
                     {
                         progressBar2.Visible = false;
                         ret = false;

@@ -273,7 +273,7 @@ namespace Centrale5
             frmConfiguraUscite frmUscite;
             short iIndiceTerminaleFisico;
             bool bViaRadio = false;
-            byte il_tot_wls = 0;
+            byte uscita = 0;
             //
             toolTip1.Hide(pnlDrawing);
             //
@@ -285,16 +285,16 @@ namespace Centrale5
                 switch (SelTerminale)
                 {
                     case 11:
-                        il_tot_wls = 1;
+                        uscita = 1;
                         break;
                     case 12:
-                        il_tot_wls = 2;
+                        uscita = 2;
                         break;
                     case 13: 
-                        il_tot_wls = 3;
+                        uscita = 3;
                         break;
                 }
-                frmUscite = new frmConfiguraUscite(ref _ram, il_tot_wls, _DatiGlobali, _cliente);
+                frmUscite = new frmConfiguraUscite(ref _ram, uscita, _DatiGlobali, _cliente);
                 
                 // Each dialog is modal and edits _ram by reference. It is closed and disposed
                 // before the drawing is refreshed.

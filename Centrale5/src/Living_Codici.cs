@@ -176,7 +176,7 @@ namespace Centrale5
 
         /// <summary>
         /// The constructor keeps what it is given for later use, so the caller must pass a customer
-        /// record whose Firmware is already filled in. Inizialzza reads it during construction.
+        /// record whose Firmware is already filled in. Inizializza reads it during construction.
         /// </summary>
         public Living_Codici(ref general.Tag_RAM_Globale ram, ref globaldatatype DatiGlobali, byte[] CODICI, Infragistics.Win.UltraWinTree.UltraTree myTree, byte nDev, Infragistics.Win.UltraWinProgressBar.UltraProgressBar pb, ref globaldef.globaldatatype.DatiAnagrafici cliente,
             formMain myForm)
@@ -198,7 +198,7 @@ namespace Centrale5
             impostaLingua();
             // This must come after the field assignments above, because it reads _Cliente.Firmware
             // and _DatiGlobali.StringheGlobali.
-            Inizialzza();
+            Inizializza();
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace Centrale5
         /// ultraCheckEditor2. Every other version shows the user-type combo and its label. Exactly
         /// one of the two is visible when this returns.
         /// </summary>
-        void Inizialzza()
+        void Inizializza()
         {
             // Only the first three characters of the firmware string are compared, so Firmware
             // must be non-null and at least three characters long, or Substring throws. Any prefix

@@ -24,49 +24,50 @@ namespace Centrale5
     {
         /// <summary>
         /// Uploads the extra icon and image set to the keypad in a fixed order. Each file goes to
-        /// its own USBCOM_WRITE_* slot, and the slot does not follow the variable or file name. The
-        /// run stops at the first failed upload, hides the overall progress bar and returns false.
+        /// its own USBCOM_WRITE_* slot, and the slot does not follow the file name (each ok* result
+        /// is named by its file). The run stops at the first failed upload, hides the overall
+        /// progress bar and returns false.
         /// It returns true only when every upload that was attempted succeeded.
         /// </summary>
         private bool InviaAltreIcone()
         {
-            bool start = false;
-            bool end = false;
-            bool idle = false;
-            bool freeze = false;
-            bool cattivo_contatto = false;
-            bool cortocircuito = false;
-            bool alarm = false;
-            bool service = false;
-            bool flt = false;
-            bool mask = false;
-            bool byp = false;
-            bool man = false;
-            bool aut = false;
-            bool std = false;
-            bool extra = false;
-            bool chime_1 = false;
-            bool chime_2 = false;
-            bool chime_3 = false;
-            bool master = false;
-            bool slave = false;
-            bool panic = false;
-            bool siren = false;
-            bool warning = false;
-            bool nomensa = false;
-            bool home = false;
-            bool outAll = false;
-            bool outPart1 = false;
-            bool Klock = false;
-            bool Kchiv = false;
-            bool Kkey = false;
-            bool Thsk = false;
-            bool Ticon = false;
-            bool Tmail = false;
-            bool Tmic = false;
-            bool Tmus = false;
-            bool Tsel = false;
-            bool Tann = false;
+            bool okCaldaia = false;
+            bool okRiscald = false;
+            bool okRaffres = false;
+            bool okRispondi = false;
+            bool okTeleassi = false;
+            bool okAntennag = false;
+            bool okChiavefa = false;
+            bool okLintelef = false;
+            bool okSabcentr = false;
+            bool okSabperif = false;
+            bool okScompper = false;
+            bool okLedmains = false;
+            bool okLedzones = false;
+            bool okLedguast = false;
+            bool okLedinser = false;
+            bool okRispondiBlnk = false;
+            bool okTeleassiBlnk = false;
+            bool okAntennagBlnk = false;
+            bool okChiavefaBlnk = false;
+            bool okLintelefBlnk = false;
+            bool okSabcentrBlnk = false;
+            bool okSabperifBlnk = false;
+            bool okScompperBlnk = false;
+            bool okLedmainsBlnk = false;
+            bool okLedzonesBlnk = false;
+            bool okLedguastBlnk = false;
+            bool okLedinserBlnk = false;
+            bool okTastLock = false;
+            bool okProxiLock = false;
+            bool okSiaipNexus = false;
+            bool okSmsOutgoing = false;
+            bool okChiamataSuNexus = false;
+            bool okChiamataSuLan = false;
+            bool okMacchinaFoto = false;
+            bool okNotaMusicale = false;
+            bool okSelezionato = false;
+            bool okAnnullato = false;
             byte[] buffer = null;
             byte[] ackBuf = null;
             // The decimal separator is fixed to "." so that parsing the keypad version does not
@@ -90,246 +91,246 @@ namespace Centrale5
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\caldaia.gif");
                 // The boolean argument is true here and false in the final clear-buffer call.
                 // Every upload in this sequence passes true and reuses the same ackBuf.
-                start = InviaFile(USBCOM_WRITE_GIF_BUTTON_4_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okCaldaia = InviaFile(USBCOM_WRITE_GIF_BUTTON_4_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 // The pause after each file gives the keypad time to finish the previous one
                 // before the next transfer starts.
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!start)
+                if (!okCaldaia)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\riscald.gif");
-                end = InviaFile(USBCOM_WRITE_GIF_BUTTON_5_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okRiscald = InviaFile(USBCOM_WRITE_GIF_BUTTON_5_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!end)
+                if (!okRiscald)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\raffres.gif");
-                idle = InviaFile(USBCOM_WRITE_GIF_BUTTON_6_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okRaffres = InviaFile(USBCOM_WRITE_GIF_BUTTON_6_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!idle)
+                if (!okRaffres)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\01_rispondi.bmp");
-                freeze = InviaFile(USBCOM_WRITE_DESKTOP_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okRispondi = InviaFile(USBCOM_WRITE_DESKTOP_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!freeze)
+                if (!okRispondi)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\02_teleassi.bmp");
-                cattivo_contatto = InviaFile(USBCOM_WRITE_GIF_BUTTON_0_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okTeleassi = InviaFile(USBCOM_WRITE_GIF_BUTTON_0_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!cattivo_contatto)
+                if (!okTeleassi)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\03_antennag.bmp");
-                cortocircuito = InviaFile(USBCOM_WRITE_GIF_BUTTON_1_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okAntennag = InviaFile(USBCOM_WRITE_GIF_BUTTON_1_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!cortocircuito)
+                if (!okAntennag)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\04_chiavefa.bmp");
-                alarm = InviaFile(USBCOM_WRITE_GIF_BUTTON_2_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okChiavefa = InviaFile(USBCOM_WRITE_GIF_BUTTON_2_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!alarm)
+                if (!okChiavefa)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\05_lintelef.bmp");
-                service = InviaFile(USBCOM_WRITE_GIF_BUTTON_3_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okLintelef = InviaFile(USBCOM_WRITE_GIF_BUTTON_3_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!service)
+                if (!okLintelef)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\06_sabcentr.bmp");
-                flt = InviaFile(USBCOM_WRITE_GIF_BUTTON_4_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okSabcentr = InviaFile(USBCOM_WRITE_GIF_BUTTON_4_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!flt)
+                if (!okSabcentr)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\07_sabperif.bmp");
-                mask = InviaFile(USBCOM_WRITE_GIF_BUTTON_5_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okSabperif = InviaFile(USBCOM_WRITE_GIF_BUTTON_5_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!mask)
+                if (!okSabperif)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\08_scompper.bmp");
-                byp = InviaFile(USBCOM_WRITE_GIF_BUTTON_6_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okScompper = InviaFile(USBCOM_WRITE_GIF_BUTTON_6_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!byp)
+                if (!okScompper)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\09_ledmains.bmp");
-                man = InviaFile(USBCOM_WRITE_GIF_BUTTON_7_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okLedmains = InviaFile(USBCOM_WRITE_GIF_BUTTON_7_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!man)
+                if (!okLedmains)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\10_ledzones.bmp");
-                aut = InviaFile(USBCOM_WRITE_GIF_TALMENEX_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okLedzones = InviaFile(USBCOM_WRITE_GIF_TALMENEX_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!aut)
+                if (!okLedzones)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\11_ledguast.bmp");
-                std = InviaFile(USBCOM_WRITE_GIF_SDCARD_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
+                okLedguast = InviaFile(USBCOM_WRITE_GIF_SDCARD_SKIN_1, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!std)
+                if (!okLedguast)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\12_ledinser.bmp");
-                extra = InviaFile(USBCOM_WRITE_MAIN_BUTTON_0_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okLedinser = InviaFile(USBCOM_WRITE_MAIN_BUTTON_0_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!extra)
+                if (!okLedinser)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\13_rispondi_blnk.bmp");
-                chime_1 = InviaFile(USBCOM_WRITE_MAIN_BUTTON_1_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okRispondiBlnk = InviaFile(USBCOM_WRITE_MAIN_BUTTON_1_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!chime_1)
+                if (!okRispondiBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\14_teleassi_blnk.bmp");
-                chime_2 = InviaFile(USBCOM_WRITE_MAIN_BUTTON_2_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okTeleassiBlnk = InviaFile(USBCOM_WRITE_MAIN_BUTTON_2_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!chime_2)
+                if (!okTeleassiBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\15_antennag_blnk.bmp");
-                chime_3 = InviaFile(USBCOM_WRITE_MAIN_BUTTON_3_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okAntennagBlnk = InviaFile(USBCOM_WRITE_MAIN_BUTTON_3_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!chime_3)
+                if (!okAntennagBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\16_chiavefa_blnk.bmp");
-                master = InviaFile(USBCOM_WRITE_MAIN_BUTTON_4_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okChiavefaBlnk = InviaFile(USBCOM_WRITE_MAIN_BUTTON_4_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!master)
+                if (!okChiavefaBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\17_lintelef_blnk.bmp");
-                slave = InviaFile(USBCOM_WRITE_MAIN_BUTTON_5_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okLintelefBlnk = InviaFile(USBCOM_WRITE_MAIN_BUTTON_5_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!slave)
+                if (!okLintelefBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\18_sabcentr_blnk.bmp");
-                panic = InviaFile(USBCOM_WRITE_MAIN_BUTTON_6_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okSabcentrBlnk = InviaFile(USBCOM_WRITE_MAIN_BUTTON_6_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!panic)
+                if (!okSabcentrBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\19_sabperif_blnk.bmp");
-                siren = InviaFile(USBCOM_WRITE_MAIN_BUTTON_7_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okSabperifBlnk = InviaFile(USBCOM_WRITE_MAIN_BUTTON_7_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!siren)
+                if (!okSabperifBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\20_scompper_blnk.bmp");
-                warning = InviaFile(USBCOM_WRITE_DESKTOP_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okScompperBlnk = InviaFile(USBCOM_WRITE_DESKTOP_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!warning)
+                if (!okScompperBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\21_ledmains_blnk.bmp");
-                nomensa = InviaFile(USBCOM_WRITE_GIF_BUTTON_0_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okLedmainsBlnk = InviaFile(USBCOM_WRITE_GIF_BUTTON_0_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!nomensa)
+                if (!okLedmainsBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\22_ledzones_blnk.bmp");
-                home = InviaFile(USBCOM_WRITE_GIF_BUTTON_1_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okLedzonesBlnk = InviaFile(USBCOM_WRITE_GIF_BUTTON_1_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!home)
+                if (!okLedzonesBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\23_ledguast_blnk.bmp");
-                outAll = InviaFile(USBCOM_WRITE_GIF_BUTTON_2_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okLedguastBlnk = InviaFile(USBCOM_WRITE_GIF_BUTTON_2_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!outAll)
+                if (!okLedguastBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
                 }
                 buffer = File.ReadAllBytes(startPath + "\\Icons\\24_ledinser_blnk.bmp");
-                outPart1 = InviaFile(USBCOM_WRITE_GIF_BUTTON_3_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                okLedinserBlnk = InviaFile(USBCOM_WRITE_GIF_BUTTON_3_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                 Thread.Sleep(Sleep_File);
                 progressBar2.Value += 1;
-                if (!outPart1)
+                if (!okLedinserBlnk)
                 {
                     progressBar2.Visible = false;
                     return false;
@@ -346,55 +347,55 @@ namespace Centrale5
                     if (iVers >= 1.1)
                     {
                         buffer = File.ReadAllBytes(startPath + "\\Icons\\tast_lock.gif");
-                        Klock = InviaFile(USBCOM_WRITE_GIF_SDCARD_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
+                        okTastLock = InviaFile(USBCOM_WRITE_GIF_SDCARD_SKIN_2, buffer, ref progressBar1, true, ref ackBuf);
                         Thread.Sleep(Sleep_File);
                         progressBar2.Value += 1;
-                        if (!Klock)
+                        if (!okTastLock)
                         {
                             progressBar2.Visible = false;
                             return false;
                         }
                         buffer = File.ReadAllBytes(startPath + "\\Icons\\proxi_lock.gif");
-                        Kchiv = InviaFile(USBCOM_WRITE_FONT_1, buffer, ref progressBar1, true, ref ackBuf);
+                        okProxiLock = InviaFile(USBCOM_WRITE_FONT_1, buffer, ref progressBar1, true, ref ackBuf);
                         Thread.Sleep(Sleep_File);
                         progressBar2.Value += 1;
-                        if (!Kchiv)
+                        if (!okProxiLock)
                         {
                             progressBar2.Visible = false;
                             return false;
                         }
                         buffer = File.ReadAllBytes(startPath + "\\Icons\\25_siaip_nexus.bmp");
-                        Kkey = InviaFile(USBCOM_WRITE_FONT_2, buffer, ref progressBar1, true, ref ackBuf);
+                        okSiaipNexus = InviaFile(USBCOM_WRITE_FONT_2, buffer, ref progressBar1, true, ref ackBuf);
                         Thread.Sleep(Sleep_File);
                         progressBar2.Value += 1;
-                        if (!Kkey)
+                        if (!okSiaipNexus)
                         {
                             progressBar2.Visible = false;
                             return false;
                         }
                         buffer = File.ReadAllBytes(startPath + "\\Icons\\26_sms_outgoing.bmp");
-                        Thsk = InviaFile(USBCOM_WRITE_FONT_3, buffer, ref progressBar1, true, ref ackBuf);
+                        okSmsOutgoing = InviaFile(USBCOM_WRITE_FONT_3, buffer, ref progressBar1, true, ref ackBuf);
                         Thread.Sleep(Sleep_File);
                         progressBar2.Value += 1;
-                        if (!Thsk)
+                        if (!okSmsOutgoing)
                         {
                             progressBar2.Visible = false;
                             return false;
                         }
                         buffer = File.ReadAllBytes(startPath + "\\Icons\\27_chiamata_su_nexus.bmp");
-                        Ticon = InviaFile(USBCOM_WRITE_FONT_1_GREEK, buffer, ref progressBar1, true, ref ackBuf);
+                        okChiamataSuNexus = InviaFile(USBCOM_WRITE_FONT_1_GREEK, buffer, ref progressBar1, true, ref ackBuf);
                         Thread.Sleep(Sleep_File);
                         progressBar2.Value += 1;
-                        if (!Ticon)
+                        if (!okChiamataSuNexus)
                         {
                             progressBar2.Visible = false;
                             return false;
                         }
                         buffer = File.ReadAllBytes(startPath + "\\Icons\\28_chiamata_su_lan.bmp");
-                        Tmail = InviaFile(USBCOM_WRITE_FONT_2_GREEK, buffer, ref progressBar1, true, ref ackBuf);
+                        okChiamataSuLan = InviaFile(USBCOM_WRITE_FONT_2_GREEK, buffer, ref progressBar1, true, ref ackBuf);
                         Thread.Sleep(Sleep_File);
                         progressBar2.Value += 1;
-                        if (!Tmail)
+                        if (!okChiamataSuLan)
                         {
                             progressBar2.Visible = false;
                             return false;
@@ -405,37 +406,37 @@ namespace Centrale5
                     if (iVers >= 2.0)
                     {
                         buffer = File.ReadAllBytes(startPath + "\\Icons\\29_macchina_foto.gif");
-                        Tmic = InviaFile(USBCOM_WRITE_CALDO, buffer, ref progressBar1, true, ref ackBuf);
+                        okMacchinaFoto = InviaFile(USBCOM_WRITE_CALDO, buffer, ref progressBar1, true, ref ackBuf);
                         Thread.Sleep(Sleep_File);
                         progressBar2.Value += 1;
-                        if (!Tmic)
+                        if (!okMacchinaFoto)
                         {
                             progressBar2.Visible = false;
                             return false;
                         }
                         buffer = File.ReadAllBytes(startPath + "\\Icons\\30_nota_musicale.gif");
-                        Tmus = InviaFile(USBCOM_WRITE_CLIMA_FREDDO, buffer, ref progressBar1, true, ref ackBuf);
+                        okNotaMusicale = InviaFile(USBCOM_WRITE_CLIMA_FREDDO, buffer, ref progressBar1, true, ref ackBuf);
                         Thread.Sleep(Sleep_File);
                         progressBar2.Value += 1;
-                        if (!Tmus)
+                        if (!okNotaMusicale)
                         {
                             progressBar2.Visible = false;
                             return false;
                         }
                         buffer = File.ReadAllBytes(startPath + "\\Icons\\31_selezionato.gif");
-                        Tsel = InviaFile(USBCOM_WRITE_BMP_RISPONDIT, buffer, ref progressBar1, true, ref ackBuf);
+                        okSelezionato = InviaFile(USBCOM_WRITE_BMP_RISPONDIT, buffer, ref progressBar1, true, ref ackBuf);
                         Thread.Sleep(Sleep_File);
                         progressBar2.Value += 1;
-                        if (!Tsel)
+                        if (!okSelezionato)
                         {
                             progressBar2.Visible = false;
                             return false;
                         }
                         buffer = File.ReadAllBytes(startPath + "\\Icons\\32_annullato.gif");
-                        Tann = InviaFile(USBCOM_WRITE_BMP_TELEASS, buffer, ref progressBar1, true, ref ackBuf);
+                        okAnnullato = InviaFile(USBCOM_WRITE_BMP_TELEASS, buffer, ref progressBar1, true, ref ackBuf);
                         Thread.Sleep(Sleep_File);
                         progressBar2.Value += 1;
-                        if (!Tann)
+                        if (!okAnnullato)
                         {
                             progressBar2.Visible = false;
                             return false;
@@ -449,7 +450,7 @@ namespace Centrale5
                     progressBar2.Value += USBCOM_WRITE_DESKTOP_SKIN_0;
                     // The optional flags are forced true so that the combined result below depends
                     // only on the mandatory uploads.
-                    Tann = Tsel = Tmus = Tmic = Tmail = Ticon = Thsk = Kkey = Kchiv = Klock = true;
+                    okAnnullato = okSelezionato = okNotaMusicale = okMacchinaFoto = okChiamataSuLan = okChiamataSuNexus = okSmsOutgoing = okSiaipNexus = okProxiLock = okTastLock = true;
                 }
                 progressBar2.Visible = false;
                 //CANCELLO IL BUFFER DEI GIF
@@ -457,7 +458,7 @@ namespace Centrale5
                 InviaFile(USBCOM_WRITE_GIF_BUTTON_7_SKIN_2, buf_canc, ref progressBar1, false, ref ackBuf);
                 // The non-short-circuit & combines every step. An earlier failure has already
                 // returned, so this reflects the optional flags as well.
-                return (start & end & idle & freeze & cattivo_contatto & cortocircuito & alarm & service & flt & mask & byp & man & aut & std & extra & chime_1 & chime_2 & chime_3 & master & slave & panic & siren & warning & nomensa & home & outAll & outPart1 & Klock & Kchiv & Kkey & Thsk & Ticon & Tmail & Tmic & Tmus & Tsel & Tann);
+                return (okCaldaia & okRiscald & okRaffres & okRispondi & okTeleassi & okAntennag & okChiavefa & okLintelef & okSabcentr & okSabperif & okScompper & okLedmains & okLedzones & okLedguast & okLedinser & okRispondiBlnk & okTeleassiBlnk & okAntennagBlnk & okChiavefaBlnk & okLintelefBlnk & okSabcentrBlnk & okSabperifBlnk & okScompperBlnk & okLedmainsBlnk & okLedzonesBlnk & okLedguastBlnk & okLedinserBlnk & okTastLock & okProxiLock & okSiaipNexus & okSmsOutgoing & okChiamataSuNexus & okChiamataSuLan & okMacchinaFoto & okNotaMusicale & okSelezionato & okAnnullato);
             }
             catch (Exception ex)
             {

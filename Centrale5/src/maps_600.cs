@@ -3,9 +3,9 @@ namespace Centrale5
     // Tabella degli indirizzi del firmware 6.00 (come maps_510 per il 5.10).
     class maps_600
     {
-        // Tabella degli indirizzi della memoria del pannello per il firmware 6.00, letta da Map.7.cs InizializzaRam_6_00 per nome.
+        // Tabella degli indirizzi della memoria del pannello per il firmware 6.00, letta da Map.Ram6_00.cs InizializzaRam_6_00 per nome.
         // Gli indirizzi reali di questo firmware non sono nel progetto: ogni nome ha qui un suo intervallo, grande quanto
-        // la sezione che lo segue nelle mappe dei firmware precedenti (Map.2-5, MapRam, map.cs; 1 KB o 4 KB se il nome
+        // la sezione che lo segue nelle mappe dei firmware precedenti (Map.Ram2_00-Ram5_00, MapRam, map.cs; 1 KB o 4 KB se il nome
         // non vi compare; numero di byte in commento). I nomi che MemoryCopy copia stanno nei 128 KB del buffer di
         // programmazione, fuori dagli intervalli delle descrizioni (MemoryCopy.InizializzaIndirizziStringhe, 0x7000-0xA000
         // e 0x10000-0x14000); gli altri da 0x100000. I nomi di un modello (prefisso cinque_, quindici_, cinquanta_, cento_)

@@ -1,4 +1,4 @@
-// Copied from Centrale5's Map.6.cs (the twin part's address table of firmware 5.10, read by name from this part's maps_510),
+// Copied from Centrale5's Map.Ram5_10.cs (the twin part's address table of firmware 5.10, read by name from this part's maps_510),
 // which this part's Map constructor lacked: model cases as CTIPO numbers them.
 namespace Centrale7
 {

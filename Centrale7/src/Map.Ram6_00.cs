@@ -1,4 +1,4 @@
-// Copied from Centrale5's Map.7.cs (the twin part's address table of firmware 6.00, read by name from this part's maps_600),
+// Copied from Centrale5's Map.Ram6_00.cs (the twin part's address table of firmware 6.00, read by name from this part's maps_600),
 // which this part's Map constructor lacked: model cases as CTIPO numbers them.
 using System;
 

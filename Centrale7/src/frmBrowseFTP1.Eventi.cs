@@ -1,4 +1,4 @@
-// The members of frmBrowseFTP1 that only the Centrale5 twin (Centrale5/src/frmBrowseFTP1.8.cs) held: the
+// The members of frmBrowseFTP1 that only the Centrale5 twin (Centrale5/src/frmBrowseFTP1.Eventi.cs) held: the
 // connection to the LAN board's FTP server on opening, the folder browsing, upload and removal, and the choice
 // of the attachment, adapted to Centrale7 (its general's DeterminaLUBound and DeterminaLUBound1).
 using System;

@@ -515,24 +515,24 @@ namespace Centrale5
 			// by the first hop.
 			err = transfer_message_fm_2_to_3(RAM_MSG_FLASH_TEMP_3, _RamGlobaleDEST.MessaggiVocali.buffmsg, m_cqST.GetBytes(path1));
 
-			int bugfix=0;
-			int temp=0;
+			int numMsg30=0;
+			int numMsg20=0;
 
 			for (int i = 0; i < general.MAX_NUM_MESSAGGI; i++)
 			{
-				temp = message_translate((i + 1));
+				numMsg20 = message_translate((i + 1));
 				// Message numbers follow the same chain as the flash images. The 1.0 number is
 				// mapped to 2.0, and that result is mapped to 3.0. A 0xFFFF from the first step is
 				// passed into message_translate_20_30, and only the final value is checked.
-				bugfix = message_translate_20_30(temp);
-				if (bugfix != 0xFFFF)
+				numMsg30 = message_translate_20_30(numMsg20);
+				if (numMsg30 != 0xFFFF)
 				{
 					if (_RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Descrizione != "")
 					{
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix - 1].Descrizione = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Descrizione;
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix - 1].TTS = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TTS;
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix - 1].Note = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Note;
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix - 1].TipoCodifica = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TipoCodifica;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg30 - 1].Descrizione = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Descrizione;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg30 - 1].TTS = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TTS;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg30 - 1].Note = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Note;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg30 - 1].TipoCodifica = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TipoCodifica;
 					}
 				}
 			}
@@ -589,25 +589,25 @@ namespace Centrale5
 			err = transfer_message_fm_2_to_3(RAM_MSG_FLASH_TEMP_3, RAM_MSG_FLASH_TEMP_4, m_cqST.GetBytes(path0));
 			err = transfer_message_fm_3_to_4(RAM_MSG_FLASH_TEMP_4, _RamGlobaleDEST.MessaggiVocali.buffmsg, m_cqST.GetBytes(path2));
 
-			int bugfix40 = 0;
-			int bugfix30 = 0;
-			int temp = 0;
+			int numMsg40 = 0;
+			int numMsg30 = 0;
+			int numMsg20 = 0;
 
 			for (int i = 0; i < general.MAX_NUM_MESSAGGI; i++)
 			{
 				// Message numbers are mapped through every intermediate layout: 1.0 to 2.0, then
 				// 3.0, then 4.0. The number is dropped only when the final step returns 0xFFFF.
-				temp = message_translate((i + 1));
-				bugfix30 = message_translate_20_30(temp);
-				bugfix40 = message_translate_30_40(bugfix30);
-				if (bugfix40 != 0xFFFF)
+				numMsg20 = message_translate((i + 1));
+				numMsg30 = message_translate_20_30(numMsg20);
+				numMsg40 = message_translate_30_40(numMsg30);
+				if (numMsg40 != 0xFFFF)
 				{
 					if (_RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Descrizione != "")
 					{
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix40 - 1].Descrizione = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Descrizione;
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix40 - 1].TTS = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TTS;
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix40 - 1].Note = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Note;
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix40 - 1].TipoCodifica = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TipoCodifica;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg40 - 1].Descrizione = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Descrizione;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg40 - 1].TTS = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TTS;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg40 - 1].Note = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Note;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg40 - 1].TipoCodifica = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TipoCodifica;
 					}
 				}
 			}
@@ -668,25 +668,25 @@ namespace Centrale5
 			err = transfer_message_fm_3_to_4(RAM_MSG_FLASH_TEMP_4, RAM_MSG_FLASH_TEMP_5, m_cqST.GetBytes(pathdst2));
 			err = transfer_message_fm_4_to_5(RAM_MSG_FLASH_TEMP_5, _RamGlobaleDEST.MessaggiVocali.buffmsg, m_cqST.GetBytes(pathdst3));
 
-			int bugfix40 = 0;
-			int bugfix30 = 0;
-			int temp = 0;
+			int numMsg40 = 0;
+			int numMsg30 = 0;
+			int numMsg20 = 0;
 
 			for (int i = 0; i < general.MAX_NUM_MESSAGGI; i++)
 			{
 				// The number mapping stops at the 4.0 layout even though the flash goes on to
 				// format 5. This assumes message numbering is the same in 4.0 and 5.0.
-				temp = message_translate((i + 1));
-				bugfix30 = message_translate_20_30(temp);
-				bugfix40 = message_translate_30_40(bugfix30);
-				if (bugfix40 != 0xFFFF)
+				numMsg20 = message_translate((i + 1));
+				numMsg30 = message_translate_20_30(numMsg20);
+				numMsg40 = message_translate_30_40(numMsg30);
+				if (numMsg40 != 0xFFFF)
 				{
 					if (_RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Descrizione != "")
 					{
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix40 - 1].Descrizione = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Descrizione;
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix40 - 1].TTS = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TTS;
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix40 - 1].Note = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Note;
-						_RamGlobaleDEST.MessaggiVocali.messaggi[bugfix40 - 1].TipoCodifica = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TipoCodifica;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg40 - 1].Descrizione = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Descrizione;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg40 - 1].TTS = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TTS;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg40 - 1].Note = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].Note;
+						_RamGlobaleDEST.MessaggiVocali.messaggi[numMsg40 - 1].TipoCodifica = _RamGlobaleSOURCE.MessaggiVocali.messaggi[i].TipoCodifica;
 					}
 				}
 			}

@@ -373,7 +373,7 @@ namespace Centrale5
 
 		public void FormToStructViaRadio()
 		{
-			byte wSens475 = 0;
+			byte wInclinazione = 0;
 			byte wSensInclinazione = 0;
 			byte wSensInfra = 0;
 			byte wSensMicro = 0;
@@ -396,11 +396,11 @@ namespace Centrale5
 
 				case 6:
 					if (!this.nudInclinazione.Enabled)
-						wSens475 = 0;
+						wInclinazione = 0;
 					else
-						wSens475 = Convert.ToByte(this.nudInclinazione.Value);
+						wInclinazione = Convert.ToByte(this.nudInclinazione.Value);
 
-					general.ImpostaNibble(1, ref this._ram.wls_pgm_data[this._IndiceLogico].type_amp, wSens475);
+					general.ImpostaNibble(1, ref this._ram.wls_pgm_data[this._IndiceLogico].type_amp, wInclinazione);
 
 					if (!this.nudSensInclinazione.Enabled)
 						wSensInclinazione = 0;

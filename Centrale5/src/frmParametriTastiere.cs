@@ -368,44 +368,44 @@ namespace Centrale5
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            Comm ccc = null;
+            Comm myComm = null;
             try
             {
                 // The current control values are copied into _ram before writing, so the panel
                 // receives what is shown on screen and not stale data.
                 formToStruct();
-                ccc = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
+                myComm = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
                 // If the firmware revision cannot be read, nothing is written and the connection
                 // is closed.
-                if (!ccc.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab))
+                if (!myComm.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab))
                 {
                     this.Cursor = Cursors.Default;
-                    ccc.ChiudiConnessione();
+                    myComm.ChiudiConnessione();
                     return;
                 }
 
-                ccc.ScriviParametriTastiera(ref _ram, ref toolStripProgressBar1);
-                ccc.ScriviMessTast(ref _ram, ref toolStripProgressBar1);
+                myComm.ScriviParametriTastiera(ref _ram, ref toolStripProgressBar1);
+                myComm.ScriviMessTast(ref _ram, ref toolStripProgressBar1);
                 // The bus is reset only after both write steps have been sent.
-                ccc.ResetBus();
-                ccc.ChiudiConnessione();
+                myComm.ResetBus();
+                myComm.ChiudiConnessione();
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
             {
-                ChiudiConnessioneSicura(ccc);
+                ChiudiConnessioneSicura(myComm);
                 this.Cursor = Cursors.Default;
                 MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
-        private static void ChiudiConnessioneSicura(Comm ccc)
+        private static void ChiudiConnessioneSicura(Comm myComm)
         {
-            if (ccc == null)
+            if (myComm == null)
                 return;
             try
             {
-                ccc.ChiudiConnessione();
+                myComm.ChiudiConnessione();
             }
             catch (Exception)
             {
@@ -415,34 +415,34 @@ namespace Centrale5
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            Comm ccc = null;
+            Comm myComm = null;
             try
             {
-                ccc = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
+                myComm = new Comm(_ram, _DatiGlobali, ref _Cliente, 0, true);
 
                 // Area verification is turned off only while the firmware revision is read. It is
                 // restored on both the failure path and the success path.
-                bool bVerificaAreeInserite = ccc.bVerificaAreeInserite;
-                ccc.bVerificaAreeInserite = false;
-                if (!ccc.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab))
+                bool bVerificaAreeInserite = myComm.bVerificaAreeInserite;
+                myComm.bVerificaAreeInserite = false;
+                if (!myComm.LeggiRevisioneFirmware(_Cliente.Firmware, ref _Cliente, _ram.Centrale.CodiceInstallatore, ref _myForm._ActiveTab))
                 {
-                    ccc.bVerificaAreeInserite = bVerificaAreeInserite;
+                    myComm.bVerificaAreeInserite = bVerificaAreeInserite;
                     this.Cursor = Cursors.Default;
-                    ccc.ChiudiConnessione();
+                    myComm.ChiudiConnessione();
                     return;
                 }
-                ccc.bVerificaAreeInserite = bVerificaAreeInserite;
+                myComm.bVerificaAreeInserite = bVerificaAreeInserite;
                 // The keypad parameters and messages are read into _ram first, and only then
                 // copied into the controls.
-                ccc.LeggiParametriTastiere(ref _ram, ref toolStripProgressBar1);
-                ccc.LeggiMessTast(ref _ram, ref toolStripProgressBar1);
+                myComm.LeggiParametriTastiere(ref _ram, ref toolStripProgressBar1);
+                myComm.LeggiMessTast(ref _ram, ref toolStripProgressBar1);
                 structToForm();
-                ccc.ChiudiConnessione();
+                myComm.ChiudiConnessione();
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
             {
-                ChiudiConnessioneSicura(ccc);
+                ChiudiConnessioneSicura(myComm);
                 this.Cursor = Cursors.Default;
                 MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

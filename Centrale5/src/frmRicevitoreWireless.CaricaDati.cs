@@ -205,23 +205,23 @@ namespace Centrale5
         /// </summary>
         private void ImpostaAltezzaPanel (byte struttura,  ref int altezza)
         {
-            byte contt = 0;
+            byte numSensori = 0;
             byte cconf1 = 30;
             byte cconf2 = 40;
-            byte tipo = 32; //Altezza standard
-            byte conf3 = 5;
+            byte altezzaRiga = 32; //Altezza standard
+            byte spaziatura = 5;
             for(byte i=0; i<general.MAX_NUM_SENSORI_RICEVITORE; i++)
             {
                 // A data4 of 255 marks an empty sensor slot, so only slots holding another value
                 // add a row to the panel height.
                 if(_ram.Ricevitore_viaradio[struttura].prg_sensori_ricevitore[i].data4 != 255)
                 {
-                    contt++;            
+                    numSensori++;            
                 }
             }
             // Worked example: with 3 paired sensors the height is 30 + 40 + 5 + 3*32 + 3*5 = 186
             // pixels; with none it is the fixed 75.
-            altezza = cconf1 + cconf2 + conf3 + (contt * tipo) + (contt*conf3);
+            altezza = cconf1 + cconf2 + spaziatura + (numSensori * altezzaRiga) + (numSensori*spaziatura);
         }
 
         /// <summary>

@@ -589,20 +589,20 @@ namespace Centrale5
                         UDListaOggetti.Rows.Clear();
 
                         //TASTIERE
-                        for (byte bli = 0; bli < general.MAX_NUM_TASTIERE; bli++)
+                        for (byte idxTastiera = 0; idxTastiera < general.MAX_NUM_TASTIERE; idxTastiera++)
                         {
-                            Cfg = CheckTastieraInCFG(_RamApp, bli);
+                            Cfg = CheckTastieraInCFG(_RamApp, idxTastiera);
 
-                            IsVR = CheckTastieraIsViaradio(_RamApp, bli, ref IDRic_Cen);
+                            IsVR = CheckTastieraIsViaradio(_RamApp, idxTastiera, ref IDRic_Cen);
 
-                            InRic = CheckTastieraInRicevitore(_RamApp, bli, ref IDRic_Ric);
+                            InRic = CheckTastieraInRicevitore(_RamApp, idxTastiera, ref IDRic_Ric);
 
                             // The object array is filled by position, so its order must match the
                             // column order added in InizializzaGrigliaDati. That order is type,
                             // id, description, three text cells, three numeric flags, the two
                             // receiver ids, and then _SPUNTA. Moving a column there without
                             // changing this array shifts every value into the wrong column.
-                            UDListaOggetti.Rows.Add(new Object[]{"T", bli.ToString(), _RamApp.Descrizioni.tastiere[bli].descrizione,
+                            UDListaOggetti.Rows.Add(new Object[]{"T", idxTastiera.ToString(), _RamApp.Descrizioni.tastiere[idxTastiera].descrizione,
                                                                  (Cfg == 1? myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
                                                                   myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
                                                                  (IsVR == 1?myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
@@ -622,15 +622,15 @@ namespace Centrale5
                         }
 
                         //SIRENE
-                        for (byte bli = 0; bli < general.MAX_NUM_SIRENE; bli++)
+                        for (byte idxSirena = 0; idxSirena < general.MAX_NUM_SIRENE; idxSirena++)
                         {
-                            Cfg = CheckSirenaInCFG(_RamApp, bli);
+                            Cfg = CheckSirenaInCFG(_RamApp, idxSirena);
 
-                            IsVR = CheckSirenaIsViaradio(_RamApp, bli, ref IDRic_Cen);
+                            IsVR = CheckSirenaIsViaradio(_RamApp, idxSirena, ref IDRic_Cen);
 
-                            InRic = CheckSirenaInRicevitore(_RamApp, bli, ref IDRic_Ric);
+                            InRic = CheckSirenaInRicevitore(_RamApp, idxSirena, ref IDRic_Ric);
 
-                            UDListaOggetti.Rows.Add(new Object[]{"S", bli.ToString(), _RamApp.Descrizioni.sirene[bli].descrizione,
+                            UDListaOggetti.Rows.Add(new Object[]{"S", idxSirena.ToString(), _RamApp.Descrizioni.sirene[idxSirena].descrizione,
                                                                  (Cfg == 1? myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
                                                                   myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 148)),
                                                                  (IsVR == 1?myLib.StringheFunct.CercaStringa(9848, _DatiGlobali.StringheGlobali, 147) :
@@ -653,20 +653,20 @@ namespace Centrale5
 
 
 
-                    for (byte bli = 0; bli < GridListaOggetti.Rows.Count; bli++)
+                    for (byte idxRiga = 0; idxRiga < GridListaOggetti.Rows.Count; idxRiga++)
                     {
                         
-                        if(isWarningObject(Convert.ToByte(GridListaOggetti.Rows[bli].Cells["_CONFIGURAZIONE_VAL"].Value),
-                                           Convert.ToByte(GridListaOggetti.Rows[bli].Cells["_VIA_RADIO_VAL"].Value),
-                                           Convert.ToByte(GridListaOggetti.Rows[bli].Cells["_RICEVITORE_VAL"].Value)
+                        if(isWarningObject(Convert.ToByte(GridListaOggetti.Rows[idxRiga].Cells["_CONFIGURAZIONE_VAL"].Value),
+                                           Convert.ToByte(GridListaOggetti.Rows[idxRiga].Cells["_VIA_RADIO_VAL"].Value),
+                                           Convert.ToByte(GridListaOggetti.Rows[idxRiga].Cells["_RICEVITORE_VAL"].Value)
                                            ) )
                         {
-                            GridListaOggetti.Rows[bli].CellAppearance.BackColor = Color.Red;
+                            GridListaOggetti.Rows[idxRiga].CellAppearance.BackColor = Color.Red;
                         }
 
                         else
                         {
-                            GridListaOggetti.Rows[bli].Cells["_SPUNTA"].Activation = Activation.NoEdit  ;
+                            GridListaOggetti.Rows[idxRiga].Cells["_SPUNTA"].Activation = Activation.NoEdit  ;
                         }
                            
 

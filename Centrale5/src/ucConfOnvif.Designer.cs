@@ -124,7 +124,7 @@ namespace Centrale5
         #region Gestione Comunicazione struttura
         public void StructToForm()
         {
-            string sgn = "";
+            string testoVoce = "";
             lstTelecamere.Items.Clear();
             if (_RamGlobale.TelecamereOnvif != null)
             {
@@ -134,11 +134,11 @@ namespace Centrale5
                     if (_RamGlobale.TelecamereOnvif[p].Tipo == 0)
                     {
                         if (_RamGlobale.TelecamereOnvif[p].descrizione.Trim() != "")
-                            sgn = _RamGlobale.TelecamereOnvif[p].descrizione + System.Environment.NewLine + _RamGlobale.TelecamereOnvif[p].ip;
+                            testoVoce = _RamGlobale.TelecamereOnvif[p].descrizione + System.Environment.NewLine + _RamGlobale.TelecamereOnvif[p].ip;
                         else
-                            sgn = _RamGlobale.TelecamereOnvif[p].ip;
+                            testoVoce = _RamGlobale.TelecamereOnvif[p].ip;
                         i.Name = p.ToString();
-                        i.Text = sgn;
+                        i.Text = testoVoce;
                         i.Group = lstTelecamere.Groups["lvOnvif"];
                         if (_RamGlobale.TelecamereOnvif[p].ptz=="1")
                             i.ImageIndex = 1;
@@ -147,9 +147,9 @@ namespace Centrale5
                     }
                     else
                     {
-                        sgn =  _RamGlobale.TelecamereOnvif[p].descrizione ;
+                        testoVoce =  _RamGlobale.TelecamereOnvif[p].descrizione ;
                         i.Name = p.ToString();
-                        i.Text = sgn;
+                        i.Text = testoVoce;
                         i.Group = lstTelecamere.Groups["lvSensoriVideo"];
                         i.ImageIndex = 2;
                     }
@@ -418,20 +418,20 @@ namespace Centrale5
 
         private void StructToFormCamera(string ID)
         {
-            int sgn = 0;
+            int idxTelecamera = 0;
             if (ID != "")
-                sgn = System.Convert.ToInt32(ID);
-            if (_RamGlobale.TelecamereOnvif[sgn].Tipo == 0)
+                idxTelecamera = System.Convert.ToInt32(ID);
+            if (_RamGlobale.TelecamereOnvif[idxTelecamera].Tipo == 0)
             {
                 grbTelecamera.Visible = true;
                 grbSensoreVideo.Visible = false;
-                StructToFormCamera_Onvif(sgn);
+                StructToFormCamera_Onvif(idxTelecamera);
             }
             else
             {
                 grbTelecamera.Visible = false;
                 grbSensoreVideo.Visible = true;
-                StructToFormCamera_Video(sgn);
+                StructToFormCamera_Video(idxTelecamera);
             }
         }
 
@@ -1076,19 +1076,19 @@ namespace Centrale5
 
         private void AggiornaDescrizioneTelecamera()
         {
-            string sgn="";
+            string testoVoce="";
             if (lstTelecamere.SelectedItems.Count==1)
             {
                 if (lstTelecamere.SelectedItems[0].Group.Name == "lvOnvif")
                 {
                     if (txtDescrizione.Text != "")
-                        sgn = txtDescrizione.Text+System.Environment.NewLine+ txtIP.Text;
+                        testoVoce = txtDescrizione.Text+System.Environment.NewLine+ txtIP.Text;
                     else
-                        sgn = txtIP.Text;
+                        testoVoce = txtIP.Text;
                 }
                 else
-                    sgn = txtDescrizione2.Text;
-                lstTelecamere.SelectedItems[0].Text = sgn;
+                    testoVoce = txtDescrizione2.Text;
+                lstTelecamere.SelectedItems[0].Text = testoVoce;
             }
         }
 

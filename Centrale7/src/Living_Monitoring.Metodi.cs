@@ -7,7 +7,7 @@ namespace Centrale7
 {
     /// <summary>
     /// Members of the monitoring form its code calls and no piece declares: the keypad status
-    /// icons (as the reader and expander ones in Living_Monitoring.2), the keypad chosen for the
+    /// icons (as the reader and expander ones in Living_Monitoring.AggiungiTogliIMG), the keypad chosen for the
     /// display, the labels of the thermostat sliders and the panel's command errors.
     /// </summary>
     public partial class Living_Monitoring

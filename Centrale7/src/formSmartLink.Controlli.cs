@@ -6,7 +6,7 @@ namespace Centrale7
 {
     /// <summary>
     /// Page of the GSM communicator (formMain's tree): constructor, controls laid out by
-    /// InitializeComponent (formSmartLink.5.cs), and the macro names its grids show.
+    /// InitializeComponent (formSmartLink.InitializeComponent.cs), and the macro names its grids show.
     /// </summary>
     public partial class formSmartLink
     {

@@ -319,8 +319,8 @@ namespace Centrale7
 
                     row["NUMEROSERIE"] = seriale2;
                     // NUMEROTASTIERA and PROGRESSIVO both get the slot index.
-                    row["NUMEROTASTIERA"] = (int)i;
-                    row["PROGRESSIVO"] = (int)i;
+                    row["NUMEROTASTIERA"] = i;
+                    row["PROGRESSIVO"] = i;
                     // The byte and ushort fields are widened to int, and no value is lost.
                     row["AREE"] = (int)_ram.tastiere[i].aree;
                     row["FLAGS"] = (int)_ram.tastiere[i].flags;

@@ -30,11 +30,11 @@ namespace Centrale7
                         // Control names are 1-based, so event index 0 maps to
                         // uceRipristinoUscita1. Find returning no match makes [0] throw.
                         UltraComboEditor ucExt1 = (UltraComboEditor)ugbImpostazioniUscite.Controls.Find("uceRipristinoUscita" + (i + 1), false)[0];
-                        CaricaComboUscite(ref ucExt1, _ram.OutAddrOff[(byte)i]);
+                        CaricaComboUscite(ref ucExt1, _ram.OutAddrOff[i]);
                         ucExt1 = null;
                     }
                     UltraComboEditor ucExt2 = (UltraComboEditor)ugbImpostazioniUscite.Controls.Find("uceAttivazioneUscita" + (i + 1), false)[0];
-                    CaricaComboUscite(ref ucExt2, _ram.OutAddrOn[(byte)i]);
+                    CaricaComboUscite(ref ucExt2, _ram.OutAddrOn[i]);
                     ucExt2 = null;
                 }
             }
@@ -52,11 +52,11 @@ namespace Centrale7
                     {
                         UltraComboEditor ucExt1 = (UltraComboEditor)ugbImpostazioniUscite.Controls.Find("uceRipristinoUscita" + (i + 1), false)[0];
                         // A combo with no selection converts to 0. Values above 255 throw.
-                        _ram.OutAddrOff[(byte)i] = Convert.ToByte(ucExt1.Value);
+                        _ram.OutAddrOff[i] = Convert.ToByte(ucExt1.Value);
                         ucExt1 = null;
                     }
                     UltraComboEditor ucExt2 = (UltraComboEditor)ugbImpostazioniUscite.Controls.Find("uceAttivazioneUscita" + (i + 1), false)[0];
-                    _ram.OutAddrOn[(byte)i] = Convert.ToByte(ucExt2.Value);
+                    _ram.OutAddrOn[i] = Convert.ToByte(ucExt2.Value);
                     ucExt2 = null;
                 }
             }

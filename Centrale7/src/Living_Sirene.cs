@@ -414,7 +414,7 @@ namespace Centrale7
 				dseventi.Tables["tabella" + k.ToString()].Columns.Add("visual");
 				// The first row in every table is 32767, the "none" choice. It is the same value
 				// the 0x7FFF mask yields when no event bits are cleared.
-				myRow[0] = (int)32767;
+				myRow[0] = 32767;
 				myRow[1] = myLib.StringheFunct.CercaStringa(9728,_DatiGlobali.StringheGlobali,0,true);
 				dseventi.Tables["tabella" + k.ToString()].Rows.Add(myRow);
 			}
@@ -427,7 +427,7 @@ namespace Centrale7
 				// no matching row cannot then be selected by value.
 				if (descrizione!="")
 				{
-					myRow[0] = (int)i;
+					myRow[0] = i;
 					myRow[1] = descrizione;
 					// The same row array is reused, and Rows.Add copies its values, so every table
 					// gets the same event list.
@@ -898,37 +898,37 @@ namespace Centrale7
 			{
 				case "SUONO":
 					cmb.Items.Clear();
-					cmb.Items.Add((Int32)1, myLib.StringheFunct.CercaStringa(9570, _DatiGlobali.StringheGlobali, 101, true));
-					cmb.Items.Add((Int32)2, myLib.StringheFunct.CercaStringa(9570, _DatiGlobali.StringheGlobali, 102, true));
-					cmb.Items.Add((Int32)4, myLib.StringheFunct.CercaStringa(9570, _DatiGlobali.StringheGlobali, 103, true));
-					cmb.Items.Add((Int32)8, myLib.StringheFunct.CercaStringa(9570, _DatiGlobali.StringheGlobali, 104, true));
-					cmb.SelectedIndex = (int)sel;
+					cmb.Items.Add(1, myLib.StringheFunct.CercaStringa(9570, _DatiGlobali.StringheGlobali, 101, true));
+					cmb.Items.Add(2, myLib.StringheFunct.CercaStringa(9570, _DatiGlobali.StringheGlobali, 102, true));
+					cmb.Items.Add(4, myLib.StringheFunct.CercaStringa(9570, _DatiGlobali.StringheGlobali, 103, true));
+					cmb.Items.Add(8, myLib.StringheFunct.CercaStringa(9570, _DatiGlobali.StringheGlobali, 104, true));
+					cmb.SelectedIndex = sel;
 					break;
 				case "DUSIR":
 					cmb.Items.Clear();
-					cmb.Items.Add((Int32)1, myLib.StringheFunct.CercaStringa(9571, _DatiGlobali.StringheGlobali, 101, true));
-					cmb.Items.Add((Int32)2, myLib.StringheFunct.CercaStringa(9571, _DatiGlobali.StringheGlobali, 102, true));
-					cmb.Items.Add((Int32)4, myLib.StringheFunct.CercaStringa(9571, _DatiGlobali.StringheGlobali, 103, true));
-					cmb.SelectedIndex = (int)sel;
+					cmb.Items.Add(1, myLib.StringheFunct.CercaStringa(9571, _DatiGlobali.StringheGlobali, 101, true));
+					cmb.Items.Add(2, myLib.StringheFunct.CercaStringa(9571, _DatiGlobali.StringheGlobali, 102, true));
+					cmb.Items.Add(4, myLib.StringheFunct.CercaStringa(9571, _DatiGlobali.StringheGlobali, 103, true));
+					cmb.SelectedIndex = sel;
 					break;
 				case "LAMPE":
 					cmb.Items.Clear();
-					cmb.Items.Add((Int32)1, myLib.StringheFunct.CercaStringa(9572, _DatiGlobali.StringheGlobali, 101, true));
-					cmb.Items.Add((Int32)2, myLib.StringheFunct.CercaStringa(9572, _DatiGlobali.StringheGlobali, 102, true));
-					cmb.Items.Add((Int32)4, myLib.StringheFunct.CercaStringa(9572, _DatiGlobali.StringheGlobali, 103, true));
-					cmb.SelectedIndex = (int)sel;
+					cmb.Items.Add(1, myLib.StringheFunct.CercaStringa(9572, _DatiGlobali.StringheGlobali, 101, true));
+					cmb.Items.Add(2, myLib.StringheFunct.CercaStringa(9572, _DatiGlobali.StringheGlobali, 102, true));
+					cmb.Items.Add(4, myLib.StringheFunct.CercaStringa(9572, _DatiGlobali.StringheGlobali, 103, true));
+					cmb.SelectedIndex = sel;
 					break;
 				case "OFAUL":
 					cmb.Items.Clear();
-					cmb.Items.Add((Int32)1, myLib.StringheFunct.CercaStringa(9573, _DatiGlobali.StringheGlobali, 101, true));
-					cmb.Items.Add((Int32)2, myLib.StringheFunct.CercaStringa(9573, _DatiGlobali.StringheGlobali, 102, true));
-					cmb.SelectedIndex = (int)sel;
+					cmb.Items.Add(1, myLib.StringheFunct.CercaStringa(9573, _DatiGlobali.StringheGlobali, 101, true));
+					cmb.Items.Add(2, myLib.StringheFunct.CercaStringa(9573, _DatiGlobali.StringheGlobali, 102, true));
+					cmb.SelectedIndex = sel;
 					break;
 				case "OTAMP":
 					cmb.Items.Clear();
-					cmb.Items.Add((Int32)1, myLib.StringheFunct.CercaStringa(9574, _DatiGlobali.StringheGlobali, 101, true));
-					cmb.Items.Add((Int32)2, myLib.StringheFunct.CercaStringa(9574, _DatiGlobali.StringheGlobali, 102, true));
-					cmb.SelectedIndex = (int)sel;
+					cmb.Items.Add(1, myLib.StringheFunct.CercaStringa(9574, _DatiGlobali.StringheGlobali, 101, true));
+					cmb.Items.Add(2, myLib.StringheFunct.CercaStringa(9574, _DatiGlobali.StringheGlobali, 102, true));
+					cmb.SelectedIndex = sel;
 					break;
 			}
 		}

@@ -184,18 +184,18 @@ namespace Centrale7
         {
             Personal.personalSettings PersonalSettings = new Personal.personalSettings();
             Boolean SoloCentrali675_715 = false;
-            this.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,112, true);
+            this.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,112, true);
 
             // intro
-            this.lblMsg_1_1.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,101, true);
-            this.lblMsg_1_2.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,114, true) + " " + myLib.general.CodificaVersioneFW(PersonalSettings, _FirmwareSOURCE,(short) _TipoCentraleSOURCE);
-            this.lblMsg_1_3.Text = myLib.StringheFunct.CercaStringa((int)9853, _DatiGlobali.StringheGlobali,100, true);
-            this.rbVDest1.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,115, true);
-            this.rbVDest2.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,116, true);
-            this.rbVDest3.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,117, true);
-            this.rbVDest4.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,118, true);
-            this.rbVDest5.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,119, true);
-            this.rbVDest6.Text = myLib.StringheFunct.CercaStringa((int)9833, _DatiGlobali.StringheGlobali,100, true);
+            this.lblMsg_1_1.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,101, true);
+            this.lblMsg_1_2.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,114, true) + " " + myLib.general.CodificaVersioneFW(PersonalSettings, _FirmwareSOURCE,(short) _TipoCentraleSOURCE);
+            this.lblMsg_1_3.Text = myLib.StringheFunct.CercaStringa(9853, _DatiGlobali.StringheGlobali,100, true);
+            this.rbVDest1.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,115, true);
+            this.rbVDest2.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,116, true);
+            this.rbVDest3.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,117, true);
+            this.rbVDest4.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,118, true);
+            this.rbVDest5.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,119, true);
+            this.rbVDest6.Text = myLib.StringheFunct.CercaStringa(9833, _DatiGlobali.StringheGlobali,100, true);
 
             // Only the first three characters are compared, so "5.1x" matches "5.1". A firmware
             // string shorter than three characters makes Substring throw. Any prefix not listed
@@ -299,21 +299,21 @@ namespace Centrale7
                 this.rbVDest7.Checked = true;
             else
                 this.rbVDest6.Checked = true;
-            this.lblMsg_1_4.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,103, true);
+            this.lblMsg_1_4.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,103, true);
 
             // operations
-            this.lblMsg_2_1.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,104, true);
-            this.lblMsg_2_21.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,105, true);
-            this.lblMsg_2_22.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,106, true);
-            this.lblMsg_2_23.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,107, true);
-            this.lblMsg_2_3.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,103, true);
+            this.lblMsg_2_1.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,104, true);
+            this.lblMsg_2_21.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,105, true);
+            this.lblMsg_2_22.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,106, true);
+            this.lblMsg_2_23.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,107, true);
+            this.lblMsg_2_3.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,103, true);
 
             //end
-            this.lblMsg_3_1.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,108, true);
-            this.btnPrev.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali,109, true);
-            this.btnNext.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali, 110, true);
-            this.btnFine.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali, 111, true);
-            this.btnAnnulla.Text = myLib.StringheFunct.CercaStringa((int)9460, _DatiGlobali.StringheGlobali, 113, true);
+            this.lblMsg_3_1.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,108, true);
+            this.btnPrev.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali,109, true);
+            this.btnNext.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali, 110, true);
+            this.btnFine.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali, 111, true);
+            this.btnAnnulla.Text = myLib.StringheFunct.CercaStringa(9460, _DatiGlobali.StringheGlobali, 113, true);
 
             // modelli
             cmbModelli.Items.Clear();

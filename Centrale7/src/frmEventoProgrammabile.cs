@@ -56,7 +56,7 @@ namespace Centrale7
                   // base zones are tested directly.
                   if (isDouble(y))
                   {
-                     eventino = (int)eventino + general.MAX_NUM_ZONE_DOUBLING;
+                     eventino = eventino + general.MAX_NUM_ZONE_DOUBLING;
                      // The doubled item index y + MAX_NUM_ZONE_DOUBLING gives the description of
                      // the second input.
                      if (eventino == evento) return TrovaCategoria(general.IDX_ALLARME_ZONA) + "(" + CodificaDescrizioneEventi(x, (byte)(y + general.MAX_NUM_ZONE_DOUBLING)) + ")";
@@ -127,7 +127,7 @@ namespace Centrale7
 
                   if (isDouble(y))
                   {
-                     eventino = (int)eventino + general.MAX_NUM_ZONE_DOUBLING;
+                     eventino = eventino + general.MAX_NUM_ZONE_DOUBLING;
                      if (eventino == evento) return TrovaCategoria(general.IDX_ESCLUSIONE_ZONA) + "(" + CodificaDescrizioneEventi(x, (byte)(y + general.MAX_NUM_ZONE_DOUBLING)) + ")";
                   }
 
@@ -150,7 +150,7 @@ namespace Centrale7
 
                   if (isDouble(y))
                   {
-                     eventino = (int)eventino + general.MAX_NUM_ZONE_DOUBLING;
+                     eventino = eventino + general.MAX_NUM_ZONE_DOUBLING;
                      if (eventino == evento) return TrovaCategoria(general.IDX_TEMPOREALE_ZONE) + "(" + CodificaDescrizioneEventi(x, (byte)(y + general.MAX_NUM_ZONE_DOUBLING)) + ")";
                   }
 

@@ -1152,13 +1152,13 @@ namespace Centrale7
             Comm myLivCom = new Comm(_ram, _DatiGlobali, ref _Cliente, 1, true);
             byte fws = 0;
             byte fwd = 0;
-            string Vsls = "";
+            string versioneSchedaLogos = "";
             //
             // Leggo revisione della scheda pr
             //
             if (myLivCom.VerificaPresenzaVox())
             {
-                Vsls = myLivCom.LeggiVersioneSchedaLogos();
+                versioneSchedaLogos = myLivCom.LeggiVersioneSchedaLogos();
                 myLivCom.ChiudiConnessione();
             }
             else
@@ -1177,7 +1177,7 @@ namespace Centrale7
             }
             // The first character of the board version selects the source generation. Any other
             // character leaves fws at 0.
-            switch (Vsls.Substring(0, 1))
+            switch (versioneSchedaLogos.Substring(0, 1))
             {
                 case "1":
                     fws = 1;

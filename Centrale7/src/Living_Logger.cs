@@ -23,7 +23,7 @@ namespace Centrale7
             // appending to them.
             udLogger.Rows.Clear();
             byte tipo_logger;
-            string onefourbesottozero;
+            string suffissoDescrizione;
             byte num;
             byte num2;
             byte num3;
@@ -49,11 +49,11 @@ namespace Centrale7
                         // string table appended in brackets. When it is set, nothing is added.
                         if (general.IsBitSet(_ram.logger[num5].logger_type.data, 7))
                         {
-                            onefourbesottozero = "";
+                            suffissoDescrizione = "";
                         }
                         else
                         {
-                            onefourbesottozero = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
+                            suffissoDescrizione = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
                         }
                         UltraDataRowsCollection rows = udLogger.Rows;
                         // The seven values must stay in the grid's column order: number, time,
@@ -63,7 +63,7 @@ namespace Centrale7
                         {
                             num5 + 1,
                             general.SecondsToDateTime(1, _ram.logger[num5].event_time),
-                            LeggiDescrizione51(tipo_logger, _ram.logger[num5].agente1000, _ram.logger[num5].locazione) + onefourbesottozero,
+                            LeggiDescrizione51(tipo_logger, _ram.logger[num5].agente1000, _ram.logger[num5].locazione) + suffissoDescrizione,
                             LeggiMaschera51(tipo_logger, _ram.logger[num5].mask),
                             TrovaAgente60(tipo_logger, _ram.logger[num5].agente1000, _ram.logger[num5].locazione),
                             TrovaLocazione51(tipo_logger, _ram.logger[num5].agente1000, _ram.logger[num5].locazione),
@@ -83,18 +83,18 @@ namespace Centrale7
                         tipo_logger = (byte)(_ram.logger[num4].logger_type.data & 127);
                         if (general.IsBitSet(_ram.logger[num4].logger_type.data, 7))
                         {
-                            onefourbesottozero = "";
+                            suffissoDescrizione = "";
                         }
                         else
                         {
-                            onefourbesottozero = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
+                            suffissoDescrizione = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
                         }
                         UltraDataRowsCollection rows2 = udLogger.Rows;
                         object[] bl = new object[7]
                         {
                             num4 + 1,
                             general.SecondsToDateTime(1, _ram.logger[num4].event_time),
-                            LeggiDescrizione51(tipo_logger, _ram.logger[num4].agente1000, _ram.logger[num4].locazione) + onefourbesottozero,
+                            LeggiDescrizione51(tipo_logger, _ram.logger[num4].agente1000, _ram.logger[num4].locazione) + suffissoDescrizione,
                             LeggiMaschera51(tipo_logger, _ram.logger[num4].mask),
                             TrovaAgente51(tipo_logger, _ram.logger[num4].agente1000, _ram.logger[num4].locazione),
                             TrovaLocazione51(tipo_logger, _ram.logger[num4].agente1000, _ram.logger[num4].locazione),
@@ -114,18 +114,18 @@ namespace Centrale7
                         tipo_logger = (byte)(_ram.logger[num3].logger_type.data & 127);
                         if (general.IsBitSet(_ram.logger[num3].logger_type.data, 7))
                         {
-                            onefourbesottozero = "";
+                            suffissoDescrizione = "";
                         }
                         else
                         {
-                            onefourbesottozero = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
+                            suffissoDescrizione = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
                         }
                         UltraDataRowsCollection rows3 = udLogger.Rows;
                         object[] bl = new object[7]
                         {
                             num3 + 1,
                             general.SecondsToDateTime(1, _ram.logger[num3].event_time),
-                            LeggiDescrizione50(tipo_logger, _ram.logger[num3].agente, _ram.logger[num3].locazione) + onefourbesottozero,
+                            LeggiDescrizione50(tipo_logger, _ram.logger[num3].agente, _ram.logger[num3].locazione) + suffissoDescrizione,
                             LeggiMaschera50(tipo_logger, _ram.logger[num3].mask),
                             TrovaAgente50(tipo_logger, _ram.logger[num3].agente, _ram.logger[num3].locazione),
                             TrovaLocazione50(tipo_logger, _ram.logger[num3].agente, _ram.logger[num3].locazione),
@@ -145,18 +145,18 @@ namespace Centrale7
                         tipo_logger = (byte)(_ram.logger[num2].logger_type.data & 127);
                         if (general.IsBitSet(_ram.logger[num2].logger_type.data, 7))
                         {
-                            onefourbesottozero = "";
+                            suffissoDescrizione = "";
                         }
                         else
                         {
-                            onefourbesottozero = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
+                            suffissoDescrizione = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
                         }
                         UltraDataRowsCollection rows4 = udLogger.Rows;
                         object[] bl = new object[7]
                         {
                             num2 + 1,
                             general.SecondsToDateTime(1, _ram.logger[num2].event_time),
-                            LeggiDescrizione40(tipo_logger, _ram.logger[num2].agente, _ram.logger[num2].locazione) + onefourbesottozero,
+                            LeggiDescrizione40(tipo_logger, _ram.logger[num2].agente, _ram.logger[num2].locazione) + suffissoDescrizione,
                             LeggiMaschera40(tipo_logger, _ram.logger[num2].mask),
                             TrovaAgente40(tipo_logger, _ram.logger[num2].agente, _ram.logger[num2].locazione),
                             TrovaLocazione40(tipo_logger, _ram.logger[num2].agente, _ram.logger[num2].locazione),
@@ -176,18 +176,18 @@ namespace Centrale7
                         tipo_logger = (byte)(_ram.logger[num].logger_type.data & 127);
                         if (general.IsBitSet(_ram.logger[num].logger_type.data, 7))
                         {
-                            onefourbesottozero = "";
+                            suffissoDescrizione = "";
                         }
                         else
                         {
-                            onefourbesottozero = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
+                            suffissoDescrizione = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
                         }
                         UltraDataRowsCollection rows5 = udLogger.Rows;
                         object[] bl = new object[7]
                         {
                             num + 1,
                             general.SecondsToDateTime(1, _ram.logger[num].event_time),
-                            LeggiDescrizione30(tipo_logger, _ram.logger[num].agente, _ram.logger[num].locazione) + onefourbesottozero,
+                            LeggiDescrizione30(tipo_logger, _ram.logger[num].agente, _ram.logger[num].locazione) + suffissoDescrizione,
                             LeggiMaschera30(tipo_logger, _ram.logger[num].mask),
                             TrovaAgente30(tipo_logger, _ram.logger[num].agente, _ram.logger[num].locazione),
                             TrovaLocazione30(tipo_logger, _ram.logger[num].agente, _ram.logger[num].locazione),
@@ -207,18 +207,18 @@ namespace Centrale7
                         tipo_logger = (byte)(_ram.logger[i].logger_type.data & 127);
                         if (general.IsBitSet(_ram.logger[i].logger_type.data, 7))
                         {
-                            onefourbesottozero = "";
+                            suffissoDescrizione = "";
                         }
                         else
                         {
-                            onefourbesottozero = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
+                            suffissoDescrizione = " [" + StringheFunct.CercaStringa(9196, _DatiGlobali.StringheGlobali, 0, true) + "]";
                         }
                         UltraDataRowsCollection rows6 = udLogger.Rows;
                         object[] bl = new object[7]
                         {
                             i + 1,
                             general.SecondsToDateTime(1, _ram.logger[i].event_time),
-                            LeggiDescrizione(tipo_logger, _ram.logger[i].agente, _ram.logger[i].locazione) + onefourbesottozero,
+                            LeggiDescrizione(tipo_logger, _ram.logger[i].agente, _ram.logger[i].locazione) + suffissoDescrizione,
                             LeggiMaschera(tipo_logger, _ram.logger[i].mask),
                             TrovaAgente(tipo_logger, _ram.logger[i].agente, _ram.logger[i].locazione),
                             TrovaLocazione(tipo_logger, _ram.logger[i].agente, _ram.logger[i].locazione),

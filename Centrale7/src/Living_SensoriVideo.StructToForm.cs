@@ -200,7 +200,7 @@ namespace Centrale7
 
         private void cmbCatEventi_ValueChanged(object sender, EventArgs e)
         {
-            string[] vdrt = null;
+            string[] partiDescrizione = null;
 
             string segnaposto = "";
             string numEvento = "";
@@ -268,16 +268,16 @@ namespace Centrale7
                     if (segnaposto != uceSource.Value.ToString()) continue;
 
                     string test = ueeventi.Rows[i].GetCellValue(1).ToString();
-                    vdrt = test.Split('(');
-                    if (vdrt.Length > 1)
+                    partiDescrizione = test.Split('(');
+                    if (partiDescrizione.Length > 1)
                     {
                         // The description is the text after the last '(' with its final character
                         // dropped. For example, "Allarme (Porta 1)" gives "Porta 1". If the text
                         // ends in '(', the last piece is empty and Substring throws
                         // ArgumentOutOfRangeException.
-                        descEvento = vdrt[vdrt.Length - 1].Substring(vdrt[vdrt.Length - 1].Length - 1, 1) == ")"
-                                         ? vdrt[vdrt.Length - 1].Substring(0, vdrt[vdrt.Length - 1].Length - 1).Trim()
-                                         : vdrt[vdrt.Length - 1].Substring(0, vdrt[vdrt.Length - 1].Length - 1).Trim();
+                        descEvento = partiDescrizione[partiDescrizione.Length - 1].Substring(partiDescrizione[partiDescrizione.Length - 1].Length - 1, 1) == ")"
+                                         ? partiDescrizione[partiDescrizione.Length - 1].Substring(0, partiDescrizione[partiDescrizione.Length - 1].Length - 1).Trim()
+                                         : partiDescrizione[partiDescrizione.Length - 1].Substring(0, partiDescrizione[partiDescrizione.Length - 1].Length - 1).Trim();
                     }
                     else
                     {

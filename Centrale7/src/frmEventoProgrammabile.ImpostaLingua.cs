@@ -91,8 +91,8 @@ namespace Centrale7
             string desc;
             object[] riga;
             int k;
-            byte xxx;
-            byte hhh;
+            byte numero;
+            byte indiceControllo;
 
             // Each grid row number is 1-based for display, while the index into _ram stays
             // 0-based.
@@ -134,8 +134,8 @@ namespace Centrale7
                     // The same event row goes into all 16 tables, so each of the 16 tagged combos
                     // has its own list. If they shared one table, they would share one currency
                     // position, and choosing in one combo would move all the others.
-                    for (xxx = 0; xxx < 16; xxx++)
-                        dataSet1.Tables["tabella" + xxx.ToString()].Rows.Add(riga);
+                    for (numero = 0; numero < 16; numero++)
+                        dataSet1.Tables["tabella" + numero.ToString()].Rows.Add(riga);
                 }
             }
 
@@ -187,105 +187,105 @@ namespace Centrale7
             for (contat = 0; contat < 10; contat++)
                 uceContatori.Items.Add(Convert.ToString(contat), StringheFunct.CercaStringa(9733, _DatiGlobali.StringheGlobali) + " " + Convert.ToString(contat + 1));
             uceContatori.Value = 0;
-            for (hhh = 0; hhh < grpTimers.Controls.Count; hhh++)
+            for (indiceControllo = 0; indiceControllo < grpTimers.Controls.Count; indiceControllo++)
             {
-                if (grpTimers.Controls[hhh] is ComboBox)
+                if (grpTimers.Controls[indiceControllo] is ComboBox)
                 {
                     // The combo's Tag picks its table, tabella0 to tabella15 (bound as the table itself: Mono finds
                     // no value member under a "table.column" path), so each Tag must be
                     // an integer from 0 to 15. A Tag outside that range would name a table that
                     // does not exist, and the binding would find no data.
-                    if (((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).Tag != null)
+                    if (((System.Windows.Forms.ComboBox)grpTimers.Controls[indiceControllo]).Tag != null)
                     {
-                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).DataSource = dataSet1.Tables["tabella" + ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).Tag.ToString()];
-                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).DisplayMember = "visual";
-                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[hhh]).ValueMember = "valore";
+                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[indiceControllo]).DataSource = dataSet1.Tables["tabella" + ((System.Windows.Forms.ComboBox)grpTimers.Controls[indiceControllo]).Tag.ToString()];
+                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[indiceControllo]).DisplayMember = "visual";
+                        ((System.Windows.Forms.ComboBox)grpTimers.Controls[indiceControllo]).ValueMember = "valore";
                     }
                 }
             }
-            for (hhh = 0; hhh < grpContatori.Controls.Count; hhh++)
+            for (indiceControllo = 0; indiceControllo < grpContatori.Controls.Count; indiceControllo++)
             {
-                if (grpContatori.Controls[hhh] is ComboBox)
+                if (grpContatori.Controls[indiceControllo] is ComboBox)
                 {
-                    if (((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).Tag != null)
+                    if (((System.Windows.Forms.ComboBox)grpContatori.Controls[indiceControllo]).Tag != null)
                     {
-                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).DataSource = dataSet1.Tables["tabella" + ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).Tag.ToString()];
-                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).DisplayMember = "visual";
-                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[hhh]).ValueMember = "valore";
+                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[indiceControllo]).DataSource = dataSet1.Tables["tabella" + ((System.Windows.Forms.ComboBox)grpContatori.Controls[indiceControllo]).Tag.ToString()];
+                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[indiceControllo]).DisplayMember = "visual";
+                        ((System.Windows.Forms.ComboBox)grpContatori.Controls[indiceControllo]).ValueMember = "valore";
                     }
                 }
             }
 
             //aggiorna i bootoni delle OPzini
-            for (hhh = 0; hhh < ugoperatori.Controls.Count; hhh++)
+            for (indiceControllo = 0; indiceControllo < ugoperatori.Controls.Count; indiceControllo++)
             {
-                if (ugoperatori.Controls[hhh] is Button)
+                if (ugoperatori.Controls[indiceControllo] is Button)
                 {
-                    if (((System.Windows.Forms.Button)ugoperatori.Controls[hhh]).Tag != null)
+                    if (((System.Windows.Forms.Button)ugoperatori.Controls[indiceControllo]).Tag != null)
                     {
                         // The button Tag is a numeric offset into string group 9714, starting at
                         // 100.
-                        xxx = Convert.ToByte(((System.Windows.Forms.Button)ugoperatori.Controls[hhh]).Tag);
-                        ((System.Windows.Forms.Button)ugoperatori.Controls[hhh]).Text = StringheFunct.CercaStringa(9714, _DatiGlobali.StringheGlobali, xxx + 100);
+                        numero = Convert.ToByte(((System.Windows.Forms.Button)ugoperatori.Controls[indiceControllo]).Tag);
+                        ((System.Windows.Forms.Button)ugoperatori.Controls[indiceControllo]).Text = StringheFunct.CercaStringa(9714, _DatiGlobali.StringheGlobali, numero + 100);
                     }
                 }
             }
-            for (hhh = 0; hhh < grpTimers.Controls.Count; hhh++)
+            for (indiceControllo = 0; indiceControllo < grpTimers.Controls.Count; indiceControllo++)
             {
-                if (grpTimers.Controls[hhh] is Label)
+                if (grpTimers.Controls[indiceControllo] is Label)
                 {
-                    if (((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Tag != null)
+                    if (((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Tag != null)
                     {
                         // The label Tag encodes its role: below 10 is a start label that shows the
                         // Tag number itself, 10 to 19 is a reset label numbered Tag - 9 (so Tag 10
                         // shows 1), and 20 to 29 gets a single fixed caption.
-                        if (Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Tag) < 10)
-                            ((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Text = StringheFunct.CercaStringa(9726, _DatiGlobali.StringheGlobali) + " " + Convert.ToString(((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Tag);
-                        if (Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Tag) >= 10 && Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Tag) < 20)
-                            ((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Text = StringheFunct.CercaStringa(9727, _DatiGlobali.StringheGlobali) + " " + Convert.ToString(Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Tag) - 9);
-                        if (Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Tag) >= 20 && Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Tag) < 30)
-                            ((System.Windows.Forms.Label)grpTimers.Controls[hhh]).Text = StringheFunct.CercaStringa(9725, _DatiGlobali.StringheGlobali);
+                        if (Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Tag) < 10)
+                            ((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Text = StringheFunct.CercaStringa(9726, _DatiGlobali.StringheGlobali) + " " + Convert.ToString(((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Tag);
+                        if (Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Tag) >= 10 && Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Tag) < 20)
+                            ((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Text = StringheFunct.CercaStringa(9727, _DatiGlobali.StringheGlobali) + " " + Convert.ToString(Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Tag) - 9);
+                        if (Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Tag) >= 20 && Convert.ToByte(((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Tag) < 30)
+                            ((System.Windows.Forms.Label)grpTimers.Controls[indiceControllo]).Text = StringheFunct.CercaStringa(9725, _DatiGlobali.StringheGlobali);
                     }
                 }
                 // This loop counts up to grpTimers.Controls.Count but also indexes grpContatori
-                // with the same hhh. That index is only in range while grpContatori has at least
+                // with the same indiceControllo. That index is only in range while grpContatori has at least
                 // as many controls as grpTimers.
-                if (grpContatori.Controls[hhh] is Label)
+                if (grpContatori.Controls[indiceControllo] is Label)
                 {
-                    if (((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Tag != null)
+                    if (((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Tag != null)
                     {
-                        if (Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Tag) < 10)
-                            ((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Text = StringheFunct.CercaStringa(9726, _DatiGlobali.StringheGlobali) + " " + Convert.ToString(((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Tag);
-                        if (Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Tag) >= 10 && Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Tag) < 20)
-                            ((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Text = StringheFunct.CercaStringa(9727, _DatiGlobali.StringheGlobali) + " " + Convert.ToString(Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Tag) - 9);
-                        if (Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Tag) >= 20 && Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Tag) < 30)
-                            ((System.Windows.Forms.Label)grpContatori.Controls[hhh]).Text = StringheFunct.CercaStringa(9725, _DatiGlobali.StringheGlobali);
+                        if (Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Tag) < 10)
+                            ((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Text = StringheFunct.CercaStringa(9726, _DatiGlobali.StringheGlobali) + " " + Convert.ToString(((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Tag);
+                        if (Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Tag) >= 10 && Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Tag) < 20)
+                            ((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Text = StringheFunct.CercaStringa(9727, _DatiGlobali.StringheGlobali) + " " + Convert.ToString(Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Tag) - 9);
+                        if (Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Tag) >= 20 && Convert.ToByte(((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Tag) < 30)
+                            ((System.Windows.Forms.Label)grpContatori.Controls[indiceControllo]).Text = StringheFunct.CercaStringa(9725, _DatiGlobali.StringheGlobali);
                     }
                 }
-                if (grpTimers.Controls[hhh] is UltraComboEditor)
+                if (grpTimers.Controls[indiceControllo] is UltraComboEditor)
                 {
-                    if (((System.Windows.Forms.Control)grpTimers.Controls[hhh]).Tag != null)
+                    if (((System.Windows.Forms.Control)grpTimers.Controls[indiceControllo]).Tag != null)
                     {
-                        if (Convert.ToString(((System.Windows.Forms.Control)grpTimers.Controls[hhh]).Tag) == "fronte")
+                        if (Convert.ToString(((System.Windows.Forms.Control)grpTimers.Controls[indiceControllo]).Tag) == "fronte")
                         {
                             // Three edge choices, indices 0 to 2. Each SelectedIndex is later
                             // shifted into bits 14-15 of the event word.
-                            for (xxx = 0; xxx < 3; xxx++)
+                            for (numero = 0; numero < 3; numero++)
                             {
-                                ((UltraComboEditor)grpTimers.Controls[hhh]).Items.Add(xxx, StringheFunct.CercaStringa(9729, _DatiGlobali.StringheGlobali, xxx + 100));
+                                ((UltraComboEditor)grpTimers.Controls[indiceControllo]).Items.Add(numero, StringheFunct.CercaStringa(9729, _DatiGlobali.StringheGlobali, numero + 100));
                             }
                         }
                     }
                 }
-                if (grpContatori.Controls[hhh] is UltraComboEditor)
+                if (grpContatori.Controls[indiceControllo] is UltraComboEditor)
                 {
-                    if (((System.Windows.Forms.Control)grpContatori.Controls[hhh]).Tag != null)
+                    if (((System.Windows.Forms.Control)grpContatori.Controls[indiceControllo]).Tag != null)
                     {
-                        if (Convert.ToString(((System.Windows.Forms.Control)grpContatori.Controls[hhh]).Tag) == "fronte")
+                        if (Convert.ToString(((System.Windows.Forms.Control)grpContatori.Controls[indiceControllo]).Tag) == "fronte")
                         {
-                            for (xxx = 0; xxx < 3; xxx++)
+                            for (numero = 0; numero < 3; numero++)
                             {
-                                ((UltraComboEditor)grpContatori.Controls[hhh]).Items.Add(xxx, StringheFunct.CercaStringa(9729, _DatiGlobali.StringheGlobali, xxx + 100));
+                                ((UltraComboEditor)grpContatori.Controls[indiceControllo]).Items.Add(numero, StringheFunct.CercaStringa(9729, _DatiGlobali.StringheGlobali, numero + 100));
                             }
                         }
                     }

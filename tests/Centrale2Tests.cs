@@ -339,7 +339,7 @@ namespace IxraVex.Tests
             return centrale;
         }
 
-        /// <summary>As FormMain.6 opening a saved SmartLoop solution: new RAM image, LoadProgrammazione, SP_Main2.</summary>
+        /// <summary>As FormMain.ApriSoluzione.cs opening a saved SmartLoop solution: new RAM image, LoadProgrammazione, SP_Main2.</summary>
         internal Centrale2.general.Tag_RAM_Globale Apri(string db, long seriale)
         {
             Centrale2.general.Tag_RAM_Globale r = new Centrale2.general.Tag_RAM_Globale();

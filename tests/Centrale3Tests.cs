@@ -10,7 +10,7 @@ namespace IxraVex.Tests
 {
     /// <summary>
     /// Jobs of the panel type 2 configurator (Centrale3), with FrmMain created as IxraVex's FormMain does for a new
-    /// SmallLoop solution (FormMain.5.cs) and its pages opened from the tree.
+    /// SmallLoop solution (FormMain.NuovoCliente.cs) and its pages opened from the tree.
     /// </summary>
     public class Centrale3Tests
     {

@@ -234,7 +234,7 @@ namespace IxraVex.Tests
             ram.Centrale.NightSilenceTime = 9;
             ram.ZoneBase[1].Label = "ZONA DB";
             long seriale = cliente.Seriale;
-            // As IxraVex saves a solution (FormMain.8) and opens it again (FormMain.6)
+            // As IxraVex saves a solution (FormMain.MenuCliente.cs) and opens it again (FormMain.ApriSoluzione.cs)
             new database(frm, dati.StringheGlobali).SaveProgrammazione(cliente, ref seriale, nomedata, ram, dati.CommSettings);
             Assert.True(seriale > 0);
 

@@ -12,7 +12,7 @@ using Xunit;
 namespace IxraVex.Tests
 {
     /// <summary>
-    /// Centrale5 (panel type 4): the monitoring dialogs that IxraVex's tool _monitoring opens (FormMain.7: the edition's
+    /// Centrale5 (panel type 4): the monitoring dialogs that IxraVex's tool _monitoring opens (FormMain.ComandiToolbar.cs: the edition's
     /// dialog made with the solution's RAM image and customer, then ShowDialog), against the panel stand-in over the
     /// serial link: what they read from the panel and the commands they send it.
     /// </summary>

@@ -126,7 +126,7 @@ namespace IxraVex.Tests
             return t.Rows[0];
         }
 
-        /// <summary>A stored solution opened as FormMain's "open" does (FormMain.6: its RAM image, formMain, the load).</summary>
+        /// <summary>A stored solution opened as FormMain's "open" does (FormMain.ApriSoluzione.cs: its RAM image, formMain, the load).</summary>
         private general.Tag_RAM_Globale Riapri(long seriale, bool nelTab = false)
         {
             formMain f2 = Riapri(dati, tabs, seriale, out globaldatatype.DatiAnagrafici letto, out general.Tag_RAM_Globale letta);

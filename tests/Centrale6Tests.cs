@@ -178,11 +178,11 @@ namespace IxraVex.Tests
             Campo<NumericUpDown>(centrale, "nudRitBatteria").Value = 7;
             ram.Descrizioni.telefono[2].descrizione = "Vigilanza";
 
-            // File > Save as IxraVex does it (FormMain.8.cs): the progress bar of the panel page
+            // File > Save as IxraVex does it (FormMain.MenuCliente.cs): the progress bar of the panel page
             new Centrale6.Database(frm, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "inimdata.fdb", ram, ref centrale.toolStripProgressBar1);
             Assert.NotEqual(0, cliente.Seriale);
 
-            // Open (FormMain.6.cs): a new image, the window, then the load
+            // Open (FormMain.ApriSoluzione.cs): a new image, the window, then the load
             DataRow riga = RigaCliente(cliente.Seriale);
             globaldatatype.DatiAnagrafici letto = new globaldatatype.DatiAnagrafici();
             myLib.general.LoadCliente(ref letto, riga, dati.CommSettings, dati);
@@ -197,7 +197,7 @@ namespace IxraVex.Tests
             Assert.Equal("Vigilanza", frm2.utSezioni.GetNodeByKey(frm2.chiavi[general.VELROVEL_TELEFONO] + "2").Text);
             frm2.Dispose();
 
-            // Delete (FormMain.6.cs, no window)
+            // Delete (FormMain.ApriSoluzione.cs, no window)
             new Centrale6.Database((formMain)null, dati.StringheGlobali).EliminaProgrammazione(cliente.Seriale, dati.path_data + "INIMDATA.FDB");
             Assert.Null(RigaCliente(cliente.Seriale));
             Assert.Equal(0, Righe("VELROVEL_CENTRALE", cliente.Seriale));
@@ -229,7 +229,7 @@ namespace IxraVex.Tests
                 Campo<NumericUpDown>(centrale, "nudTempoIngresso").Value = 33;
                 Campo<NumericUpDown>(centrale, "nudRitBatteria").Value = 9;
                 ram.NumeriTel[1].numero = "0612345";
-                // IxraVex's Send tool (FormMain.9.cs): the panel node, then the page's send button
+                // IxraVex's Send tool (FormMain.CaricaInvia.cs): the panel node, then the page's send button
                 frm.SelezionaNoodoImpianto("_invia");
                 ((Velrovel_Centrale)frm.mainPanel.Controls[0]).toolStripButton2_Click(null, null);
 
@@ -362,7 +362,7 @@ namespace IxraVex.Tests
                 pannello.ScriviLink(Stubs.SimulatoreCentrale.CENTRALE6, 0, 0, 377u, valori);
                 ApriCentrale();
                 ram.CodiceInstallatore = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
-                // IxraVex's monitoring menu (FormMain.7.cs): the third tab
+                // IxraVex's monitoring menu (FormMain.ComandiToolbar.cs): the third tab
                 frm.tabControl1.SelectedTab = frm.tabControl1.Tabs[2];
                 Velrovel_Monitoring monitor = (Velrovel_Monitoring)frm.pnlMonitoring.Controls[0];
                 Campo<CheckBox>(monitor, "chkStartStop").Checked = true;
@@ -464,7 +464,7 @@ namespace IxraVex.Tests
             CreaDatabase();
             ApriCentrale();
             new Centrale6.Database(frm, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "INIMDATA.FDB", ram, ref PaginaCentrale().toolStripProgressBar1);
-            frm.AggiornaCliente(cliente);   // as IxraVex does after a save (FormMain.8.cs)
+            frm.AggiornaCliente(cliente);   // as IxraVex does after a save (FormMain.MenuCliente.cs)
             // two events of the panel's log, a day apart
             for (int i = 0; i < 2; i++)
             {
@@ -602,7 +602,7 @@ namespace IxraVex.Tests
                     if (c is TextBox) testo = c.Text;
                 d.Close();
             });
-            // IxraVex's Print tool (FormMain.6.cs)
+            // IxraVex's Print tool (FormMain.ApriSoluzione.cs)
             frm.toolStripButton3_Click(null, null);
             // every section chosen is printed: the phones' among them
             Assert.Contains("Pronto intervento", testo);

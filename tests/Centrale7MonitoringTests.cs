@@ -10,7 +10,7 @@ using Xunit;
 namespace IxraVex.Tests
 {
     /// <summary>
-    /// Centrale7's monitoring dialog as IxraVex's monitoring tool opens it (FormMain.7: new Living_Monitoring(ref
+    /// Centrale7's monitoring dialog as IxraVex's monitoring tool opens it (FormMain.ComandiToolbar.cs: new Living_Monitoring(ref
     /// DatiGlobali, ref ram, cliente), ShowDialog) against the panel stand-in on the serial port.
     /// </summary>
     public class Centrale7MonitoringTests : IDisposable

@@ -66,7 +66,7 @@ namespace IxraVex.Tests
         /// A new solution in IxraVex's tab (formMain created as FormMain.nuovoCliente creates it for panel type 7):
         /// its tree holds the installation pages, the panel page opens from the tree, its mains delay goes into
         /// the RAM image when the tree tab is back (as File > Save does first), and the save and the open
-        /// (FormMain.8.cs, FormMain.6.cs) keep it in the database.
+        /// (FormMain.MenuCliente.cs, FormMain.ApriSoluzione.cs) keep it in the database.
         /// </summary>
         [Fact]
         public void SoluzioneNuovaNelTabSalvataERiaperta()

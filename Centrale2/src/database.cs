@@ -379,7 +379,7 @@ namespace Centrale2
         }
 
         /// <summary>
-        /// Forma chiamata da IxraVex (FormMain.6): i dati globali non servono oltre a quelli del costruttore.
+        /// Forma chiamata da IxraVex (FormMain.ApriSoluzione.cs): i dati globali non servono oltre a quelli del costruttore.
         /// </summary>
         public void LoadProgrammazione(ref DatiAnagrafici Cliente, globaldef.globaldatatype DatiGlobali, string nomedata, ref general.Tag_RAM_Globale RamGlobale, DataRow dr)
         {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Centrale5
 {
     /// <summary>
-    /// The constructor IxraVex calls from its monitoring button (FormMain.7): the form works on
+    /// The constructor IxraVex calls from its monitoring button (FormMain.ComandiToolbar.cs): the form works on
     /// its own RAM image of the panel, made as the type-specific monitoring forms make it, and
     /// reads the panel when it loads.
     /// </summary>

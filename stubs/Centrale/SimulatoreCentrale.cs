@@ -251,7 +251,7 @@ namespace Stubs
             }
         }
 
-        /// <summary>Informazioni di nodo di Centrale2 (release 2.00, Comm.15.cs _nodeinfo).</summary>
+        /// <summary>Informazioni di nodo di Centrale2 (release 2.00, Comm.RamMap.cs _nodeinfo).</summary>
         private const uint NODEINFO_CENTRALE2 = 2523834;
 
         /// <summary>Centrale2 passata all'indirizzo di rete indirizzo (Comm.CambiaIndirizzo): il nodo lo tiene
@@ -265,7 +265,7 @@ namespace Stubs
             Scrivi(0, 0, NODEINFO_CENTRALE2 + 1300, new byte[] { 2 });
         }
 
-        /// <summary>Record in tempo reale delle zone di Centrale2 (release 2.00, Comm.15.cs _ZoneRt): la zona z
+        /// <summary>Record in tempo reale delle zone di Centrale2 (release 2.00, Comm.RamMap.cs _ZoneRt): la zona z
         /// (da 0) al record z + 1 di 26 byte, parola di stato ai byte 0 e 1 (Comm.LeggiZoneRt).</summary>
         private const uint ZONERT_CENTRALE2 = 2517560;
 
@@ -324,7 +324,7 @@ namespace Stubs
             }
         }
 
-        /// <summary>Byte di richiesta di un loop di Centrale2 (Comm.4.cs; _LoopsRt da Comm.15.cs): release 1.00 e 2.00.</summary>
+        /// <summary>Byte di richiesta di un loop di Centrale2 (Comm.Loop.cs; _LoopsRt da Comm.RamMap.cs): release 1.00 e 2.00.</summary>
         private static bool RichiestaLoop(uint indirizzo)
         {
             for (uint q = 0; q < 8; q++)

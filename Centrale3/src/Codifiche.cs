@@ -204,7 +204,7 @@ namespace Centrale3
 namespace SMARTLEAGUE.CENTRALE
 {
     /// <summary>
-    /// Codici hardware dei dispositivi per protocollo (valori noti dai commenti di FrmDevice.4.cs;
+    /// Codici hardware dei dispositivi per protocollo (valori noti dai commenti di FrmDevice.Controlli.cs;
     /// gli altri seguono, distinti).
     /// </summary>
     public class Codifiche

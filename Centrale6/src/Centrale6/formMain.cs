@@ -303,7 +303,7 @@ namespace Centrale6
 		}
 
 		/// <summary>
-		/// Le pagine dei messaggi vocali e del singolo evento (formMain.2.cs).
+		/// Le pagine dei messaggi vocali e del singolo evento (formMain.CreaPaginaDettaglio.cs).
 		/// </summary>
 		partial void CreaPaginaDettaglio(string k, ref Form pagina);
 

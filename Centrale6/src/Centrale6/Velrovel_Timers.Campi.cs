@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinProgressBar;
 namespace Centrale6
 {
     // Stato, costruttore e controlli di Velrovel_Timers (i controlli sono quelli che
-    // InitializeComponent in Velrovel_Timers.2.designer.cs crea).
+    // InitializeComponent in Velrovel_Timers.Componenti.cs crea).
     public partial class Velrovel_Timers
     {
         private System.ComponentModel.IContainer components = null;

@@ -204,11 +204,11 @@ namespace Centrale2
 		/// </summary>
 		private int LeggiUnaZona(ref byte[] temp, int quale, byte panel)
 		{
-			int dummy=54;
+			int len=54;
 			int ret_value;
 			
 			// Each zone record is 54 bytes, so zone n sits at _ZonePrg+n*54.
-			ret_value=a.read(ref temp, ref dummy, MappaRam._ZonePrg+(uint)quale*54 ,panel,_DatiSeriale.TimeOut, rewr_delay);
+			ret_value=a.read(ref temp, ref len, MappaRam._ZonePrg+(uint)quale*54 ,panel,_DatiSeriale.TimeOut, rewr_delay);
 
 			return ret_value;
 		}
@@ -218,11 +218,11 @@ namespace Centrale2
 		private int LeggiUnaBellMap(ref byte[] temp, int quale, byte panel)
 		{
 
-			int dummy=120;
+			int len=120;
 			int ret_value;
 			
 			// Each bell map is 120 bytes, so map n sits at _BellMap+n*120.
-			ret_value=a.read(ref temp, ref dummy, MappaRam._BellMap+(uint)quale*120 ,panel,_DatiSeriale.TimeOut, rewr_delay);
+			ret_value=a.read(ref temp, ref len, MappaRam._BellMap+(uint)quale*120 ,panel,_DatiSeriale.TimeOut, rewr_delay);
 
 			return ret_value;
 		}
@@ -296,10 +296,10 @@ namespace Centrale2
 		{			
 			// The read length follows the caller's buffer size, so the caller sets how many bytes
 			// are fetched.
-			int dummy = temp.Length;
+			int len = temp.Length;
 			int ret_value;
 			
-			ret_value=a.read(ref temp, ref dummy, MappaRam._UserTimersRt ,panel,_DatiSeriale.TimeOut, rewr_delay);
+			ret_value=a.read(ref temp, ref len, MappaRam._UserTimersRt ,panel,_DatiSeriale.TimeOut, rewr_delay);
 
 			return ret_value;
 		}
@@ -308,11 +308,11 @@ namespace Centrale2
 		/// </summary>
 		private int LeggiUnTimer(ref byte[] temp, int quale, byte panel)
 		{
-			int dummy=38;
+			int len=38;
 			int ret_value;
 			
 			// Each timer record is 38 bytes, so timer n sits at _UserTimers+n*38.
-			ret_value=a.read(ref temp, ref dummy, MappaRam._UserTimers+(uint)quale*38 ,panel,_DatiSeriale.TimeOut, rewr_delay);
+			ret_value=a.read(ref temp, ref len, MappaRam._UserTimers+(uint)quale*38 ,panel,_DatiSeriale.TimeOut, rewr_delay);
 
 			return ret_value;
 		}
@@ -377,11 +377,11 @@ namespace Centrale2
 		/// </summary>
 		private int LeggiUnTrigger(ref byte[] temp,int quale, byte panel)
 		{
-			int dummy=31;
+			int len=31;
 			int ret_value;
 			
 			// Each trigger record is 31 bytes, so trigger n sits at _TriggersPrg+n*31.
-			ret_value=a.read(ref temp, ref dummy, MappaRam._TriggersPrg+(uint)quale*31 ,panel,_DatiSeriale.TimeOut, rewr_delay);
+			ret_value=a.read(ref temp, ref len, MappaRam._TriggersPrg+(uint)quale*31 ,panel,_DatiSeriale.TimeOut, rewr_delay);
 
 			return ret_value;
 		}
@@ -454,10 +454,10 @@ namespace Centrale2
 		/// </summary>
 		private int ScriviUnTrigger(byte[] temp,int quale, byte panel)
 		{
-			int dummy=31;
+			int len=31;
 			int ret_value;
 			
-			ret_value=a.write(ref temp, ref dummy, MappaRam._TriggersPrg+(uint)quale*31 ,panel,_DatiSeriale.TimeOut, rewr_delay);
+			ret_value=a.write(ref temp, ref len, MappaRam._TriggersPrg+(uint)quale*31 ,panel,_DatiSeriale.TimeOut, rewr_delay);
 
 			return ret_value;
 		}
@@ -530,10 +530,10 @@ namespace Centrale2
 		/// </summary>
 		private int ScriviUnTimer(byte[] temp,int quale, byte panel)
 		{
-			int dummy=38;
+			int len=38;
 			int ret_value;
 			
-			ret_value=a.write(ref temp, ref dummy, MappaRam._UserTimers+(uint)quale*38 ,panel,_DatiSeriale.TimeOut, rewr_delay);
+			ret_value=a.write(ref temp, ref len, MappaRam._UserTimers+(uint)quale*38 ,panel,_DatiSeriale.TimeOut, rewr_delay);
 
 			return ret_value;
 		}
@@ -627,13 +627,13 @@ namespace Centrale2
 		private int LeggiUnaStazEst(ref byte[] temp, int qualeNac, byte panel, byte qualeStaz)
 		{
 
-			int dummy=113;
+			int len=113;
 			int ret_value;
 			
 			// The address steps 113 bytes per station plus one byte per station, so the stride is
 			// 114. For example, station 2 is at _StazEstPrg+228. The qualeNac argument is not used
 			// in the address.
-			ret_value=a.read(ref temp, ref dummy, (MappaRam._StazEstPrg+(uint)dummy*qualeStaz+qualeStaz) ,panel,_DatiSeriale.TimeOut, rewr_delay);
+			ret_value=a.read(ref temp, ref len, (MappaRam._StazEstPrg+(uint)len*qualeStaz+qualeStaz) ,panel,_DatiSeriale.TimeOut, rewr_delay);
 
 			return ret_value;
 		}

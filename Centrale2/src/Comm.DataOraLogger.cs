@@ -249,14 +249,14 @@ namespace Centrale2
 			// Unpacks the same 2 + 10×8 layout that ScriviDataOra writes.
 			for(int j=0;j<10;j++) 
 			{
-				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].GiornoInizio=(byte)buf[2+k];
-				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].MeseInizio=(byte)buf[3+k];
-				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].AnnoInizio=(byte)buf[4+k];
-				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].OraInizio=(byte)buf[5+k];
-				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].GiornoFine=(byte)buf[6+k];
-				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].MeseFine=(byte)buf[7+k];
-				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].AnnoFine=(byte)buf[8+k];
-				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].OraFine=(byte)buf[9+k];
+				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].GiornoInizio=buf[2+k];
+				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].MeseInizio=buf[3+k];
+				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].AnnoInizio=buf[4+k];
+				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].OraInizio=buf[5+k];
+				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].GiornoFine=buf[6+k];
+				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].MeseFine=buf[7+k];
+				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].AnnoFine=buf[8+k];
+				_SP_RAM.Sistema.DataOra.OraLegale.TabellaOraLegale[j].OraFine=buf[9+k];
 				k=k+8;
 			}
 			return true;
@@ -296,11 +296,11 @@ namespace Centrale2
 			bool retval2=true;
 			j=1;
 			retval=a.read(ref buf1,ref j,MappaRam._EnaBroadcastGroupsStatus,
-				_SP_RAM.LoggerFilters[(byte)nCent].nodeinfo_address,_DatiSeriale.TimeOut,rewr_delay,0);
+				_SP_RAM.LoggerFilters[nCent].nodeinfo_address,_DatiSeriale.TimeOut,rewr_delay,0);
 			retval2=retval2 && (retval>0);
 			if(!retval2) return false;
 			else 
-				_SP_RAM.ConfigurazionePannelli[(byte)nCent].EnaBroadcastGroupStatus=System.Convert.ToByte(!(buf1[0]==0));
+				_SP_RAM.ConfigurazionePannelli[nCent].EnaBroadcastGroupStatus=System.Convert.ToByte(!(buf1[0]==0));
 			return true;
 		}
 		/// <summary>
@@ -542,11 +542,11 @@ namespace Centrale2
 			int h=0;
 			for(int i=0;i<32;i++)
 			{
-				_SP_RAM.Sistema.GiorniFestivi[i].GiornoSettimana=(byte)buf[h];
-				_SP_RAM.Sistema.GiorniFestivi[i].GiornoMese=(byte)buf[h+1];
-				_SP_RAM.Sistema.GiorniFestivi[i].Mese=(byte)buf[h+2];
-				_SP_RAM.Sistema.GiorniFestivi[i].Anno=(byte)buf[h+3];
-				_SP_RAM.Sistema.GiorniFestivi[i].Durata=(byte)buf[h+4];
+				_SP_RAM.Sistema.GiorniFestivi[i].GiornoSettimana=buf[h];
+				_SP_RAM.Sistema.GiorniFestivi[i].GiornoMese=buf[h+1];
+				_SP_RAM.Sistema.GiorniFestivi[i].Mese=buf[h+2];
+				_SP_RAM.Sistema.GiorniFestivi[i].Anno=buf[h+3];
+				_SP_RAM.Sistema.GiorniFestivi[i].Durata=buf[h+4];
 				h+=5;
 			}
 			return true;
@@ -642,7 +642,7 @@ namespace Centrale2
 				int buffer_len=(MappaRam._LEN_LOGGER_ELEMENT)*(SoloResto);
 				buffer=new byte[buffer_len];				
 				Retval=a.read(ref buffer,ref buffer_len,(System.UInt32)(MappaRam._Logger+MappaRam._LEN_LOGGER_ELEMENT*firstlog),
-					(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+					panel,_DatiSeriale.TimeOut,rewr_delay);
 				if(Retval>0)
 				{
 					DecodificaLogger(ref Logger,SoloResto,buffer,0);
@@ -651,7 +651,7 @@ namespace Centrale2
 					buffer_len=(MappaRam._LEN_LOGGER_ELEMENT)*(lastlog+1);
 					buffer=new byte[buffer_len];	
 					Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger,
-						(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+						panel,_DatiSeriale.TimeOut,rewr_delay);
 					if(Retval>0)
 					{	
 						DecodificaLogger(ref Logger,(lastlog+1),buffer,SoloResto);
@@ -672,7 +672,7 @@ namespace Centrale2
 				int buffer_len=(MappaRam._LEN_LOGGER_ELEMENT)*(Quanti+1);
 				buffer=new byte[buffer_len];	
 				Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger+(uint)(firstlog*MappaRam._LEN_LOGGER_ELEMENT),
-					(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+					panel,_DatiSeriale.TimeOut,rewr_delay);
 				if(Retval>0)
 				{
 					DecodificaLogger(ref Logger,Quanti+1,buffer,0);
@@ -708,7 +708,7 @@ namespace Centrale2
 				int numero=1;
 				int buffer_len=(MappaRam._LEN_LOGGER_ELEMENT)*(numero);
 				Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger+(uint)(lastlog*MappaRam._LEN_LOGGER_ELEMENT),
-					(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+					panel,_DatiSeriale.TimeOut,rewr_delay);
 				if(Retval>0)
 				{
 					last=lastlog;
@@ -736,14 +736,14 @@ namespace Centrale2
 			byte [] buffer=new byte[buffer_len];
 			// Reads the 2-byte index of the last written entry from the logger's status area. Byte
 			// 140052 holds the wrap flag in bit 7.
-			int Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger+140032u,(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+			int Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger+140032u,panel,_DatiSeriale.TimeOut,rewr_delay);
 
 			if(Retval>0)
 			{			
 				firstlog=(buffer[0]<<8)+buffer[1];
 				if(firstlog>1999) return resp;
 				buffer_len=1;
-				Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger+140052u,(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+				Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger+140052u,panel,_DatiSeriale.TimeOut,rewr_delay);
 				if(Retval>0)
 				{					
 					TakeOldFirst=myLib.general.IsBitSet(buffer[0],7);
@@ -758,14 +758,14 @@ namespace Centrale2
 						buffer_len=(MappaRam._LEN_LOGGER_ELEMENT)*(SoloResto);
 						buffer=new byte[buffer_len];				
 						Retval=a.read(ref buffer,ref buffer_len,(uint)(MappaRam._Logger+MappaRam._LEN_LOGGER_ELEMENT*(firstlog+1)),
-							(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+							panel,_DatiSeriale.TimeOut,rewr_delay);
 						if(Retval>0)
 						{
 							DecodificaLogger(ref Logger,SoloResto,buffer,0);
 							//Memorizzo il resto nell'oggetto "Evento Da" da 2000 alla fine
 							buffer_len=(MappaRam._LEN_LOGGER_ELEMENT)*(firstlog+1);
 							buffer=new byte[buffer_len];	
-							Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger,(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+							Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger,panel,_DatiSeriale.TimeOut,rewr_delay);
 							if(Retval>0)
 							{	
 								DecodificaLogger(ref Logger,(firstlog+1),buffer,SoloResto);
@@ -778,7 +778,7 @@ namespace Centrale2
 						init_pb((MappaRam._LEN_LOGGER_ELEMENT)*(firstlog+1),0,0);
 						buffer_len=(MappaRam._LEN_LOGGER_ELEMENT)*(firstlog+1);
 						buffer=new byte[buffer_len];	
-						Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger,(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+						Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger,panel,_DatiSeriale.TimeOut,rewr_delay);
 						if(Retval>0)
 						{
 							DecodificaLogger(ref Logger,firstlog+1,buffer,0);
@@ -831,7 +831,7 @@ namespace Centrale2
 					int buffer_len=(MappaRam._LEN_LOGGER_ELEMENT)*(SoloResto);
 					buffer=new byte[buffer_len];				
 					Retval=a.read(ref buffer,ref buffer_len,(System.UInt32)(MappaRam._Logger+MappaRam._LEN_LOGGER_ELEMENT*firstlog),
-						(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+						panel,_DatiSeriale.TimeOut,rewr_delay);
 					if(Retval>0)
 					{
 						DecodificaLogger(ref Logger,SoloResto,buffer,0);
@@ -840,7 +840,7 @@ namespace Centrale2
 						buffer_len=(MappaRam._LEN_LOGGER_ELEMENT)*(lastlog+1);
 						buffer=new byte[buffer_len];	
 						Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger,
-							(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+							panel,_DatiSeriale.TimeOut,rewr_delay);
 						if(Retval>0)
 						{	
 							DecodificaLogger(ref Logger,(lastlog+1),buffer,SoloResto);
@@ -858,7 +858,7 @@ namespace Centrale2
 					int buffer_len=(MappaRam._LEN_LOGGER_ELEMENT)*(Quanti+1);
 					buffer=new byte[buffer_len];	
 					Retval=a.read(ref buffer,ref buffer_len,MappaRam._Logger+(uint)(firstlog*MappaRam._LEN_LOGGER_ELEMENT),
-						(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+						panel,_DatiSeriale.TimeOut,rewr_delay);
 					if(Retval>0)
 					{
 						DecodificaLogger(ref Logger,Quanti+1,buffer,0);
@@ -893,7 +893,7 @@ namespace Centrale2
 			init_pb(buffer_len,0,0);	
 			byte [] buffer=new byte[buffer_len];	
 			int risp=0;
-			risp=a.read(ref buffer,ref buffer_len,MappaRam._Language,(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+			risp=a.read(ref buffer,ref buffer_len,MappaRam._Language,panel,_DatiSeriale.TimeOut,rewr_delay);
 			if(risp>0)
 			{	
 				int quanti=0;
@@ -957,7 +957,7 @@ namespace Centrale2
 				}
 				quanti_2=quanti_2+numero;
 			}
-			int retval=a.write(ref buffer,ref buffer_len,MappaRam._Language,(byte)panel,_DatiSeriale.TimeOut,rewr_delay);
+			int retval=a.write(ref buffer,ref buffer_len,MappaRam._Language,panel,_DatiSeriale.TimeOut,rewr_delay);
 			// A result of 0 or below counts as failure here.
 			if(retval<=0) return false;
 			else return true;

@@ -82,7 +82,7 @@ namespace Centrale2
             len = 7;
             buffer = new byte[len];
             buffer[0] = Address;
-            buffer[5] = (byte)Cmd;
+            buffer[5] = Cmd;
             buffer[6] = Data;
             result = channel.write(ref buffer, ref len, MappaRam._Loop_Address, 0, _DatiSeriale.TimeOut, this.rewr_delay);
             if (result <= 0) return -1;

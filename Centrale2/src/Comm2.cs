@@ -230,7 +230,7 @@ namespace Centrale2
                 // would index past temp.
                 for (int i = 0; i < converted.Length; i++)
                 {
-                    temp[i] = (byte)converted[i];
+                    temp[i] = converted[i];
                 }
             }
             remain = a.write(ref temp, ref length, MappaRam._ZonePrg - 54, panel, _DatiSeriale.TimeOut, rewr_delay);
@@ -483,7 +483,7 @@ namespace Centrale2
                 byte[] converted = convertlanguage2(label);
                 for (int i = 0; i < converted.Length; i++)
                 {
-                    temp[i] = (byte)converted[i];
+                    temp[i] = converted[i];
                 }
             }
 
@@ -538,7 +538,7 @@ namespace Centrale2
             for (int i = FromGruppo; i < maxGruppo; i++)
             {
 
-                ritorno &= (LeggiUnGruppo(ref temp, (Int32)i, panel) > 0);
+                ritorno &= (LeggiUnGruppo(ref temp, i, panel) > 0);
                 if (ritorno)
                 {
                     // Bytes 0 to 511 hold 256 equation terms, each a type byte followed by a value
@@ -753,7 +753,7 @@ namespace Centrale2
                     byte[] converted = convertlanguage2(_SP_RAM.Gruppi[_NumCentrale].Gruppo[i].Label);
                     for (int j = 0; j < converted.Length; j++)
                     {
-                        temp[j + tmp_indx] = (byte)converted[j];
+                        temp[j + tmp_indx] = converted[j];
                     }
                 }
 

@@ -59,33 +59,33 @@ namespace Centrale2
                     for (byte i = 0; i < 64; i++)
                     {
                         //controllo se la zona è attivo nel primo, secondo o terzo gruppo
-                        if (_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[(byte)index].Group1 == i)
+                        if (_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index].Group1 == i)
                         {
                             // The bit argument differs per slot: 2 for Group1, 1 for Group2 and 0
                             // for Group3. Active and DisActive are shared across all 64 passes and
                             // are not cleared between them.
-                            setListEffettiPunti(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[(byte)index].FollowSignal, index, 2, nLoop, 0, ref Active, ref DisActive);
+                            setListEffettiPunti(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index].FollowSignal, index, 2, nLoop, 0, ref Active, ref DisActive);
                             SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                         }
-                        else if (_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[(byte)index].Group2 == i)
+                        else if (_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index].Group2 == i)
                         {
-                            setListEffettiPunti(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[(byte)index].FollowSignal, index, 1, nLoop, 0, ref Active, ref DisActive);
+                            setListEffettiPunti(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index].FollowSignal, index, 1, nLoop, 0, ref Active, ref DisActive);
                             SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                         }
-                        else if (_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[(byte)index].Group3 == i)
+                        else if (_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index].Group3 == i)
                         {
                             // Group3 lists active effects only when FollowSignal bit 0 is set.
                             // Otherwise InputOption bit 6 lists disabled effects. That fallback
                             // exists only for loop devices, so SignalDisable stays empty in the
                             // other branches.
-                            if (myLib.general.IsBitSet(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[(byte)index].FollowSignal, 0))
+                            if (myLib.general.IsBitSet(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index].FollowSignal, 0))
                             {
-                                setListEffettiPunti(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[(byte)index].FollowSignal, index, 0, nLoop, 0, ref Active, ref DisActive);
+                                setListEffettiPunti(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index].FollowSignal, index, 0, nLoop, 0, ref Active, ref DisActive);
                                 SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                             }
-                            else if (myLib.general.IsBitSet(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[(byte)index].InputOption, 6))
+                            else if (myLib.general.IsBitSet(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index].InputOption, 6))
                             {
-                                setListEffettiPunti(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[(byte)index].InputOption, index, 6, nLoop, 1, ref Active, ref DisActive);
+                                setListEffettiPunti(_SP_RAMGlobale.Loops[nCent].Loop[nLoop].Device[index].InputOption, index, 6, nLoop, 1, ref Active, ref DisActive);
                                 SignalDisable = disegnaListaEffettiDisattivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                             }
                         }
@@ -189,21 +189,21 @@ namespace Centrale2
                     for (byte i = 0; i < 64; i++)
                     {
                         //controllo se la zona è attivo nel primo, secondo o terzo gruppo
-                        if (_SP_RAMGlobale.Nacs[nCent].Nac[(byte)index].Group1 == i)
+                        if (_SP_RAMGlobale.Nacs[nCent].Nac[index].Group1 == i)
                         {
-                            setListEffettiPunti(_SP_RAMGlobale.Nacs[nCent].Nac[(byte)index].FollowSignal, index, 2, nLoop, 0, ref Active, ref DisActive);
+                            setListEffettiPunti(_SP_RAMGlobale.Nacs[nCent].Nac[index].FollowSignal, index, 2, nLoop, 0, ref Active, ref DisActive);
                             SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                         }
-                        else if (_SP_RAMGlobale.Nacs[nCent].Nac[(byte)index].Group2 == i)
+                        else if (_SP_RAMGlobale.Nacs[nCent].Nac[index].Group2 == i)
                         {
-                            setListEffettiPunti(_SP_RAMGlobale.Nacs[nCent].Nac[(byte)index].FollowSignal, index, 1, nLoop, 0, ref Active, ref DisActive);
+                            setListEffettiPunti(_SP_RAMGlobale.Nacs[nCent].Nac[index].FollowSignal, index, 1, nLoop, 0, ref Active, ref DisActive);
                             SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                         }
-                        else if (_SP_RAMGlobale.Nacs[nCent].Nac[(byte)index].Group3 == i)
+                        else if (_SP_RAMGlobale.Nacs[nCent].Nac[index].Group3 == i)
                         {
-                            if (myLib.general.IsBitSet(_SP_RAMGlobale.Nacs[nCent].Nac[(byte)index].FollowSignal, 0))
+                            if (myLib.general.IsBitSet(_SP_RAMGlobale.Nacs[nCent].Nac[index].FollowSignal, 0))
                             {
-                                setListEffettiPunti(_SP_RAMGlobale.Nacs[nCent].Nac[(byte)index].FollowSignal, index, 0, nLoop, 0, ref Active, ref DisActive);
+                                setListEffettiPunti(_SP_RAMGlobale.Nacs[nCent].Nac[index].FollowSignal, index, 0, nLoop, 0, ref Active, ref DisActive);
                                 SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                             }
                         }
@@ -291,21 +291,21 @@ namespace Centrale2
                     for (byte i = 0; i < 64; i++)
                     {
                         //controllo se la zona è attivo nel primo, secondo o terzo gruppo
-                        if (_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[(byte)index].ByNac.Group1 == i)
+                        if (_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index].ByNac.Group1 == i)
                         {
-                            setListEffettiPunti(_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[(byte)index].ByNac.FollowSignal, index, 2, nLoop, 0, ref Active, ref DisActive);
+                            setListEffettiPunti(_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index].ByNac.FollowSignal, index, 2, nLoop, 0, ref Active, ref DisActive);
                             SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                         }
-                        else if (_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[(byte)index].ByNac.Group2 == i)
+                        else if (_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index].ByNac.Group2 == i)
                         {
-                            setListEffettiPunti(_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[(byte)index].ByNac.FollowSignal, index, 1, nLoop, 0, ref Active, ref DisActive);
+                            setListEffettiPunti(_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index].ByNac.FollowSignal, index, 1, nLoop, 0, ref Active, ref DisActive);
                             SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                         }
-                        else if (_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[(byte)index].ByNac.Group3 == i)
+                        else if (_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index].ByNac.Group3 == i)
                         {
-                            if (myLib.general.IsBitSet(_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[(byte)index].ByNac.FollowSignal, 0))
+                            if (myLib.general.IsBitSet(_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index].ByNac.FollowSignal, 0))
                             {
-                                setListEffettiPunti(_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[(byte)index].ByNac.FollowSignal, index, 0, nLoop, 0, ref Active, ref DisActive);
+                                setListEffettiPunti(_SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index].ByNac.FollowSignal, index, 0, nLoop, 0, ref Active, ref DisActive);
                                 SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                             }
                         }
@@ -394,17 +394,17 @@ namespace Centrale2
                     for (byte i = 0; i < 64; i++)
                     {
                         //controllo se la zona è attivo nel primo, secondo o terzo gruppo
-                        if( _SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[(byte)index].attivazione.Logica.Group1 == i)
+                        if( _SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[index].attivazione.Logica.Group1 == i)
                         {
                             SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                         }
-                        else if(_SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[(byte)index].attivazione.Logica.Group2 == i)
+                        else if(_SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[index].attivazione.Logica.Group2 == i)
                         {
                             SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                         }
-                        else if(_SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[(byte)index].attivazione.Logica.Group3 == i)
+                        else if(_SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[index].attivazione.Logica.Group3 == i)
                         {
-                            if(myLib.general.IsBitSet(_SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[(byte)index].attivazione.Logica.FollowSignal, 0))
+                            if(myLib.general.IsBitSet(_SP_RAMGlobale.SchedaTelefonica[nCent].AzioneTelefonica[index].attivazione.Logica.FollowSignal, 0))
                             {
                                 SignalActive = disegnaListaEffettiAttivi(nCent, nLoop, index, i, ref Active, ref DisActive);
                             }

@@ -419,7 +419,7 @@ namespace Centrale2
         /// </summary>
         private void SetMaskOfCharProtocollo(Byte protocollo, ref string mask, string campo)
         {
-            switch ((Byte)protocollo)
+            switch (protocollo)
             {
                 case 9:
                 case 255:

@@ -342,7 +342,7 @@ namespace Centrale2
                             SaveEthernetLinePrg(NumSerie, Serie, Conn, i, RamGlobale.SchedeEthernet);
                             SaveEthernetIP(NumSerie, Serie, Conn, i, RamGlobale.SchedeEthernet);
                             for (j = 0; j < 50; j++)
-                                SaveEthernetEmail(NumSerie, Serie, Conn, i, (byte)j, RamGlobale.SchedeEthernet);
+                                SaveEthernetEmail(NumSerie, Serie, Conn, i, j, RamGlobale.SchedeEthernet);
                         }
                     }
                 }
@@ -549,7 +549,7 @@ namespace Centrale2
                         // Ethernet records and the 50 e-mail slots are read for every present
                         // panel, without checking that the board is present.
                         for (j = 0; j < 50; j++)
-                            LoadEthernetEmail(myLib.general.ConvertiToInt32(dr["NUMEROSERIE"]), Conn, i, (byte)j, ref RamGlobale.SchedeEthernet);
+                            LoadEthernetEmail(myLib.general.ConvertiToInt32(dr["NUMEROSERIE"]), Conn, i, j, ref RamGlobale.SchedeEthernet);
                     }
                 }
 

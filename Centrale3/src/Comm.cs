@@ -2715,7 +2715,7 @@ namespace Centrale3
                         Out[8] = Loop.Devices[x].F_DevOutOption;
                         OutCodif = LocEncoding.GetBytes(Loop.Devices[x].Descrizione.PadRight(16, ' '));
                         for (int i = 0; i < 16; i++)
-                            Out[9 + i] = (byte)OutCodif[i];
+                            Out[9 + i] = OutCodif[i];
                     }
                     else
                     {
@@ -2784,7 +2784,7 @@ namespace Centrale3
                         Out[15] = Loop.Devices[x].F_Father;
                         OutCodif = LocEncoding.GetBytes(Loop.Devices[x].Descrizione.PadRight(16, ' '));
                         for (int i = 0; i < 16; i++)
-                            Out[16 + i] = (byte)OutCodif[i];
+                            Out[16 + i] = OutCodif[i];
                     }
                     else
                     {
@@ -2851,7 +2851,7 @@ namespace Centrale3
                     Out[8] = Device.F_DevOutOption;
                     OutCodif = LocEncoding.GetBytes(Device.Descrizione.PadRight(16, ' '));
                     for (int i = 0; i < 16; i++)
-                        Out[9 + i] = (byte)OutCodif[i];
+                        Out[9 + i] = OutCodif[i];
                 }
                 else
                 {
@@ -2910,7 +2910,7 @@ namespace Centrale3
                     Out[15] = Device.F_Father;
                     OutCodif = LocEncoding.GetBytes(Device.Descrizione.PadRight(16, ' '));
                     for (int i = 0; i < 16; i++)
-                        Out[16 + i] = (byte)OutCodif[i];
+                        Out[16 + i] = OutCodif[i];
                 }
                 else
                 {

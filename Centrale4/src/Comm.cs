@@ -2759,7 +2759,7 @@ namespace Centrale4
                 adr = ((UInt32)IDZona) * 40;
                 len = 16;
                 buffer = new byte[len];
-                leng = channel.read(ref buffer, ref len, (MappaRam._Zone + adr), (byte)panel, _DatiSeriale.TimeOut, rewr_delay);
+                leng = channel.read(ref buffer, ref len, (MappaRam._Zone + adr), panel, _DatiSeriale.TimeOut, rewr_delay);
                 if (leng > 0)
                 {
                     Zona.Label = enc.GetString(buffer, 0, 16);
@@ -2769,7 +2769,7 @@ namespace Centrale4
                 pb.Value = 1;
                 len = 4;
                 buffer = new byte[len];
-                leng = channel.read(ref buffer, ref len, (MappaRam._Zone + adr + 16), (byte)panel, _DatiSeriale.TimeOut, rewr_delay);
+                leng = channel.read(ref buffer, ref len, (MappaRam._Zone + adr + 16), panel, _DatiSeriale.TimeOut, rewr_delay);
                 if (leng > 0)
                 {
                     Zona.PreAlarmTime = buffer[0];

@@ -612,8 +612,8 @@ namespace TALMENEX.Multislider
             txt = (Label)(this.Controls.Find("Label" + Conversions.ToString(i), true)[0]);
             nud = (NumericUpDown)(this.Controls.Find("nud" + Conversions.ToString(i), true)[0]);
 
-            newPoint = new Point(checked(PictureBox1.Location.X + PictureBox1.Width), (int)NewPosition);
-            newPoint3 = new Point(checked(PictureBox1.Location.X + PictureBox1.Width + Indice.Width), (int)NewPosition);
+            newPoint = new Point(checked(PictureBox1.Location.X + PictureBox1.Width), NewPosition);
+            newPoint3 = new Point(checked(PictureBox1.Location.X + PictureBox1.Width + Indice.Width), NewPosition);
 
             double d;
             int u, b;

@@ -315,8 +315,8 @@ namespace Centrale6
                         _ram.Eventi[quale].mess_tipo = datiTemp[7];
                         _ram.Eventi[quale].mess_a = datiTemp[8];
                         _ram.Eventi[quale].mess_b = datiTemp[9];
-                        _ram.Eventi[quale].uscita_on = (byte)datiTemp[10];
-                        _ram.Eventi[quale].uscita_off = (byte)datiTemp[11];
+                        _ram.Eventi[quale].uscita_on = datiTemp[10];
+                        _ram.Eventi[quale].uscita_off = datiTemp[11];
                         _ram.Eventi[quale].event_code_att = datiTemp[12];
                         _ram.Eventi[quale].event_code_rip = datiTemp[13];
                         _ram.Eventi[quale].output_added_on = (byte)(datiTemp[14] + (datiTemp[15] << 8));
@@ -484,8 +484,8 @@ namespace Centrale6
                     _ram.Eventi[i].mess_a = datieventi[(i * general.MAX_NUM_DATI_EVENTI) + 8];
                     _ram.Eventi[i].mess_b = datieventi[(i * general.MAX_NUM_DATI_EVENTI) + 9];
 
-                    _ram.Eventi[i].uscita_on = (byte)datieventi[(i * general.MAX_NUM_DATI_EVENTI) + 10];
-                    _ram.Eventi[i].uscita_off = (byte)datieventi[(i * general.MAX_NUM_DATI_EVENTI) + 11];
+                    _ram.Eventi[i].uscita_on = datieventi[(i * general.MAX_NUM_DATI_EVENTI) + 10];
+                    _ram.Eventi[i].uscita_off = datieventi[(i * general.MAX_NUM_DATI_EVENTI) + 11];
 
                     _ram.Eventi[i].event_code_att = datieventi[(i * general.MAX_NUM_DATI_EVENTI) + 12];
                     _ram.Eventi[i].event_code_rip = datieventi[(i * general.MAX_NUM_DATI_EVENTI) + 13];

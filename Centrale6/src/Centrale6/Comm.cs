@@ -748,40 +748,40 @@ namespace Centrale6
                     progr = 0;
                     for (byte i = 0; i < general.MAX_NUM_DAYSOFWEEK; i++)
                     {
-                        _ram.Timers[(int)quale].week_days[i].h_on = r_time[progr];
+                        _ram.Timers[quale].week_days[i].h_on = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].week_days[i].h_on2 = r_time[progr];
+                        _ram.Timers[quale].week_days[i].h_on2 = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].week_days[i].h_off = r_time[progr];
+                        _ram.Timers[quale].week_days[i].h_off = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].week_days[i].h_off2 = r_time[progr];
+                        _ram.Timers[quale].week_days[i].h_off2 = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].week_days[i].min_on = r_time[progr];
+                        _ram.Timers[quale].week_days[i].min_on = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].week_days[i].min_on2 = r_time[progr];
+                        _ram.Timers[quale].week_days[i].min_on2 = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].week_days[i].min_off = r_time[progr];
+                        _ram.Timers[quale].week_days[i].min_off = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].week_days[i].min_off2 = r_time[progr];
+                        _ram.Timers[quale].week_days[i].min_off2 = r_time[progr];
                         progr++;
                     }
                     for (byte i = 0; i < general.MAX_NUM_EXCEPTIONS; i++)
                     {
-                        _ram.Timers[(int)quale].exceptions[i].mese_start = r_time[progr];
+                        _ram.Timers[quale].exceptions[i].mese_start = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].exceptions[i].giorno_start = r_time[progr];
+                        _ram.Timers[quale].exceptions[i].giorno_start = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].exceptions[i].mese_stop = r_time[progr];
+                        _ram.Timers[quale].exceptions[i].mese_stop = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].exceptions[i].giorno_stop = r_time[progr];
+                        _ram.Timers[quale].exceptions[i].giorno_stop = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].exceptions[i].giorno.h_on = r_time[progr];
+                        _ram.Timers[quale].exceptions[i].giorno.h_on = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].exceptions[i].giorno.min_on = r_time[progr];
+                        _ram.Timers[quale].exceptions[i].giorno.min_on = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].exceptions[i].giorno.h_off = r_time[progr];
+                        _ram.Timers[quale].exceptions[i].giorno.h_off = r_time[progr];
                         progr++;
-                        _ram.Timers[(int)quale].exceptions[i].giorno.min_off = r_time[progr];
+                        _ram.Timers[quale].exceptions[i].giorno.min_off = r_time[progr];
                         progr++;
                     }
                     pb1.Value = 2;

@@ -350,7 +350,7 @@ namespace Centrale6
             {
                  // The command goes through the native library on the port number, not through
                  // mySerial. That is why mySerial is closed whenever it is not in use.
-                 res = Velrovel_Monitoring.send_pc_command_sl((byte)PC_PASSING_AT_ON, 300, this.PortaSeriale);
+                 res = Velrovel_Monitoring.send_pc_command_sl(PC_PASSING_AT_ON, 300, this.PortaSeriale);
                 System.Threading.Thread.Sleep(100);
                 if (res != 0x00)// se errore o stato inatteso
                 {

@@ -180,9 +180,9 @@ namespace Centrale6
         {
             // Bit 7 is tested before bit 6, so a value with both set, such as 0xC0, returns 1. The
             // result is 0, 1 or 2 and is also shown in the _TAPP_IN column.
-            if ((((byte)appo) & ((byte)(1 << 7))) == ((byte)(1 << 7)))
+            if (((appo) & ((byte)(1 << 7))) == ((byte)(1 << 7)))
                 return 1;                       // Bit 7 attivo
-            else if ((((byte)appo) & ((byte)(1 << 6))) == ((byte)(1 << 6)))
+            else if (((appo) & ((byte)(1 << 6))) == ((byte)(1 << 6)))
                 return 2;                       // Bit 6 attivo
             else
                 return 0;                       // Bit 6 e 7 non attivi

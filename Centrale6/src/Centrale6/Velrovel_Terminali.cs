@@ -501,7 +501,7 @@ namespace Centrale6
 		{
 
 			if (Terminale >= 0)
-				return System.Convert.ToInt32(currimpianto.componenti[0].terminali.Substring((int)Terminale, 1));
+				return System.Convert.ToInt32(currimpianto.componenti[0].terminali.Substring(Terminale, 1));
 			else
 				return 0;
 		}
@@ -965,7 +965,7 @@ namespace Centrale6
 						{
 							byte pos_byte_macro = Convert.ToByte(macro / 8);
 							byte pos_bit_macro = Convert.ToByte(macro % 8);
-							buf[pos_byte_macro] = general.SetBit(buf[pos_byte_macro], (Byte)pos_bit_macro, true);
+							buf[pos_byte_macro] = general.SetBit(buf[pos_byte_macro], pos_bit_macro, true);
 						}
 					}
 				}

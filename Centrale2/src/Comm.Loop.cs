@@ -76,8 +76,7 @@ namespace Centrale2
         private int ScriviLoopPossibile(ref byte[] temp, byte panel, byte quale)
         {
             int CountLen = 1;
-            int RetVal = a.write(ref temp, ref CountLen, (uint)(MappaRam._LoopsRt + (quale * 8716) + 8682), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return RetVal;
+            return a.write(ref temp, ref CountLen, (uint)(MappaRam._LoopsRt + (quale * 8716) + 8682), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
 
         private int ScriviLoopPossibile2(ref byte[] temp, byte panel, byte quale)
@@ -87,8 +86,7 @@ namespace Centrale2
             // _LoopsRt + 17425. It must stay in step with LeggiLoopPossibile2.
             uint size = 8724;
             uint offset = 8701;
-            int RetVal = a.write(ref temp, ref CountLen, (uint)(MappaRam._LoopsRt + (quale * size) + offset), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return RetVal;
+            return a.write(ref temp, ref CountLen, (uint)(MappaRam._LoopsRt + (quale * size) + offset), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
 
         private int LeggiLoopPossibile2(ref byte[] temp, byte panel, byte quale)
@@ -96,23 +94,20 @@ namespace Centrale2
             int CountLen = 1;
             uint size = 8724;
             uint offset = 8701;
-            int RetVal = a.read(ref temp, ref CountLen, (uint)(MappaRam._LoopsRt + (quale * size) + offset), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return RetVal;
+            return a.read(ref temp, ref CountLen, (uint)(MappaRam._LoopsRt + (quale * size) + offset), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
         
         private int LeggiLoopPossibile(ref byte[] temp, byte panel, byte quale)
         {
             int CountLen = 1;
-            int RetVal = a.read(ref temp, ref CountLen, (uint)(MappaRam._LoopsRt + (quale * 8716) + 8682), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return RetVal;
+            return a.read(ref temp, ref CountLen, (uint)(MappaRam._LoopsRt + (quale * 8716) + 8682), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
 
         private int LeggiLoopTotale(ref byte[] temp, byte panel, byte quale)
         {
             // The whole loop image is one transfer, so temp must hold at least 15210 bytes.
             int CountLen = 15210;
-            int RetVal = a.read(ref temp, ref CountLen, (uint)(MappaRam._LoopsPrg + (quale * 15210)), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return RetVal;
+            return a.read(ref temp, ref CountLen, (uint)(MappaRam._LoopsPrg + (quale * 15210)), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
 
         private int LeggiLoopTotale2(ref byte[] temp, byte panel, byte quale)
@@ -120,8 +115,7 @@ namespace Centrale2
             // The whole loop image for layout 2.00 is one transfer, so temp must hold at least
             // 17138 bytes.
             int CountLen = 17138;
-            int RetVal = a.read(ref temp, ref CountLen, (uint)(MappaRam._LoopsPrg + (quale * 17138)), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return RetVal;
+            return a.read(ref temp, ref CountLen, (uint)(MappaRam._LoopsPrg + (quale * 17138)), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
         
         //  La devono chiamare nel for in modo da aggiornare 15 disp alla volta.
@@ -136,8 +130,7 @@ namespace Centrale2
             // device 15 for 15 devices starts at 15210 + 20 + 930 = 16160 and reads 930 bytes.
             int Start = (15210 * quale) + 20 + (dlung * FromDevice);
 
-            int CountLen = a.read(ref temp, ref ToRead, (uint)(MappaRam._LoopsPrg + Start), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return CountLen;
+            return a.read(ref temp, ref ToRead, (uint)(MappaRam._LoopsPrg + Start), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
 
         private int LeggiLoopEmergParz(ref byte[] temp, byte panel, byte quale, byte FromDevice, byte HowManyDevice)
@@ -147,22 +140,19 @@ namespace Centrale2
             // 23 = 14965 past _LoopsPrg, and one byte is transferred per device.
             int Start = (241 * dlung) + 20 + 3 + (FromDevice - 1);
             int ToRead = HowManyDevice;
-            int CountLen = a.read(ref temp, ref ToRead, (uint)(MappaRam._LoopsPrg + Start), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return CountLen;
+            return a.read(ref temp, ref ToRead, (uint)(MappaRam._LoopsPrg + Start), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
        
         private int ScriviLoopTotale(ref byte[] temp, byte panel, byte quale)
         {
             int CountLen = 15210;
-            int RetVal = a.write(ref temp, ref CountLen, (uint)(MappaRam._LoopsPrg + (quale * 15210)), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return RetVal;
+            return a.write(ref temp, ref CountLen, (uint)(MappaRam._LoopsPrg + (quale * 15210)), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
 
         private int ScriviLoopTotale_2_00(ref byte[] temp, byte panel, byte quale)
         {
             int CountLen = 17138;   
-            int RetVal = a.write(ref temp, ref CountLen, (uint)(MappaRam._LoopsPrg + (quale * 17138)), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return RetVal;
+            return a.write(ref temp, ref CountLen, (uint)(MappaRam._LoopsPrg + (quale * 17138)), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
         
         private int ScriviLoopParziale(ref byte[] temp, byte panel, byte quale, byte FromDevice, byte HowManyDevice)
@@ -172,8 +162,7 @@ namespace Centrale2
             // by whole records.
             int ToWrite = dlung * HowManyDevice;		// dlung byte per ogni dispositivo * dispositivi da scrivere
             int Start = (15210 * quale) + 20 + (dlung * FromDevice);
-            int CountLen = a.write(ref temp, ref ToWrite, (uint)(MappaRam._LoopsPrg + Start), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return CountLen;
+            return a.write(ref temp, ref ToWrite, (uint)(MappaRam._LoopsPrg + Start), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
 
         public int ScriviLoopParziale_2_00(ref byte[] temp, byte panel, byte quale, byte FromDevice, byte HowManyDevice)
@@ -183,8 +172,7 @@ namespace Centrale2
             // Layout 2.00 uses 17138 bytes per loop and 70 per device. Loop 1 from device 10
             // starts at 17138 + 20 + 700 = 17858.
             int Start = (17138 * quale) + 20 + (dlung * FromDevice);
-            int CountLen = a.write(ref temp, ref ToWrite, (uint)(MappaRam._LoopsPrg + Start), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return CountLen;
+            return a.write(ref temp, ref ToWrite, (uint)(MappaRam._LoopsPrg + Start), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
 
         private int ScriviLoopEmergParz(ref byte[] temp, byte panel, byte quale, byte FromDevice, byte HowManyDevice)
@@ -194,8 +182,7 @@ namespace Centrale2
             // 14965.
             int Start = (241 * dlung) + 20 + 3 + (FromDevice - 1);
             int ToWrite = HowManyDevice;
-            int CountLen = a.write(ref temp, ref ToWrite, (uint)(MappaRam._LoopsPrg + Start), panel, _DatiSeriale.TimeOut, this.rewr_delay);
-            return CountLen;
+            return a.write(ref temp, ref ToWrite, (uint)(MappaRam._LoopsPrg + Start), panel, _DatiSeriale.TimeOut, this.rewr_delay);
         }
         
         public bool LoopCanRW2(ref general.Tag_RAM_Globale _SP_RAM, byte _NumCentrale, byte panel, byte _NumLoop, byte ops)

@@ -482,8 +482,7 @@ namespace Centrale2
                 aByteBuffer[k + 6] = _SP_RAM.TempLoop[_NumCentrale].Tpoint[i].Type;
                 k += 7;
             }
-            int ris=this.a.write(ref aByteBuffer, ref LEN, indirizzo, panel, this._DatiSeriale.TimeOut, this.rewr_delay, 0);
-            return ris;
+            return this.a.write(ref aByteBuffer, ref LEN, indirizzo, panel, this._DatiSeriale.TimeOut, this.rewr_delay, 0);
         }
 
         public bool CheckInAcquisizioneLoop(byte panel, byte numloop)

@@ -293,8 +293,7 @@ namespace Centrale2
             int dim = 3;
             // The panel address is the loop area base plus 17138 bytes per loop plus the offset
             // inside the loop. Example: loop 2, offset 16890 is _LoopsPrg + 34276 + 16890.
-            int ret = a.write(ref temp, ref dim, (uint)(MappaRam._LoopsPrg + quale * 17138 + off_loop), panel, _DatiSeriale.TimeOut, rewr_delay);
-            return ret;
+            return a.write(ref temp, ref dim, (uint)(MappaRam._LoopsPrg + quale * 17138 + off_loop), panel, _DatiSeriale.TimeOut, rewr_delay);
         }
 //=====================================================================================
         public byte convertcharmap2(string buffer, ref bool find) //multilingua Cirillica

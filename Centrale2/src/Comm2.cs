@@ -690,8 +690,7 @@ namespace Centrale2
             // Key codes are written 177 bytes past the display start, as a two-byte pair: the 0xFC
             // marker followed by the key code. The display read covers only 171 bytes, so the key
             // area lies beyond it.
-            int remain = a.write(ref temp, ref length, adr + 177, panel, _DatiSeriale.TimeOut, rewr_delay);
-            return remain;
+            return a.write(ref temp, ref length, adr + 177, panel, _DatiSeriale.TimeOut, rewr_delay);
         }
 
         public int ScriviTastDisplay2(byte[] temp, int quale, byte panel, byte tasto, uint address)
@@ -706,8 +705,7 @@ namespace Centrale2
             // untouched on the panel.
             if (tasto == 0xFF) length = 1; //fix for local keypress
 
-            int remain = a.write(ref temp, ref length, address + 177, panel, _DatiSeriale.TimeOut, rewr_delay);
-            return remain;
+            return a.write(ref temp, ref length, address + 177, panel, _DatiSeriale.TimeOut, rewr_delay);
         }
 
 

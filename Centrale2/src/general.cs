@@ -4022,8 +4022,7 @@ namespace Centrale2
         public static uint ConvertiWordToTime(uint valore)
         {
             if (valore == FERMO_W) return 0;
-            uint rit = (uint)(valore * 0.4);
-            return rit;
+            return (uint)(valore * 0.4);
         }
         /// <summary>
         /// The reverse conversion: seconds / 0.4, cut to a whole number, so 30 s gives about 75. It
@@ -4031,8 +4030,7 @@ namespace Centrale2
         /// </summary>
         public static uint ConvertiTimeToWord(uint secondi)
         {
-            uint rit = (uint)(secondi / 0.4);
-            return rit;
+            return (uint)(secondi / 0.4);
 
         }
         public static CheckState BoolToCheckstate(bool stato)

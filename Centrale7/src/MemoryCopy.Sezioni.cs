@@ -372,7 +372,7 @@ namespace Centrale7
 			return LeggiDescrizioniTimers(ref _ram, quale);
 		}
 
-		// Come Comm.FindRadioExpander (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.FindRadioExpander (Comm.Radio.cs), sul buffer di programmazione
 		public bool FindRadioExpander(ref general.Tag_RAM_Globale _ram)
 		{
             byte Nak = 255;
@@ -391,7 +391,7 @@ namespace Centrale7
             return true;
         }
 
-		// Come Comm.FindRadioExpander30 (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.FindRadioExpander30 (Comm.Radio.cs), sul buffer di programmazione
 		public bool FindRadioExpander30(ref general.Tag_RAM_Globale _ram)
 		{
             byte Nak = 255;
@@ -411,7 +411,7 @@ namespace Centrale7
 
         }
 
-		// Come Comm.LeggiExpanderConfigurati (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.LeggiExpanderConfigurati (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool LeggiExpanderConfigurati(ref general.Tag_RAM_Globale _ram)
 		{
             byte Errore = 0xff;
@@ -444,7 +444,7 @@ namespace Centrale7
            
         }
 
-		// Come Comm.LeggiLedSirena (Comm.33.cs), sul buffer di programmazione
+		// Come Comm.LeggiLedSirena (Comm.SensoriVideo.cs), sul buffer di programmazione
 		public bool LeggiLedSirena(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte err = 255;
@@ -529,7 +529,7 @@ namespace Centrale7
             return true;
         }
 
-		// Come Comm.LeggiPatternSirene (Comm.15.cs), sul buffer di programmazione
+		// Come Comm.LeggiPatternSirene (Comm.CodiciChiavi.cs), sul buffer di programmazione
 		public bool LeggiPatternSirene(ref general.Tag_RAM_Globale _ram)
 		{
             byte e = 0xFF;
@@ -564,7 +564,7 @@ namespace Centrale7
             return true;
         }
 
-		// Come Comm.LeggiSireneConfigurate (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.LeggiSireneConfigurate (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool LeggiSireneConfigurate(ref general.Tag_RAM_Globale _ram)
 		{
             byte Errore = 0xff;
@@ -591,7 +591,7 @@ namespace Centrale7
             }
         }
 
-		// Come Comm.ReadWlsPgmData (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.ReadWlsPgmData (Comm.Radio.cs), sul buffer di programmazione
 		public bool ReadWlsPgmData(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Nak = 255;
@@ -634,7 +634,7 @@ namespace Centrale7
             return true;
         }
 
-		// Come Comm.ScriviConfigurazioneExpander (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.ScriviConfigurazioneExpander (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool ScriviConfigurazioneExpander(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Errore = 0xff;
@@ -711,7 +711,7 @@ namespace Centrale7
             }
         }
 
-		// Come Comm.ScriviConfigurazioneSirene (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.ScriviConfigurazioneSirene (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool ScriviConfigurazioneSirene(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Errore = 0xff;
@@ -745,7 +745,7 @@ namespace Centrale7
             }
         }
 
-		// Come Comm.ScriviLedSirena (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.ScriviLedSirena (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool ScriviLedSirena(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Errore = 0xff;
@@ -867,7 +867,7 @@ namespace Centrale7
             }
         }
 
-		// Come Comm.ScriviPatternSirene (Comm.15.cs), sul buffer di programmazione
+		// Come Comm.ScriviPatternSirene (Comm.CodiciChiavi.cs), sul buffer di programmazione
 		public bool ScriviPatternSirene(general.Tag_RAM_Globale _ram)
 		{
             byte e = 0xFF;
@@ -898,7 +898,7 @@ namespace Centrale7
             }
         }
 
-		// Come Comm.ScriviProxi (Comm.32.cs), sul buffer di programmazione
+		// Come Comm.ScriviProxi (Comm.ExpanderSirene.cs), sul buffer di programmazione
 		public bool ScriviProxi(ref general.Tag_RAM_Globale _ram, int quale)
 		{         
             byte Errore = 0xff;
@@ -981,7 +981,7 @@ namespace Centrale7
             }
         }
 
-		// Come Comm.ScriviRadioExpander (Comm.7.cs), sul buffer di programmazione
+		// Come Comm.ScriviRadioExpander (Comm.Radio.cs), sul buffer di programmazione
 		public bool ScriviRadioExpander(ref general.Tag_RAM_Globale _ram, int quale)
 		{
             byte Nak = 255;

@@ -147,7 +147,7 @@ namespace Centrale7
                 temp[15 + i * 19] = (byte)((_ram.temporizzatori[i].evento_reset[2].evento_fronte & 0xff00) >> 8);
                 temp[16 + i * 19] = (byte)(_ram.temporizzatori[i].evento_reset[3].evento_fronte & 0xff);
                 temp[17 + i * 19] = (byte)((_ram.temporizzatori[i].evento_reset[3].evento_fronte & 0xff00) >> 8);
-                temp[18 + i * 19] = (byte)(_ram.temporizzatori[i].opzioni.on_su_conteggio);
+                temp[18 + i * 19] = _ram.temporizzatori[i].opzioni.on_su_conteggio;
             }
             pb1.Value = 1;
             // Nothing is written unless the whole buffer is ready, so a failed write leaves the
@@ -215,7 +215,7 @@ namespace Centrale7
                 temp[17 + i * 21] = (byte)((_ram.contatori[i].evento_di_start[2].evento_fronte & 0xff00) >> 8);
                 temp[18 + i * 21] = (byte)(_ram.contatori[i].evento_di_start[3].evento_fronte & 0xff);
                 temp[19 + i * 21] = (byte)((_ram.contatori[i].evento_di_start[3].evento_fronte & 0xff00) >> 8);
-                temp[20 + i * 21] = (byte)(_ram.contatori[i].opzioni.free);
+                temp[20 + i * 21] = _ram.contatori[i].opzioni.free;
             }
             pb1.Value = 1;
             e = write_d_d(temp,
@@ -277,7 +277,7 @@ namespace Centrale7
                     _ram.temporizzatori[j].evento_reset[1].evento_fronte = (UInt16)(temp[12 + j * 19] + (temp[13 + j * 19] << 8));
                     _ram.temporizzatori[j].evento_reset[2].evento_fronte = (UInt16)(temp[14 + j * 19] + (temp[15 + j * 19] << 8));
                     _ram.temporizzatori[j].evento_reset[3].evento_fronte = (UInt16)(temp[16 + j * 19] + (temp[17 + j * 19] << 8));
-                    _ram.temporizzatori[j].opzioni.on_su_conteggio = (byte)temp[18 + j * 19];
+                    _ram.temporizzatori[j].opzioni.on_su_conteggio = temp[18 + j * 19];
                     pb1.Value += 1;
                 }
             }
@@ -329,7 +329,7 @@ namespace Centrale7
                     _ram.contatori[j].evento_di_start[1].evento_fronte = (UInt16)(temp[14 + j * 21] + (temp[15 + j * 21] << 8));
                     _ram.contatori[j].evento_di_start[2].evento_fronte = (UInt16)(temp[16 + j * 21] + (temp[17 + j * 21] << 8));
                     _ram.contatori[j].evento_di_start[3].evento_fronte = (UInt16)(temp[18 + j * 21] + (temp[19 + j * 21] << 8));
-                    _ram.contatori[j].opzioni.free = (byte)(temp[20 + j * 21]);
+                    _ram.contatori[j].opzioni.free = temp[20 + j * 21];
                     pb1.Value += 1;
                 }
             }

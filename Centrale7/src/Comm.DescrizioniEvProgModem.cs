@@ -758,7 +758,7 @@ namespace Centrale7
                         // The value is a signed little-endian 16-bit number in hundredths. For
                         // example, 0x04D2 = 1234 gives 12.34.
                         Int16 Punt = BitConverter.ToInt16(val, 0);
-                        Valore = Convert.ToDouble(Convert.ToDouble(Punt) / 100);
+                        Valore = Convert.ToDouble(Punt) / 100;
                         // Negative readings are reported as 100.
                         if (Valore < 0)
                             Valore = 100;
@@ -782,7 +782,7 @@ namespace Centrale7
                                 B0 = val1[0];
                                 B1 = val1[1];
                                 Int16 Punt = BitConverter.ToInt16(val1, 0);
-                                Valore = Convert.ToDouble(Convert.ToDouble(Punt) / 100);
+                                Valore = Convert.ToDouble(Punt) / 100;
                                 if (Valore < 0)
                                     Valore = 100;
                             }
@@ -810,7 +810,7 @@ namespace Centrale7
                                 B0 = val2[0];
                                 B1 = val2[1];
                                 Int16 Punt = BitConverter.ToInt16(val2, 0);
-                                Valore = Convert.ToDouble(Convert.ToDouble(Punt) / 100);
+                                Valore = Convert.ToDouble(Punt) / 100;
                                 if (Valore < 0)
                                     Valore = 100;
                             }

@@ -45,14 +45,14 @@ namespace Centrale7
                     // pairs for red, yellow, green and blue, in that order.
                     buffer[i * general.MAX_NUM_DATI_PROXI] = (byte)(((_ram.proxi)[i].aree & 0x00ff));
                     buffer[i * general.MAX_NUM_DATI_PROXI + 1] = (byte)((((_ram.proxi)[i].aree & 0xff00)) >> 8);
-                    buffer[i * general.MAX_NUM_DATI_PROXI + 2] = (byte)((_ram.proxi)[i].mod_ins_rosso.tipo);
-                    buffer[i * general.MAX_NUM_DATI_PROXI + 3] = (byte)((_ram.proxi)[i].mod_ins_rosso.parametro);
-                    buffer[i * general.MAX_NUM_DATI_PROXI + 4] = (byte)((_ram.proxi)[i].mod_ins_giallo.tipo);
-                    buffer[i * general.MAX_NUM_DATI_PROXI + 5] = (byte)((_ram.proxi)[i].mod_ins_giallo.parametro);
-                    buffer[i * general.MAX_NUM_DATI_PROXI + 6] = (byte)((_ram.proxi)[i].mod_ins_verde.tipo);
-                    buffer[i * general.MAX_NUM_DATI_PROXI + 7] = (byte)((_ram.proxi)[i].mod_ins_verde.parametro);
-                    buffer[i * general.MAX_NUM_DATI_PROXI + 8] = (byte)((_ram.proxi)[i].mod_ins_blu.tipo);
-                    buffer[i * general.MAX_NUM_DATI_PROXI + 9] = (byte)((_ram.proxi)[i].mod_ins_blu.parametro);
+                    buffer[i * general.MAX_NUM_DATI_PROXI + 2] = (_ram.proxi)[i].mod_ins_rosso.tipo;
+                    buffer[i * general.MAX_NUM_DATI_PROXI + 3] = (_ram.proxi)[i].mod_ins_rosso.parametro;
+                    buffer[i * general.MAX_NUM_DATI_PROXI + 4] = (_ram.proxi)[i].mod_ins_giallo.tipo;
+                    buffer[i * general.MAX_NUM_DATI_PROXI + 5] = (_ram.proxi)[i].mod_ins_giallo.parametro;
+                    buffer[i * general.MAX_NUM_DATI_PROXI + 6] = (_ram.proxi)[i].mod_ins_verde.tipo;
+                    buffer[i * general.MAX_NUM_DATI_PROXI + 7] = (_ram.proxi)[i].mod_ins_verde.parametro;
+                    buffer[i * general.MAX_NUM_DATI_PROXI + 8] = (_ram.proxi)[i].mod_ins_blu.tipo;
+                    buffer[i * general.MAX_NUM_DATI_PROXI + 9] = (_ram.proxi)[i].mod_ins_blu.parametro;
                 }
 
                 // The whole block goes to eep_prg_proxi in a single write, so the panel receives
@@ -66,7 +66,7 @@ namespace Centrale7
                 }
                 else
                 {
-                    MessaggioErrore("{0x0277}", (byte)rc,1);
+                    MessaggioErrore("{0x0277}", rc,1);
                     pb1.Visible = false;
                     return false;
                 }
@@ -84,14 +84,14 @@ namespace Centrale7
 
                 buffer[0] = (byte)(((_ram.proxi)[quale].aree & 0x00ff));
                 buffer[1] = (byte)((((_ram.proxi)[quale].aree & 0xff00)) >> 8);
-                buffer[2] = (byte)((_ram.proxi)[quale].mod_ins_rosso.tipo);
-                buffer[3] = (byte)((_ram.proxi)[quale].mod_ins_rosso.parametro);
-                buffer[4] = (byte)((_ram.proxi)[quale].mod_ins_giallo.tipo);
-                buffer[5] = (byte)((_ram.proxi)[quale].mod_ins_giallo.parametro);
-                buffer[6] = (byte)((_ram.proxi)[quale].mod_ins_verde.tipo);
-                buffer[7] = (byte)((_ram.proxi)[quale].mod_ins_verde.parametro);
-                buffer[8] = (byte)((_ram.proxi)[quale].mod_ins_blu.tipo);
-                buffer[9] = (byte)((_ram.proxi)[quale].mod_ins_blu.parametro);
+                buffer[2] = (_ram.proxi)[quale].mod_ins_rosso.tipo;
+                buffer[3] = (_ram.proxi)[quale].mod_ins_rosso.parametro;
+                buffer[4] = (_ram.proxi)[quale].mod_ins_giallo.tipo;
+                buffer[5] = (_ram.proxi)[quale].mod_ins_giallo.parametro;
+                buffer[6] = (_ram.proxi)[quale].mod_ins_verde.tipo;
+                buffer[7] = (_ram.proxi)[quale].mod_ins_verde.parametro;
+                buffer[8] = (_ram.proxi)[quale].mod_ins_blu.tipo;
+                buffer[9] = (_ram.proxi)[quale].mod_ins_blu.parametro;
                 pb1.Value = 1;
                 // The target address is the reader's slot inside the block, e.g. quale 3 writes at
                 // eep_prg_proxi + 3 * MAX_NUM_DATI_PROXI.
@@ -104,7 +104,7 @@ namespace Centrale7
                 }
                 else
                 {
-                    MessaggioErrore("{0x0278}", (byte)rc,1);
+                    MessaggioErrore("{0x0278}", rc,1);
                     pb1.Visible = false;
                     return false;
                 }
@@ -155,7 +155,7 @@ namespace Centrale7
             }
             else
             {
-                MessaggioErrore("{0x0279}", (byte)rc,0);
+                MessaggioErrore("{0x0279}", rc,0);
                 pb1.Visible = false;
                 return false;
             }
@@ -187,7 +187,7 @@ namespace Centrale7
             }
             else
             {
-                MessaggioErrore("{0x0280}", (byte)rc,0);
+                MessaggioErrore("{0x0280}", rc,0);
                 return false;
             }
             return true;
@@ -229,7 +229,7 @@ namespace Centrale7
                 }
                 else
                 {
-                    MessaggioErrore("{0x0281}", (byte)rc,1);
+                    MessaggioErrore("{0x0281}", rc,1);
                     pb1.Visible = false;
                     return false;
                 }
@@ -262,7 +262,7 @@ namespace Centrale7
                 }
                 else
                 {
-                    MessaggioErrore("{0x0282}", (byte)rc,0);
+                    MessaggioErrore("{0x0282}", rc,0);
                     pb1.Visible = false;
                     return false;
                 }
@@ -282,7 +282,7 @@ namespace Centrale7
                 else
                 {
                     pb1.Visible = false;
-                    MessaggioErrore("{0x0283}", (byte)rc,1);
+                    MessaggioErrore("{0x0283}", rc,1);
                     return false;
                 }
             }
@@ -356,7 +356,7 @@ namespace Centrale7
             }
             else
             {
-                MessaggioErrore("{0x0284}", (byte)rc,0);
+                MessaggioErrore("{0x0284}", rc,0);
                 pb1.Visible = false;
                 return false;
             }
@@ -400,7 +400,7 @@ namespace Centrale7
             }
             else
             {
-                MessaggioErrore("{0x0285}", (byte)rc,0);
+                MessaggioErrore("{0x0285}", rc,0);
                 pb1.Visible = false;
                 return false;
             }
@@ -435,7 +435,7 @@ namespace Centrale7
             }
             else
             {
-                MessaggioErrore("{0x0286}",(byte)rc,0);
+                MessaggioErrore("{0x0286}",rc,0);
                 pb1.Visible = false;
                 return false;
             }
@@ -474,7 +474,7 @@ namespace Centrale7
             }
 
             else
-            {MessaggioErrore("{0x0287}",(byte)rc,0);
+            {MessaggioErrore("{0x0287}",rc,0);
                 return false;
             }
 
@@ -502,7 +502,7 @@ namespace Centrale7
             }
             else
             {
-                MessaggioErrore("{0x0288}",(byte)rc,0);
+                MessaggioErrore("{0x0288}",rc,0);
                 return false;
             }
             return true;
@@ -527,7 +527,7 @@ namespace Centrale7
             pb1.Minimum = 0;
             pb1.Maximum = 2;
             pb1.Value = 1;
-            buffer[0] = (byte)(_ram.PrgMonitorSirena);
+            buffer[0] = _ram.PrgMonitorSirena;
             rd = write_d_d_Fast(buffer, 1, 0x011F, 1, 5, quale, PortaSeriale, 0);
             if (rd == 0)
             {
@@ -544,14 +544,14 @@ namespace Centrale7
                 }
                 else
                 {
-                    MessaggioErrore("{0x0289}", (byte)rd,1);
+                    MessaggioErrore("{0x0289}", rd,1);
                     pb1.Visible = false;
                     return false;
                 }
             }
             else
             {
-                MessaggioErrore("{0x0290}",(byte)rd,1);
+                MessaggioErrore("{0x0290}",rd,1);
                 pb1.Visible = false;
                 return false;
             }
@@ -596,7 +596,7 @@ namespace Centrale7
                 }
                 else
                 {
-                    MessaggioErrore("{0x0291}", (byte)rc,1);
+                    MessaggioErrore("{0x0291}", rc,1);
                     pb1.Visible = false;
                     return false;
                 }
@@ -623,7 +623,7 @@ namespace Centrale7
                 }
                 else
                 {
-                    MessaggioErrore("{0x0292}", (byte)rc,0);
+                    MessaggioErrore("{0x0292}", rc,0);
                     pb1.Visible = false;
                     return false;
                 }
@@ -642,7 +642,7 @@ namespace Centrale7
                 else
                 {
                     pb1.Visible = false;
-                    MessaggioErrore("{0x0293}", (byte)rc,1);
+                    MessaggioErrore("{0x0293}", rc,1);
                     return false;
                 }
             }
@@ -721,7 +721,7 @@ namespace Centrale7
                 }
                 else
                 {
-                    MessaggioErrore("{0x0294}",(byte)rc,1);
+                    MessaggioErrore("{0x0294}",rc,1);
                     return false;
                 }
             }
@@ -780,7 +780,7 @@ namespace Centrale7
                 }
                 else
                 {
-                    MessaggioErrore("{0x0295}",(byte)rc,1);
+                    MessaggioErrore("{0x0295}",rc,1);
                     return false;
                 }
             }

@@ -73,7 +73,7 @@ namespace Centrale7
 
             // Reads the whole event table, not just the group. That is why the loop below indexes
             // ary by the absolute event number n rather than by n - Lbound.
-            result = read_d_d(ary, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, (int)mappaRam.eep_eventi, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, i, 0, PortaSeriale, 0);
+            result = read_d_d(ary, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, i, 0, PortaSeriale, 0);
 
             if (result == 0)
             {
@@ -146,9 +146,9 @@ namespace Centrale7
             // The event table and the two add-on output tables are read one after the other. All
             // three must succeed before anything in _ram is changed, so a partial failure leaves
             // _ram as it was.
-            result = read_d_d(ary, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, (int)mappaRam.eep_eventi, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, i, 0, PortaSeriale, 0);
-            result1 = read_d_d(ary1, 16, (int)mappaRam.eep_out_add_on, 16, i, 0, PortaSeriale, 0);
-            result2 = read_d_d(ary2, 8, (int)mappaRam.eep_out_add_off, 8, i, 0, PortaSeriale, 0);
+            result = read_d_d(ary, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, i, 0, PortaSeriale, 0);
+            result1 = read_d_d(ary1, 16, mappaRam.eep_out_add_on, 16, i, 0, PortaSeriale, 0);
+            result2 = read_d_d(ary2, 8, mappaRam.eep_out_add_off, 8, i, 0, PortaSeriale, 0);
 
             // Only the event table's code is passed to the error message, even when one of the two
             // add-on reads is the one that failed.
@@ -247,9 +247,9 @@ namespace Centrale7
             pb1.Value = 1;
 
             // leggo la struttura evento
-            result = read_d_d(ary, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, (int)mappaRam.exf_eventi, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, 254, 0, PortaSeriale, 0);
-            result1 = read_d_d(ary1, 16, (int)mappaRam.eep_out_add_on, 16, 255, 0, PortaSeriale, 0);
-            result2 = read_d_d(ary2, 8, (int)mappaRam.eep_out_add_off, 8, 255, 0, PortaSeriale, 0);
+            result = read_d_d(ary, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.exf_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 254, 0, PortaSeriale, 0);
+            result1 = read_d_d(ary1, 16, mappaRam.eep_out_add_on, 16, 255, 0, PortaSeriale, 0);
+            result2 = read_d_d(ary2, 8, mappaRam.eep_out_add_off, 8, 255, 0, PortaSeriale, 0);
 
             if (result == 0 && result1 == 0 && result2 == 0)
             {
@@ -627,7 +627,7 @@ namespace Centrale7
                 pb1.Maximum = (int)general.MAX_NUM_EVENTI;
                 pb1.Value = 0;
 
-                result = read_d_d(ary, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, (int)mappaRam.eep_eventi, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, 255, 0, PortaSeriale, 0);
+                result = read_d_d(ary, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 255, 0, PortaSeriale, 0);
                 // trasferimento dati da array di bytes ad array di eventi
 
                 if (result == 0)
@@ -673,7 +673,7 @@ namespace Centrale7
 
                 // Reads only record quale. Its address is eep_eventi plus quale records. Example:
                 // quale 5 reads from eep_eventi + 5 * MAX_NUM_DATI_EVENTI.
-                result = read_d_d(ary, (int)general.MAX_NUM_DATI_EVENTI, (int)(mappaRam.eep_eventi + quale * general.MAX_NUM_DATI_EVENTI), (int)general.MAX_NUM_DATI_EVENTI, 255, 0, PortaSeriale, 0);
+                result = read_d_d(ary, (int)general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * general.MAX_NUM_DATI_EVENTI, (int)general.MAX_NUM_DATI_EVENTI, 255, 0, PortaSeriale, 0);
                 // trasferimento dati da array di bytes ad array di eventi
                 pb1.Value += 1;
                 if (result == 0)

@@ -874,8 +874,8 @@ namespace Centrale7
                             _ram.NumTelSmartlink[i1].numero[i] = 0;
                     }
 
-                    _ram.NumTelSmartlink[i1].code_index = buf[(int)(i1 * 23 + 20 + 0)];
-                    _ram.NumTelSmartlink[i1].macro_index = buf[(int)(i1 * 23 + 20 + 1)];
+                    _ram.NumTelSmartlink[i1].code_index = buf[i1 * 23 + 20 + 0];
+                    _ram.NumTelSmartlink[i1].macro_index = buf[i1 * 23 + 20 + 1];
                     // Option bits: 0 diversion, 1 inbound blacklist, 2 outbound blacklist, 3
                     // reject.
                     _ram.NumTelSmartlink[i1].opzioni.deviazione = System.Convert.ToByte(myLib.general.IsBitSet(buf[i1 * 23 + 20 + 2], (byte)0));

@@ -43,16 +43,16 @@ namespace Centrale7
                 switch (_ShowPopup)
                 {
                     case 0://0 - query
-                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, 100);
+                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, 100);
                         break;
 
                     case 1://1 - progress
-                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, 100);
+                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, 100);
                         break;
 
                     case 2://2 - fast
                         // Example: with len = 64, fast mode passes 65 as the last argument.
-                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, Convert.ToUInt32(len + 1));
+                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, Convert.ToUInt32(len + 1));
                         break;
                 }
             }
@@ -350,15 +350,15 @@ namespace Centrale7
                 switch (_ShowPopup)
                 {
                     case 0://0 - query
-                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, 100);
+                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, 100);
                         break;
 
                     case 1://1 - progress
-                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, 100);
+                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, 100);
                         break;
 
                     case 2://2 - fast
-                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, Convert.ToUInt32(len + 1));
+                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, Convert.ToUInt32(len + 1));
                         break;
                 }
             }
@@ -684,15 +684,15 @@ namespace Centrale7
                 switch (_ShowPopup)
                 {
                     case 0://0 - query
-                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, 100);
+                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, 100);
                         break;
 
                     case 1://1 - progress
-                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, 100);
+                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, 100);
                         break;
 
                     case 2://2 - fast
-                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, Convert.ToUInt32(len + 1));
+                        ret = read_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, Convert.ToUInt32(len + 1));
                         break;
                 }
             }
@@ -991,15 +991,15 @@ namespace Centrale7
                 switch (_ShowPopup)
                 {
                     case 0://0 - query
-                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, 100);
+                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, 100);
                         break;
 
                     case 1://1 - progress
-                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, 100);
+                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, 100);
                         break;
 
                     case 2://2 - fast
-                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, (byte)_ram.Modem.Tentativi, Convert.ToUInt32(len + 1));
+                        ret = write_d(Punt, len, AddrStart, Num, Device, num_dev, ImpostaSeriale(_ram.Modem.SerialPort), (byte)1, _ram.Modem.PktLen, _ram.Modem.Tentativi, Convert.ToUInt32(len + 1));
                         break;
                 }
             }

@@ -37,7 +37,7 @@ namespace Centrale7
                             // Icons are stored back to back, MAX_NUM_DATI_ICONA bytes each: icon i
                             // starts at i * MAX_NUM_DATI_ICONA, so with 40 bytes per icon, icon 3
                             // starts at byte 120.
-                            for (j = 0; j < general.MAX_NUM_DATI_ICONA; j++) _ram.Icona[i].DatiIco.dati[j] = eeprom[(int)(i * general.MAX_NUM_DATI_ICONA + j)];
+                            for (j = 0; j < general.MAX_NUM_DATI_ICONA; j++) _ram.Icona[i].DatiIco.dati[j] = eeprom[i * general.MAX_NUM_DATI_ICONA + j];
                             pb1.Value += 1;
                         }
                     }

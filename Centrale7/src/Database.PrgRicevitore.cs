@@ -36,7 +36,7 @@ namespace Centrale7
                 if (seriale1 != -1)
                 {
                     myCommand = new FbCommand("DELETE FROM LIVING_VIARADIO WHERE NUMEROSERIE = @seriale", miaConn, myTrans);
-                    ((FbParameter)myCommand.Parameters.Add("@seriale", FbDbType.Integer)).Value = seriale1;
+                    myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale1;
                     myCommand.ExecuteNonQuery();
                 } 
                 #endregion
@@ -46,7 +46,7 @@ namespace Centrale7
                 // longer sees the rows just deleted. It shapes the DataTable columns for NewRow
                 // and gives the command builder the table to build its INSERT from.
                 myCommand = new FbCommand("SELECT * FROM LIVING_VIARADIO WHERE NUMEROSERIE = @seriale", miaConn, myTrans);
-                ((FbParameter)myCommand.Parameters.Add("@seriale", FbDbType.Integer)).Value = seriale2;                
+                myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale2;                
                 myCommand2 = new FbDataAdapter(myCommand);
                 // The command builder must exist before Update, because it supplies the adapter's
                 // INSERT command. Rows loaded by Fill stay Unchanged, so Update only inserts the
@@ -346,7 +346,7 @@ namespace Centrale7
                 if (seriale1 != -1)
                 {
                     myCommand = new FbCommand("DELETE FROM LIVING_PRG_CHIAVI_RICEVITORE WHERE NUMEROSERIE = @seriale", miaConn, myTrans);
-                    ((FbParameter)myCommand.Parameters.Add("@seriale", FbDbType.Integer)).Value = seriale1;
+                    myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale1;
                     myCommand.ExecuteNonQuery();
                 }
                 #endregion 
@@ -356,7 +356,7 @@ namespace Centrale7
                 // both serials are equal. The SELECT also fixes the columns and lets the builder
                 // derive its INSERT.
                 myCommand = new FbCommand("SELECT * FROM LIVING_PRG_CHIAVI_RICEVITORE WHERE NUMEROSERIE = @seriale", miaConn, myTrans);
-                ((FbParameter)myCommand.Parameters.Add("@seriale", FbDbType.Integer)).Value = seriale2;
+                myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale2;
                 myCommand2 = new FbDataAdapter(myCommand);
                 // The builder must be created before Update so that the adapter has an INSERT
                 // command for the added rows.
@@ -434,7 +434,7 @@ namespace Centrale7
                 if (seriale1 != -1)
                 {
                     myCommand = new FbCommand("DELETE FROM LIVING_PRG_SENSORI_RICEVITORE WHERE NUMEROSERIE = @seriale", miaConn, myTrans);
-                    ((FbParameter)myCommand.Parameters.Add("@seriale", FbDbType.Integer)).Value = seriale1;
+                    myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale1;
                     myCommand.ExecuteNonQuery();
                 }
                 #endregion 
@@ -443,7 +443,7 @@ namespace Centrale7
                 // This SELECT runs in the same transaction as the delete. It defines the DataTable
                 // columns and the INSERT produced by the command builder.
                 myCommand = new FbCommand("SELECT * FROM LIVING_PRG_SENSORI_RICEVITORE WHERE NUMEROSERIE = @seriale", miaConn, myTrans);
-                ((FbParameter)myCommand.Parameters.Add("@seriale", FbDbType.Integer)).Value = seriale2;
+                myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale2;
                 myCommand2 = new FbDataAdapter(myCommand);
                 cmdCoppieUpd = new FbCommandBuilder(myCommand2);
                 myCommand2.Fill(miodataset, "LIVING_PRG_SENSORI_RICEVITORE");
@@ -542,7 +542,7 @@ namespace Centrale7
                 if (seriale1 != -1)
                 {
                     myCommand = new FbCommand("DELETE FROM LIVING_PRG_ASS_TERMINALI WHERE NUMEROSERIE = @seriale", miaConn, myTrans);
-                    ((FbParameter)myCommand.Parameters.Add("@seriale", FbDbType.Integer)).Value = seriale1;
+                    myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale1;
                     myCommand.ExecuteNonQuery();
                 }
                 #endregion 
@@ -551,7 +551,7 @@ namespace Centrale7
                 // Filling inside the transaction gives the DataTable its columns and gives the
                 // command builder the table for its INSERT.
                 myCommand = new FbCommand("SELECT * FROM LIVING_PRG_ASS_TERMINALI WHERE NUMEROSERIE = @seriale", miaConn, myTrans);
-                ((FbParameter)myCommand.Parameters.Add("@seriale", FbDbType.Integer)).Value = seriale2;
+                myCommand.Parameters.Add("@seriale", FbDbType.Integer).Value = seriale2;
                 myCommand2 = new FbDataAdapter(myCommand);
                 cmdCoppieUpd = new FbCommandBuilder(myCommand2);
                 myCommand2.Fill(miodataset, "LIVING_PRG_ASS_TERMINALI");

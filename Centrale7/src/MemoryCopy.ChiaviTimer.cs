@@ -71,14 +71,14 @@ namespace Centrale7
             {
                 // For a single key, only its own record and the one byte that holds its enable bit
                 // are read.
-                byte[] temp = new byte[(byte)general.MAX_NUM_DATI_CHIAVI];
+                byte[] temp = new byte[general.MAX_NUM_DATI_CHIAVI];
                 byte[] temp1 = new byte[1];
                 // The enable byte for key quale is at quale / 8. For example, key 10 is in byte 1,
                 // bit 2.
                 ret1 = read_d_d(temp1, 1, mappaRam.eep_chiavi_abilitate + (quale / 8), 1, 0xFF);
                 // The record address is the base plus quale times the record size. It follows the
                 // same offsets as the block read above.
-                ret = read_d_d(temp, general.MAX_NUM_DATI_CHIAVI, mappaRam.eep_prg_chiavi + quale * (byte)general.MAX_NUM_DATI_CHIAVI, (byte)general.MAX_NUM_DATI_CHIAVI, 0xFF);
+                ret = read_d_d(temp, general.MAX_NUM_DATI_CHIAVI, mappaRam.eep_prg_chiavi + quale * general.MAX_NUM_DATI_CHIAVI, general.MAX_NUM_DATI_CHIAVI, 0xFF);
                 if (ret == 0 && ret1 == 0)
                 {
                     if (!IsDefault(temp, 0, Convert.ToInt32(general.MAX_NUM_DATI_CHIAVI)))
@@ -179,7 +179,7 @@ namespace Centrale7
             }
             else
             {
-                byte[] temp = new byte[(byte)general.MAX_NUM_DATI_CHIAVI];
+                byte[] temp = new byte[general.MAX_NUM_DATI_CHIAVI];
                 byte[] temp_bit = new byte[1];
                 temp[0] = (byte)(_ram.Chiavi[quale].aree & 0x00FF);
                 temp[1] = (byte)((_ram.Chiavi[quale].aree & 0xFF00) >> 8);
@@ -196,7 +196,7 @@ namespace Centrale7
                 {
                     temp_bit[0] = myLib.general.SetBit(temp_bit[0], Convert.ToByte(quale % 8), _ram.Chiavi[quale].abilitato);
                 }
-                ret = write_d_d(temp, general.MAX_NUM_DATI_CHIAVI, mappaRam.eep_prg_chiavi + quale * (byte)general.MAX_NUM_DATI_CHIAVI, (byte)general.MAX_NUM_DATI_CHIAVI, 0xFF);
+                ret = write_d_d(temp, general.MAX_NUM_DATI_CHIAVI, mappaRam.eep_prg_chiavi + quale * general.MAX_NUM_DATI_CHIAVI, general.MAX_NUM_DATI_CHIAVI, 0xFF);
                 ret1 = 0; // scrittura abilitazionealarme non viene fatta a questo livello
                 if (ret == 0 && ret1 == 0)
                 {
@@ -259,9 +259,9 @@ namespace Centrale7
             }
             else
             {
-                byte[] temp = new byte[(byte)general.MAX_NUM_DATI_CHIAVI];
+                byte[] temp = new byte[general.MAX_NUM_DATI_CHIAVI];
                 byte[] temp_b = new byte[1];
-                byte[] temp_vel = new byte[(byte)general.MAX_NUM_DATI_CHIAVI];
+                byte[] temp_vel = new byte[general.MAX_NUM_DATI_CHIAVI];
                 temp[0] = (byte)(_ram.Chiavi[quale].aree & 0x00FF);
                 temp[1] = (byte)((_ram.Chiavi[quale].aree & 0xFF00) >> 8);
                 temp[2] = _ram.Chiavi[quale].macro_chiave.tipo;
@@ -275,7 +275,7 @@ namespace Centrale7
                 temp[10] = _ram.Chiavi[quale].opzioni.byte_opzioni;
                 temp[11] = _ram.Chiavi[quale].timer;
                 // scrivo direttamente in memoria la chiave
-                ret = write_d_d(temp, general.MAX_NUM_DATI_CHIAVI, mappaRam.eep_prg_chiavi + quale * (byte)general.MAX_NUM_DATI_CHIAVI, (byte)general.MAX_NUM_DATI_CHIAVI, 0xFF);
+                ret = write_d_d(temp, general.MAX_NUM_DATI_CHIAVI, mappaRam.eep_prg_chiavi + quale * general.MAX_NUM_DATI_CHIAVI, general.MAX_NUM_DATI_CHIAVI, 0xFF);
                 ret1 = 0; // scrittura abilitazionealarme non viene fatta a questo livello
                 
                 if (ret == 0 && ret1 == 0)
@@ -437,10 +437,10 @@ namespace Centrale7
             else
             {
                 // Lettura di un singolo timer
-                temp = new byte[(byte)general.MAX_NUM_DATI_TIMERS];
+                temp = new byte[general.MAX_NUM_DATI_TIMERS];
                 // A single timer is read from the base plus quale times the record size. Only that
                 // timer's entry in _ram is updated.
-                ret = read_d_d(temp, general.MAX_NUM_DATI_TIMERS, mappaRam.eep_prg_timers + quale * (byte)general.MAX_NUM_DATI_TIMERS, (byte)general.MAX_NUM_DATI_TIMERS, 0xFF);
+                ret = read_d_d(temp, general.MAX_NUM_DATI_TIMERS, mappaRam.eep_prg_timers + quale * general.MAX_NUM_DATI_TIMERS, general.MAX_NUM_DATI_TIMERS, 0xFF);
 
                 if (ret == 0)
                 {
@@ -541,8 +541,8 @@ namespace Centrale7
             else
             {
                 // Lettura di un singolo timer
-                temp = new byte[(byte)general.MAX_NUM_DATI_TIMERS];
-                ret = read_d_d(temp, general.MAX_NUM_DATI_TIMERS, mappaRam.eep_prg_timers + quale * (byte)general.MAX_NUM_DATI_TIMERS, (byte)general.MAX_NUM_DATI_TIMERS, 0xFF);
+                temp = new byte[general.MAX_NUM_DATI_TIMERS];
+                ret = read_d_d(temp, general.MAX_NUM_DATI_TIMERS, mappaRam.eep_prg_timers + quale * general.MAX_NUM_DATI_TIMERS, general.MAX_NUM_DATI_TIMERS, 0xFF);
 
                 if (ret == 0)
                 {
@@ -636,7 +636,7 @@ namespace Centrale7
             {
                 // For a single timer, only its own record is built and written. The address is the
                 // base plus quale times the record size.
-                temp = new byte[(byte)general.MAX_NUM_DATI_TIMERS];
+                temp = new byte[general.MAX_NUM_DATI_TIMERS];
                 #region 100 e 400 con 7(9)+4
                 j = 0;
                 for (byte k = 0; k < general.MAX_NUM_DAYSOFWEEK; k++)
@@ -657,7 +657,7 @@ namespace Centrale7
                     temp[j] = _ram.Timers[quale].exceptions[k].giorno.h_off; j++;
                     temp[j] = _ram.Timers[quale].exceptions[k].giorno.min_off; j++;
                 }
-                ret = write_d_d(temp, general.MAX_NUM_DATI_TIMERS, mappaRam.eep_prg_timers + quale * (byte)general.MAX_NUM_DATI_TIMERS, (byte)general.MAX_NUM_DATI_TIMERS, 0xFF);
+                ret = write_d_d(temp, general.MAX_NUM_DATI_TIMERS, mappaRam.eep_prg_timers + quale * general.MAX_NUM_DATI_TIMERS, general.MAX_NUM_DATI_TIMERS, 0xFF);
                 if (ret == 0)
                 {
                     return true;

@@ -263,7 +263,7 @@ namespace Centrale7
                 // The buffer must hold MAX_NUM_CODICI records of MAX_NUM_DATI_CODICI bytes each,
                 // or the indexing below runs past its end.
                 temp = new byte[mappaRam.MAX_NUM_STRUCT_CODICI];
-                test = read_d_d(temp, (int)mappaRam.MAX_NUM_STRUCT_CODICI, mappaRam.eep_prg_codici, (int)mappaRam.MAX_NUM_STRUCT_CODICI, 0xFF);
+                test = read_d_d(temp, mappaRam.MAX_NUM_STRUCT_CODICI, mappaRam.eep_prg_codici, mappaRam.MAX_NUM_STRUCT_CODICI, 0xFF);
                 if (test == 0)
                 {
                     for (j = 0; j < general.MAX_NUM_CODICI; j++)
@@ -273,9 +273,9 @@ namespace Centrale7
                         if (!IsDefault(temp, j, Convert.ToInt32(general.MAX_NUM_DATI_CODICI)))
                         {
                             //aree
-                            _ram.Codici[j].aree = (UInt16)(temp[(int)(j * general.MAX_NUM_DATI_CODICI)] + temp[(int)(j * general.MAX_NUM_DATI_CODICI + 1)] * 256);
+                            _ram.Codici[j].aree = (UInt16)(temp[j * general.MAX_NUM_DATI_CODICI] + temp[j * general.MAX_NUM_DATI_CODICI + 1] * 256);
                             //menu
-                            _ram.Codici[j].menu_abilitati = (UInt16)(temp[(int)(j * general.MAX_NUM_DATI_CODICI + 2)] + temp[(int)(j * general.MAX_NUM_DATI_CODICI + 3)] * 256);
+                            _ram.Codici[j].menu_abilitati = (UInt16)(temp[j * general.MAX_NUM_DATI_CODICI + 2] + temp[j * general.MAX_NUM_DATI_CODICI + 3] * 256);
                             // Bytes 0 to 3 hold the two 16-bit fields, so the key pairs start at
                             // offset 4. For example, aree bytes 0x05, 0x01 give 0x0105 = 261.
                             count = 4;
@@ -320,7 +320,7 @@ namespace Centrale7
                 temp = new byte[(int)general.MAX_NUM_DATI_CODICI];
                 // Record quale starts at eep_prg_codici + quale * MAX_NUM_DATI_CODICI, so record 3
                 // begins three record lengths after eep_prg_codici.
-                test = read_d_d(temp, (int)general.MAX_NUM_DATI_CODICI, (int)(mappaRam.eep_prg_codici + (general.MAX_NUM_DATI_CODICI * quale)), (int)general.MAX_NUM_DATI_CODICI, 0xFF);
+                test = read_d_d(temp, (int)general.MAX_NUM_DATI_CODICI, mappaRam.eep_prg_codici + (general.MAX_NUM_DATI_CODICI * quale), (int)general.MAX_NUM_DATI_CODICI, 0xFF);
                 if (test == 0)
                 {
                     if (!IsDefault(temp, 0, Convert.ToInt32(general.MAX_NUM_DATI_CODICI)))
@@ -378,7 +378,7 @@ namespace Centrale7
 			if (quale == 65535)
 			{
 				temp = new byte[mappaRam.MAX_NUM_STRUCT_CODICI];
-				test = read_d_d(temp, (int) mappaRam.MAX_NUM_STRUCT_CODICI, mappaRam.eep_prg_codici, (int) mappaRam.MAX_NUM_STRUCT_CODICI, 0xFF);
+				test = read_d_d(temp, mappaRam.MAX_NUM_STRUCT_CODICI, mappaRam.eep_prg_codici, mappaRam.MAX_NUM_STRUCT_CODICI, 0xFF);
 				if (test == 0)
 				{
 					for (j = 0; j < general.MAX_NUM_CODICI; j++)
@@ -386,9 +386,9 @@ namespace Centrale7
 						if (! IsDefault(temp, j, Convert.ToInt32(general.MAX_NUM_DATI_CODICI)))
 						{
 							//aree
-							_ram.Codici[j].aree = (UInt16) (temp[(int)(j * general.MAX_NUM_DATI_CODICI)] + temp[(int)(j * general.MAX_NUM_DATI_CODICI + 1)] * 256);
+							_ram.Codici[j].aree = (UInt16) (temp[j * general.MAX_NUM_DATI_CODICI] + temp[j * general.MAX_NUM_DATI_CODICI + 1] * 256);
 							//menu
-							_ram.Codici[j].menu_abilitati = (UInt16) (temp[(int)(j * general.MAX_NUM_DATI_CODICI + 2)] + temp[(int)(j * general.MAX_NUM_DATI_CODICI + 3)] * 256);
+							_ram.Codici[j].menu_abilitati = (UInt16) (temp[j * general.MAX_NUM_DATI_CODICI + 2] + temp[j * general.MAX_NUM_DATI_CODICI + 3] * 256);
 							count = 4;
 							for (k = 0; k < general.MAX_TASTI_FUNZIONE; k++)
 							{
@@ -424,7 +424,7 @@ namespace Centrale7
 			else
 			{
 				temp = new byte[(int) general.MAX_NUM_DATI_CODICI];
-				test = read_d_d(temp, (int) general.MAX_NUM_DATI_CODICI, (int)(mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale), (int) general.MAX_NUM_DATI_CODICI, 0xFF);
+				test = read_d_d(temp, (int) general.MAX_NUM_DATI_CODICI, mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale, (int) general.MAX_NUM_DATI_CODICI, 0xFF);
 				if (test == 0)
 				{
 					if (! IsDefault(temp, 0, Convert.ToInt32(general.MAX_NUM_DATI_CODICI)))
@@ -554,7 +554,7 @@ namespace Centrale7
                     }
                     temp[j * general.MAX_NUM_DATI_CODICI + count] = _ram.Codici[j].tipo_cod_utente;
                 }
-                test = write_d_d(temp, (int)mappaRam.MAX_NUM_STRUCT_CODICI, mappaRam.eep_prg_codici, (int)mappaRam.MAX_NUM_STRUCT_CODICI, 0xFF);
+                test = write_d_d(temp, mappaRam.MAX_NUM_STRUCT_CODICI, mappaRam.eep_prg_codici, mappaRam.MAX_NUM_STRUCT_CODICI, 0xFF);
                 if (test == 0)
                 {
                     return true;
@@ -599,7 +599,7 @@ namespace Centrale7
                     count++;
                 }
                 temp[count] = _ram.Codici[quale].tipo_cod_utente;
-                test = write_d_d(temp, (int)general.MAX_NUM_DATI_CODICI, (int)(mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale), (int)general.MAX_NUM_DATI_CODICI, 0xFF);
+                test = write_d_d(temp, (int)general.MAX_NUM_DATI_CODICI, mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale, (int)general.MAX_NUM_DATI_CODICI, 0xFF);
                 if (test == 0)
                 {
                     return true;
@@ -660,7 +660,7 @@ namespace Centrale7
 						count++;
 					}
 				}
-				test = write_d_d(temp, (int) mappaRam.MAX_NUM_STRUCT_CODICI, mappaRam.eep_prg_codici, (int) mappaRam.MAX_NUM_STRUCT_CODICI, 0xFF);
+				test = write_d_d(temp, mappaRam.MAX_NUM_STRUCT_CODICI, mappaRam.eep_prg_codici, mappaRam.MAX_NUM_STRUCT_CODICI, 0xFF);
 				if (test == 0)
 				{
 					return true;
@@ -704,7 +704,7 @@ namespace Centrale7
 					temp[count] = _ram.Codici[quale].out_enable[k];
 					count++;
 				}
-				test = write_d_d(temp, (int) general.MAX_NUM_DATI_CODICI, (int)(mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale), (int) general.MAX_NUM_DATI_CODICI, 0xFF);
+				test = write_d_d(temp, (int) general.MAX_NUM_DATI_CODICI, mappaRam.eep_prg_codici + general.MAX_NUM_DATI_CODICI * quale, (int) general.MAX_NUM_DATI_CODICI, 0xFF);
 				if (test == 0)
 				{
 					return true;
@@ -754,8 +754,8 @@ namespace Centrale7
 				// The bitmap has one bit per key plus one extra byte. 20 keys read 3 bytes, and 16
 				// keys also read 3, since 16 / 8 + 1 = 3.
 				tt2 = new byte[general.MAX_NUM_CHIAVI / 8 + 1];
-				ris2 = (byte) read_d_d(tt2, (int) (general.MAX_NUM_CHIAVI / 8 + 1), (int)mappaRam.eep_chiavi_abilitate, (int) (general.MAX_NUM_CHIAVI / 8 + 1), 0xFF);
-				ris = (byte) read_d_d(tt, (int) mappaRam.MAX_NUM_STRUCT_CHIAVI, (int)mappaRam.eep_prg_chiavi, (int) mappaRam.MAX_NUM_STRUCT_CHIAVI, 0xFF);
+				ris2 = read_d_d(tt2, general.MAX_NUM_CHIAVI / 8 + 1, mappaRam.eep_chiavi_abilitate, general.MAX_NUM_CHIAVI / 8 + 1, 0xFF);
+				ris = read_d_d(tt, mappaRam.MAX_NUM_STRUCT_CHIAVI, mappaRam.eep_prg_chiavi, mappaRam.MAX_NUM_STRUCT_CHIAVI, 0xFF);
 				// Both reads run before this check. If either one fails, the method returns false
 				// and no key in _ram has been changed.
 				if (ris == 0 & ris2 == 0)
@@ -769,7 +769,7 @@ namespace Centrale7
 						{
 							_ram.Chiavi[mm].abilitato = VerificaAbilitazioneChiave(tt2, mm);
 							//aree
-							_ram.Chiavi[mm].aree = (UInt16) (tt[(int)(mm * general.MAX_NUM_DATI_CHIAVI)] + (tt[(int)(mm * general.MAX_NUM_DATI_CHIAVI + 1)] << 8));
+							_ram.Chiavi[mm].aree = (UInt16) (tt[mm * general.MAX_NUM_DATI_CHIAVI] + (tt[mm * general.MAX_NUM_DATI_CHIAVI + 1] << 8));
 							//macro chiave
 							_ram.Chiavi[mm].macro_chiave.tipo = tt[mm * (int) general.MAX_NUM_DATI_CHIAVI + 2];
 							// A key record holds aree in bytes 0 and 1 (low byte first), the macro
@@ -793,8 +793,8 @@ namespace Centrale7
 				tt2 = new byte[1];
 				// Only the bitmap byte that holds this key is read. For example, key 10 reads
 				// eep_chiavi_abilitate + 1 and tests bit 2 of that byte.
-				ris2 = (byte) read_d_d(tt2, 1, (int)(mappaRam.eep_chiavi_abilitate + quale / 8), 1, 0xFF);
-				ris = (byte) read_d_d(tt, (int) general.MAX_NUM_DATI_CHIAVI, (int)(mappaRam.eep_prg_chiavi + quale * general.MAX_NUM_DATI_CHIAVI), (int) general.MAX_NUM_DATI_CHIAVI, 0xFF);
+				ris2 = read_d_d(tt2, 1, mappaRam.eep_chiavi_abilitate + quale / 8, 1, 0xFF);
+				ris = read_d_d(tt, (int) general.MAX_NUM_DATI_CHIAVI, mappaRam.eep_prg_chiavi + quale * general.MAX_NUM_DATI_CHIAVI, (int) general.MAX_NUM_DATI_CHIAVI, 0xFF);
 				if (ris == 0 & ris2 == 0)
 				{
 					if (! IsDefault(tt, 0, Convert.ToInt32(general.MAX_NUM_DATI_CHIAVI)))

@@ -66,7 +66,7 @@ namespace Centrale7
                 // MAX_NUM_DATI_EVENTI; with 12-byte records, event 3 starts at byte 36.
                 b = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
 
-                err = read_d_d(b, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, 0xFF);
+                err = read_d_d(b, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 0xFF);
 
                 // _ram is changed only after the read succeeds, so a failed read leaves the
                 // previous values in place.
@@ -81,15 +81,15 @@ namespace Centrale7
                         _ram.eventi[x].numtelOff_loggable      = (UInt16)((UInt16)(b[x * general.MAX_NUM_DATI_EVENTI +2])
                                                                     + (UInt16)((UInt16)b[(x * general.MAX_NUM_DATI_EVENTI +2) + 1] << 8));
                         // Offsets 4 to 11 are single bytes, copied as they are.
-                        _ram.eventi[x].mess_att_rip_auto = (byte)(b[ (x * general.MAX_NUM_DATI_EVENTI ) + 4]);
-                        _ram.eventi[x].messaggio_tipo = (byte)(b[ (x * general.MAX_NUM_DATI_EVENTI ) + 5]);
-                        _ram.eventi[x].messaggio_a    = (byte)(b[ (x * general.MAX_NUM_DATI_EVENTI ) + 6]);
-                        _ram.eventi[x].messaggio_b    = (byte)(b[ (x * general.MAX_NUM_DATI_EVENTI ) + 7]);
-                        _ram.eventi[x].uscita_on   = (byte)(b[ (x * general.MAX_NUM_DATI_EVENTI ) + 8]);
-                        _ram.eventi[x].uscita_off  = (byte)(b[ (x * general.MAX_NUM_DATI_EVENTI ) + 9]);
+                        _ram.eventi[x].mess_att_rip_auto = b[ (x * general.MAX_NUM_DATI_EVENTI ) + 4];
+                        _ram.eventi[x].messaggio_tipo = b[ (x * general.MAX_NUM_DATI_EVENTI ) + 5];
+                        _ram.eventi[x].messaggio_a    = b[ (x * general.MAX_NUM_DATI_EVENTI ) + 6];
+                        _ram.eventi[x].messaggio_b    = b[ (x * general.MAX_NUM_DATI_EVENTI ) + 7];
+                        _ram.eventi[x].uscita_on   = b[ (x * general.MAX_NUM_DATI_EVENTI ) + 8];
+                        _ram.eventi[x].uscita_off  = b[ (x * general.MAX_NUM_DATI_EVENTI ) + 9];
 
-                        _ram.eventi[x].event_code_att = (byte)(b[ (x * general.MAX_NUM_DATI_EVENTI ) + 10]);
-                        _ram.eventi[x].event_code_rip = (byte)(b[ (x * general.MAX_NUM_DATI_EVENTI ) + 11]);                   
+                        _ram.eventi[x].event_code_att = b[ (x * general.MAX_NUM_DATI_EVENTI ) + 10];
+                        _ram.eventi[x].event_code_rip = b[ (x * general.MAX_NUM_DATI_EVENTI ) + 11];                   
                     }
                 }
                 else
@@ -113,15 +113,15 @@ namespace Centrale7
                                                                 + (UInt16)((UInt16)b[1] << 8));
                     _ram.eventi[quale].numtelOff_loggable = (UInt16)((UInt16)(b[2])
                                                                 + (UInt16)((UInt16)b[3] << 8));
-                    _ram.eventi[quale].mess_att_rip_auto = (byte)(b[4]);
-                    _ram.eventi[quale].messaggio_tipo = (byte)(b[5]);
-                    _ram.eventi[quale].messaggio_a = (byte)(b[6]);
-                    _ram.eventi[quale].messaggio_b = (byte)(b[7]);
-                    _ram.eventi[quale].uscita_on = (byte)(b[8]);
-                    _ram.eventi[quale].uscita_off = (byte)(b[9]);
+                    _ram.eventi[quale].mess_att_rip_auto = b[4];
+                    _ram.eventi[quale].messaggio_tipo = b[5];
+                    _ram.eventi[quale].messaggio_a = b[6];
+                    _ram.eventi[quale].messaggio_b = b[7];
+                    _ram.eventi[quale].uscita_on = b[8];
+                    _ram.eventi[quale].uscita_off = b[9];
 
-                    _ram.eventi[quale].event_code_att = (byte)(b[10]);
-                    _ram.eventi[quale].event_code_rip = (byte)(b[11]);                   
+                    _ram.eventi[quale].event_code_att = b[10];
+                    _ram.eventi[quale].event_code_rip = b[11];                   
                 }
                 else
                     return false;
@@ -155,12 +155,12 @@ namespace Centrale7
                 b = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
 
 
-                err_ev = read_d_d(b, (ushort)mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, 0xFF);
+                err_ev = read_d_d(b, (ushort)mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 0xFF);
 
                 // The output address tables are read again even when only one event is requested,
                 // and they are copied into _ram each time.
-                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, (int)16, 0xFF);
-                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, (int)8, 0xFF);
+                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, 16, 0xFF);
+                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, 8, 0xFF);
 
 
                 // If any one of the three reads fails, _ram is left untouched and the method
@@ -198,23 +198,23 @@ namespace Centrale7
                                                                     + (UInt16)((UInt16)b[(x * general.MAX_NUM_DATI_EVENTI) + 1] << 8));
                         _ram.eventi[x].numtelOff_loggable = (UInt16)((UInt16)(b[x * general.MAX_NUM_DATI_EVENTI + 2])
                                                                     + (UInt16)((UInt16)b[(x * general.MAX_NUM_DATI_EVENTI + 2) + 1] << 8));
-                        _ram.eventi[x].mess_att_rip_auto = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 4]);
-                        _ram.eventi[x].messaggio_tipo = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 5]);
-                        _ram.eventi[x].messaggio_a = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 6]);
-                        _ram.eventi[x].messaggio_b = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 7]);
-                        _ram.eventi[x].uscita_on = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 8]);
-                        _ram.eventi[x].uscita_off = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 9]);
+                        _ram.eventi[x].mess_att_rip_auto = b[(x * general.MAX_NUM_DATI_EVENTI) + 4];
+                        _ram.eventi[x].messaggio_tipo = b[(x * general.MAX_NUM_DATI_EVENTI) + 5];
+                        _ram.eventi[x].messaggio_a = b[(x * general.MAX_NUM_DATI_EVENTI) + 6];
+                        _ram.eventi[x].messaggio_b = b[(x * general.MAX_NUM_DATI_EVENTI) + 7];
+                        _ram.eventi[x].uscita_on = b[(x * general.MAX_NUM_DATI_EVENTI) + 8];
+                        _ram.eventi[x].uscita_off = b[(x * general.MAX_NUM_DATI_EVENTI) + 9];
 
-                        _ram.eventi[x].event_code_att = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 10]);
-                        _ram.eventi[x].event_code_rip = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 11]);
+                        _ram.eventi[x].event_code_att = b[(x * general.MAX_NUM_DATI_EVENTI) + 10];
+                        _ram.eventi[x].event_code_rip = b[(x * general.MAX_NUM_DATI_EVENTI) + 11];
 
                         // This layout adds bytes 12 to 15 to the 1.0/2.0 record: added outputs on
                         // (16-bit, low byte first), added outputs off, and scelta_sia.
                         _ram.eventi[x].output_added_on = (UInt16)((UInt16)(b[(x * general.MAX_NUM_DATI_EVENTI) + 12])
                                                                     + (UInt16)((UInt16)b[(x * general.MAX_NUM_DATI_EVENTI) + 13] << 8));
-                        _ram.eventi[x].output_added_off = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 14]);
+                        _ram.eventi[x].output_added_off = b[(x * general.MAX_NUM_DATI_EVENTI) + 14];
 
-                        _ram.eventi[x].scelta_sia = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 15]);
+                        _ram.eventi[x].scelta_sia = b[(x * general.MAX_NUM_DATI_EVENTI) + 15];
 
                         // The pattern was taken from the bytes before they were cleared, so it is
                         // assigned last.
@@ -230,8 +230,8 @@ namespace Centrale7
 
                 err_ev = read_d_d(b, (int)general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * (int)general.MAX_NUM_DATI_EVENTI, (int)general.MAX_NUM_DATI_EVENTI, 0xFF);
 
-                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, (int)16, 0xFF);
-                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, (int)8, 0xFF);
+                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, 16, 0xFF);
+                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, 8, 0xFF);
 
                 if (err_ev == 0 && err_o_on == 0 && err_o_off == 0)
                 {
@@ -258,21 +258,21 @@ namespace Centrale7
                                                                     + (UInt16)((UInt16)b[1] << 8));
                     _ram.eventi[quale].numtelOff_loggable = (UInt16)((UInt16)(b[2])
                                                                 + (UInt16)((UInt16)b[3] << 8));
-                    _ram.eventi[quale].mess_att_rip_auto = (byte)(b[4]);
-                    _ram.eventi[quale].messaggio_tipo = (byte)(b[5]);
-                    _ram.eventi[quale].messaggio_a = (byte)(b[6]);
-                    _ram.eventi[quale].messaggio_b = (byte)(b[7]);
-                    _ram.eventi[quale].uscita_on = (byte)(b[8]);
-                    _ram.eventi[quale].uscita_off = (byte)(b[9]);
+                    _ram.eventi[quale].mess_att_rip_auto = b[4];
+                    _ram.eventi[quale].messaggio_tipo = b[5];
+                    _ram.eventi[quale].messaggio_a = b[6];
+                    _ram.eventi[quale].messaggio_b = b[7];
+                    _ram.eventi[quale].uscita_on = b[8];
+                    _ram.eventi[quale].uscita_off = b[9];
 
-                    _ram.eventi[quale].event_code_att = (byte)(b[10]);
-                    _ram.eventi[quale].event_code_rip = (byte)(b[11]);
+                    _ram.eventi[quale].event_code_att = b[10];
+                    _ram.eventi[quale].event_code_rip = b[11];
 
                     _ram.eventi[quale].output_added_on = (UInt16)((UInt16)(b[12])
                                                                         + (UInt16)((UInt16)b[13] << 8));
-                    _ram.eventi[quale].output_added_off = (byte)(b[14]);
+                    _ram.eventi[quale].output_added_off = b[14];
 
-                    _ram.eventi[quale].scelta_sia = (byte)b[15];
+                    _ram.eventi[quale].scelta_sia = b[15];
                     _ram.eventi[quale].pattern_sirena = app;
                 }
                 else
@@ -307,10 +307,10 @@ namespace Centrale7
                 b = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
 
 
-                err_ev = read_d_d(b, (ushort)mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, 0xFF);
+                err_ev = read_d_d(b, (ushort)mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 0xFF);
 
-                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, (int)16, 0xFF);
-                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, (int)8, 0xFF);
+                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, 16, 0xFF);
+                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, 8, 0xFF);
 
 
                 // _ram changes only when the event read and both output table reads all return 0.
@@ -334,25 +334,25 @@ namespace Centrale7
                                                                     + (UInt16)((UInt16)b[(x * general.MAX_NUM_DATI_EVENTI + 2) + 1] << 8));
                         _ram.evento4[x].ev_opt.opzioni = (UInt16)((UInt16)(b[x * general.MAX_NUM_DATI_EVENTI + 4])
                                                                     + (UInt16)((UInt16)b[(x * general.MAX_NUM_DATI_EVENTI) + 5] << 8));
-                        _ram.evento4[x].ev_data.data = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 6]);
+                        _ram.evento4[x].ev_data.data = b[(x * general.MAX_NUM_DATI_EVENTI) + 6];
 
-                        _ram.evento4[x].mess_tipo = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 7]);
-                        _ram.evento4[x].mess_a = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 8]);
-                        _ram.evento4[x].mess_b = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 9]);
+                        _ram.evento4[x].mess_tipo = b[(x * general.MAX_NUM_DATI_EVENTI) + 7];
+                        _ram.evento4[x].mess_a = b[(x * general.MAX_NUM_DATI_EVENTI) + 8];
+                        _ram.evento4[x].mess_b = b[(x * general.MAX_NUM_DATI_EVENTI) + 9];
 
-                        _ram.evento4[x].uscita_on = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 10]);
-                        _ram.evento4[x].uscita_off = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 11]);
+                        _ram.evento4[x].uscita_on = b[(x * general.MAX_NUM_DATI_EVENTI) + 10];
+                        _ram.evento4[x].uscita_off = b[(x * general.MAX_NUM_DATI_EVENTI) + 11];
 
-                        _ram.evento4[x].event_code_att = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 12]);
-                        _ram.evento4[x].event_code_rip = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 13]);
+                        _ram.evento4[x].event_code_att = b[(x * general.MAX_NUM_DATI_EVENTI) + 12];
+                        _ram.evento4[x].event_code_rip = b[(x * general.MAX_NUM_DATI_EVENTI) + 13];
 
                         _ram.evento4[x].output_added_on = (UInt16)((UInt16)(b[(x * general.MAX_NUM_DATI_EVENTI) + 14])
                                                                     + (UInt16)((UInt16)b[(x * general.MAX_NUM_DATI_EVENTI) + 15] << 8));
-                        _ram.evento4[x].output_added_off = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 16]);
+                        _ram.evento4[x].output_added_off = b[(x * general.MAX_NUM_DATI_EVENTI) + 16];
 
-                        _ram.evento4[x].scelta_sia = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 17]);
+                        _ram.evento4[x].scelta_sia = b[(x * general.MAX_NUM_DATI_EVENTI) + 17];
                         // Byte 18 is the SMS index. It appears first in this layout.
-                        _ram.evento4[x].ev_sms.index = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 18]);
+                        _ram.evento4[x].ev_sms.index = b[(x * general.MAX_NUM_DATI_EVENTI) + 18];
                     }
                 }
                 else
@@ -364,8 +364,8 @@ namespace Centrale7
 
                 err_ev = read_d_d(b, (int)general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * (int)general.MAX_NUM_DATI_EVENTI, (int)general.MAX_NUM_DATI_EVENTI, 0xFF);
 
-                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, (int)16, 0xFF);
-                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, (int)8, 0xFF);
+                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, 16, 0xFF);
+                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, 8, 0xFF);
                
                 if (err_ev == 0 && err_o_on == 0 && err_o_off == 0)
                 {
@@ -384,24 +384,24 @@ namespace Centrale7
                     _ram.evento4[quale].ev_opt.opzioni = (UInt16)((UInt16)(b[4])
                                                                     + (UInt16)((UInt16)b[5] << 8));
 
-                    _ram.evento4[quale].ev_data.data = (byte)(b[6]);
+                    _ram.evento4[quale].ev_data.data = b[6];
 
-                    _ram.evento4[quale].mess_tipo = (byte)(b[7]);
-                    _ram.evento4[quale].mess_a = (byte)(b[8]);
-                    _ram.evento4[quale].mess_b = (byte)(b[9]);
+                    _ram.evento4[quale].mess_tipo = b[7];
+                    _ram.evento4[quale].mess_a = b[8];
+                    _ram.evento4[quale].mess_b = b[9];
 
-                    _ram.evento4[quale].uscita_on = (byte)(b[10]);
-                    _ram.evento4[quale].uscita_off = (byte)(b[11]);
+                    _ram.evento4[quale].uscita_on = b[10];
+                    _ram.evento4[quale].uscita_off = b[11];
 
-                    _ram.evento4[quale].event_code_att = (byte)(b[12]);
-                    _ram.evento4[quale].event_code_rip = (byte)(b[13]);
+                    _ram.evento4[quale].event_code_att = b[12];
+                    _ram.evento4[quale].event_code_rip = b[13];
 
                     _ram.evento4[quale].output_added_on = (UInt16)((UInt16)(b[14])
                                                                       + (UInt16)((UInt16)b[15] << 8));
-                    _ram.evento4[quale].output_added_off = (byte)(b[16]);
+                    _ram.evento4[quale].output_added_off = b[16];
 
-                    _ram.evento4[quale].scelta_sia = (byte)b[17];
-                    _ram.evento4[quale].ev_sms.index = (byte)b[18];
+                    _ram.evento4[quale].scelta_sia = b[17];
+                    _ram.evento4[quale].ev_sms.index = b[18];
                 }
                 else
                     return false;
@@ -446,10 +446,10 @@ namespace Centrale7
                 b = new byte[mappaRam.MAX_NUM_STRUCT_EVENTI];
 
 
-                err_ev = read_d_d(b, (ushort)mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, 0xFF);
+                err_ev = read_d_d(b, (ushort)mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 0xFF);
 
-                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, (int)16, 0xFF);
-                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, (int)8, 0xFF);
+                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, 16, 0xFF);
+                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, 8, 0xFF);
 
 
                 if (err_ev == 0 && err_o_on == 0 && err_o_off == 0)
@@ -655,24 +655,24 @@ namespace Centrale7
                                                                         + (UInt16)((UInt16)b[(x * general.MAX_NUM_DATI_EVENTI + 2) + 1] << 8));
                             _ram.evento4[x].ev_opt.opzioni = (UInt16)((UInt16)(b[x * general.MAX_NUM_DATI_EVENTI + 4])
                                                                         + (UInt16)((UInt16)b[(x * general.MAX_NUM_DATI_EVENTI) + 5] << 8));
-                            _ram.evento4[x].ev_data.data = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 6]);
+                            _ram.evento4[x].ev_data.data = b[(x * general.MAX_NUM_DATI_EVENTI) + 6];
 
-                            _ram.evento4[x].mess_tipo = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 7]);
-                            _ram.evento4[x].mess_a = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 8]);
-                            _ram.evento4[x].mess_b = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 9]);
+                            _ram.evento4[x].mess_tipo = b[(x * general.MAX_NUM_DATI_EVENTI) + 7];
+                            _ram.evento4[x].mess_a = b[(x * general.MAX_NUM_DATI_EVENTI) + 8];
+                            _ram.evento4[x].mess_b = b[(x * general.MAX_NUM_DATI_EVENTI) + 9];
 
-                            _ram.evento4[x].uscita_on = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 10]);
-                            _ram.evento4[x].uscita_off = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 11]);
+                            _ram.evento4[x].uscita_on = b[(x * general.MAX_NUM_DATI_EVENTI) + 10];
+                            _ram.evento4[x].uscita_off = b[(x * general.MAX_NUM_DATI_EVENTI) + 11];
 
-                            _ram.evento4[x].event_code_att = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 12]);
-                            _ram.evento4[x].event_code_rip = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 13]);
+                            _ram.evento4[x].event_code_att = b[(x * general.MAX_NUM_DATI_EVENTI) + 12];
+                            _ram.evento4[x].event_code_rip = b[(x * general.MAX_NUM_DATI_EVENTI) + 13];
 
                             _ram.evento4[x].output_added_on = (UInt16)((UInt16)(b[(x * general.MAX_NUM_DATI_EVENTI) + 14])
                                                                         + (UInt16)((UInt16)b[(x * general.MAX_NUM_DATI_EVENTI) + 15] << 8));
-                            _ram.evento4[x].output_added_off = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 16]);
+                            _ram.evento4[x].output_added_off = b[(x * general.MAX_NUM_DATI_EVENTI) + 16];
 
-                            _ram.evento4[x].scelta_sia = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 17]);
-                            _ram.evento4[x].ev_sms.index = (byte)(b[(x * general.MAX_NUM_DATI_EVENTI) + 18]);
+                            _ram.evento4[x].scelta_sia = b[(x * general.MAX_NUM_DATI_EVENTI) + 17];
+                            _ram.evento4[x].ev_sms.index = b[(x * general.MAX_NUM_DATI_EVENTI) + 18];
                         }
                     }
                 }
@@ -687,8 +687,8 @@ namespace Centrale7
                 // skips.
                 err_ev = read_d_d(b, (int)general.MAX_NUM_DATI_EVENTI, mappaRam.eep_eventi + quale * (int)general.MAX_NUM_DATI_EVENTI, (int)general.MAX_NUM_DATI_EVENTI, 0xFF);
 
-                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, (int)16, 0xFF);
-                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, (int)8, 0xFF);
+                err_o_on = read_d_d(o_on, (ushort)16, mappaRam.eep_out_add_on, 16, 0xFF);
+                err_o_off = read_d_d(o_off, (ushort)8, mappaRam.eep_out_add_off, 8, 0xFF);
 
                 if (err_ev == 0 && err_o_on == 0 && err_o_off == 0)
                 {
@@ -705,24 +705,24 @@ namespace Centrale7
                     _ram.evento4[quale].ev_opt.opzioni = (UInt16)((UInt16)(b[4])
                                                                     + (UInt16)((UInt16)b[5] << 8));
 
-                    _ram.evento4[quale].ev_data.data = (byte)(b[6]);
+                    _ram.evento4[quale].ev_data.data = b[6];
 
-                    _ram.evento4[quale].mess_tipo = (byte)(b[7]);
-                    _ram.evento4[quale].mess_a = (byte)(b[8]);
-                    _ram.evento4[quale].mess_b = (byte)(b[9]);
+                    _ram.evento4[quale].mess_tipo = b[7];
+                    _ram.evento4[quale].mess_a = b[8];
+                    _ram.evento4[quale].mess_b = b[9];
 
-                    _ram.evento4[quale].uscita_on = (byte)(b[10]);
-                    _ram.evento4[quale].uscita_off = (byte)(b[11]);
+                    _ram.evento4[quale].uscita_on = b[10];
+                    _ram.evento4[quale].uscita_off = b[11];
 
-                    _ram.evento4[quale].event_code_att = (byte)(b[12]);
-                    _ram.evento4[quale].event_code_rip = (byte)(b[13]);
+                    _ram.evento4[quale].event_code_att = b[12];
+                    _ram.evento4[quale].event_code_rip = b[13];
 
                     _ram.evento4[quale].output_added_on = (UInt16)((UInt16)(b[14])
                                                                       + (UInt16)((UInt16)b[15] << 8));
-                    _ram.evento4[quale].output_added_off = (byte)(b[16]);
+                    _ram.evento4[quale].output_added_off = b[16];
 
-                    _ram.evento4[quale].scelta_sia = (byte)b[17];
-                    _ram.evento4[quale].ev_sms.index = (byte)b[18];
+                    _ram.evento4[quale].scelta_sia = b[17];
+                    _ram.evento4[quale].ev_sms.index = b[18];
                 }
                 else
                     return false;
@@ -796,20 +796,20 @@ namespace Centrale7
                     b[x * general.MAX_NUM_DATI_EVENTI     + 2] = (byte)(_ram.eventi[x].numtelOff_loggable & 0xFF);
                     b[x * general.MAX_NUM_DATI_EVENTI     + 3] = (byte)((_ram.eventi[x].numtelOff_loggable & 0xFF00)     >> 8);
                     b[x * general.MAX_NUM_DATI_EVENTI     + 4] = _ram.eventi[x].mess_att_rip_auto;
-                    b[x * general.MAX_NUM_DATI_EVENTI     + 5] = (byte)_ram.eventi[x].messaggio_tipo;
-                    b[x * general.MAX_NUM_DATI_EVENTI     + 6] = (byte)_ram.eventi[x].messaggio_a;
-                    b[x * general.MAX_NUM_DATI_EVENTI     + 7] = (byte)_ram.eventi[x].messaggio_b;
-                    b[x * general.MAX_NUM_DATI_EVENTI     + 8] = (byte)_ram.eventi[x].uscita_on;
-                    b[x * general.MAX_NUM_DATI_EVENTI     + 9] = (byte)_ram.eventi[x].uscita_off;
+                    b[x * general.MAX_NUM_DATI_EVENTI     + 5] = _ram.eventi[x].messaggio_tipo;
+                    b[x * general.MAX_NUM_DATI_EVENTI     + 6] = _ram.eventi[x].messaggio_a;
+                    b[x * general.MAX_NUM_DATI_EVENTI     + 7] = _ram.eventi[x].messaggio_b;
+                    b[x * general.MAX_NUM_DATI_EVENTI     + 8] = _ram.eventi[x].uscita_on;
+                    b[x * general.MAX_NUM_DATI_EVENTI     + 9] = _ram.eventi[x].uscita_off;
 
-                    b[x * general.MAX_NUM_DATI_EVENTI + 10] = (byte)_ram.eventi[x].event_code_att;
-                    b[x * general.MAX_NUM_DATI_EVENTI + 11] = (byte)_ram.eventi[x].event_code_rip;
+                    b[x * general.MAX_NUM_DATI_EVENTI + 10] = _ram.eventi[x].event_code_att;
+                    b[x * general.MAX_NUM_DATI_EVENTI + 11] = _ram.eventi[x].event_code_rip;
                 }
 
 
 
                 // Returns true only when write_d_d reports 0.
-                err = write_d_d(b, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, (int)mappaRam.MAX_NUM_STRUCT_EVENTI, 0xFF);
+                err = write_d_d(b, mappaRam.MAX_NUM_STRUCT_EVENTI, mappaRam.eep_eventi, mappaRam.MAX_NUM_STRUCT_EVENTI, 0xFF);
 
                 if (err == 0)
                     return true;
@@ -827,14 +827,14 @@ namespace Centrale7
                 b[2] = (byte)(_ram.eventi[quale].numtelOff_loggable & 0xFF);
                 b[3] = (byte)((_ram.eventi[quale].numtelOff_loggable & 0xFF00) >> 8);
                 b[4] = _ram.eventi[quale].mess_att_rip_auto;
-                b[5] = (byte)_ram.eventi[quale].messaggio_tipo;
-                b[6] = (byte)_ram.eventi[quale].messaggio_a;
-                b[7] = (byte)_ram.eventi[quale].messaggio_b;
-                b[8] = (byte)_ram.eventi[quale].uscita_on;
-                b[9] = (byte)_ram.eventi[quale].uscita_off;
+                b[5] = _ram.eventi[quale].messaggio_tipo;
+                b[6] = _ram.eventi[quale].messaggio_a;
+                b[7] = _ram.eventi[quale].messaggio_b;
+                b[8] = _ram.eventi[quale].uscita_on;
+                b[9] = _ram.eventi[quale].uscita_off;
 
-                b[10] = (byte)_ram.eventi[quale].event_code_att;
-                b[11] = (byte)_ram.eventi[quale].event_code_rip;
+                b[10] = _ram.eventi[quale].event_code_att;
+                b[11] = _ram.eventi[quale].event_code_rip;
 
 
 

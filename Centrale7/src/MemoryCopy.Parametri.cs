@@ -115,11 +115,11 @@ namespace Centrale7
 
                         if (iRis10 == 0)
                         {
-                            _ram.Centrale.VolumeINTelefono = (byte)vol_in_tel[0];
+                            _ram.Centrale.VolumeINTelefono = vol_in_tel[0];
                         }
                         if (iRis18 == 0)
                         {
-                            _ram.Centrale.t_superv_viaradio = (byte)supwls[0];
+                            _ram.Centrale.t_superv_viaradio = supwls[0];
                         }
                         break;
                     }
@@ -130,11 +130,11 @@ namespace Centrale7
 
                         if (iRis10 == 0)
                         {
-                            _ram.Centrale.VolumeINTelefono = (byte)vol_in_tel[0];
+                            _ram.Centrale.VolumeINTelefono = vol_in_tel[0];
                         }
                         if (iRis18 == 0)
                         {
-                            _ram.Centrale.t_superv_viaradio = (byte)supwls[0];
+                            _ram.Centrale.t_superv_viaradio = supwls[0];
                         }
                         break;
                     }

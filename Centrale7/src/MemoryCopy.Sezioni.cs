@@ -926,13 +926,13 @@ namespace Centrale7
                     // branch below uses the same layout, so change both together.
                     dati[i * general.MAX_NUM_DATI_PROXI] = (byte)(_ram.proxi[i].aree & 0x00ff);
                     dati[i * general.MAX_NUM_DATI_PROXI + 1] = (byte)((_ram.proxi[i].aree & 0xff00) >> 8);
-                    dati[i * general.MAX_NUM_DATI_PROXI + 2] = (byte)_ram.proxi[i].mod_ins_rosso.tipo;
+                    dati[i * general.MAX_NUM_DATI_PROXI + 2] = _ram.proxi[i].mod_ins_rosso.tipo;
                     dati[i * general.MAX_NUM_DATI_PROXI + 3] = _ram.proxi[i].mod_ins_rosso.parametro;
-                    dati[i * general.MAX_NUM_DATI_PROXI + 4] = (byte)_ram.proxi[i].mod_ins_giallo.tipo;
+                    dati[i * general.MAX_NUM_DATI_PROXI + 4] = _ram.proxi[i].mod_ins_giallo.tipo;
                     dati[i * general.MAX_NUM_DATI_PROXI + 5] = _ram.proxi[i].mod_ins_giallo.parametro;
-                    dati[i * general.MAX_NUM_DATI_PROXI + 6] = (byte)_ram.proxi[i].mod_ins_verde.tipo;
+                    dati[i * general.MAX_NUM_DATI_PROXI + 6] = _ram.proxi[i].mod_ins_verde.tipo;
                     dati[i * general.MAX_NUM_DATI_PROXI + 7] = _ram.proxi[i].mod_ins_verde.parametro;
-                    dati[i * general.MAX_NUM_DATI_PROXI + 8] = (byte)_ram.proxi[i].mod_ins_blu.tipo;
+                    dati[i * general.MAX_NUM_DATI_PROXI + 8] = _ram.proxi[i].mod_ins_blu.tipo;
                     dati[i * general.MAX_NUM_DATI_PROXI + 9] = _ram.proxi[i].mod_ins_blu.parametro;
                 }
 
@@ -957,13 +957,13 @@ namespace Centrale7
 
                 dati[0] = (byte)(_ram.proxi[quale].aree & 0x00ff); //byte meno sign. aree
                 dati[1] = (byte)((_ram.proxi[quale].aree & 0xff00) >> 8); // byte piu' sign. aree
-                dati[2] = (byte)_ram.proxi[quale].mod_ins_rosso.tipo;
+                dati[2] = _ram.proxi[quale].mod_ins_rosso.tipo;
                 dati[3] = _ram.proxi[quale].mod_ins_rosso.parametro;
-                dati[4] = (byte)_ram.proxi[quale].mod_ins_giallo.tipo;
+                dati[4] = _ram.proxi[quale].mod_ins_giallo.tipo;
                 dati[5] = _ram.proxi[quale].mod_ins_giallo.parametro;
-                dati[6] = (byte)_ram.proxi[quale].mod_ins_verde.tipo;
+                dati[6] = _ram.proxi[quale].mod_ins_verde.tipo;
                 dati[7] = _ram.proxi[quale].mod_ins_verde.parametro;
-                dati[8] = (byte)_ram.proxi[quale].mod_ins_blu.tipo;
+                dati[8] = _ram.proxi[quale].mod_ins_blu.tipo;
                 dati[9] = _ram.proxi[quale].mod_ins_blu.parametro;
 
                 // The record's address is the area base plus quale * record size. For example,

@@ -117,20 +117,20 @@ namespace Centrale7
             // returned 0. After a failure the later blocks are skipped and their error stays 0xff,
             // so the method returns false. Blocks already written before the failure stay in
             // EEPROM.
-            errore_1 = write_d_d((byte[])VetTerminaliFisici, general.MAX_NUM_TERMINALI_FISICI, mappaRam.eep_prg_term_cent, general.MAX_NUM_TERMINALI_FISICI, 0xff);
+            errore_1 = write_d_d(VetTerminaliFisici, general.MAX_NUM_TERMINALI_FISICI, mappaRam.eep_prg_term_cent, general.MAX_NUM_TERMINALI_FISICI, 0xff);
             if (errore_1 == 0)
-                errore_2 = write_d_d((byte[])VetTerminaliLogici, general.MAX_NUM_TERMINALI_LOGICI * general.MAX_NUM_DATI_TERMINALI, mappaRam.eep_prg_terminals, general.MAX_NUM_TERMINALI_LOGICI * general.MAX_NUM_DATI_TERMINALI, 0xff);
+                errore_2 = write_d_d(VetTerminaliLogici, general.MAX_NUM_TERMINALI_LOGICI * general.MAX_NUM_DATI_TERMINALI, mappaRam.eep_prg_terminals, general.MAX_NUM_TERMINALI_LOGICI * general.MAX_NUM_DATI_TERMINALI, 0xff);
             // Descriptions of logical terminals go to AddressZONE, not to a mappaRam address.
             if ((errore_1 == 0) & (errore_2 == 0))
-                errore_3 = write_d_d((byte[])VetLettoriLogici, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, AddressZONE, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 0xff);
+                errore_3 = write_d_d(VetLettoriLogici, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, AddressZONE, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 0xff);
             if ((errore_1 == 0) & (errore_2 == 0) & (errore_3 == 0))
-                errore_4 = write_d_d((byte[])VetConfigurazioneZone, general.MAX_NUM_TERMINALI_LOGICI * 2 * general.MAX_NUM_DATI_ZONE, mappaRam.eep_prg_zones, general.MAX_NUM_TERMINALI_LOGICI * 2 * general.MAX_NUM_DATI_ZONE, 0xff);
+                errore_4 = write_d_d(VetConfigurazioneZone, general.MAX_NUM_TERMINALI_LOGICI * 2 * general.MAX_NUM_DATI_ZONE, mappaRam.eep_prg_zones, general.MAX_NUM_TERMINALI_LOGICI * 2 * general.MAX_NUM_DATI_ZONE, 0xff);
             if ((errore_1 == 0) & (errore_2 == 0) & (errore_3 == 0) & (errore_4 == 0))
-                errore_5 = write_d_d((byte[])VetUsciteFisse, general.MAX_NUM_USCITE_FISSE * 2, mappaRam.eep_prg_term_onboard, general.MAX_NUM_USCITE_FISSE * 2, 0xff);
+                errore_5 = write_d_d(VetUsciteFisse, general.MAX_NUM_USCITE_FISSE * 2, mappaRam.eep_prg_term_onboard, general.MAX_NUM_USCITE_FISSE * 2, 0xff);
             // Relay descriptions go to AddressRELE, which is kept outside mappaRam like
             // AddressZONE.
             if ((errore_1 == 0) & (errore_2 == 0) & (errore_3 == 0) & (errore_4 == 0) & (errore_5 == 0))
-                errore_6 = write_d_d((byte[])VetDescrizioniRELE, general.MAX_NUM_USCITE_FISSE * 16, AddressRELE, general.MAX_NUM_USCITE_FISSE * 16, 0xff);
+                errore_6 = write_d_d(VetDescrizioniRELE, general.MAX_NUM_USCITE_FISSE * 16, AddressRELE, general.MAX_NUM_USCITE_FISSE * 16, 0xff);
             if ((errore_1 == 0) & (errore_2 == 0) & (errore_3 == 0) & (errore_4 == 0) & (errore_5 == 0) & (errore_6 == 0))
                 return true;
             else
@@ -237,21 +237,21 @@ namespace Centrale7
                 VettoreNumeri[2 * generale] = (byte)_ram.VettoreContactIDTerminaliFisici[generale];
             }
 
-            errore_1 = write_d_d((byte[])VetTerminaliFisici, general.MAX_NUM_TERMINALI_FISICI, mappaRam.eep_prg_term_cent, general.MAX_NUM_TERMINALI_FISICI, 0xff);
+            errore_1 = write_d_d(VetTerminaliFisici, general.MAX_NUM_TERMINALI_FISICI, mappaRam.eep_prg_term_cent, general.MAX_NUM_TERMINALI_FISICI, 0xff);
             if (errore_1 == 0)
-                errore_2 = write_d_d((byte[])VetTerminaliLogici, general.MAX_NUM_TERMINALI_LOGICI * general.MAX_NUM_DATI_TERMINALI, mappaRam.eep_prg_terminals, general.MAX_NUM_TERMINALI_LOGICI * general.MAX_NUM_DATI_TERMINALI, 0xff);
+                errore_2 = write_d_d(VetTerminaliLogici, general.MAX_NUM_TERMINALI_LOGICI * general.MAX_NUM_DATI_TERMINALI, mappaRam.eep_prg_terminals, general.MAX_NUM_TERMINALI_LOGICI * general.MAX_NUM_DATI_TERMINALI, 0xff);
             if ((errore_1 == 0) & (errore_2 == 0))
-                errore_3 = write_d_d((byte[])VetLettoriLogici, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, AddressZONE, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 0xff);
+                errore_3 = write_d_d(VetLettoriLogici, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, AddressZONE, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 0xff);
             if ((errore_1 == 0) & (errore_2 == 0) & (errore_3 == 0))
-                errore_4 = write_d_d((byte[])VetConfigurazioneZone, general.MAX_NUM_TERMINALI_LOGICI * 2 * general.MAX_NUM_DATI_ZONE, mappaRam.eep_prg_zones, general.MAX_NUM_TERMINALI_LOGICI * 2 * general.MAX_NUM_DATI_ZONE, 0xff);
+                errore_4 = write_d_d(VetConfigurazioneZone, general.MAX_NUM_TERMINALI_LOGICI * 2 * general.MAX_NUM_DATI_ZONE, mappaRam.eep_prg_zones, general.MAX_NUM_TERMINALI_LOGICI * 2 * general.MAX_NUM_DATI_ZONE, 0xff);
             if ((errore_1 == 0) & (errore_2 == 0) & (errore_3 == 0) & (errore_4 == 0))
-                errore_5 = write_d_d((byte[])VetUsciteFisse, general.MAX_NUM_USCITE_FISSE * 2, mappaRam.eep_prg_term_onboard, general.MAX_NUM_USCITE_FISSE * 2, 0xff);
+                errore_5 = write_d_d(VetUsciteFisse, general.MAX_NUM_USCITE_FISSE * 2, mappaRam.eep_prg_term_onboard, general.MAX_NUM_USCITE_FISSE * 2, 0xff);
             if ((errore_1 == 0) & (errore_2 == 0) & (errore_3 == 0) & (errore_4 == 0) & (errore_5 == 0))
-                errore_6 = write_d_d((byte[])VetDescrizioniRELE, general.MAX_NUM_USCITE_FISSE * 16, AddressRELE, general.MAX_NUM_USCITE_FISSE * 16, 0xff);
+                errore_6 = write_d_d(VetDescrizioniRELE, general.MAX_NUM_USCITE_FISSE * 16, AddressRELE, general.MAX_NUM_USCITE_FISSE * 16, 0xff);
             // The Contact ID numbers are the last block and exist only in the 5.0 layout;
             // ScriviTerminali30 never writes them.
             if ((errore_1 == 0) & (errore_2 == 0) & (errore_3 == 0) & (errore_4 == 0) & (errore_5 == 0) & (errore_6 == 0))
-                errore_7 = write_d_d((byte[])VettoreNumeri, general.MAX_NUM_TERMINALI_FISICI * 4, mappaRam.eep_cid_numbers, general.MAX_NUM_TERMINALI_FISICI * 4, 0xff);
+                errore_7 = write_d_d(VettoreNumeri, general.MAX_NUM_TERMINALI_FISICI * 4, mappaRam.eep_cid_numbers, general.MAX_NUM_TERMINALI_FISICI * 4, 0xff);
             if ((errore_1 == 0) & (errore_2 == 0) & (errore_3 == 0) & (errore_4 == 0) & (errore_5 == 0) & (errore_6 == 0) & (errore_7 == 0))
                 return true;
             else
@@ -311,7 +311,7 @@ namespace Centrale7
             if (quale == 0xFFFF)
             {
                 VetIcone = new byte[mappaRam.MAX_NUM_STRUCT_ICONA];
-                errore = read_d_d((byte[])VetIcone, mappaRam.MAX_NUM_STRUCT_ICONA, mappaRam.eep_icon_16x20, mappaRam.MAX_NUM_STRUCT_ICONA, 0xff);
+                errore = read_d_d(VetIcone, mappaRam.MAX_NUM_STRUCT_ICONA, mappaRam.eep_icon_16x20, mappaRam.MAX_NUM_STRUCT_ICONA, 0xff);
                 if (errore == 0)
                 {
                     x = 0;
@@ -330,7 +330,7 @@ namespace Centrale7
                 VetIcone = new byte[general.MAX_NUM_DATI_ICONA];
                 // A single icon starts at eep_icon_16x20 + quale × MAX_NUM_DATI_ICONA. For example
                 // icon 3 starts three records past the base.
-                errore = read_d_d((byte[])VetIcone, general.MAX_NUM_DATI_ICONA, mappaRam.eep_icon_16x20 + general.MAX_NUM_DATI_ICONA * quale, general.MAX_NUM_DATI_ICONA, 0xff);
+                errore = read_d_d(VetIcone, general.MAX_NUM_DATI_ICONA, mappaRam.eep_icon_16x20 + general.MAX_NUM_DATI_ICONA * quale, general.MAX_NUM_DATI_ICONA, 0xff);
                 if (errore == 0)
                 {
                     y = 0;
@@ -366,7 +366,7 @@ namespace Centrale7
                     for (; y < general.MAX_NUM_DATI_ICONA; y++)
                         VetIcone[x * general.MAX_NUM_DATI_ICONA + y] = _ram.Icona[x].DatiIco.dati[y];
                 }
-                errore = write_d_d((byte[])VetIcone, mappaRam.MAX_NUM_STRUCT_ICONA, mappaRam.eep_icon_16x20, mappaRam.MAX_NUM_STRUCT_ICONA, 0xff);
+                errore = write_d_d(VetIcone, mappaRam.MAX_NUM_STRUCT_ICONA, mappaRam.eep_icon_16x20, mappaRam.MAX_NUM_STRUCT_ICONA, 0xff);
                 if (errore == 0)
                     return true;
                 else
@@ -378,7 +378,7 @@ namespace Centrale7
                 y = 0;
                 for (; y < general.MAX_NUM_DATI_ICONA; y++)
                     VetIcone[y] = _ram.Icona[quale].DatiIco.dati[y];
-                errore = write_d_d((byte[])VetIcone, general.MAX_NUM_DATI_ICONA, mappaRam.eep_icon_16x20 + general.MAX_NUM_DATI_ICONA * quale, general.MAX_NUM_DATI_ICONA, 0xff);
+                errore = write_d_d(VetIcone, general.MAX_NUM_DATI_ICONA, mappaRam.eep_icon_16x20 + general.MAX_NUM_DATI_ICONA * quale, general.MAX_NUM_DATI_ICONA, 0xff);
                 if (errore == 0)
                     return true;
                 else
@@ -395,7 +395,7 @@ namespace Centrale7
             byte errore = 0xff;
             byte[] VetTastPresenti = new byte[mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI];
 
-            errore = read_d_d((byte[])VetTastPresenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, mappaRam.eep_tast_presenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, 0xff);
+            errore = read_d_d(VetTastPresenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, mappaRam.eep_tast_presenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, 0xff);
             if (errore == 0)
             {
                 // The keypad presence mask is two bytes, low byte first. For example bytes 0x03,
@@ -422,7 +422,7 @@ namespace Centrale7
 
                 VetTastPresenti[0] = (byte)(_ram.DevPresenti.Tastiere & 0x00FF);
                 VetTastPresenti[1] = (byte)((_ram.DevPresenti.Tastiere & 0xFF00) >> 8);
-                errore = write_d_d((byte[])VetTastPresenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, mappaRam.eep_tast_presenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, 0xff);
+                errore = write_d_d(VetTastPresenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, mappaRam.eep_tast_presenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, 0xff);
                 if (errore == 0)
                     return true;
                 else
@@ -432,7 +432,7 @@ namespace Centrale7
             {
                 VetTastPresenti = new byte[mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI];
 
-                errore = read_d_d((byte[])VetTastPresenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, mappaRam.eep_tast_presenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, 0xff);
+                errore = read_d_d(VetTastPresenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, mappaRam.eep_tast_presenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, 0xff);
                 UInt16 tastiere = 0x00;
                 if (errore == 0)
                 {
@@ -444,7 +444,7 @@ namespace Centrale7
                 tastiere = myLib.general.SetBit16(tastiere, (byte)(quale), true);
                 VetTastPresenti[0] = (byte)(tastiere & 0x00FF);
                 VetTastPresenti[1] = (byte)((tastiere & 0xFF00) >> 8);
-                errore = write_d_d((byte[])VetTastPresenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, mappaRam.eep_tast_presenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, 0xff);
+                errore = write_d_d(VetTastPresenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, mappaRam.eep_tast_presenti, mappaRam.MAX_NUM_STRUCT_TASTIERE_PRESENTI, 0xff);
                 if (errore == 0)
                     return true;
                 else
@@ -469,7 +469,7 @@ namespace Centrale7
             if (quale == 0xFFFF)
             {
                 VetTast = new byte[mappaRam.MAX_NUM_STRUCT_TASTIERE];
-                errore = read_d_d((byte[])VetTast, mappaRam.MAX_NUM_STRUCT_TASTIERE, mappaRam.eep_prg_tastiere, mappaRam.MAX_NUM_STRUCT_TASTIERE, 0xff);
+                errore = read_d_d(VetTast, mappaRam.MAX_NUM_STRUCT_TASTIERE, mappaRam.eep_prg_tastiere, mappaRam.MAX_NUM_STRUCT_TASTIERE, 0xff);
                 if (errore == 0)
                 {
                     cnt = 0;
@@ -502,7 +502,7 @@ namespace Centrale7
                 VetTast = new byte[general.MAX_NUM_DATI_TASTIERE];
                 // A single keypad record starts at eep_prg_tastiere + quale ×
                 // MAX_NUM_DATI_TASTIERE.
-                errore = read_d_d((byte[])VetTast, general.MAX_NUM_DATI_TASTIERE, mappaRam.eep_prg_tastiere + general.MAX_NUM_DATI_TASTIERE * quale, general.MAX_NUM_DATI_TASTIERE, 0xff);
+                errore = read_d_d(VetTast, general.MAX_NUM_DATI_TASTIERE, mappaRam.eep_prg_tastiere + general.MAX_NUM_DATI_TASTIERE * quale, general.MAX_NUM_DATI_TASTIERE, 0xff);
                 cnt = 0;
                 if (errore == 0)
                 {
@@ -567,7 +567,7 @@ namespace Centrale7
                     }
                     VetTast[x * general.MAX_NUM_DATI_TASTIERE + cnt] = _ram.tastiere[x].flags;
                 }
-                errore = write_d_d((byte[])VetTast, mappaRam.MAX_NUM_STRUCT_TASTIERE, mappaRam.eep_prg_tastiere, mappaRam.MAX_NUM_STRUCT_TASTIERE, 0xff);
+                errore = write_d_d(VetTast, mappaRam.MAX_NUM_STRUCT_TASTIERE, mappaRam.eep_prg_tastiere, mappaRam.MAX_NUM_STRUCT_TASTIERE, 0xff);
                 if (errore == 0)
                     return true;
                 else
@@ -593,7 +593,7 @@ namespace Centrale7
                     cnt++;
                 }
                 VetTast[cnt] = _ram.tastiere[quale].flags;
-                errore = write_d_d((byte[])VetTast, general.MAX_NUM_DATI_TASTIERE, mappaRam.eep_prg_tastiere + general.MAX_NUM_DATI_TASTIERE * quale, general.MAX_NUM_DATI_TASTIERE, 0xff);
+                errore = write_d_d(VetTast, general.MAX_NUM_DATI_TASTIERE, mappaRam.eep_prg_tastiere + general.MAX_NUM_DATI_TASTIERE * quale, general.MAX_NUM_DATI_TASTIERE, 0xff);
                 if (errore == 0)
                     return true;
                 else
@@ -615,10 +615,10 @@ namespace Centrale7
             // The buffers are fixed at 8 bytes so BitConverter.ToUInt64 can be used. The read
             // length MAX_NUM_STRUCT_PROXI_PRESENTI must not exceed 8. Bytes past it remain zero,
             // so they add nothing to the mask.
-            byte[] VetProxiPresenti = new byte[(int)8];
-            byte[] appoggio = new byte[(int)8];
+            byte[] VetProxiPresenti = new byte[8];
+            byte[] appoggio = new byte[8];
 
-            errore = read_d_d((byte[])VetProxiPresenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, mappaRam.eep_lett_presenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, 0xff);
+            errore = read_d_d(VetProxiPresenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, mappaRam.eep_lett_presenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, 0xff);
             if (errore == 0)
             {
                 for (byte i = 0; i < mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI; i++)
@@ -646,14 +646,14 @@ namespace Centrale7
             if (quale == 0xFFFF)
             {
                 VetProxiPresenti = new byte[mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI];
-                appoggio = new byte[(int)8];
+                appoggio = new byte[8];
                 // GetBytes returns a new 8-byte array, low byte first. Only the first
                 // MAX_NUM_STRUCT_PROXI_PRESENTI bytes are written.
                 appoggio = System.BitConverter.GetBytes(_ram.DevPresenti.Proxi);
                 x = 0;
                 for (; x < mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI; x++)
                     VetProxiPresenti[x] = appoggio[x];
-                errore = write_d_d((byte[])VetProxiPresenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, mappaRam.eep_lett_presenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, 0xff);
+                errore = write_d_d(VetProxiPresenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, mappaRam.eep_lett_presenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, 0xff);
                 if (errore == 0)
                     return true;
                 else
@@ -662,8 +662,8 @@ namespace Centrale7
             else
             {
                 VetProxiPresenti = new byte[mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI];
-                appoggio = new byte[(int)8];
-                errore = read_d_d((byte[])VetProxiPresenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, mappaRam.eep_lett_presenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, 0xff);
+                appoggio = new byte[8];
+                errore = read_d_d(VetProxiPresenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, mappaRam.eep_lett_presenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, 0xff);
                 UInt64 proxi = 0;
                 if (errore == 0)
                 {
@@ -684,7 +684,7 @@ namespace Centrale7
                 x = 0;
                 for (; x < mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI; x++)
                     VetProxiPresenti[x] = appoggio[x];
-                errore = write_d_d((byte[])VetProxiPresenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, mappaRam.eep_lett_presenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, 0xff);
+                errore = write_d_d(VetProxiPresenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, mappaRam.eep_lett_presenti, mappaRam.MAX_NUM_STRUCT_PROXI_PRESENTI, 0xff);
                 if (errore == 0)
                     return true;
                 else
@@ -708,7 +708,7 @@ namespace Centrale7
             if (quale == 0xFFFF)
             {
                 VetProxi = new byte[mappaRam.MAX_NUM_STRUCT_PROXI];
-                errore = read_d_d((byte[])VetProxi, mappaRam.MAX_NUM_STRUCT_PROXI, mappaRam.eep_prg_proxi, mappaRam.MAX_NUM_STRUCT_PROXI, 0xff);
+                errore = read_d_d(VetProxi, mappaRam.MAX_NUM_STRUCT_PROXI, mappaRam.eep_prg_proxi, mappaRam.MAX_NUM_STRUCT_PROXI, 0xff);
                 if (errore == 0)
                 {
                     for (p = 0; p < general.MAX_NUM_PROXI; p++)
@@ -734,7 +734,7 @@ namespace Centrale7
             {
                 VetProxi = new byte[general.MAX_NUM_DATI_PROXI];
                 // A single reader record starts at eep_prg_proxi + quale × MAX_NUM_DATI_PROXI.
-                errore = read_d_d((byte[])VetProxi, general.MAX_NUM_DATI_PROXI, mappaRam.eep_prg_proxi + general.MAX_NUM_DATI_PROXI * quale, general.MAX_NUM_DATI_PROXI, 0xff);
+                errore = read_d_d(VetProxi, general.MAX_NUM_DATI_PROXI, mappaRam.eep_prg_proxi + general.MAX_NUM_DATI_PROXI * quale, general.MAX_NUM_DATI_PROXI, 0xff);
                 if (errore == 0)
                 {
                     _ram.proxi[quale].aree = (UInt16)(((UInt16)VetProxi[0]) + (((UInt16)VetProxi[1]) << 8));

@@ -13,7 +13,7 @@ namespace Centrale7
             {
                 // Labels are 1-based, so index 0 gets the looked-up text followed by " 1" and
                 // index 3 gets it followed by " 4".
-                descr.aree[i].descrizione = myLib.StringheFunct.CercaStringa(0x232a, datiglob.StringheGlobali, 0, true) + " " + Convert.ToString((int) (i + 1));
+                descr.aree[i].descrizione = myLib.StringheFunct.CercaStringa(0x232a, datiglob.StringheGlobali, 0, true) + " " + Convert.ToString(i + 1);
                 // Every area timing and option flag starts at zero; only the description gets a
                 // non-zero default.
                 aree[i].tempo_uscita = 0;
@@ -32,7 +32,7 @@ namespace Centrale7
         {
             for (byte i = 0; i < MAX_NUM_ICONE; i = (byte) (i + 1))
             {
-                ico[i].descrizione = myLib.StringheFunct.CercaStringa(0x234d, datiglob.StringheGlobali, 0, true) + " " + Convert.ToString((int) (i + 1));
+                ico[i].descrizione = myLib.StringheFunct.CercaStringa(0x234d, datiglob.StringheGlobali, 0, true) + " " + Convert.ToString(i + 1);
             }
         }
 
@@ -56,7 +56,7 @@ namespace Centrale7
         {
             for (byte i = 0; i < MAX_NUM_TELEFONO; i = (byte) (i + 1))
             {
-                descr.telefono[i].descrizione = myLib.StringheFunct.CercaStringa(0x232c, datiglob.StringheGlobali, 0, true) + " " + Convert.ToString((int) (i + 1));
+                descr.telefono[i].descrizione = myLib.StringheFunct.CercaStringa(0x232c, datiglob.StringheGlobali, 0, true) + " " + Convert.ToString(i + 1);
                 // The number and customer code become empty strings, so no entry is left holding
                 // null.
                 numeritel[i].numero = "";
@@ -141,7 +141,7 @@ namespace Centrale7
         {
             for (byte a = 0; a < MAX_NUM_TIMERS; a = (byte) (a + 1))
             {
-                desc.timers[a].descrizione = myLib.StringheFunct.CercaStringa(0x232b, datiglob.StringheGlobali, 0, true) + " " + Convert.ToString((int) (a + 1));
+                desc.timers[a].descrizione = myLib.StringheFunct.CercaStringa(0x232b, datiglob.StringheGlobali, 0, true) + " " + Convert.ToString(a + 1);
                 for (byte b = 0; b < MAX_NUM_DAYSOFWEEK; b = (byte) (b + 1))
                 {
                     // On and off hour and minute are all 0xff for every weekday.

@@ -256,7 +256,7 @@ namespace Centrale7
                         tempo_fisico += 1;
                     }
                 }
-                else VettoreTerminaliFisici[i] = (byte)i;
+                else VettoreTerminaliFisici[i] = i;
             }
         }
 

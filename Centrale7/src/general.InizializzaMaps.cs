@@ -600,8 +600,7 @@ namespace Centrale7
             // The stream is not disposed because GDI+ needs it to stay open for as long as the
             // Image is in use.
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            System.Drawing.Image returnImage = System.Drawing.Image.FromStream(ms);
-            return returnImage;
+            return System.Drawing.Image.FromStream(ms);
         }
         /// <summary>
         /// REAL_CROSS:

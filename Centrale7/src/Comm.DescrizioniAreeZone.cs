@@ -513,7 +513,7 @@ namespace Centrale7
                 {
                     // MyGetBytes is asked for 0x10 bytes, so each text fills exactly one 16-byte
                     // slot.
-                    temp1 = MyGetBytes(_ram.Descrizioni.aree[j].descrizione, 0x10);
+                    temp1 = MyGetBytes(_ram.Descrizioni.aree[j].descrizione, general.MAX_CARATTERI);
                     for (byte k = 0; k < 16; k++) temp[16 * j + k] = temp1[k];
                     pb1.Value += 1;
                 }
@@ -566,7 +566,7 @@ namespace Centrale7
                 pb1.Minimum = 0;
                 pb1.Maximum = 2;
                 pb1.Value = 0;
-                temp = MyGetBytes(_ram.Descrizioni.aree[quale].descrizione, 0x10);
+                temp = MyGetBytes(_ram.Descrizioni.aree[quale].descrizione, general.MAX_CARATTERI);
                 pb1.Value = 1;
                 byte[] temp1 = new byte[2];
                 e = read_d_d(temp1,
@@ -764,7 +764,7 @@ namespace Centrale7
 
                 for (byte j = 0; j < general.MAX_NUM_TERMINALI; j++)
                 {
-                    byte[] descr = MyGetBytes(_ram.Descrizioni.zone[j].descrizione, 0x10);
+                    byte[] descr = MyGetBytes(_ram.Descrizioni.zone[j].descrizione, general.MAX_CARATTERI);
                     for (byte k = 0; k < 16; k++) temp[16 * j + k] = descr[k];
                     pb1.Value += 1;
                 }

@@ -48,7 +48,7 @@ namespace Centrale7
                 {
                     // MyGetBytes is asked for 16 bytes, and all 16 are copied into the slot at
                     // offset 16 * i. For example, siren 2 fills bytes 32..47.
-                    tempo = MyGetBytes(_ram.Descrizioni.sirene[i].descrizione, 16);
+                    tempo = MyGetBytes(_ram.Descrizioni.sirene[i].descrizione, general.MAX_CARATTERI);
                     for (byte j = 0; j < 16; j++)
                         trasm[(16 * i) + j] = tempo[j];
                     pb1.Value++;
@@ -105,7 +105,7 @@ namespace Centrale7
 
                 // Single-entry write: only the 16 bytes of the chosen siren are sent. Its
                 // neighbours in panel memory are left untouched.
-                trasm = MyGetBytes(_ram.Descrizioni.sirene[quale].descrizione, 16);
+                trasm = MyGetBytes(_ram.Descrizioni.sirene[quale].descrizione, general.MAX_CARATTERI);
                 pb1.Value = 1;
 
                 byte[] k_sw = new byte[2];
@@ -414,7 +414,7 @@ namespace Centrale7
                 {
                     // Every key is padded or cut to exactly 16 bytes so the slots line up with the
                     // panel layout.
-                    tempo = MyGetBytes(_ram.Descrizioni.chiavi[i].descrizione, 16);
+                    tempo = MyGetBytes(_ram.Descrizioni.chiavi[i].descrizione, general.MAX_CARATTERI);
                     for (byte j = 0; j < 16; j++)
                         trasm[(16 * i) + j] = tempo[j];
                     pb1.Value++;
@@ -461,7 +461,7 @@ namespace Centrale7
                 pb1.Value = 0;
 
                 // Only this key's 16 bytes are converted and sent.
-                trasm = MyGetBytes(_ram.Descrizioni.chiavi[quale].descrizione, 16);
+                trasm = MyGetBytes(_ram.Descrizioni.chiavi[quale].descrizione, general.MAX_CARATTERI);
                 pb1.Value = 1;
 
                 byte[] k_sw = new byte[2];
@@ -636,7 +636,7 @@ namespace Centrale7
                 for (byte i = 0; i < general.MAX_NUM_TELEFONO; i++)
                 {
                     // Each entry is fixed at 16 bytes to match its slot.
-                    tempo = MyGetBytes(_ram.Descrizioni.telefono[i].descrizione, 16);
+                    tempo = MyGetBytes(_ram.Descrizioni.telefono[i].descrizione, general.MAX_CARATTERI);
                     for (byte j = 0; j < 16; j++)
                         trasm[(16 * i) + j] = tempo[j];
                     pb1.Value++;
@@ -682,7 +682,7 @@ namespace Centrale7
                 pb1.Value = 0;
 
                 // Only the chosen entry is converted and sent.
-                trasm = MyGetBytes(_ram.Descrizioni.telefono[quale].descrizione, 16);
+                trasm = MyGetBytes(_ram.Descrizioni.telefono[quale].descrizione, general.MAX_CARATTERI);
                 pb1.Value = 1;
 
                 byte[] k_sw = new byte[2];
@@ -848,7 +848,7 @@ namespace Centrale7
                 for (byte i = 0; i < general.MAX_NUM_MODI_INS; i++)
                 {
                     // Each mode description is fixed at 16 bytes.
-                    tempo = MyGetBytes(_ram.Descrizioni.modins[i].descrizione, 16);
+                    tempo = MyGetBytes(_ram.Descrizioni.modins[i].descrizione, general.MAX_CARATTERI);
                     for (byte j = 0; j < 16; j++)
                         trasm[(16 * i) + j] = tempo[j];
                     pb1.Value++;
@@ -894,7 +894,7 @@ namespace Centrale7
                 pb1.Value = 0;
 
                 // Only the chosen mode's 16 bytes are prepared.
-                trasm = MyGetBytes(_ram.Descrizioni.modins[quale].descrizione, 16);
+                trasm = MyGetBytes(_ram.Descrizioni.modins[quale].descrizione, general.MAX_CARATTERI);
                 pb1.Value = 1;
 
                 byte[] k_sw = new byte[2];

@@ -59,7 +59,7 @@ namespace Centrale7
                 {
                     // MyGetBytes is asked for exactly 16 bytes, which matches the 16-byte slot the
                     // copy loop below fills.
-                    app = MyGetBytes(_ram.Descrizioni.codici[Ctr].descrizione, 16);
+                    app = MyGetBytes(_ram.Descrizioni.codici[Ctr].descrizione, general.MAX_CARATTERI);
                     for (ctr_2 = 0; ctr_2 < 16; ctr_2++)
                         vet[16 * Ctr + ctr_2] = app[ctr_2];
                     pb1.Value += 1;
@@ -106,7 +106,7 @@ namespace Centrale7
                 pb1.Minimum = 0;
                 pb1.Maximum = 2;
                 pb1.Value = 0;
-                vet = MyGetBytes(_ram.Descrizioni.codici[quale].descrizione, 16);
+                vet = MyGetBytes(_ram.Descrizioni.codici[quale].descrizione, general.MAX_CARATTERI);
                 pb1.Value = 1;
                 vet1 = new byte[2];
                 ret_value = read_d_d(vet1, 2, mappaRam.k_sw_str_codici, 2, 0, 0, PortaSeriale, 0);
@@ -292,7 +292,7 @@ namespace Centrale7
                 // Counter is a byte, so MAX_NUM_PROXI must stay below 256 or this loop never ends.
                 for (Counter = 0; Counter < general.MAX_NUM_PROXI; Counter++)
                 {
-                    app = MyGetBytes(_ram.Descrizioni.proxi[Counter].descrizione, 16);
+                    app = MyGetBytes(_ram.Descrizioni.proxi[Counter].descrizione, general.MAX_CARATTERI);
                     for (ctr_2 = 0; ctr_2 < 16; ctr_2++)
                         vet[16 * Counter + ctr_2] = app[ctr_2];
                     pb1.Value += 1;
@@ -332,7 +332,7 @@ namespace Centrale7
                 pb1.Minimum = 0;
                 pb1.Maximum = 2;
                 pb1.Value = 0;
-                vet = MyGetBytes(_ram.Descrizioni.proxi[quale].descrizione, 16);
+                vet = MyGetBytes(_ram.Descrizioni.proxi[quale].descrizione, general.MAX_CARATTERI);
                 pb1.Value = 1;
                 vet1 = new byte[2];
                 ret_value = read_d_d(vet1, 2, mappaRam.k_sw_str_proxi, 2, 0, 0, PortaSeriale, 0);
@@ -509,7 +509,7 @@ namespace Centrale7
                 // Counter is a byte, so MAX_NUM_TASTIERE must stay below 256.
                 for (Counter = 0; Counter < general.MAX_NUM_TASTIERE; Counter++)
                 {
-                    app = MyGetBytes(_ram.Descrizioni.tastiere[Counter].descrizione, 16);
+                    app = MyGetBytes(_ram.Descrizioni.tastiere[Counter].descrizione, general.MAX_CARATTERI);
                     for (ctr_2 = 0; ctr_2 < 16; ctr_2++)
                         vet[16 * Counter + ctr_2] = app[ctr_2];
                     pb1.Value += 1;
@@ -551,7 +551,7 @@ namespace Centrale7
                 pb1.Minimum = 0;
                 pb1.Maximum = 2;
                 pb1.Value = 0;
-                vet = MyGetBytes(_ram.Descrizioni.tastiere[quale].descrizione, 16);
+                vet = MyGetBytes(_ram.Descrizioni.tastiere[quale].descrizione, general.MAX_CARATTERI);
                 pb1.Value = 1;
                 vet1 = new byte[2];
                 ret_value = read_d_d(vet1, 2, mappaRam.k_sw_str_tastiere, 2, 0, 0, PortaSeriale, 0);
@@ -724,7 +724,7 @@ namespace Centrale7
                 // ends.
                 for (Counter = 0; Counter < general.MAX_NUM_EXPANDER; Counter++)
                 {
-                    app = MyGetBytes(_ram.Descrizioni.expander[Counter].descrizione, 16);
+                    app = MyGetBytes(_ram.Descrizioni.expander[Counter].descrizione, general.MAX_CARATTERI);
                     for (ctr_2 = 0; ctr_2 < 16; ctr_2++)
                         vet[16 * Counter + ctr_2] = app[ctr_2];
                     pb1.Value += 1;
@@ -764,7 +764,7 @@ namespace Centrale7
                 pb1.Minimum = 0;
                 pb1.Maximum = 2;
                 pb1.Value = 0;
-                vet = MyGetBytes(_ram.Descrizioni.expander[quale].descrizione, 16);
+                vet = MyGetBytes(_ram.Descrizioni.expander[quale].descrizione, general.MAX_CARATTERI);
                 pb1.Value = 1;
                 vet1 = new byte[2];
                 ret_value = read_d_d(vet1, 2, mappaRam.k_sw_str_expander, 2, 0, 0, PortaSeriale, 0);

@@ -49,7 +49,7 @@ namespace Centrale7
                 pb1.Maximum = general.MAX_NUM_TIMERS + 1;
                 pb1.Value = 0;
                 for (byte i = 0; i < general.MAX_NUM_TIMERS; i++) {
-                    Punt_1 = MyGetBytes(_ram.Descrizioni.timers[i].descrizione, 16);
+                    Punt_1 = MyGetBytes(_ram.Descrizioni.timers[i].descrizione, general.MAX_CARATTERI);
                     for (byte ii = 0; ii < 16; ii++)
                         Punt[16 * i + ii] = Punt_1[ii];
                     pb1.Value += 1;
@@ -95,7 +95,7 @@ namespace Centrale7
                 pb1.Value = 0;
 
                 // MyGetBytes is asked for exactly 16 bytes, which fits one slot.
-                Punt = MyGetBytes(_ram.Descrizioni.timers[quale].descrizione, 16);
+                Punt = MyGetBytes(_ram.Descrizioni.timers[quale].descrizione, general.MAX_CARATTERI);
 
                 pb1.Value = 1;
                 byte[] val = new byte[2];
@@ -212,7 +212,7 @@ namespace Centrale7
               
                 pb1.Value = 1;
                 for (byte i = 0; i < 3; i++) {
-                   Punt_1 = MyGetBytes( _ram.Descrizioni.superkeys[i].descrizione,16);
+                   Punt_1 = MyGetBytes( _ram.Descrizioni.superkeys[i].descrizione, general.MAX_CARATTERI);
                    for (byte ii = 0; ii < 16; ii++)
                       Punt[16 * i + ii] = Punt_1[ii];
                     pb1.Value += 1;
@@ -240,7 +240,7 @@ namespace Centrale7
                 pb1.Maximum = 2;
                 pb1.Value = 0;
 
-                Punt = MyGetBytes(_ram.Descrizioni.superkeys[quale].descrizione, 16);
+                Punt = MyGetBytes(_ram.Descrizioni.superkeys[quale].descrizione, general.MAX_CARATTERI);
 
                 pb1.Value = 1;
                 // Only the addressed superkey slot is overwritten. The other slots on the panel
@@ -398,7 +398,7 @@ namespace Centrale7
                 pb1.Value = 0;
                 for (byte i = 0; i < general.MAX_NUM_PROGRAMMABILE; i++)
                 {
-                    Punt_1 = MyGetBytes(_ram.Descrizioni.eventiprogrammabili[i].descrizione, 16);
+                    Punt_1 = MyGetBytes(_ram.Descrizioni.eventiprogrammabili[i].descrizione, general.MAX_CARATTERI);
                     for (byte ii = 0; ii < 16; ii++)
                         Punt[16 * i + ii] = Punt_1[ii];
                     pb1.Value += 1;
@@ -443,7 +443,7 @@ namespace Centrale7
                 pb1.Maximum = 2;
                 pb1.Value = 0;
 
-                Punt = MyGetBytes(_ram.Descrizioni.eventiprogrammabili[quale].descrizione, 16);
+                Punt = MyGetBytes(_ram.Descrizioni.eventiprogrammabili[quale].descrizione, general.MAX_CARATTERI);
 
                 pb1.Value = 1;
                 byte[] val = new byte[2]; 

@@ -20,13 +20,13 @@ namespace Centrale7
 				byte[] tmp = new byte[general.MAX_NUM_PARTIZIONI * 16];
 				for (int i = 0; i < general.MAX_NUM_PARTIZIONI; i++)
 				{
-					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.aree[i].descrizione, 16);
+					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.aree[i].descrizione, general.MAX_CARATTERI);
 					for (byte j = 0; j < 16; j++)
 						tmp[(16 * i) + j] = tmp1[j];
 				}
 				return write_d_d(tmp, tmp.Length, AddressAREE, tmp.Length, 0xff) == 0;
 			}
-			return write_d_d(MyGetBytes(_ram.Descrizioni.aree[quale].descrizione, 16), 16, AddressAREE + (16 * quale), 16, 0xff) == 0;
+			return write_d_d(MyGetBytes(_ram.Descrizioni.aree[quale].descrizione, general.MAX_CARATTERI), 16, AddressAREE + (16 * quale), 16, 0xff) == 0;
 		}
 
 		public bool LeggiDescrizioniAree(ref general.Tag_RAM_Globale _ram, int quale)
@@ -55,13 +55,13 @@ namespace Centrale7
 				byte[] tmp = new byte[general.MAX_NUM_CHIAVI * 16];
 				for (int i = 0; i < general.MAX_NUM_CHIAVI; i++)
 				{
-					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.chiavi[i].descrizione, 16);
+					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.chiavi[i].descrizione, general.MAX_CARATTERI);
 					for (byte j = 0; j < 16; j++)
 						tmp[(16 * i) + j] = tmp1[j];
 				}
 				return write_d_d(tmp, tmp.Length, AddressCHIAVI, tmp.Length, 0xff) == 0;
 			}
-			return write_d_d(MyGetBytes(_ram.Descrizioni.chiavi[quale].descrizione, 16), 16, AddressCHIAVI + (16 * quale), 16, 0xff) == 0;
+			return write_d_d(MyGetBytes(_ram.Descrizioni.chiavi[quale].descrizione, general.MAX_CARATTERI), 16, AddressCHIAVI + (16 * quale), 16, 0xff) == 0;
 		}
 
 		public bool LeggiDescrizioniChiavi(ref general.Tag_RAM_Globale _ram, int quale)
@@ -90,13 +90,13 @@ namespace Centrale7
 				byte[] tmp = new byte[general.MAX_NUM_CODICI * 16];
 				for (int i = 0; i < general.MAX_NUM_CODICI; i++)
 				{
-					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.codici[i].descrizione, 16);
+					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.codici[i].descrizione, general.MAX_CARATTERI);
 					for (byte j = 0; j < 16; j++)
 						tmp[(16 * i) + j] = tmp1[j];
 				}
 				return write_d_d(tmp, tmp.Length, AddressCODICI, tmp.Length, 0xff) == 0;
 			}
-			return write_d_d(MyGetBytes(_ram.Descrizioni.codici[quale].descrizione, 16), 16, AddressCODICI + (16 * quale), 16, 0xff) == 0;
+			return write_d_d(MyGetBytes(_ram.Descrizioni.codici[quale].descrizione, general.MAX_CARATTERI), 16, AddressCODICI + (16 * quale), 16, 0xff) == 0;
 		}
 
 		public bool LeggiDescrizioniCodici(ref general.Tag_RAM_Globale _ram, int quale)
@@ -125,13 +125,13 @@ namespace Centrale7
 				byte[] tmp = new byte[general.MAX_NUM_EXPANDER * 16];
 				for (int i = 0; i < general.MAX_NUM_EXPANDER; i++)
 				{
-					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.expander[i].descrizione, 16);
+					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.expander[i].descrizione, general.MAX_CARATTERI);
 					for (byte j = 0; j < 16; j++)
 						tmp[(16 * i) + j] = tmp1[j];
 				}
 				return write_d_d(tmp, tmp.Length, AddressEXPANDER, tmp.Length, 0xff) == 0;
 			}
-			return write_d_d(MyGetBytes(_ram.Descrizioni.expander[quale].descrizione, 16), 16, AddressEXPANDER + (16 * quale), 16, 0xff) == 0;
+			return write_d_d(MyGetBytes(_ram.Descrizioni.expander[quale].descrizione, general.MAX_CARATTERI), 16, AddressEXPANDER + (16 * quale), 16, 0xff) == 0;
 		}
 
 		public bool LeggiDescrizioniExpander(ref general.Tag_RAM_Globale _ram, int quale)
@@ -160,13 +160,13 @@ namespace Centrale7
 				byte[] tmp = new byte[general.MAX_NUM_MODI_INS * 16];
 				for (int i = 0; i < general.MAX_NUM_MODI_INS; i++)
 				{
-					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.modins[i].descrizione, 16);
+					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.modins[i].descrizione, general.MAX_CARATTERI);
 					for (byte j = 0; j < 16; j++)
 						tmp[(16 * i) + j] = tmp1[j];
 				}
 				return write_d_d(tmp, tmp.Length, AddressMODINS, tmp.Length, 0xff) == 0;
 			}
-			return write_d_d(MyGetBytes(_ram.Descrizioni.modins[quale].descrizione, 16), 16, AddressMODINS + (16 * quale), 16, 0xff) == 0;
+			return write_d_d(MyGetBytes(_ram.Descrizioni.modins[quale].descrizione, general.MAX_CARATTERI), 16, AddressMODINS + (16 * quale), 16, 0xff) == 0;
 		}
 
 		public bool LeggiDescrizioniModins(ref general.Tag_RAM_Globale _ram, int quale)
@@ -195,13 +195,13 @@ namespace Centrale7
 				byte[] tmp = new byte[general.MAX_NUM_TELEFONO * 16];
 				for (int i = 0; i < general.MAX_NUM_TELEFONO; i++)
 				{
-					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.telefono[i].descrizione, 16);
+					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.telefono[i].descrizione, general.MAX_CARATTERI);
 					for (byte j = 0; j < 16; j++)
 						tmp[(16 * i) + j] = tmp1[j];
 				}
 				return write_d_d(tmp, tmp.Length, AddressNUMTEL, tmp.Length, 0xff) == 0;
 			}
-			return write_d_d(MyGetBytes(_ram.Descrizioni.telefono[quale].descrizione, 16), 16, AddressNUMTEL + (16 * quale), 16, 0xff) == 0;
+			return write_d_d(MyGetBytes(_ram.Descrizioni.telefono[quale].descrizione, general.MAX_CARATTERI), 16, AddressNUMTEL + (16 * quale), 16, 0xff) == 0;
 		}
 
 		public bool LeggiDescrizioniNumtel(ref general.Tag_RAM_Globale _ram, int quale)
@@ -230,13 +230,13 @@ namespace Centrale7
 				byte[] tmp = new byte[general.MAX_NUM_PROXI * 16];
 				for (int i = 0; i < general.MAX_NUM_PROXI; i++)
 				{
-					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.proxi[i].descrizione, 16);
+					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.proxi[i].descrizione, general.MAX_CARATTERI);
 					for (byte j = 0; j < 16; j++)
 						tmp[(16 * i) + j] = tmp1[j];
 				}
 				return write_d_d(tmp, tmp.Length, AddressPROXI, tmp.Length, 0xff) == 0;
 			}
-			return write_d_d(MyGetBytes(_ram.Descrizioni.proxi[quale].descrizione, 16), 16, AddressPROXI + (16 * quale), 16, 0xff) == 0;
+			return write_d_d(MyGetBytes(_ram.Descrizioni.proxi[quale].descrizione, general.MAX_CARATTERI), 16, AddressPROXI + (16 * quale), 16, 0xff) == 0;
 		}
 
 		public bool LeggiDescrizioniProxi(ref general.Tag_RAM_Globale _ram, int quale)
@@ -265,13 +265,13 @@ namespace Centrale7
 				byte[] tmp = new byte[general.MAX_NUM_SIRENE * 16];
 				for (int i = 0; i < general.MAX_NUM_SIRENE; i++)
 				{
-					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.sirene[i].descrizione, 16);
+					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.sirene[i].descrizione, general.MAX_CARATTERI);
 					for (byte j = 0; j < 16; j++)
 						tmp[(16 * i) + j] = tmp1[j];
 				}
 				return write_d_d(tmp, tmp.Length, AddressSIRENE, tmp.Length, 0xff) == 0;
 			}
-			return write_d_d(MyGetBytes(_ram.Descrizioni.sirene[quale].descrizione, 16), 16, AddressSIRENE + (16 * quale), 16, 0xff) == 0;
+			return write_d_d(MyGetBytes(_ram.Descrizioni.sirene[quale].descrizione, general.MAX_CARATTERI), 16, AddressSIRENE + (16 * quale), 16, 0xff) == 0;
 		}
 
 		public bool LeggiDescrizioniSirene(ref general.Tag_RAM_Globale _ram, int quale)
@@ -300,13 +300,13 @@ namespace Centrale7
 				byte[] tmp = new byte[general.MAX_NUM_TASTIERE * 16];
 				for (int i = 0; i < general.MAX_NUM_TASTIERE; i++)
 				{
-					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.tastiere[i].descrizione, 16);
+					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.tastiere[i].descrizione, general.MAX_CARATTERI);
 					for (byte j = 0; j < 16; j++)
 						tmp[(16 * i) + j] = tmp1[j];
 				}
 				return write_d_d(tmp, tmp.Length, AddressTASTIERE, tmp.Length, 0xff) == 0;
 			}
-			return write_d_d(MyGetBytes(_ram.Descrizioni.tastiere[quale].descrizione, 16), 16, AddressTASTIERE + (16 * quale), 16, 0xff) == 0;
+			return write_d_d(MyGetBytes(_ram.Descrizioni.tastiere[quale].descrizione, general.MAX_CARATTERI), 16, AddressTASTIERE + (16 * quale), 16, 0xff) == 0;
 		}
 
 		public bool LeggiDescrizioniTastiere(ref general.Tag_RAM_Globale _ram, int quale)
@@ -335,13 +335,13 @@ namespace Centrale7
 				byte[] tmp = new byte[general.MAX_NUM_TIMERS * 16];
 				for (int i = 0; i < general.MAX_NUM_TIMERS; i++)
 				{
-					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.timers[i].descrizione, 16);
+					byte[] tmp1 = MyGetBytes(_ram.Descrizioni.timers[i].descrizione, general.MAX_CARATTERI);
 					for (byte j = 0; j < 16; j++)
 						tmp[(16 * i) + j] = tmp1[j];
 				}
 				return write_d_d(tmp, tmp.Length, AddressTIMERS, tmp.Length, 0xff) == 0;
 			}
-			return write_d_d(MyGetBytes(_ram.Descrizioni.timers[quale].descrizione, 16), 16, AddressTIMERS + (16 * quale), 16, 0xff) == 0;
+			return write_d_d(MyGetBytes(_ram.Descrizioni.timers[quale].descrizione, general.MAX_CARATTERI), 16, AddressTIMERS + (16 * quale), 16, 0xff) == 0;
 		}
 
 		public bool LeggiDescrizioniTimers(ref general.Tag_RAM_Globale _ram, int quale)

@@ -25,9 +25,9 @@ namespace Centrale7
             // Every PIN position must be blank or a single digit. Blank positions are sent as
             // 0xFF, so "1234" goes out as 1,2,3,4,0xFF,0xFF. This conversion runs before the try,
             // so a non-digit character throws to the caller instead of returning 0xFF.
-            PIN = PIN.PadRight(6);
-            byte[] Pin = new byte[6];
-            for(byte i = 0; i < 6; i++)
+            PIN = PIN.PadRight(MAX_PIN_LENGHT);
+            byte[] Pin = new byte[MAX_PIN_LENGHT];
+            for(byte i = 0; i < MAX_PIN_LENGHT; i++)
             {
                 if (PIN.Substring(i, 1).Trim() != "")
                     Pin[i] = Convert.ToByte(PIN.Substring(i, 1));
@@ -39,7 +39,7 @@ namespace Centrale7
             {
                 switch (CmdType)
                 {
-                    case 1: // inserimenti/disinserimenti
+                    case CMD_AREA_INSERIMENTI: // inserimenti/disinserimenti
                         ByteComando = new byte[14];
 
                         ByteComando[0] = Pin[0];
@@ -77,7 +77,7 @@ namespace Centrale7
 
                         Scrittura = write_d_d(ByteComando, 14, CMD_AREA_INSERIMENTI_ADDRESS, 14, 0, 0, PortaSeriale, 0);
                         break;
-                     case 2: // resetsistema
+                     case CMD_AREA_RESETAREA: // resetsistema
                         ByteComando = new byte[8];
 
                         ByteComando[0] = Pin[0];
@@ -100,7 +100,7 @@ namespace Centrale7
                         Scrittura = write_d_d(ByteComando, 8, CMD_AREA_RESETAREA_ADDRESS, 8, 0, 0, PortaSeriale, 0);
                         break;
 
-                    case 3: // inclusione/esclusione zone
+                    case CMD_ZONA_INCESC: // inclusione/esclusione zone
                         ByteComando = new byte[9];
 
                         ByteComando[0] = Pin[0];
@@ -118,7 +118,7 @@ namespace Centrale7
 
                         break;
 
-                    case 4: //Comdandi sulle uscite attive/disattive
+                    case CMD_USCITA_ATTDIS: //Comdandi sulle uscite attive/disattive
                         ByteComando = new byte[8];
 
                         ByteComando[0] = Pin[0];
@@ -138,7 +138,7 @@ namespace Centrale7
                      // This command carries no PIN. Oggetto1 is placed before Oggetto. CMD is not
                      // put in the buffer; it is passed as a write_d_d argument together with the
                      // value 3.
-                     case 127:
+                     case CMD_DAC_DIMMING:
                         ByteComando = new byte[6];
 
                         ByteComando[0] = 0x00;

@@ -625,8 +625,8 @@ namespace Centrale7
                     // Padding to six characters turns the missing digits into spaces, which are
                     // stored as 255. Convert.ToByte throws on any non-digit character, and a PIN
                     // longer than six characters keeps only its first six.
-                    step = step.PadRight(6);
-                    for (byte j = 0; j < 6; j++)
+                    step = step.PadRight(MAX_PIN_LENGHT);
+                    for (byte j = 0; j < MAX_PIN_LENGHT; j++)
                     {
                         if (step.Substring(j, 1) == " ")
                         {
@@ -654,8 +654,8 @@ namespace Centrale7
             else
             {
                 step = _ram.Codici[quale].pin;
-                step = step.PadRight(6);
-                for (byte j = 0; j < 6; j++)
+                step = step.PadRight(MAX_PIN_LENGHT);
+                for (byte j = 0; j < MAX_PIN_LENGHT; j++)
                 {
                     if (step.Substring(j, 1) == " ")
                     {
@@ -685,10 +685,10 @@ namespace Centrale7
         public bool ModificaPinUtente(ushort Codice, string NewPIN)
         {
             byte stato = 255;
-            byte[] buf = new byte[6];
+            byte[] buf = new byte[MAX_PIN_LENGHT];
 
-            NewPIN = NewPIN.PadRight(6);
-            for (byte j = 0; j < 6; j++)
+            NewPIN = NewPIN.PadRight(MAX_PIN_LENGHT);
+            for (byte j = 0; j < MAX_PIN_LENGHT; j++)
             {
                 if (NewPIN.Substring(j, 1) == " ")
                 {

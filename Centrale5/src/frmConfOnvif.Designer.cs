@@ -1,207 +1,190 @@
-using System;
-using System.Windows.Forms;
-using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win;
-using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinDataSource;
-using DbManager;
-using Infragistics.Win.UltraWinChart;
-using TALMENEX.Multislider;
-using Talmenex.Linear;
-using globaldef;
-using System.Net.Sockets;
-using Infragistics.Win.UltraWinToolbars;
-using System.ServiceModel;
-using System.ServiceModel.Discovery;
-
-using SpeechLib;
-using Personal;
-using Infragistics.Win.UltraWinMaskedEdit;
-using TalmenexOnvifCTRL_2010;
-using System.ServiceModel.Description;
-using onvif.services;
-
 namespace Centrale5
 {
-    public partial class frmConfOnvif : System.Windows.Forms.Form
+    partial class frmConfOnvif
     {
-        private void DeterminaLUBound_6 (int dettaglio, ref short LBound, ref short UBound)
-        {
-            if (dettaglio == general.IDX_ALLARME_ZONA)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_ZONE + general.MAX_NUM_ZONE_DOUBLING);
-            }
-            if (dettaglio == general.IDX_SABOTAGGIO_TERMINALE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_ZONE);
-            }
-            if (dettaglio == general.IDX_ALLARME_PARTIZIONE_INS_TOTALE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_ALLARME_PARTIZIONE_INS_PERIMETRALE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_SABOTAGGIO_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_ESCLUSIONE_ZONA)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_ZONE + general.MAX_NUM_ZONE_DOUBLING);
-            }
-            if (dettaglio == general.IDX_TEMPOREALE_ZONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_ZONE + general.MAX_NUM_ZONE_DOUBLING);
-            }
-            if (dettaglio == general.IDX_PARTIZIONE_NON_PRONTA_INS)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_RICHIESTA_INS_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_RICHIESTA_INS_PARTIZIONE_STAY)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_INSERIMENTO_EFF_PART)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_INSERIMENTO_EFF_PART_STAY)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_DISARM_AREA)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_RESET_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_TEMPO_DI_USCITA_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_TEMPO_DI_INGRESSO_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_TEMPO_DI_PREAVVISO_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_RICHIESTA_STRAORDINARIO_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_CAMPANELLO_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_FORZINS_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_MANCATO_INS_AREA)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_RICONOSCIMENTO_CODICE_UTENTE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_CODICI);
-            }
-            if (dettaglio == general.IDX_RICONOSCIMENTO_CHIAVE_VALIDA)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_CHIAVI);
-            }
-            if (dettaglio == general.IDX_RICONOSCIMENTO_CODICE_SU_TASTIERA)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_TASTIERE);
-            }
-            if (dettaglio == general.IDX_RICONOSCIMENTO_CHIAVE_SU_LETTORE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PROXI);
-            }
-            if (dettaglio == general.IDX_RICONOSCIMENTO_CODICE_SU_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_RICONOSCIMENTO_CHIAVE_SU_PARTIZIONE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PARTIZIONI);
-            }
-            if (dettaglio == general.IDX_TELEFONATA_FALLITA)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_TELEFONO);
-            }
-            if (dettaglio == general.IDX_TIMER)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_TIMERS);
-            }
-            if (dettaglio == general.IDX_TERMOSTATO_TASTIERA)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_TASTIERE);
-            }
-            if (dettaglio == general.IDX_SCENARIO)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_MODI_INS);
-            }
-            if (dettaglio == general.IDX_PROGRAMMABILE)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_PROGRAMMABILE);
-            }
-            if (dettaglio == general.IDX_SUPERTASTO)
-            {
-                LBound = 0; UBound = 3;
-            }
-            if (dettaglio == general.IDX_PANICO)
-            {
-                LBound = 0; UBound = 15;
-            }
-            if (dettaglio == general.IDX_TEST_PERIODICI)
-            {
-                LBound = 0; UBound = 4;
-            }
-            if (dettaglio == general.IDX_TEST_PERIODICI + 1)
-            {
-                LBound = 0; UBound = Convert.ToInt16(general.MAX_NUM_EVENTI_LIBERI - 9);
-            }
-        }
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.Windows.Forms.Button btnAddAll;
 
-        private void DeterminaLUBound(int dettaglio, ref short LBound, ref short UBound)
+        private System.Windows.Forms.Button btnAddPage;
+
+        private System.Windows.Forms.Button btnAdd;
+
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTelecamera;
+        private System.Windows.Forms.Label lblTelecamera;
+
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPreset1;
+        private System.Windows.Forms.Label lblPreset1;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPreset2;
+        private System.Windows.Forms.Label lblPreset2;
+
+        private System.Windows.Forms.Button btnAddProfili;
+
+        private System.Windows.Forms.Button btnCheckPreset;
+
+        private void InitializeComponent()
         {
-            switch (_Cliente.Firmware.Substring(0, 3))
-            {
-                case "1.0":
-                case "2.0":
-                case "2.1":
-                    DeterminaLUBound_1_2(dettaglio, ref LBound, ref UBound);
-                    break;
-                case "3.0":
-                    DeterminaLUBound_3(dettaglio, ref LBound, ref UBound);
-                    break;
-                case "4.0":
-                case "5.0":
-                    DeterminaLUBound_4(dettaglio, ref LBound, ref UBound);
-                    break;
-                case "5.1":
-                    DeterminaLUBound_51(dettaglio, ref LBound, ref UBound);
-                    break;
-                case "6.0":
-                    DeterminaLUBound_6(dettaglio, ref LBound, ref UBound);
-                    break;
-                default:
-                    DeterminaLUBound_6(dettaglio, ref LBound, ref UBound);
-                    break;
-            }
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmConfOnvif));
+            this.btnAddAll = new System.Windows.Forms.Button();
+            this.btnAddPage = new System.Windows.Forms.Button();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.cmbTelecamera = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblTelecamera = new System.Windows.Forms.Label();
+            this.cmbPreset1 = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblPreset1 = new System.Windows.Forms.Label();
+            this.cmbPreset2 = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblPreset2 = new System.Windows.Forms.Label();
+            this.btnAddProfili = new System.Windows.Forms.Button();
+            this.btnCheckPreset = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbTelecamera)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbPreset1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbPreset2)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnAddAll
+            // 
+            this.btnAddAll.Location = new System.Drawing.Point(256, 97);
+            this.btnAddAll.Name = "btnAddAll";
+            this.btnAddAll.Size = new System.Drawing.Size(151, 39);
+            this.btnAddAll.TabIndex = 21;
+            this.btnAddAll.Text = "_Aggiungi a tutti gli eventi";
+            this.btnAddAll.UseVisualStyleBackColor = true;
+            this.btnAddAll.Click += new System.EventHandler(this.btnAddAll_Click);
+            // 
+            // btnAddPage
+            // 
+            this.btnAddPage.Location = new System.Drawing.Point(256, 52);
+            this.btnAddPage.Name = "btnAddPage";
+            this.btnAddPage.Size = new System.Drawing.Size(151, 39);
+            this.btnAddPage.TabIndex = 20;
+            this.btnAddPage.Text = "_Aggiungi a tutti gli eventi del gruppo";
+            this.btnAddPage.UseVisualStyleBackColor = true;
+            this.btnAddPage.Click += new System.EventHandler(this.btnAddPage_Click);
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btnAdd.Location = new System.Drawing.Point(256, 7);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(151, 39);
+            this.btnAdd.TabIndex = 19;
+            this.btnAdd.Text = "_Aggiungi";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // cmbTelecamera
+            // 
+            this.cmbTelecamera.AutoSize = true;
+            this.cmbTelecamera.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.cmbTelecamera.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbTelecamera.Location = new System.Drawing.Point(7, 22);
+            this.cmbTelecamera.Name = "cmbTelecamera";
+            this.cmbTelecamera.Size = new System.Drawing.Size(243, 21);
+            this.cmbTelecamera.TabIndex = 62;
+            this.cmbTelecamera.ValueChanged += new System.EventHandler(this.cmbTelecamera_ValueChanged);
+            // 
+            // lblTelecamera
+            // 
+            this.lblTelecamera.Location = new System.Drawing.Point(4, 4);
+            this.lblTelecamera.Name = "lblTelecamera";
+            this.lblTelecamera.Size = new System.Drawing.Size(151, 18);
+            this.lblTelecamera.TabIndex = 63;
+            this.lblTelecamera.Text = "_Telecamera";
+            // 
+            // cmbPreset1
+            // 
+            this.cmbPreset1.AutoSize = true;
+            this.cmbPreset1.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.cmbPreset1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbPreset1.Location = new System.Drawing.Point(7, 65);
+            this.cmbPreset1.Name = "cmbPreset1";
+            this.cmbPreset1.Size = new System.Drawing.Size(243, 21);
+            this.cmbPreset1.TabIndex = 64;
+            // 
+            // lblPreset1
+            // 
+            this.lblPreset1.Location = new System.Drawing.Point(4, 46);
+            this.lblPreset1.Name = "lblPreset1";
+            this.lblPreset1.Size = new System.Drawing.Size(151, 18);
+            this.lblPreset1.TabIndex = 65;
+            this.lblPreset1.Text = "_Preset 1";
+            // 
+            // cmbPreset2
+            // 
+            this.cmbPreset2.AutoSize = true;
+            this.cmbPreset2.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.cmbPreset2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbPreset2.Location = new System.Drawing.Point(7, 107);
+            this.cmbPreset2.Name = "cmbPreset2";
+            this.cmbPreset2.Size = new System.Drawing.Size(243, 21);
+            this.cmbPreset2.TabIndex = 66;
+            // 
+            // lblPreset2
+            // 
+            this.lblPreset2.Location = new System.Drawing.Point(4, 89);
+            this.lblPreset2.Name = "lblPreset2";
+            this.lblPreset2.Size = new System.Drawing.Size(151, 18);
+            this.lblPreset2.TabIndex = 67;
+            this.lblPreset2.Text = "_Preset 2";
+            // 
+            // btnAddProfili
+            // 
+            this.btnAddProfili.Image = ((System.Drawing.Image)(resources.GetObject("btnAddProfili.Image")));
+            this.btnAddProfili.Location = new System.Drawing.Point(257, 54);
+            this.btnAddProfili.Name = "btnAddProfili";
+            this.btnAddProfili.Size = new System.Drawing.Size(36, 36);
+            this.btnAddProfili.TabIndex = 70;
+            this.btnAddProfili.UseVisualStyleBackColor = true;
+            this.btnAddProfili.Visible = false;
+            this.btnAddProfili.Click += new System.EventHandler(this.btnAddProfili_Click);
+            // 
+            // btnCheckPreset
+            // 
+            this.btnCheckPreset.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnCheckPreset.BackgroundImage")));
+            this.btnCheckPreset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnCheckPreset.Location = new System.Drawing.Point(256, 9);
+            this.btnCheckPreset.Name = "btnCheckPreset";
+            this.btnCheckPreset.Size = new System.Drawing.Size(36, 36);
+            this.btnCheckPreset.TabIndex = 69;
+            this.btnCheckPreset.UseVisualStyleBackColor = true;
+            this.btnCheckPreset.Visible = false;
+            this.btnCheckPreset.Click += new System.EventHandler(this.btnCheckPreset_Click);
+            // 
+            // frmConfOnvif
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(414, 145);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.btnAddPage);
+            this.Controls.Add(this.btnAddProfili);
+            this.Controls.Add(this.btnCheckPreset);
+            this.Controls.Add(this.cmbPreset2);
+            this.Controls.Add(this.lblPreset2);
+            this.Controls.Add(this.cmbPreset1);
+            this.Controls.Add(this.lblPreset1);
+            this.Controls.Add(this.cmbTelecamera);
+            this.Controls.Add(this.lblTelecamera);
+            this.Controls.Add(this.btnAddAll);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmConfOnvif";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "_Seleziona telecamera Onvif";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmBodyEmail_FormClosing);
+            this.Load += new System.EventHandler(this.frmBodyEmail_Load);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmBodyEmail_KeyPress);
+            ((System.ComponentModel.ISupportInitialize)(this.cmbTelecamera)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbPreset1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbPreset2)).EndInit();
+            this.ResumeLayout(false);
+
         }
     }
 }

@@ -135,11 +135,11 @@ namespace Centrale7
                 // The event's own messaggio_tipo is decoded here; TipoMsg only decides whether "-"
                 // is returned.
                 uint Mess = Convert.ToUInt32(_Tag_Ram.eventi[indice].messaggio_tipo);
-                bool Pipp = myLib.general.IsBitSet32(_Tag_Ram.eventi[indice].mess_att_rip_auto, 5);
+                bool nonoBit = myLib.general.IsBitSet32(_Tag_Ram.eventi[indice].mess_att_rip_auto, 5);
                 // Bit 5 of mess_att_rip_auto supplies the ninth bit of the message number, so the
                 // stored byte reaches messages above 256. Example: messaggio_tipo 10 with bit 5
                 // set gives 266, index 265.
-                Mess = myLib.general.SetBit32(Mess, 8, Pipp);
+                Mess = myLib.general.SetBit32(Mess, 8, nonoBit);
                 return _Tag_Ram.MessaggiVocali.messaggi[Convert.ToInt32(Mess - 1)].Descrizione;
             }
         }
@@ -153,11 +153,11 @@ namespace Centrale7
             {
                 // The number is read from evento4, not eventi; TipoMsg only gates the "-" result.
                 uint Mess = Convert.ToUInt32(_Tag_Ram.evento4[indice].mess_tipo);
-                bool Pipp = myLib.general.IsBitSet32(_Tag_Ram.evento4[indice].ev_opt.opzioni, 13);
+                bool nonoBit = myLib.general.IsBitSet32(_Tag_Ram.evento4[indice].ev_opt.opzioni, 13);
                 // On 4.x and later the ninth message bit comes from bit 13 of the event options
                 // instead of mess_att_rip_auto. Example: mess_tipo 3 with bit 13 set gives 259,
                 // index 258.
-                Mess = myLib.general.SetBit32(Mess, 8, Pipp);
+                Mess = myLib.general.SetBit32(Mess, 8, nonoBit);
                 return _Tag_Ram.MessaggiVocali.messaggi[Convert.ToInt32(Mess - 1)].Descrizione;
             }
         }
@@ -214,17 +214,17 @@ namespace Centrale7
             else
             {
                 uint Mess = Convert.ToUInt32(Msg);
-                bool Pipp;
+                bool nonoBit;
                 // Quale is compared exactly to "A"; every other value, including null, selects the
                 // B bit.
                 if (Quale == "A")
-                    Pipp = myLib.general.IsBitSet32(mess_att_rip_auto, 6);
+                    nonoBit = myLib.general.IsBitSet32(mess_att_rip_auto, 6);
                 else
-                    Pipp = myLib.general.IsBitSet32(mess_att_rip_auto, 7);
+                    nonoBit = myLib.general.IsBitSet32(mess_att_rip_auto, 7);
                 // Bit 6 (message A) or bit 7 (any other Quale) becomes bit 8 of the message
                 // number, extending the byte past 255. Example: Msg 20 with the matching bit set
                 // reads messaggi[275].
-                Mess = myLib.general.SetBit32(Mess, 8, Pipp);
+                Mess = myLib.general.SetBit32(Mess, 8, nonoBit);
                 return _Tag_Ram.MessaggiVocali.messaggi[Convert.ToInt32(Mess - 1)].Descrizione;
             }
         }
@@ -237,14 +237,14 @@ namespace Centrale7
             else
             {
                 uint Mess = Convert.ToUInt32(Msg);
-                bool Pipp;
+                bool nonoBit;
                 if (Quale == "A")
-                    Pipp = myLib.general.IsBitSet32(mess_att_rip_auto, 14);
+                    nonoBit = myLib.general.IsBitSet32(mess_att_rip_auto, 14);
                 else
-                    Pipp = myLib.general.IsBitSet32(mess_att_rip_auto, 15);
+                    nonoBit = myLib.general.IsBitSet32(mess_att_rip_auto, 15);
                 // Same nine-bit scheme as the 2.x decoder, but the extra bit sits at 14 for A and
                 // 15 otherwise.
-                Mess = myLib.general.SetBit32(Mess, 8, Pipp);
+                Mess = myLib.general.SetBit32(Mess, 8, nonoBit);
                 return _Tag_Ram.MessaggiVocali.messaggi[Convert.ToInt32(Mess - 1)].Descrizione;
             }
         }

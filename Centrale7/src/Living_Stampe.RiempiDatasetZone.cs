@@ -16,10 +16,10 @@ private void RiempiDatasetUscite2(ref DataSet ds)
     string tempoOn;
     string tempoTipo;
     string opzioniUscite;
-    string typePresetRadio;
-    string levelSensitivity;
-    string barometerTypeBaud;
-    string optionsUscite;
+    string tipoRadio;
+    string sensibilitaRadio;
+    string tipoAmpolla;
+    string opzioniRadio;
     byte pos_radio;
 
     // The table is cleared first, so calling this again replaces the rows rather than adding to
@@ -63,11 +63,11 @@ private void RiempiDatasetUscite2(ref DataSet ds)
 
         // Fixed outputs have no radio data, so they get neutral values in the radio columns. The
         // "1111" keeps the same four flag positions as the radio rows.
-        typePresetRadio = "0";
-        levelSensitivity = "";
-        barometerTypeBaud = "";
-        optionsUscite = "1111";
-        ds.Tables[0].Rows.Add(new object[] {descrizioneUscita, tempoOn, tempoTipo, opzioniUscite, typePresetRadio, levelSensitivity, barometerTypeBaud, optionsUscite});
+        tipoRadio = "0";
+        sensibilitaRadio = "";
+        tipoAmpolla = "";
+        opzioniRadio = "1111";
+        ds.Tables[0].Rows.Add(new object[] {descrizioneUscita, tempoOn, tempoTipo, opzioniUscite, tipoRadio, sensibilitaRadio, tipoAmpolla, opzioniRadio});
     }
 
     // USCITE BUS/POLO RADIO
@@ -113,32 +113,32 @@ private void RiempiDatasetUscite2(ref DataSet ds)
 
                 // Nibble 0 of type_amp is the radio type and nibble 1 is the bulb type. The same
                 // nibble 0 is checked again below for the first two radio flags.
-                typePresetRadio = CodificaDescrizioneTipoRadio(general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[pos_radio].type_amp));
-                levelSensitivity = _Tag_Ram.wls_pgm_data[pos_radio].sensitivity.ToString();
-                barometerTypeBaud = CodificaDescrizioneTipoAmpolla(general.RestituisciNibble(1,_Tag_Ram.wls_pgm_data[pos_radio].type_amp));
-                optionsUscite = "";
+                tipoRadio = CodificaDescrizioneTipoRadio(general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[pos_radio].type_amp));
+                sensibilitaRadio = _Tag_Ram.wls_pgm_data[pos_radio].sensitivity.ToString();
+                tipoAmpolla = CodificaDescrizioneTipoAmpolla(general.RestituisciNibble(1,_Tag_Ram.wls_pgm_data[pos_radio].type_amp));
+                opzioniRadio = "";
                 // The first flag is "2" only when the radio type is 3, and the second only when it
                 // is 2. So at most one of the two can be "2".
                 if (general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[pos_radio].type_amp) == 3)
-                    optionsUscite = optionsUscite + "2";
+                    opzioniRadio = opzioniRadio + "2";
                 else
-                    optionsUscite = optionsUscite + "1";
+                    opzioniRadio = opzioniRadio + "1";
                 if (general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[pos_radio].type_amp) == 2)
-                    optionsUscite = optionsUscite + "2";
+                    opzioniRadio = opzioniRadio + "2";
                 else
-                    optionsUscite = optionsUscite + "1";
+                    opzioniRadio = opzioniRadio + "1";
                 // Here the last two flags come from zone option bits 6 and then 7. The zone report
                 // takes the same bits in the order 7 and then 6.
                 if (myLib.general.IsBitSet(_Tag_Ram.Zone[pos_radio].opzioni, 6))
-                    optionsUscite = optionsUscite + "2";
+                    opzioniRadio = opzioniRadio + "2";
                 else
-                    optionsUscite = optionsUscite + "1";
+                    opzioniRadio = opzioniRadio + "1";
                 if (myLib.general.IsBitSet(_Tag_Ram.Zone[pos_radio].opzioni, 7))
-                    optionsUscite = optionsUscite + "2";
+                    opzioniRadio = opzioniRadio + "2";
                 else
-                    optionsUscite = optionsUscite + "1";
+                    opzioniRadio = opzioniRadio + "1";
 
-                ds.Tables[0].Rows.Add(new object[] {descrizioneUscita, tempoOn, tempoTipo, opzioniUscite, typePresetRadio, levelSensitivity, barometerTypeBaud, optionsUscite});
+                ds.Tables[0].Rows.Add(new object[] {descrizioneUscita, tempoOn, tempoTipo, opzioniUscite, tipoRadio, sensibilitaRadio, tipoAmpolla, opzioniRadio});
             }
         }
 
@@ -320,10 +320,10 @@ private void RiempiDatasetZone2(ref DataSet ds)
     string numImpulsiFinal = "";
     string partizioni;
     string opzioni;
-    string typePresetRadio;
-    string levelSensitivity;
-    string barometerTypeBaud;
-    string optionsRadio;
+    string tipoRadio;
+    string sensibilitaRadio;
+    string tipoAmpolla;
+    string opzioniRadio;
     ds.Tables[0].Rows.Clear();
     for (int j = 0; j < general.MAX_NUM_TERMINALI_FISICI; j++)
     {
@@ -406,34 +406,34 @@ private void RiempiDatasetZone2(ref DataSet ds)
 
                 // Nibble 0 of type_amp is the radio type and nibble 1 is the bulb type. Their
                 // texts come from the two Codifica methods.
-                typePresetRadio = CodificaDescrizioneTipoRadio(general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[i].type_amp));
-                levelSensitivity = _Tag_Ram.wls_pgm_data[i].sensitivity.ToString();
-                barometerTypeBaud = CodificaDescrizioneTipoAmpolla(general.RestituisciNibble(1,_Tag_Ram.wls_pgm_data[i].type_amp));
-                optionsRadio = "";
+                tipoRadio = CodificaDescrizioneTipoRadio(general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[i].type_amp));
+                sensibilitaRadio = _Tag_Ram.wls_pgm_data[i].sensitivity.ToString();
+                tipoAmpolla = CodificaDescrizioneTipoAmpolla(general.RestituisciNibble(1,_Tag_Ram.wls_pgm_data[i].type_amp));
+                opzioniRadio = "";
                 // The first two radio flags are "2" only when zone option bit 5 is set and the
                 // radio type is 3 for the first flag or 2 for the second.
                 if (general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[i].type_amp) == 3 && myLib.general.IsBitSet(_Tag_Ram.Zone[i].opzioni, 5))
-                    optionsRadio = optionsRadio + "2";
+                    opzioniRadio = opzioniRadio + "2";
                 else
-                    optionsRadio = optionsRadio + "1";
+                    opzioniRadio = opzioniRadio + "1";
                 if (general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[i].type_amp) == 2 && myLib.general.IsBitSet(_Tag_Ram.Zone[i].opzioni, 5))
-                    optionsRadio = optionsRadio + "2";
+                    opzioniRadio = opzioniRadio + "2";
                 else
-                    optionsRadio = optionsRadio + "1";
+                    opzioniRadio = opzioniRadio + "1";
                 // Bit 7 comes before bit 6 here, which is the reverse of the output report.
                 if (myLib.general.IsBitSet(_Tag_Ram.Zone[i].opzioni, 7))
-                    optionsRadio = optionsRadio + "2";
+                    opzioniRadio = opzioniRadio + "2";
                 else
-                    optionsRadio = optionsRadio + "1";
+                    opzioniRadio = opzioniRadio + "1";
                 if (myLib.general.IsBitSet(_Tag_Ram.Zone[i].opzioni, 6))
-                    optionsRadio = optionsRadio + "2";
+                    opzioniRadio = opzioniRadio + "2";
                 else
-                    optionsRadio = optionsRadio + "1";
+                    opzioniRadio = opzioniRadio + "1";
 
                 ds.Tables[0].Rows.Add(new object[]
                 {
                     descrizioneZona, tipoZona, bilanciamentoZona, ciclitempo, TapparellaIner, durataOnTipo, sensibilitaTipoFinal,
-                    numImpulsiFinal, partizioni, opzioni, typePresetRadio, levelSensitivity, barometerTypeBaud, optionsRadio
+                    numImpulsiFinal, partizioni, opzioni, tipoRadio, sensibilitaRadio, tipoAmpolla, opzioniRadio
                 });
 
                 // The paired logical zone has no radio data, so it gets the same neutral radio
@@ -476,15 +476,15 @@ private void RiempiDatasetZone2(ref DataSet ds)
                             opzioni = opzioni + "1";
                     }
 
-                    typePresetRadio = "0";
-                    levelSensitivity = "";
-                    barometerTypeBaud = "";
-                    optionsRadio = "1111";
+                    tipoRadio = "0";
+                    sensibilitaRadio = "";
+                    tipoAmpolla = "";
+                    opzioniRadio = "1111";
 
                     ds.Tables[0].Rows.Add(new object[]
                     {
                         descrizioneZona, tipoZona, bilanciamentoZona, ciclitempo, TapparellaIner, durataOnTipo, sensibilitaTipoFinal,
-                        numImpulsiFinal, partizioni, opzioni, typePresetRadio, levelSensitivity, barometerTypeBaud, optionsRadio
+                        numImpulsiFinal, partizioni, opzioni, tipoRadio, sensibilitaRadio, tipoAmpolla, opzioniRadio
                     });
                 }
             }
@@ -513,10 +513,10 @@ private void RiempiDatasetZone2(ref DataSet ds)
             string numImpulsiFinal = "";
             string partizioni;
             string opzioni;
-            string typePresetRadio;
-            string levelSensitivity;
-            string barometerTypeBaud;
-            string optionsRadio;
+            string tipoRadio;
+            string sensibilitaRadio;
+            string tipoAmpolla;
+            string opzioniRadio;
             ds.Tables[0].Rows.Clear();
             for (int j = 0; j < general.MAX_NUM_TERMINALI_FISICI; j++)
             {
@@ -602,33 +602,33 @@ private void RiempiDatasetZone2(ref DataSet ds)
                                 opzioni = opzioni + "1";
                         }
 
-                        typePresetRadio = CodificaDescrizioneTipoRadio(general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[i].type_amp));
-                        levelSensitivity = _Tag_Ram.wls_pgm_data[i].sensitivity.ToString();
-                        barometerTypeBaud = CodificaDescrizioneTipoAmpolla(general.RestituisciNibble(1,_Tag_Ram.wls_pgm_data[i].type_amp));
-                        optionsRadio = "";
+                        tipoRadio = CodificaDescrizioneTipoRadio(general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[i].type_amp));
+                        sensibilitaRadio = _Tag_Ram.wls_pgm_data[i].sensitivity.ToString();
+                        tipoAmpolla = CodificaDescrizioneTipoAmpolla(general.RestituisciNibble(1,_Tag_Ram.wls_pgm_data[i].type_amp));
+                        opzioniRadio = "";
                         // A radio flag is "2" only when the radio type matches and zone option bit
                         // 5 is set.
                         if (general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[i].type_amp) == 3 && myLib.general.IsBitSet(_Tag_Ram.Zone[i].opzioni, 5))
-                            optionsRadio = optionsRadio + "2";
+                            opzioniRadio = opzioniRadio + "2";
                         else
-                            optionsRadio = optionsRadio + "1";
+                            opzioniRadio = opzioniRadio + "1";
                         if (general.RestituisciNibble(0,_Tag_Ram.wls_pgm_data[i].type_amp) == 2 && myLib.general.IsBitSet(_Tag_Ram.Zone[i].opzioni, 5))
-                            optionsRadio = optionsRadio + "2";
+                            opzioniRadio = opzioniRadio + "2";
                         else
-                            optionsRadio = optionsRadio + "1";
+                            opzioniRadio = opzioniRadio + "1";
                         if (myLib.general.IsBitSet(_Tag_Ram.Zone[i].opzioni, 7))
-                            optionsRadio = optionsRadio + "2";
+                            opzioniRadio = opzioniRadio + "2";
                         else
-                            optionsRadio = optionsRadio + "1";
+                            opzioniRadio = opzioniRadio + "1";
                         if (myLib.general.IsBitSet(_Tag_Ram.Zone[i].opzioni, 6))
-                            optionsRadio = optionsRadio + "2";
+                            opzioniRadio = opzioniRadio + "2";
                         else
-                            optionsRadio = optionsRadio + "1";
+                            opzioniRadio = opzioniRadio + "1";
 
                         ds.Tables[0].Rows.Add(new object[]
                         {
                         descrizioneZona, tipoZona, bilanciamentoZona, ciclitempo, TapparellaIner, durataOnTipo, sensibilitaTipoFinal,
-                        numImpulsiFinal, partizioni, opzioni, typePresetRadio, levelSensitivity, barometerTypeBaud, optionsRadio
+                        numImpulsiFinal, partizioni, opzioni, tipoRadio, sensibilitaRadio, tipoAmpolla, opzioniRadio
                         });
 
                         // For the paired logical zone of a type 3 terminal, the option column
@@ -671,15 +671,15 @@ private void RiempiDatasetZone2(ref DataSet ds)
                                     opzioni = opzioni + "1";
                             }
 
-                            typePresetRadio = "0";
-                            levelSensitivity = "";
-                            barometerTypeBaud = "";
-                            optionsRadio = "1111";
+                            tipoRadio = "0";
+                            sensibilitaRadio = "";
+                            tipoAmpolla = "";
+                            opzioniRadio = "1111";
 
                             ds.Tables[0].Rows.Add(new object[]
                             {
                         descrizioneZona, tipoZona, bilanciamentoZona, ciclitempo, TapparellaIner, durataOnTipo, sensibilitaTipoFinal,
-                        numImpulsiFinal, partizioni, opzioni, typePresetRadio, levelSensitivity, barometerTypeBaud, optionsRadio
+                        numImpulsiFinal, partizioni, opzioni, tipoRadio, sensibilitaRadio, tipoAmpolla, opzioniRadio
                             });
                         }
                     }

@@ -62,7 +62,7 @@ namespace Centrale7
         {
             byte[] BuffTemp = null;
             int Codice = 0;
-            int NotUsed = 0;
+            int nLetti = 0;
             bool retval = false;
 
 
@@ -73,11 +73,11 @@ namespace Centrale7
 
                 case 0:
                     BuffTemp = new byte[6];
-                    if (ClassUsb.Read(300, 6, ref BuffTemp, ref NotUsed) == true)
+                    if (ClassUsb.Read(300, 6, ref BuffTemp, ref nLetti) == true)
                     {
                         // Only a full 6-byte reply is parsed; on a short read iFileSize keeps the
                         // caller's value.
-                        if (NotUsed == 6)
+                        if (nLetti == 6)
                         {
                             // The length comes big-endian from bytes 0-3, e.g. 00 00 30 00 gives
                             // 12288. BuffTemp[0] is shifted into the sign bit, so a first byte of
@@ -100,13 +100,13 @@ namespace Centrale7
 
                 case 1:
                     BuffTemp = new byte[pktLen];
-                    if (ClassUsb.Read(300, pktLen, ref BuffTemp, ref NotUsed) == true)
+                    if (ClassUsb.Read(300, pktLen, ref BuffTemp, ref nLetti) == true)
                     {
                         // BuffRes is sized to the bytes actually received, so the caller sees the
                         // packet length as BuffRes.Length rather than pktLen. If nothing was
                         // received it is an empty array.
-                        BuffRes = new byte[NotUsed];
-                        for (int iNData = 0; iNData < NotUsed; iNData++) BuffRes[iNData] = BuffTemp[iNData];
+                        BuffRes = new byte[nLetti];
+                        for (int iNData = 0; iNData < nLetti; iNData++) BuffRes[iNData] = BuffTemp[iNData];
 
                         retval = true;
 

@@ -48,12 +48,12 @@ namespace Centrale7
                 // The header is the first HEAD_LEN bytes of the map data, with NUL padding removed
                 // so that Split and Trim see only the text.
                 Header = Encoding.ASCII.GetString(byteFile, 0, HEAD_LEN).Replace("\0", "");
-                ASCIIEncoding tstenc = new ASCIIEncoding();
-                StreamWriter strtst = new StreamWriter(this.Path_Save_Info + "\\maps4Me.bin");
-                strtst.Write(tstenc.GetString(byteFile));
-                strtst.Flush();
-                strtst.Close();
-                strtst = null;
+                ASCIIEncoding encAscii = new ASCIIEncoding();
+                StreamWriter writerMappe = new StreamWriter(this.Path_Save_Info + "\\maps4Me.bin");
+                writerMappe.Write(encAscii.GetString(byteFile));
+                writerMappe.Flush();
+                writerMappe.Close();
+                writerMappe = null;
 
                 if (this.MyPers.isLorvivo) sTipoScheda = "LORVIVO";
                 else sTipoScheda = "KORVEL";
@@ -339,13 +339,13 @@ namespace Centrale7
                 }
 
                 byte[] Pos = new byte[512];
-                byte[] Tstiera32 = null;
-                byte[] Tstiera33 = null;
-                byte[] Tstiera34 = null;
-                byte[] Tstiera35 = null;
-                byte[] Tstiera36 = null;
+                byte[] campoNome = null;
+                byte[] bytesNome = null;
+                byte[] contenutoFile = null;
+                byte[] pacchetto = null;
+                byte[] buffRisposta = null;
 
-                string[] tsttstt = null;
+                string[] fileMappe = null;
                 ASCIIEncoding MyEnc = new ASCIIEncoding();
                 bool isVers500 = false;
 
@@ -360,15 +360,15 @@ namespace Centrale7
                         // file, then command 56. The data files are sent before the images.
                         if (Directory.Exists(this.Path_Save_Info))
                         {
-                            tsttstt = System.IO.Directory.GetFiles(this.Path_Save_Info, "maps*.bin");
+                            fileMappe = System.IO.Directory.GetFiles(this.Path_Save_Info, "maps*.bin");
                             Thread.Sleep(1500);
-                            foreach (string tstif in tsttstt)
+                            foreach (string pathFile in fileMappe)
                             {
                                 // Transfer code 70 is for maps.bin, 71 for maps4Me.bin, and 65 for
                                 // any other file. "maps4Me.bin" does not contain "maps.bin", so
                                 // the two tests do not overlap.
-                                if (tstif.Contains("maps.bin")) iVers = 70;
-                                else if (tstif.Contains("maps4Me.bin")) iVers = 71;
+                                if (pathFile.Contains("maps.bin")) iVers = 70;
+                                else if (pathFile.Contains("maps4Me.bin")) iVers = 71;
                                 else iVers = 65;
 
                                 // Each packet is a zero-padded name field of MAX_FILE_NAME_LENGHT
@@ -376,19 +376,19 @@ namespace Centrale7
                                 // "maps/maps.bin" (13 bytes) and a 1000-byte file, the packet is
                                 // MAX_FILE_NAME_LENGHT + 1000 bytes. A name longer than the field
                                 // throws in CopyTo.
-                                Tstiera32 = new byte[MAX_FILE_NAME_LENGHT];
+                                campoNome = new byte[MAX_FILE_NAME_LENGHT];
                                 // The keypad name is "maps" plus the path relative to the folder,
                                 // with '/' separators, so "...\\a.bin" becomes "maps/a.bin".
-                                Tstiera33 = MyEnc.GetBytes("maps" + tstif.Replace(this.Path_Save_Info, "").Replace("\\", "/"));
-                                Tstiera33.CopyTo(Tstiera32, 0);
-                                Tstiera34 = System.IO.File.ReadAllBytes(tstif);
-                                Tstiera35 = new byte[Tstiera32.Length + Tstiera34.Length];
-                                Tstiera32.CopyTo(Tstiera35, 0);
+                                bytesNome = MyEnc.GetBytes("maps" + pathFile.Replace(this.Path_Save_Info, "").Replace("\\", "/"));
+                                bytesNome.CopyTo(campoNome, 0);
+                                contenutoFile = System.IO.File.ReadAllBytes(pathFile);
+                                pacchetto = new byte[campoNome.Length + contenutoFile.Length];
+                                campoNome.CopyTo(pacchetto, 0);
                                 // The content starts right after the fixed name field, not after
                                 // the name's actual length.
-                                Tstiera34.CopyTo(Tstiera35, MAX_FILE_NAME_LENGHT);
+                                contenutoFile.CopyTo(pacchetto, MAX_FILE_NAME_LENGHT);
 
-                                if (!_LivingTastiere.InviaFile(iVers, Tstiera35, ref this.toolStripProgressBar1, false, ref Tstiera36))
+                                if (!_LivingTastiere.InviaFile(iVers, pacchetto, ref this.toolStripProgressBar1, false, ref buffRisposta))
                                 {
                                     MessageBox.Show(StringheFunct.CercaStringa(9869, _DatiGlobali.StringheGlobali, 153, true));
                                     // One failed transfer stops the remaining files in this loop.
@@ -399,26 +399,26 @@ namespace Centrale7
 
                             // Command 64 is sent with a 512-byte all-zero payload. The other files
                             // are sent only if it succeeds.
-                            if (_LivingTastiere.InviaFile(64, Pos, ref this.toolStripProgressBar1, false, ref Tstiera36))
+                            if (_LivingTastiere.InviaFile(64, Pos, ref this.toolStripProgressBar1, false, ref buffRisposta))
                             {
-                                tsttstt = System.IO.Directory.GetFiles(this.Path_Save_Info);
+                                fileMappe = System.IO.Directory.GetFiles(this.Path_Save_Info);
                                 Thread.Sleep(1500);
-                                foreach (string tstif in tsttstt)
+                                foreach (string pathFile in fileMappe)
                                 {
                                     // Skips the two data files, which were already sent in the
                                     // loop above.
-                                    if ((!tstif.Contains("maps.bin")) && (!tstif.Contains("maps4Me.bin")))
+                                    if ((!pathFile.Contains("maps.bin")) && (!pathFile.Contains("maps4Me.bin")))
                                     {
                                         iVers = 65;
-                                        Tstiera32 = new byte[MAX_FILE_NAME_LENGHT];
-                                        Tstiera33 = MyEnc.GetBytes("maps" + tstif.Replace(this.Path_Save_Info, "").Replace("\\", "/"));
-                                        Tstiera33.CopyTo(Tstiera32, 0);
-                                        Tstiera34 = System.IO.File.ReadAllBytes(tstif);
-                                        Tstiera35 = new byte[Tstiera32.Length + Tstiera34.Length];
-                                        Tstiera32.CopyTo(Tstiera35, 0);
-                                        Tstiera34.CopyTo(Tstiera35, MAX_FILE_NAME_LENGHT);
+                                        campoNome = new byte[MAX_FILE_NAME_LENGHT];
+                                        bytesNome = MyEnc.GetBytes("maps" + pathFile.Replace(this.Path_Save_Info, "").Replace("\\", "/"));
+                                        bytesNome.CopyTo(campoNome, 0);
+                                        contenutoFile = System.IO.File.ReadAllBytes(pathFile);
+                                        pacchetto = new byte[campoNome.Length + contenutoFile.Length];
+                                        campoNome.CopyTo(pacchetto, 0);
+                                        contenutoFile.CopyTo(pacchetto, MAX_FILE_NAME_LENGHT);
 
-                                        if (!_LivingTastiere.InviaFile(iVers, Tstiera35, ref this.toolStripProgressBar1, false, ref Tstiera36))
+                                        if (!_LivingTastiere.InviaFile(iVers, pacchetto, ref this.toolStripProgressBar1, false, ref buffRisposta))
                                         {
                                             MessageBox.Show(StringheFunct.CercaStringa(9869, _DatiGlobali.StringheGlobali, 153, true));
                                             break;
@@ -426,46 +426,46 @@ namespace Centrale7
                                     }
                                 }
                             }
-                            _LivingTastiere.InviaFile(56, Pos, ref this.toolStripProgressBar1, false, ref Tstiera36);
+                            _LivingTastiere.InviaFile(56, Pos, ref this.toolStripProgressBar1, false, ref buffRisposta);
                         }
                     }
                     else
                     {
                         // Without vAtt the sequence is command 74, then 64, then every file in the
                         // folder, then 56. In that case all files use code 65.
-                        _LivingTastiere.InviaFile(74, Pos, ref this.toolStripProgressBar1, false, ref Tstiera36);
-                        if (_LivingTastiere.InviaFile(64, Pos, ref this.toolStripProgressBar1, false, ref Tstiera36))
+                        _LivingTastiere.InviaFile(74, Pos, ref this.toolStripProgressBar1, false, ref buffRisposta);
+                        if (_LivingTastiere.InviaFile(64, Pos, ref this.toolStripProgressBar1, false, ref buffRisposta))
                         {
                             if (Directory.Exists(this.Path_Save_Info))
                             {
-                                tsttstt = System.IO.Directory.GetFiles(this.Path_Save_Info);
+                                fileMappe = System.IO.Directory.GetFiles(this.Path_Save_Info);
                                 Thread.Sleep(1500);
-                                foreach (string tstif in tsttstt)
+                                foreach (string pathFile in fileMappe)
                                 {
                                     if (vAtt)
                                     {
-                                        if (tstif.Contains("maps.bin")) iVers = 70;
-                                        else if (tstif.Contains("maps4Me.bin")) iVers = 71;
+                                        if (pathFile.Contains("maps.bin")) iVers = 70;
+                                        else if (pathFile.Contains("maps4Me.bin")) iVers = 71;
                                         else iVers = 65;
                                     }
                                     else iVers = 65;
 
-                                    Tstiera32 = new byte[MAX_FILE_NAME_LENGHT];
-                                    Tstiera33 = MyEnc.GetBytes("maps" + tstif.Replace(this.Path_Save_Info, "").Replace("\\", "/"));
-                                    Tstiera33.CopyTo(Tstiera32, 0);
-                                    Tstiera34 = System.IO.File.ReadAllBytes(tstif);
-                                    Tstiera35 = new byte[Tstiera32.Length + Tstiera34.Length];
-                                    Tstiera32.CopyTo(Tstiera35, 0);
-                                    Tstiera34.CopyTo(Tstiera35, MAX_FILE_NAME_LENGHT);
+                                    campoNome = new byte[MAX_FILE_NAME_LENGHT];
+                                    bytesNome = MyEnc.GetBytes("maps" + pathFile.Replace(this.Path_Save_Info, "").Replace("\\", "/"));
+                                    bytesNome.CopyTo(campoNome, 0);
+                                    contenutoFile = System.IO.File.ReadAllBytes(pathFile);
+                                    pacchetto = new byte[campoNome.Length + contenutoFile.Length];
+                                    campoNome.CopyTo(pacchetto, 0);
+                                    contenutoFile.CopyTo(pacchetto, MAX_FILE_NAME_LENGHT);
 
-                                    if (!_LivingTastiere.InviaFile(iVers, Tstiera35, ref this.toolStripProgressBar1, false, ref Tstiera36))
+                                    if (!_LivingTastiere.InviaFile(iVers, pacchetto, ref this.toolStripProgressBar1, false, ref buffRisposta))
                                     {
                                         MessageBox.Show(StringheFunct.CercaStringa(9869, _DatiGlobali.StringheGlobali, 153, true));
                                         break;
                                     }
                                 }
                             }
-                            _LivingTastiere.InviaFile(56, Pos, ref this.toolStripProgressBar1, false, ref Tstiera36);
+                            _LivingTastiere.InviaFile(56, Pos, ref this.toolStripProgressBar1, false, ref buffRisposta);
                         }
                         else
                         {
@@ -497,7 +497,7 @@ namespace Centrale7
         private void tsRicevi_Click(object sender, System.EventArgs e)
         {
             byte[] Pos = new byte[512];
-            byte[] Tstiera36 = null;
+            byte[] buffRisposta = null;
             bool vatt = false;
 
             toolStrip1.Focus();
@@ -544,7 +544,7 @@ namespace Centrale7
 
                                 // Image files are read only after command 64 succeeds. Otherwise
                                 // only the data from maps4Me.bin is applied.
-                                if (_LivingTastiere.InviaFile(64, Pos, ref this.toolStripProgressBar1, false, ref Tstiera36))
+                                if (_LivingTastiere.InviaFile(64, Pos, ref this.toolStripProgressBar1, false, ref buffRisposta))
                                 {
                                     for (int i = 0; i < _RamGlobale.tastiere[_Tastiera].MapAlien.Length; i++)
                                     {

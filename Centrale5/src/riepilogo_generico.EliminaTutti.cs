@@ -24,8 +24,8 @@ namespace Centrale5
             // Set inside the loop, so after the loop it holds the table of the last row, and that
             // value is used to rebuild the phone panel.
             byte nTabella = 0;
-            short edi = 0;// "indirizzo_base scheda espansione"
-            short usc = 0;// uscitaa
+            short indice = 0;
+            short IDUscita = 0;
 
             if (_pagina == 9)
             {
@@ -77,10 +77,10 @@ namespace Centrale5
                     {
                         for (int i = 0; i < GridListaOggetti.Rows.Count; i++)
                         {
-                            // edi and usc are also overwritten on every row, so the refresh at the
-                            // end uses the expansion base address and output of the last row.
-                            edi = Convert.ToInt16(GridListaOggetti.Rows[i].Cells["_or_index"].Value);
-                            usc = Convert.ToInt16(GridListaOggetti.Rows[i].Cells["_or_iduscita"].Value);
+                            // indice and IDUscita are also overwritten on every row, so the refresh at the
+                            // end uses the index and output of the last row.
+                            indice = Convert.ToInt16(GridListaOggetti.Rows[i].Cells["_or_index"].Value);
+                            IDUscita = Convert.ToInt16(GridListaOggetti.Rows[i].Cells["_or_iduscita"].Value);
 
                             // Same firmware split as the phone page: evento4 for the listed
                             // versions and eventi otherwise.
@@ -170,7 +170,7 @@ namespace Centrale5
                         }
                         // Rebuilds the output list for the last row's board and output after all
                         // the fields have been cleared.
-                        ImpostaPannelloListaEventi(edi, usc);
+                        ImpostaPannelloListaEventi(indice, IDUscita);
                     }
                 }
             }

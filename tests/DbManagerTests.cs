@@ -140,6 +140,13 @@ namespace IxraVex.Tests
             {
                 Func<string, object> membro = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo);
                 ((ComboBox)membro("fileNameComboBox")).Text = file;
+                // Mono's file view draws the folder's images on a thread of its own that waits for this one: closing
+                // the dialog while it runs locks both, so its work is let through first
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
                 ((Button)membro("openSaveButton")).PerformClick();
             }, d => d.GetType().Name == "DialogForm");
         }

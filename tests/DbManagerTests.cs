@@ -142,11 +142,8 @@ namespace IxraVex.Tests
                 ((ComboBox)membro("fileNameComboBox")).Text = file;
                 // Mono's file view draws the folder's images on a thread of its own that waits for this one: closing
                 // the dialog while it runs locks both, so its work is let through first
-                for (int i = 0; i < 20; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
+                DateTime poi = DateTime.Now.AddSeconds(1);
+                Attendi(() => DateTime.Now >= poi, 50);
                 ((Button)membro("openSaveButton")).PerformClick();
             }, d => d.GetType().Name == "DialogForm");
         }

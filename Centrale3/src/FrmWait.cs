@@ -122,7 +122,7 @@ namespace Centrale3
 
                 // If the panel reports it is not in loop acquisition, the operator chooses between
                 // a reset and giving up. Answering No closes the connection and returns with
-                // labels and buttons unchanged.
+                // only OK enabled, so the window can be closed.
                 if (!(Comunicazione.CheckInAcquisizioneLoop()))
                 {
                     DialogResult myDialog = MessageBox.Show(StringheFunct.CercaStringa(5942, _DatiGlobali.StringheGlobali, 122, true) + Environment.NewLine +
@@ -133,6 +133,7 @@ namespace Centrale3
                     {
                         Comunicazione.close();
                         Comunicazione = null;
+                        btOk.Enabled = true;
                         return;
                     }
                 }
@@ -292,6 +293,15 @@ namespace Centrale3
                         ok = false;
                     }
                 }
+                else
+                {
+                    pictureBox1.Visible = false;
+                    lblInfo.Text = StringheFunct.CercaStringa(5942, _DatiGlobali.StringheGlobali, 129, true);
+                    lblInfo.Refresh();
+                    btOk.Enabled = true;
+                    btCancel.Enabled = false;
+                    ok = false;
+                }
             }
             else
             {
@@ -330,6 +340,7 @@ namespace Centrale3
                     {
                         Comunicazione.close();
                         Comunicazione = null;
+                        btOk.Enabled = true;
                         return;
                     }
                 }
@@ -465,6 +476,15 @@ namespace Centrale3
                         btCancel.Enabled = false;
                         ok = false;
                     }
+                }
+                else
+                {
+                    pictureBox1.Visible = false;
+                    lblInfo.Text = StringheFunct.CercaStringa(5942, _DatiGlobali.StringheGlobali, 129, true);
+                    lblInfo.Refresh();
+                    btOk.Enabled = true;
+                    btCancel.Enabled = false;
+                    ok = false;
                 }
             }
             else

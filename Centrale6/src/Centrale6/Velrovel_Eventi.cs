@@ -353,12 +353,12 @@ namespace Centrale6
             byte i = 0;
             // In grpAzioniTelefoniche the check boxes carry Tag 0 to 14 for the activation column
             // (phone 1 to 15) and Tag 15 to 29 for the restore column. Labels are skipped by the
-            // type test.
+            // type test, and the restore column by the Tag test.
             for (i = 0; i < grpAzioniTelefoniche.Controls.Count; i++)
             {
                 if (grpAzioniTelefoniche.Controls[i] is Infragistics.Win.UltraWinEditors.UltraCheckEditor)
                 {
-                    if (grpAzioniTelefoniche.Controls[i].Tag != null)
+                    if (grpAzioniTelefoniche.Controls[i].Tag != null && Convert.ToByte(grpAzioniTelefoniche.Controls[i].Tag) < 15)
                         _ram.Eventi[evento].numtel_on.num = myLib.general.SetBit16(_ram.Eventi[evento].numtel_on.num, Convert.ToByte(grpAzioniTelefoniche.Controls[i].Tag), ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)grpAzioniTelefoniche.Controls[i]).Checked);
                 }
             }

@@ -935,6 +935,10 @@ namespace Centrale2 {
                 // Sends the packed records together with the first device index and the count so
                 // the panel can place them.
                 retvalbool &= (ScriviLoopParziale_2_00(ref _buf, panel, _NumLoop, FromDevice, HowManyDevice) > 0);
+                // Then their emergency bytes, at the place the full write gives them in the loop
+                // image (16893, one per device).
+                int lungEmerg = HowManyDevice;
+                retvalbool &= (a.write(ref _BufBdsConf, ref lungEmerg, (uint)(MappaRam._LoopsPrg + (17138 * _NumLoop) + (DesDeviceLen * 241) + DescrLenght + 3 + FromDevice), panel, _DatiSeriale.TimeOut, this.rewr_delay) > 0);
 
             }
             // Only the full write is followed by this extra loop step; partial writes return after

@@ -16,6 +16,11 @@ namespace Centrale2
         /// Index of the panel this page edits, used in the same 0..29 range as the 30-panel loops.
         /// </summary>
         public byte nCent = 0;
+        /// <summary>
+        /// Address the device answers to: the stored one when the page loads, then the one each
+        /// successful Write gives it. Apply and closing change only the stored address.
+        /// </summary>
+        private byte indirizzoDispositivo;
         #endregion
 
         #region Costruttori e mapping byte-indice
@@ -145,6 +150,7 @@ namespace Centrale2
         private void FormHornet_Load(object sender, EventArgs e)
         {
             updNetAddressCen.Value = (decimal)_SP_RAMGlobale.LoggerFilters[(int)nCent].nodeinfo_address;
+            indirizzoDispositivo = _SP_RAMGlobale.LoggerFilters[(int)nCent].nodeinfo_address;
             ImpostaComboInviaEventi(ref cmbInvioEventi);
             SetGridInvioRicevi(ref dgInvioRicevi);
 
@@ -332,7 +338,7 @@ namespace Centrale2
             // The connection is opened to the address the device has now. A return of -1 ends the
             // write before anything is sent.
             if (cm.open(_DatiGlobali.CommSettings[1],
-                _DatiGlobali.StringheGlobali, _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address,
+                _DatiGlobali.StringheGlobali, indirizzoDispositivo,
                 nCent,
                 _Cliente) == -1) return;
 
@@ -349,7 +355,7 @@ namespace Centrale2
 
             bool ret = false;
             // manda richiesta di cambio indirizzo al pannello
-            ret = cm.CambiaIndirizzo(System.Convert.ToByte(updNetAddressCen.Value), this._SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address);
+            ret = cm.CambiaIndirizzo(System.Convert.ToByte(updNetAddressCen.Value), indirizzoDispositivo);
 
             // The write counts as done only if the address change was accepted and the closing
             // exchange returned 0.
@@ -360,9 +366,9 @@ namespace Centrale2
                 System.Windows.Forms.MessageBox.Show(myLib.StringheFunct.CercaStringa(174, _DatiGlobali.StringheGlobali, 0, true));
             else
             {
-                // The new address is stored only after success, so the struct keeps the address
-                // the device answers to.
+                // Only after success does the new address become the one the device answers to.
                 _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address = System.Convert.ToByte(updNetAddressCen.Value);
+                indirizzoDispositivo = _SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address;
             }
         }
 

@@ -451,9 +451,9 @@ namespace Centrale2
 
                 LinePrg.ByNac.Group1 = nGroup;
                 if (LinePrg.ByNac.Group1 == 255)
-                    LinePrg.ByNac.FollowSignal = general.SetBit(LinePrg.ByNac.FollowSignal, 2, true);
-                else
                     LinePrg.ByNac.FollowSignal = general.SetBit(LinePrg.ByNac.FollowSignal, 2, false);
+                else
+                    LinePrg.ByNac.FollowSignal = general.SetBit(LinePrg.ByNac.FollowSignal, 2, true);
 
                 _SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index] = LinePrg;
 
@@ -509,9 +509,9 @@ namespace Centrale2
 
                 LinePrg.ByNac.Group2 = nGroup;
                 if (LinePrg.ByNac.Group2 == 255)
-                    LinePrg.ByNac.FollowSignal = general.SetBit(LinePrg.ByNac.FollowSignal, 1, true);
-                else
                     LinePrg.ByNac.FollowSignal = general.SetBit(LinePrg.ByNac.FollowSignal, 1, false);
+                else
+                    LinePrg.ByNac.FollowSignal = general.SetBit(LinePrg.ByNac.FollowSignal, 1, true);
 
                 _SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index] = LinePrg;
 
@@ -588,9 +588,9 @@ namespace Centrale2
 
                 LinePrg.ByNac.Group3 = nGroup;
                 if (LinePrg.ByNac.Group3 == 255)
-                    LinePrg.ByNac.FollowSignal = general.SetBit(LinePrg.ByNac.FollowSignal, 0, true);
-                else
                     LinePrg.ByNac.FollowSignal = general.SetBit(LinePrg.ByNac.FollowSignal, 0, false);
+                else
+                    LinePrg.ByNac.FollowSignal = general.SetBit(LinePrg.ByNac.FollowSignal, 0, true);
 
                 _SP_RAMGlobale.ExpansionIO[nCent].LinePrg[index] = LinePrg;
             }

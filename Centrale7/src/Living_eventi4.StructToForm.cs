@@ -38,14 +38,13 @@ namespace Centrale7
             Byte m = 0;
             //******************************************************************
             _ram.evento4[evento].numtel_on.num = 0;
-            // Every tagged checkbox in the panel sets the bit numbered by its Tag in numtel_on,
-            // including the restore checkboxes with Tag 15 and above; SetBit16 addresses only 16
-            // bits.
+            // Each tagged checkbox of the activation column (Tag 0 to 14) sets the bit numbered by
+            // its Tag in numtel_on; the restore checkboxes (Tag 15 and above) are left to numtel_off.
             for (x = 0; x < tableLayoutPanel2.Controls.Count; x++)
             {
                 if (tableLayoutPanel2.Controls[x] is UltraCheckEditor)
                 {
-                    if (tableLayoutPanel2.Controls[x].Tag != null)
+                    if (tableLayoutPanel2.Controls[x].Tag != null && Convert.ToByte(tableLayoutPanel2.Controls[x].Tag) < 15)
                         _ram.evento4[evento].numtel_on.num = myLib.general.SetBit16(_ram.evento4[evento].numtel_on.num, Convert.ToByte(tableLayoutPanel2.Controls[x].Tag), (tableLayoutPanel2.Controls[x] as UltraCheckEditor).Checked);
                 }
             }

@@ -683,6 +683,25 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void EventoConIlSoloRipristinoDelPrimoTelefono()
+        {
+            ApriCentrale();
+            short lo = 0, hi = 0;
+            general.DeterminaLUBound1(20, ref lo, ref hi);
+            ram.Eventi[lo].numtel_on.num = 0;
+            ram.Eventi[lo].numtel_off.num = 0;
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_EVENTI] + "20$0").Selected = true;
+            Application.DoEvents();
+            // the restore column's box of phone 1 (Tag 15), nothing in the activation column
+            Campo<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(frm.mainPanel.Controls[0], "ultraCheckEditor20").Checked = true;
+            // leaving the page stores it
+            frm.SelezionaNoodoImpianto("");
+            Application.DoEvents();
+            Assert.Equal(0, ram.Eventi[lo].numtel_on.num);
+            Assert.Equal(1, ram.Eventi[lo].numtel_off.num);
+        }
+
+        [Fact]
         public void ChiaveEsadecimaleInviataDueVolteSiRilegge()
         {
             Stubs.SimulatoreCentrale pannello = CentraleGP();

@@ -414,6 +414,33 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void IoCard_OutputLine_ExistingGroup_FollowBitSet()
+        {
+            Centrale2.SP_Main2 f = c.NuovaSoluzione();
+            c.ram.ExpansionIO[0].Enrolled = true;
+            c.ram.Gruppi[0].Gruppo[0].Flags.enabled = true;
+            c.ram.Gruppi[0].Gruppo[0].Label = "SIRENE";
+            f.RicaricaAlbero();
+            f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_EXP_IO&0$0");
+            // line 1 (an output): existing group "SIRENE" chosen in slot 1 of the group list, confirmed
+            Quando<Centrale2.FormIO>(io =>
+            {
+                Quando<Centrale2.FormListaGruppi>(l =>
+                {
+                    ((ComboBox)Tutti(l).First(x => x.Name == "cmbGruppo1")).SelectedIndex = 1;
+                    ((Button)Tutti(l).First(x => x.Name == "btOk")).PerformClick();
+                });
+                ((Button)Tutti(io).First(x => x.Name == "btExistGroup")).PerformClick();
+                io.DialogResult = DialogResult.OK;
+            });
+            Clic(Tutti(f).First(x => x.Name == "lblIO1"));
+            Assert.Equal(0, c.ram.ExpansionIO[0].LinePrg[0].ByNac.Group1);
+            Assert.True(myLib.general.IsBitSet(c.ram.ExpansionIO[0].LinePrg[0].ByNac.FollowSignal, 2));
+            Assert.Empty(c.errori);
+            f.Dispose();
+        }
+
+        [Fact]
         public void Stations_TerminalOutputs_WrittenToPanel_ReadBack()
         {
             Stubs.SimulatoreCentrale centrale = c.AvviaCentrale();

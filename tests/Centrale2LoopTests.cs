@@ -144,5 +144,33 @@ namespace IxraVex.Tests
             Assert.Empty(errori);
             f.Dispose();
         }
+
+        [Fact]
+        public void PartialLoopWrite_EmergencyBytes_ReadBack()
+        {
+            Centrale2.SP_Main2 f = Soluzione();
+            byte panel = ram.LoggerFilters[0].nodeinfo_address;
+            // a session with the panel as SP_Main2 opens it: write (mode 1) or read (mode 0)
+            bool Sessione(int modo, Func<Centrale2.Comm, bool> lavoro)
+            {
+                Centrale2.Comm cm = new Centrale2.Comm(ram);
+                cm.open(dg.CommSettings[1], dg.StringheGlobali, panel, 0, cliente);
+                bool ok = cm.init_com_rw(panel, 0, modo, true) == 0 && lavoro(cm) && cm.finish_com_rw(panel, modo) == 0;
+                cm.close();
+                return ok;
+            }
+            // devices 1 and 2 of loop 0 written on their own (release 2.00), then the whole loop read
+            ram.Loops[0].Loop[0].EmergencyConfig[1] = 0x11;
+            ram.Loops[0].Loop[0].EmergencyConfig[2] = 0x22;
+            Assert.True(Sessione(1, cm => cm.ScriviLoopsGenerale_2_00(ref ram, 0, panel, 0, 1, 2)));
+            ram.Loops[0].Loop[0].EmergencyConfig[1] = 0;
+            ram.Loops[0].Loop[0].EmergencyConfig[2] = 0;
+            Assert.True(Sessione(0, cm => cm.LeggiLoopsGenerale_2_00(ref ram, 0, panel, 0, 0, 255)));
+            Assert.Equal(0x11, ram.Loops[0].Loop[0].EmergencyConfig[1]);
+            Assert.Equal(0x22, ram.Loops[0].Loop[0].EmergencyConfig[2]);
+            Assert.Empty(errori);
+            f.Dispose();
+            centrale.Ferma();
+        }
     }
 }

@@ -345,6 +345,14 @@ namespace IxraVex.Tests
             c.ram.Zone[0].Zona[3].Label = "";
             Assert.Equal(0, f.LeggiScriviCentrale(0, false));
             Assert.Equal("UFFICI", c.ram.Zone[0].Zona[3].Label.Trim());
+            // Apply first (the new address is stored at once), then Write: the panel, still at 5, moves to 7
+            ((NumericUpDown)Tutti(f).First(x => x.Name == "updNetAddressCen")).Value = 7;
+            ((Button)Tutti(f).First(x => x.Name == "btnApplica")).PerformClick();
+            Quando<Form>(m => Tutti(m).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick(), Messaggio);
+            ((Button)Tutti(f).First(x => x.Name == "btnScrivi")).PerformClick();
+            c.ram.Zone[0].Zona[3].Label = "";
+            Assert.Equal(0, f.LeggiScriviCentrale(0, false));
+            Assert.Equal("UFFICI", c.ram.Zone[0].Zona[3].Label.Trim());
             Assert.Empty(c.errori);
             f.Dispose();
             centrale.Ferma();

@@ -532,6 +532,56 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void LoopScanLeftAtTheResetQuestionCanBeClosedWithOk()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_TALMENEX;
+                Form elenco = ApriPagina(frm, "_SL_BASE_LOOP");
+                bool abilitato = false, chiusa = false, tenuto = false;
+                int giri = 0;
+                // the reset question is asked from the wait window's timer, where timers do not tick: answered No when idle
+                EventHandler no = null;
+                no = (o, e) =>
+                {
+                    Button b = Application.OpenForms.Cast<Form>().Where(Centrale2PageTests.Messaggio).SelectMany(Centrale2Tests.Tutti).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "No");
+                    if (b == null) return;
+                    Application.Idle -= no;
+                    b.PerformClick();
+                };
+                Application.Idle += no;
+                using (Timer attesa = new Timer { Interval = 200 })
+                {
+                    attesa.Tick += (o, e) =>
+                    {
+                        C3.FrmWait wait = Application.OpenForms.OfType<C3.FrmWait>().FirstOrDefault();
+                        // the window has opened: loop type written to the panel's RAM and the loop given back
+                        if (wait == null || wait.Cursor != Cursors.Default || centrale.Leggi(1, 0, 0x406, 1)[0] != ram.Loop.Type) return;
+                        // before the scan starts the panel reports the loop held by a PC (Loop_Owner 2)
+                        if (!tenuto) centrale.Scrivi(1, 0, 0x4a8, new byte[] { 2 });
+                        tenuto = true;
+                        // OK pressed once enabled (or after 10 s); a window that OK cannot close is closed here
+                        Button ok = Controllo<Button>(wait, "btOk");
+                        if (!ok.Enabled && ++giri < 50) return;
+                        attesa.Stop();
+                        abilitato = ok.Enabled;
+                        wait.FormClosing += (f, c) => chiusa = true;
+                        ok.PerformClick();
+                        if (!chiusa) { wait.Close(); chiusa = false; }
+                    };
+                    attesa.Start();
+                    // the loop page's scan button (modal wait window)
+                    PremiPagina(elenco, "tbScansione");
+                }
+                Application.Idle -= no;
+                centrale.Ferma();
+                Assert.True(abilitato);
+                Assert.True(chiusa);
+            }
+        }
+
+        [Fact]
         public void EventLogIsReadFromThePanel()
         {
             using (C3.FrmMain frm = CreaFrmMain())

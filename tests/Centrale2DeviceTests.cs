@@ -36,15 +36,18 @@ namespace IxraVex.Tests
         }
 
         /// <summary>Answers Yes to the next question box.</summary>
-        internal static void RispondiSi()
+        internal static void RispondiSi() => Rispondi("Yes");
+
+        /// <summary>Presses the button with this text of the next question box.</summary>
+        internal static void Rispondi(string testo)
         {
             EventHandler h = null;
             h = (s, e) =>
             {
-                Button si = Application.OpenForms.Cast<Form>().SelectMany(Centrale2Tests.Tutti).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                if (si == null) return;
+                Button risposta = Application.OpenForms.Cast<Form>().SelectMany(Centrale2Tests.Tutti).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == testo);
+                if (risposta == null) return;
                 Application.Idle -= h;
-                si.PerformClick();
+                risposta.PerformClick();
             };
             Application.Idle += h;
         }

@@ -542,15 +542,7 @@ namespace IxraVex.Tests
                 bool abilitato = false, chiusa = false, tenuto = false;
                 int giri = 0;
                 // the reset question is asked from the wait window's timer, where timers do not tick: answered No when idle
-                EventHandler no = null;
-                no = (o, e) =>
-                {
-                    Button b = Application.OpenForms.Cast<Form>().Where(Centrale2PageTests.Messaggio).SelectMany(Centrale2Tests.Tutti).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "No");
-                    if (b == null) return;
-                    Application.Idle -= no;
-                    b.PerformClick();
-                };
-                Application.Idle += no;
+                Centrale2DeviceTests.Rispondi("No");
                 using (Timer attesa = new Timer { Interval = 200 })
                 {
                     attesa.Tick += (o, e) =>
@@ -574,7 +566,6 @@ namespace IxraVex.Tests
                     // the loop page's scan button (modal wait window)
                     PremiPagina(elenco, "tbScansione");
                 }
-                Application.Idle -= no;
                 centrale.Ferma();
                 Assert.True(abilitato);
                 Assert.True(chiusa);

@@ -31,9 +31,9 @@ namespace Centrale5
             esito1 = this.read_d_d(ref _OptSensLine, 1, this.mappaRam.eep_sensib_squillo, 1, 0xFF, 0, PortaSeriale, 0);
             esito2 = this.read_d_d(ref _OptDiffLyneMissing, 1, this.mappaRam.eep_ritardo_mancanza_linea, 1, 0xFF, 0, PortaSeriale, 0);
             pb1.Value = 1;
-            // Nothing in the model is written unless both the option read and the ring sensitivity
-            // read succeed, so a failed read leaves Opzioni unchanged.
-            if (esito == 0 && esito1 == 0)
+            // Nothing in the model is written unless the option, ring sensitivity and line-loss
+            // delay reads all succeed, so a failed read leaves Opzioni unchanged.
+            if (esito == 0 && esito1 == 0 && esito2 == 0)
             {
                 // Each panel option bit lands at Opzioni position byteIndex*8 + bit. For example,
                 // _optVal[3] bit 5 becomes bit 29 and _optVal[5] bit 0 becomes bit 40. The
@@ -93,7 +93,7 @@ namespace Centrale5
             esito1 = this.read_d_d(ref _OptSensLine, 1, this.mappaRam.eep_sensib_squillo, 1, 0xFF, 0, PortaSeriale, 0);
             esito2 = this.read_d_d(ref _OptDiffLyneMissing, 1, this.mappaRam.eep_ritardo_mancanza_linea, 1, 0xFF, 0, PortaSeriale, 0);
             pb1.Value = 1;
-            if (esito == 0 && esito1 == 0)
+            if (esito == 0 && esito1 == 0 && esito2 == 0)
             {
                 _ram.Centrale.Opzioni = myLib.general.SetBit64(_ram.Centrale.Opzioni, 0, myLib.general.IsBitSet(_optVal[0], 0));
                 _ram.Centrale.Opzioni = myLib.general.SetBit64(_ram.Centrale.Opzioni, 1, myLib.general.IsBitSet(_optVal[0], 1));
@@ -146,7 +146,7 @@ namespace Centrale5
             esito1 = this.read_d_d(ref _OptSensLine, 1, this.mappaRam.eep_sensib_squillo, 1, 0xFF, 0, PortaSeriale, 0);
             esito2 = this.read_d_d(ref _OptDiffLyneMissing, 1, this.mappaRam.eep_ritardo_mancanza_linea, 1, 0xFF, 0, PortaSeriale, 0);
             pb1.Value = 1;
-            if (esito == 0 && esito1 == 0)
+            if (esito == 0 && esito1 == 0 && esito2 == 0)
             {
                 _ram.Centrale.Opzioni = myLib.general.SetBit64(_ram.Centrale.Opzioni, 0, myLib.general.IsBitSet(_optVal[0], 0));
                 _ram.Centrale.Opzioni = myLib.general.SetBit64(_ram.Centrale.Opzioni, 1, myLib.general.IsBitSet(_optVal[0], 1));

@@ -716,10 +716,9 @@ namespace Centrale5
             e2 = read_d_d(ref y, 1, mappaRam.eep_ritardo_mancanza_linea, 1, 255, 0, PortaSeriale, 0);
 
             pb1.Value = 1;
-            // Only e and e1 are tested. A failed read of the line-loss delay (e2) does not stop
-            // the copy, so ritardo_tel_OFF can take whatever y[0] holds. The error message only
+            // All three reads must succeed before anything is copied. The error message only
             // reports e.
-            if (e == 0 & e1 == 0)
+            if (e == 0 & e1 == 0 & e2 == 0)
             {
                 // Option byte n of the panel maps to bits 8*n..8*n+7 of the 64-bit Opzioni. For
                 // example, s[5] bit 3 lands in Opzioni bit 5*8+3 = 43.

@@ -604,11 +604,11 @@ namespace Centrale7
             
             pb1.Value = 1;
             
-            // Success needs both the options read and the ring-sensitivity read to return 0, and
-            // the third read does not decide it. Option byte n, bit b goes to Opzioni bit 8n + b,
+            // Success needs the options, ring-sensitivity and line-loss reads all to return 0.
+            // Option byte n, bit b goes to Opzioni bit 8n + b,
             // so byte 3 bit 5 becomes bit 29. Only the listed bits are written, and every other
             // bit of Opzioni keeps its previous value.
-            if (ok == 0 & ok1 == 0)
+            if (ok == 0 & ok1 == 0 & ok2 == 0)
             {
                 //telefono
                 _ram.Centrale.Opzioni = general.SetBit64(_ram.Centrale.Opzioni, (byte)0, general.IsBitSet(XlMessageData[0], 0));
@@ -685,7 +685,7 @@ namespace Centrale7
 
             // The bit mapping and success rule are the same as in the 51 variant, without the call
             // byte.
-            if (ok == 0 & ok1 == 0)
+            if (ok == 0 & ok1 == 0 & ok2 == 0)
             {
                 //telefono
                 _ram.Centrale.Opzioni = general.SetBit64(_ram.Centrale.Opzioni, (byte)0, general.IsBitSet(XlMessageData[0], 0));
@@ -749,7 +749,7 @@ namespace Centrale7
 
             pb1.Value = 1;
 
-            if (ok == 0 & ok1 == 0)
+            if (ok == 0 & ok1 == 0 & ok2 == 0)
             {
                 //telefono
                 _ram.Centrale.Opzioni = general.SetBit64(_ram.Centrale.Opzioni, (byte)0, general.IsBitSet(XlMessageData[0], 0));

@@ -25,41 +25,40 @@ namespace Centrale5
 private void formToStruct(byte tast)
 {
     // -------- FLAGS --------
-    _ram.tastiere[_TASTIERE[0]].flags = 0;
-    _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, 0, chkNoTemperatura.Checked);
-    _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, 1, chkNoSuonoTOUT.Checked);
-    _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, 2, chkNoSuonoTIN.Checked);
-    _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, 3, chkSuonoOUT.Checked);
-    _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, 4, chkEscludiChime.Checked);
-    _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, 5, chkLedOffStandBy.Checked);
-    _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, 6, chkEscludiSupervisione.Checked);
-    _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, 7, chkEscludiSabotaggio.Checked);
-    _ram.Descrizioni.tastiere[_TASTIERE[0]].descrizione = tbDescr.Text;
+    _ram.tastiere[tast].flags = 0;
+    _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, 0, chkNoTemperatura.Checked);
+    _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, 1, chkNoSuonoTOUT.Checked);
+    _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, 2, chkNoSuonoTIN.Checked);
+    _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, 3, chkSuonoOUT.Checked);
+    _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, 4, chkEscludiChime.Checked);
+    _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, 5, chkLedOffStandBy.Checked);
+    _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, 6, chkEscludiSupervisione.Checked);
+    _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, 7, chkEscludiSabotaggio.Checked);
+    _ram.Descrizioni.tastiere[tast].descrizione = tbDescr.Text;
     // Only UltraCheckEditor children count. Other controls in the group box are skipped, so the
     // loop index is not the area number.
     for (byte i = 0; i < ultraGroupBox4.Controls.Count; i++)
     {
         if (ultraGroupBox4.Controls[i] is UltraCheckEditor)
         {
-            // This writes to the keypad passed in as tast, while every other field in this method
-            // writes to _TASTIERE[0]. Each checkbox's Tag is its area's bit number in the 16-bit
-            // aree mask, and checkboxes with the same Tag write the same bit.
+            // Each checkbox's Tag is its area's bit number in the 16-bit aree mask, and checkboxes
+            // with the same Tag write the same bit.
             _ram.tastiere[tast].aree = myLib.general.SetBit16(_ram.tastiere[tast].aree, Convert.ToByte(ultraGroupBox4.Controls[i].Tag), ((UltraCheckEditor)ultraGroupBox4.Controls[i]).Checked);
         }
     }
 
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[0].tipo = (byte)ucmacro1.SelectedIndex;
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[1].tipo = (byte)ucmacro2.SelectedIndex;
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[2].tipo = (byte)ucmacro3.SelectedIndex;
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[3].tipo = (byte)ucmacro4.SelectedIndex;
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[4].tipo = (byte)ucmacro5.SelectedIndex;
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[5].tipo = (byte)ucmacro6.SelectedIndex;
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[6].tipo = (byte)ucmacro7.SelectedIndex;
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[7].tipo = (byte)ucmacro8.SelectedIndex;
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[8].tipo = (byte)ucmacro9.SelectedIndex;
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[9].tipo = (byte)ucmacro10.SelectedIndex;
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[10].tipo = (byte)ucmacro11.SelectedIndex;  //ex pimpante
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[11].tipo = (byte)ucmacro12.SelectedIndex; //ex pimpante
+    _ram.tastiere[tast].tasti_funzione[0].tipo = (byte)ucmacro1.SelectedIndex;
+    _ram.tastiere[tast].tasti_funzione[1].tipo = (byte)ucmacro2.SelectedIndex;
+    _ram.tastiere[tast].tasti_funzione[2].tipo = (byte)ucmacro3.SelectedIndex;
+    _ram.tastiere[tast].tasti_funzione[3].tipo = (byte)ucmacro4.SelectedIndex;
+    _ram.tastiere[tast].tasti_funzione[4].tipo = (byte)ucmacro5.SelectedIndex;
+    _ram.tastiere[tast].tasti_funzione[5].tipo = (byte)ucmacro6.SelectedIndex;
+    _ram.tastiere[tast].tasti_funzione[6].tipo = (byte)ucmacro7.SelectedIndex;
+    _ram.tastiere[tast].tasti_funzione[7].tipo = (byte)ucmacro8.SelectedIndex;
+    _ram.tastiere[tast].tasti_funzione[8].tipo = (byte)ucmacro9.SelectedIndex;
+    _ram.tastiere[tast].tasti_funzione[9].tipo = (byte)ucmacro10.SelectedIndex;
+    _ram.tastiere[tast].tasti_funzione[10].tipo = (byte)ucmacro11.SelectedIndex;  //ex pimpante
+    _ram.tastiere[tast].tasti_funzione[11].tipo = (byte)ucmacro12.SelectedIndex; //ex pimpante
 
     UltraComboEditor myTipoAutorizz;
     // Authorisation level maps to option bits 0..2 of each function key: 0 sets none, 1 sets bit0,
@@ -73,42 +72,42 @@ private void formToStruct(byte tast)
         switch (Convert.ToByte(myTipoAutorizz.Value))
         {
             case 0:
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 0, false);
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 1, false);
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 2, false);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 0, false);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 1, false);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 2, false);
                 break;
             case 1:
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 0, true);
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 1, false);
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 2, false);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 0, true);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 1, false);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 2, false);
                 break;
             case 2:
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 0, true);
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 1, true);
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 2, false);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 0, true);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 1, true);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 2, false);
                 break;
             case 3:
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 0, false);
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 1, false);
-                _ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[iTasto].opzioni.opzioni, 2, true);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 0, false);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 1, false);
+                _ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[iTasto].opzioni.opzioni, 2, true);
                 break;
         }
     }
 
     // SelectedItem must not be null. Every branch of caricaComboParametriMacro selects an item, so
     // it is always reloaded before this point.
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[0].parametro = Convert.ToByte(ucpar1.SelectedItem.DataValue);
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[1].parametro = Convert.ToByte(ucpar2.SelectedItem.DataValue);
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[2].parametro = Convert.ToByte(ucpar3.SelectedItem.DataValue);
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[3].parametro = Convert.ToByte(ucpar4.SelectedItem.DataValue);
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[4].parametro = Convert.ToByte(ucpar5.SelectedItem.DataValue);
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[5].parametro = Convert.ToByte(ucpar6.SelectedItem.DataValue);
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[6].parametro = Convert.ToByte(ucpar7.SelectedItem.DataValue);
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[7].parametro = Convert.ToByte(ucpar8.SelectedItem.DataValue);
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[8].parametro = Convert.ToByte(ucpar9.SelectedItem.DataValue);
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[9].parametro = Convert.ToByte(ucpar10.SelectedItem.DataValue);
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[10].parametro = Convert.ToByte(ucpar11.SelectedItem.DataValue); //ex pimpante
-    _ram.tastiere[_TASTIERE[0]].tasti_funzione[11].parametro = Convert.ToByte(ucpar12.SelectedItem.DataValue); //ex pimpante
+    _ram.tastiere[tast].tasti_funzione[0].parametro = Convert.ToByte(ucpar1.SelectedItem.DataValue);
+    _ram.tastiere[tast].tasti_funzione[1].parametro = Convert.ToByte(ucpar2.SelectedItem.DataValue);
+    _ram.tastiere[tast].tasti_funzione[2].parametro = Convert.ToByte(ucpar3.SelectedItem.DataValue);
+    _ram.tastiere[tast].tasti_funzione[3].parametro = Convert.ToByte(ucpar4.SelectedItem.DataValue);
+    _ram.tastiere[tast].tasti_funzione[4].parametro = Convert.ToByte(ucpar5.SelectedItem.DataValue);
+    _ram.tastiere[tast].tasti_funzione[5].parametro = Convert.ToByte(ucpar6.SelectedItem.DataValue);
+    _ram.tastiere[tast].tasti_funzione[6].parametro = Convert.ToByte(ucpar7.SelectedItem.DataValue);
+    _ram.tastiere[tast].tasti_funzione[7].parametro = Convert.ToByte(ucpar8.SelectedItem.DataValue);
+    _ram.tastiere[tast].tasti_funzione[8].parametro = Convert.ToByte(ucpar9.SelectedItem.DataValue);
+    _ram.tastiere[tast].tasti_funzione[9].parametro = Convert.ToByte(ucpar10.SelectedItem.DataValue);
+    _ram.tastiere[tast].tasti_funzione[10].parametro = Convert.ToByte(ucpar11.SelectedItem.DataValue); //ex pimpante
+    _ram.tastiere[tast].tasti_funzione[11].parametro = Convert.ToByte(ucpar12.SelectedItem.DataValue); //ex pimpante
 
     // Only the first three characters of the firmware string are compared, e.g. "6.0" for any
     // 6.0x. The string must be at least 3 characters long or Substring throws.
@@ -117,10 +116,10 @@ private void formToStruct(byte tast)
     {
         // Nella v2.00 è stato abbinato ad ogni terminale il suo riferimento fisico nella catena del BUS.
         // In questo modo è possibile dichiarare alien o mappe come morsettiera fisica di due segmenti BUS.
-        short firstIndiceCorr = myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_Cliente.Modello), 1, Convert.ToInt16(_TASTIERE[0]), 0);
+        short firstIndiceCorr = myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_Cliente.Modello), 1, Convert.ToInt16(tast), 0);
         // The same keypad index gives two physical positions, one per bus segment (last argument 0
         // and 1). Both are released when the keypad becomes an alien or web-service type.
-        short secondIndiceCorr = myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_Cliente.Modello), 1, Convert.ToInt16(_TASTIERE[0]), 1);
+        short secondIndiceCorr = myLib.general.TrovaIndiceCorrispondente(Convert.ToByte(_Cliente.Modello), 1, Convert.ToInt16(tast), 1);
         // Clearing a terminal's entry (setting it to 255 and setting its logical terminal's
         // tipo_term to 4) happens only on this firmware and only when the keypad type is alien or
         // web service. MAPPE leaves the terminal mapping untouched.
@@ -129,14 +128,14 @@ private void formToStruct(byte tast)
             case 0:
                 //msti
                 // Stored types 1, 2 and 6 also show as type 0 and are kept.
-                if (_ram.tastiere[_TASTIERE[0]].TipoTastiera != 1 && _ram.tastiere[_TASTIERE[0]].TipoTastiera != 2 && _ram.tastiere[_TASTIERE[0]].TipoTastiera != 6)
-                    _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)EnumTipoTastiera.MAPPE;
+                if (_ram.tastiere[tast].TipoTastiera != 1 && _ram.tastiere[tast].TipoTastiera != 2 && _ram.tastiere[tast].TipoTastiera != 6)
+                    _ram.tastiere[tast].TipoTastiera = (byte)EnumTipoTastiera.MAPPE;
                 break;
             case 1:
                 //alien                
                 if (cmbModello.SelectedIndex == (int)typKeypad.keypadTouch7)
                 {
-                    _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)EnumTipoTastiera.ALIEN;
+                    _ram.tastiere[tast].TipoTastiera = (byte)EnumTipoTastiera.ALIEN;
                     // 255 marks a physical position that has no logical terminal. The check keeps
                     // 255 from being used as an index into Terminali.
                     if (_ram.VettoreTerminaliFisici[firstIndiceCorr] != 255)
@@ -154,11 +153,11 @@ private void formToStruct(byte tast)
                     }
                 }
                 else if(cmbModello.SelectedIndex == (int)typKeypad.keypadAlien55)
-                    _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)EnumTipoTastiera.ALIEN55;
+                    _ram.tastiere[tast].TipoTastiera = (byte)EnumTipoTastiera.ALIEN55;
                 break;
             case 5:
                 //web service
-                _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)EnumTipoTastiera.ALIENTASTWEBSERVICE;
+                _ram.tastiere[tast].TipoTastiera = (byte)EnumTipoTastiera.ALIENTASTWEBSERVICE;
                 if (_ram.VettoreTerminaliFisici[firstIndiceCorr] != 255)
                 {
                     _ram.Terminali[_ram.VettoreTerminaliFisici[firstIndiceCorr]].tipo_term = 4;
@@ -179,7 +178,7 @@ private void formToStruct(byte tast)
     if ((currentFw == "5.0") || (currentFw == "5.1") || (currentFw == "6.0")) FormToStructAlien();
     // Hysteresis is always stored, but it is only read from or sent to the panel on firmware newer
     // than 5.1.
-    _ram.VettoreIsteresi[_TASTIERE[0]] = Convert.ToByte(nudIsteresi.Value);
+    _ram.VettoreIsteresi[tast] = Convert.ToByte(nudIsteresi.Value);
 }
 
 		#endregion

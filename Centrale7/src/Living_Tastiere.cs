@@ -144,18 +144,19 @@ namespace Centrale7
         }
 
         /// <summary>
-        /// tast is used only for the area mask. Every other field is written to _TASTIERE[0].
+        /// Every field is written to the keypad tast; FormToStructAlien writes the skin and
+        /// images to _TASTIERE[0].
         /// </summary>
         void formToStruct(byte tast)
         {
             // flags is cleared first, so only bits 0 to 3 can be set after saving. Any other bit
             // the keypad had is dropped.
-            _ram.tastiere[_TASTIERE[0]].flags = 0;
-            _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, (byte)0, chkNoTemperatura.Checked);
-            _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, (byte)1, chkNoSuonoTOUT.Checked);
-            _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, (byte)2, chkNoSuonoTIN.Checked);
-            _ram.tastiere[_TASTIERE[0]].flags = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].flags, (byte)3, chkSuonoOUT.Checked);
-            _ram.Descrizioni.tastiere[_TASTIERE[0]].descrizione = tbDescr.Text;
+            _ram.tastiere[tast].flags = 0;
+            _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, (byte)0, chkNoTemperatura.Checked);
+            _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, (byte)1, chkNoSuonoTOUT.Checked);
+            _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, (byte)2, chkNoSuonoTIN.Checked);
+            _ram.tastiere[tast].flags = myLib.general.SetBit(_ram.tastiere[tast].flags, (byte)3, chkSuonoOUT.Checked);
+            _ram.Descrizioni.tastiere[tast].descrizione = tbDescr.Text;
 
             // SetBit16 changes only the bits named by the checkbox Tags. Area bits with no
             // matching checkbox keep their value.
@@ -165,18 +166,18 @@ namespace Centrale7
 
             // The SelectedIndex is cast straight to byte. An empty selection (-1) is therefore
             // stored as 255.
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[0].tipo = (byte)ucmacro1.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[1].tipo = (byte)ucmacro2.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[2].tipo = (byte)ucmacro3.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[3].tipo = (byte)ucmacro4.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[4].tipo = (byte)ucmacro5.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[5].tipo = (byte)ucmacro6.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[6].tipo = (byte)ucmacro7.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[7].tipo = (byte)ucmacro8.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[8].tipo = (byte)ucmacro9.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[9].tipo = (byte)ucmacro10.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[USBCOM_WRITE_DESKTOP_SKIN_0].tipo = (byte)ucmacro11.SelectedIndex;
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[USBCOM_WRITE_GIF_BUTTON_0_SKIN_0].tipo = (byte)ucmacro12.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[0].tipo = (byte)ucmacro1.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[1].tipo = (byte)ucmacro2.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[2].tipo = (byte)ucmacro3.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[3].tipo = (byte)ucmacro4.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[4].tipo = (byte)ucmacro5.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[5].tipo = (byte)ucmacro6.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[6].tipo = (byte)ucmacro7.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[7].tipo = (byte)ucmacro8.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[8].tipo = (byte)ucmacro9.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[9].tipo = (byte)ucmacro10.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[USBCOM_WRITE_DESKTOP_SKIN_0].tipo = (byte)ucmacro11.SelectedIndex;
+            _ram.tastiere[tast].tasti_funzione[USBCOM_WRITE_GIF_BUTTON_0_SKIN_0].tipo = (byte)ucmacro12.SelectedIndex;
 
             for (byte i = 0; i < USBCOM_WRITE_GIF_BUTTON_1_SKIN_0; i++)
             {
@@ -190,24 +191,24 @@ namespace Centrale7
                 switch (Convert.ToByte(tmp_ucaut.Value))
                 {
                     case 0:
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 0, false);
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 1, false);
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 2, false);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 0, false);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 1, false);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 2, false);
                         break;
                     case 1:
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 0, true);
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 1, false);
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 2, false);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 0, true);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 1, false);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 2, false);
                         break;
                     case 2:
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 0, true);
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 1, true);
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 2, false);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 0, true);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 1, true);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 2, false);
                         break;
                     case 3:
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 0, false);
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 1, false);
-                        _ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[_TASTIERE[0]].tasti_funzione[i].opzioni.opzioni, 2, true);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 0, false);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 1, false);
+                        _ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni = myLib.general.SetBit(_ram.tastiere[tast].tasti_funzione[i].opzioni.opzioni, 2, true);
                         break;
                 }
 
@@ -216,18 +217,18 @@ namespace Centrale7
 
             // A parameter item must be selected in every ucpar combo, otherwise SelectedItem is
             // null and this throws. DataValue must also fit in a byte.
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[0].parametro = Convert.ToByte(ucpar1.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[1].parametro = Convert.ToByte(ucpar2.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[2].parametro = Convert.ToByte(ucpar3.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[3].parametro = Convert.ToByte(ucpar4.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[4].parametro = Convert.ToByte(ucpar5.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[5].parametro = Convert.ToByte(ucpar6.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[6].parametro = Convert.ToByte(ucpar7.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[7].parametro = Convert.ToByte(ucpar8.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[8].parametro = Convert.ToByte(ucpar9.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[9].parametro = Convert.ToByte(ucpar10.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[USBCOM_WRITE_DESKTOP_SKIN_0].parametro = Convert.ToByte(ucpar11.SelectedItem.DataValue);
-            _ram.tastiere[_TASTIERE[0]].tasti_funzione[USBCOM_WRITE_GIF_BUTTON_0_SKIN_0].parametro = Convert.ToByte(ucpar12.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[0].parametro = Convert.ToByte(ucpar1.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[1].parametro = Convert.ToByte(ucpar2.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[2].parametro = Convert.ToByte(ucpar3.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[3].parametro = Convert.ToByte(ucpar4.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[4].parametro = Convert.ToByte(ucpar5.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[5].parametro = Convert.ToByte(ucpar6.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[6].parametro = Convert.ToByte(ucpar7.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[7].parametro = Convert.ToByte(ucpar8.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[8].parametro = Convert.ToByte(ucpar9.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[9].parametro = Convert.ToByte(ucpar10.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[USBCOM_WRITE_DESKTOP_SKIN_0].parametro = Convert.ToByte(ucpar11.SelectedItem.DataValue);
+            _ram.tastiere[tast].tasti_funzione[USBCOM_WRITE_GIF_BUTTON_0_SKIN_0].parametro = Convert.ToByte(ucpar12.SelectedItem.DataValue);
 
             if (_Cliente.Firmware.Substring(0, 3) == "5.0" ||
                 _Cliente.Firmware.Substring(0, 3) == "5.1" ||
@@ -239,13 +240,13 @@ namespace Centrale7
                 switch (Convert.ToInt32(ucTipoTastiera.Value))
                 {
                     case 0:
-                        if (_ram.tastiere[_TASTIERE[0]].TipoTastiera != (byte)Tastiera.TipoTastiera.touch_builtIn_verde &&
-                            _ram.tastiere[_TASTIERE[0]].TipoTastiera != (byte)Tastiera.TipoTastiera.touch_builtIn_bianca)
-                            _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)Tastiera.TipoTastiera.tastiera_STD;
+                        if (_ram.tastiere[tast].TipoTastiera != (byte)Tastiera.TipoTastiera.touch_builtIn_verde &&
+                            _ram.tastiere[tast].TipoTastiera != (byte)Tastiera.TipoTastiera.touch_builtIn_bianca)
+                            _ram.tastiere[tast].TipoTastiera = (byte)Tastiera.TipoTastiera.tastiera_STD;
                         break;
                     case 1:
-                        if (cmbModello.SelectedIndex == 0) _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)Tastiera.TipoTastiera.touchscreen_2_6__Talmenex105TSB;
-                        else if (cmbModello.SelectedIndex == 1) _ram.tastiere[_TASTIERE[0]].TipoTastiera = (byte)Tastiera.TipoTastiera.touchscreen_2_6__Talmenex107W2;
+                        if (cmbModello.SelectedIndex == 0) _ram.tastiere[tast].TipoTastiera = (byte)Tastiera.TipoTastiera.touchscreen_2_6__Talmenex105TSB;
+                        else if (cmbModello.SelectedIndex == 1) _ram.tastiere[tast].TipoTastiera = (byte)Tastiera.TipoTastiera.touchscreen_2_6__Talmenex107W2;
                         break;
                 }
 
@@ -259,7 +260,7 @@ namespace Centrale7
                 FormToStructAlien();
 
             //isteresi ultima posizione
-            _ram.VettoreIsteresi[_TASTIERE[0]] = Convert.ToByte(nudIsteresi.Value);
+            _ram.VettoreIsteresi[tast] = Convert.ToByte(nudIsteresi.Value);
         }
 
         /// <summary>

@@ -226,6 +226,32 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void CheckConnection_SmartLoop_LaConnessioneSiChiude()
+        {
+            var centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.Avvia();
+            try
+            {
+                var dati = new globaldatatype();
+                dati.Inizializza_Global_Data(ref dati);
+                var f = new FormCheckConnection(1, "127.0.0.1:" + centrale.Porta, "", "", "", "", (int)CPar2.CPar2_Centrale.CPar2CN_SmartLoop1, dati);
+                f.Show();
+                ((CheckBox)Trova(f, "chkTestPING")).Checked = false;
+                ((Button)Trova(f, "btnChiudi")).PerformClick();
+
+                // whatever the test's result, its session is closed: no connection to the panel stays open
+                Assert.NotEqual("", Trova(f, "lblRESTestCOMM").Text);
+                Assert.Equal(0, ConnessioniAperte(centrale.Porta));
+                f.Close();
+            }
+            finally { centrale.Ferma(); }
+        }
+
+        private static int ConnessioniAperte(int porta) =>
+            System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+                .Count(c => c.RemoteEndPoint.Port == porta && c.State == System.Net.NetworkInformation.TcpState.Established);
+
+        [Fact]
         public void DiscoverySmartLan_PannelloCheRispondeVieneScelto()
         {
             // The LAN board stand-in at its default port 5004 answers the scanner's broadcast.

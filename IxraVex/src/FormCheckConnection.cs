@@ -229,7 +229,16 @@ namespace IxraVex
                 {
                     _Setting.IPAddress = _IPAddress;
                     // The session counts as usable only when init_com_rw returns 0.
-                    int Lettura = CSL.init_com_rw(0, 255, 0, false, ref TermLow, ref TermHigh);
+                    int Lettura;
+                    // The test's session is closed whatever init_com_rw returns or throws.
+                    try
+                    {
+                        Lettura = CSL.init_com_rw(0, 255, 0, false, ref TermLow, ref TermHigh);
+                    }
+                    finally
+                    {
+                        CSL.close();
+                    }
                     if (Lettura == 0)
                     {
                         lblRESTestCOMM.ForeColor = Color.Green;

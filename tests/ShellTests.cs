@@ -220,6 +220,7 @@ namespace IxraVex.Tests
                 ((Button)Trova(f, "btnChiudi")).PerformClick();
 
                 Assert.Equal(System.Drawing.Color.Green, Trova(f, "lblRESTestCOMM").ForeColor);
+                Assert.Equal(0, ConnessioniAperte(centrale.Porta));
                 f.Close();
             }
             finally { centrale.Ferma(); }

@@ -297,7 +297,16 @@ namespace IxraVex
                 if (CSL.open(_Setting, _DatiGlobali.StringheGlobali, 0, 0) == 0)
                 {
                     _Setting.IPAddress = _IPAddress;
-                    int Lettura = CSL.init_com_rw(0, true, ref TagRam.FirmaHardware[0]);
+                    int Lettura;
+                    // As in the SmartLoop test, the session is closed whatever init_com_rw returns or throws.
+                    try
+                    {
+                        Lettura = CSL.init_com_rw(0, true, ref TagRam.FirmaHardware[0]);
+                    }
+                    finally
+                    {
+                        CSL.close();
+                    }
                     if (Lettura == 0)
                     {
                         lblRESTestCOMM.ForeColor = Color.Green;

@@ -290,6 +290,8 @@ namespace IxraVex.Tests
                 Trova<Button>(esporta, "btnEsporta_Cloud").PerformClick();
                 Assert.NotNull(messaggio);
                 Assert.Empty(cloud.Configurazioni("installatore"));
+                // the quota read after it fails too: the quota read at the sign-in stays
+                Assert.EndsWith(" 100", esporta.lblQuotaAssigned.Text);
             }
             finally
             {

@@ -4,13 +4,16 @@ namespace DbManager
     {
         /// <summary>
         /// Stores the quota limit and usage returned by the cloud call under
-        /// CommSettings[4].UserNameCloud, overwriting any earlier values for that user.
+        /// CommSettings[4].UserNameCloud, overwriting any earlier values for that user. A failed call
+        /// leaves both unchanged and keeps the earlier values (zero for a user without any).
         /// </summary>
         public static void LeggiQuotaInstallatore(Personal.personalSettings MyPers, ref globaldef.globaldatatype _DatiGlobali)
         {
             int LimiteSpazio = default;
             int Utilizzo = default;
             byte StatOp = 0;
+            _DatiGlobali.QuotaAssigned.TryGetValue(_DatiGlobali.CommSettings[4].UserNameCloud, out LimiteSpazio);
+            _DatiGlobali.QuotaUsed.TryGetValue(_DatiGlobali.CommSettings[4].UserNameCloud, out Utilizzo);
             myLib.MyCloud MyCloudLocal = new myLib.MyCloud();
             StatOp = MyCloudLocal.LeggiQuotaInstallatore(MyPers.centrale5_Url_Data_Cloud, _DatiGlobali.ClientIDCloud, _DatiGlobali.TokenCloud[_DatiGlobali.CommSettings[4].UserNameCloud], ref LimiteSpazio, ref Utilizzo);
             // The token lookup above already indexes TokenCloud with this user name, so this null

@@ -2629,6 +2629,9 @@ namespace IxraVex
                 // The panel list is written straight into the slot for the selected type, and it
                 // replaces the old list even if the user later cancels.
                 Cloud.LeggiCentraliCliente(personalsett.centrale5_Url_Api_Cloud, IDMacchina, token, _modellocentrale, ref _DatiGlobali.CommSettings[cbTipoCentrale.SelectedIndex].ListaCentraliCloud);
+                // A failed quota call leaves both values as they are, so the user's earlier quota and usage stay.
+                _DatiGlobali.QuotaAssigned.TryGetValue(txtNomeUtenteCloud.Text, out _assigned);
+                _DatiGlobali.QuotaUsed.TryGetValue(txtNomeUtenteCloud.Text, out _used);
                 Cloud.LeggiQuotaInstallatore(personalsett.centrale5_Url_Data_Cloud, IDMacchina, token, ref _assigned, ref _used);
                 if (_DatiGlobali.QuotaAssigned.ContainsKey(txtNomeUtenteCloud.Text)) _DatiGlobali.QuotaAssigned[txtNomeUtenteCloud.Text] = _assigned; else _DatiGlobali.QuotaAssigned.Add(txtNomeUtenteCloud.Text, _assigned);
                 if (_DatiGlobali.QuotaUsed.ContainsKey(txtNomeUtenteCloud.Text)) _DatiGlobali.QuotaUsed[txtNomeUtenteCloud.Text] = _used; else _DatiGlobali.QuotaUsed.Add(txtNomeUtenteCloud.Text, _used);

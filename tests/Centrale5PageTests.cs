@@ -544,10 +544,32 @@ namespace IxraVex.Tests
             formSmartLink gsm = Apri<formSmartLink>(form.chiavi[22]);
             Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(gsm, "ugSms").Rows[1].Cells[1].Value = "ALLARME CASA";
             frmPinKey pin = Apri<frmPinKey>(form.chiavi[24]);
-            Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pin, "ugpin").Rows[2].Cells[2].Value = "123456";
+            Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pin, "ugpin").Rows[2].Cells[3].Value = "123456";
             general.Tag_RAM_Globale letta = SalvaERiapri();
             Assert.Equal("ALLARME CASA", letta.smsSmartLink[1].sms.Trim());
             Assert.Equal("123456", letta.Codici[2].pin);
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
+        /// The PIN page of a solution whose codes 3 and 4 have PINs (saved, opened again; shown masked): a new PIN
+        /// typed over code 3's mask is saved and read back; code 4's, left masked, keeps its PIN.
+        /// </summary>
+        [Fact]
+        public void PaginaPin_PinScrittoSullaMaschera_SalvatoERiletto()
+        {
+            NuovaSoluzione(4, 1);
+            ram.Codici[2].pin = "111111";
+            ram.Codici[3].pin = "222222";
+            SalvaERiapri(true);
+            frmPinKey pin = Apri<frmPinKey>(form.chiavi[24]);
+            Infragistics.Win.UltraWinGrid.UltraGrid griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pin, "ugpin");
+            Assert.Equal("****", griglia.Rows[2].Cells[3].Value.ToString());
+            griglia.Rows[2].Cells[3].Value = "654321";
+            general.Tag_RAM_Globale letta = SalvaERiapri();
+            Assert.Equal("654321", letta.Codici[2].pin);
+            Assert.Equal("222222", letta.Codici[3].pin);
             Assert.Empty(messaggi);
             Assert.Empty(errori);
         }

@@ -417,10 +417,12 @@ namespace Centrale5
             // _ram.keyserial is never changed here.
             for (byte pi = 0; pi < general.MAX_NUM_CODICI; pi++)
             {
-                // Column 2 is the hidden _codInv cell, which always holds the clear PIN. Column 3
-                // may show "****", so reading it would overwrite the PIN with the mask. This
-                // assumes the grid still has exactly MAX_NUM_CODICI rows in their original order.
-                _ram.Codici[pi].pin = ugpin.Rows[pi].Cells[2].Value.ToString();
+                // Column 3 is the cell the user edits. While it still shows the "****" mask, the
+                // PIN is unchanged and its clear value is taken from the hidden _codInv cell,
+                // column 2. This assumes the grid still has exactly MAX_NUM_CODICI rows in their
+                // original order.
+                string pin = ugpin.Rows[pi].Cells[3].Value.ToString();
+                _ram.Codici[pi].pin = pin == "****" ? ugpin.Rows[pi].Cells[2].Value.ToString() : pin;
             }
         }
 #endregion

@@ -244,6 +244,23 @@ namespace IxraVex.Tests
             Assert.Equal(0, messaggi);
         }
 
+        /// <summary>The second video sensor's page (firmware 6.0) whose first event is the first scenario event:
+        /// the event's category and the event itself are the ones shown.</summary>
+        [Fact]
+        public void SensoreVideoEventoDiScenarioNellaSuaCategoria()
+        {
+            NuovaSoluzione(7, 0x0002);
+            short lb = 0, ub = 0;
+            general.DeterminaLUBound(cliente.Firmware, general.IDX_SCENARIO, ref lb, ref ub);
+            ram.SensoriVideo[1].video_events[0].num_evento = (ushort)lb;
+            form.ultraTree1.GetNodeByKey(form.chiavi[form.idSENSORIVIDEO] + "$1").Selected = true;
+            Application.DoEvents();
+            Living_SensoriVideo pagina = Assert.IsType<Living_SensoriVideo>(Campo<Panel>(form, "mainPanel").Controls[0]);
+            Assert.Equal(general.IDX_SCENARIO, Convert.ToInt32(Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(pagina, "cmbCatEventi_E1").Value));
+            Assert.Equal((int)lb, Convert.ToInt32(Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(pagina, "cmbEventi_E1").Value));
+            Assert.Equal(0, messaggi);
+        }
+
         /// <summary>An image as a video sensor takes it: a JPEG of several pages.</summary>
         internal static byte[] ImmagineDiProva()
         {

@@ -402,9 +402,10 @@ namespace Centrale5
                     break;
             }            
 
-            // Convert.ToByte throws on text that is not a number from 0 to 255. Since FormClosing
-            // and tab switching call this method, bad text here surfaces there.
-            _ram.Modem.n_squilli = Convert.ToByte(this.txtSquilli.Text);
+            // Text that is not a number from 0 to 255, an empty field included, leaves the ring
+            // count as it was, so FormClosing, tab switching and Connetti can still go on.
+            byte squilli;
+            if (byte.TryParse(this.txtSquilli.Text, out squilli)) _ram.Modem.n_squilli = squilli;
             _ram.Modem.PktLen = Convert.ToByte(tbPackLen.Value);
             _ram.Modem.SensSquillo = Convert.ToByte(tbSensSquillo.Value);
             _ram.Modem.Tentativi = Convert.ToByte(this.nudTentativi.Value);

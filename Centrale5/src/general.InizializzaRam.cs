@@ -723,8 +723,8 @@ namespace Centrale5
                 if (control.Tag != null)
                 {
                     // The value goes into the shared ISGUARDALSOFTWARE field, so the last tagged button
-                    // visited decides its value.
-                    ISGUARDALSOFTWARE = Convert.ToBoolean(myIni.ReadValue(section, control.Tag.ToString(), "def1"));
+                    // visited decides its value. A missing key leaves the field as it is.
+                    ISGUARDALSOFTWARE = Convert.ToBoolean(myIni.ReadValue(section, control.Tag.ToString(), ISGUARDALSOFTWARE.ToString()));
                 }
             }
             if (control is MaskedTextBox)

@@ -204,14 +204,12 @@ namespace Centrale5
                         {
                             ultraLabel1.Text = StringheFunct.CercaStringa(eStringheSetup.strSuperuser, _DatiGlobali.StringheGlobali, 108);
                             this.Cursor = Cursors.Default;
-                            ultraLabel1.Text = "";
                         }
                     }
                     else
                     {
                          ultraLabel1.Text = StringheFunct.CercaStringa(eStringheSetup.strSuperuser, _DatiGlobali.StringheGlobali, 108);
                         this.Cursor = Cursors.Default;
-                        ultraLabel1.Text = "";
                    }
                     
                 }

@@ -670,15 +670,15 @@ using globaldef;
 
                 if (client.janus_status)
                 {
-                    // Here a failed fetch of /etc/SLANG_NEWHW selects /mnt/card, and a successful
-                    // fetch selects /mnt/card/maps.
+                    // As in VerifySDCard, a failed fetch of /etc/SLANG_NEWHW selects /mnt/card/maps,
+                    // and a successful fetch selects /mnt/card.
                     if (client.getfile("SLANG_NEWHW", "/etc", path_data + "/SLANG_NEWHW", 0) < 0)
                     {
-                        dirName = "/mnt/card";
+                        dirName = "/mnt/card/maps";
                     }
                     else
                     {
-                        dirName = "/mnt/card/maps";
+                        dirName = "/mnt/card";
                     }
 
                     if (client.isdir(dirName))

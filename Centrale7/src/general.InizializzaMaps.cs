@@ -563,9 +563,9 @@ namespace Centrale7
             {
                 if (control.Tag != null)
                 {
-                    // The fallback "def1" is not a boolean, so a tagged Button with no INI entry
-                    // throws FormatException. Only "True" or "False" (any case) parse.
-                    ISGUARDALSOFTWARE = Convert.ToBoolean(myIni.ReadValue(section, control.Tag.ToString(), "def1"));
+                    // A tagged Button with no INI entry leaves ISGUARDALSOFTWARE as it is. Only
+                    // "True" or "False" (any case) parse.
+                    ISGUARDALSOFTWARE = Convert.ToBoolean(myIni.ReadValue(section, control.Tag.ToString(), ISGUARDALSOFTWARE.ToString()));
                 }
             }
 

@@ -360,8 +360,7 @@ namespace Centrale7
                 }
                 else
                 {                 
-                    // Only ranges up to 3.x are mapped here. A 4.x or 5.x panel passes with the
-                    // memory map unchanged.
+                    // The ranges 1.x to 5.0x are mapped as in LeggiRevisioneFirmware.
                     if ((revDouble >= double.Parse(REV_10, nfi)) && (revDouble <= double.Parse(REV_109, nfi)))
                     {
                         mappaRam.InizializzaRam_1_00(cliente.Modello);
@@ -377,6 +376,14 @@ namespace Centrale7
                     if ((revDouble >= double.Parse(REV_30, nfi)) && (revDouble <= double.Parse(REV_309, nfi)))
                     {
                         mappaRam.InizializzaRam_3_00(this._cliente.Modello);
+                    }
+                    if ((revDouble >= double.Parse(REV_40, nfi)) && (revDouble <= double.Parse(REV_409, nfi)))
+                    {
+                        mappaRam.InizializzaRam_4_00(this._cliente.Modello);
+                    }
+                    if ((revDouble >= double.Parse(REV_50, nfi)) && (revDouble <= double.Parse(REV_509, nfi)))
+                    {
+                        mappaRam.InizializzaRam_5_00(this._cliente.Modello);
                     }
                     _ram.firmware = Convert.ToString(revDouble).Replace(',', '.');
                     if (_ram.firmware.Length == 1)

@@ -260,6 +260,22 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The GSM dialer page's macro grid names a macro's event: a zone's exclusion (the exclusion block's base plus
+        /// the zone's index) shows that zone's description.
+        /// </summary>
+        [Fact]
+        public void ComunicatoreGsmMacroEsclusioneZona()
+        {
+            NuovaSoluzione(4);
+            short lb = 0, ub = 0;
+            general.DeterminaLUBound(cliente.Firmware, general.IDX_ESCLUSIONE_ZONA, ref lb, ref ub);
+            ram.Descrizioni.logici[2].descrizione = "PORTA";
+            ram.MacroSmartLink[0].evento = (uint)(lb + 2);
+            formSmartLink pagina = Apri<formSmartLink>("_SL_SMARTLINK");
+            Assert.EndsWith("(PORTA)", Convert.ToString(Campo<UltraGrid>(pagina, "ugmacro").Rows[0].Cells[6].Value));
+        }
+
+        /// <summary>
         /// An event's page (firmware 4.0 layout, from the event's node in its group, which lists just its own events): the dialer's activation code
         /// and the log option edited there go into the RAM image when the page closes, and are kept through save
         /// and open.

@@ -214,8 +214,8 @@ namespace Centrale7
                 else if (x == general.IDX_ESCLUSIONE_ZONA)
                 {
 
-                    // Zone exclusion codes start one doubling step above the category base. The
-                    // doubled half of the zone then sits one further step up.
+                    // Zone exclusion codes start at the category base. The doubled half of the
+                    // zone sits one doubling step up.
                     for (byte y = 0; y < general.MAX_NUM_ZONE + general.MAX_NUM_ZONE_DOUBLING; y++)
                     {
 
@@ -225,8 +225,7 @@ namespace Centrale7
 
                             e = i + y;
                             // With base 300 and a doubling step of 32, excluding zone 5 gives code
-                            // 337, and its doubled half gives code 369.
-                            e = e + general.MAX_NUM_ZONE_DOUBLING;
+                            // 305, and its doubled half gives code 337.
                             if (e == evento) return TrovaCategoria(general.IDX_ESCLUSIONE_ZONA) + "(" + CodificaDescrizioneEventi(x, y) + ")";
                             if (isDouble(y))
                             {

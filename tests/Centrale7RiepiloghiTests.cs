@@ -49,6 +49,33 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The phone book summary of firmware 4.0 and 5.1 (address and port in columns 8-9, 9-10): a row switched to
+        /// type 11 (IP) in the grid is saved as its address and port, one switched from type 11 as its typed number.
+        /// </summary>
+        [Fact]
+        public void RiepilogoTelefoni_TipoCambiato_NumeroSalvato()
+        {
+            foreach (int release in new[] { 4, 6 })
+            {
+                c7.NuovaSoluzione(release);
+                int ip = release == 4 ? 8 : 9;
+                c7.ram.NumeriTel[1].data.tipo = 11;
+                c7.ram.NumeriTel[1].numero = "192168001010,5000";
+                UltraGrid griglia = Campo<UltraGrid>(c7.Apri<riepilogo_generico>(c7.frm.chiavi[8]), "ultraGrid1");
+                griglia.Rows[0].Cells[2].Value = 11;
+                griglia.Rows[0].Cells[ip].Value = "10.0.0.7";
+                griglia.Rows[0].Cells[ip + 1].Value = "5004";
+                griglia.Rows[1].Cells[2].Value = 1;
+                griglia.Rows[1].Cells[1].Value = "0123456789";
+
+                general.Tag_RAM_Globale letta = c7.SalvaERiapri();
+                Assert.Equal("010000000007,5004", letta.NumeriTel[0].numero.Trim());
+                Assert.Equal("0123456789", letta.NumeriTel[1].numero.Trim());
+            }
+            Assert.Empty(c7.messaggi);
+        }
+
+        /// <summary>
         /// The programmable events page of firmware 4.0 (its node): its events list holds the panel's single events
         /// (category 100, from the anti-opening tamper to the output fault, the last of 4.0's categories); chosen as
         /// category, its events are listed for the equation.

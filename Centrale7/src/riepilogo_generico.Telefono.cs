@@ -91,11 +91,9 @@ namespace Centrale7
 
                 _ram.Descrizioni.telefono[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[0].Value);
 
-                // This test uses the type already stored in the record, not the type edited in the
-                // grid. The new type from column 2 is copied only afterwards. So a row switched to
-                // or from type 11 keeps its old number encoding until the next save. Moving the
-                // type assignment above this test would change that.
-                if (_ram.NumeriTel[i].data.tipo == 11)
+                // The number is encoded by the type in the grid (column 2), so a row switched to
+                // or from type 11 is saved in its new encoding.
+                if (Convert.ToByte(ultraGrid1.Rows[i].Cells[2].Value) == 11)
                 {
 
                     formtoip(ref _ram.NumeriTel[i].numero, i);
@@ -183,10 +181,8 @@ namespace Centrale7
 
                 _ram.Descrizioni.telefono[i].descrizione = Convert.ToString(ultraGrid1.Rows[i].Cells[0].Value);
 
-                // As in the older layout, the IP encoding depends on the type stored before this
-                // save. The grid's type is copied into the record only after the number has been
-                // written.
-                if (_ram.NumeriTel[i].data.tipo == 11)
+                // As in the older layout, the IP encoding depends on the type in the grid.
+                if (Convert.ToByte(ultraGrid1.Rows[i].Cells[2].Value) == 11)
                 {
 
                     formtoip_500(ref _ram.NumeriTel[i].numero, i);

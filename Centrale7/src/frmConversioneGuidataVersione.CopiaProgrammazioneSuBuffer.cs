@@ -14,8 +14,9 @@ namespace Centrale7
             // Writes every section of the source programming through a MemoryCopy built on
             // BuffPrgSOURCE, using the source firmware and panel type. Each group of sections sits
             // in its own try. A call that returns false ends the whole method at once, and no
-            // later section is written. An exception only ends its own group, and execution goes
-            // on with the next group.
+            // later section is written. An exception is passed on to the caller, except in the
+            // events group, where it only ends that group (a model whose event table lies outside
+            // the buffer, as in maps_510) and execution goes on with the next group.
             this.Cursor = Cursors.WaitCursor;
             // The panel type is converted outside every try block. A value that Convert.ToInt16
             // cannot turn into a short, for example one above 32767, throws to the caller before
@@ -58,9 +59,8 @@ namespace Centrale7
             }
             catch (System.Exception Ex)
             {
-                // The cursor goes back to default and the exception is passed on, as in the first
-                // catch of every method here. The later catches discard it, so the groups that
-                // follow still run after one of them threw.
+                // The cursor goes back to default and the exception is passed on, as in every
+                // catch of the methods here but the events group's, which discards it.
                 this.Cursor = Cursors.Default;
                 throw;
             }
@@ -83,6 +83,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -100,6 +101,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -111,6 +113,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -127,6 +130,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -143,6 +147,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -159,6 +164,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -202,6 +208,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -213,6 +220,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -224,6 +232,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -248,6 +257,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -270,6 +280,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -288,6 +299,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -299,6 +311,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -311,6 +324,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -329,6 +343,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -340,6 +355,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -353,6 +369,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -428,6 +445,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -445,6 +463,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -456,6 +475,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -472,6 +492,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -488,6 +509,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -504,6 +526,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -544,6 +567,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -555,6 +579,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -566,6 +591,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -588,6 +614,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -609,6 +636,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -625,6 +653,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -636,6 +665,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -648,6 +678,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -664,6 +695,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -675,6 +707,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -686,6 +719,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             // Reached only when every group ran without a call returning false.
@@ -753,6 +787,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -770,6 +805,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -781,6 +817,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -797,6 +834,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -813,6 +851,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -829,6 +868,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -859,6 +899,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -870,6 +911,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -881,6 +923,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -903,6 +946,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -924,6 +968,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -940,6 +985,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -951,6 +997,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -964,6 +1011,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             // Reached only when every group ran without a call returning false.
@@ -981,8 +1029,8 @@ namespace Centrale7
         {
             // The reverse direction. The MemoryCopy is built on BuffPrgDEST with the destination
             // RAM, firmware and panel type. Each Leggi call fills _RamGlobaleDEST section by
-            // section. The rules are the same as in the copy methods: false ends the method, and
-            // an exception only skips the rest of its group.
+            // section. A false ends the method, and an exception only skips the rest of its
+            // group.
             this.Cursor = Cursors.WaitCursor;
             MemoryCopy prgCentrale = new MemoryCopy(_RamGlobaleDEST, _DatiGlobali, _FirmwareDEST, Convert.ToInt16(_TipoCentraleDEST), ref BuffPrgDEST);
             progressBar2.Maximum = 24;
@@ -1033,6 +1081,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1050,6 +1099,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1061,6 +1111,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1077,6 +1128,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1093,6 +1145,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1111,6 +1164,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1124,6 +1178,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1140,6 +1195,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 
@@ -1154,6 +1210,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1165,6 +1222,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1176,6 +1234,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1202,6 +1261,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1225,6 +1285,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1243,6 +1304,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             //pezzo di programmazione non attiniente alla programmazione del dispositivo.
@@ -1255,6 +1317,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -1268,6 +1331,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 this.Cursor = Cursors.Default;
+                throw;
             }
 
 

@@ -205,8 +205,11 @@ namespace IxraVex.Tests
             }
         }
 
-        [Fact]
-        public void CheckConnection_SmartLine_PannelloRispondeEIlTestRiesce()
+        /// <summary>SmartLine, and SmartLoop (Centrale2), to which the settings dialog hands the open solution's firmware (a 2.00 solution, as the stand-in).</summary>
+        [Theory]
+        [InlineData((int)CPar2.CPar2_Centrale.CPar2CN_SmartLine1, "")]
+        [InlineData((int)CPar2.CPar2_Centrale.CPar2CN_SmartLoop1, "2.00")]
+        public void CheckConnection_SmartLineESmartLoop_PannelloRispondeEIlTestRiesce(int tipoCentrale, string firmware)
         {
             var centrale = new Stubs.SimulatoreCentrale(0);
             centrale.Avvia();
@@ -214,34 +217,13 @@ namespace IxraVex.Tests
             {
                 var dati = new globaldatatype();
                 dati.Inizializza_Global_Data(ref dati);
-                var f = new FormCheckConnection(1, "127.0.0.1:" + centrale.Porta, "", "", "", "", (int)CPar2.CPar2_Centrale.CPar2CN_SmartLine1, dati);
+                var f = new FormCheckConnection(1, "127.0.0.1:" + centrale.Porta, "", "", firmware, "", tipoCentrale, dati);
                 f.Show();
                 ((CheckBox)Trova(f, "chkTestPING")).Checked = false;
                 ((Button)Trova(f, "btnChiudi")).PerformClick();
 
+                // the panel answers: the test succeeds, and its session is closed: no connection to the panel stays open
                 Assert.Equal(System.Drawing.Color.Green, Trova(f, "lblRESTestCOMM").ForeColor);
-                Assert.Equal(0, ConnessioniAperte(centrale.Porta));
-                f.Close();
-            }
-            finally { centrale.Ferma(); }
-        }
-
-        [Fact]
-        public void CheckConnection_SmartLoop_LaConnessioneSiChiude()
-        {
-            var centrale = new Stubs.SimulatoreCentrale(0);
-            centrale.Avvia();
-            try
-            {
-                var dati = new globaldatatype();
-                dati.Inizializza_Global_Data(ref dati);
-                var f = new FormCheckConnection(1, "127.0.0.1:" + centrale.Porta, "", "", "", "", (int)CPar2.CPar2_Centrale.CPar2CN_SmartLoop1, dati);
-                f.Show();
-                ((CheckBox)Trova(f, "chkTestPING")).Checked = false;
-                ((Button)Trova(f, "btnChiudi")).PerformClick();
-
-                // whatever the test's result, its session is closed: no connection to the panel stays open
-                Assert.NotEqual("", Trova(f, "lblRESTestCOMM").Text);
                 Assert.Equal(0, ConnessioniAperte(centrale.Porta));
                 f.Close();
             }

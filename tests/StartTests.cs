@@ -388,15 +388,18 @@ namespace IxraVex.Tests
             Assert.Equal("file:///start.xml", main.DatiGlobali.inetSettings.url);
         }
 
-        [Fact]
-        public void TestConnessione_DalleImpostazioni_CentraleRisponde()
+        /// <summary>SmartLine, and Centrale2 whose test compares the panel's release with the solution's (its first entry, 1.0x).</summary>
+        [Theory]
+        [InlineData(3, "2.00")]
+        [InlineData(1, "1.00")]
+        public void TestConnessione_DalleImpostazioni_CentraleRisponde(int tipo, string release)
         {
-            var sim = new Stubs.SimulatoreCentrale(0);
+            var sim = new Stubs.SimulatoreCentrale(0) { Release = release };
             sim.Avvia();
             try
             {
                 Avvia();
-                NuovaSoluzione(3, 0);
+                NuovaSoluzione(tipo, 0);
                 Color esito = Color.Empty;
                 Quando<FormAppSettings>(d =>
                 {

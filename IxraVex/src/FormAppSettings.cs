@@ -2530,7 +2530,7 @@ namespace IxraVex
                 _tipoc = (byte)smartLogosApi.GPRS;
             }
 
-            FormCheckConnection checkconnection = new FormCheckConnection(_tipoc, tbIndirizzo.Text.Trim(), txtNomeUtente.Text, txtPassword.Text, "", "", _tipocentrale, _DatiGlobali);
+            FormCheckConnection checkconnection = new FormCheckConnection(_tipoc, tbIndirizzo.Text.Trim(), txtNomeUtente.Text, txtPassword.Text, _fwcentrale, "", _tipocentrale, _DatiGlobali);
             checkconnection.ShowDialog();
             checkconnection = null;
             GC.Collect();

@@ -44,8 +44,8 @@ namespace IxraVex
         private IContainer components = null;
 
         /// <summary>
-        /// Only the SmartLiving test uses User, Pass, Par0 and Par1. TipoComm is passed to every
-        /// session test.
+        /// Only the SmartLiving test uses User, Pass and Par1; Par0 is its parameter too, and the
+        /// SmartLoop test's solution firmware. TipoComm is passed to every session test.
         /// </summary>
         public FormCheckConnection(int TipoComm, string IPAddress, string User, string Pass, string Par0, string Par1, int TipoCentrale, globaldatatype DatiGlobali)
         {
@@ -225,7 +225,7 @@ namespace IxraVex
 
                 // A return of 0 from open is taken as success. Any other value goes to the red
                 // branch.
-                if (CSL.open(_Setting, _DatiGlobali.StringheGlobali, 0, 0) == 0)
+                if (CSL.open(_Setting, _DatiGlobali.StringheGlobali, 0, 0, _Par0) == 0)
                 {
                     _Setting.IPAddress = _IPAddress;
                     // The session counts as usable only when init_com_rw returns 0.

@@ -945,7 +945,7 @@ namespace Centrale5
 
         /// <summary>
         /// Checks the revision record, the build flag and the release, loads the RAM map for 1.x to
-        /// 3.x ranges, and compares the model. It does not load the language.
+        /// 5.0x ranges, and compares the model. It does not load the language.
         /// </summary>
         public bool VerificaRevisione(string releaseattuale, ref globaldef.globaldatatype.DatiAnagrafici cliente, ref UltraTabControl ActiveTab)
         {
@@ -1008,6 +1008,14 @@ namespace Centrale5
                     if (rev_attuale >= Double.Parse(REV_30, provider) && rev_attuale <= Double.Parse(REV_309, provider))
                     {
                         mappaRam.InizializzaRam_3_00(_cliente.Modello);
+                    }
+                    if (rev_attuale >= Double.Parse(REV_40, provider) && rev_attuale <= Double.Parse(REV_409, provider))
+                    {
+                        mappaRam.InizializzaRam_4_00(_cliente.Modello);
+                    }
+                    if (rev_attuale >= Double.Parse(REV_50, provider) && rev_attuale <= Double.Parse(REV_509, provider))
+                    {
+                        mappaRam.InizializzaRam_5_00(_cliente.Modello);
                     }
 
                     _ram.firmware = Convert.ToString(rev_attuale).Replace(',', '.');

@@ -596,6 +596,23 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The GSM module's page names a macro's event in its macro grid: a zone's exclusion (the exclusion block's
+        /// base plus the zone's index) shows that zone's description.
+        /// </summary>
+        [Fact]
+        public void PaginaGsm_MacroEsclusioneZona_DescrizioneDellaZona()
+        {
+            NuovaSoluzione(4, 1);
+            short lb = 0, ub = 0;
+            general.DeterminaLUBound(cliente.Firmware, general.IDX_ESCLUSIONE_ZONA, ref lb, ref ub);
+            ram.Descrizioni.logici[2].descrizione = "PORTA";
+            ram.MacroSmartLink[0].evento = (uint)(lb + 2);
+            formSmartLink gsm = Apri<formSmartLink>(form.chiavi[22]);
+            Assert.EndsWith("(PORTA)", Convert.ToString(Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(gsm, "ugmacro").Rows[0].Cells[6].Value));
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
         /// The timer page of firmware 5.0 (a timer's node): its description is saved and read back.
         /// </summary>
         [Fact]

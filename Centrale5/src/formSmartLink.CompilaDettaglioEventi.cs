@@ -162,11 +162,8 @@ namespace Centrale5
                         {
                             DeterminaLUBound(s, ref i, ref p);
                             e = i + y;
-                            // Exclusion numbers are shifted by MAX_NUM_ZONE_DOUBLING before the
-                            // first comparison, unlike the alarm and real-time branches, so a
-                            // plain zone y matches at i + y + MAX_NUM_ZONE_DOUBLING and its
-                            // doubled zone one more MAX_NUM_ZONE_DOUBLING further on.
-                            e += general.MAX_NUM_ZONE_DOUBLING;
+                            // As in the alarm and real-time branches, a plain zone y matches at
+                            // i + y and its doubled zone MAX_NUM_ZONE_DOUBLING further on.
                             if (e == evento)
                             {
                                 return TrovaCategoria(general.IDX_ESCLUSIONE_ZONA) + "(" + CodificaDescrizioneEventi(s, y) + ")";

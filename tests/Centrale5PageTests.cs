@@ -363,6 +363,36 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The phone numbers' summary of firmware 4.0, 5.0 and 6.0 (address and port in columns 8-9, 9-10): a row
+        /// switched to type 11 (IP) in the grid is saved as its address and port, one switched from type 11 as its
+        /// typed number.
+        /// </summary>
+        [Fact]
+        public void RiepilogoTelefono_TipoCambiato_NumeroSalvato()
+        {
+            foreach (int release in new[] { 4, 5, 7 })
+            {
+                NuovaSoluzione(release, 1);
+                int ip = release == 4 ? 8 : 9;
+                ram.NumeriTel[1].data.tipo = 11;
+                ram.NumeriTel[1].numero = "192168001010,5000";
+                riepilogo_generico pagina = Apri<riepilogo_generico>(form.chiavi[8]);
+                Infragistics.Win.UltraWinGrid.UltraGrid griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ultraGrid1");
+                griglia.Rows[0].Cells[2].Value = 11;
+                griglia.Rows[0].Cells[ip].Value = "10.0.0.7";
+                griglia.Rows[0].Cells[ip + 1].Value = "5004";
+                griglia.Rows[1].Cells[2].Value = 1;
+                griglia.Rows[1].Cells[1].Value = "0123456789";
+                general.Tag_RAM_Globale letta = SalvaERiapri();
+                Assert.Equal("010000000007,5004", letta.NumeriTel[0].numero.Trim());
+                Assert.Equal("0123456789", letta.NumeriTel[1].numero.Trim());
+                form.Dispose();
+            }
+            Assert.Empty(messaggi);
+            Assert.Empty(errori);
+        }
+
+        /// <summary>
         /// The phone numbers' summary: a phone's list of events that holds one assignment, emptied with "delete all"
         /// (answered Yes), leaves the phone on no event; "delete all" on the empty list (its placeholder row) asks
         /// nothing.

@@ -201,10 +201,9 @@ namespace Centrale5
 			for(byte i=0;i<ultraGrid1.Rows.Count;i++)
 			{
 				_ram.Descrizioni.telefono[i].descrizione=System.Convert.ToString(ultraGrid1.Rows[i].Cells[0].Value);
-				// The IP branch is chosen by the type already held in memory, before the type from
-				// cell 2 is copied in on the next step. A row whose type was just changed in the
-				// grid is therefore written in the format of its previous type.
-				if(_ram.NumeriTel[i].data.tipo==E_TEL_IP)
+				// The IP branch is chosen by the type in the grid (cell 2), so a row whose type was
+				// just changed in the grid is written in the format of its new type.
+				if(System.Convert.ToByte(ultraGrid1.Rows[i].Cells[2].Value)==E_TEL_IP)
 				{
 					formtoip(ref _ram.NumeriTel[i].numero,i);
 				}
@@ -284,7 +283,7 @@ namespace Centrale5
             for (byte i = 0; i < ultraGrid1.Rows.Count; i++)
             {
                 _ram.Descrizioni.telefono[i].descrizione = System.Convert.ToString(ultraGrid1.Rows[i].Cells[0].Value);
-                if (_ram.NumeriTel[i].data.tipo == E_TEL_IP)
+                if (System.Convert.ToByte(ultraGrid1.Rows[i].Cells[2].Value) == E_TEL_IP)
                 {
                     formtoip_500(ref _ram.NumeriTel[i].numero, i);
                 }
@@ -357,7 +356,7 @@ namespace Centrale5
             for (byte i = 0; i < ultraGrid1.Rows.Count; i++)
             {
                 _ram.Descrizioni.telefono[i].descrizione = System.Convert.ToString(ultraGrid1.Rows[i].Cells[0].Value);
-                if (_ram.NumeriTel[i].data.tipo == E_TEL_IP)
+                if (System.Convert.ToByte(ultraGrid1.Rows[i].Cells[2].Value) == E_TEL_IP)
                 {
                     formtoip_500(ref _ram.NumeriTel[i].numero, i);
                 }

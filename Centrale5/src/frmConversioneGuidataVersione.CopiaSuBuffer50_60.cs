@@ -10,9 +10,8 @@ namespace Centrale5
 		/// Copies the source panel's programming into the buffer section by section for the 6.0
 		/// firmware layout. Order matters: each step must succeed before the next runs. A step that
 		/// returns false ends the method with an immediate return, so the wait cursor stays set and
-		/// progressBar2 stays visible. A step that throws in the first block resets the cursor and
-		/// the exception is passed on; in later blocks it is caught, the cursor is reset, and the
-		/// method moves on to the next block.
+		/// progressBar2 stays visible. A step that throws in any block resets the cursor and the
+		/// exception is passed on, so no later block runs.
 		/// </summary>
 		private void CopiaProgrammazioneSuBuffer60()
 		{	
@@ -82,6 +81,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -97,6 +97,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -108,6 +109,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -123,6 +125,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -138,6 +141,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 
 			
@@ -154,6 +158,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -180,6 +185,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -195,6 +201,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -206,6 +213,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 
 			
@@ -217,6 +225,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -239,6 +248,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -258,6 +268,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -273,6 +284,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 
 			
@@ -284,6 +296,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -295,6 +308,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -310,6 +324,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -321,6 +336,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			
@@ -334,6 +350,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 
 			// The reference is cleared here only on the path where no step returned false. The
@@ -348,8 +365,7 @@ namespace Centrale5
 		/// Same sequence as CopiaProgrammazioneSuBuffer60 with two differences: the timers are
 		/// written by ScriviTimer_500 instead of ScriviTimer_600, and ScriviScenariUsciteDimming is
 		/// not called. A false result returns at once and leaves the wait cursor showing. An
-		/// exception in the first block resets the cursor and is passed on; elsewhere it only
-		/// resets the cursor, and the following blocks still run.
+		/// exception in any block resets the cursor and is passed on, so no later block runs.
 		/// </summary>
 		private void CopiaProgrammazioneSuBuffer51()
 		{
@@ -393,6 +409,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -406,6 +423,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -415,6 +433,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -428,6 +447,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -441,6 +461,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			try
@@ -457,6 +478,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 
 			try
@@ -478,6 +500,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -491,6 +514,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			try
@@ -501,6 +525,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 
 			try
@@ -511,6 +536,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -528,6 +554,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -545,6 +572,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			try
@@ -559,6 +587,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			
 			try
@@ -569,6 +598,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -578,6 +608,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -591,6 +622,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -600,6 +632,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 			try
 			{
@@ -609,6 +642,7 @@ namespace Centrale5
 			catch (Exception)
 			{
 				Cursor = Cursors.Default;
+				throw;
 			}
 
 
@@ -621,8 +655,8 @@ namespace Centrale5
         /// <summary>
         /// Same sequence as CopiaProgrammazioneSuBuffer51 except that ScriviEP51 is skipped, so no
         /// DataOraEP_4 values are written. A false result returns at once and leaves the wait
-        /// cursor showing. An exception in the first block resets the cursor and is passed on;
-        /// elsewhere it only resets the cursor, and the following blocks still run.
+        /// cursor showing. An exception in any block resets the cursor and is passed on, so no
+        /// later block runs.
         /// </summary>
         private void CopiaProgrammazioneSuBuffer50()
         {
@@ -667,6 +701,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -680,6 +715,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -689,6 +725,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -702,6 +739,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -715,6 +753,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -729,6 +768,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -748,6 +788,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -761,6 +802,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -771,6 +813,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -781,6 +824,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -798,6 +842,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -815,6 +860,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -829,6 +875,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
 
             try
@@ -839,6 +886,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -848,6 +896,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -861,6 +910,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -870,6 +920,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
             try
             {
@@ -879,6 +930,7 @@ namespace Centrale5
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                throw;
             }
 
 

@@ -30,8 +30,8 @@ namespace Centrale5
         /// <summary>
         /// Copies a configuration into BuffPrg without the ScriviEP51 step used by the 51 variants.
         /// Sections run in a fixed order. A section that reports failure makes the method return at
-        /// once, and no later section is written. An exception inside a section is caught, the
-        /// cursor is reset, and the method goes on to the next section.
+        /// once, and no later section is written. An exception inside a section resets the cursor
+        /// and is passed on to the caller, so no later section is written either.
         /// </summary>
         private void CopiaProgrammazioneSuBuffer50(general.Tag_RAM_Globale RamGlobale, ref byte[] BuffPrg)
         {
@@ -70,7 +70,7 @@ namespace Centrale5
                 // on the UI thread.
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -87,7 +87,7 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -99,7 +99,7 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -107,7 +107,7 @@ namespace Centrale5
                 if (!MemC.ScriviMacro(ref RamGlobale, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -125,7 +125,7 @@ namespace Centrale5
                 MemC.ScriviUserCodeEnabled(ref RamGlobale);
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -143,7 +143,7 @@ namespace Centrale5
                 MemC.ScriviUserKeyEnabled(ref RamGlobale);
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -156,7 +156,7 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -189,7 +189,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -202,7 +202,7 @@ namespace Centrale5
                     return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -210,7 +210,7 @@ namespace Centrale5
                 if (!MemC.ScriviTerminali(ref RamGlobale)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -218,7 +218,7 @@ namespace Centrale5
                 if (!MemC.ScriviIcone(ref RamGlobale, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -239,7 +239,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -264,7 +264,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //  
             try
             {
@@ -284,7 +284,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -292,7 +292,7 @@ namespace Centrale5
                 if (!MemC.ScriviWlsPgmData(ref RamGlobale, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -300,7 +300,7 @@ namespace Centrale5
                 if (!MemC.ScriviRadioExpander(ref RamGlobale, 65535)) return;
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -320,7 +320,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -332,7 +332,7 @@ namespace Centrale5
                 }
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //
             try
             {
@@ -344,7 +344,7 @@ namespace Centrale5
 
                 Application.DoEvents();
             }
-            catch (Exception ex) { Cursor = Cursors.Default; }
+            catch (Exception ex) { Cursor = Cursors.Default; throw; }
             //			        
             MemC = null;
 

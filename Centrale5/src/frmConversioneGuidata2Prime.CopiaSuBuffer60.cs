@@ -342,7 +342,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Aree
             try
@@ -356,7 +356,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Modi di inserimento
             try
@@ -370,7 +370,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Macro
             try
@@ -379,7 +379,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Codici
             try
@@ -395,7 +395,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Chiavi
             try
@@ -412,7 +412,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Timers
             try
@@ -426,7 +426,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Eventi
             try
@@ -452,7 +452,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Telefoni
             try
@@ -466,7 +466,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Terminali
             try
@@ -475,7 +475,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Icone
             try
@@ -484,7 +484,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Tastiere
             try
@@ -503,7 +503,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Proximita`
             try
@@ -522,7 +522,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // Espansioni via radio
             try
@@ -536,7 +536,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // WLS
             try
@@ -545,7 +545,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             //Radio Expander
             try
@@ -554,7 +554,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             //Sirene
             try
@@ -568,7 +568,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             //LED su sirene
             try
@@ -577,7 +577,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // LED su sirene
             try
@@ -586,7 +586,7 @@ namespace Centrale5
                 Application.DoEvents();
             }
             catch (Exception)
-            { this.Cursor = Cursors.Default; }
+            { this.Cursor = Cursors.Default; throw; }
 
             // A false return from any section skips this cursor reset, as in the other overload.
             MyMem = null;

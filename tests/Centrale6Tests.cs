@@ -702,6 +702,25 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void MessaggioTipoDelCombinatoreManuale()
+        {
+            ApriCentrale();
+            short lo = 0, hi = 0;
+            general.DeterminaLUBound1(20, ref lo, ref hi);
+            // manual dialer (option bit 8 clear), type message 5
+            ram.Eventi[lo].ev_opt.opzioni = myLib.general.SetBit16(ram.Eventi[lo].ev_opt.opzioni, 8, false);
+            ram.Eventi[lo].mess_tipo = 5;
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_EVENTI] + "20$0").Selected = true;
+            Application.DoEvents();
+            string numero = null;
+            Quando<VelroVel_Messaggi>(d => { numero = Campo<TextBox>(d, "txtNumeroMessaggio").Text; d.Close(); });
+            // the activation column's type message cell, double-clicked
+            PictureBox cella = Campo<PictureBox>(frm.mainPanel.Controls[0], "pbManEvTipo");
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cella, new object[] { EventArgs.Empty });
+            Assert.Equal("5", numero);
+        }
+
+        [Fact]
         public void ChiaveEsadecimaleInviataDueVolteSiRilegge()
         {
             Stubs.SimulatoreCentrale pannello = CentraleGP();

@@ -729,7 +729,7 @@ namespace Centrale6
                     break;
 
                 case "pbManEvTipo":
-                    if (chkCombAut.Checked)
+                    if (!chkCombAut.Checked)
                         mind = Convert.ToInt32(Convert.ToUInt32(uceMessaggioTipo.Value) - 1);
                     break;
 

@@ -702,6 +702,21 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void ClasseDellEventoTieneIBitAlti()
+        {
+            ApriCentrale();
+            short lo = 0, hi = 0;
+            general.DeterminaLUBound1(20, ref lo, ref hi);
+            // class 3 in the low four bits, the panel's own bits above them
+            ram.Eventi[lo].ev_data.data = 0x23;
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_EVENTI] + "20$0").Selected = true;
+            Application.DoEvents();
+            frm.SelezionaNoodoImpianto("");
+            Application.DoEvents();
+            Assert.Equal(0x23, ram.Eventi[lo].ev_data.data);
+        }
+
+        [Fact]
         public void MessaggioTipoDelCombinatoreManuale()
         {
             ApriCentrale();

@@ -392,8 +392,8 @@ namespace Centrale6
                 // actually saved. For example, "009" is written back as "006".
                 if (Convert.ToByte(txtClassCode.Text) > 6) txtClassCode.Text = "006";
                 // The text is converted from base 16 before the byte cast, the reverse of the
-                // conversion in structToForm.
-                _ram.Eventi[_EVENTO[0]].ev_data.data = Convert.ToByte(myLib.general.ConvertAny2Any(txtClassCode.Text, 16, 10));
+                // conversion in structToForm. It fills the low four bits; the upper bits are kept.
+                _ram.Eventi[_EVENTO[0]].ev_data.data = Convert.ToByte((_ram.Eventi[_EVENTO[0]].ev_data.data & 0xF0) | Convert.ToByte(myLib.general.ConvertAny2Any(txtClassCode.Text, 16, 10)));
             }
 
             // Key filtering allows only hex digits and MaxLength is 2, so the largest code is "FF"

@@ -71,6 +71,25 @@ namespace IxraVex.Tests
             Assert.Equal(new[] { "9481" }, c7.messaggi);
         }
         /// <summary>
+        /// The terminals page's older sort of the inputs (OLDSort_Zones), inputs 1 and 0 in that order: input 1's
+        /// companion terminal entry (MAX_NUM_TERMINALI_LOGICI further on) moves to input 0's with its description.
+        /// </summary>
+        [Fact]
+        public void VecchioOrdinamentoSpostaIlTerminaleCompagnoConLaDescrizione()
+        {
+            c7.NuovaSoluzione(4);
+            Living_Terminali pagina = c7.Apri<Living_Terminali>(c7.frm.chiavi[2]);
+            general.Tag_RAM_Globale ram = Campo<general.Tag_RAM_Globale>(pagina, "_ram");
+            int l = general.MAX_NUM_TERMINALI_LOGICI;
+            for (int i = 0; i < ram.VettoreTerminaliFisici.Length; i++) ram.VettoreTerminaliFisici[i] = (byte)(i < 2 ? 1 - i : 0xFF);
+            ram.Descrizioni.logici[1 + l].descrizione = "COMPAGNO";
+            ram.Terminali[1 + l].tipo_term = 9;
+            typeof(Living_Terminali).GetMethod("OLDSort_Zones", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pagina, null);
+            Assert.Equal("COMPAGNO", ram.Descrizioni.logici[l].descrizione);
+            Assert.Equal(9, ram.Terminali[l].tipo_term);
+        }
+
+        /// <summary>
         /// The event log page (its node) of a saved solution with two entries ten days apart, saved with the page's
         /// button: its delete button with a range of dates in the date dialog (FormLimitiDate) removes the first
         /// from the grid and the database; the log in memory emptied, its load button with a range holding both days

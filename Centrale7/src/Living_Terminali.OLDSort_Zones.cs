@@ -75,6 +75,7 @@ namespace Centrale7
                     _ram.Descrizioni.logici[terminalefisico1].descrizione = _ram.Descrizioni.logici[terminalefisico2].descrizione;
                     _ram.Descrizioni.logici[secondo1].descrizione = _ram.Descrizioni.logici[secondo2].descrizione;
                     _ram.Terminali[terminalefisico1] = _ram.Terminali[terminalefisico2];
+                    _ram.Terminali[secondo1] = _ram.Terminali[secondo2];
                     _ram.Zone[terminalefisico1] = _ram.Zone[terminalefisico2];
                     _ram.Zone[secondo1] = _ram.Zone[secondo2];
                     CopiaStrutturaWLS(_ram.wls_pgm_data[terminalefisico2], ref _ram.wls_pgm_data[terminalefisico1]);
@@ -82,6 +83,7 @@ namespace Centrale7
                     _ram.Descrizioni.logici[terminalefisico2].descrizione = descrizione1;
                     _ram.Descrizioni.logici[secondo2].descrizione = descrizione2;
                     _ram.Terminali[terminalefisico2] = terminale1;
+                    _ram.Terminali[secondo2] = terminale2;
                     _ram.Zone[terminalefisico2] = zona1;
                     _ram.Zone[secondo2] = zona2;
                     CopiaStrutturaWLS(TMP_wls_pgm_data, ref _ram.wls_pgm_data[terminalefisico2]);

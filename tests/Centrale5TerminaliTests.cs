@@ -318,5 +318,24 @@ namespace IxraVex.Tests
                 centrale.Ferma();
             }
         }
+
+        /// <summary>
+        /// The page's older sort of the inputs (OLDSort_Zones), inputs 1 and 0 in that order: input 1's companion
+        /// terminal entry (MAX_NUM_TERMINALI_LOGICI further on) moves to input 0's with its description.
+        /// </summary>
+        [Fact]
+        public void VecchioOrdinamento_TerminaleCompagnoSpostatoConLaDescrizione()
+        {
+            c.NuovaSoluzione(4, 1);
+            Living_Terminali pagina = c.Apri<Living_Terminali>(c.form.chiavi[2]);
+            general.Tag_RAM_Globale ram = pagina._ram;
+            int l = general.MAX_NUM_TERMINALI_LOGICI;
+            for (int i = 0; i < ram.VettoreTerminaliFisici.Length; i++) ram.VettoreTerminaliFisici[i] = (byte)(i < 2 ? 1 - i : 0xFF);
+            ram.Descrizioni.logici[1 + l].descrizione = "COMPAGNO";
+            ram.Terminali[1 + l].tipo_term = 9;
+            typeof(Living_Terminali).GetMethod("OLDSort_Zones", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pagina, null);
+            Assert.Equal("COMPAGNO", ram.Descrizioni.logici[l].descrizione);
+            Assert.Equal(9, ram.Terminali[l].tipo_term);
+        }
     }
 }

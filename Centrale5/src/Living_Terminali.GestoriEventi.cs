@@ -76,9 +76,11 @@ namespace Centrale5
                             _ram.Descrizioni.logici[s].descrizione = _ram.Descrizioni.logici[p].descrizione;
                             _ram.Descrizioni.logici[y].descrizione = _ram.Descrizioni.logici[i].descrizione;
                             _ram.Terminali[s] = _ram.Terminali[p];
+                            _ram.Terminali[y] = _ram.Terminali[i];
                             _ram.Descrizioni.logici[p].descrizione = temp;
                             _ram.Descrizioni.logici[i].descrizione = tempLog;
                             _ram.Terminali[p] = tempTerminal;
+                            _ram.Terminali[i] = tempTerminal1;
                             _ram.Zone[s] = _ram.Zone[p];
                             _ram.Zone[y] = _ram.Zone[i];
                             _ram.Zone[p] = tempZone;

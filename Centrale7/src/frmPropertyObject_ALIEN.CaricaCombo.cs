@@ -28,8 +28,8 @@ namespace Centrale7
                 case ("CMBSUBITO"):
                     cmb.Items.Clear();
                     // Par1 must parse as a byte; a non-numeric or out-of-range string throws.
-                    // Values other than 2, 3, 4 and 10 leave the picker empty, and the
-                    // SelectedIndex = 0 that follows then has no item to select.
+                    // Values other than 2, 3 and 4 leave the picker empty (10 fills the area
+                    // list instead), and then no item is selected.
                     switch (Convert.ToByte(Par1))
                     {
                         case (2):

@@ -193,5 +193,22 @@ namespace IxraVex.Tests
                 Assert.Equal("CUCINA", zona.type_string.Trim());
             }
         }
+
+        /// <summary>
+        /// The touch keypad's file read-back, in Centrale5 and Centrale7: a data packet whose read fails (the keypad's
+        /// port not open) is reported as failed, so the read stops instead of copying the packet held before again.
+        /// </summary>
+        [Fact]
+        public void LetturaFileTastiera_PacchettoNonLetto_RiportatoFallito()
+        {
+            foreach (Type tastiera in new[] { typeof(Centrale5.Living_Tastiere), typeof(Centrale7.Living_Tastiere) })
+            {
+                object porta = Activator.CreateInstance(tastiera.Assembly.GetType(tastiera.Namespace + ".ClassComUSB"), "COM");
+                object[] argomenti = { porta, 1, new byte[] { 1, 2, 3 }, 0 };
+                object letto = tastiera.GetMethod("VerificaRispostaLetturaFile", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(System.Runtime.Serialization.FormatterServices.GetUninitializedObject(tastiera), argomenti);
+                Assert.False((bool)letto);
+            }
+        }
     }
 }

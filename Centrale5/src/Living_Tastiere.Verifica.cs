@@ -248,9 +248,7 @@ namespace Centrale5
                         retval = true;
 
                     }
-                    // retval is true whether or not the read succeeded. When the read fails,
-                    // BuffRes keeps whatever it held before.
-                    retval = true;
+                    else retval = false;
 
                     break;
             }

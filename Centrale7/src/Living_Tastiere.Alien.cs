@@ -111,9 +111,7 @@ namespace Centrale7
                         retval = true;
 
                     }
-                    // retval is true whether or not the read succeeded. When the read fails,
-                    // BuffRes keeps whatever it held before.
-                    retval = true;
+                    else retval = false;
 
                     break;
             }

@@ -205,5 +205,21 @@ namespace IxraVex.Tests
             Assert.Empty(pannello.Controls);
             Assert.Equal(45, ram.Aree[1].tempo_ingresso & 0x7F);
         }
+
+        /// <summary>The address of a symbol in a linker map file (Mapgrab, in Centrale5 and Centrale7): a longer
+        /// symbol that begins with the name, listed before it, is not taken for it.</summary>
+        [Fact]
+        public void IndirizzoDelSimboloNelFileMappa_NonQuelloDiUnNomePiuLungo()
+        {
+            string mappa = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(mappa, new[] { "Symbol map", "CaptureInputDataEx.text.c::12 ( 0:00004) 00000010",
+                "CaptureInputData.text.c::175 ( 0:00005) 0000001d" });
+            foreach (Type tipo in new[] { typeof(formMain).Assembly.GetType("Centrale5.Mapgrab"), typeof(formMain).Assembly.GetType("Centrale7.Mapgrab") })
+            {
+                object mapgrab = Activator.CreateInstance(tipo, mappa);
+                Assert.Equal(0x1dU, (uint)tipo.GetMethod("GetAddrOf").Invoke(mapgrab, new object[] { "CaptureInputData" }));
+            }
+            System.IO.File.Delete(mappa);
+        }
     }
 }

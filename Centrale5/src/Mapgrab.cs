@@ -26,9 +26,9 @@ namespace Centrale5
                 {
                     ret = ret.TrimEnd();
                     ret = ret.TrimStart();
-                    // This is a substring match, so the first line that contains the name anywhere
-                    // wins, including longer names that begin with it.
-                    if (ret.Contains(str))
+                    // The line must begin with the name as a whole word, so a longer name that
+                    // begins with it, or one that contains it, is not taken for it.
+                    if (System.Text.RegularExpressions.Regex.IsMatch(ret, "^" + System.Text.RegularExpressions.Regex.Escape(str) + @"\b"))
                     {
                         break;
                     }

@@ -36,9 +36,9 @@ namespace Centrale7
                     
                     stringacaricata = stringacaricata.TrimEnd();
                     stringacaricata = stringacaricata.TrimStart();
-                    // This is a substring match, so the first line containing the name wins, even
-                    // if it is part of a longer symbol.
-                    if (stringacaricata.Contains(str))
+                    // The line must begin with the name as a whole word, so a longer symbol that
+                    // begins with it, or one that contains it, is not taken for it.
+                    if (System.Text.RegularExpressions.Regex.IsMatch(stringacaricata, "^" + System.Text.RegularExpressions.Regex.Escape(str) + @"\b"))
                     {
                         break;
                     }

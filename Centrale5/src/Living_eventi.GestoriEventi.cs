@@ -347,10 +347,11 @@ namespace Centrale5
                 Cursor = Cursors.Default;
                 myComm.ResetBus();
             }
-            catch
+            catch (Exception x)
             {
                 AbilitaDisabilitaOperazioni(0);
                 Cursor = Cursors.Default;
+                MessageBox.Show(x.Message);
             }
             // Runs after both the normal path and an exception, so the connection is closed in
             // every case.

@@ -172,10 +172,11 @@ namespace Centrale7
 				serialPort.ResetBus();
 
 			}
-			catch(Exception)
+			catch(Exception x)
 			{
 				AbilitaDisabilitaOperazioni((byte)0);
 				this.Cursor = Cursors.Default;
+				MessageBox.Show(x.Message);
 			}
 			// This runs after both the normal path and the catch, so the link is always closed
 			// before leaving, except on the early return above, which closes it itself.

@@ -286,6 +286,54 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
         }
 
+        /// <summary>A link to the panel stand-in on which the panel does not answer a write to the given address (the
+        /// connection drops); every other read and write goes through.</summary>
+        private static System.Net.Sockets.TcpListener CollegamentoSenzaScritturaA(int porta, int indirizzo)
+        {
+            System.Net.Sockets.TcpListener l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            new System.Threading.Thread(() =>
+            {
+                while (true)
+                {
+                    System.Net.Sockets.TcpClient c;
+                    try { c = l.AcceptTcpClient(); } catch (System.Net.Sockets.SocketException) { return; }
+                    byte[] testa = new byte[10];
+                    for (int n = 0; n < testa.Length; ) n += c.GetStream().Read(testa, n, testa.Length - n);
+                    if (testa[2] == Stubs.SimulatoreCentrale.CMD_SCRIVI_LINK && (testa[4] << 24 | testa[5] << 16 | testa[6] << 8 | testa[7]) == indirizzo)
+                    {
+                        c.Close();
+                        continue;
+                    }
+                    System.Net.Sockets.TcpClient p = new System.Net.Sockets.TcpClient("127.0.0.1", porta);
+                    p.GetStream().Write(testa, 0, testa.Length);
+                    foreach (var (da, a) in new[] { (c, p), (p, c) })
+                        new System.Threading.Thread(() => { try { da.GetStream().CopyTo(a.GetStream()); } catch (Exception) { } a.Close(); }) { IsBackground = true }.Start();
+                }
+            }) { IsBackground = true }.Start();
+            return l;
+        }
+
+        /// <summary>A release 5.0 panel that does not take the terminals' Contact ID codes, the last write of the
+        /// terminals' section: the link's own message (string 9327), not a write shown as done.</summary>
+        [Fact]
+        public void CodiciContactIdDeiTerminaliNonScrittiDannoIlMessaggio()
+        {
+            dati.InizializzaCliente(ref cliente, 7, (byte)CTIPO.CTIPO_IPZERO1280, general.Release[5, 0]);
+            new general((byte)cliente.Modello, dati, cliente.Firmware);
+            dati.CommSettings[7].TipoComm = 0;
+            general.Tag_RAM_Globale ram = NuovaSoluzione();
+            CentraleComeCliente();
+            System.Net.Sockets.TcpListener l = CollegamentoSenzaScritturaA(centrale.Porta, Indirizzo(cliente, "eep_cid_numbers"));
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", ((System.Net.IPEndPoint)l.LocalEndpoint).Port.ToString());
+            List<string> messaggi = new List<string>();
+            Timer t = Messaggi(messaggi);
+            LeggiScrivi(ram, "_invia", nodo: 10);
+            t.Stop();
+            l.Stop();
+            Assert.Equal(new[] { "9327" }, messaggi);
+        }
+
         [Fact]
         public void EquazioniDegliEventiProgrammabiliSiRileggono()
         {

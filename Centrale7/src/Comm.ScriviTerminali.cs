@@ -564,7 +564,7 @@ namespace Centrale7
             // The bar is hidden on both success and failure.
             pb1.Visible = false;
 
-            if ((vris == 0) && (vris1 == 0) && (vris2 == 0) && (vris3 == 0) && (vris5 == 0) && (vris6 == 0))
+            if ((vris == 0) && (vris1 == 0) && (vris2 == 0) && (vris3 == 0) && (vris5 == 0) && (vris6 == 0) && (vris7 == 0))
             {
                 return (true);
             }
@@ -578,6 +578,7 @@ namespace Centrale7
                 else if (vris3 != 0) MessaggioErrore("{0x0239}", vris3, 0);
                 else if (vris5 != 0) MessaggioErrore("{0x0239}", vris5, 0);
                 else if (vris6 != 0) MessaggioErrore("{0x0738}", vris6, 0);
+                else if (vris7 != 0) MessaggioErrore("{0x0738}", vris7, 0);
                 return (false);
             }
         }

@@ -81,15 +81,15 @@ namespace IxraVex.Tests
         }
 
         /// <summary>IxraVex's tool _carica / _invia (FormMain.CaricaInviaProgrammazione): the dialog with only the areas
-        /// checked, its button (seen on screen, not covered) pressed.</summary>
-        private void LeggiScrivi(general.Tag_RAM_Globale ram, string tool)
+        /// checked (or the section nodo), its button (seen on screen, not covered) pressed.</summary>
+        private void LeggiScrivi(general.Tag_RAM_Globale ram, string tool, int nodo = 1)
         {
             using (Living_read_write dialogo = new Living_read_write(ref dati, ref ram, form, tool, cliente, tool))
             {
                 dialogo.Show();
                 UltraTree albero = Campo<UltraTree>(dialogo, "ultraTree1");
                 for (int i = 0; i < albero.Nodes.Count; i++)
-                    albero.Nodes[i].CheckedState = i == 1 ? CheckState.Checked : CheckState.Unchecked;
+                    albero.Nodes[i].CheckedState = i == nodo ? CheckState.Checked : CheckState.Unchecked;
                 Assert.Same(Campo<Button>(dialogo, "button1"), ControlloAlCentro(dialogo, Campo<Button>(dialogo, "button1")));
                 Campo<Button>(dialogo, "button1").PerformClick();
             }
@@ -111,6 +111,25 @@ namespace IxraVex.Tests
             LeggiScrivi(letta, "_carica");
             Assert.Equal(45, (int)letta.Aree[1].tempo_ingresso);
             Assert.Equal("MAGAZZINO", letta.Descrizioni.aree[2].descrizione.Trim());
+        }
+
+        /// <summary>A release 5.0 panel that does not take the terminals' Contact ID codes, the last write of the
+        /// terminals' section (node 10): the link's own message (string 9327), not a write shown as done.</summary>
+        [Fact]
+        public void CodiciContactIdDeiTerminaliNonScrittiDannoIlMessaggio()
+        {
+            dati.CommSettings[4].TipoComm = 0;
+            general.Tag_RAM_Globale ram = NuovaSoluzione(5);
+            CentraleComeCliente();
+            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, (short)cliente.Modello);
+            TcpListener l = Centrale7LinkTests.CollegamentoSenzaScritturaA(centrale.Porta, (int)mappa.GetType().GetField("eep_cid_numbers").GetValue(mappa));
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", ((IPEndPoint)l.LocalEndpoint).Port.ToString());
+            System.Collections.Generic.List<string> messaggi = new System.Collections.Generic.List<string>();
+            System.Windows.Forms.Timer t = Centrale7LinkTests.Messaggi(messaggi);
+            LeggiScrivi(ram, "_invia", 10);
+            t.Stop();
+            l.Stop();
+            Assert.Equal(new[] { "9327" }, messaggi);
         }
 
         [Fact]

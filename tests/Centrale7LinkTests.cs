@@ -288,7 +288,7 @@ namespace IxraVex.Tests
 
         /// <summary>A link to the panel stand-in on which the panel does not answer a write to the given address (the
         /// connection drops); every other read and write goes through.</summary>
-        private static System.Net.Sockets.TcpListener CollegamentoSenzaScritturaA(int porta, int indirizzo)
+        internal static System.Net.Sockets.TcpListener CollegamentoSenzaScritturaA(int porta, int indirizzo)
         {
             System.Net.Sockets.TcpListener l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             l.Start();

@@ -503,9 +503,8 @@ namespace Centrale5
                 ris7 = write_d_d(bufContactID, Convert.ToInt32(general.MAX_NUM_TERMINALI_FISICI * 4), mappaRam.eep_cid_numbers, Convert.ToInt32(general.MAX_NUM_TERMINALI_FISICI * 4), 255, 0, PortaSeriale, 0);
             }
 			pb1.Visible = false;
-			// Success includes the fixed-output description write. The contact ID write result
-			// does not change the return value.
-			if (ris0 == 0 & ris1 == 0 & ris2 == 0 & ris3 == 0 & ris4 == 0 & ris5 == 0)
+			// Success includes the fixed-output description write and the contact ID write.
+			if (ris0 == 0 & ris1 == 0 & ris2 == 0 & ris3 == 0 & ris4 == 0 & ris5 == 0 & ris7 == 0)
 			{
 				return true; //scrittura ok
 			}
@@ -527,6 +526,8 @@ namespace Centrale5
 					MessaggioErrore("{0x0239}",ris4); //Errore scrittura uscite fisse
 				else if (ris5 != 0)
 					MessaggioErrore("{0x0738}",ris5); //Errore scrittura descrizioni uscite fisse
+				else if (ris7 != 0)
+					MessaggioErrore("{0x0738}",ris7);
 				return false; //ho ricevuto un errore
 			}
 		}

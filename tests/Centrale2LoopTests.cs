@@ -172,5 +172,23 @@ namespace IxraVex.Tests
             f.Dispose();
             centrale.Ferma();
         }
+
+        [Fact]
+        public void LoopPresence_AlternateLayout_PresentLoopsInMask()
+        {
+            Centrale2.SP_Main2 f = Soluzione();
+            byte panel = ram.LoggerFilters[0].nodeinfo_address;
+            Centrale2.Comm cm = new Centrale2.Comm(ram);
+            cm.open(dg.CommSettings[1], dg.StringheGlobali, panel, 0, cliente);
+            Assert.Equal(0, cm.init_com_rw(panel, 0, 1, true));
+            // loops 0 and 2 written present, the others absent, then the presence scan
+            for (byte l = 0; l < 8; l++)
+                Assert.NotEqual(0xff, cm.ScriviPresenzaLoop2(panel, l, l == 0 || l == 2, false));
+            Assert.Equal(0x05, cm.LeggiPresenzaSchedeExpLoop2(panel));
+            cm.finish_com_rw(panel, 1);
+            cm.close();
+            f.Dispose();
+            centrale.Ferma();
+        }
     }
 }

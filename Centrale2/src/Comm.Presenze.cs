@@ -621,16 +621,16 @@ namespace Centrale2
             {
                 if ((aByteBuffer[0] & 0x80) == 0x80)
                 {
-                    return 1;
+                    return 0;
                 }
-                return 0;
+                return 1;
             }
             return 0xff;
         }
 
         /// <summary>
         /// Bit i of the result is set when LeggiPresenzaLoop2 returns 0 for loop i, meaning bit 7
-        /// of that loop's byte is clear. A failed read (0xff) leaves the bit clear.
+        /// of that loop's byte is set. A failed read (0xff) leaves the bit clear.
         /// </summary>
         public byte LeggiPresenzaSchedeExpLoop2(byte panel)
         {

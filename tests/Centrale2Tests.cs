@@ -249,6 +249,17 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void RealTimeMask_LowestAlarmBit_GetsRow()
+        {
+            Centrale2.SP_Main2 f = NuovaSoluzione();
+            Centrale2.FormRTMask m = new Centrale2.FormRTMask(ref ram, ref dg) { mask1 = 0x0001 };
+            m.Show();
+            Assert.Equal(1, ((DataGridView)Tutti(m).First(c => c.Name == "dgSignal")).Rows.Count);
+            m.Dispose();
+            f.Dispose();
+        }
+
+        [Fact]
         public void PanelTexts_WrittenAndRead_ByLanguagePage()
         {
             Stubs.SimulatoreCentrale centrale = AvviaCentrale();

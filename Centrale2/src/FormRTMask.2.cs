@@ -66,9 +66,9 @@ namespace Centrale2
                 i = 0;
                 // Bits are walked from the highest down, so rows appear in bit order from 15
                 // downward.
-                for (byte n = 15; n > 0; n--)
+                for (int n = 15; n >= 0; n--)
                 {
-                    if (myLib.general.IsBitSet16(mask1, n))
+                    if (myLib.general.IsBitSet16(mask1, (byte)n))
                     {
                         dg.Rows.Add(1);
                         // The label index follows the bit position, for example bit 15 gives
@@ -110,9 +110,9 @@ namespace Centrale2
             if (mask1 != 0)
             {
                 i = 0;
-                for (byte n = 15; n > 0; n--)
+                for (int n = 15; n >= 0; n--)
                 {
-                    if (myLib.general.IsBitSet16(mask1, n))
+                    if (myLib.general.IsBitSet16(mask1, (byte)n))
                     {
                         txtSignal.Text += myLib.StringheFunct.CercaStringa(4154, _DatiGlobali.StringheGlobali, 100 + i, true) + System.Environment.NewLine;
                     }
@@ -122,9 +122,9 @@ namespace Centrale2
             if (mask2 != 0)
             {
                 i = 0;
-                for (byte n = 15; n > 0; n--)
+                for (int n = 15; n >= 0; n--)
                 {
-                    if (myLib.general.IsBitSet16(mask2, n))
+                    if (myLib.general.IsBitSet16(mask2, (byte)n))
                     {
                         txtSignal.Text += myLib.StringheFunct.CercaStringa(15000, _DatiGlobali.StringheGlobali, 454 + i, true) + System.Environment.NewLine;
                     }

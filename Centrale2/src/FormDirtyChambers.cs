@@ -174,8 +174,8 @@ namespace Centrale2
         /// <summary>
         /// This sends one pass-through command to a device on a loop and waits for its answer. It
         /// opens and closes its own connection on each call. On a connection error, an init error
-        /// or a timeout, data is left as it was. When the device reports an error flag, all four
-        /// bytes are set to 255.
+        /// or a timeout, data is left as it was. When the device reports an error flag, or the
+        /// exchange throws, all four bytes are set to 255; a throw also finishes the session.
         /// </summary>
         public void ComandiPassanti(byte nCent, byte nLoop, byte cmd, byte Address, ref byte[] data)
         {
@@ -258,6 +258,11 @@ namespace Centrale2
             }
             catch (Exception)
             {
+                data[0] = 255;
+                data[1] = 255;
+                data[2] = 255;
+                data[3] = 255;
+                _Comm.finish_com_rw(_SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 0);
                 _Comm.close();
             }
 

@@ -1585,6 +1585,7 @@ namespace Centrale2
             }
             catch (Exception)
             {
+                cm.finish_com_rw(_SP_RAMGlobale.LoggerFilters[nCent].nodeinfo_address, 0);
                 cm.close();
             }
         }

@@ -430,12 +430,14 @@ namespace IxraVex.Tests
             c.ram.Gruppi[0].Gruppo[0].Label = "SIRENE";
             f.RicaricaAlbero();
             f.tvSmartLoop.SelectedNode = Nodo(f, "_SP_ACC_EXP_IO&0$0");
-            // line 1 (an output): existing group "SIRENE" chosen in slot 1 of the group list, confirmed
+            // line 1 (an output): existing group "SIRENE" chosen in slots 1, 2 and 3 of the group list, confirmed
             Quando<Centrale2.FormIO>(io =>
             {
                 Quando<Centrale2.FormListaGruppi>(l =>
                 {
                     ((ComboBox)Tutti(l).First(x => x.Name == "cmbGruppo1")).SelectedIndex = 1;
+                    ((ComboBox)Tutti(l).First(x => x.Name == "cmbGruppo2")).SelectedIndex = 1;
+                    ((ComboBox)Tutti(l).First(x => x.Name == "cmbGruppo3")).SelectedIndex = 1;
                     ((Button)Tutti(l).First(x => x.Name == "btOk")).PerformClick();
                 });
                 ((Button)Tutti(io).First(x => x.Name == "btExistGroup")).PerformClick();
@@ -444,6 +446,8 @@ namespace IxraVex.Tests
             Clic(Tutti(f).First(x => x.Name == "lblIO1"));
             Assert.Equal(0, c.ram.ExpansionIO[0].LinePrg[0].ByNac.Group1);
             Assert.True(myLib.general.IsBitSet(c.ram.ExpansionIO[0].LinePrg[0].ByNac.FollowSignal, 2));
+            Assert.True(myLib.general.IsBitSet(c.ram.ExpansionIO[0].LinePrg[0].ByNac.FollowSignal, 1));
+            Assert.True(myLib.general.IsBitSet(c.ram.ExpansionIO[0].LinePrg[0].ByNac.FollowSignal, 0));
             Assert.Empty(c.errori);
             f.Dispose();
         }

@@ -60,7 +60,7 @@ namespace Centrale7
             catch (System.Exception Ex)
             {
                 // The cursor goes back to default and the exception is passed on, as in every
-                // catch of the methods here but the events group's, which discards it.
+                // catch of the methods here but the copies' events group's, which discards it.
                 this.Cursor = Cursors.Default;
                 throw;
             }
@@ -1029,8 +1029,8 @@ namespace Centrale7
         {
             // The reverse direction. The MemoryCopy is built on BuffPrgDEST with the destination
             // RAM, firmware and panel type. Each Leggi call fills _RamGlobaleDEST section by
-            // section. A false ends the method, and an exception only skips the rest of its
-            // group.
+            // section. A false ends the method, and an exception is passed on to the caller,
+            // in every group.
             this.Cursor = Cursors.WaitCursor;
             MemoryCopy prgCentrale = new MemoryCopy(_RamGlobaleDEST, _DatiGlobali, _FirmwareDEST, Convert.ToInt16(_TipoCentraleDEST), ref BuffPrgDEST);
             progressBar2.Maximum = 24;

@@ -191,6 +191,18 @@ namespace Centrale3
                             lblInfo.Refresh();
 
                             ok = Comunicazione.LeggiLoopTemp(ref _SP_RAMGlobale);
+                            if (!ok)
+                            {
+                                pictureBox1.Visible = false;
+                                Comunicazione.resetAcquisizioneLoop();
+                                lblInfo.Text = StringheFunct.CercaStringa(5942, _DatiGlobali.StringheGlobali, 129, true);
+                                lblInfo.Refresh();
+                                btOk.Enabled = true;
+                                btCancel.Enabled = false;
+                                Comunicazione.close();
+                                Comunicazione = null;
+                                return;
+                            }
                             btOk.Enabled = false;
                             btCancel.Enabled = false;
                             lblInfo.Text = StringheFunct.CercaStringa(5942, _DatiGlobali.StringheGlobali, 127, true);

@@ -573,6 +573,60 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void LogicalAddressesSaveWhoseCheckScanIsCancelledIsNotReportedDone()
+        {
+            using (C3.FrmMain frm = CreaFrmMain())
+            {
+                Stubs.SimulatoreCentrale centrale = AvviaCentrale();
+                ram.Loop.Type = (byte)C3.general.Tag_RAM_Globale.TipoLoop.TIPO_TALMENEX;
+                // the panel's temporary loop table holds no device (logical address 255 in every entry)
+                byte[] tabella = new byte[1687];
+                for (int i = 0; i < tabella.Length; i++) tabella[i] = 0xFF;
+                centrale.Scrivi(1, 0, 0x920, tabella);
+                Form elenco = ApriPagina(frm, "_SL_BASE_LOOP");
+                ToolStripItem salva = elenco.Controls.Find("toolStrip1", true).OfType<ToolStrip>().First(b => b.Items.ContainsKey("tbSalvaIndirizzi")).Items["tbSalvaIndirizzi"];
+                C3.FrmWait salvataggio = null;
+                int giri = 0;
+                using (Timer attesa = new Timer { Interval = 200 })
+                {
+                    attesa.Tick += (o, e) =>
+                    {
+                        C3.FrmWait wait = Application.OpenForms.OfType<C3.FrmWait>().FirstOrDefault();
+                        if (wait == null) return;
+                        // a loop command runs on the panel while its scheduler flags keep bit 3
+                        bool inCorso = (centrale.Leggi(1, 0, 0x420, 1)[0] & 0x08) != 0;
+                        Button ok = Controllo<Button>(wait, "btOk");
+                        if (inCorso && wait.cmd == 2)
+                            centrale.Scrivi(1, 0, 0x420, new byte[] { 0 });
+                        else if (inCorso && salvataggio == null)
+                        {
+                            // the scan that follows the save of the logical addresses is cancelled (Yes to the question)
+                            salvataggio = wait;
+                            Centrale2PageTests.Quando<Form>(m => Centrale2Tests.Tutti(m).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(), Centrale2PageTests.Messaggio);
+                            Controllo<Button>(wait, "btCancel").PerformClick();
+                        }
+                        else if (ok.Enabled)
+                            ok.PerformClick();
+                        // a window that OK cannot close is closed after 20 s
+                        else if (++giri > 100)
+                            wait.Close();
+                    };
+                    attesa.Start();
+                    // the loop page's readdress button, then its save of the logical addresses (modal wait windows)
+                    PremiPagina(elenco, "tbReindirizza");
+                    Assert.True(salva.Enabled);
+                    giri = 0;
+                    PremiPagina(elenco, "tbSalvaIndirizzi");
+                }
+                centrale.Ferma();
+                Assert.NotNull(salvataggio);
+                Assert.False(salvataggio.ok);
+                // the addresses are still to be saved
+                Assert.True(salva.Enabled);
+            }
+        }
+
+        [Fact]
         public void EventLogIsReadFromThePanel()
         {
             using (C3.FrmMain frm = CreaFrmMain())

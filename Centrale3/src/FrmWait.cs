@@ -583,11 +583,10 @@ namespace Centrale3
                     Comunicazione.close();
                     Comunicazione = null;
                     // avviaScansione opens its own Comm, so it runs only after this connection has
-                    // been closed.
+                    // been closed. Its outcome is left in ok.
                     avviaScansione();
                     btOk.Enabled = true;
                     btCancel.Enabled = false;
-                    ok = true;
                 }
             }
             else

@@ -132,6 +132,27 @@ namespace IxraVex.Tests
             Assert.Equal(new[] { "9327" }, messaggi);
         }
 
+        /// <summary>A release 6.0 panel whose pointer to the zones' names cannot be read, in the write of the
+        /// terminals' section (node 10): the link's own message (string 9327), not names written at an address made
+        /// of unread bytes and a write shown as done.</summary>
+        [Theory]
+        [InlineData("k_sw_str_zone")]
+        public void PuntatoreAlleDescrizioniNonLettoDaIlMessaggio(string puntatore)
+        {
+            dati.CommSettings[4].TipoComm = 0;
+            general.Tag_RAM_Globale ram = NuovaSoluzione(7);
+            CentraleComeCliente();
+            object mappa = Activator.CreateInstance(typeof(general).Assembly.GetType("Centrale5.Map"), cliente.Firmware, (short)cliente.Modello);
+            TcpListener l = Centrale7LinkTests.CollegamentoSenzaScritturaA(centrale.Porta, (int)mappa.GetType().GetField(puntatore).GetValue(mappa), Stubs.SimulatoreCentrale.CMD_LEGGI_LINK);
+            Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", ((IPEndPoint)l.LocalEndpoint).Port.ToString());
+            System.Collections.Generic.List<string> messaggi = new System.Collections.Generic.List<string>();
+            System.Windows.Forms.Timer t = Centrale7LinkTests.Messaggi(messaggi);
+            LeggiScrivi(ram, "_invia", 10);
+            t.Stop();
+            l.Stop();
+            Assert.Equal(new[] { "9327" }, messaggi);
+        }
+
         [Fact]
         public void NuovaSoluzioneFirmware4_MessaggiNellaLoroTabella()
         {

@@ -286,9 +286,9 @@ namespace IxraVex.Tests
             Assert.Empty(messaggi);
         }
 
-        /// <summary>A link to the panel stand-in on which the panel does not answer a write to the given address (the
-        /// connection drops); every other read and write goes through.</summary>
-        internal static System.Net.Sockets.TcpListener CollegamentoSenzaScritturaA(int porta, int indirizzo)
+        /// <summary>A link to the panel stand-in on which the panel does not answer a write (or, with comando
+        /// CMD_LEGGI_LINK, a read) at the given address (the connection drops); every other read and write goes through.</summary>
+        internal static System.Net.Sockets.TcpListener CollegamentoSenzaScritturaA(int porta, int indirizzo, byte comando = Stubs.SimulatoreCentrale.CMD_SCRIVI_LINK)
         {
             System.Net.Sockets.TcpListener l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             l.Start();
@@ -300,7 +300,7 @@ namespace IxraVex.Tests
                     try { c = l.AcceptTcpClient(); } catch (System.Net.Sockets.SocketException) { return; }
                     byte[] testa = new byte[10];
                     for (int n = 0; n < testa.Length; ) n += c.GetStream().Read(testa, n, testa.Length - n);
-                    if (testa[2] == Stubs.SimulatoreCentrale.CMD_SCRIVI_LINK && (testa[4] << 24 | testa[5] << 16 | testa[6] << 8 | testa[7]) == indirizzo)
+                    if (testa[2] == comando && (testa[4] << 24 | testa[5] << 16 | testa[6] << 8 | testa[7]) == indirizzo)
                     {
                         c.Close();
                         continue;

@@ -136,9 +136,9 @@ namespace Centrale5
             pb1.Value = 3;
             if (out_cod == 0 & out_gap == 0)
             {
-                out_key = read_d_d(ref IndirizzoSKPrest, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
+                out_tastiere = out_key = read_d_d(ref IndirizzoSKPrest, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
                 indirizzo = IndirizzoSKPrest[1] * 256 + IndirizzoSKPrest[0] + offsetaggiunto;
-                out_tastiere = write_d_d(vettoreDescrizioni, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, indirizzo, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 255, 0, PortaSeriale, 0);
+                if (out_tastiere == 0) out_tastiere = write_d_d(vettoreDescrizioni, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, indirizzo, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 255, 0, PortaSeriale, 0);
             }
             pb1.Value = 4;
             if (out_cod == 0 & out_gap == 0 & out_tastiere == 0) out_pre = write_d_d(vettoreZone, general.MAX_NUM_TERMINALI_LOGICI * 2 * general.MAX_NUM_DATI_ZONE, mappaRam.eep_prg_zones, general.MAX_NUM_TERMINALI_LOGICI * 2 * general.MAX_NUM_DATI_ZONE, 255, 0, PortaSeriale, 0);

@@ -132,11 +132,12 @@ namespace IxraVex.Tests
             Assert.Equal(new[] { "9327" }, messaggi);
         }
 
-        /// <summary>A release 6.0 panel whose pointer to the zones' names cannot be read, in the write of the
-        /// terminals' section (node 10): the link's own message (string 9327), not names written at an address made
-        /// of unread bytes and a write shown as done.</summary>
+        /// <summary>A release 6.0 panel whose pointer to the zones' (or the fixed outputs') names cannot be read, in
+        /// the write of the terminals' section (node 10): the link's own message (string 9327), not names written at
+        /// an address made of unread bytes and a write shown as done.</summary>
         [Theory]
         [InlineData("k_sw_str_zone")]
+        [InlineData("k_sw_str_rele")]
         public void PuntatoreAlleDescrizioniNonLettoDaIlMessaggio(string puntatore)
         {
             dati.CommSettings[4].TipoComm = 0;

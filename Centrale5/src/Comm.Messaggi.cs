@@ -146,9 +146,9 @@ namespace Centrale5
             if (out_cod == 0 & out_gap == 0 & out_tastiere == 0 & out_pre == 0) out_onb = write_d_d(vettoreUsciteFisse, (general.MAX_NUM_USCITE_FISSE) * 2, mappaRam.eep_prg_term_onboard, (general.MAX_NUM_USCITE_FISSE) * 2, 255, 0, PortaSeriale, 0);
             if (out_cod == 0 & out_gap == 0 & out_tastiere == 0 & out_pre == 0 & out_onb == 0)
             {
-                out_key = read_d_d(ref IndirizzoSKPrest, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
+                out_descrittori = out_key = read_d_d(ref IndirizzoSKPrest, 2, mappaRam.k_sw_str_rele, 2, 0, 0, PortaSeriale, 0);
                 indirizzo = IndirizzoSKPrest[1] * 256 + IndirizzoSKPrest[0] + offsetaggiunto;
-                out_descrittori = write_d_d(vettoreDescrizioneUscite, (general.MAX_NUM_USCITE_FISSE) * 16, indirizzo, (general.MAX_NUM_USCITE_FISSE) * 16, 255, 0, PortaSeriale, 0);
+                if (out_descrittori == 0) out_descrittori = write_d_d(vettoreDescrizioneUscite, (general.MAX_NUM_USCITE_FISSE) * 16, indirizzo, (general.MAX_NUM_USCITE_FISSE) * 16, 255, 0, PortaSeriale, 0);
             }
 
             if (out_cod == 0 & out_gap == 0 & out_tastiere == 0 & out_pre == 0 & out_onb == 0 & out_descrittori == 0)

@@ -133,12 +133,13 @@ namespace IxraVex.Tests
         }
 
         /// <summary>A release 6.0 panel whose pointer to the zones' (or the fixed outputs') names cannot be read, in
-        /// the write of the terminals' section (node 10): the link's own message (string 9327), not names written at
-        /// an address made of unread bytes and a write shown as done.</summary>
+        /// the write (or the read) of the terminals' section (node 10): the link's own message (string 9327), not names
+        /// written at (or read from) an address made of unread bytes and the job shown as done.</summary>
         [Theory]
-        [InlineData("k_sw_str_zone")]
-        [InlineData("k_sw_str_rele")]
-        public void PuntatoreAlleDescrizioniNonLettoDaIlMessaggio(string puntatore)
+        [InlineData("k_sw_str_zone", "_invia")]
+        [InlineData("k_sw_str_rele", "_invia")]
+        [InlineData("k_sw_str_zone", "_carica")]
+        public void PuntatoreAlleDescrizioniNonLettoDaIlMessaggio(string puntatore, string tool)
         {
             dati.CommSettings[4].TipoComm = 0;
             general.Tag_RAM_Globale ram = NuovaSoluzione(7);
@@ -148,7 +149,7 @@ namespace IxraVex.Tests
             Environment.SetEnvironmentVariable("IXRAVEX_PORTA_CENTRALE", ((IPEndPoint)l.LocalEndpoint).Port.ToString());
             System.Collections.Generic.List<string> messaggi = new System.Collections.Generic.List<string>();
             System.Windows.Forms.Timer t = Centrale7LinkTests.Messaggi(messaggi);
-            LeggiScrivi(ram, "_invia", 10);
+            LeggiScrivi(ram, tool, 10);
             t.Stop();
             l.Stop();
             Assert.Equal(new[] { "9327" }, messaggi);

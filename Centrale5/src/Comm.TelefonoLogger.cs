@@ -561,14 +561,14 @@ namespace Centrale5
 
 
             Errore = read_d_d(ref arrayArrivoLocale, 2, mappaRam.k_sw_str_zone, 2, 0, 0, PortaSeriale, 0);
-            // The string pointer is stored little-endian. Its read result is overwritten by the
-            // next read, so only the second read's error code is returned.
+            // The string pointer is stored little-endian. The names are read only if the pointer
+            // was, so a failed pointer read is the error code returned.
             eep_string = arrayArrivoLocale[1] * 256 + arrayArrivoLocale[0] + offsetChunk;
 
 
             // Two 16-byte description strings are read for each logical terminal.
             temp = new byte[general.MAX_NUM_TERMINALI_LOGICI * 2 * 16];
-            Errore = read_d_d(ref temp, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, eep_string, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 0xFF, 0, PortaSeriale, 0); //2018/05/02 - 0xFF15
+            if (Errore == 0) Errore = read_d_d(ref temp, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, eep_string, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 0xFF, 0, PortaSeriale, 0); //2018/05/02 - 0xFF15
 
             return Errore;
         }

@@ -461,7 +461,7 @@ namespace Centrale7
             ind = temp1[1] * 0x0100 + temp1[0] + InNewAddress;
             // Each logical terminal has two descriptions of 16 bytes each.
             temp = new byte[general.MAX_NUM_TERMINALI_LOGICI * 2 * 16];
-            stato = read_d_d(temp, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, ind, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 0xff, 0, PortaSeriale, 0);
+            if (stato == 0) stato = read_d_d(temp, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, ind, general.MAX_NUM_TERMINALI_LOGICI * 2 * 16, 0xff, 0, PortaSeriale, 0);
             return stato ;
         }
 

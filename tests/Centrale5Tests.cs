@@ -139,6 +139,7 @@ namespace IxraVex.Tests
         [InlineData("k_sw_str_zone", "_invia")]
         [InlineData("k_sw_str_rele", "_invia")]
         [InlineData("k_sw_str_zone", "_carica")]
+        [InlineData("k_sw_str_rele", "_carica")]
         public void PuntatoreAlleDescrizioniNonLettoDaIlMessaggio(string puntatore, string tool)
         {
             dati.CommSettings[4].TipoComm = 0;

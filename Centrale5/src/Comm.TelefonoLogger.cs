@@ -632,7 +632,7 @@ namespace Centrale5
             eep_string = arrayArrivoLocale[1] * 256 + arrayArrivoLocale[0] + offsetChunk;
             temp = new byte[48];
             // Each fixed output has one 16-byte description.
-            Errore = read_d_d(ref temp, general.MAX_NUM_USCITE_FISSE * 16, eep_string, general.MAX_NUM_USCITE_FISSE * 16, 0xFF, 0, PortaSeriale, 0); //2018/05/02 - 0xFF15
+            if (Errore == 0) Errore = read_d_d(ref temp, general.MAX_NUM_USCITE_FISSE * 16, eep_string, general.MAX_NUM_USCITE_FISSE * 16, 0xFF, 0, PortaSeriale, 0); //2018/05/02 - 0xFF15
 
             return Errore;
         }

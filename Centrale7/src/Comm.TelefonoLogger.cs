@@ -513,7 +513,7 @@ namespace Centrale7
             // k_sw_str_rele. Each fixed output gets 16 bytes.
             ind = temp1[1] * 0x0100 + temp1[0] + InNewAddress;
             temp = new byte[48]; 
-            stato = read_d_d(temp, general.MAX_NUM_USCITE_FISSE * 0x10, ind, general.MAX_NUM_USCITE_FISSE * 0x10, 0xff, 0, PortaSeriale, 0);
+            if (stato == 0) stato = read_d_d(temp, general.MAX_NUM_USCITE_FISSE * 0x10, ind, general.MAX_NUM_USCITE_FISSE * 0x10, 0xff, 0, PortaSeriale, 0);
             return stato;
         }
 

@@ -443,19 +443,17 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
-        /// Centrale7's LAN board written from its page (the write button, the board already read) over TCP/IP to
-        /// the board's FTP server (a stand-in on 127.0.0.1), then read back with the read button: the write ends
-        /// with no message and the DynDNS password, with symbols in it, shows again as written.
+        /// Centrale7's LAN board page of a new solution, the board already read, reached over TCP/IP at 127.0.0.1:porta
+        /// (the panel's link) and at the board's FTP server (a stand-in on 127.0.0.1, serving the folder scheda), its
+        /// network settings, user admin with password admin, and DynDNS filled in.
         /// </summary>
-        [Fact]
-        public void Centrale7_SchedaScrittaERiletta()
+        private C7.Living_SmartLAN PaginaSchedaCentrale7(string scheda, int porta, out Centrale7PageTests c7)
         {
-            string scheda = Scheda("attach/ingresso.jpg", "foto");
             Directory.CreateDirectory(scheda + "/etc/httpd/conf");
             File.WriteAllText(scheda + "/etc/httpd/conf/boa.conf", "Port 80\n");
-            Centrale7PageTests c7 = NuovaCentrale7();
+            c7 = NuovaCentrale7();
             c7.dati.CommSettings[7].TipoComm = 1;
-            c7.dati.CommSettings[7].IPAddress = "127.0.0.1";
+            c7.dati.CommSettings[7].IPAddress = "127.0.0.1:" + porta;
             c7.dati.CommSettings[7].UserNameTCP = "";
             c7.dati.CommSettings[7].PasswordTCP = "prova";
             c7.frm.IsReadSmartLan = true;
@@ -472,14 +470,98 @@ namespace IxraVex.Tests
             Campo<TextBox>(lan, "txtDNSPassword").Text = "se$greta!";
             Campo<NumericUpDown>(lan, "nudUpdateDNS").Value = 3600;
             Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lan, "cmbTimeZone").SelectedIndex = 0;
+            return lan;
+        }
+
+        /// <summary>The panel stand-in (type 7) that answers the LAN board's link, stopped after the test.</summary>
+        private Stubs.SimulatoreCentrale CentraleDellaScheda()
+        {
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.TipoCentraleLink = Stubs.SimulatoreCentrale.CENTRALE7;
+            centrale.Avvia();
+            daChiudere.Add(new AllaFine(centrale.Ferma));
+            return centrale;
+        }
+
+        /// <summary>
+        /// Centrale7's LAN board written from its page (the write button, the board already read) over TCP/IP to
+        /// the board's FTP server and link (stand-ins on 127.0.0.1), then read back with the read button: the write
+        /// ends with no message, the board holds the new network password and the DynDNS password, with symbols in
+        /// it, shows again as written.
+        /// </summary>
+        [Fact]
+        public void Centrale7_SchedaScrittaERiletta()
+        {
+            string scheda = Scheda("attach/ingresso.jpg", "foto");
+            Stubs.SimulatoreCentrale centrale = CentraleDellaScheda();
+            C7.Living_SmartLAN lan = PaginaSchedaCentrale7(scheda, centrale.Porta, out Centrale7PageTests c7);
 
             Campo<ToolStripButton>(lan, "toolStripButton2").PerformClick();
             Assert.Empty(c7.messaggi);
             Assert.True(File.Exists(scheda + "/etc/inadyn.conf"));
+            Assert.Equal("admin", System.Text.Encoding.ASCII.GetString(centrale.LeggiLink(Stubs.SimulatoreCentrale.CENTRALE7, 250, 0, 8442, 5)));
             Campo<TextBox>(lan, "txtDNSPassword").Text = "";
             Campo<ToolStripButton>(lan, "toolStripButton1").PerformClick();
             Assert.Empty(c7.messaggi);
             Assert.Equal("se$greta!", Campo<TextBox>(lan, "txtDNSPassword").Text);
+        }
+
+        /// <summary>
+        /// Centrale7's LAN board written from its page when the board does not take the new network password (its
+        /// link drops the write): the page's write-failed message (string 9421), and no reset asked of the board
+        /// with a password it never got.
+        /// </summary>
+        [Fact]
+        public void Centrale7_PasswordDiReteNonPresaDallaScheda_ScritturaFallita()
+        {
+            string scheda = Scheda("attach/ingresso.jpg", "foto");
+            Stubs.SimulatoreCentrale centrale = CentraleDellaScheda();
+            System.Net.Sockets.TcpListener l = Centrale7LinkTests.CollegamentoSenzaScritturaA(centrale.Porta, 8442);
+            daChiudere.Add(new AllaFine(l.Stop));
+            C7.Living_SmartLAN lan = PaginaSchedaCentrale7(scheda, ((System.Net.IPEndPoint)l.LocalEndpoint).Port, out Centrale7PageTests c7);
+
+            Campo<ToolStripButton>(lan, "toolStripButton2").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(new[] { "9421" }, c7.messaggi);
+            Assert.False(File.Exists(scheda + "/var/tmp/reset"));
+        }
+
+        /// <summary>
+        /// Centrale5's LAN board written from its page (the board already read, user admin with password admin) when
+        /// the board does not take the new network password (its link drops the write): the page's write-failed
+        /// message (string 9421), no reset asked of the board, and the program's link keeps the board's password.
+        /// </summary>
+        [Fact]
+        public void Centrale5_PasswordDiReteNonPresaDallaScheda_ScritturaFallita()
+        {
+            string scheda = Scheda("attach/ingresso.jpg", "foto");
+            Stubs.SimulatoreCentrale centrale = new Stubs.SimulatoreCentrale(0);
+            centrale.Avvia();
+            daChiudere.Add(new AllaFine(centrale.Ferma));
+            System.Net.Sockets.TcpListener l = Centrale7LinkTests.CollegamentoSenzaScritturaA(centrale.Porta, 8442);
+            daChiudere.Add(new AllaFine(l.Stop));
+            Centrale5PageTests c5 = NuovaCentrale5();
+            c5.dati.CommSettings[4].TipoComm = 1;
+            c5.dati.CommSettings[4].IPAddress = "127.0.0.1:" + ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            c5.dati.CommSettings[4].UserNameTCP = "";
+            c5.dati.CommSettings[4].PasswordTCP = "prova";
+            c5.form.IsReadSmartLan = true;
+            C5.Living_SmartLAN lan = c5.Apri<C5.Living_SmartLAN>(c5.form.chiavi[21]);
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(lan, "txtIP").Text = "192.168.1.50";
+            Campo<NumericUpDown>(lan, "nudPorta").Value = 5004;
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(lan, "txtSUBNET").Text = "255.255.255.0";
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(lan, "txtGATEWAY").Text = "192.168.1.1";
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(lan, "txtDNS").Text = "192.168.1.1";
+            Campo<TextBox>(lan, "txtNomeUtente").Text = "admin";
+            Campo<TextBox>(lan, "txtPassword").Text = "admin";
+
+            Campo<ToolStripButton>(lan, "toolStripButton2").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(new[] { "9421" }, c5.messaggi);
+            Assert.True(File.Exists(scheda + "/etc/upnp.conf"));
+            Assert.False(File.Exists(scheda + "/tmp/reset"));
+            Assert.Equal("prova", c5.dati.CommSettings[4].PasswordTCP);
+            Assert.Empty(c5.errori);
         }
     }
 }

@@ -588,6 +588,9 @@ namespace Centrale5
                 }
                 lung = net_sl_write(ecd.GetBytes(_ram.SmartLan.Password.Trim()), 8442, _ram.SmartLan.Password.Trim().Length, 250, 0, ipaddress, porta, fd, ecd.GetBytes(_DatiSeriale.UserNameTCP.Trim().PadRight(16, '\0')), ecd.GetBytes(_DatiSeriale.PasswordTCP.Trim().PadRight(16, '\0')));
                 net_sl_close(fd);
+                // A password the board did not take fails the write: the reconnect and reset below,
+                // and the caller's link settings, would use a password the board never got.
+                if (lung < 0) return false;
             }
 
             janus_ftp = new Janus.JanusFTP(ipa);

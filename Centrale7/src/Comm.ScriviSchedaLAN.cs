@@ -355,6 +355,9 @@ namespace Centrale7
               // Credentials are padded with NULs to 16 bytes for the protocol.
               ret = net_sl_write(ascii.GetBytes(_ram.SmartLan.Password.Trim()), 8442, _ram.SmartLan.Password.Trim().Length, 250, 0, ipaddress, porta, fd, ascii.GetBytes(_DatiSeriale.UserNameTCP.Trim().PadRight(16, '\0')), ascii.GetBytes(_DatiSeriale.PasswordTCP.Trim().PadRight(16, '\0')));
               net_sl_close(fd);
+              // A password the board did not take: the reconnect and reset below would log in with
+              // a password it never got, so the write fails here.
+              if (ret < 0) return false;
           }
 
           // A new session is needed because the password has just changed; it logs in with the new

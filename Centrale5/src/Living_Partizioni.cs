@@ -519,10 +519,11 @@ namespace Centrale5
                 AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception)
+            catch (Exception x)
             {
                 AbilitaDisabilitaOperazioni(0);
                 this.Cursor = Cursors.Default;
+                MessageBox.Show(x.Message);
             }
             cm.ChiudiConnessione();
         }

@@ -445,10 +445,11 @@ namespace IxraVex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // Any exception thrown while loading is swallowed here. The label is re-enabled
+                // Any exception thrown while loading is shown to the user here. The label is re-enabled
                 // here and again below, so a failed load never leaves it disabled.
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (sender is LinkLabel)
                     ll.Enabled = true;
             }

@@ -767,5 +767,49 @@ namespace IxraVex.Tests
                 pannello.Ferma();
             }
         }
+
+        /// <summary>Outputs summary page (model 4, three outputs): the first output's pulse time cleared in the grid as a
+        /// user does, then the buzzer ticked on the second; leaving the page copies the grid into the programming.</summary>
+        [Fact]
+        public void RiepilogoUscite_TempoCancellatoNonFermaLaCopiaDelleAltreUscite()
+        {
+            ApriCentrale();
+            for (int i = 0; i < 3; i++)
+                ram.Terminali[i].tipo_term = 1;
+            ram.Terminali[0].tempo_mono = 30;
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_USCITE]).Selected = true;
+            Application.DoEvents();
+            Form pagina = (Form)frm.mainPanel.Controls[0];
+            var griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ugUscite");
+            DataGridView vista = null;
+            foreach (Control c in griglia.Controls)
+                if (c is DataGridView) vista = (DataGridView)c;
+            for (int c = 0; griglia.ActiveCell == null || griglia.ActiveCell.Column.Key != "_TEMPO_MONO"; c++)
+                vista.CurrentCell = vista[c, 0];
+            // the grid's data-error message, if any, answered
+            int messaggi = 0;
+            Timer risposte = new Timer { Interval = 100 };
+            risposte.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (Centrale2PageTests.Messaggio(f) && f.Visible)
+                    {
+                        messaggi++;
+                        f.Close();
+                        return;
+                    }
+            };
+            risposte.Start();
+            vista.BeginEdit(true);
+            vista.EditingControl.Text = "";
+            vista.EndEdit();
+            risposte.Dispose();
+            griglia.Rows[1].Cells["_BUZZER"].Value = true;
+            frm.SelezionaNoodoImpianto("");
+            // the next output's buzzer is copied; the cleared time is refused, with the grid's message, and keeps 30
+            Assert.True(myLib.general.IsBitSet(ram.Terminali[1].opt_out.opzioni, 2));
+            Assert.Equal(1, messaggi);
+            Assert.Equal(30, ram.Terminali[0].tempo_mono);
+        }
     }
 }

@@ -233,7 +233,7 @@ namespace Centrale6
             // breaks all of them.
             udUscite.Band.Columns.Add("_DESCRIZIONE");
             udUscite.Band.Columns.Add("_DESCFISICO").ReadOnly = Infragistics.Win.DefaultableBoolean.True;
-            udUscite.Band.Columns.Add("_TEMPO_MONO");
+            udUscite.Band.Columns.Add("_TEMPO_MONO", typeof(byte));
             udUscite.Band.Columns.Add("_UDM_TEMPO_MONO");
             udUscite.Band.Columns.Add("_NORM_CHIUSA");
             udUscite.Band.Columns.Add("_MONOSTRABILE");

@@ -811,5 +811,50 @@ namespace IxraVex.Tests
             Assert.Equal(1, messaggi);
             Assert.Equal(30, ram.Terminali[0].tempo_mono);
         }
+
+        /// <summary>Zones summary page (model 4, intrusion functions on, which shows the alarm cycles): the first zone's
+        /// cycles cleared in the grid as a user does, then the second zone made internal; leaving the page copies the
+        /// grid into the programming.</summary>
+        [Fact]
+        public void RiepilogoZone_CicliCancellatiNonFermanoLaCopiaDelleAltreZone()
+        {
+            ApriCentrale();
+            // as Database's load of a customer with the intrusion functions enabled
+            frm.gModello = "GP+";
+            ram.Zone[0].cicli = 3;
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_ZONE]).Selected = true;
+            Application.DoEvents();
+            Form pagina = (Form)frm.mainPanel.Controls[0];
+            var griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ugZone");
+            DataGridView vista = null;
+            foreach (Control c in griglia.Controls)
+                if (c is DataGridView) vista = (DataGridView)c;
+            for (int c = 0; griglia.ActiveCell == null || griglia.ActiveCell.Column.Key != "_CICLI_ALL"; c++)
+                vista.CurrentCell = vista[c, 0];
+            // the grid's data-error message, if any, answered
+            int messaggi = 0;
+            Timer risposte = new Timer { Interval = 100 };
+            risposte.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (Centrale2PageTests.Messaggio(f) && f.Visible)
+                    {
+                        messaggi++;
+                        f.Close();
+                        return;
+                    }
+            };
+            risposte.Start();
+            vista.BeginEdit(true);
+            vista.EditingControl.Text = "";
+            vista.EndEdit();
+            risposte.Dispose();
+            griglia.Rows[1].Cells["_INTERNA"].Value = true;
+            frm.SelezionaNoodoImpianto("");
+            // the next zone's option is copied; the cleared cycles are refused, with the grid's message, and keep 3
+            Assert.True(myLib.general.IsBitSet(ram.Zone[1].opzioni, 0));
+            Assert.Equal(1, messaggi);
+            Assert.Equal(3, ram.Zone[0].cicli);
+        }
     }
 }

@@ -210,7 +210,7 @@ namespace Centrale6
             if (_myMainForm.gModello == "G")
                 this.udZone.Band.Columns.Add("_CICLI_ALL").ReadOnly= DefaultableBoolean.True;
             else
-                this.udZone.Band.Columns.Add("_CICLI_ALL");
+                this.udZone.Band.Columns.Add("_CICLI_ALL", typeof(byte));
             this.udZone.Band.Columns.Add("_TAPP_IN").ReadOnly = DefaultableBoolean.True;
             this.udZone.Band.Columns.Add("_DURATA_SENS").ReadOnly = DefaultableBoolean.True;
             this.udZone.Band.Columns.Add("_UDM_DURATA_SENS").ReadOnly = DefaultableBoolean.True;

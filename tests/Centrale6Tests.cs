@@ -803,12 +803,16 @@ namespace IxraVex.Tests
             vista.BeginEdit(true);
             vista.EditingControl.Text = "";
             vista.EndEdit();
+            // and a time past the grid's cap of 125
+            vista.BeginEdit(true);
+            vista.EditingControl.Text = "200";
+            vista.EndEdit();
             risposte.Dispose();
             griglia.Rows[1].Cells["_BUZZER"].Value = true;
             frm.SelezionaNoodoImpianto("");
-            // the next output's buzzer is copied; the cleared time is refused, with the grid's message, and keeps 30
+            // the next output's buzzer is copied; the cleared time and 200 are refused, with the grid's message, and keep 30
             Assert.True(myLib.general.IsBitSet(ram.Terminali[1].opt_out.opzioni, 2));
-            Assert.Equal(1, messaggi);
+            Assert.Equal(2, messaggi);
             Assert.Equal(30, ram.Terminali[0].tempo_mono);
         }
 

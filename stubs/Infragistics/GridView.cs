@@ -368,6 +368,10 @@ namespace Infragistics.Win.UltraWinGrid
 			try
 			{
 				if (!cell.Column.IsCheck && tipo != null && v != null && tipo != typeof(string)) v = Convert.ChangeType(v, tipo);
+				// a number outside the column's MinValue/MaxValue is refused as one the data does not take
+				decimal d;
+				if (v != null && decimal.TryParse(Convert.ToString(v), out d) && (cell.Column.MaxValue != null && d > Convert.ToDecimal(cell.Column.MaxValue) || cell.Column.MinValue != null && d < Convert.ToDecimal(cell.Column.MinValue)))
+					throw new OverflowException();
 				cell.Value = v;
 			}
 			catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException)

@@ -299,8 +299,9 @@ namespace IxraVex.Tests
                     System.Net.Sockets.TcpClient c;
                     try { c = l.AcceptTcpClient(); } catch (System.Net.Sockets.SocketException) { return; }
                     byte[] testa = new byte[10];
-                    for (int n = 0; n < testa.Length; ) n += c.GetStream().Read(testa, n, testa.Length - n);
-                    if (testa[2] == comando && (testa[4] << 24 | testa[5] << 16 | testa[6] << 8 | testa[7]) == indirizzo)
+                    int n = 0;
+                    try { for (int r = 1; n < testa.Length && r > 0; n += r) r = c.GetStream().Read(testa, n, testa.Length - n); } catch (System.IO.IOException) { }
+                    if (n < testa.Length || testa[2] == comando && (testa[4] << 24 | testa[5] << 16 | testa[6] << 8 | testa[7]) == indirizzo)
                     {
                         c.Close();
                         continue;

@@ -226,6 +226,45 @@ namespace IxraVex.Tests
         }
 
         /// <summary>
+        /// The event log page's load button, after a load that found events, given a date range with no logged
+        /// event: the page shows no entry, not those of the earlier load.
+        /// </summary>
+        [Fact]
+        public void RegistroEventiIntervalloVuotoNonMostraIlCaricamentoPrecedente()
+        {
+            NuovaSoluzione(4);
+            ram.logger[0].logger_type.data = 0x80 | 8;
+            ram.logger[0].event_time = myLib.general.DateTimeToSeconds(1, new DateTime(2026, 1, 10, 12, 0, 0));
+            new Database(frm, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "inimdata.fdb", ram);
+            frm.AggiornaCliente(cliente);
+            Living_Logger pagina = Apri<Living_Logger>("_SL_LOGGER");
+            UltraGrid griglia = Campo<UltraGrid>(pagina, "ultraGrid1");
+            Campo<ToolStripButton>(pagina, "tbSave").PerformClick();
+            void Carica(DateTime? dal, DateTime? al)
+            {
+                Timer conferma = new Timer { Interval = 100 };
+                conferma.Tick += (s, e) =>
+                {
+                    Centrale7.FormLimitiDate date = Application.OpenForms.OfType<Centrale7.FormLimitiDate>().FirstOrDefault(f => f.Visible);
+                    if (date == null) return;
+                    conferma.Stop();
+                    date.ultraDateTimeEditor1.Value = dal;
+                    date.ultraDateTimeEditor2.Value = al;
+                    Campo<Button>(date, "ultraButton1").PerformClick();
+                };
+                conferma.Start();
+                Campo<ToolStripButton>(pagina, "tbLoad").PerformClick();
+                conferma.Dispose();
+            }
+
+            Carica(null, null);
+            Assert.Equal(1, griglia.Rows.Count);
+            Carica(new DateTime(2025, 3, 1), new DateTime(2025, 3, 2));
+            Assert.Equal(0, griglia.Rows.Count);
+            Assert.Empty(messaggi);
+        }
+
+        /// <summary>
         /// The siren page (from its device's node): the name edited there is in the RAM image when the page closes,
         /// and kept through save and open.
         /// </summary>

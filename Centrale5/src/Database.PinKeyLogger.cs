@@ -535,8 +535,8 @@ namespace Centrale5
         /// <summary>
         /// Loads the events of one panel whose EVENT_TIME lies in the inclusive range from
         /// datainizio to datafine, oldest first. Both dates go through the same DateTimeToSeconds
-        /// conversion as the values stored by SaveLogger. When no row matches, _ram.logger keeps
-        /// its previous contents.
+        /// conversion as the values stored by SaveLogger. When no row matches, _ram.logger is
+        /// emptied.
         /// </summary>
         public void LoadLogger(long seriale, FirebirdSql.Data.FirebirdClient.FbConnection miaConn, ref general.Tag_RAM_Globale _ram, DateTime datainizio, DateTime datafine)
         {
@@ -566,6 +566,8 @@ namespace Centrale5
                     for (int k = 0; k < mioDataSet.Tables["LIVING_LOGGER"].Rows.Count; k++)
                         _ram.logger[k] = new general.t_logger();
                 }
+                else
+                    _ram.logger = new general.t_logger[0];
 
                 for (int count = 0; count < mioDataSet.Tables["LIVING_LOGGER"].Rows.Count; count++)
                 {
@@ -628,6 +630,8 @@ namespace Centrale5
                     for (int k = 0; k < mioDataSet.Tables["LIVING_LOGGER"].Rows.Count; k++)
                         _ram.logger[k] = new general.t_logger();
                 }
+                else
+                    _ram.logger = new general.t_logger[0];
 
                 for (int count = 0; count < mioDataSet.Tables["LIVING_LOGGER"].Rows.Count; count++)
                 {

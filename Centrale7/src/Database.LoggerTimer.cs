@@ -47,14 +47,16 @@ namespace Centrale7
                 DataRow row;
 
 
-                // With zero rows the previous _ram.logger array is kept as it was. Both loops
-                // below then run zero times.
+                // With zero rows the array is emptied, so no entry of an earlier load is left.
+                // Both loops below then run zero times.
                 if (ds.Tables["LIVING_LOGGER"].Rows.Count > 0)
                 {
                     // Dimensiona il vettore del logger
                     _ram.logger = new general.t_logger[ds.Tables["LIVING_LOGGER"].Rows.Count];
                     for (int i = 0; i < ds.Tables["LIVING_LOGGER"].Rows.Count; i++) _ram.logger[i] = new general.t_logger();
                 }
+                else
+                    _ram.logger = new general.t_logger[0];
 
                 // Each slot is preset to 255, the same marker EliminaLogger uses for removed
                 // entries. The loop below then overwrites it for every row that was read.
@@ -133,6 +135,8 @@ namespace Centrale7
                     _ram.logger = new general.t_logger[ds.Tables["LIVING_LOGGER"].Rows.Count];
                     for (int i = 0; i < ds.Tables["LIVING_LOGGER"].Rows.Count; i++) _ram.logger[i] = new general.t_logger();
                 }
+                else
+                    _ram.logger = new general.t_logger[0];
 
                 for (int i = 0; i < ds.Tables["LIVING_LOGGER"].Rows.Count; i++)
                 {

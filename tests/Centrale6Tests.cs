@@ -496,6 +496,35 @@ namespace IxraVex.Tests
         }
 
         [Fact]
+        public void RegistroCaricatoPerDateSenzaEventiNonMostraIlCaricamentoPrecedente()
+        {
+            CreaDatabase();
+            ApriCentrale();
+            new Centrale6.Database(frm, dati.StringheGlobali).SaveProgrammazione(cliente, ref cliente.Seriale, dati.path_data + "INIMDATA.FDB", ram, ref PaginaCentrale().toolStripProgressBar1);
+            frm.AggiornaCliente(cliente);
+            ram.Logger.df_logger_ev[0].event_time = myLib.general.DateTimeToSeconds(1, new DateTime(2026, 1, 10, 12, 0, 0));
+            ram.Logger.df_logger_ev[0].logger_type = 0x81;
+            frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_LOGGER]).Selected = true;
+            Application.DoEvents();
+            Velrovel_Logger registro = (Velrovel_Logger)frm.mainPanel.Controls[0];
+            Campo<ToolStripButton>(registro, "toolStripButton2").PerformClick();   // save
+
+            Action<DateTime, DateTime> date = (da, a) => Quando<Velrovel_LimitiDate>(d =>
+            {
+                d.ultraDateTimeEditor1.Value = da;
+                d.ultraDateTimeEditor2.Value = a;
+                ((IButtonControl)Campo<Control>(d, "ultraButton1")).PerformClick();
+            });
+            date(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
+            Campo<ToolStripButton>(registro, "toolStripButton3").PerformClick();   // load January
+            Assert.Equal(1, registro.dgLogger.Rows.Count);
+
+            date(new DateTime(2026, 2, 1), new DateTime(2026, 2, 28));
+            Campo<ToolStripButton>(registro, "toolStripButton3").PerformClick();   // load February: no event
+            Assert.Equal(0, registro.dgLogger.Rows.Count);
+        }
+
+        [Fact]
         public void UnTelefonoInviatoERiletto()
         {
             Stubs.SimulatoreCentrale pannello = CentraleGP();

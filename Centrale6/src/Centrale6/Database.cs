@@ -3075,14 +3075,16 @@ namespace Centrale6
                 mycb = new FbCommandBuilder(miaDataAdapter);
                 miaDataAdapter.Fill(daticaricati, "VELROVEL_LOGGER");
 
-                // The array is replaced only when rows are found. With no rows, the previous array
-                // stays in memory.
+                // The array is replaced by the rows found. With no rows it is emptied, so nothing of
+                // an earlier load stays in memory.
                 if (daticaricati.Tables["VELROVEL_LOGGER"].Rows.Count > 0)
                 {
                     _ram.Logger.df_logger_ev = new general.t_logger[daticaricati.Tables["VELROVEL_LOGGER"].Rows.Count];
                     for (int i = 0; i < daticaricati.Tables["VELROVEL_LOGGER"].Rows.Count; i++)
                         _ram.Logger.df_logger_ev[i] = new general.t_logger();
                 }
+                else
+                    _ram.Logger.df_logger_ev = new general.t_logger[0];
                 for (int i = 0; i < daticaricati.Tables["VELROVEL_LOGGER"].Rows.Count; i++)
                 {
                     // 0xFF marks an empty slot. Each slot is marked first and then overwritten by
@@ -3140,6 +3142,8 @@ namespace Centrale6
                     for (int i = 0; i < daticaricati.Tables["VELROVEL_LOGGER"].Rows.Count; i++)
                         _ram.Logger.df_logger_ev[i] = new general.t_logger();
                 }
+                else
+                    _ram.Logger.df_logger_ev = new general.t_logger[0];
                 for (int i = 0; i < daticaricati.Tables["VELROVEL_LOGGER"].Rows.Count; i++)
                 {
                     _ram.Logger.df_logger_ev[i].logger_type = 0xFF;

@@ -522,6 +522,19 @@ namespace IxraVex.Tests
             date(new DateTime(2026, 2, 1), new DateTime(2026, 2, 28));
             Campo<ToolStripButton>(registro, "toolStripButton3").PerformClick();   // load February: no event
             Assert.Equal(0, registro.dgLogger.Rows.Count);
+
+            // then the panel's whole log read, into a log that a load has shortened
+            Stubs.SimulatoreCentrale pannello = CentraleGP();
+            try
+            {
+                ram.CodiceInstallatore = Stubs.IdentitaCentrale.INSTALLATORE_CENTRALE6;
+                Campo<ToolStripButton>(registro, "toolStripButton1").PerformClick();
+            }
+            finally
+            {
+                pannello.Ferma();
+            }
+            Assert.Equal(general.MAX_NUM_LOGGER, ram.Logger.df_logger_ev.Length);
         }
 
         [Fact]

@@ -426,7 +426,8 @@ namespace Centrale6
             err = read_d_d(bt, general.MAX_NUM_STRUCT_LOGGER, MappaRam("df_logger_ev"), 0xFE, PortaSeriale);
 
             // Every slot is first marked as type 0xff, so slots not filled below count as empty
-            // entries.
+            // entries. The array gets back all its slots, however many a load from the database left.
+            _ram.Logger.df_logger_ev = new general.t_logger[general.MAX_NUM_LOGGER];
             for (i = 0; i < general.MAX_NUM_LOGGER; i++)
                 _ram.Logger.df_logger_ev[i].logger_type = 0xff;
 

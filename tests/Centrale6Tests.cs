@@ -810,6 +810,39 @@ namespace IxraVex.Tests
             }
         }
 
+        /// <summary>The texts typed one after the other, as a user does, in the grid's first row at the column;
+        /// the number of the grid's data-error messages, answered.</summary>
+        private static int ScrittoNellaPrimaRiga(Infragistics.Win.UltraWinGrid.UltraGrid griglia, string colonna, params string[] testi)
+        {
+            DataGridView vista = null;
+            foreach (Control c in griglia.Controls)
+                if (c is DataGridView) vista = (DataGridView)c;
+            for (int c = 0; griglia.ActiveCell == null || griglia.ActiveCell.Column.Key != colonna; c++)
+                vista.CurrentCell = vista[c, 0];
+            int messaggi = 0;
+            using (Timer risposte = new Timer { Interval = 100 })
+            {
+                risposte.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (Centrale2PageTests.Messaggio(f) && f.Visible)
+                        {
+                            messaggi++;
+                            f.Close();
+                            return;
+                        }
+                };
+                risposte.Start();
+                foreach (string testo in testi)
+                {
+                    vista.BeginEdit(true);
+                    vista.EditingControl.Text = testo;
+                    vista.EndEdit();
+                }
+            }
+            return messaggi;
+        }
+
         /// <summary>Outputs summary page (model 4, three outputs): the first output's pulse time cleared in the grid as a
         /// user does, then the buzzer ticked on the second; leaving the page copies the grid into the programming.</summary>
         [Fact]
@@ -821,35 +854,9 @@ namespace IxraVex.Tests
             ram.Terminali[0].tempo_mono = 30;
             frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_USCITE]).Selected = true;
             Application.DoEvents();
-            Form pagina = (Form)frm.mainPanel.Controls[0];
-            var griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ugUscite");
-            DataGridView vista = null;
-            foreach (Control c in griglia.Controls)
-                if (c is DataGridView) vista = (DataGridView)c;
-            for (int c = 0; griglia.ActiveCell == null || griglia.ActiveCell.Column.Key != "_TEMPO_MONO"; c++)
-                vista.CurrentCell = vista[c, 0];
-            // the grid's data-error message, if any, answered
-            int messaggi = 0;
-            Timer risposte = new Timer { Interval = 100 };
-            risposte.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (Centrale2PageTests.Messaggio(f) && f.Visible)
-                    {
-                        messaggi++;
-                        f.Close();
-                        return;
-                    }
-            };
-            risposte.Start();
-            vista.BeginEdit(true);
-            vista.EditingControl.Text = "";
-            vista.EndEdit();
-            // and a time past the grid's cap of 125
-            vista.BeginEdit(true);
-            vista.EditingControl.Text = "200";
-            vista.EndEdit();
-            risposte.Dispose();
+            var griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>((Form)frm.mainPanel.Controls[0], "ugUscite");
+            // cleared, then a time past the grid's cap of 125
+            int messaggi = ScrittoNellaPrimaRiga(griglia, "_TEMPO_MONO", "", "200");
             griglia.Rows[1].Cells["_BUZZER"].Value = true;
             frm.SelezionaNoodoImpianto("");
             // the next output's buzzer is copied; the cleared time and 200 are refused, with the grid's message, and keep 30
@@ -870,31 +877,8 @@ namespace IxraVex.Tests
             ram.Zone[0].cicli = 3;
             frm.utSezioni.GetNodeByKey(frm.chiavi[general.VELROVEL_ZONE]).Selected = true;
             Application.DoEvents();
-            Form pagina = (Form)frm.mainPanel.Controls[0];
-            var griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(pagina, "ugZone");
-            DataGridView vista = null;
-            foreach (Control c in griglia.Controls)
-                if (c is DataGridView) vista = (DataGridView)c;
-            for (int c = 0; griglia.ActiveCell == null || griglia.ActiveCell.Column.Key != "_CICLI_ALL"; c++)
-                vista.CurrentCell = vista[c, 0];
-            // the grid's data-error message, if any, answered
-            int messaggi = 0;
-            Timer risposte = new Timer { Interval = 100 };
-            risposte.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (Centrale2PageTests.Messaggio(f) && f.Visible)
-                    {
-                        messaggi++;
-                        f.Close();
-                        return;
-                    }
-            };
-            risposte.Start();
-            vista.BeginEdit(true);
-            vista.EditingControl.Text = "";
-            vista.EndEdit();
-            risposte.Dispose();
+            var griglia = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>((Form)frm.mainPanel.Controls[0], "ugZone");
+            int messaggi = ScrittoNellaPrimaRiga(griglia, "_CICLI_ALL", "");
             griglia.Rows[1].Cells["_INTERNA"].Value = true;
             frm.SelezionaNoodoImpianto("");
             // the next zone's option is copied; the cleared cycles are refused, with the grid's message, and keep 3

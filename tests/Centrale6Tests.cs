@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Centrale6;
@@ -814,33 +815,18 @@ namespace IxraVex.Tests
         /// the number of the grid's data-error messages, answered.</summary>
         private static int ScrittoNellaPrimaRiga(Infragistics.Win.UltraWinGrid.UltraGrid griglia, string colonna, params string[] testi)
         {
-            DataGridView vista = null;
-            foreach (Control c in griglia.Controls)
-                if (c is DataGridView) vista = (DataGridView)c;
+            DataGridView vista = griglia.Controls.OfType<DataGridView>().Single();
             for (int c = 0; griglia.ActiveCell == null || griglia.ActiveCell.Column.Key != colonna; c++)
                 vista.CurrentCell = vista[c, 0];
-            int messaggi = 0;
-            using (Timer risposte = new Timer { Interval = 100 })
-            {
-                risposte.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (Centrale2PageTests.Messaggio(f) && f.Visible)
-                        {
-                            messaggi++;
-                            f.Close();
-                            return;
-                        }
-                };
-                risposte.Start();
+            List<string> messaggi = new List<string>();
+            using (Centrale7LinkTests.Messaggi(messaggi))
                 foreach (string testo in testi)
                 {
                     vista.BeginEdit(true);
                     vista.EditingControl.Text = testo;
                     vista.EndEdit();
                 }
-            }
-            return messaggi;
+            return messaggi.Count;
         }
 
         /// <summary>Outputs summary page (model 4, three outputs): the first output's pulse time cleared in the grid as a
